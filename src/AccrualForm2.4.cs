@@ -1,0 +1,829 @@
+using DevExpress.Data.Filtering;
+using DevExpress.LookAndFeel;
+using DevExpress.Utils;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraLayout;
+using System;
+using System.Collections;
+using System.Data;
+using System.Windows.Forms;
+
+public sealed partial class AccrualForm2 : XtraForm
+{
+	/// <summary>
+	/// Returns 0 when saving may go on and 1 when it must stop. It returns 0 if there are no
+	/// mismatches, or if the user answers Yes when askToContinue is true. It also returns 0 when
+	/// the item table is null.
+	/// </summary>
+	private int ValidateRowTotals(bool askToContinue)
+	{
+		string message;
+		int result;
+		int mismatchCount;
+		string itemName = string.Empty;
+		message = string.Empty;
+		int allocatedCount;
+		decimal factor;
+		factor = 0m;
+		result = 0;
+		allocatedCount = 0;
+		mismatchCount = 0;
+		if (this.itemTable == null)
+		{
+			return 0;
+		}
+		message = StringTable.ains(1115371967);
+		foreach (DataRow dataRow in this.itemTable.Rows)
+		{
+			// Only rows whose flag column holds the matching value are checked. All other item
+			// lines are skipped whatever their quantities.
+			if (ValueConverter.awcr(dataRow[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+			{
+				int quantity = ValueConverter.awcu(dataRow[StringTable.ains(1114698715)]);
+				itemName = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
+				ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
+				allocatedCount = this.CountAllocations(ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]));
+				factor = ValueConverter.awct(dataRow[StringTable.ains(1115372093)]);
+				// The factor is truncated by Convert.ToInt32 before the multiply, so a factor of
+				// 2.5 counts as 2. Quantity 3 with factor 2 needs exactly 6 allocation rows, and 5
+				// or 7 both count as a mismatch.
+				if (quantity * Convert.ToInt32(factor) != allocatedCount)
+				{
+					message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.awcr(dataRow[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+					mismatchCount++;
+				}
+			}
+		}
+		// The closing text is appended even when nothing mismatched. That is harmless, because the
+		// message is shown only when mismatchCount is above zero.
+		message += StringTable.ains(1115375209);
+		if (askToContinue)
+		{
+			message += StringTable.ains(1115473080);
+		}
+		if (mismatchCount > 0)
+		{
+			if (!askToContinue)
+			{
+				// When acoy is set, the message box is suppressed but the result is still 1. The
+				// caller is therefore blocked without any prompt.
+				if (!this.acoy)
+				{
+					MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				}
+				result = 1;
+			}
+			else if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+			{
+				result = 0;
+			}
+			else
+			{
+				result = 1;
+			}
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Counts allocation rows by an exact, case-sensitive match on the item code. It throws if
+	/// allocationTable is null, since only itemTable is null-checked by the caller.
+	/// </summary>
+	private int CountAllocations(string itemCode)
+	{
+		int count = 0;
+		foreach (object row in this.allocationTable.Rows)
+		{
+			if (ValueConverter.awcr(((DataRow)row)[StringTable.ains(1114679833)]).Equals(itemCode))
+			{
+				count++;
+			}
+		}
+		return count;
+	}
+
+	private void AddSourceLines(string documentNo, ref RecordWriter3 writer)
+	{
+		string sql = string.Empty;
+		string lineCode = string.Empty;
+		sql = StringTable.ains(1115378221);
+		DataTable table = null;
+		writer.ojc(RecordWriter3.BatchAction.Select);
+		writer.ojc(sql);
+		writer.ojd(StringTable.ains(1115378400), documentNo);
+		// A positive return from the select means it failed, so no source lines are added. An
+		// empty result simply adds nothing.
+		if (writer.ojc(ref table) > 0)
+		{
+			return;
+		}
+		{
+			IEnumerator enumerator = table.Rows.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				DataRow dataRow = (DataRow)enumerator.Current;
+				lineCode = ValueConverter.awcr(dataRow[StringTable.ains(1115342924)]);
+				string itemCode = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
+				// The calculator key is the line code and the item code joined by a fixed
+				// separator. That separator must match the one used wherever these keys are read.
+				this.amountCalculator.urf(lineCode + StringTable.ains(1114678098) + itemCode, ValueConverter.awcr(dataRow[StringTable.ains(1114679816)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), ref writer);
+			}
+		}
+	}
+
+	private void WriteEntries(ref RecordWriter3 writer)
+	{
+		// When acoy is set without acoz, nothing at all is written. Every other combination
+		// continues.
+		if (this.acoy && !this.acoz)
+		{
+			return;
+		}
+		string documentNo = string.Empty;
+		string lineCode = string.Empty;
+		string itemKey = string.Empty;
+		string refKey = string.Empty;
+		// When acoz is set, each allocation's existing line is deleted before anything is
+		// rewritten. The removal is queued ahead of the inserts in the same batch.
+		if (this.acoz)
+		{
+			foreach (DataRow dataRow in this.allocationTable.Rows)
+			{
+				lineCode = ValueConverter.awcr(dataRow[StringTable.ains(1115342924)]);
+				writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+				writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), lineCode, StringTable.ains(1114674021));
+				writer.ojf();
+			}
+		}
+		// Only in edit mode aoxs are the source lines and the previous entries handled before the
+		// allocation rows are replayed.
+		if (this.acov == ValueConverter.EditMode.aoxs)
+		{
+			documentNo = this.acoa;
+			if (AppSettings.aoop == AppSettings.PostingMode.aony)
+			{
+				this.AddSourceLines(documentNo, ref writer);
+			}
+			this.amountCalculator.uri(documentNo, this.companyCode, StringTable.ains(1114675194), ref writer);
+		}
+		{
+			IEnumerator enumerator = this.allocationTable.Rows.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				DataRow dataRow2 = (DataRow)enumerator.Current;
+				// The document number is taken from the text box on every row rather than from
+				// acoa. This can differ from the documentNo used above in mode aoxs.
+				documentNo = this.acps.Text.Trim();
+				lineCode = ValueConverter.awcr(dataRow2[StringTable.ains(1115342924)]);
+				// Rows flagged with this value get the document number prefixed to their item key.
+				// Other rows use the bare item code.
+				if (ValueConverter.awcr(dataRow2[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+				{
+					itemKey = documentNo + ValueConverter.awcr(dataRow2[StringTable.ains(1114679833)]);
+					// refKey is set only when the reference column is non-empty. Because it is
+					// declared outside the loop, a row with an empty reference keeps the previous
+					// row's refKey.
+					if (!ValueConverter.awcr(dataRow2[StringTable.ains(1115393228)]).Equals(string.Empty))
+					{
+						refKey = documentNo + ValueConverter.awcr(dataRow2[StringTable.ains(1115393228)]);
+					}
+					// Entries are produced only in posting mode aony. In any other mode, the loop
+					// runs without writing anything.
+					if (AppSettings.aoop == AppSettings.PostingMode.aony)
+					{
+						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.acpr.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
+						this.amountCalculator.urd(lineCode, ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
+					}
+				}
+				else
+				{
+					itemKey = ValueConverter.awcr(dataRow2[StringTable.ains(1114679833)]);
+					if (AppSettings.aoop == AppSettings.PostingMode.aony)
+					{
+						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.acpr.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
+						this.amountCalculator.urd(lineCode, ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
+					}
+				}
+			}
+		}
+	}
+
+	private void PostLedgerLines(ref RecordWriter3 writer, string description, string kind, string reference, DateTime postingDate)
+	{
+		string columnName;
+		string tableName;
+		decimal amount;
+		string accountCode;
+		string documentNo = string.Empty;
+		string sql = string.Empty;
+		amount = 0m;
+		accountCode = string.Empty;
+		columnName = string.Empty;
+		tableName = string.Empty;
+		// Maps the posting kind to a column and a table for the query. An unknown kind leaves both
+		// empty, which produces malformed SQL that the select then reports as a failure.
+		if (kind.Equals(StringTable.ains(1114689329)))
+		{
+			columnName = StringTable.ains(1114928521);
+			tableName = StringTable.ains(1114928560);
+		}
+		else if (kind.Equals(StringTable.ains(1114680627)))
+		{
+			columnName = StringTable.ains(1114928558);
+			tableName = StringTable.ains(1114928560);
+		}
+		else if (kind.Equals(StringTable.ains(1114927692)))
+		{
+			columnName = StringTable.ains(1114927687);
+			tableName = StringTable.ains(1114927717);
+		}
+		else if (kind.Equals(StringTable.ains(1114927639)))
+		{
+			columnName = StringTable.ains(1114927618);
+			tableName = StringTable.ains(1114927658);
+		}
+		else if (kind.Equals(StringTable.ains(1114927652)))
+		{
+			columnName = StringTable.ains(1114927825);
+			tableName = StringTable.ains(1114927857);
+		}
+		else if (kind.Equals(StringTable.ains(1115371640)))
+		{
+			columnName = StringTable.ains(1114928521);
+			tableName = StringTable.ains(1114928560);
+		}
+		documentNo = this.acps.Text.Trim();
+		if (AppSettings.aoop == AppSettings.PostingMode.aony)
+		{
+			// The decimal-places setting is written into the SQL text. The SQL differs by posting
+			// mode, and any mode other than aony or aonz leaves sql empty.
+			sql = StringTable.ains(1115375323) + columnName + StringTable.ains(1115375444) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
+		}
+		else if (AppSettings.aoop == AppSettings.PostingMode.aonz)
+		{
+			sql = StringTable.ains(1115477638) + columnName + StringTable.ains(1115477810) + AppSettings.aohd.ToString() + StringTable.ains(1115375503) + tableName + StringTable.ains(1115374798) + columnName;
+		}
+		DataTable rows = null;
+		writer.ojc(RecordWriter3.BatchAction.Select);
+		writer.ojc(sql);
+		writer.ojd(StringTable.ains(1114679816), documentNo);
+		if (writer.ojc(ref rows) > 0)
+		{
+			return;
+		}
+		{
+			IEnumerator enumerator = rows.Rows.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				DataRow dataRow = (DataRow)enumerator.Current;
+				amount = ValueConverter.awct(dataRow[StringTable.ains(1114927170)]);
+				// Amounts are rounded away from zero to the configured number of places. With 2
+				// places, 10.005 becomes 10.01.
+				amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+				accountCode = ValueConverter.awcr(dataRow[StringTable.ains(1114927217)]);
+				if (kind.Equals(StringTable.ains(1115371640)))
+				{
+					// For this kind, the account comes from the company's document type instead of
+					// from the row.
+					accountCode = JournalWriter3.ajzk(DocumentTypes.agad(this.companyCode));
+				}
+				// Only positive amounts are posted. Zero and negative rows are skipped and do not
+				// advance postingSequence.
+				if (amount > 0m)
+				{
+					decimal discount = Math.Round(ValueConverter.awct(dataRow[StringTable.ains(1114833634)]), AppSettings.aohd, MidpointRounding.AwayFromZero);
+					// The row's rounded discount is subtracted only when the global setting and
+					// the selected action both match. Amount 100 with discount 5 posts 95.
+					if (AppSettings.aonb.Equals(StringTable.ains(1114680445)) && this.actionCombo.Text.Equals(StringTable.ains(1115022791)))
+					{
+						amount -= discount;
+					}
+					if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
+					{
+						accountCode = this.ledgerPoster.ajzn(this.itemCountCombo.EditValue.ToString());
+					}
+					// postingSequence is a field, so numbering continues across calls within one
+					// save. Each posted line gets the next number.
+					this.postingSequence++;
+					this.ledgerPoster.ajzj(accountCode, amount, reference, this.postingSequence, documentNo, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(this.acrd.EditValue), Convert.ToString(this.acpt.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.ajzc, string.Empty, ref writer);
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// Brings the stored balances for the document in line with the in-memory entries. Each change
+	/// is reported to the formatter as a signed difference.
+	/// </summary>
+	private void PostStockDifferences(ref RecordWriter3 writer, string documentNo)
+	{
+		string sourceCode;
+		string key;
+		decimal amount;
+		string documentKey = string.Empty;
+		sourceCode = string.Empty;
+		key = string.Empty;
+		string sql = string.Empty;
+		amount = 0m;
+		documentKey = documentNo;
+		sql = StringTable.ains(1115378333);
+		DataTable table = null;
+		writer.ojc(RecordWriter3.BatchAction.Select);
+		writer.ojc(sql);
+		writer.ojd(StringTable.ains(1115378521), documentKey);
+		if (writer.ojc(ref table) > 0)
+		{
+			return;
+		}
+		{
+			IEnumerator enumerator = table.Rows.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				DataRow dataRow = (DataRow)enumerator.Current;
+				sourceCode = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
+				amount = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+				key = documentKey;
+				// Stored codes that no longer appear in entries are deleted, and their full amount
+				// is reported negated. A stored 40 is reported as -40.
+				if (ValueConverter.aopd(this.entries, StringTable.ains(1115326819), sourceCode) == -1)
+				{
+					this.formatter.WriteEntryReport(sourceCode, this.codeText, amount * -1m, 0m, ref writer);
+					writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+					writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
+					writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
+					writer.ojf();
+				}
+			}
+		}
+		{
+			IEnumerator enumerator = this.entries.Rows.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				DataRow dataRow2 = (DataRow)enumerator.Current;
+				sourceCode = ValueConverter.awcr(dataRow2[StringTable.ains(1115326819)]);
+				amount = ValueConverter.awct(dataRow2[StringTable.ains(1115326738)]);
+				key = documentKey;
+				decimal existingAmount = 0m;
+				// New codes are inserted with their full amount. Existing codes are updated, and
+				// only the change is reported: stored 40 and new 55 reports 15.
+				if (!this.FindAllocatedAmount(key, sourceCode, ref existingAmount))
+				{
+					this.formatter.WriteEntryReport(sourceCode, this.codeText, amount, 0m, ref writer);
+					writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
+					writer.ojd(StringTable.ains(1115378521), key);
+					writer.ojd(StringTable.ains(1115326819), sourceCode);
+					writer.ojd(StringTable.ains(1115378519), amount);
+					writer.ojf();
+				}
+				else
+				{
+					decimal difference = amount - existingAmount;
+					this.formatter.WriteEntryReport(sourceCode, this.codeText, difference, 0m, ref writer);
+					writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
+					writer.ojd(StringTable.ains(1115378519), amount);
+					writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
+					writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
+					writer.ojf();
+				}
+			}
+		}
+		// After the sync, any stored row with a zero amount is removed. Entries edited down to
+		// zero are inserted or updated first and then deleted here.
+		writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+		writer.ojc(StringTable.ains(1115378519), StringTable.ains(1114673589), (object)0, string.Empty);
+		writer.ojf();
+	}
+
+	/// <summary>
+	/// This follows the same sync as PostStockDifferences but leaves zero-amount rows in place.
+	/// </summary>
+	private void PostStockBalances(ref RecordWriter3 writer, string documentNo)
+	{
+		string sourceCode;
+		string key;
+		decimal amount;
+		string documentKey = string.Empty;
+		sourceCode = string.Empty;
+		key = string.Empty;
+		string sql = string.Empty;
+		amount = 0m;
+		documentKey = documentNo;
+		sql = StringTable.ains(1115378333);
+		DataTable table = null;
+		writer.ojc(RecordWriter3.BatchAction.Select);
+		writer.ojc(sql);
+		writer.ojd(StringTable.ains(1115378521), documentKey);
+		if (writer.ojc(ref table) > 0)
+		{
+			return;
+		}
+		{
+			IEnumerator enumerator = table.Rows.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				DataRow dataRow = (DataRow)enumerator.Current;
+				sourceCode = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
+				amount = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+				key = documentKey;
+				if (ValueConverter.aopd(this.entries, StringTable.ains(1115326819), sourceCode) == -1)
+				{
+					this.formatter.WriteEntryReport(sourceCode, this.codeText, amount * -1m, 0m, ref writer);
+					writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+					writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
+					writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
+					writer.ojf();
+				}
+			}
+		}
+		{
+			IEnumerator enumerator = this.entries.Rows.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				DataRow dataRow2 = (DataRow)enumerator.Current;
+				sourceCode = ValueConverter.awcr(dataRow2[StringTable.ains(1115326819)]);
+				amount = ValueConverter.awct(dataRow2[StringTable.ains(1115326738)]);
+				key = documentKey;
+				decimal existingAmount = 0m;
+				if (!this.FindAllocatedAmount(key, sourceCode, ref existingAmount))
+				{
+					this.formatter.WriteEntryReport(sourceCode, this.codeText, amount, 0m, ref writer);
+					writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
+					writer.ojd(StringTable.ains(1115378521), key);
+					writer.ojd(StringTable.ains(1115326819), sourceCode);
+					writer.ojd(StringTable.ains(1115378519), amount);
+					writer.ojf();
+				}
+				else
+				{
+					decimal difference = amount - existingAmount;
+					this.formatter.WriteEntryReport(sourceCode, this.codeText, difference, 0m, ref writer);
+					writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
+					writer.ojd(StringTable.ains(1115378519), amount);
+					writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), key, StringTable.ains(1114745452));
+					writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), sourceCode, string.Empty);
+					writer.ojf();
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// Returns true and sets amount from the first row only when the lookup succeeds and returns
+	/// rows. On failure or no rows, amount is left unchanged.
+	/// </summary>
+	private bool FindAllocatedAmount(string documentNo, string sourceCode, ref decimal amount)
+	{
+		bool result = false;
+		this.acnd.aocl(StringTable.ains(1115378536));
+		this.acnd.aocl(StringTable.ains(1115378653), documentNo);
+		this.acnd.aocl(StringTable.ains(1115378636), sourceCode);
+		DataTable table = null;
+		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		{
+			return result;
+		}
+		if (table == null)
+		{
+			return result;
+		}
+		if (table.Rows.Count > 0)
+		{
+			result = true;
+			amount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115378519)]);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Identical to FindAllocatedAmount except for the query it runs. The same rules about the
+	/// first row and the unchanged amount apply.
+	/// </summary>
+	private bool FindReservedAmount(string documentNo, string sourceCode, ref decimal amount)
+	{
+		bool result = false;
+		this.acnd.aocl(StringTable.ains(1115477020));
+		this.acnd.aocl(StringTable.ains(1115378653), documentNo);
+		this.acnd.aocl(StringTable.ains(1115378636), sourceCode);
+		DataTable table = null;
+		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		{
+			return result;
+		}
+		if (table == null)
+		{
+			return result;
+		}
+		if (table.Rows.Count > 0)
+		{
+			result = true;
+			amount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115378519)]);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Sums the current amount column of entries. With no rows the result is 0.
+	/// </summary>
+	private decimal SumSourceAmounts()
+	{
+		decimal result;
+		result = 0m;
+		{
+			IEnumerator enumerator = this.entries.Rows.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				DataRow dataRow = (DataRow)enumerator.Current;
+				result += ValueConverter.awct(dataRow[StringTable.ains(1115326738)]);
+			}
+		}
+		return result;
+	}
+
+	private void LoadHeader(string documentNo)
+	{
+		this.acnd.aocl(StringTable.ains(1115374758));
+		this.acnd.aocl(StringTable.ains(1114698231), documentNo);
+		DataTable table = null;
+		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		{
+			return;
+		}
+		// History is saved only before initialization completes.
+		if (!this.isInitialized)
+		{
+			this.acne.SaveHistory(documentNo, this.auditUser, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+		}
+		if (table != null && table.Rows.Count > 0)
+		{
+			this.acps.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679816)]);
+			this.acrd.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
+			this.acpr.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
+			this.acrg.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
+			this.acob = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
+			// The same column fills both acob and the combo, so the two start out equal.
+			this.itemCountCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
+			this.acpt.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
+			this.amountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
+			this.acrx.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114686122)]);
+			this.grossTotalEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114645807)]);
+			this.amountBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115417659)]);
+			this.discountAmountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114760759)]);
+			this.acpy.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
+			this.acrb.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372422)]);
+			this.actionCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114887335)]);
+			// If the nullable value is present, its text is lower-cased. Otherwise a separate
+			// column is used as it stands.
+			if (ValueConverter.awcy(table.Rows[0][StringTable.ains(1115417916)]).HasValue)
+			{
+				string value = ValueConverter.awcx(table.Rows[0][StringTable.ains(1115417916)]).ToString();
+				this.acot = value.ToLower();
+			}
+			else
+			{
+				this.acot = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115417890)]);
+			}
+			this.acog = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473676)]);
+			this.acoh = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115372455)]);
+			this.acoi = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386620)]);
+			this.acoj = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461971)]);
+			this.acok = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473727)]);
+			this.acol = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114914816)]);
+			this.creditEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115418057)]);
+			this.actm.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115473697)]);
+			this.acry.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914940)]);
+			this.acpe = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114773093)]);
+			this.balanceBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
+			// The balance column is kept both in the box and in creditLimit. Later edits to the
+			// box do not update creditLimit.
+			this.creditLimit = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
+			this.codeNameBox.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115378684)]);
+			this.acoe = this.acpr.DateTime;
+			this.acoc = this.acrg.EditValue.ToString();
+			// LoadAllocations must run before LoadDetails and LoadGridRows. LoadSourceBalances
+			// sets acod, which the lock check below reads.
+			this.LoadAllocations(documentNo);
+			this.LoadDetails(documentNo);
+			this.LoadGridRows(documentNo);
+			this.LoadSourceBalances(documentNo);
+			this.acov = ValueConverter.EditMode.aoxt;
+			this.ApplyModeState();
+			this.OnSelectionChanged(null, null);
+			// A positive total in acod locks the save button and the key header fields.
+			if (this.acod > 0m)
+			{
+				this.saveButton.Enabled = false;
+				this.itemCountCombo.Enabled = false;
+				this.acrg.Properties.ReadOnly = true;
+				this.amountEdit.Properties.ReadOnly = true;
+				this.acpt.Properties.ReadOnly = true;
+			}
+			this.UpdateAmountEnabled();
+		}
+		// isChanged is cleared by LoadGridRows, so this runs only if that load failed early or if
+		// a later step set the flag.
+		if (this.isChanged && !this.acoy)
+		{
+			MessageBox.Show(StringTable.ains(1115477186), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			this.ReturnToEditMode();
+		}
+	}
+
+	private void LoadSettings(string code, ref decimal amount, ref string unit, ref decimal ratio)
+	{
+		this.acnd.aocl(StringTable.ains(1115378669));
+		this.acnd.aocl(StringTable.ains(1115344292), code);
+		DataTable table = null;
+		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		{
+			return;
+		}
+		// Rows[0] is read without a count check, so an empty result throws. A failed query leaves
+		// the ref values unchanged.
+		DataRow dataRow = table.Rows[0];
+		amount = ValueConverter.awct(dataRow[StringTable.ains(1114679962)]);
+		unit = ValueConverter.awcr(dataRow[StringTable.ains(1114663403)]);
+		ratio = ValueConverter.awct(dataRow[StringTable.ains(1114666594)]);
+	}
+
+	private void LoadDefaults(string code, ref decimal amount, ref string unit, ref decimal ratio)
+	{
+		this.acnd.aocl(StringTable.ains(1115477372));
+		this.acnd.aocl(StringTable.ains(1115344292), code);
+		DataTable table = null;
+		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		{
+			return;
+		}
+		DataRow dataRow = table.Rows[0];
+		amount = ValueConverter.awct(dataRow[StringTable.ains(1114679962)]);
+		unit = ValueConverter.awcr(dataRow[StringTable.ains(1114663403)]);
+		ratio = ValueConverter.awct(dataRow[StringTable.ains(1114666594)]);
+	}
+
+	private void LoadGridRows(string documentNo)
+	{
+		this.isChanged = false;
+		this.acnd.aocl(StringTable.ains(1115477500));
+		this.acnd.aocl(StringTable.ains(1114698231), documentNo);
+		DataTable table = null;
+		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		{
+			return;
+		}
+		this.BuildItemTable();
+		if (table != null)
+		{
+			for (int i = 0; i < table.Rows.Count; i++)
+			{
+				DataRow dataRow = this.itemTable.NewRow();
+				// The item code is converted to a number to track the highest line number in
+				// itemCount. itemCount only grows and is never reset here.
+				int lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)])));
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
+				// The row state flag depends on acoz, so rows loaded when acoz is set are marked
+				// differently from ordinary ones.
+				if (!this.acoz)
+				{
+					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+				}
+				else
+				{
+					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
+				}
+				dataRow[StringTable.ains(1114769599)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114769599)]);
+				dataRow[StringTable.ains(1114682231)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114682231)]);
+				dataRow[StringTable.ains(1114698683)] = ValueConverter.awcu(table.Rows[i][StringTable.ains(1114698683)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1114645252)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114645252)]);
+				dataRow[StringTable.ains(1114698715)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114698715)]);
+				dataRow[StringTable.ains(1115372148)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1115372148)]);
+				dataRow[StringTable.ains(1114663655)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663655)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114760780)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760780)]);
+				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
+				dataRow[StringTable.ains(1114760759)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]);
+				dataRow[StringTable.ains(1115372050)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115372050)]);
+				dataRow[StringTable.ains(1115346733)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115346733)]);
+				dataRow[StringTable.ains(1115415788)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115415788)]);
+				dataRow[StringTable.ains(1114663320)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663320)]);
+				dataRow[StringTable.ains(1114676363)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114676363)]);
+				dataRow[StringTable.ains(1114833634)] = this.amountCalculator.ure(ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]), ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]), ValueConverter.awcr(table.Rows[i][StringTable.ains(1114773093)]));
+				dataRow[StringTable.ains(1115303027)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115303027)]);
+				dataRow[StringTable.ains(1115379690)] = 0m;
+				dataRow[StringTable.ains(1115379611)] = string.Empty;
+				dataRow[StringTable.ains(1115379596)] = 0m;
+				dataRow[StringTable.ains(1115302968)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1115302968)]);
+				// Both columns start from the same source value, so they are equal until one is
+				// edited.
+				dataRow[StringTable.ains(1115302952)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1115302968)]);
+				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1115372093)]);
+				dataRow[StringTable.ains(1114887458)] = ValueConverter.aopc(table.Rows[i][StringTable.ains(1114887458)]);
+				dataRow[StringTable.ains(1114771203)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114771203)]);
+				dataRow[StringTable.ains(1114887174)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114773093)]);
+				dataRow[StringTable.ains(1115372079)] = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]);
+				this.itemTable.Rows.Add(dataRow);
+				if (lineNumber > this.itemCount)
+				{
+					this.itemCount = lineNumber;
+				}
+			}
+		}
+		this.itemGrid.DataSource = this.itemTable;
+		this.isGridLoaded = true;
+		this.RecalculateTotals();
+		table = null;
+	}
+
+	private void LoadAllocations(string documentNo)
+	{
+		this.acnd.aocl(StringTable.ains(1115377787));
+		this.acnd.aocl(StringTable.ains(1114698231), documentNo);
+		DataTable table = null;
+		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		{
+			return;
+		}
+		this.BuildSummaryTable();
+		if (table != null)
+		{
+			for (int i = 0; i < table.Rows.Count; i++)
+			{
+				DataRow dataRow = this.allocationTable.NewRow();
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1115346733)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115346733)]);
+				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1115342924)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115342924)]);
+				dataRow[StringTable.ains(1115378765)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115378765)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663786)]);
+				this.allocationTable.Rows.Add(dataRow);
+			}
+		}
+		table = null;
+	}
+
+	private void LoadDetails(string documentNo)
+	{
+		this.acnd.aocl(StringTable.ains(1115377699));
+		this.acnd.aocl(StringTable.ains(1114958484), this.itemCountCombo.Text);
+		DataTable table = null;
+		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		{
+			return;
+		}
+		this.BuildDetailTable();
+		if (table != null)
+		{
+			for (int i = 0; i < table.Rows.Count; i++)
+			{
+				DataRow dataRow = this.detailTable.NewRow();
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1115379644)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114958503)]);
+				dataRow[StringTable.ains(1115379630)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114687429)]);
+				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1115342924)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1115342924)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1115378781)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114684745)]);
+				this.detailTable.Rows.Add(dataRow);
+			}
+		}
+		table = null;
+	}
+
+	private void LoadSourceBalances(string documentNo)
+	{
+		this.acnd.aocl(StringTable.ains(1115377813));
+		this.acnd.aocl(StringTable.ains(1115378653), documentNo);
+		DataTable table = null;
+		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		{
+			return;
+		}
+		this.BuildTaxTable();
+		// acod is reset only after a successful query. If the query fails, the previous total
+		// remains and can still lock the form.
+		this.acod = 0m;
+		{
+			IEnumerator enumerator = table.Rows.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				DataRow dataRow = (DataRow)enumerator.Current;
+				DataRow dataRow2 = this.entries.NewRow();
+				dataRow2[StringTable.ains(1115326819)] = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
+				// The current and original amounts start equal. acod totals the loaded amounts,
+				// for example 10 and 15 give 25.
+				dataRow2[StringTable.ains(1115326738)] = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+				dataRow2[StringTable.ains(1115326724)] = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+				this.acod += ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
+				this.entries.Rows.Add(dataRow2);
+			}
+		}
+	}
+}

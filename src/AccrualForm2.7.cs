@@ -1,0 +1,879 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+
+public sealed partial class AccrualForm2 : XtraForm
+{
+    // Event Handlers
+    private void OpenReportOne(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.arsv);
+    }
+
+    private void OpenReportTwo(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.arsw);
+    }
+
+    private void OpenReportThree(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.LocalizedText22);
+    }
+
+    private void OpenReportFour(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.arty);
+    }
+
+    private void OpenReportFive(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.LocalizedText24);
+    }
+
+    private void OpenReportSix(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.arta);
+    }
+
+    /// <summary>
+    /// KeyPreview is turned off so the form's own key handling does not act on keys while this
+    /// report is open. EnableKeyPreview or activation restores it.
+    /// </summary>
+    private void OpenReportSevenLocked(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artb);
+        base.KeyPreview = false;
+    }
+
+    private void EnableKeyPreview(object sender, EventArgs e)
+    {
+        base.KeyPreview = true;
+    }
+
+    private void OpenReportEight(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artc);
+    }
+
+    private void OpenReportNine(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artd);
+    }
+
+    private void OpenReportTen(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.arte);
+    }
+
+    private void OpenReportElevenLocked(object sender, EventArgs e)
+    {
+        base.KeyPreview = false;
+        ValueConverter.aope(UiHelper.arth);
+    }
+
+    private void OpenReportTwelve(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artp);
+    }
+
+    private void OpenReportThirteen(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.LocalizedText41);
+    }
+
+    private void OpenReportFourteen(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artr);
+    }
+
+    /// <summary>
+    /// After the report opens, the amount dialog follows so the balance can be adjusted at once.
+    /// </summary>
+    private void OpenReportFifteenAndRefresh(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.arts);
+        this.ApplyAmount(sender, e);
+    }
+
+    private void OpenReportSixteen(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artu);
+    }
+
+    private void OpenReportSeventeen(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artx);
+    }
+
+    private void OpenReportEighteen(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artt);
+    }
+
+    private void OpenReportNineteen(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artz);
+    }
+
+    private void OpenReportTwentyOne(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artz);
+    }
+
+    private void OpenReportTwentyTwo(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artz);
+    }
+
+    private void OpenReportTwentyThree(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artz);
+    }
+
+    private void OpenReportTwentyFour(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artz);
+    }
+
+    private void ClearListingA(object sender, EventArgs e)
+    {
+        ValueConverter.aope(string.Empty);
+    }
+
+    private void ClearListingB(object sender, EventArgs e)
+    {
+        ValueConverter.aope(string.Empty);
+    }
+
+    private void ClearListingC(object sender, EventArgs e)
+    {
+        ValueConverter.aope(string.Empty);
+    }
+
+    private void ClearListingD(object sender, EventArgs e)
+    {
+        ValueConverter.aope(string.Empty);
+    }
+
+    private void ClearListingE(object sender, EventArgs e)
+    {
+        ValueConverter.aope(string.Empty);
+    }
+
+    private void OpenReportTwentyFive(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artp);
+    }
+
+    private void OpenReportTwentySix(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artu);
+    }
+
+    private void OpenReportTwentySeven(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artv);
+    }
+
+    private void OpenReportTwentyEight(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artw);
+    }
+
+    private void OpenReportTwentyNine(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artx);
+    }
+
+    private void OpenReportThirty(object sender, EventArgs e)
+    {
+        ValueConverter.aope(UiHelper.artx);
+    }
+
+    private void EditNoteOne(object sender, EventArgs e)
+    {
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381392), this.acog);
+        // The stored note changes only when the dialog returns 1. Any other result keeps the old
+        // value.
+        if (lookupForm.ShowAndGetResult() == 1)
+        {
+            this.acog = lookupForm.GetSelectedValue();
+            this.ReturnToEditMode();
+        }
+    }
+
+    private void EditNoteTwo(object sender, EventArgs e)
+    {
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381422), this.acoh);
+        if (lookupForm.ShowAndGetResult() == 1)
+        {
+            this.acoh = lookupForm.GetSelectedValue();
+            this.ReturnToEditMode();
+        }
+    }
+
+    private void EditNoteThree(object sender, EventArgs e)
+    {
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381625), this.acoi);
+        if (lookupForm.ShowAndGetResult() == 1)
+        {
+            this.acoi = lookupForm.GetSelectedValue();
+            this.ReturnToEditMode();
+        }
+    }
+
+    private void EditNoteFour(object sender, EventArgs e)
+    {
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115471874), this.acoj);
+        // This lookup is filtered by the current role label before it is shown.
+        lookupForm.SetFilterValue(UiHelper.GetRoleLabel());
+        if (lookupForm.ShowAndGetResult() == 1)
+        {
+            this.acoj = lookupForm.GetSelectedValue();
+            this.ReturnToEditMode();
+        }
+    }
+
+    private void EditNoteFive(object sender, EventArgs e)
+    {
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115383229), this.acol);
+        if (lookupForm.ShowAndGetResult() == 1)
+        {
+            this.acol = lookupForm.GetSelectedValue();
+            this.ReturnToEditMode();
+        }
+    }
+
+    private void SaveOrderLine(object sender, EventArgs e)
+    {
+        // Convert.ToDecimal turns a null edit value into 0, and the quantity check below then
+        // rejects it.
+        decimal quantity = Convert.ToDecimal(this.acry.EditValue);
+        // The checks run in order: name field first, then quantity. Each shows a message and stops
+        // before any saver is built.
+        if (this.acrg.Text.Trim().Equals(string.Empty))
+        {
+            MessageBox.Show(StringTable.ains(1115476876), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            this.acrg.Focus();
+            return;
+        }
+        if (quantity <= 0m)
+        {
+            MessageBox.Show(StringTable.ains(1115476909), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return;
+        }
+        InvoiceSaver saver;
+        // The first save starts a new saver. Later saves pass the entries returned so far, so
+        // lines accumulate on the same document.
+        if (this.entries == null)
+        {
+            saver = new InvoiceSaver(this.acov, this.companyCode, this.acof);
+        }
+        else
+        {
+            saver = new InvoiceSaver(this.entries, StringTable.ains(1115476076), this.acov, this.companyCode, this.acof);
+        }
+        saver.ssh(this.codeNameBox.EditValue.ToString().Trim());
+        saver.ssf(this.acrg.EditValue.ToString());
+        saver.ssi(this.acpt.Text);
+        saver.ssf(Convert.ToDecimal(this.acry.EditValue));
+        saver.ssg(this.acps.Text.Trim());
+        int result = saver.avcc();
+        // Result 1 keeps the accumulated entries and returns to edit mode.
+        if (result == 1)
+        {
+            this.entries = saver.avcb();
+            this.ReturnToEditMode();
+            return;
+        }
+        // Result 3 also keeps the entries, then re-enables saving, unlocks the name, amount and
+        // acpt fields and resets acod to zero.
+        if (result == 3)
+        {
+            this.entries = saver.avcb();
+            this.ReturnToEditMode();
+            this.saveButton.Enabled = true;
+            this.acrg.Properties.ReadOnly = false;
+            this.amountEdit.Properties.ReadOnly = false;
+            this.acpt.Properties.ReadOnly = false;
+            this.acod = 0m;
+        }
+    }
+
+    private void OnInitNewRow(object sender, InitNewRowEventArgs e)
+    {
+        string fieldName = string.Empty;
+        fieldName = this.acpo.FocusedColumn.FieldName;
+        // A negative row handle means the grid's new-item row. The acns flag makes the
+        // column-focus change happen only once each time that row is entered, and landing on a
+        // real row resets the flag.
+        if (e.RowHandle < 0)
+        {
+            if (!this.acns)
+            {
+                if (fieldName.Equals(StringTable.ains(1114663675)))
+                {
+                    this.SetColumnFocus(false);
+                }
+                this.acns = true;
+            }
+        }
+        else
+        {
+            this.acns = false;
+        }
+    }
+
+    private void OnValidateEditor(object sender, BaseContainerValidateEditorEventArgs e)
+    {
+        string fieldName = string.Empty;
+        int rowHandle = -1;
+        string itemCode = string.Empty;
+        string itemKey = string.Empty;
+        string itemName = string.Empty;
+        string printName = string.Empty;
+        string unitName = string.Empty;
+        string groupName = string.Empty;
+        string brandName = string.Empty;
+        string batchNo = string.Empty;
+        string categoryName = string.Empty;
+        string extraOne = string.Empty;
+        string extraTwo = string.Empty;
+        string extraThree = string.Empty;
+        string rateNote = string.Empty;
+        decimal price = 0m;
+        decimal discountValue = 0m;
+        decimal taxValue = 0m;
+        decimal cessValue = 0m;
+        decimal freeValue = 0m;
+        decimal rateValue = 0m;
+        decimal marginValue = 0m;
+        int result;
+        try
+        {
+            fieldName = this.acpo.FocusedColumn.FieldName;
+            // GetSelectedRows()[0] throws when no row is selected. The catch then leaves fieldName
+            // empty, and the column check below returns early.
+            rowHandle = this.acpo.GetSelectedRows()[0];
+        }
+        catch (Exception)
+        {
+        }
+        // Only the item-code column is checked against the item list. Edits in other columns pass
+        // through unchanged.
+        if (!fieldName.Equals(StringTable.ains(1114663675)))
+        {
+            return;
+        }
+        try
+        {
+            itemCode = e.Value.ToString();
+        }
+        catch (Exception)
+        {
+        }
+        // An empty entry is accepted without a lookup, so the user can leave the cell blank.
+        if (itemCode.Equals(string.Empty))
+        {
+            return;
+        }
+        itemCode = itemCode.Trim();
+        // The search key must be set from itemCountCombo before LoadItemExtendedFields runs,
+        // because that load reads it.
+        this.lookupService.SetSearchKey(this.itemCountCombo.EditValue.ToString());
+        result = this.lookupService.LoadItemExtendedFields(itemCode, this.logoEdit, this.acrm, ref itemKey, ref itemName, ref printName, ref unitName, ref price, ref groupName, ref brandName, ref categoryName, ref batchNo, ref rateNote);
+        // Only lookup results 0 and 1 count as a found item. Every other code falls through to the
+        // rejection below.
+        if ((result == 0) || (result == 1))
+        {
+            this.detailPanel.eia(itemKey);
+            this.detailPanel.eic(itemName);
+            this.detailPanel.eid(printName);
+            this.detailPanel.eie(unitName);
+            this.detailPanel.eih(groupName);
+            this.detailPanel.eib(price);
+            this.detailPanel.eil(brandName);
+            this.detailPanel.eig(batchNo);
+            this.detailPanel.eif(categoryName);
+            this.detailPanel.eim(extraOne);
+            this.detailPanel.ein(extraTwo);
+            this.detailPanel.eio(extraThree);
+            this.detailPanel.eig(discountValue);
+            this.detailPanel.eii(cessValue);
+            this.detailPanel.eih(taxValue);
+            this.detailPanel.eij(freeValue);
+            this.detailPanel.eik(marginValue);
+            // Only this action mode passes a rate and rate note to the panel. The other modes
+            // reset that field to zero.
+            if (this.actionCombo.Text.Equals(StringTable.ains(1115022791)))
+            {
+                this.detailPanel.eif(rateValue);
+                this.detailPanel.eiq(rateNote);
+            }
+            else if (this.actionCombo.Text.Equals(StringTable.ains(1114841010)))
+            {
+                this.detailPanel.eif(0m);
+            }
+            else
+            {
+                this.detailPanel.eif(0m);
+            }
+            // The cell stores the resolved item key, not the text that was typed, so later lookups
+            // on this column work with the key.
+            e.Value = itemKey;
+            return;
+        }
+        // A code that fails lookup sends the same keystroke twice, shows UiHelper.arsc, clears the
+        // value and marks the editor invalid, so the cell stays in edit mode and no bad code
+        // reaches the row.
+        SendKeys.Send(StringTable.ains(1114641750));
+        SendKeys.Send(StringTable.ains(1114641750));
+        e.ErrorText = UiHelper.arsc;
+        e.Value = null;
+        e.Valid = false;
+    }
+
+    private void FocusNextOnPageDown(object sender, KeyEventArgs e)
+    {
+        if (e.KeyCode == Keys.Next)
+        {
+            this.acrx.Focus();
+        }
+    }
+
+    private void OnCellValueChanged(object sender, CellValueChangedEventArgs e)
+    {
+        string itemCode = string.Empty;
+        string unitValue = string.Empty;
+        string fieldName = string.Empty;
+        decimal rate = 0m;
+        try
+        {
+            itemCode = Convert.ToString(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
+            Convert.ToDecimal(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1115379596)));
+            fieldName = this.acpo.FocusedColumn.FieldName;
+        }
+        catch (Exception)
+        {
+        }
+        // Rows without an item code are skipped. A failed read inside the try also leaves itemCode
+        // empty and ends up here.
+        if (itemCode.Equals(string.Empty))
+        {
+            return;
+        }
+        // Only an edit in the unit column recomputes the row. The order of the steps is fixed: the
+        // rate is written first, then the total is rebuilt from quantity, amount and amount note,
+        // then the unit factor is computed for a quantity of 1.
+        if (fieldName.Equals(StringTable.ains(1114663655)))
+        {
+            unitValue = e.Value.ToString();
+            rate = this.amountCalculator.urf(itemCode, unitValue, this.acpt.Text, Convert.ToDecimal(this.amountEdit.EditValue));
+            // Math.Round on a decimal rounds to even by default. With AppSettings.aohd = 2, 12.345
+            // becomes 12.34 and 12.355 becomes 12.36.
+            rate = Math.Round(rate, AppSettings.aohd);
+            this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), rate);
+            decimal quantity = Convert.ToDecimal(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+            decimal amount = Convert.ToDecimal(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+            string amountNote = Convert.ToString(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
+            decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
+            this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
+            decimal factor = this.amountCalculator.urd(itemCode, unitValue, 1m);
+            this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), factor);
+        }
+    }
+
+    private void OnActivatedRefresh(object sender, EventArgs e)
+    {
+        // Activation always turns KeyPreview back on, undoing the report handlers that switch it
+        // off.
+        base.KeyPreview = true;
+        // acox defers a total recalculation until the form is next activated, and it is cleared so
+        // the recalculation runs once.
+        if (this.acox)
+        {
+            this.RecalculateTotals();
+            this.acox = false;
+        }
+    }
+
+    private void OnRowObjectChanged(object sender, RowObjectEventArgs e)
+    {
+        this.RecalculateTotals();
+    }
+
+    private void RefreshGrid(object sender, EventArgs e)
+    {
+        this.HandleRecalcUnlessSuppressed((object) null, (EventArgs) null);
+    }
+
+    private void EditFilter(object sender, EventArgs e)
+    {
+        ChoiceDialog dialog = new ChoiceDialog(false);
+        dialog.SetSelectedValue(this.acot);
+        dialog.SetNote(this.acom);
+        dialog.SetOptionsEnabled(false);
+        if (dialog.ShowAndGetResult() == 1)
+        {
+            this.acot = dialog.GetSelectedValue();
+            this.acom = dialog.GetNote();
+            this.RecalculateTotals();
+            this.ReturnToEditMode();
+        }
+    }
+
+    /// <summary>
+    /// Spin events are consumed so the wheel and arrow keys cannot change this editor's value.
+    /// </summary>
+    private void CancelSpinUp(object sender, SpinEventArgs e)
+    {
+        e.Handled = true;
+    }
+
+    private void CancelSpinDown(object sender, SpinEventArgs e)
+    {
+        e.Handled = true;
+    }
+
+    private void CancelSpinNext(object sender, SpinEventArgs e)
+    {
+        e.Handled = true;
+    }
+
+    private void CancelSpinPrevious(object sender, SpinEventArgs e)
+    {
+        e.Handled = true;
+    }
+
+    private void BlockPopupMenu(object sender, PopupMenuShowingEventArgs e)
+    {
+        // The grid's built-in context menu is suppressed.
+        e.Allow = false;
+    }
+
+    private void CreateFromTemplate(object sender, EventArgs e)
+    {
+        DataTable table = (DataTable) this.itemGrid.DataSource;
+        // A template cannot be applied in the aoph view mode, or once the grid has lines, because
+        // it overwrites the header fields that existing lines rely on.
+        if (this.acow == ValueConverter.ViewMode.aoph)
+        {
+            MessageBox.Show(StringTable.ains(1115460407), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+        else if (table.Rows.Count > 0)
+        {
+            MessageBox.Show(StringTable.ains(1115479080), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+        else
+        {
+            RecordListForm5 recordList = new RecordListForm5(StringTable.ains(1114677674));
+            if (recordList.ShowSelectionDialog() == 1)
+            {
+                this.codeNameBox.EditValue = recordList.GetSelectedId();
+                this.acrg.EditValue = recordList.GetSelectedName();
+                this.actionCombo.EditValue = recordList.GetSelectedCode();
+            }
+        }
+    }
+
+    private void OpenItemPicker(object sender, EventArgs e)
+    {
+        // The picker needs codeNameBox filled, since that text is passed to the dialog.
+        if (this.codeNameBox.Text.Trim().Equals(string.Empty))
+        {
+            MessageBox.Show(StringTable.ains(1115476069), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+        else
+        {
+            CustomerEditorDialog dialog = new CustomerEditorDialog(this.codeNameBox.Text, this.companyCode);
+            if (dialog.avka() == 1)
+            {
+                this.AddItemRow(dialog.ymz(), dialog.yna());
+            }
+        }
+    }
+
+    private void AddItemRow(string itemName, string itemKey)
+    {
+        DataRow row;
+        DataTable dataTable;
+        int lineNumber = 0;
+        string rowKey = string.Empty;
+        // An item whose key is already in itemTable is refused with a message, so each item
+        // appears only once in the grid.
+        if (ValueConverter.aopd(this.itemTable, StringTable.ains(1115346733), itemKey) > -1)
+        {
+            MessageBox.Show(StringTable.ains(1115459814), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return;
+        }
+        this.acnd.aocl(StringTable.ains(1115479181));
+        this.acnd.aocl(StringTable.ains(1114869133), itemKey);
+        dataTable = null;
+        // A positive return from the query is treated as failure, and the method returns without
+        // adding a row or recalculating.
+        if (this.acnd.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+        {
+            return;
+        }
+        if (dataTable != null)
+        {
+            int index = 0;
+            // itemCount only grows. Combined with the current tick count and acrd text, it keeps
+            // row keys distinct even when two rows are added within the same tick.
+            this.itemCount++;
+            // The new line number is one above the value ValueConverter.awci returns for
+            // itemTable.
+            lineNumber = ValueConverter.awci(this.itemTable);
+            rowKey = StringTable.ains(1114678098) + this.acrd.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemCount.ToString();
+            lineNumber++;
+            // Only the first returned row is used, at index 0.
+            string unitCode = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114682231)]);
+            row = this.itemTable.NewRow();
+            row[StringTable.ains(1114679833)] = rowKey;
+            row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
+            row[StringTable.ains(1114769599)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114769599)]);
+            row[StringTable.ains(1114682231)] = unitCode;
+            row[StringTable.ains(1114698683)] = lineNumber;
+            row[StringTable.ains(1114663675)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663675)]);
+            row[StringTable.ains(1114645252)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114645252)]);
+            row[StringTable.ains(1114700248)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114700248)]);
+            row[StringTable.ains(1114663572)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663572)]);
+            // A new line starts with a count of 1. The net price below is computed for that single
+            // unit with the three trailing adjustments at zero.
+            row[StringTable.ains(1114698715)] = 1;
+            row[StringTable.ains(1114663655)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663655)]);
+            row[StringTable.ains(1114663786)] = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]);
+            row[StringTable.ains(1114760780)] = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760780)]);
+            row[StringTable.ains(1114637804)] = (object) UiHelper.CalculateNetPrice(decimal.One, ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]), ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760780)]), decimal.Zero, decimal.Zero, decimal.Zero);
+            row[StringTable.ains(1114760759)] = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760759)]);
+            row[StringTable.ains(1115372050)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115372050)]);
+            row[StringTable.ains(1115346733)] = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114644440)]);
+            this.itemTable.Rows.Add(row);
+        }
+        // Totals are recalculated even when the query returned no table.
+        this.RecalculateTotals();
+        dataTable = null;
+    }
+
+    private void ReloadAndRefresh(object sender, EventArgs e)
+    {
+        this.UpdateNewRowPosition();
+        this.ReturnToEditMode();
+    }
+
+    private void UpdateSourceMode(object sender, EventArgs e)
+    {
+        if (this.actionCombo.Text.Equals(StringTable.ains(1115022791)))
+        {
+            this.acrw.Visible = true;
+            this.balanceBox.Enabled = false;
+            // acrw is placed directly after the discount column, so it sits beside it when shown.
+            int visibleIndex = this.discountColumn2.VisibleIndex;
+            this.acrw.VisibleIndex = visibleIndex + 1;
+        }
+        else if (this.actionCombo.Text.Equals(StringTable.ains(1114841010)))
+        {
+            this.acrw.Visible = false;
+            this.balanceBox.Enabled = true;
+            // The balance is either computed by amountCalculator, which also fills acpe, or
+            // restored from acoq.
+            if (this.acor.Equals(StringTable.ains(1114674298)))
+            {
+                this.balanceBox.EditValue = this.amountCalculator.ure(this.acrd.Text, out this.acpe);
+            }
+            else
+            {
+                this.balanceBox.EditValue = this.acoq;
+            }
+        }
+        else
+        {
+            this.acrw.Visible = false;
+            this.balanceBox.Enabled = false;
+        }
+        // Accruals are recalculated after every mode change, whichever branch ran.
+        this.RecalculateAccruals();
+    }
+
+    private void ResetView(object sender, EventArgs e)
+    {
+        this.RecalculateTotals();
+        this.ReturnToEditMode();
+    }
+
+    private void CheckCode(object sender, EventArgs e)
+    {
+        this.acps.Text.Trim().Equals(this.acoa);
+    }
+
+    private void OnClosingNoOp(object sender, CancelEventArgs e)
+    {
+    }
+
+    private void CaptureUnit(object sender, EventArgs e)
+    {
+        this.acoc = this.acrg.EditValue.ToString();
+    }
+
+    private void OnFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+    {
+        // The code column can be edited only on the new-item row. On saved rows the item code is
+        // locked, so the details already filled in cannot drift from the code.
+        if (e.FocusedRowHandle < 0)
+        {
+            this.codeColumn.OptionsColumn.AllowEdit = true;
+        }
+        else
+        {
+            this.codeColumn.OptionsColumn.AllowEdit = false;
+        }
+    }
+
+    private void OnCustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
+    {
+        string fieldName = e.Column.FieldName;
+        int rowHandle = e.RowHandle;
+        object cellValue = e.CellValue;
+        // Null and DBNull cells are left alone, because Convert.ToDecimal on DBNull would throw.
+        if (cellValue != null)
+        {
+            if (cellValue != DBNull.Value)
+            {
+                if (fieldName.Equals(StringTable.ains(1114698715)))
+                {
+                    decimal quantity = Convert.ToDecimal(cellValue);
+                    // Quantities of zero or less are corrected as they are shown. In the
+                    // AppSettings.CurrentMode case a zero becomes 1. In every mode a negative
+                    // value is replaced by its absolute value, so -3 becomes 3.
+                    if (quantity <= 0m)
+                    {
+                        if (AppSettings.CurrentMode.Equals(StringTable.ains(1114674242)))
+                        {
+                            if (quantity == 0m)
+                            {
+                                quantity = 1m;
+                            }
+                            this.acpo.SetRowCellValue(rowHandle, fieldName, quantity);
+                        }
+                        if (quantity < 0m)
+                        {
+                            quantity = Math.Abs(quantity);
+                            this.acpo.SetRowCellValue(rowHandle, fieldName, quantity);
+                        }
+                    }
+                }
+                else if (fieldName.Equals(StringTable.ains(1114663786)) || (fieldName.Equals(StringTable.ains(1114760780)) || fieldName.Equals(StringTable.ains(1114760759))))
+                {
+                    decimal value = Convert.ToDecimal(cellValue);
+                    if (value < 0m)
+                    {
+                        value = Math.Abs(value);
+                        this.acpo.SetRowCellValue(rowHandle, fieldName, value);
+                    }
+                }
+            }
+        }
+    }
+
+    private void EditRate(object sender, EventArgs e)
+    {
+        // Confirming sets acnt, which marks that the rate was changed through this dialog.
+        CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), this.acok, ((object) this.acrd.EditValue).ToString(), ((object) this.acrg.EditValue).ToString());
+        if (dialog.igz() == 1)
+        {
+            this.acok = dialog.auri();
+            this.ReturnToEditMode();
+            this.acnt = true;
+        }
+    }
+
+    private void OnRowCellClick(object sender, RowCellClickEventArgs e)
+    {
+        decimal quantity;
+        decimal amount;
+        string amountNote;
+        string fieldName = string.Empty;
+        quantity = 0.0M;
+        amount = 0.0M;
+        fieldName = string.Empty;
+        amountNote = string.Empty;
+        try
+        {
+            fieldName = e.Column.FieldName;
+        }
+        catch (Exception)
+        {
+            fieldName = string.Empty;
+        }
+        // Clicking the amount column opens the amount dialog. On OK the amount is written to two
+        // columns, the row total is rebuilt from quantity, amount and note, and the grid totals
+        // are refreshed.
+        if (!string.IsNullOrEmpty(fieldName) && (fieldName == StringTable.ains(1114760759)))
+        {
+            // Failed reads leave quantity and amount at 0 and the note empty, so the dialog still
+            // opens with defaults.
+            try
+            {
+                amountNote = this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
+                quantity = Convert.ToDecimal(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+                amount = Convert.ToDecimal(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+            }
+            catch (Exception)
+            {
+            }
+            AmountDialog dialog = new AmountDialog();
+            dialog.lwy(amountNote);
+            dialog.lwy(amount);
+            if (dialog.autq() == 1)
+            {
+                amountNote = dialog.lwy();
+                amount = dialog.auto();
+                decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
+                this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), amountNote);
+                this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
+                this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), amount);
+                this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
+                this.RecalculateTotals();
+            }
+        }
+    }
+
+    /// <summary>
+    /// A confirmed dialog stores the note in acpe and the new balance, then clamps the rate through
+    /// ClampAbsoluteRate.
+    /// </summary>
+    private void ApplyAmount(object sender, EventArgs e)
+    {
+        decimal balance = Convert.ToDecimal(this.balanceBox.EditValue);
+        AmountDialog dialog = new AmountDialog();
+        dialog.lwy(this.acpe);
+        dialog.lwy(balance);
+        if (dialog.autq() == 1)
+        {
+            this.acpe = dialog.lwy();
+            this.balanceBox.EditValue = dialog.auto();
+            this.ClampAbsoluteRate((object) null, (EventArgs) null);
+        }
+    }
+
+    private void OnPlaceholderEvent(object sender, EventArgs e)
+    {
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        // acph is released only on an explicit dispose and only if it was created, before the base
+        // class cleans up.
+        if (disposing && (this.acph != null))
+        {
+            this.acph.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+}

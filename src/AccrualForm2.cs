@@ -1,0 +1,796 @@
+using DevExpress.XtraEditors;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+
+public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
+{
+    private QueryRunner queryRunner;
+    private AppDataService dataService;
+    private JournalWriter3 ledgerPoster;
+    private CacheEntryStore cacheStore;
+    private PriceCalculator3 amountCalculator;
+    private ReportService formatter;
+    private ItemLookup2 lookupService;
+    private System.Data.DataTable itemTable;
+    private System.Data.DataTable allocationTable;
+    private System.Data.DataTable detailTable;
+    private System.Data.DataTable entries;
+    private System.Data.DataTable accrualTable;
+    private int itemCount;
+    private int postingSequence;
+    private bool isGridLoaded;
+    private bool isBusy;
+    private bool isPosting;
+    private decimal previousAmount;
+    private decimal originalTotal;
+    private decimal originalBalance;
+    private decimal pendingAmount;
+    private PermissionChecker permissionChecker;
+    private LineItem detailPanel = new LineItem();
+    private string auditUser = StringTable.GetString(1114951764);
+    private string cleanupQuery = StringTable.GetString(1115372101);
+    private string keyText = StringTable.GetString(1114679925);
+    private string companyCode = string.Empty;
+    private string codeText = StringTable.GetString(1114677674);
+    private string documentNumber = string.Empty;
+    private string initialCountText = string.Empty;
+    private string previousCode = string.Empty;
+    private System.DateTime recordDate = System.DateTime.Now;
+    private string defaultKey = StringTable.GetString(1114674242);
+    private string accountCode1 = string.Empty;
+    private string accountCode2 = string.Empty;
+    private string accountCode3 = string.Empty;
+    private string accountCode4 = string.Empty;
+    private string accountCode5 = string.Empty;
+    private string accountCode6 = string.Empty;
+    private string accountCode7 = string.Empty;
+    private string accountCode8 = string.Empty;
+    private string statusText = StringTable.GetString(1114669486);
+    private string lastError = string.Empty;
+    private string sourceType = StringTable.GetString(1114675993);
+    private ValueConverter.EditMode editMode;
+    private ValueConverter.ViewMode viewMode;
+    private bool hasPendingChanges;
+    private bool reloadRequested;
+    private bool skipPrompt;
+    private bool promptOnReload = true;
+    private bool isInitialized;
+    private bool isChanged;
+    private bool isCountEnabled;
+    private string selectedAccount = string.Empty;
+    private decimal creditLimit;
+    public string StatusMessage = string.Empty;
+    private System.ComponentModel.IContainer components;
+    private PanelControl topPanel;
+    private System.Windows.Forms.Panel mainPanel;
+    private DevExpress.XtraEditors.SimpleButton primaryButton;
+    private DevExpress.XtraEditors.SimpleButton secondaryButton;
+    private DevExpress.XtraEditors.SimpleButton cancelButton;
+    private DevExpress.XtraGrid.GridControl itemGrid;
+    private DevExpress.XtraGrid.Views.Grid.GridView itemView;
+    private DevExpress.XtraGrid.Views.Grid.GridView summaryView;
+    private DevExpress.XtraGrid.Views.Grid.GridView detailView;
+    private DevExpress.XtraEditors.DateEdit dateEdit;
+    private DevExpress.XtraEditors.TextEdit numberEdit;
+    private DevExpress.XtraEditors.ComboBoxEdit codeCombo;
+    private DevExpress.XtraEditors.TextEdit codeEdit;
+    private DevExpress.XtraEditors.TextEdit currencyEdit;
+    private DevExpress.XtraEditors.TextEdit balanceBox;
+    private DevExpress.XtraEditors.TextEdit amountBox;
+    private DevExpress.XtraEditors.TextEdit taxAmountEdit;
+    private DevExpress.XtraEditors.TextEdit discountAmountEdit;
+    private DevExpress.XtraEditors.TextEdit advanceEdit;
+    private DevExpress.XtraEditors.TextEdit grossTotalEdit;
+    private DevExpress.XtraEditors.LabelControl dateLabel;
+    private DevExpress.XtraEditors.LabelControl nameLabel;
+    private DevExpress.XtraEditors.LabelControl codeLabel;
+    private DevExpress.XtraEditors.LabelControl totalLabel;
+    private DevExpress.XtraGrid.Columns.GridColumn idColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn codeColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn codeColumn2;
+    private DevExpress.XtraGrid.Columns.GridColumn quantityColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn unitPriceColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn discountColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn taxColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn discountColumn2;
+    private DevExpress.XtraEditors.SimpleButton saveButton;
+    private DevExpress.XtraEditors.SimpleButton editLineButton;
+    private DevExpress.XtraEditors.SimpleButton deleteLineButton;
+    private DevExpress.XtraEditors.SimpleButton saveButton2;
+    private DevExpress.XtraGrid.Columns.GridColumn noteColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn sortColumn;
+    private System.Windows.Forms.Timer refreshTimer;
+    private DevExpress.XtraEditors.PictureEdit logoEdit;
+    private DevExpress.XtraEditors.TextEdit amountEdit;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit quantityRepository;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit discountRepository;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit taxRepository;
+    private DevExpress.XtraEditors.LabelControl amountLabel;
+    private DevExpress.XtraEditors.TextEdit netTotalEdit;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit priceRepository;
+    private DevExpress.XtraEditors.TextEdit userEdit;
+    private DevExpress.XtraEditors.SimpleButton printButton;
+    private DevExpress.XtraGrid.Columns.GridColumn nameColumn;
+    private DevExpress.XtraEditors.LookUpEdit accountLookUp;
+    private DevExpress.XtraGrid.Columns.GridColumn unitColumn;
+    private System.Windows.Forms.Panel bottomPanel;
+    private System.Windows.Forms.Panel detailPanel2;
+    private System.Windows.Forms.Panel rightPanel;
+    private System.Windows.Forms.Panel extraPanel;
+    private DevExpress.XtraEditors.LabelControl extraLabel;
+    private System.Windows.Forms.Panel footerPanel;
+    private DevExpress.XtraEditors.LabelControl numberLabel;
+    private DevExpress.XtraEditors.LabelControl accountLabel;
+    private DevExpress.XtraEditors.LabelControl taxLabel;
+    private DevExpress.XtraEditors.LabelControl currencyLabel;
+    private DevExpress.XtraEditors.LabelControl amountCaptionLabel;
+    private DevExpress.XtraEditors.LabelControl discountLabel;
+    private DevExpress.XtraEditors.LabelControl advanceLabel;
+    private DevExpress.XtraEditors.LabelControl balanceLabel;
+    private DevExpress.XtraGrid.Columns.GridColumn extraColumn;
+    private DevExpress.XtraEditors.TextEdit referenceEdit;
+    private DevExpress.XtraEditors.TextEdit remainingEdit;
+    private DevExpress.XtraEditors.TextEdit creditEdit;
+    private DevExpress.XtraEditors.LabelControl creditLabel;
+    private DevExpress.XtraEditors.LabelControl rateCaption;
+    private DevExpress.XtraEditors.SimpleButton actionButton1;
+    private DevExpress.XtraEditors.SimpleButton actionButton2;
+    private DevExpress.XtraEditors.SimpleButton actionButton3;
+    private DevExpress.XtraEditors.SimpleButton confirmButton;
+    private DevExpress.XtraEditors.SimpleButton actionButton4;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit amountRepository;
+    private DevExpress.XtraEditors.LabelControl itemCountLabel;
+    private DevExpress.XtraEditors.ComboBoxEdit itemCountCombo;
+    private DevExpress.XtraEditors.SimpleButton addLineButton;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit noteRepository;
+    private DevExpress.XtraEditors.Repository.RepositoryItemComboBox unitRepository;
+    private DevExpress.XtraEditors.SimpleButton removeLineButton;
+    private DevExpress.XtraGrid.Columns.GridColumn lineColumn;
+    private DevExpress.XtraEditors.TextEdit totalQuantityEdit;
+    private DevExpress.XtraEditors.LabelControl remarksLabel;
+    private DevExpress.XtraEditors.MemoEdit remarksEdit;
+    private DevExpress.XtraEditors.SimpleButton clearSourceButton;
+    private DevExpress.XtraEditors.SimpleButton selectSourceButton;
+    private DevExpress.XtraEditors.LabelControl sourceLabel;
+    private DevExpress.XtraEditors.TextEdit codeNameBox;
+    private DevExpress.XtraGrid.Columns.GridColumn descriptionColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn taxCodeColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn secondPriceColumn;
+    private DevExpress.XtraEditors.ComboBoxEdit actionCombo;
+    private DevExpress.XtraEditors.LabelControl actionLabel;
+    private DevExpress.XtraGrid.Columns.GridColumn referenceColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn lineNumberColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn quantityColumn2;
+    private DevExpress.XtraGrid.Columns.GridColumn costColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn totalColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn dueColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn paidColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn statusColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn typeColumn;
+    private DevExpress.XtraEditors.SimpleButton actionButton5;
+    private DevExpress.XtraEditors.LabelControl adjustmentLabel;
+    private DevExpress.XtraEditors.TextEdit adjustmentEdit;
+    private DevExpress.XtraEditors.LabelControl adjustmentCaption;
+    private DevExpress.XtraGrid.Columns.GridColumn groupColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn batchColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn createdColumn;
+    private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit dateRepository;
+    private DevExpress.XtraGrid.Columns.GridColumn expiryColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn warehouseColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn accountColumn;
+    /// <summary>
+    /// Opens an empty document in Add/Insert mode. documentNumber stays empty, so no header is
+    /// loaded.
+    /// </summary>
+    public AccrualForm2(string companyCode)
+    {
+        this.companyCode = companyCode;
+        this.InitializeComponent();
+        this.editMode = ValueConverter.EditMode.Add;
+        this.viewMode = ValueConverter.ViewMode.Insert;
+        this.queryRunner = new QueryRunner(ConfigValues.Session);
+        this.permissionChecker = new PermissionChecker();
+        this.amountCalculator = new PriceCalculator3(ConfigValues.Session);
+        this.cacheStore = new CacheEntryStore(companyCode);
+        this.dataService = new AppDataService(ConfigValues.Session);
+        this.lookupService = new ItemLookup2(ConfigValues.Session);
+        this.ledgerPoster = new JournalWriter3();
+        this.formatter = new ReportService();
+        this.ApplyModeState();
+        this.documentNumber = string.Empty;
+    }
+    /// <summary>
+    /// Opens an existing document in Edit/Update mode. documentNumber is assigned after
+    /// ApplyModeState, so the header set there uses the field's earlier value. OnFormLoad uses the
+    /// assigned number for LoadHeader.
+    /// </summary>
+    public AccrualForm2(string documentNumber, string companyCode)
+    {
+        this.companyCode = companyCode;
+        this.InitializeComponent();
+        this.editMode = ValueConverter.EditMode.Edit;
+        this.viewMode = ValueConverter.ViewMode.Update;
+        this.queryRunner = new QueryRunner(ConfigValues.Session);
+        this.permissionChecker = new PermissionChecker();
+        this.amountCalculator = new PriceCalculator3(ConfigValues.Session);
+        this.cacheStore = new CacheEntryStore(companyCode);
+        this.dataService = new AppDataService(ConfigValues.Session);
+        this.lookupService = new ItemLookup2(ConfigValues.Session);
+        this.ledgerPoster = new JournalWriter3();
+        this.formatter = new ReportService();
+        this.ApplyModeState();
+        this.documentNumber = documentNumber;
+    }
+    /// <summary>
+    /// Marking the form initialized before OnFormLoad keeps ResetForm from writing history again.
+    /// </summary>
+    public void Reload()
+    {
+        this.reloadRequested = true;
+        this.isInitialized = true;
+        this.OnFormLoad(null, null);
+    }
+    /// <summary>
+    /// Same as Reload, but also clears the prompt flags before the form reloads.
+    /// </summary>
+    public void ReloadWithoutPrompt()
+    {
+        this.promptOnReload = false;
+        this.reloadRequested = true;
+        this.skipPrompt = true;
+        this.isInitialized = true;
+        this.OnFormLoad(null, null);
+    }
+    /// <summary>
+    /// Switches to Edit without calling ApplyModeState, so the buttons keep their current state.
+    /// The return value and message come straight from TrySave.
+    /// </summary>
+    public int ReloadWithStatus(out string message)
+    {
+        message = string.Empty;
+        this.editMode = ValueConverter.EditMode.Edit;
+        this.reloadRequested = true;
+        return this.TrySave(false, out message);
+    }
+    /// <summary>
+    /// Resets the form first and then loads by mode. Edit unlocks the fields before the header is
+    /// loaded.
+    /// </summary>
+    private void OnFormLoad(object sender, System.EventArgs e)
+    {
+        this.ResetForm();
+        if (this.editMode == ValueConverter.EditMode.Add)
+        {
+            this.ResetAccountText();
+        }
+        else
+        {
+            if (this.editMode == ValueConverter.EditMode.Edit)
+            {
+                // False makes the fields editable. This must run before LoadHeader fills them.
+                this.SetEditable(false);
+                this.LoadHeader(this.documentNumber);
+            }
+        }
+        // The currency controls are hidden when currency is off. No code here shows them again, so
+        // a later reload leaves them hidden.
+        if (!AppSettings.UseCurrency)
+        {
+            this.codeCombo.Visible = false;
+            this.amountEdit.Visible = false;
+            this.amountCaptionLabel.Visible = false;
+            this.currencyLabel.Visible = false;
+        }
+        this.remarksEdit.BackColor = this.BackColor;
+        this.remarksEdit.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+        ValueConverter.ApplyStyle(this.topPanel);
+        ValueConverter.ApplyStyle(this.deleteLineButton);
+        ValueConverter.ApplyStyle(this.cancelButton);
+        ValueConverter.ApplyStyle(this.primaryButton);
+        ValueConverter.ApplyStyle(this.editLineButton);
+        ValueConverter.ApplyStyle(this.addLineButton);
+        ValueConverter.ApplyStyle(this.secondaryButton);
+        ValueConverter.ApplyGridStyle(this.itemView);
+        ValueConverter.ApplyColumnStyle(this.idColumn);
+        ValueConverter.ApplyColumnStyle(this.lineNumberColumn);
+        ValueConverter.ApplyColumnStyle(this.codeColumn);
+        ValueConverter.ApplyColumnStyle(this.codeColumn2);
+        ValueConverter.ApplyColumnStyle(this.quantityColumn);
+        ValueConverter.ApplyColumnStyle(this.quantityColumn2);
+        ValueConverter.ApplyColumnStyle(this.unitPriceColumn);
+        ValueConverter.ApplyColumnStyle(this.taxCodeColumn);
+        ValueConverter.ApplyColumnStyle(this.batchColumn);
+        ValueConverter.ApplyColumnStyle(this.secondPriceColumn);
+        ValueConverter.ApplyColumnStyle(this.discountColumn);
+        ValueConverter.ApplyColumnStyle(this.taxColumn);
+        ValueConverter.ApplyColumnStyle(this.discountColumn2);
+        ValueConverter.ApplyColumnStyle(this.extraColumn);
+        ValueConverter.ApplyColumnStyle(this.createdColumn);
+        ValueConverter.ApplyColumnStyle(this.expiryColumn);
+    }
+    /// <summary>
+    /// Untyped columns hold strings, and the decimal columns carry the amounts that totals are
+    /// computed from. Changing a column's type changes how the grid sorts and sums it. Rebuilding
+    /// the table also resets itemCount to 0, so line counting restarts with the new table.
+    /// </summary>
+    private void BuildItemTable()
+    {
+        this.itemTable = null;
+        this.itemTable = new System.Data.DataTable(StringTable.GetString(1114638785));
+        this.itemTable.Columns.Add(StringTable.GetString(1114679833));
+        this.itemTable.Columns.Add(StringTable.GetString(1114638846));
+        this.itemTable.Columns.Add(StringTable.GetString(1114769599));
+        this.itemTable.Columns.Add(StringTable.GetString(1114682231));
+        this.itemTable.Columns.Add(StringTable.GetString(1114698683));
+        this.itemTable.Columns.Add(StringTable.GetString(1114663675));
+        this.itemTable.Columns.Add(StringTable.GetString(1114645252));
+        this.itemTable.Columns.Add(StringTable.GetString(1115372148), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1115372131), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1114698715), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1114663655));
+        this.itemTable.Columns.Add(StringTable.GetString(1114663786), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1114760780), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1114637804), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1114760759), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1115372050));
+        this.itemTable.Columns.Add(StringTable.GetString(1115346733));
+        this.itemTable.Columns.Add(StringTable.GetString(1114663320));
+        this.itemTable.Columns.Add(StringTable.GetString(1114676363));
+        this.itemTable.Columns.Add(StringTable.GetString(1115415788));
+        this.itemTable.Columns.Add(StringTable.GetString(1114833634), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1115303027));
+        this.itemTable.Columns.Add(StringTable.GetString(1115379690), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1115379611));
+        this.itemTable.Columns.Add(StringTable.GetString(1115379596), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1115372093), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1115302935), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1115302968), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1115474565), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1115302952), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1114887174));
+        this.itemTable.Columns.Add(StringTable.GetString(1115372079), typeof(decimal));
+        this.itemTable.Columns.Add(StringTable.GetString(1114887458), typeof(System.DateTime));
+        this.itemTable.Columns.Add(StringTable.GetString(1114771203));
+        this.itemCount = 0;
+    }
+    /// <summary>
+    /// Rebuilt from scratch on each reset, so lines from an earlier document never carry over.
+    /// </summary>
+    private void BuildDetailTable()
+    {
+        this.detailTable = null;
+        this.detailTable = new System.Data.DataTable(StringTable.GetString(1114796805));
+        this.detailTable.Columns.Add(StringTable.GetString(1114679833));
+        this.detailTable.Columns.Add(StringTable.GetString(1115379644));
+        this.detailTable.Columns.Add(StringTable.GetString(1115379630));
+        this.detailTable.Columns.Add(StringTable.GetString(1115346733));
+        this.detailTable.Columns.Add(StringTable.GetString(1115378781));
+        this.detailTable.Columns.Add(StringTable.GetString(1115393228));
+        this.detailTable.Columns.Add(StringTable.GetString(1114638846));
+        this.detailTable.Columns.Add(StringTable.GetString(1114663675));
+        this.detailTable.Columns.Add(StringTable.GetString(1115342924));
+        this.detailTable.Columns.Add(StringTable.GetString(1114663786));
+    }
+    /// <summary>
+    /// Rebuilt on each reset, like the other working tables.
+    /// </summary>
+    private void BuildSummaryTable()
+    {
+        this.allocationTable = null;
+        this.allocationTable = new System.Data.DataTable(StringTable.GetString(1114796805));
+        this.allocationTable.Columns.Add(StringTable.GetString(1114679833));
+        this.allocationTable.Columns.Add(StringTable.GetString(1115346733));
+        this.allocationTable.Columns.Add(StringTable.GetString(1115393228));
+        this.allocationTable.Columns.Add(StringTable.GetString(1114638846));
+        this.allocationTable.Columns.Add(StringTable.GetString(1114663675));
+        this.allocationTable.Columns.Add(StringTable.GetString(1115342924));
+        this.allocationTable.Columns.Add(StringTable.GetString(1115378765));
+        this.allocationTable.Columns.Add(StringTable.GetString(1114663786));
+    }
+    /// <summary>
+    /// The amount columns are decimal, so they can be summed without parsing.
+    /// </summary>
+    private void BuildTaxTable()
+    {
+        this.entries = null;
+        this.entries = new System.Data.DataTable(StringTable.GetString(1115378802));
+        this.entries.Columns.Add(StringTable.GetString(1115326819));
+        this.entries.Columns.Add(StringTable.GetString(1114686090), typeof(System.DateTime));
+        this.entries.Columns.Add(StringTable.GetString(1114681173));
+        this.entries.Columns.Add(StringTable.GetString(1115302935), typeof(decimal));
+        this.entries.Columns.Add(StringTable.GetString(1115326738), typeof(decimal));
+        this.entries.Columns.Add(StringTable.GetString(1115326724), typeof(decimal));
+    }
+    /// <summary>
+    /// Rebuilt on each reset, so no pending entries survive a reload.
+    /// </summary>
+    private void BuildPendingTable()
+    {
+        this.accrualTable = null;
+        this.accrualTable = new System.Data.DataTable(StringTable.GetString(1115474614));
+        this.accrualTable.Columns.Add(StringTable.GetString(1115326819));
+        this.accrualTable.Columns.Add(StringTable.GetString(1114686090), typeof(System.DateTime));
+        this.accrualTable.Columns.Add(StringTable.GetString(1114681173));
+        this.accrualTable.Columns.Add(StringTable.GetString(1115302935), typeof(decimal));
+        this.accrualTable.Columns.Add(StringTable.GetString(1115326738), typeof(decimal));
+    }
+    /// <summary>
+    /// Sets button state, header and editability for the current editMode. The constructors call it
+    /// after the services are created, because the View branch calls ResetForm, which uses
+    /// dataService and amountCalculator. It should be called again whenever editMode changes, since
+    /// assigning editMode alone leaves the buttons unchanged.
+    /// </summary>
+    private void ApplyModeState()
+    {
+        switch (this.editMode)
+        {
+            case ValueConverter.EditMode.Add:
+                ((System.Windows.Forms.Control)this.deleteLineButton).Enabled = false;
+                ((System.Windows.Forms.Control)this.editLineButton).Enabled = false;
+                ((System.Windows.Forms.Control)this.primaryButton).Enabled = true;
+                ((System.Windows.Forms.Control)this.cancelButton).Enabled = true;
+                ((System.Windows.Forms.Control)this.printButton).Enabled = false;
+                this.primaryButton.Image = iResLib.Properties.Resources.refresh_16;
+                // Header style 1 takes no document number. Style 2 in Edit and Modified shows
+                // documentNumber.
+                ValueConverter.SetFormHeader(this, 1, StringTable.GetString(1115479929), StringTable.GetString(1115479905), string.Empty);
+                ((System.Windows.Forms.Control)this.primaryButton).Text = StringTable.GetString(1114684971);
+                this.SetEditable(false);
+                break;
+            case ValueConverter.EditMode.Edit:
+                ((System.Windows.Forms.Control)this.deleteLineButton).Enabled = true;
+                ((System.Windows.Forms.Control)this.editLineButton).Enabled = true;
+                ((System.Windows.Forms.Control)this.primaryButton).Enabled = true;
+                ((System.Windows.Forms.Control)this.cancelButton).Enabled = true;
+                this.primaryButton.Image = iResLib.Properties.Resources.delete;
+                ValueConverter.SetFormHeader(this, 2, StringTable.GetString(1115479822), StringTable.GetString(1115479905), this.documentNumber);
+                ((System.Windows.Forms.Control)this.primaryButton).Text = StringTable.GetString(1114676945);
+                break;
+            // Modified differs from Edit only in disabling Cancel. ReturnToEditMode switches back
+            // and re-enables it.
+            case ValueConverter.EditMode.Modified:
+                ((System.Windows.Forms.Control)this.deleteLineButton).Enabled = true;
+                ((System.Windows.Forms.Control)this.editLineButton).Enabled = true;
+                ((System.Windows.Forms.Control)this.primaryButton).Enabled = true;
+                ((System.Windows.Forms.Control)this.cancelButton).Enabled = false;
+                this.primaryButton.Image = iResLib.Properties.Resources.delete;
+                ValueConverter.SetFormHeader(this, 2, StringTable.GetString(1115479822), StringTable.GetString(1115479905), this.documentNumber);
+                ((System.Windows.Forms.Control)this.primaryButton).Text = StringTable.GetString(1114676945);
+                break;
+            // View disables Save and Cancel, clears the form through ResetForm, and then locks all
+            // fields with SetEditable(true). SetEditable must come after ResetForm, because
+            // ResetForm re-enables accountLookUp and saveButton.
+            case ValueConverter.EditMode.View:
+                ((System.Windows.Forms.Control)this.deleteLineButton).Enabled = true;
+                ((System.Windows.Forms.Control)this.editLineButton).Enabled = false;
+                ((System.Windows.Forms.Control)this.primaryButton).Enabled = false;
+                ((System.Windows.Forms.Control)this.cancelButton).Enabled = false;
+                ((System.Windows.Forms.Control)this.printButton).Enabled = false;
+                this.primaryButton.Image = iResLib.Properties.Resources.refresh_16;
+                ValueConverter.SetFormHeader(this, 1, StringTable.GetString(1115479929), StringTable.GetString(1115479905), string.Empty);
+                this.ResetForm();
+                ((System.Windows.Forms.Control)this.primaryButton).Text = StringTable.GetString(1114684971);
+                this.SetEditable(true);
+                ValueConverter.SetUiState(UiHelper.ReadOnlyState);
+                break;
+        }
+    }
+    /// <summary>
+    /// Called on first load and on every reload. It rebuilds the ledger writer, rereads the account
+    /// codes, clears every header field and total, rebuilds all five working tables and rebinds the
+    /// grid. Anything that must survive a reload has to be restored after this runs.
+    /// </summary>
+    private void ResetForm()
+    {
+        // History is written only while the form is not yet marked initialized. Reload and
+        // ReloadWithoutPrompt set isInitialized before calling OnFormLoad, so a reload does not
+        // write a second history entry for the same document.
+        if (!this.isInitialized)
+        {
+            this.dataService.SaveHistory(this.documentNumber, this.auditUser, false, string.Empty, string.Empty);
+        }
+        // A new writer is created on every reset, so the account codes are always reread rather
+        // than kept from the previous document.
+        this.ledgerPoster = new JournalWriter3();
+        this.accountCode1 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687644));
+        this.accountCode2 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687721));
+        this.accountCode3 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687698));
+        this.accountCode4 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687629));
+        this.accountCode5 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687664));
+        this.accountCode6 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687685));
+        this.accountCode7 = this.ledgerPoster.ReadValue(StringTable.GetString(1114690989));
+        this.accountCode8 = this.ledgerPoster.ReadValue(StringTable.GetString(1114688346));
+        ((System.Windows.Forms.Control)this.numberEdit).Text = string.Empty;
+        this.userEdit.EditValue = AppSettings.CurrentUser;
+        // The date source depends on the date field's current read-only state. That state is left
+        // over from the last SetEditable call, because OnFormLoad resets the form before its own
+        // SetEditable. When users may not edit the date, the server date is used, so the local
+        // clock cannot set it.
+        if (!this.dateEdit.Properties.ReadOnly)
+        {
+            this.dateEdit.EditValue = System.DateTime.Now;
+        }
+        else
+        {
+            this.dateEdit.EditValue = this.amountCalculator.GetServerDate();
+        }
+        this.accountLookUp.EditValue = string.Empty;
+        ((System.Windows.Forms.Control)this.codeCombo).Text = string.Empty;
+        this.codeNameBox.EditValue = string.Empty;
+        this.amountEdit.EditValue = (default(decimal));
+        this.amountBox.EditValue = (default(decimal));
+        this.advanceEdit.EditValue = (default(decimal));
+        this.balanceBox.EditValue = (default(decimal));
+        this.discountAmountEdit.EditValue = (default(decimal));
+        this.netTotalEdit.EditValue = (default(decimal));
+        this.totalQuantityEdit.EditValue = (default(decimal));
+        ((System.Windows.Forms.Control)this.referenceEdit).Text = string.Empty;
+        // The grid is unbound before the tables are rebuilt and rebound to the new itemTable
+        // further down, so it never shows the discarded table.
+        this.itemGrid.DataSource = null;
+        this.currencyEdit.EditValue = PermissionChecker.ChildSettings;
+        this.grossTotalEdit.EditValue = (default(decimal));
+        this.logoEdit.Image = null;
+        ((System.Windows.Forms.Control)this.accountLookUp).Enabled = true;
+        ((System.Windows.Forms.Control)this.saveButton).Enabled = true;
+        ValueConverter.SetUiState(UiHelper.EditState);
+        // FillByMode reports through isCountEnabled whether the count combo applies in the current
+        // mode.
+        this.dataService.FillByMode(this.itemCountCombo, this.editMode, out this.isCountEnabled);
+        this.dataService.FillCodeCombo(this.codeCombo);
+        this.dataService.SetupLookUpFiltered(this.accountLookUp, StringTable.GetString(1114698946));
+        this.dataService.FillStatusCombo(this.actionCombo);
+        // The tables must be built before LoadDetails and before the grid is rebound, because both
+        // use them.
+        this.BuildItemTable();
+        this.BuildSummaryTable();
+        this.BuildDetailTable();
+        this.BuildTaxTable();
+        this.BuildPendingTable();
+        this.LoadDetails(null);
+        // This snapshot is taken after the combo is filled. It serves as the baseline for
+        // detecting a changed count.
+        this.initialCountText = ((System.Windows.Forms.Control)this.itemCountCombo).Text;
+        // Taken after the date is set above, so it matches the value shown.
+        this.recordDate = this.dateEdit.DateTime;
+        this.previousCode = string.Empty;
+        this.previousAmount = (default(decimal));
+        this.pendingAmount = (default(decimal));
+        this.statusText = StringTable.GetString(1114669486);
+        this.postingSequence = 0;
+        this.selectedAccount = string.Empty;
+        this.creditLimit = (default(decimal));
+        this.extraPanel.Visible = AppSettings.ShowExtraPanel;
+        ((System.Windows.Forms.Control)this.remarksEdit).Text = string.Empty;
+        this.taxAmountEdit.EditValue = (default(decimal));
+        this.remainingEdit.EditValue = (default(decimal));
+        this.creditEdit.EditValue = (default(decimal));
+        this.adjustmentEdit.EditValue = (default(decimal));
+        ValueConverter.FormatAmount(this.taxAmountEdit, true);
+        ValueConverter.FormatAmount(this.creditEdit, true);
+        ValueConverter.FormatAmount(this.adjustmentEdit, true);
+        ValueConverter.FormatAmount(this.remainingEdit, true);
+        ValueConverter.FormatCurrency(this.amountEdit);
+        ValueConverter.FormatQuantity(this.amountBox);
+        ValueConverter.FormatAmount(this.advanceEdit, true);
+        ValueConverter.FormatPercent(this.balanceBox);
+        ValueConverter.FormatAmount(this.discountAmountEdit, true);
+        ValueConverter.FormatQuantity(this.totalQuantityEdit, true);
+        ValueConverter.FormatAmount(this.grossTotalEdit, true);
+        ValueConverter.FormatAmount(this.netTotalEdit, true);
+        ValueConverter.FormatQuantity(this.priceRepository);
+        ValueConverter.FormatPercent(this.discountRepository);
+        ValueConverter.FormatQuantity(this.quantityRepository);
+        ValueConverter.FormatRate(this.taxRepository);
+        ValueConverter.FormatCurrency(this.amountRepository);
+        ValueConverter.FormatQuantityColumn(this.quantityColumn);
+        ValueConverter.FormatQuantityColumn(this.quantityColumn2);
+        ValueConverter.FormatRate(this.discountColumn);
+        ValueConverter.FormatPercent(this.taxColumn);
+        ValueConverter.FormatRate(this.discountColumn2);
+        ValueConverter.FormatCurrency(this.extraColumn);
+        // Add shows the date only. Other modes also show the time.
+        if (this.editMode == ValueConverter.EditMode.Add)
+        {
+            ValueConverter.FormatDate(this.dateEdit);
+        }
+        else
+        {
+            ValueConverter.FormatDateTime(this.dateEdit);
+        }
+        this.itemGrid.DataSource = this.itemTable;
+        this.codeColumn.OptionsColumn.AllowEdit = true;
+        // These reset the source state that UpdateSourceMode reads. The call at the end then
+        // applies the matching grid and button state.
+        this.sourceType = StringTable.GetString(1114675993);
+        this.hasPendingChanges = false;
+        this.extraColumn.Visible = AppSettings.ShowExtraColumn;
+        this.secondPriceColumn.Visible = AppSettings.ShowSecondPrice;
+        this.taxCodeColumn.Visible = AppSettings.ShowTaxCode;
+        this.batchColumn.Visible = AppSettings.ShowBatch;
+        this.createdColumn.Visible = AppSettings.ShowDates;
+        this.expiryColumn.Visible = AppSettings.ShowDates;
+        this.UpdateSourceMode(null, null);
+    }
+    /// <summary>
+    /// The parameter means read-only, so false makes the fields editable. Add and Edit pass false,
+    /// and View passes true. A permission restriction or a Basic/Lite license overrides the
+    /// argument for the controls it covers.
+    /// </summary>
+    private void SetEditable(bool readOnly)
+    {
+        // A restriction on number or date editing always keeps the field read-only, even when the
+        // form is otherwise editable.
+        if (this.permissionChecker.IsRestricted(StringTable.GetString(1115474719), PermissionChecker.AccessLevel.EditNumber, true))
+        {
+            this.numberEdit.Properties.ReadOnly = true;
+        }
+        else
+        {
+            this.numberEdit.Properties.ReadOnly = readOnly;
+        }
+        if (this.permissionChecker.IsRestricted(StringTable.GetString(1115474719), PermissionChecker.AccessLevel.EditDate, true))
+        {
+            this.dateEdit.Properties.ReadOnly = true;
+        }
+        else
+        {
+            this.dateEdit.Properties.ReadOnly = readOnly;
+        }
+        this.accountLookUp.Properties.ReadOnly = readOnly;
+        this.codeCombo.Properties.ReadOnly = readOnly;
+        this.amountEdit.Properties.ReadOnly = readOnly;
+        ((System.Windows.Forms.Control)this.saveButton).Enabled = !readOnly;
+        this.actionCombo.Properties.ReadOnly = readOnly;
+        this.itemCountCombo.Properties.ReadOnly = readOnly;
+        this.grossTotalEdit.Properties.ReadOnly = readOnly;
+        // amountBox, balanceBox, remainingEdit and codeNameBox are derived or display-only. They
+        // stay read-only in every mode, whatever readOnly is passed.
+        this.amountBox.Properties.ReadOnly = true;
+        ((System.Windows.Forms.Control)this.amountBox).Enabled = false;
+        this.advanceEdit.Properties.ReadOnly = readOnly;
+        this.balanceBox.Properties.ReadOnly = true;
+        this.discountAmountEdit.Properties.ReadOnly = readOnly;
+        this.taxAmountEdit.Properties.ReadOnly = readOnly;
+        this.netTotalEdit.Properties.ReadOnly = readOnly;
+        this.referenceEdit.Properties.ReadOnly = readOnly;
+        this.creditEdit.Properties.ReadOnly = readOnly;
+        this.adjustmentEdit.Properties.ReadOnly = readOnly;
+        this.remainingEdit.Properties.ReadOnly = true;
+        ((System.Windows.Forms.Control)this.saveButton2).Enabled = !readOnly;
+        this.codeNameBox.Properties.ReadOnly = true;
+        ((System.Windows.Forms.Control)this.selectSourceButton).Enabled = !readOnly;
+        // Without access rights all six action buttons are disabled. Otherwise they follow
+        // readOnly.
+        if (this.permissionChecker.IsRestricted(StringTable.GetString(1115366410), PermissionChecker.AccessLevel.Access, false))
+        {
+            ((System.Windows.Forms.Control)this.actionButton2).Enabled = false;
+            ((System.Windows.Forms.Control)this.confirmButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.actionButton1).Enabled = false;
+            ((System.Windows.Forms.Control)this.actionButton4).Enabled = false;
+            ((System.Windows.Forms.Control)this.actionButton5).Enabled = false;
+            ((System.Windows.Forms.Control)this.actionButton3).Enabled = false;
+        }
+        else
+        {
+            ((System.Windows.Forms.Control)this.actionButton2).Enabled = !readOnly;
+            ((System.Windows.Forms.Control)this.confirmButton).Enabled = !readOnly;
+            ((System.Windows.Forms.Control)this.actionButton1).Enabled = !readOnly;
+            ((System.Windows.Forms.Control)this.actionButton4).Enabled = !readOnly;
+            ((System.Windows.Forms.Control)this.actionButton5).Enabled = !readOnly;
+            ((System.Windows.Forms.Control)this.actionButton3).Enabled = !readOnly;
+        }
+        // This runs after the permission block, so for Basic and Lite it overrides both the
+        // permission result and readOnly. actionButton4 is always enabled and visible here, even
+        // on a read-only form, and the other action buttons and adjustmentEdit are always
+        // disabled.
+        if ((AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Basic) || (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Lite))
+        {
+            ((System.Windows.Forms.Control)this.actionButton2).Enabled = false;
+            ((System.Windows.Forms.Control)this.confirmButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.actionButton1).Enabled = false;
+            ((System.Windows.Forms.Control)this.actionButton4).Enabled = true;
+            ((System.Windows.Forms.Control)this.actionButton5).Enabled = false;
+            ((System.Windows.Forms.Control)this.actionButton3).Enabled = false;
+            ((System.Windows.Forms.Control)this.actionButton2).Visible = false;
+            ((System.Windows.Forms.Control)this.confirmButton).Visible = false;
+            ((System.Windows.Forms.Control)this.actionButton1).Visible = false;
+            ((System.Windows.Forms.Control)this.actionButton4).Visible = true;
+            ((System.Windows.Forms.Control)this.actionButton5).Visible = false;
+            ((System.Windows.Forms.Control)this.actionButton3).Visible = false;
+            ((System.Windows.Forms.Control)this.adjustmentEdit).Enabled = false;
+        }
+        ((System.Windows.Forms.Control)this.addLineButton).Enabled = !readOnly;
+        ((System.Windows.Forms.Control)this.removeLineButton).Enabled = !readOnly;
+        ((System.Windows.Forms.Control)this.itemGrid).Enabled = !readOnly;
+    }
+    /// <summary>
+    /// A non-blank source name locks the lines to that source. The grid's new-item row is removed,
+    /// the code column cannot be edited or focused, and the account and save controls are disabled.
+    /// A name of only whitespace counts as blank.
+    /// </summary>
+    private void UpdateNewRowPosition()
+    {
+        if (((System.Windows.Forms.Control)this.codeNameBox).Text.Trim().Equals(string.Empty))
+        {
+            this.itemView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            ((System.Windows.Forms.Control)this.selectSourceButton).Enabled = true;
+            ((System.Windows.Forms.Control)this.clearSourceButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.accountLookUp).Enabled = true;
+            ((System.Windows.Forms.Control)this.saveButton).Enabled = true;
+            this.codeColumn.OptionsColumn.AllowEdit = true;
+            this.codeColumn.OptionsColumn.AllowFocus = true;
+        }
+        else
+        {
+            this.itemView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
+            ((System.Windows.Forms.Control)this.selectSourceButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.clearSourceButton).Enabled = true;
+            ((System.Windows.Forms.Control)this.accountLookUp).Enabled = false;
+            ((System.Windows.Forms.Control)this.saveButton).Enabled = false;
+            this.codeColumn.OptionsColumn.AllowEdit = false;
+            this.codeColumn.OptionsColumn.AllowFocus = false;
+        }
+    }
+    /// <summary>
+    /// Each column whose AppSettings flag is set always stays focusable. The argument applies only
+    /// to columns whose flag is off.
+    /// </summary>
+    private void SetColumnFocus(bool allowFocus)
+    {
+        if (AppSettings.FocusQuantity)
+        {
+            this.quantityColumn.OptionsColumn.AllowFocus = true;
+        }
+        else
+        {
+            this.quantityColumn.OptionsColumn.AllowFocus = allowFocus;
+        }
+        if (AppSettings.FocusUnitPrice)
+        {
+            this.unitPriceColumn.OptionsColumn.AllowFocus = true;
+        }
+        else
+        {
+            this.unitPriceColumn.OptionsColumn.AllowFocus = allowFocus;
+        }
+        if (AppSettings.FocusDiscount)
+        {
+            this.discountColumn.OptionsColumn.AllowFocus = true;
+        }
+        else
+        {
+            this.discountColumn.OptionsColumn.AllowFocus = allowFocus;
+        }
+        if (AppSettings.FocusTax)
+        {
+            this.taxColumn.OptionsColumn.AllowFocus = true;
+        }
+        else
+        {
+            this.taxColumn.OptionsColumn.AllowFocus = allowFocus;
+        }
+        if (AppSettings.FocusExtra)
+        {
+            this.extraColumn.OptionsColumn.AllowFocus = true;
+        }
+        else
+        {
+            this.extraColumn.OptionsColumn.AllowFocus = allowFocus;
+        }
+    }
+    /// <summary>
+    /// Only the Modified state is changed. Every other mode is left as it is, so calling this from
+    /// Add or View has no effect.
+    /// </summary>
+    private void ReturnToEditMode()
+    {
+        if (this.editMode == ValueConverter.EditMode.Modified)
+        {
+            this.editMode = ValueConverter.EditMode.Edit;
+            this.ApplyModeState();
+        }
+    }
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Security.Cryptography;
+
+internal sealed class BlockCipherTransform : SymmetricCipherBase, ICryptoTransform, IDisposable
+{
+    private bool canTransformMultipleBlocks;
+    private SymmetricCipherBase.CipherDirection direction;
+    private bool canReuseTransform = true;
+
+    public BlockCipherTransform(int bits, ref byte[] key, ref byte[] iv, CipherMode cipherMode, SymmetricCipherBase.CipherDirection encryptMode) : base()
+    {
+        for (int i = 0; i < key.Length / 4; i++)
+        {
+            this.aiob[i] = (uint)key[i * 4 + 3] << 24 | (uint)key[i * 4 + 2] << 16 | (uint)key[i * 4 + 1] << 8 | (uint)key[i * 4];
+        }
+        this.aiof = cipherMode;
+        if (this.aiof == CipherMode.CBC)
+        {
+            for (int k = 0; k < 4; k++)
+            {
+                this.aioc[k] = (uint)iv[k * 4 + 3] << 24 | (uint)iv[k * 4 + 2] << 16 | (uint)iv[k * 4 + 1] << 8 | (uint)iv[k * 4];
+            }
+        }
+        this.direction = encryptMode;
+        this.aipq(bits, ref this.aiob);
+    }
+
+    public void Dispose()
+    {
+    }
+
+    public int TransformBlock(byte[] inputBuffer, int inputOffset, int inputCount, byte[] outputBuffer, int outputOffset)
+    {
+        uint[] array = new uint[4];
+        for (int i = 0; i < 4; i++)
+        {
+            array[i] = (uint)inputBuffer[i * 4 + 3 + inputOffset] << 24 | (uint)inputBuffer[i * 4 + 2 + inputOffset] << 16 | (uint)inputBuffer[i * 4 + 1 + inputOffset] << 8 | (uint)inputBuffer[i * 4 + inputOffset];
+        }
+        if (this.direction == SymmetricCipherBase.CipherDirection.Encrypt)
+        {
+            this.aipr(ref array);
+        }
+        else
+        {
+            this.aipq(ref array);
+        }
+        for (int j = 0; j < 4; j++)
+        {
+            outputBuffer[j * 4 + outputOffset] = SymmetricCipherBase.aipq(array[j]);
+            outputBuffer[j * 4 + 1 + outputOffset] = SymmetricCipherBase.aipr(array[j]);
+            outputBuffer[j * 4 + 2 + outputOffset] = SymmetricCipherBase.aips(array[j]);
+            outputBuffer[j * 4 + 3 + outputOffset] = SymmetricCipherBase.aipt(array[j]);
+        }
+        return inputCount;
+    }
+
+    public byte[] TransformFinalBlock(byte[] inputBuffer, int inputOffset, int inputCount)
+    {
+        byte[] array;
+        if (inputCount > 0)
+        {
+            int num = inputCount % 16;
+            int num2 = inputCount - num;
+            if (num > 0)
+            {
+                num2 += 16;
+            }
+            array = new byte[num2];
+            Array.Copy(inputBuffer, inputOffset, array, 0, inputCount);
+            for (int i = inputCount; i < num2; i++)
+            {
+                array[i] = 0;
+            }
+            this.TransformBlock(array, 0, num2, array, 0);
+        }
+        else
+        {
+            array = new byte[inputCount];
+        }
+        return array;
+    }
+
+    public bool CanReuseTransform
+    {
+        get
+        {
+            return this.canReuseTransform;
+        }
+    }
+
+    public bool CanTransformMultipleBlocks
+    {
+        get
+        {
+            return this.canTransformMultipleBlocks;
+        }
+    }
+
+    public int InputBlockSize
+    {
+        get
+        {
+            return this.ainw;
+        }
+    }
+
+    public int OutputBlockSize
+    {
+        get
+        {
+            return this.ainx;
+        }
+    }
+}

@@ -1,0 +1,654 @@
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraEditors.Repository;
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
+{	
+    /// <summary>
+    /// Loads the saved invoice header and then its bonus, summary, detail and ledger rows. If the
+    /// header query reports a failure, the method returns before anything is cleared, so the form
+    /// keeps its current state.
+    /// </summary>
+    private void LoadRecord(string recordId)
+	{
+		// Each query follows the same three steps: set the command, bind the parameters, then
+		// execute. A result above zero from the execute call means failure, and the caller returns
+		// without touching the grid tables.
+		dataService.aocl(StringTable.ains(1115386249));
+		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		DataTable therTable = null;
+		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		{
+			return;
+		}
+		// alib stays false for the whole load. RecalculateRows returns at once while it is false,
+		// so filling the fields and grids here does not trigger repricing. It is only set back to
+		// true on the last line.
+		alib = false;
+		ClearForm();
+		if (!alit)
+		{
+			// History is written before the header fields are filled, and only while alit is
+			// false.
+			alga.SaveHistory(recordId, algs, true, ValueConverter.aopd(), PermissionChecker.heh);
+		}
+		if (therTable != null && therTable.Rows.Count > 0)
+		{
+			codeEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114679816)]);
+			alki.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698511)]);
+			algy = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115362039)]);
+			// allg must be filled before LoadSummaryRows runs, because that query binds allg.Text
+			// rather than recordId.
+			allg.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115362039)]);
+			alje.EditValue = ValueConverter.aopc(therTable.Rows[0][StringTable.ains(1114686090)]);
+			alkl.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698741)]);
+			addressLine1 = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386425)]);
+			addressLine2 = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386409)]);
+			alho = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386586)]);
+			postalCode = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386571)]);
+			alkf.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115372528)]);
+			aljg.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114681173)]);
+			rateEdit2.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114698528)]);
+			alld.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114686122)]);
+			rateEdit.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114645807)]);
+			allu.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114887335)]);
+			alha = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115473676)]);
+			customerName = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115372455)]);
+			customerCode = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386620)]);
+			alhd = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115461971)]);
+			alhe = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115473727)]);
+			labelSourceText = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114914816)]);
+			labelCustomerText = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115461955)]);
+			departmentName = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386592)]);
+			alhi = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115462003)]);
+			costCentre = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115461987)]);
+			// When the first column holds a value, its text is stored in lower case. Otherwise the
+			// second column's text is stored as it is.
+			string valueText;
+			if (ValueConverter.awcy(therTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
+			{
+				valueText = ValueConverter.awcx(therTable.Rows[0][StringTable.ains(1115417916)]).ToString();
+				alih = valueText.ToLower();
+			}
+			else
+			{
+				alih = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115417890)]);
+			}
+			lowerLimit = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115386516)]);
+			roundingAmount = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115386499)]);
+			searchText = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386559)]);
+			searchName = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386532)]);
+			alhy = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386710)]);
+			alia = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115389562)]);
+			// This reads alkl after line 38 has set it. ToString on its EditValue needs that value
+			// to be non-null.
+			alii = alkl.EditValue.ToString();
+			alij = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115149279)]);
+			currency = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115417643)]);
+			alik = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115346981)]);
+			// alil keeps the stored value. alik then has alge.avgc of alkf's text added to it.
+			// With a stored 50 and avgc returning 20, alil is 50 and alik is 70.
+			alil = alik;
+			alik = alge.avgc(alkf.Text) + alik;
+			baseAmount = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115473697)]);
+			ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115372470)]);
+			// The order matters. LoadDetailRows raises mainRowCount to the highest stored line
+			// number, and later generated lines count up from that value.
+			LoadBonusRows(recordId);
+			LoadSummaryRows(recordId);
+			LoadDetailRows(recordId);
+			decimal @decimal = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115528848)]);
+			// alim is still the mode the form was opened in at this point. The lock applies only
+			// when that mode is Edit and the stored value is above zero. Line 97 then switches the
+			// form to View.
+			if (alim == ValueConverter.EditMode.Edit && @decimal > 0m)
+			{
+				alkl.Properties.ReadOnly = true;
+				editButton.Enabled = false;
+				codeEdit.Properties.ReadOnly = true;
+				allu.Enabled = false;
+				alkk.Enabled = false;
+				aljd.OptionsBehavior.Editable = false;
+			}
+			LoadLedgerRows(recordId);
+			alim = ValueConverter.EditMode.View;
+			ApplyModeButtons();
+			var refundedQuantity = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114914924)]);
+			var returnedQuantity = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114914846)]);
+			// Any refunded or returned quantity makes the customer and rate fields read-only. Zero
+			// in both leaves them editable.
+			if (refundedQuantity + returnedQuantity > 0)
+			{
+				alkl.Properties.ReadOnly = true;
+				editButton.Enabled = false;
+				aljg.Properties.ReadOnly = true;
+				rateEdit2.Properties.ReadOnly = true;
+			}
+			// Called with null sender and args so the selection-dependent state is refreshed once
+			// all the locks above have been applied.
+			OnSelectionChanged(null, null);
+			// A non-empty alkf disables the fields that could change it. An empty text leaves them
+			// as the earlier steps set them.
+			if (!alkf.Text.Equals(string.Empty))
+			{
+				alkf.Enabled = false;
+				alkk.Enabled = false;
+				alkl.Enabled = false;
+				editButton.Enabled = false;
+			}
+			UpdateRateEnabled();
+		}
+		alib = true;
+	}
+	/// <summary>
+	/// Rebuilds algi from the stored detail lines and binds it to the grid. Totals are recalculated
+	/// only after every row has been added.
+	/// </summary>
+	private void LoadDetailRows(string recordId)
+	{
+		int lineNumber = 0;
+		dataService.aocl(StringTable.ains(1115389546));
+		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		DataTable therTable = null;
+		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		{
+			return;
+		}
+		BuildMainTable();
+		if (therTable != null)
+		{
+			for (int i = 0; i < therTable.Rows.Count; i++)
+			{
+				DataRow dataRow = algi.NewRow();
+				// The stored line identifier is converted to an integer so that mainRowCount can
+				// track the largest one. Convert.ToInt32 throws if the awcc result cannot be
+				// converted.
+				lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)])));
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
+				// The row status depends on aliq and alir. It only differs when both are true, and
+				// in every other case it gets the same default marker.
+				if (!aliq)
+				{
+					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+				}
+				else if (alir)
+				{
+					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
+				}
+				else
+				{
+					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+				}
+				dataRow[StringTable.ains(1114769599)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769599)]);
+				dataRow[StringTable.ains(1114682231)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114682231)]);
+				dataRow[StringTable.ains(1114698683)] = ValueConverter.awcu(therTable.Rows[i][StringTable.ains(1114698683)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1114645252)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114645252)]);
+				dataRow[StringTable.ains(1114698715)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114698715)]);
+				// A second column keeps a copy of the loaded quantity, so the original stays
+				// available after the quantity is edited.
+				dataRow[StringTable.ains(1115387144)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114698715)]);
+				dataRow[StringTable.ains(1115372148)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372148)]);
+				dataRow[StringTable.ains(1115434656)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115434656)]);
+				// The same kind of snapshot is kept for this loaded value.
+				dataRow[StringTable.ains(1115526562)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115434656)]);
+				dataRow[StringTable.ains(1114663655)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663655)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114760780)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760780)]);
+				dataRow[StringTable.ains(1114760946)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760946)]);
+				dataRow[StringTable.ains(1114760883)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760883)]);
+				dataRow[StringTable.ains(1114761076)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114761076)]);
+				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]);
+				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]);
+				dataRow[StringTable.ains(1114760759)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]);
+				dataRow[StringTable.ains(1115372050)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115372050)]);
+				dataRow[StringTable.ains(1115415788)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115415788)]);
+				dataRow[StringTable.ains(1114663320)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663320)]);
+				dataRow[StringTable.ains(1114676363)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114676363)]);
+				dataRow[StringTable.ains(1114769580)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769580)]);
+				// The tax amount is computed again from the stored amount and the stored tax rate
+				// rather than read from the record.
+				dataRow[StringTable.ains(1114833634)] = alge.ure(ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]), null);
+				dataRow[StringTable.ains(1114769751)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769751)]);
+				dataRow[StringTable.ains(1114769789)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114887198)]);
+				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
+				dataRow[StringTable.ains(1114887458)] = ValueConverter.aopc(therTable.Rows[i][StringTable.ains(1114887458)]);
+				dataRow[StringTable.ains(1114771203)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114771203)]);
+				algi.Rows.Add(dataRow);
+				// mainRowCount only ever grows here, so it ends at the highest line number loaded.
+				if (lineNumber > mainRowCount)
+				{
+					mainRowCount = lineNumber;
+				}
+			}
+		}
+		gridControl.DataSource = algi;
+		RecalculateTotals();
+		therTable = null;
+	}
+	/// <summary>
+	/// Fills bonusTable from the saved bonus items. Every row gets the same status marker.
+	/// </summary>
+	private void LoadBonusRows(string recordId)
+	{
+		dataService.aocl(StringTable.ains(1115377787));
+		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		DataTable therTable = null;
+		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		{
+			return;
+		}
+		BuildPendingTable();
+		if (therTable != null)
+		{
+			for (int i = 0; i < therTable.Rows.Count; i++)
+			{
+				DataRow dataRow = bonusTable.NewRow();
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1115393228)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115393228)]);
+				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1115342924)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115342924)]);
+				dataRow[StringTable.ains(1115378765)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115378765)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
+				bonusTable.Rows.Add(dataRow);
+			}
+		}
+		therTable = null;
+	}
+	/// <summary>
+	/// The summary rows are looked up by allg's text, not by recordId, so allg must already hold
+	/// the loaded value.
+	/// </summary>
+	private void LoadSummaryRows(string recordId)
+	{
+		dataService.aocl(StringTable.ains(1115377699));
+		dataService.aocl(StringTable.ains(1114958484), (object)allg.Text);
+		DataTable therTable = null;
+		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		{
+			return;
+		}
+		BuildPendingCopyTable();
+		if (therTable != null)
+		{
+			for (int i = 0; i < therTable.Rows.Count; i++)
+			{
+				DataRow dataRow = pendingCopyTable.NewRow();
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1115342924)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115342924)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
+				pendingCopyTable.Rows.Add(dataRow);
+			}
+		}
+		therTable = null;
+	}
+	/// <summary>
+	/// Reads the header of a source document for currentMode, fills the customer, currency and rate
+	/// fields, and then builds new lines from it. Nothing is built when the query returns no rows.
+	/// </summary>
+	private void LoadFormFields(string recordId)
+	{
+		dataService.aocl(StringTable.ains(1115389713));
+		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		dataService.aocl(StringTable.ains(1114667188), (object)currentMode);
+		DataTable therTable = null;
+		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		{
+			return;
+		}
+		if (therTable != null && therTable.Rows.Count > 0)
+		{
+			alkl.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698741)]);
+			aljg.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114681173)]);
+			rateEdit2.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114698528)]);
+			allg.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115361941)]);
+			alld.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114686122)]);
+			rateEdit.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114645807)]);
+			if (ValueConverter.awcy(therTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
+			{
+				string valueText = ValueConverter.awcx(therTable.Rows[0][StringTable.ains(1115417916)]).ToString();
+				alih = valueText.ToLower();
+			}
+			else
+			{
+				alih = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115417890)]);
+			}
+			BuildJournalRows(recordId);
+		}
+	}
+	/// <summary>
+	/// Turns the source document's lines into new rows in algi. Each row gets a fresh identifier,
+	/// keeps a link to its source line, and may get ledger entries.
+	/// </summary>
+	private void BuildJournalRows(string recordId)
+	{
+		dataService.aocl(StringTable.ains(1115528838));
+		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		DataTable therTable = null;
+		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		{
+			return;
+		}
+		// Both tables are rebuilt before the loop, so any detail or ledger rows already in them
+		// are replaced.
+		BuildMainTable();
+		BuildDetailTable();
+		if (therTable != null)
+		{
+			for (int i = 0; i < therTable.Rows.Count; i++)
+			{
+				string code = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
+				string kind = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114682231)]);
+				string sourceId = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
+				// mainRowCount is incremented before it is used in the identifier. Generated lines
+				// therefore continue from the highest number already seen, and two lines created
+				// in the same tick still differ.
+				mainRowCount++;
+				decimal price = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
+				decimal quantity = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115374515)]);
+				decimal discountPercent = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760780)]);
+				string lineId = StringTable.ains(1114678098) + alki.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks + StringTable.ains(1114678098) + mainRowCount;
+				DataRow dataRow = algi.NewRow();
+				dataRow[StringTable.ains(1114679833)] = lineId;
+				// New rows get a status marker different from the one used for loaded rows.
+				// RecalculateMethod keeps this marker in place.
+				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
+				dataRow[StringTable.ains(1114769599)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769599)]);
+				dataRow[StringTable.ains(1114682231)] = kind;
+				dataRow[StringTable.ains(1114698683)] = ValueConverter.awcu(therTable.Rows[i][StringTable.ains(1114698683)]);
+				dataRow[StringTable.ains(1114663675)] = code;
+				dataRow[StringTable.ains(1114645252)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114645252)]);
+				// The quantity is written into three columns, so the current quantity and both
+				// snapshot columns start out equal.
+				dataRow[StringTable.ains(1114698715)] = quantity;
+				dataRow[StringTable.ains(1115372148)] = quantity;
+				dataRow[StringTable.ains(1115387144)] = quantity;
+				dataRow[StringTable.ains(1115434656)] = 0;
+				dataRow[StringTable.ains(1114663655)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663655)]);
+				dataRow[StringTable.ains(1114663786)] = price;
+				dataRow[StringTable.ains(1114760780)] = discountPercent;
+				dataRow[StringTable.ains(1114760946)] = 0m;
+				dataRow[StringTable.ains(1114760883)] = 0m;
+				dataRow[StringTable.ains(1114761076)] = 0m;
+				// amount = (price - discount% / 100 * price) * quantity, rounded to
+				// AppSettings.aohd places. For example, a price of 200, a discount of 10 and a
+				// quantity of 3 give (200 - 20) * 3 = 540.
+				dataRow[StringTable.ains(1114637804)] = Math.Round((price - discountPercent / 100m * price) * quantity, AppSettings.aohd);
+				dataRow[StringTable.ains(1114760759)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]);
+				// The source line identifier is kept on the new row, while the new row's own
+				// identifier comes from lineId.
+				dataRow[StringTable.ains(1115372050)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1115415788)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115415788)]);
+				dataRow[StringTable.ains(1114663320)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663320)]);
+				dataRow[StringTable.ains(1114676363)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114676363)]);
+				dataRow[StringTable.ains(1114833634)] = alge.ure(ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]), null);
+				dataRow[StringTable.ains(1114769751)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769751)]);
+				dataRow[StringTable.ains(1114769789)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114887198)]);
+				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
+				dataRow[StringTable.ains(1114887458)] = ValueConverter.aopc(therTable.Rows[i][StringTable.ains(1114887458)]);
+				dataRow[StringTable.ains(1114771203)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114771203)]);
+				algi.Rows.Add(dataRow);
+				// Ledger entries are generated only in the two document modes, and only for lines
+				// of one kind. They are linked through lineId to the row just added.
+				if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
+				{
+					if (kind.Equals(StringTable.ains(1114674298)))
+					{
+						AddLedgerEntry(recordId, sourceId, lineId, StringTable.ains(1115018074));
+					}
+				}
+			}
+		}
+		gridControl.DataSource = algi;
+		RecalculateTotals();
+		therTable = null;
+	}
+	/// <summary>
+	/// Refills algl from the ledger rows saved for this record and currentMode.
+	/// </summary>
+	private void LoadLedgerRows(string recordId)
+	{
+		dataService.aocl(StringTable.ains(1115436140));
+		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		dataService.aocl(StringTable.ains(1114839342), (object)currentMode);
+		DataTable therTable = null;
+		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		{
+			return;
+		}
+		BuildDetailTable();
+		if (therTable != null)
+		{
+			for (int i = 0; i < therTable.Rows.Count; i++)
+			{
+				DataRow dataRow = algl.NewRow();
+				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
+				dataRow[StringTable.ains(1115390203)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115390203)]);
+				if (!aliq)
+				{
+					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+				}
+				else if (alir)
+				{
+					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
+				}
+				else
+				{
+					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+				}
+				// A second status column always starts with the default marker for loaded ledger
+				// rows.
+				dataRow[StringTable.ains(1115525084)] = StringTable.ains(1114641560);
+				dataRow[StringTable.ains(1114769599)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769599)]);
+				// The kind column is filled from a different source column in the ledger query.
+				dataRow[StringTable.ains(1114682231)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115389434)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1114773296)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114773296)]);
+				dataRow[StringTable.ains(1114645252)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114645252)]);
+				dataRow[StringTable.ains(1114698715)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114698715)]);
+				dataRow[StringTable.ains(1114663655)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663655)]);
+				dataRow[StringTable.ains(1115389417)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115389417)]);
+				dataRow[StringTable.ains(1115463159)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115463159)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]);
+				dataRow[StringTable.ains(1114700248)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115470988)]);
+				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
+				algl.Rows.Add(dataRow);
+			}
+		}
+		therTable = null;
+	}
+	/// <summary>
+	/// Adds ledger rows to algl for one source line and links each of them to lineId, the
+	/// identifier of the generated detail row.
+	/// </summary>
+	private void AddLedgerEntry(string recordId, string sourceId, string lineId, string entryType)
+	{
+		dataService.aocl(StringTable.ains(1115436378));
+		dataService.aocl(StringTable.ains(1114698231), (object)recordId);
+		dataService.aocl(StringTable.ains(1114839342), (object)entryType);
+		dataService.aocl(StringTable.ains(1115436475), (object)sourceId);
+		DataTable therTable = null;
+		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
+		{
+			return;
+		}
+		if (therTable != null)
+		{
+			for (int i = 0; i < therTable.Rows.Count; i++)
+			{
+				string code = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
+				// The identifier combines alki, the item code, the current time shifted by a
+				// random 0 to 999 ms, and the loop index. The index keeps the identifiers distinct
+				// inside one call.
+				string entryId = StringTable.ains(1114678098) + alki.Text + StringTable.ains(1114678098) + code + StringTable.ains(1114678098) + DateTime.Now.AddMilliseconds((double)aliu.Next(1000)).Ticks + StringTable.ains(1114678098) + i;
+				DataRow dataRow = algl.NewRow();
+				dataRow[StringTable.ains(1114679833)] = entryId;
+				dataRow[StringTable.ains(1115390203)] = lineId;
+				// Both status columns get the marker for new rows.
+				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
+				dataRow[StringTable.ains(1115525084)] = StringTable.ains(1114642196);
+				dataRow[StringTable.ains(1114769599)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769599)]);
+				dataRow[StringTable.ains(1114682231)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115389434)]);
+				dataRow[StringTable.ains(1114663675)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
+				dataRow[StringTable.ains(1114773296)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114773296)]);
+				dataRow[StringTable.ains(1114645252)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114645252)]);
+				dataRow[StringTable.ains(1114698715)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114698715)]);
+				dataRow[StringTable.ains(1114663655)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663655)]);
+				dataRow[StringTable.ains(1115389417)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115389417)]);
+				dataRow[StringTable.ains(1115463159)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115463159)]);
+				dataRow[StringTable.ains(1114663786)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
+				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]);
+				dataRow[StringTable.ains(1114700248)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115470988)]);
+				dataRow[StringTable.ains(1115372093)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115372093)]);
+				algl.Rows.Add(dataRow);
+			}
+		}
+		therTable = null;
+	}
+	/// <summary>
+	/// Reprices every grid row and recomputes its amount, then reprices the ledger rows in the two
+	/// document modes. It does nothing while alib is false, which is the case during a load.
+	/// </summary>
+	private void RecalculateRows()
+	{
+		System.Data.DataTable dataSource = gridControl.DataSource as System.Data.DataTable;
+		string code = string.Empty;
+		decimal price;
+		string unit = string.Empty;
+		decimal quantity = 0m;
+		string priceGroup = string.Empty;
+		price = 0m;
+		if (!alib)
+		{
+			return;
+		}
+		// The rate enabled state is refreshed before the grid check, so it is refreshed even when
+		// no data is bound.
+		UpdateRateEnabled();
+		if (dataSource == null)
+		{
+			return;
+		}
+		foreach (DataRow dataRow in dataSource.Rows)
+		{
+			dataRow.BeginEdit();
+			code = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
+			unit = ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
+			quantity = ValueConverter.awct(dataRow[StringTable.ains(1114698715)]);
+			priceGroup = ValueConverter.awcr(dataRow[StringTable.ains(1114769751)]);
+			if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc))
+			{
+				// The price lookup takes a price group only when the row has one. An empty group
+				// uses the overload without it.
+				if (priceGroup.Equals(string.Empty))
+				{
+					price = alge.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
+				}
+				else
+				{
+					price = alge.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+				}
+			}
+			price = Math.Round(price, AppSettings.aohd);
+			dataRow[StringTable.ains(1114663786)] = price;
+			// This applies the same discount formula as BuildJournalRows: (price - discount% / 100
+			// * price) * quantity, rounded to aohd places.
+			dataRow[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(dataRow[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(dataRow[StringTable.ains(1114698715)]), AppSettings.aohd);
+			// Every repriced row is given the changed marker.
+			dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+			dataRow.EndEdit();
+		}
+		if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
+		{
+			foreach (DataRow dataRow2 in algl.Rows)
+			{
+				dataRow2.BeginEdit();
+				code = ValueConverter.awcr(dataRow2[StringTable.ains(1114773296)]);
+				unit = ValueConverter.awcr(dataRow2[StringTable.ains(1114663655)]);
+				quantity = ValueConverter.awct(dataRow2[StringTable.ains(1114698715)]);
+				price = alge.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
+				price = Math.Round(price, AppSettings.aohd);
+				dataRow2[StringTable.ains(1114663786)] = price;
+				// Ledger amounts are price times quantity, with no discount applied and no
+				// rounding after the multiplication.
+				dataRow2[StringTable.ains(1114637804)] = price * ValueConverter.awct(dataRow2[StringTable.ains(1114698715)]);
+				dataRow2[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+				dataRow2.EndEdit();
+			}
+		}
+		RecalculateTotals();
+	}
+	private void UpdateRateEnabled()
+	{
+		// The rate editor is disabled when the currency text equals AppSettings.aogz, and enabled
+		// for any other value.
+		if (aljg.Text.Equals(AppSettings.aogz))
+		{
+			rateEdit2.Enabled = false;
+		}
+		else
+		{
+			rateEdit2.Enabled = true;
+		}
+	}
+	/// <summary>
+	/// Recomputes the tax rate and tax amount for each grid row based on allu's text, then
+	/// recalculates the totals.
+	/// </summary>
+	private void RecalculateMethod()
+	{
+		System.Data.DataTable dataSource = gridControl.DataSource as System.Data.DataTable;
+		string code = string.Empty;
+		decimal taxRate;
+		decimal amount;
+		decimal taxAmount;
+		string rateText = string.Empty;
+		taxRate = 0m;
+		if (dataSource == null)
+		{
+			return;
+		}
+		foreach (DataRow dataRow in dataSource.Rows)
+		{
+			dataRow.BeginEdit();
+			code = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
+			if (allu.Text.Equals(StringTable.ains(1115022791)))
+			{
+				// The rate is looked up per item code. The tax amount is then derived from the
+				// row's current amount, so amounts must be up to date before this runs.
+				taxRate = alge.urd(code, out rateText);
+				amount = ValueConverter.awct(dataRow[StringTable.ains(1114637804)]);
+				taxAmount = alge.ure(amount, taxRate, null);
+				dataRow[StringTable.ains(1114760759)] = taxRate;
+				dataRow[StringTable.ains(1114833634)] = taxAmount;
+			}
+			else if (allu.Text.Equals(StringTable.ains(1114841010)))
+			{
+				dataRow[StringTable.ains(1114760759)] = 0;
+				dataRow[StringTable.ains(1114833634)] = 0;
+			}
+			else
+			{
+				dataRow[StringTable.ains(1114760759)] = 0;
+				dataRow[StringTable.ains(1114833634)] = 0;
+			}
+			// Rows that carry the new-row marker keep it. All other rows are given the changed
+			// marker.
+			if (!ValueConverter.awcr(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			{
+				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+			}
+			dataRow.EndEdit();
+		}
+		RecalculateTotals();
+	}
+}

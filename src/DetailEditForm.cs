@@ -1,0 +1,706 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Data;
+using System.Data.SqlClient;
+using System.Threading;
+using DevExpress.XtraReports.UI;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraTab;
+
+
+
+public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
+{
+    private QueryRunner dataAccess;
+    private AppDataService comboLookup;
+    private JournalWriter3 rowLoader;
+    private CacheEntryStore recordCache;
+    private PriceCalculator3 amountCalculator;
+    private ReportService reportService;
+    private ItemLookup2 documentWriter;
+    private DataTable itemRows;
+    private DataTable detailTable;
+    private DataTable paymentTable;
+    private int rowCount;
+    private int selectedIndex;
+    private CacheEntryStore defaultCache;
+    private DataSession refresher;
+    private bool isDirty;
+    private bool isLoading;
+    private bool isAutoComplete;
+    private decimal discountTotal;
+    private bool isValid;
+    private bool canEdit;
+    private bool dataDirty;
+    private decimal taxAmount;
+    private decimal netAmount;
+    private decimal availableLimit;
+    private decimal creditAmount;
+    private decimal depositAmount;
+    private decimal balanceAmount;
+    private decimal nonCashTotal;
+    private PermissionChecker catalog;
+    private bool autoFill;
+    private ValueConverter.EditMode editMode;
+    private bool forceReload;
+    private bool skipStockCheck;
+    private bool skipHistory;
+    private bool pendingSave;
+    private bool pendingPrint;
+    private bool pendingClose;
+    private decimal previousTotal;
+    private decimal previousTax;
+    private System.ComponentModel.IContainer components;
+    private PanelControl mainPanel;
+    private Panel buttonPanel;
+    private SimpleButton actionButton;
+    private SimpleButton closeButton;
+    private SimpleButton saveButton;
+    private GridControl itemGrid;
+    private GridView mainGridView;
+    private GridView detailGridView;
+    private GridView itemGridView;
+    private DateEdit transactionDateEdit;
+    private TextEdit transactionNoEdit;
+    private ComboBoxEdit codeComboBox;
+    private TextEdit referenceEdit;
+    private TextEdit ownerEdit;
+    private TextEdit amountEdit;
+    private TextEdit quantityEdit;
+    private TextEdit rateEdit;
+    private TextEdit totalEdit;
+    private TextEdit subtotalEdit;
+    private TextEdit roundingEdit;
+    private LabelControl grossLabel;
+    private LabelControl codeLabel;
+    private LabelControl netLabel;
+    private LabelControl balanceLabel;
+    private GridColumn codeColumn;
+    private GridColumn quantityColumn;
+    private GridColumn colCode;
+    private GridColumn codeColumn2;
+    private GridColumn priceColumn;
+    private GridColumn colBaseCost;
+    private GridColumn colSurcharge;
+    private GridColumn colTotal;
+    private SimpleButton okButton;
+    private SimpleButton printButton;
+    private SimpleButton deleteButton;
+    private SimpleButton cancelButton;
+    private GridColumn sortColumn;
+    private GridColumn idColumn;
+    private System.Windows.Forms.Timer clockTimer;
+    private PictureEdit photoEdit;
+    private TextEdit advanceEdit;
+    private RepositoryItemTextEdit codeRepository;
+    private RepositoryItemTextEdit nameRepository;
+    private RepositoryItemTextEdit priceRepository;
+    private TextEdit commentEdit;
+    private LabelControl addressLabel;
+    private TextEdit discountEdit;
+    private GridColumn sourceColumn;
+    private RepositoryItemTextEdit amountRepository;
+    private TextEdit descriptionEdit;
+    private SimpleButton copyButton;
+    private GridColumn typeColumn;
+    private SimpleButton refreshButton;
+    private LookUpEdit sourceLookUp;
+    private GridColumn customerColumn;
+    private Panel headerPanel;
+    private Panel footerPanel;
+    private Panel leftPanel;
+    private Panel feePanel;
+    private LabelControl statusLabel;
+    private Panel infoPanel;
+    private LabelControl dueLabel;
+    private LabelControl typeLabel;
+    private LabelControl dateLabel;
+    private LabelControl referenceLabel;
+    private LabelControl contactLabel;
+    private LabelControl captionLabel;
+    private LabelControl vatLabel;
+    private LabelControl balanceLabel2;
+    private LabelControl statusLabel2;
+    private GridColumn storageColumn;
+    private TextEdit notesEdit;
+    private SpinEdit daysSpinEdit;
+    private DateEdit dueDateEdit;
+    private LabelControl dueDateLabel;
+    private TextEdit changeEdit;
+    private TextEdit paidEdit;
+    private LabelControl paidLabel;
+    private LabelControl changeLabel;
+    private TextEdit extraEdit;
+    private SimpleButton addRowButton;
+    private SimpleButton editRowButton;
+    private SimpleButton deleteRowButton;
+    private SimpleButton exportButton;
+    private SimpleButton helpButton;
+    private RepositoryItemTextEdit quantityRepository;
+    private LabelControl paymentLabel;
+    private ComboBoxEdit accountComboBox;
+    private RepositoryItemComboBox paymentRepository;
+    private RepositoryItemTextEdit remarkRepository;
+    private SimpleButton calculateButton;
+    private GridColumn unitColumn;
+    private TextEdit taxEdit;
+    private LabelControl taxLabel;
+    private SimpleButton searchButton;
+    private GridColumn discountColumn;
+    private TextEdit otherTaxEdit;
+    private LabelControl otherTaxLabel;
+    private SimpleButton attachButton;
+    private MemoEdit memoEdit;
+    private SimpleButton clearButton;
+    private LabelControl memoLabel;
+    private GridColumn expiryColumn;
+    private GridColumn productionColumn;
+    private ComboBoxEdit taxTypeComboBox;
+    private LabelControl taxTypeLabel;
+    private GridColumn extraColumn;
+    private SimpleButton printPreviewButton;
+    private LabelControl filterLabel;
+    private TextEdit feeEdit;
+    private LabelControl feeLabel;
+    private SimpleButton viewItemButton;
+    private GridColumn colFreight;
+    private GridColumn lotColumn;
+    private GridColumn batchColumn;
+    private GridColumn serialColumn;
+    private Panel bottomPanel;
+    private XtraTabControl itemTabControl;
+    private XtraTabPage generalTab;
+    private XtraTabPage historyTab;
+    private LabelControl internalLabel;
+    private SimpleButton addItemButton;
+    private TextEdit baseAmountEdit;
+    private RepositoryItemTextEdit valueRepository;
+    private RepositoryItemTextEdit percentRepository;
+    private RepositoryItemTextEdit unitRepository;
+    private LabelControl overLabel;
+    private TextEdit codeEdit;
+    private SimpleButton generateButton;
+    private GridColumn colInsurance;
+    private GridColumn itemNameColumn;
+    private RepositoryItemDateEdit dateRepository;
+    private GridColumn colGrossValue;
+    private GridColumn colNetValue;
+    private SimpleButton importButton;
+    private GridColumn noteColumn;
+    private GridColumn statusColumn;
+    private LineItem stateTracker = new LineItem();
+    private string reportFilter = string.Empty;
+    private string historyKey = StringTable.ains(1114951764);
+    private string detailSql = StringTable.ains(1115372101);
+    private string tertiaryConfigKey = StringTable.ains(1114679925);
+    private string documentType = string.Empty;
+    private string documentNo = string.Empty;
+    private string selectedAccount = string.Empty;
+    private DateTime lastDate = DateTime.Now;
+    private string captionOne = string.Empty;
+    private string captionTwo = string.Empty;
+    private string captionThree = string.Empty;
+    private string captionFour = string.Empty;
+    private string captionFive = string.Empty;
+    private string captionSix = string.Empty;
+    private string captionSeven = string.Empty;
+    private string captionEight = string.Empty;
+    private string captionNine = string.Empty;
+    private string captionTen = string.Empty;
+    private bool autoSave = true;
+    private string paymentKind = StringTable.ains(1114675993);
+    private string dateSource = StringTable.ains(1114669486);
+    private string lastMessage = string.Empty;
+    private string itemCode = string.Empty;
+    private string defaultKey = StringTable.ains(1115017871);
+    private bool confirmSave = true;
+    private string pendingCode = string.Empty;
+    private string lastError = string.Empty;
+    public string approvalNote = string.Empty;
+
+    public DetailEditForm(string documentType)
+    {
+        InitializeComponent();
+
+        this.documentType = documentType;
+        this.editMode = ValueConverter.EditMode.ADD;
+        this.dataAccess = new QueryRunner(ConfigValues.Session);
+        this.catalog = new PermissionChecker();
+        this.amountCalculator = new PriceCalculator3(ConfigValues.Session);
+
+        this.defaultCache = new CacheEntryStore(defaultKey);
+        this.recordCache = new CacheEntryStore(this.documentType);
+        this.comboLookup = new AppDataService(ConfigValues.Session);
+        this.documentWriter = new ItemLookup2(ConfigValues.Session);
+        this.rowLoader = new JournalWriter3();
+        this.reportService = new ReportService();
+
+        // ApplyModeButtons reads editMode, so editMode has to be set first. documentNo is still
+        // empty at this point, so the caption is built without a document number.
+        ApplyModeButtons();
+        this.documentNo = string.Empty;
+    }
+
+    public DetailEditForm(string documentNo, string documentType)
+    {
+        InitializeComponent();
+
+        this.documentType = documentType;
+        this.editMode = ValueConverter.EditMode.EDIT;
+        this.dataAccess = new QueryRunner(ConfigValues.Session);
+        this.catalog = new PermissionChecker();
+        this.amountCalculator = new PriceCalculator3(ConfigValues.Session);
+
+        this.defaultCache = new CacheEntryStore(defaultKey);
+        this.recordCache = new CacheEntryStore(this.documentType);
+        this.comboLookup = new AppDataService(ConfigValues.Session);
+        this.documentWriter = new ItemLookup2(ConfigValues.Session);
+        this.rowLoader = new JournalWriter3();
+        this.reportService = new ReportService();
+
+        // In EDIT mode the caption takes documentNo, but documentNo is assigned only after this
+        // call. The caption is therefore built with the value the field held before, which is its
+        // empty initial value.
+        ApplyModeButtons();
+        this.documentNo = documentNo;
+    }
+
+    public void RefreshData2()
+    {
+        // A refresh skips the save confirmation, forces a reload, skips the stock check and writes
+        // no history entry, so ReloadRecord does not call SaveHistory for this pass.
+        confirmSave = false;
+        forceReload = true;
+        skipStockCheck = true;
+        skipHistory = true;
+        ApplyModeState(null, null);
+    }
+    public int RefreshDataWithStatus(out string status)
+    {
+        status = string.Empty;
+        // The status overload always switches to EDIT before reloading, whatever mode the form was
+        // opened in, so the load goes through the edit path even for a form created in ADD mode.
+        this.editMode = ValueConverter.EditMode.EDIT;
+        forceReload = true;
+        // The status text comes back through the out parameter. It starts empty, so a caller sees
+        // an empty string unless the load sets it.
+        return LoadRecordWithStatus(false, out status);
+    }
+
+    /// <summary>
+    /// Runs the per-mode load: ADD resets the form through ReloadRecord and ClearText, EDIT locks
+    /// the fields and loads the voucher named by documentNo. Any other mode skips loading but still
+    /// applies the visibility, styling and column setup that follows.
+    /// </summary>
+    private void ApplyModeState(object sender, EventArgs e)
+    {
+        if (this.editMode == ValueConverter.EditMode.ADD)
+        {
+            ReloadRecord();
+            ClearText();
+        }
+        else if (editMode == ValueConverter.EditMode.EDIT)
+        {
+            ApplyFieldStates(false);
+            LoadVoucher(documentNo);
+        }
+        // When this setting is off, the code combo, the advance field and their two labels are
+        // hidden on every load, whatever the mode.
+        if (!AppSettings.aoly)
+        {
+            codeComboBox.Visible = false;
+            advanceEdit.Visible = false;
+            contactLabel.Visible = false;
+            referenceLabel.Visible = false;
+        }
+
+        // A new DataSession bound to memoLabel is created on every call, so the previous one is
+        // replaced rather than reused.
+        refresher = new DataSession(memoLabel);
+        refresher.ajod();
+
+        // Matching the memo's back colour to the form lets it blend in with the surrounding
+        // background.
+        memoEdit.BackColor = this.BackColor;
+        memoEdit.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Default;
+
+        ValueConverter.aopc(mainPanel);
+        ValueConverter.aopc(deleteButton);
+        ValueConverter.aopc(saveButton);
+        ValueConverter.aopc(actionButton);
+        ValueConverter.aopc(printButton);
+        ValueConverter.aopc(closeButton);
+        ValueConverter.aopc(viewItemButton);
+        ValueConverter.aopd(mainGridView);
+
+        ValueConverter.aopi(codeColumn);
+        ValueConverter.aopi(quantityColumn);
+        ValueConverter.aopi(colCode);
+        ValueConverter.aopi(sourceColumn);
+        ValueConverter.aopi(codeColumn2);
+        ValueConverter.aopi(colInsurance);
+        ValueConverter.aopi(priceColumn);
+        ValueConverter.aopi(expiryColumn);
+        ValueConverter.aopi(colFreight);
+        ValueConverter.aopi(productionColumn);
+        ValueConverter.aopi(colBaseCost);
+        ValueConverter.aopi(colSurcharge);
+        ValueConverter.aopi(lotColumn);
+        ValueConverter.aopi(batchColumn);
+        ValueConverter.aopi(serialColumn);
+        ValueConverter.aopi(colTotal);
+        ValueConverter.aopi(storageColumn);
+        ValueConverter.aopi(colGrossValue);
+        ValueConverter.aopi(colNetValue);
+    }
+
+    private void CreateDetailTable()
+    {
+        // The table is rebuilt from scratch with no columns, so rows left over from an earlier
+        // document are dropped.
+        detailTable = null;
+        detailTable = new DataTable(StringTable.ains(1115470100));
+    }
+    /// <summary>
+    /// Builds the line table that becomes the grid's data source. The columns typed as decimal or
+    /// DateTime hold amounts and dates, and all the others default to string. Resets rowCount to
+    /// zero, so line numbering starts over for each new document.
+    /// </summary>
+    private void CreateMainTable()
+    {
+        itemRows = null;
+        itemRows = new DataTable(StringTable.ains(1114638785));
+
+        itemRows.Columns.Add(StringTable.ains(1114679833));
+        itemRows.Columns.Add(StringTable.ains(1114638846));
+        itemRows.Columns.Add(StringTable.ains(1114769599));
+        itemRows.Columns.Add(StringTable.ains(1114682231));
+        itemRows.Columns.Add(StringTable.ains(1114698683));
+        itemRows.Columns.Add(StringTable.ains(1114663675));
+        itemRows.Columns.Add(StringTable.ains(1114645252));
+        itemRows.Columns.Add(StringTable.ains(1115372148), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1115372131), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1114698715), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1114663655));
+        itemRows.Columns.Add(StringTable.ains(1114663786), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1114760780), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1114760946), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1114760883), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1114761076), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1114637804), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1114760759), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1115372050));
+        itemRows.Columns.Add(StringTable.ains(1115372032));
+        itemRows.Columns.Add(StringTable.ains(1114663320));
+        itemRows.Columns.Add(StringTable.ains(1114676363));
+        itemRows.Columns.Add(StringTable.ains(1115415788));
+        itemRows.Columns.Add(StringTable.ains(1114833634), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1115372093), typeof(decimal));
+        itemRows.Columns.Add(StringTable.ains(1114887458), typeof(DateTime));
+        itemRows.Columns.Add(StringTable.ains(1114771203));
+        itemRows.Columns.Add(StringTable.ains(1114887174));
+        itemRows.Columns.Add(StringTable.ains(1115372079), typeof(decimal));
+        rowCount = 0;
+    }
+
+    /// <summary>
+    /// Builds the payment table. Every column is left untyped, so each one holds strings, unlike
+    /// the decimal columns in the line table.
+    /// </summary>
+    private void CreateItemTable()
+    {
+        paymentTable = null;
+        paymentTable = new DataTable(StringTable.ains(1114796805));
+        paymentTable.Columns.Add(StringTable.ains(1114679833));
+        paymentTable.Columns.Add(StringTable.ains(1115393228));
+        paymentTable.Columns.Add(StringTable.ains(1114638846));
+        paymentTable.Columns.Add(StringTable.ains(1114663675));
+        paymentTable.Columns.Add(StringTable.ains(1115342924));
+        paymentTable.Columns.Add(StringTable.ains(1114663786));
+        paymentTable.Columns.Add(StringTable.ains(1114760780));
+        paymentTable.Columns.Add(StringTable.ains(1114760759));
+    }
+    private void ApplyModeButtons()
+    {
+        // Modes not listed here leave the buttons exactly as they were.
+        switch (editMode)
+        {
+            default:
+                break;
+            case ValueConverter.EditMode.ADD:
+
+                // A new document has nothing to delete, print, copy or view yet, so only save and
+                // the action button are enabled.
+                deleteButton.Enabled = false;
+                printButton.Enabled = false;
+                actionButton.Enabled = true;
+                saveButton.Enabled = true;
+
+                copyButton.Enabled = false;
+                viewItemButton.Enabled = false;
+
+                actionButton.Image = iResLib.Properties.Resources.refresh_16;
+                ValueConverter.aopc(this, 1, StringTable.ains(1115470086), StringTable.ains(1114692665), string.Empty);
+                actionButton.Text = StringTable.ains(1114684971);
+
+                ApplyFieldStates(false);
+
+                break;
+            // The EDIT and VIEW cases differ only in saveButton, which VIEW turns off. VIEW also
+            // leaves copyButton as it was, the same as EDIT.
+            case ValueConverter.EditMode.EDIT:
+
+                deleteButton.Enabled = true;
+                printButton.Enabled = true;
+                actionButton.Enabled = true;
+                saveButton.Enabled = true;
+
+                viewItemButton.Enabled = true;
+                actionButton.Image = iResLib.Properties.Resources.delete;
+                ValueConverter.aopc(this, 2, StringTable.ains(1115470135), StringTable.ains(1114692665), documentNo);
+                actionButton.Text = StringTable.ains(1114676945);
+
+                break;
+            case ValueConverter.EditMode.VIEW:
+
+                deleteButton.Enabled = true;
+                printButton.Enabled = true;
+                actionButton.Enabled = true;
+                saveButton.Enabled = false;
+
+                viewItemButton.Enabled = true;
+                actionButton.Image = iResLib.Properties.Resources.delete;
+                ValueConverter.aopc(this, 2, StringTable.ains(1115470135), StringTable.ains(1114692665), documentNo);
+                actionButton.Text = StringTable.ains(1114676945);
+
+                break;
+            // REFRESH resets the record and then locks the fields with ApplyFieldStates(true),
+            // unlike ADD, which passes false. Only delete stays enabled.
+            case ValueConverter.EditMode.REFRESH:
+                deleteButton.Enabled = true;
+                printButton.Enabled = false;
+                actionButton.Enabled = false;
+                saveButton.Enabled = false;
+
+                copyButton.Enabled = false;
+                viewItemButton.Enabled = false;
+                actionButton.Image = iResLib.Properties.Resources.refresh_16;
+                ValueConverter.aopc(this, 1, StringTable.ains(1115470086), StringTable.ains(1114692665), string.Empty);
+                ReloadRecord();
+
+                actionButton.Text = StringTable.ains(1114684971);
+
+                ApplyFieldStates(true);
+                break;
+        }
+    }
+
+    /// <summary>
+    /// Resets the form for a new document. The order matters: the tables are created before the
+    /// grid is bound to itemRows, and the date must be set before it is copied into lastDate.
+    /// </summary>
+    private void ReloadRecord()
+    {
+        // History is written unless a refresh has set skipHistory, and it is written before any
+        // field is cleared, while documentNo still holds the current value.
+        if (!skipHistory)
+        {
+            comboLookup.SaveHistory(this.documentNo, historyKey, false, string.Empty, string.Empty);
+        }
+
+        OnIdle();
+
+        // A fresh JournalWriter3 is created here, so the ten captions are re-read on every reset
+        // rather than cached from the constructor.
+        rowLoader = new JournalWriter3();
+
+        captionOne = rowLoader.avwd(StringTable.ains(1114687585));
+        captionTwo = rowLoader.avwd(StringTable.ains(1114687612));
+        captionThree = rowLoader.avwd(StringTable.ains(1114688417));
+        captionFour = rowLoader.avwd(StringTable.ains(1114687508));
+        captionFive = rowLoader.avwd(StringTable.ains(1114687531));
+        captionSix = rowLoader.avwd(StringTable.ains(1114687574));
+        captionSeven = rowLoader.avwd(StringTable.ains(1114690989));
+        captionEight = rowLoader.avwd(StringTable.ains(1114687545));
+        captionNine = rowLoader.avwd(StringTable.ains(1114688346));
+        captionTen = rowLoader.avwd(StringTable.ains(1114688362));
+
+        transactionNoEdit.Text = string.Empty;
+        descriptionEdit.EditValue = AppSettings.aogx;
+        // An editable date field starts at the local clock time. A read-only one takes its value
+        // from amountCalculator instead, so the user cannot change it and the value comes from
+        // that calculator.
+        if (!transactionDateEdit.Properties.ReadOnly)
+        {
+            transactionDateEdit.EditValue = DateTime.Now;
+        }
+        else
+        {
+            transactionDateEdit.EditValue = amountCalculator.urd();
+        }
+        commentEdit.EditValue = string.Empty;
+        sourceLookUp.EditValue = string.Empty;
+        codeComboBox.Text = string.Empty;
+        advanceEdit.EditValue = 0m;
+        quantityEdit.EditValue = 0m;
+        baseAmountEdit.EditValue = 0m;
+        subtotalEdit.EditValue = 0m;
+        amountEdit.EditValue = 0m;
+        totalEdit.EditValue = 0m;
+        discountEdit.EditValue = 0m;
+        taxEdit.EditValue = 0m;
+        otherTaxEdit.EditValue = 0m;
+        balanceAmount = 0m;
+        dateSource = StringTable.ains(1114669486);
+        nonCashTotal = 0m;
+        discountTotal = 0m;
+        availableLimit = 0m;
+        creditAmount = 0m;
+        depositAmount = 0m;
+        selectedIndex = 0;
+
+        notesEdit.Text = string.Empty;
+        itemGrid.DataSource = null;
+        ownerEdit.EditValue = PermissionChecker.ChildSettings;
+        roundingEdit.EditValue = 0m;
+
+        photoEdit.Image = null;
+        itemCode = string.Empty;
+        codeEdit.EditValue = string.Empty;
+        memoEdit.Text = string.Empty;
+        ValueConverter.aope(UiHelper.arsr);
+        comboLookup.FillCodeCombo(codeComboBox);
+
+        // Captions and the source lookup filter switch between two pairs of document types. Any
+        // other type keeps whatever captions the designer set.
+        if (documentType.Equals(DocumentTypes.afxr) || documentType.Equals(DocumentTypes.afxs))
+        {
+            typeLabel.Text = StringTable.ains(1114698961);
+            captionLabel.Text = StringTable.ains(1115376530);
+            comboLookup.SetupLookUpFiltered(sourceLookUp, StringTable.ains(1114698946));
+
+            sourceColumn.Caption = StringTable.ains(1115376913);
+        }
+        else if (documentType.Equals(DocumentTypes.afxx) || documentType.Equals(DocumentTypes.afxy))
+        {
+            typeLabel.Text = StringTable.ains(1114699707);
+            captionLabel.Text = StringTable.ains(1114689641);
+            comboLookup.SetupLookUpFiltered(sourceLookUp, StringTable.ains(1114699693));
+
+            sourceColumn.Caption = StringTable.ains(1115018918);
+        }
+
+        // FillByMode also sets autoFill through its out parameter, based on the current mode.
+        comboLookup.FillByMode(accountComboBox, editMode, out autoFill);
+        comboLookup.FillStatusCombo(taxTypeComboBox);
+
+        // These tables must exist before itemRows is bound to the grid further down. The grid's
+        // data source was set to null earlier so that it never shows the old table while it is
+        // being replaced.
+        CreateMainTable();
+        CreateItemTable();
+        CreateDetailTable();
+
+        // Remembers the account and the date as they stand right after the reset, to compare
+        // against later changes.
+        selectedAccount = accountComboBox.Text;
+        lastDate = transactionDateEdit.DateTime;
+
+        feePanel.Visible = AppSettings.aolr;
+        // The due-days spinner starts from the configured default. The value is cast to decimal
+        // because that is the type SpinEdit.Value expects.
+        daysSpinEdit.Value = (decimal)AppSettings.aogy;
+
+        rateEdit.EditValue = 0m;
+        changeEdit.EditValue = 0m;
+        paidEdit.EditValue = 0m;
+        feeEdit.EditValue = 0m;
+
+        ValueConverter.aopc(rateEdit, true);
+        ValueConverter.aopc(paidEdit, true);
+        ValueConverter.aopc(feeEdit, true);
+        ValueConverter.aopc(changeEdit, true);
+
+        ValueConverter.aopg(advanceEdit);
+        ValueConverter.aopd(quantityEdit);
+        ValueConverter.aopd(baseAmountEdit);
+        ValueConverter.aopc(subtotalEdit, true);
+        ValueConverter.aope(amountEdit);
+        ValueConverter.aopc(totalEdit, true);
+        ValueConverter.aopd(taxEdit, true);
+        ValueConverter.aopc(otherTaxEdit, true);
+        ValueConverter.aopc(roundingEdit, true);
+        ValueConverter.aopc(discountEdit, true);
+        ValueConverter.aopd(amountRepository);
+        ValueConverter.aope(nameRepository);
+        ValueConverter.aopd(codeRepository);
+        ValueConverter.aopf(priceRepository);
+        ValueConverter.aopf(valueRepository);
+        ValueConverter.aopf(percentRepository);
+        ValueConverter.aopf(unitRepository);
+        ValueConverter.aopg(quantityRepository);
+        ValueConverter.aoph(sourceColumn);
+        ValueConverter.aoph(codeColumn2);
+        ValueConverter.aoph(colInsurance);
+        ValueConverter.aopf(colBaseCost);
+        ValueConverter.aope(colSurcharge);
+        ValueConverter.aope(lotColumn);
+        ValueConverter.aope(batchColumn);
+        ValueConverter.aope(serialColumn);
+        ValueConverter.aopf(colTotal);
+        ValueConverter.aopg(storageColumn);
+
+        // The date editor is set up one way in ADD mode and another way in every other mode.
+        if (editMode == ValueConverter.EditMode.ADD)
+        {
+            ValueConverter.aopd(transactionDateEdit);
+        }
+        else
+        {
+            ValueConverter.aopc(transactionDateEdit);
+        }
+        ValueConverter.aopd(dueDateEdit);
+
+        itemGrid.DataSource = itemRows;
+
+        quantityColumn.OptionsColumn.AllowEdit = true;
+        // This first value is always overwritten by the if/else that follows, so paymentKind ends
+        // up as one of two fixed strings depending on the setting.
+        paymentKind = AppSettings.aohx.ToString();
+        if (AppSettings.aold.Equals(StringTable.ains(1114669486)))
+        {
+            paymentKind = StringTable.ains(1114675993);
+        }
+        else
+        {
+            paymentKind = StringTable.ains(1114679524);
+        }
+        canEdit = false;
+        storageColumn.Visible = AppSettings.aoma;
+        // The optional columns are set from the settings only while the general tab is selected.
+        // On the other tabs they keep their current visibility until UpdateColumnVisibility runs.
+        if (itemTabControl.SelectedTabPage == generalTab)
+        {
+            productionColumn.Visible = AppSettings.aomq;
+            expiryColumn.Visible = AppSettings.aomr;
+            colFreight.Visible = AppSettings.aoms;
+            colInsurance.Visible = AppSettings.aona;
+            colGrossValue.Visible = AppSettings.aomt;
+            colNetValue.Visible = AppSettings.aomt;
+        }
+        UpdateColumnVisibility(null, null);
+        // The code field, the over label and the generate button always start hidden after a
+        // reset, and auto-complete starts off.
+        codeEdit.Visible = false;
+        overLabel.Visible = false;
+        generateButton.Visible = false;
+        isAutoComplete = false;
+    }
+}

@@ -1,0 +1,1068 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
+{
+    #region save entry
+    /// <summary>
+    /// Validates the form, then adds or updates the document header and its lines in one batch.
+    /// Returns -1 when validation stops the save before any batch is run, 0 when the batch succeeds
+    /// and 1 when it fails. resultMessage is empty on most early exits and otherwise holds the
+    /// success text, the batch error or the validation text.
+    /// </summary>
+    private int SaveEntry(bool showMessage, out string resultMessage)
+    {
+        resultMessage = String.Empty;
+        RecordWriter3 updateQuery;
+        string message;
+        RecordWriter3 strQuerySer;
+        string entryNo;
+        int result = -1;
+        // In edit mode the permission check is skipped while a reload is pending or in bulk mode.
+        // The out argument also refreshes LastReference, which is written to the header and the
+        // audit log further down.
+        if (closeMode == ValueConverter.EditMode.Edit && !isReloadPending && !isBulkMode && !accessChecker.hel(StringTable.ains(1115372279), PermissionChecker.AccessLevel.Edit, true, out LastReference))
+        {
+            return result;
+        }
+
+        AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, isFirstRun);
+        if (!checker.arqd(dataKey, StringTable.ains(1114684745), StringTable.ains(1114687429), branchCode))
+            return result;
+
+        message = string.Empty;
+        DateTime entryDate;
+        int flag;
+        int serial;
+        DataTable entryRows;
+        DataTable oldRows;
+        string rowId;
+        string detailId;
+        string invoiceNo;
+        string note;
+        string args = string.Empty;
+
+        flag = -1;
+        entryNo = codeEdit.Text.Trim();
+
+        // A rejected start date returns before any other field check, with resultMessage set by
+        // the helper.
+        if (!UiHelper.ValidateStartDate(dateEdit.DateTime, showMessage, out resultMessage)) return result;
+
+        #region check all details
+        // Every required-field failure below shows a warning whatever showMessage says, and
+        // returns -1 without touching the database.
+        if (codeEdit.Text.Trim().Equals(string.Empty))
+        {
+            message = StringTable.ains(1114699216);
+            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            codeEdit.Focus();
+            // Writes the trimmed value back into the editor, so stray spaces around the number are
+            // dropped.
+            codeEdit.EditValue = entryNo;
+            return result;
+        }
+
+        if (dateEdit.EditValue == null)
+        {
+            message = StringTable.ains(1114699253);
+            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            dateEdit.Focus();
+            return result;
+        }
+
+        if ((!isReloadPending) && (customerLookUp.Text.Trim().Equals(string.Empty)))
+        {
+            message = StringTable.ains(1115366436);
+            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            customerLookUp.Focus();
+            return result;
+        }
+
+        if (categoryEdit.EditValue == null)
+        {
+            message = StringTable.ains(1114698445);
+            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            categoryEdit.Focus();
+            return result;
+        }
+
+        entryRows = (DataTable)itemsGrid.DataSource;
+
+        // A grid with no bound table and a bound table with no rows both give the same message.
+        if (entryRows == null)
+        {
+            message = StringTable.ains(1114645555);
+            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            itemsGrid.Focus();
+            return result;
+        }
+
+        if (entryRows.Rows.Count == 0)
+        {
+            message = StringTable.ains(1114645555);
+            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            itemsGrid.Focus();
+            return result;
+        }
+
+        // During a reload the payment value is not checked. When editing, it is checked only if it
+        // differs from the value last saved (discountTypeText), so a document whose stored value
+        // has since become invalid can still be saved unchanged.
+        if (!isReloadPending)
+        {
+            if (closeMode == ValueConverter.EditMode.Edit)
+            {
+                // paymentCombo.EditValue must not be null here, since ToString is called on it.
+                if ((discountTypeText != string.Empty) && (paymentCombo.EditValue.ToString() != discountTypeText))
+                {
+                    bool valid = catalogService.avrl(paymentCombo.EditValue.ToString());
+
+                    message = string.Empty;
+
+                    if (!valid)
+                    {
+                        message = StringTable.ains(1115372171) + paymentCombo.EditValue.ToString() + StringTable.ains(1115372361);
+                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return result;
+                    }
+                }
+            }
+            else
+            {
+                bool valid = catalogService.avrl(paymentCombo.EditValue.ToString());
+
+                message = string.Empty;
+
+                if (!valid)
+                {
+                    message = StringTable.ains(1115372171) + paymentCombo.EditValue.ToString() + StringTable.ains(1115372361);
+                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return result;
+                }
+            }
+        }
+        #endregion
+
+        decimal feeValue;
+        decimal interestValue, amountValue2;
+
+        interestValue = 0;
+        feeValue = 0;
+        amountValue2 = 0;
+
+        // Convert.ToDecimal turns a null EditValue into 0, so an empty editor counts as zero and
+        // passes the fee check.
+        feeValue = Convert.ToDecimal(feeEdit.EditValue);
+        interestValue = Convert.ToDecimal(interestEdit.EditValue);
+        amountValue2 = Convert.ToDecimal(amountEdit2.EditValue);
+
+        // Only the fee is checked for a negative value. The interest and the second amount are not
+        // range-checked.
+        if (feeValue < 0)
+        {
+            message = StringTable.ains(1115372402);
+            MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return result;
+        }
+
+        // A return of 1 stops the save. The message is kept only during a reload, when no dialog
+        // is shown and the caller must report it.
+        flag = CheckAmountMismatches();
+
+        if (flag == 1)
+        {
+            if (isReloadPending)
+            {
+                message = StringTable.ains(1115372339);
+                resultMessage = message;
+            }
+
+            return result;
+        }
+
+        // The default time stamp. Add mode overwrites it; edit mode rebuilds it from the date
+        // editor.
+        entryDate = DateTime.Now;
+
+        serial = 0;
+
+        // Progress is reported only in interactive saves. Reloads skip every progress, audit and
+        // dialog step.
+        if (!isReloadPending)
+            ValueConverter.awcd(10);
+
+        if (closeMode == ValueConverter.EditMode.Add)
+        {
+            // The number matches the placeholder constant, so a real number is fetched and entryNo
+            // re-read before the duplicate checks use it.
+            if (codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
+            {
+                LoadTextFromService();
+                entryNo = codeEdit.Text.Trim();
+            }
+
+            //verify that the entry number does not exist yet
+            flag = dataAccess.aocl(dataKey, StringTable.ains(1114679816), (object)entryNo);
+
+            if (flag == 1)
+            {
+                message = string.Format(StringTable.ains(1114698582), entryNo);
+                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                codeEdit.Focus();
+                return result;
+            }
+
+            //check for deleted entries
+            flag = dataAccess.aocl(sourceKey, StringTable.ains(1114679816), (object)entryNo);
+
+            if (flag == 1)
+            {
+                message = string.Format(StringTable.ains(1114698582), entryNo);
+                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                codeEdit.Focus();
+                return result;
+            }
+
+            // When the date is editable, the user's calendar day is combined with the current
+            // clock time. For example, a date of 5 March and a save at 14:07:31 store 5 March
+            // 14:07:31. A read-only date takes its value from the pricing service instead.
+            if (!dateEdit.Properties.ReadOnly)
+            {
+                int yr = dateEdit.DateTime.Year;
+                int mn = dateEdit.DateTime.Month;
+                int dy = dateEdit.DateTime.Day;
+                int hr = DateTime.Now.Hour;
+                int min = DateTime.Now.Minute;
+                int sec = DateTime.Now.Second;
+                entryDate = new DateTime(yr, mn, dy, hr, min, sec);
+            }
+            else
+            {
+                entryDate = pricingService.urd();
+            }
+
+            //insert header row
+            strQuerySer = new RecordWriter3();
+            // One batch carries the header, every line, the stock, package and ledger entries, and
+            // the journal. Nothing is written until ojc(out args) runs it near the end.
+            strQuerySer.ojd();
+            strQuerySer.ojc(RecordWriter3.BatchAction.Insert, dataKey);
+            strQuerySer.ojd(StringTable.ains(1114679816), (object)entryNo);
+            strQuerySer.ojd(StringTable.ains(1114698511), (object)descriptionEdit.EditValue);
+            strQuerySer.ojd(StringTable.ains(1115361941), (object)paymentCombo.EditValue);
+            strQuerySer.ojd(StringTable.ains(1114686090), (object)entryDate);
+            strQuerySer.ojd(StringTable.ains(1114682231), (object)branchCode);
+            strQuerySer.ojd(StringTable.ains(1114698741), (object)customerLookUp.EditValue);
+            strQuerySer.ojd(StringTable.ains(1115372528), (object)referenceEdit.EditValue);
+            strQuerySer.ojd(StringTable.ains(1114681173), (object)categoryEdit.EditValue);
+            strQuerySer.ojd(StringTable.ains(1114698528), (object)amountEdit.EditValue);
+            // noteEdit.EditValue must not be null, since ToString is called on it.
+            strQuerySer.ojd(StringTable.ains(1114686122), (object)noteEdit.EditValue.ToString());
+            strQuerySer.ojd(StringTable.ains(1115372513), (object)netSum);
+            strQuerySer.ojd(StringTable.ains(1115372433), (object)grossSum);
+            strQuerySer.ojd(StringTable.ains(1114645807), (object)baseAmountEdit.EditValue);
+            strQuerySer.ojd(StringTable.ains(1114760759), (object)interestEdit.EditValue);
+            strQuerySer.ojd(StringTable.ains(1115372422), (object)amountEdit2.EditValue);
+            strQuerySer.ojd(StringTable.ains(1115372470), (object)feeEdit.EditValue);
+            strQuerySer.ojd(StringTable.ains(1114698696), (object)statusEdit.EditValue);
+            strQuerySer.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
+            strQuerySer.ojd(StringTable.ains(1115417890), (object)dueDateText);
+            strQuerySer.ojd(StringTable.ains(1115372455), (object)referenceCode);
+            strQuerySer.ojd(StringTable.ains(1114919451), (object)sourceCode);
+            strQuerySer.ojd(StringTable.ains(1114914940), (object)feeEdit.EditValue);
+            strQuerySer.ojd(StringTable.ains(1115371607), (object)categoryEdit2.EditValue);
+
+            // An empty due-date editor stores today's date. Otherwise only the date part is kept
+            // and the time is dropped.
+            if (dueDateEdit.EditValue == null)
+            {
+                strQuerySer.ojd(StringTable.ains(1115367395), (object)DateTime.Today);
+            }
+            else
+            {
+                strQuerySer.ojd(StringTable.ains(1115367395), (object)dueDateEdit.DateTime.Date);
+            }
+            strQuerySer.ojd(StringTable.ains(1114698692), (object)AppSettings.aoik);
+            strQuerySer.ojd(StringTable.ains(1114928486), (object)ValueConverter.aopd());
+
+            strQuerySer.ojd(StringTable.ains(1115149258), (object)amountEdit3.EditValue);
+            strQuerySer.ojd(StringTable.ains(1114887335), (object)actionComboEdit.EditValue);
+
+            // An empty label is stored as an explicit null rather than an empty string.
+            if (!string.IsNullOrEmpty(currentLabel))
+            {
+                strQuerySer.ojd(StringTable.ains(1114773093), (object)currentLabel);
+            }
+            else
+            {
+                strQuerySer.ojd(StringTable.ains(1114773093), (object)null);
+            }
+
+            // This column is left out entirely when there is no reference, so the database default
+            // applies.
+            if (!string.IsNullOrEmpty(LastReference))
+            {
+                strQuerySer.ojd(StringTable.ains(1114698643), (object)LastReference);
+            }
+
+            strQuerySer.ojf();
+
+            if (!isReloadPending)
+                ValueConverter.awcd(20);
+
+            // Each grid row becomes one detail insert followed by its postings. Progress moves
+            // from 20 to 80 as rows are processed.
+            foreach (DataRow row in entryRows.Rows)
+            {
+                string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                string itemName = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+
+                string itemOption = ValueConverter.awcr(row[StringTable.ains(1115372032)]);
+                decimal rowCost = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+
+                //insert details
+                detailId = entryNo + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                strQuerySer.ojc(RecordWriter3.BatchAction.Insert, deleteQuery);
+                strQuerySer.ojd(StringTable.ains(1114679833), (object)detailId);
+                strQuerySer.ojd(StringTable.ains(1114698683), (object)ValueConverter.awcu(row[StringTable.ains(1114698683)]));
+                strQuerySer.ojd(StringTable.ains(1114679816), (object)entryNo);
+                strQuerySer.ojd(StringTable.ains(1114663675), (object)ValueConverter.awcr(row[StringTable.ains(1114663675)]));
+                strQuerySer.ojd(StringTable.ains(1114698715), (object)ValueConverter.awct(row[StringTable.ains(1114698715)]));
+                strQuerySer.ojd(StringTable.ains(1115372148), (object)ValueConverter.awct(row[StringTable.ains(1115372148)]));
+                strQuerySer.ojd(StringTable.ains(1114663655), (object)ValueConverter.awcr(row[StringTable.ains(1114663655)]));
+                strQuerySer.ojd(StringTable.ains(1114663786), (object)ValueConverter.awct(row[StringTable.ains(1114663786)]));
+                strQuerySer.ojd(StringTable.ains(1114760780), (object)ValueConverter.awct(row[StringTable.ains(1114760780)]));
+                strQuerySer.ojd(StringTable.ains(1114637804), (object)ValueConverter.awct(row[StringTable.ains(1114637804)]));
+                strQuerySer.ojd(StringTable.ains(1114760759), (object)ValueConverter.awct(row[StringTable.ains(1114760759)]));
+                strQuerySer.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
+                strQuerySer.ojd(StringTable.ains(1115372050), (object)ValueConverter.awcr(row[StringTable.ains(1115372050)]));
+                strQuerySer.ojd(StringTable.ains(1115415788), (object)ValueConverter.awcr(row[StringTable.ains(1115415788)]));
+                strQuerySer.ojd(StringTable.ains(1114959212), (object)rowCost);
+                strQuerySer.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
+                strQuerySer.ojd(StringTable.ains(1114771203), (object)ValueConverter.awcr(row[StringTable.ains(1114771203)]));
+                if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                {
+                    strQuerySer.ojd(StringTable.ains(1114773093), (object)ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                }
+                else
+                {
+                    strQuerySer.ojd(StringTable.ains(1114773093), (object)null);
+                }
+
+                strQuerySer.ojf();
+
+                // The net amount is the line amount minus whatever the pricing service derives
+                // from the amount, the interest column and the row's label. For example, an amount
+                // of 100 with a derived 15 gives a net of 85.
+                decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                decimal numRecStatus = 0;
+                string ledgerId = detailId;
+
+                // PostingMode picks the ledger routine. Standard also books packages and passes
+                // the cost. Simple posts without cost. Any other mode posts no ledger line here.
+                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                {
+                    pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, rowCost, ref strQuerySer);
+
+                    //insert packages for accountability
+                    pricingService.urd(itemCode, paymentCombo.Text, itemName, quantity, rowCost, rowBranch, false, ref strQuerySer);
+                }
+                else
+                {
+                    if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+                    {
+                        pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, ref strQuerySer);
+                    }
+                }
+
+                // The stock move is called with an old quantity of 0 and a new quantity equal to
+                // the row quantity, because a new line has nothing to reverse.
+                pricingService.urd(ValueConverter.awcr(row[StringTable.ains(1115372050)]), referenceEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1115372148)]), 0, ValueConverter.awct(row[StringTable.ains(1114698715)]), ref strQuerySer);
+
+                // Only rows whose option equals this constant get the extra package record.
+                if (itemOption.Equals(StringTable.ains(1114675194)))
+                {
+                    pricingService.urd(itemCode, itemName, ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref strQuerySer);
+                }
+
+                serial += 1;
+
+                if (!isReloadPending)
+                    ValueConverter.aopc((decimal)entryRows.Rows.Count, serial, 20, 80);
+            }
+
+            // If the number changed from the one the form opened with, rows tied to the old number
+            // are moved to the new one inside the same batch.
+            if (!documentNumber.Equals(entryNo))
+            {
+                documentReader.alvk(documentNumber, entryNo, ref strQuerySer);
+            }
+
+            SaveDetailRows(ref strQuerySer);
+
+            // For this action, and only when this setting is on, the interest is dropped from the
+            // journal. The header still keeps the interest editor's value.
+            if (actionComboEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.aonb.Equals(StringTable.ains(1114669486)))
+            {
+                interestValue = 0;
+            }
+
+            note = noteEdit.Text;
+            if (AppSettings.aooo == AppSettings.DisplayMode.Detailed)
+            {
+                // The display mode decides which ledger kind is written first. The second
+                // WriteLedgerEntries call always follows in add mode.
+                WriteLedgerEntries(ref strQuerySer, note, StringTable.ains(1115371640), StringTable.ains(1114675178), entryDate);
+            }
+            else
+            {
+                WriteLedgerEntries(ref strQuerySer, note, StringTable.ains(1114680627), StringTable.ains(1114675178), entryDate);
+            }
+
+            WriteLedgerEntries(ref strQuerySer, note, StringTable.ains(1114927652), StringTable.ains(1114675178), entryDate);
+
+            // The journal takes fixed groups of amount, account, sign and counter. Unused groups
+            // are passed as empty values or zeros, so their positions must stay the same.
+            // entrySequence is passed by ref and is reset to 0 after the batch.
+            configReader.ajzj(string.Empty, decimal.Zero, string.Empty, ref entrySequence, referenceCode, interestValue, StringTable.ains(1114675178), 0, filterText, amountValue2, StringTable.ains(1114675178), 0, dueDateText, string.Empty, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, sourceCode, feeValue, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, branchCode, ref strQuerySer);
+
+            // Runs the whole batch. A return of 0 means success; args holds the error text on
+            // failure.
+            flag = strQuerySer.ojc(out args);
+            strQuerySer = null;
+            entrySequence = 0;
+
+            if (flag == 0)
+            {
+                if (!isReloadPending)
+                {
+                    NoOpHelper.aayf(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115371636), string.Empty, entryNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, LastReference);
+                }
+
+                // After a save, documentNumber and discountTypeText become the baseline for the
+                // next edit's rename and payment checks.
+                documentNumber = entryNo;
+                discountTypeText = paymentCombo.Text;
+
+                if (!isReloadPending)
+                    LoadRecord(entryNo);
+
+                message = string.Format(StringTable.ains(1114697822), entryNo);
+                resultMessage = message;
+
+                if (showMessage)
+                {
+                    if (!isReloadPending)
+                    {
+                        invoiceNo = catalogService.afko(entryDate);
+                        if (invoiceNo != string.Empty)
+                        {
+                            message = message + invoiceNo;
+                        }
+                    }
+
+                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+
+                closeMode = ValueConverter.EditMode.Browse;
+
+                ApplyModeState();
+
+                CloseMatchingForms();
+
+                if (!isReloadPending)
+                    ValueConverter.aope(UiHelper.arsu);
+
+                result = 0;
+            }
+            else
+            {
+                // A return of -2 switches the form to edit mode, so a retry updates the record
+                // instead of inserting it again.
+                if (flag == -2)
+                {
+                    closeMode = ValueConverter.EditMode.Edit;
+                }
+
+                result = 1;
+                message = string.Format(StringTable.ains(1115366870), entryNo);
+                // On failure resultMessage holds the raw batch error, not the formatted message.
+                // The add path reports the error whenever there is no reload, whatever showMessage
+                // says.
+                resultMessage = args;
+                if (!isReloadPending)
+                    ErrorReporter.qbz(message, args);
+            }
+
+        }
+        else if (closeMode == ValueConverter.EditMode.Edit)
+        {
+            // A placeholder number cannot be saved over an existing document.
+            if (codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
+            {
+                message = string.Format(StringTable.ains(1114697783), entryNo);
+                resultMessage = message;
+
+                if (!isReloadPending)
+                {
+                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    codeEdit.Focus();
+                }
+                return result;
+            }
+
+            //verify if the entry has already been removed
+            flag = dataAccess.aocl(dataKey, StringTable.ains(1114679816), (object)documentNumber);
+            if (flag == 0)
+            {
+                message = string.Format(StringTable.ains(1114697974), documentNumber);
+                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                closeMode = ValueConverter.EditMode.Cleared;
+                ApplyModeState();
+                return result;
+            }
+
+            //if the edited entry number already exists
+            if (!entryNo.Equals(documentNumber))
+            {
+                flag = dataAccess.aocl(dataKey, StringTable.ains(1114679816), (object)entryNo);
+                if (flag == 1)
+                {
+                    message = string.Format(StringTable.ains(1114698582), entryNo);
+                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    codeEdit.Focus();
+                    return result;
+                }
+
+                //check for deleted entries
+                flag = dataAccess.aocl(sourceKey, StringTable.ains(1114679816), (object)entryNo);
+                if (flag == 1)
+                {
+                    message = string.Format(StringTable.ains(1114698582), entryNo);
+                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    codeEdit.Focus();
+                    return result;
+                }
+
+                if (ValueConverter.aopc(entryRows))
+                {
+                    message = string.Format(StringTable.ains(1115371543), entryNo);
+                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    codeEdit.Focus();
+                    codeEdit.Text = documentNumber;
+                    return result;
+                }
+            }
+
+            // Edit keeps the editor's full time. Add mode uses the current clock time instead.
+            int yr = dateEdit.DateTime.Year;
+            int mn = dateEdit.DateTime.Month;
+            int dy = dateEdit.DateTime.Day;
+            int hr = dateEdit.DateTime.Hour;
+            int min = dateEdit.DateTime.Minute;
+            int sec = dateEdit.DateTime.Second;
+            entryDate = new DateTime(yr, mn, dy, hr, min, sec);
+
+            // When aopc(entryRows) holds, catalogService.afkq must return an empty string for the
+            // save to continue. These two checks return -1 and show a dialog only when showMessage
+            // is set.
+            if (ValueConverter.aopc(entryRows))
+            {
+                string changedInfo = catalogService.afkq(detailTable, entryDate);
+                if (changedInfo != string.Empty)
+                {
+                    message = changedInfo;
+                    resultMessage = message;
+
+                    if (showMessage)
+                    {
+                        MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+
+                    return result;
+                }
+            }
+
+            message = catalogService.afko(documentNumber, entryDate, branchCode);
+
+            if (message != string.Empty)
+            {
+                resultMessage = message;
+
+                if (showMessage)
+                {
+                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
+
+                return result;
+            }
+
+            //update old record
+            updateQuery = new RecordWriter3();
+            // The header update is keyed on documentNumber, the old number, while it writes
+            // entryNo, so a rename happens in this single statement.
+            updateQuery.ojd();
+            updateQuery.ojc(RecordWriter3.BatchAction.Update, dataKey);
+            updateQuery.ojd(StringTable.ains(1114679816), (object)entryNo);
+            updateQuery.ojd(StringTable.ains(1114686090), (object)entryDate);
+            updateQuery.ojd(StringTable.ains(1114682231), (object)branchCode);
+            updateQuery.ojd(StringTable.ains(1114698741), (object)customerLookUp.EditValue);
+            updateQuery.ojd(StringTable.ains(1115372528), (object)referenceEdit.EditValue);
+            updateQuery.ojd(StringTable.ains(1114681173), (object)categoryEdit.EditValue);
+            updateQuery.ojd(StringTable.ains(1114698528), (object)amountEdit.EditValue);
+            updateQuery.ojd(StringTable.ains(1115361941), (object)paymentCombo.EditValue);
+            updateQuery.ojd(StringTable.ains(1114686122), (object)noteEdit.EditValue.ToString());
+            updateQuery.ojd(StringTable.ains(1115372513), (object)netSum);
+            updateQuery.ojd(StringTable.ains(1115372433), (object)grossSum);
+            updateQuery.ojd(StringTable.ains(1114645807), (object)baseAmountEdit.EditValue);
+            updateQuery.ojd(StringTable.ains(1114760759), (object)interestEdit.EditValue);
+            updateQuery.ojd(StringTable.ains(1115372422), (object)amountEdit2.EditValue);
+            updateQuery.ojd(StringTable.ains(1115372470), (object)feeEdit.EditValue);
+
+            // During a reload the status and modified time are left as they are.
+            if (!isReloadPending)
+            {
+                updateQuery.ojd(StringTable.ains(1114698111), (object)statusEdit.EditValue);
+                updateQuery.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
+            }
+            updateQuery.ojd(StringTable.ains(1115417890), (object)dueDateText);
+            updateQuery.ojd(StringTable.ains(1115372455), (object)referenceCode);
+            updateQuery.ojd(StringTable.ains(1114919451), (object)sourceCode);
+            updateQuery.ojd(StringTable.ains(1114914940), (object)feeEdit.EditValue);
+            updateQuery.ojd(StringTable.ains(1115371607), (object)categoryEdit2.EditValue);
+
+            if (dueDateEdit.EditValue == null)
+            {
+                updateQuery.ojd(StringTable.ains(1115367395), (object)DateTime.Today);
+            }
+            else
+            {
+                updateQuery.ojd(StringTable.ains(1115367395), (object)dueDateEdit.DateTime.Date);
+            }
+
+            updateQuery.ojd(StringTable.ains(1115149258), (object)amountEdit3.EditValue);
+            updateQuery.ojd(StringTable.ains(1114887335), (object)actionComboEdit.EditValue);
+
+            if (!string.IsNullOrEmpty(currentLabel))
+            {
+                updateQuery.ojd(StringTable.ains(1114773093), (object)currentLabel);
+            }
+            else
+            {
+                updateQuery.ojd(StringTable.ains(1114773093), (object)null);
+            }
+
+            if (!string.IsNullOrEmpty(LastReference))
+            {
+                updateQuery.ojd(StringTable.ains(1114698643), (object)LastReference);
+            }
+
+            updateQuery.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
+            updateQuery.ojf();
+
+            if (!isReloadPending)
+                ValueConverter.awcd(20);
+
+            // Stored lines are read by the new number, entryNo, before the batch runs. A nonzero
+            // return aborts the save with -1 even though the batch has been built.
+            string selectKey = StringTable.ains(1115371661);
+            oldRows = null;
+
+            updateQuery.ojc(RecordWriter3.BatchAction.Select);
+            updateQuery.ojc(selectKey);
+            updateQuery.ojd(StringTable.ains(1114679816), (object)entryNo);
+
+            if (updateQuery.ojc(ref oldRows) > 0) return result;
+
+            serial = 0;
+
+            //delete removed rows
+            if (oldRows != null)
+            {
+                // A stored line missing from the grid is removed. Its stock, package and ledger
+                // effects are reversed before the delete is queued.
+                foreach (DataRow oldRow in oldRows.Rows)
+                {
+                    detailId = ValueConverter.awcr(oldRow[StringTable.ains(1114679833)]);
+
+                    if (ValueConverter.aopd(entryRows, StringTable.ains(1114679833), detailId) == -1)
+                    {
+                        DataRow storedRow = ValueConverter.awcl(oldRows, StringTable.ains(1114679833), detailId);
+
+                        decimal oldQuantity = ValueConverter.awct(storedRow[StringTable.ains(1114698715)]);
+                        string oldBranch = ValueConverter.awcr(oldRow[StringTable.ains(1114682231)]);
+
+                        pricingService.urd(ValueConverter.awcr(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, ValueConverter.awcr(oldRow[StringTable.ains(1114663675)]), ValueConverter.awct(storedRow[StringTable.ains(1115372148)]), oldQuantity, decimal.Zero, ref updateQuery);
+
+                        pricingService.urh(ValueConverter.awcr(oldRow[StringTable.ains(1114679816)]), ValueConverter.awcr(oldRow[StringTable.ains(1114663675)]), ValueConverter.awcr(oldRow[StringTable.ains(1114679833)]), branchCode, ref updateQuery);
+
+                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        {
+                            // The package reversal uses the negated old quantity and the
+                            // previously saved payment text.
+                            pricingService.urd(ValueConverter.awcr(oldRow[StringTable.ains(1114663675)]), discountTypeText, ValueConverter.awcr(oldRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.awct(oldRow[StringTable.ains(1114698715)]), ValueConverter.awct(oldRow[StringTable.ains(1114959212)]), oldBranch, false, ref updateQuery);
+                            pricingService.urd(detailId, entryNo, branchCode, PriceCalculator3.PostingKind.Removal, ref updateQuery);
+                        }
+                        else
+                        {
+                            if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+                            {
+                                decimal oldAmount = ValueConverter.awct(oldRow[StringTable.ains(1114666594)]);
+                                decimal newAmount = 0;
+                                string oldUnit = ValueConverter.awcr(oldRow[StringTable.ains(1114663403)]);
+                                string oldAccount = ValueConverter.awcr(oldRow[StringTable.ains(1114663214)]);
+                                decimal oldValue = ValueConverter.awct(oldRow[StringTable.ains(1114679962)]);
+                                pricingService.urd(detailId, entryNo, discountTypeText, oldAccount, oldValue, oldUnit, oldAmount, newAmount, ref updateQuery);
+                            }
+                        }
+
+                        updateQuery.ojc(RecordWriter3.BatchAction.Delete, deleteQuery);
+                        updateQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)detailId, string.Empty);
+                        updateQuery.ojf();
+
+                        serial += 1;
+
+                        if (!isReloadPending)
+                            ValueConverter.aopc((decimal)entryRows.Rows.Count, serial, 20, 20);
+                    }
+                }
+            }
+
+            if (oldRows != null)
+            {
+                serial = 0;
+
+                // Grid rows are dispatched on their state column: changed, new, the third state,
+                // and otherwise unchanged. Only lines that are already stored go through this
+                // lookup.
+                foreach (DataRow row in entryRows.Rows)
+                {
+                    rowId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+
+                    //update row
+                    if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                    {
+                        // A changed row must still exist in oldRows. The lookup result is used
+                        // without a null check.
+                        DataRow storedRow = ValueConverter.awcl(oldRows, StringTable.ains(1114679833), rowId);
+
+                        string oldItemCode = ValueConverter.awcr(storedRow[StringTable.ains(1114663675)]);
+                        string newItemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                        string oldItemName = ValueConverter.awcr(storedRow[StringTable.ains(1114663655)]);
+                        string newItemName = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                        decimal oldQuantity = ValueConverter.awct(storedRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                        string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+                        string itemOption = ValueConverter.awcr(row[StringTable.ains(1115372032)]);
+                        decimal oldCost = ValueConverter.awct(storedRow[StringTable.ains(1114959212)]);
+                        decimal newCost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+
+                        updateQuery.ojc(RecordWriter3.BatchAction.Update, deleteQuery);
+                        updateQuery.ojd(StringTable.ains(1114679833), (object)rowId);
+                        updateQuery.ojd(StringTable.ains(1114679816), (object)entryNo);
+                        updateQuery.ojd(StringTable.ains(1114698683), (object)ValueConverter.awcu(row[StringTable.ains(1114698683)]));
+                        updateQuery.ojd(StringTable.ains(1114663675), (object)ValueConverter.awcr(row[StringTable.ains(1114663675)]));
+                        updateQuery.ojd(StringTable.ains(1114698715), (object)ValueConverter.awct(row[StringTable.ains(1114698715)]));
+                        updateQuery.ojd(StringTable.ains(1115372148), (object)ValueConverter.awct(row[StringTable.ains(1115372148)]));
+                        updateQuery.ojd(StringTable.ains(1114663655), (object)ValueConverter.awcr(row[StringTable.ains(1114663655)]));
+                        updateQuery.ojd(StringTable.ains(1114663786), (object)ValueConverter.awct(row[StringTable.ains(1114663786)]));
+                        updateQuery.ojd(StringTable.ains(1114760780), (object)ValueConverter.awct(row[StringTable.ains(1114760780)]));
+                        updateQuery.ojd(StringTable.ains(1114637804), (object)ValueConverter.awct(row[StringTable.ains(1114637804)]));
+                        updateQuery.ojd(StringTable.ains(1114760759), (object)ValueConverter.awct(row[StringTable.ains(1114760759)]));
+                        updateQuery.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
+                        updateQuery.ojd(StringTable.ains(1115372050), (object)ValueConverter.awcr(row[StringTable.ains(1115372050)]));
+                        updateQuery.ojd(StringTable.ains(1115415788), (object)ValueConverter.awcr(row[StringTable.ains(1115415788)]));
+                        updateQuery.ojd(StringTable.ains(1114959212), (object)newCost);
+                        updateQuery.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
+                        updateQuery.ojd(StringTable.ains(1114771203), (object)ValueConverter.awcr(row[StringTable.ains(1114771203)]));
+
+                        if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                        {
+                            updateQuery.ojd(StringTable.ains(1114773093), (object)ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                        }
+                        else
+                        {
+                            updateQuery.ojd(StringTable.ains(1114773093), (object)null);
+                        }
+
+                        updateQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowId, string.Empty);
+                        updateQuery.ojf();
+
+                        //update stocks
+                        pricingService.urd(ValueConverter.awcr(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, oldItemCode, newQuantity, oldQuantity, newQuantity, ref updateQuery);
+
+                        decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                        decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                        decimal totalAmountNew = 0;
+
+                        // Existing lines post against their stored ledger id, while new lines use
+                        // the composed detail id.
+                        string ledgerId = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+
+                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        {
+                            pricingService.ure(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, totalAmountNew, newCost, ref updateQuery);
+
+                            pricingService.urd(oldItemCode, discountTypeText, oldItemName, decimal.MinusOne * oldQuantity, oldCost, paymentCombo.Text, newItemName, newQuantity, newCost, rowBranch, false, ref updateQuery);
+                        }
+                        else
+                        {
+                            if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+                            {
+                                decimal oldAmount = ValueConverter.awct(storedRow[StringTable.ains(1114663786)]);
+                                decimal oldReceived = 0;
+                                decimal newAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]);
+                                decimal newReceived = 0;
+                                pricingService.urd(rowId, entryNo, newItemCode, discountTypeText, oldQuantity, oldItemName, oldAmount, oldReceived, paymentCombo.Text, newQuantity, newItemName, newAmount, newReceived, ref updateQuery);
+                            }
+                        }
+
+                        //add to packages for accountability
+                        if (itemOption.Equals(StringTable.ains(1114675194)))
+                        {
+                            pricingService.urd(newItemCode, newItemName, ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref updateQuery);
+                        }
+                    }
+                    else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                    {
+                        //add new row
+                        string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                        string itemName = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                        decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                        string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+                        string itemOption = ValueConverter.awcr(row[StringTable.ains(1115372032)]);
+                        // New lines are prefixed with the number the same way as in add mode.
+                        string newDetailId = entryNo + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                        decimal rowCost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+
+                        updateQuery.ojc(RecordWriter3.BatchAction.Insert, deleteQuery);
+                        updateQuery.ojd(StringTable.ains(1114679833), (object)newDetailId);
+                        updateQuery.ojd(StringTable.ains(1114698683), (object)ValueConverter.awcu(row[StringTable.ains(1114698683)]));
+                        updateQuery.ojd(StringTable.ains(1114679816), (object)entryNo);
+                        updateQuery.ojd(StringTable.ains(1114663675), (object)ValueConverter.awcr(row[StringTable.ains(1114663675)]));
+                        updateQuery.ojd(StringTable.ains(1114698715), (object)ValueConverter.awct(row[StringTable.ains(1114698715)]));
+                        updateQuery.ojd(StringTable.ains(1115372148), (object)ValueConverter.awct(row[StringTable.ains(1115372148)]));
+                        updateQuery.ojd(StringTable.ains(1114663655), (object)ValueConverter.awcr(row[StringTable.ains(1114663655)]));
+                        updateQuery.ojd(StringTable.ains(1114663786), (object)ValueConverter.awct(row[StringTable.ains(1114663786)]));
+                        updateQuery.ojd(StringTable.ains(1114760780), (object)ValueConverter.awct(row[StringTable.ains(1114760780)]));
+                        updateQuery.ojd(StringTable.ains(1114637804), (object)ValueConverter.awct(row[StringTable.ains(1114637804)]));
+                        updateQuery.ojd(StringTable.ains(1114760759), (object)ValueConverter.awct(row[StringTable.ains(1114760759)]));
+                        updateQuery.ojd(StringTable.ains(1114681700), (object)DateTime.Now);
+                        updateQuery.ojd(StringTable.ains(1115372050), (object)ValueConverter.awcr(row[StringTable.ains(1115372050)]));
+                        updateQuery.ojd(StringTable.ains(1115415788), (object)ValueConverter.awcr(row[StringTable.ains(1115415788)]));
+                        updateQuery.ojd(StringTable.ains(1114959212), (object)rowCost);
+                        updateQuery.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
+                        updateQuery.ojd(StringTable.ains(1114771203), (object)ValueConverter.awcr(row[StringTable.ains(1114771203)]));
+                        if (!string.IsNullOrEmpty(ValueConverter.awcr(row[StringTable.ains(1114887174)])))
+                        {
+                            updateQuery.ojd(StringTable.ains(1114773093), (object)ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                        }
+                        else
+                        {
+                            updateQuery.ojd(StringTable.ains(1114773093), (object)null);
+                        }
+                        updateQuery.ojf();
+
+                        decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                        decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                        decimal numRecStatus = 0;
+                        string ledgerId = newDetailId;
+
+                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        {
+                            pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, rowCost, ref updateQuery);
+
+                            //add packages for accountability
+                            pricingService.urd(itemCode, paymentCombo.Text, itemName, quantity, rowCost, rowBranch, false, ref updateQuery);
+                        }
+                        else
+                        {
+                            if (AppSettings.aoop == AppSettings.PostingMode.Simple)
+                            {
+                                pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, numRecStatus, ref updateQuery);
+                            }
+                        }
+
+                        if (itemOption.Equals(StringTable.ains(1114675194)))
+                        {
+                            pricingService.urd(itemCode, itemName, ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760780)]), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), ref updateQuery);
+                        }
+                    }
+                    else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
+                    {
+                        string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                        string itemName = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                        decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                        string ledgerId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                        decimal rowCost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                        decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                        decimal numRecStatus = 0;
+
+                        // Lines in this state only repost the ledger in Standard mode. No detail
+                        // row is written for them.
+                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        {
+                            pricingService.urd(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, itemCode, quantity, itemName, netAmount, totalAmount, numRecStatus, rowCost, ref updateQuery);
+                        }
+                    }
+                    else
+                    {
+                        // Unchanged lines still repost the ledger. Packages move only when the
+                        // payment text changed, and the only column updated is the one holding the
+                        // converted row value.
+                        DataRow storedRow = ValueConverter.awcl(oldRows, StringTable.ains(1114679833), rowId);
+
+                        string oldItemCode = ValueConverter.awcr(storedRow[StringTable.ains(1114663675)]);
+                        string oldItemName = ValueConverter.awcr(storedRow[StringTable.ains(1114663655)]);
+                        string newItemName = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                        decimal oldQuantity = ValueConverter.awct(storedRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                        string rowBranch = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+                        decimal oldCost = ValueConverter.awct(storedRow[StringTable.ains(1114959212)]);
+                        decimal newCost = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                        decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                        decimal totalAmountNew = 0;
+                        string ledgerId = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+
+                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        {
+                            pricingService.ure(ledgerId, entryNo, entryDate, branchCode, paymentCombo.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netAmount, totalAmount, totalAmountNew, newCost, ref updateQuery);
+
+                            if (!discountTypeText.Equals(paymentCombo.Text))
+                            {
+                                pricingService.urd(oldItemCode, discountTypeText, oldItemName, decimal.MinusOne * oldQuantity, oldCost, paymentCombo.Text, newItemName, newQuantity, newCost, rowBranch, false, ref updateQuery);
+                            }
+                        }
+
+                        updateQuery.ojc(RecordWriter3.BatchAction.Update, deleteQuery);
+                        updateQuery.ojd(StringTable.ains(1114679833), (object)rowId);
+                        updateQuery.ojd(StringTable.ains(1114698683), (object)ValueConverter.awcu(row[StringTable.ains(1114698683)]));
+                        updateQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), (object)rowId, string.Empty);
+                        updateQuery.ojf();
+                    }
+                    serial += 1;
+
+                    if (!isReloadPending)
+                        ValueConverter.aopc((decimal)entryRows.Rows.Count, serial, 20, 80);
+                }
+            }
+
+            // Only the detail rows are saved after the loop over the grid.
+            oldRows = null;
+
+            if (!documentNumber.Equals(entryNo))
+            {
+                documentReader.alvk(documentNumber, entryNo, ref updateQuery);
+            }
+
+            SaveDetailRows(ref updateQuery);
+
+            // Clears the previous journal for the old number before the new journal is written
+            // below.
+            configReader.ajzj(documentNumber, ref updateQuery);
+
+            if (actionComboEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.aonb.Equals(StringTable.ains(1114669486)))
+            {
+                interestValue = 0;
+            }
+
+            note = noteEdit.Text;
+            if (AppSettings.aooo == AppSettings.DisplayMode.Detailed)
+            {
+                WriteLedgerEntries(ref updateQuery, note, StringTable.ains(1115371640), StringTable.ains(1114675178), entryDate);
+            }
+            else
+            {
+                WriteLedgerEntries(ref updateQuery, note, StringTable.ains(1114680627), StringTable.ains(1114675178), entryDate);
+            }
+
+            configReader.ajzj(string.Empty, decimal.Zero, string.Empty, ref entrySequence, referenceCode, interestValue, StringTable.ains(1114675178), 0, filterText, amountValue2, StringTable.ains(1114675178), 0, dueDateText, string.Empty, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, sourceCode, feeValue, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, branchCode, ref updateQuery);
+
+            // Runs the whole edit batch at once, so validation failures after this point cannot
+            // leave partial writes.
+            flag = updateQuery.ojc(out args);
+            updateQuery = null;
+            entrySequence = 0;
+
+            if (flag == 0)
+            {
+                if (!isReloadPending)
+                {
+                    NoOpHelper.aayf(NoOpHelper.AuditAction.Save, branchCode, StringTable.ains(1115371934), string.Empty, entryNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, LastReference);
+                }
+
+                documentNumber = entryNo;
+                discountTypeText = paymentCombo.Text;
+
+                if (!isReloadPending)
+                    LoadRecord(entryNo);
+
+                result = 0;
+
+                message = string.Format(StringTable.ains(1114697822), entryNo);
+                resultMessage = message;
+
+                if (showMessage)
+                {
+                    if (!isReloadPending)
+                    {
+                        invoiceNo = catalogService.afko(entryDate);
+
+                        if (invoiceNo != string.Empty)
+                        {
+                            message = message + invoiceNo;
+                        }
+                    }
+
+                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+
+                // A full background sync starts only after a successful interactive save in
+                // Standard mode.
+                if (!isReloadPending && AppSettings.aoop == AppSettings.PostingMode.Standard)
+                {
+                    BackgroundSyncRunner runner = new BackgroundSyncRunner(branchCode, codeEdit.Text, this);
+                    runner.StartFullSync();
+                }
+
+                closeMode = ValueConverter.EditMode.Browse;
+
+                ApplyModeState();
+
+                if (!isReloadPending)
+                    CloseMatchingForms();
+
+                if (!isReloadPending)
+                    ValueConverter.aope(UiHelper.arsu);
+
+                if (!isReloadPending)
+                    ValueConverter.awcd(100);
+            }
+            else
+            {
+                resultMessage = args;
+                result = 1;
+                message = string.Format(StringTable.ains(1115366870), entryNo);
+
+                // On failure in edit mode, the error is shown only when showMessage is set, unlike
+                // in add mode.
+                if (showMessage)
+                {
+                    ErrorReporter.qbz(message, args);
+                }
+            }
+        }
+
+        return result;
+    }
+    #endregion
+}

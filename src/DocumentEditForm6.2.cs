@@ -1,0 +1,296 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using System.Data.SQLite;
+using Npgsql;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Layout;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraLayout;
+using DevExpress.LookAndFeel;
+using DevExpress.XtraGrid.Views.Grid;
+
+public sealed partial class DocumentEditForm6 : XtraForm
+{
+    private void RecalculateTotals2()
+    {
+        decimal lineResultTotal, settledAmount, taxAmount, roundedAdjust, goodsTotal, reducedTotal, extraTotal, prepaidTotal, otherAmount, confirmedTotal, discountRate, subtotal, paidValue, expectedPaid;
+        int rowCount;
+        System.Data.DataTable table = (System.Data.DataTable)itemGrid.DataSource;
+        goodsTotal = 0; reducedTotal = 0; lineResultTotal = 0; extraTotal = 0;
+        confirmedTotal = 0;
+        rowCount = 0;
+        // adfs and adft are reset before the empty-grid check, so with no data source both stay
+        // zero while the total fields keep their earlier values.
+        adfs = 0; adft = 0;
+        if (table == null)
+        {
+            return;
+        }
+        for (int i = 0; i < table.Rows.Count; i++)
+        {
+            decimal lineExtra;
+            goodsTotal += ValueConverter.awct(table.Rows[i][adv.ains(1114637804)]);
+            adfs += ValueConverter.awct(table.Rows[i][adv.ains(1114698715)]);
+            adft += ValueConverter.awct(table.Rows[i][adv.ains(1115372148)]);
+            decimal tientra = ValueConverter.awct(table.Rows[i][adv.ains(1114760759)]);
+            decimal lineAmount = ValueConverter.awct(table.Rows[i][adv.ains(1114637804)]);
+            // The same adho discount applies to every line and is read again for each row; each
+            // line's discount is rounded on its own before adba.urd splits it.
+            discountRate = Convert.ToDecimal(adho.EditValue);
+            if (discountRate > 0)
+            {
+                // At 10% a line of 250 becomes 250 - 25 = 225.
+                lineAmount = lineAmount - Math.Round(discountRate / 100 * lineAmount, AppSettings.aohd);
+            }
+            decimal lineResult = adba.urd(lineAmount, tientra, out lineExtra, ValueConverter.awcr(table.Rows[i][adv.ains(1114887174)]));
+            extraTotal += lineExtra;
+            lineResultTotal += lineResult;
+            if (ValueConverter.awcr(table.Rows[i][adv.ains(1114772287)]).Equals(adv.ains(1115388814)))
+            {
+                reducedTotal += ValueConverter.awct(table.Rows[i][adv.ains(1114637804)]);
+            }
+            decimal atot = ValueConverter.awct(table.Rows[i][adv.ains(1115372148)]);
+            // A line adds to the confirmed total only when the column is non-blank and its amount
+            // is positive.
+            if (!ValueConverter.awcr(table.Rows[i][adv.ains(1115372050)]).Trim().Equals(string.Empty) && atot > 0)
+            {
+                confirmedTotal += ValueConverter.awct(table.Rows[i][adv.ains(1114637804)]);
+            }
+            rowCount++;
+        }
+
+        settledAmount = confirmedTotal;
+        goodsTotal = Math.Round(goodsTotal, AppSettings.aoha);
+        decimal dueTotal = Convert.ToDecimal(adho.EditValue);
+
+        adhs.EditValue = goodsTotal;
+        netAmount.EditValue = adfs;
+
+        // The adhr deduction is rounded before subtracting, so the subtotal matches the rounded
+        // adjustment used later for the expected payment.
+        subtotal = goodsTotal - Math.Round(Convert.ToDecimal(adhr.EditValue), AppSettings.aohd);
+
+        otherAmount = Convert.ToDecimal(adit.EditValue);
+
+        taxAmount = Math.Round((Convert.ToDecimal(discountPercent.EditValue) / 100) * subtotal, AppSettings.aohd);
+
+        // Only the second action applies tax; the first clears the rate and shows the summed line
+        // results instead, and the third clears both the rate and the adjustment.
+        if (((TextEdit)actionBox).Text.Equals(adv.ains(1115022791)))
+        {
+            discountPercent.EditValue = 0m;
+            adjustmentAmount.EditValue = Math.Round(lineResultTotal, AppSettings.aohd);
+        }
+        else if (((TextEdit)actionBox).Text.Equals(adv.ains(1114841010)))
+        {
+            if (calcMode == adv.ains(1114922723))
+            {
+                decimal purchaseAmount = subtotal - reducedTotal;
+                // The tax base is the purchase amount times 11/12, so 1200 gives a base of 1100,
+                // and that base replaces the line extras summed in the loop.
+                decimal baseAmount = Math.Round(0.9166666666666666666666666667m * purchaseAmount, AppSettings.aohd);
+                extraTotal = baseAmount;
+                taxAmount = Math.Round(Convert.ToDecimal(discountPercent.EditValue) / 100 * baseAmount, AppSettings.aohd);
+            }
+            else
+            {
+                decimal purchaseAmount = subtotal - reducedTotal;
+                taxAmount = Math.Round(Convert.ToDecimal(discountPercent.EditValue) / 100 * purchaseAmount, AppSettings.aohd);
+                extraTotal = 0;
+            }
+            adjustmentAmount.EditValue = taxAmount;
+            subtotal += Convert.ToDecimal(adjustmentAmount.EditValue);
+        }
+        else
+        {
+            discountPercent.EditValue = 0m;
+            adjustmentAmount.EditValue = 0m;
+            subtotal += Convert.ToDecimal(adjustmentAmount.EditValue);
+            extraTotal = 0;
+        }
+
+        if (string.IsNullOrEmpty(adgs) && Convert.ToDecimal(adjustmentAmount.EditValue) > 0)
+        {
+            if (extraTotal > 0)
+            {
+                creditStatus.EditValue = adv.ains(1115355852);
+            }
+            else
+            {
+                creditStatus.EditValue = adv.ains(1115149094);
+            }
+        }
+
+        // Only these two adfu values add otherAmount to the amount due, and otherAmount counts as
+        // settled only when adfx plus otherAmount covers the whole due.
+        if (adfu.Equals(adv.ains(1114679524)) || adfu.Equals(adv.ains(1114679528)))
+        {
+            dueTotal = subtotal + otherAmount;
+            if (adfx + otherAmount >= dueTotal)
+            {
+                settledAmount += otherAmount;
+            }
+        }
+        else
+        {
+            dueTotal = subtotal;
+        }
+        // adnj receives the total before rounding, and its result is added before the single final
+        // rounding.
+        dueTotal += adnj(dueTotal, false);
+
+        // The amount due is rounded away from zero, while every other rounding here uses the
+        // default banker's rounding, so a midpoint such as 2.5 at zero places gives 3 here but 2
+        // elsewhere.
+        dueTotal = Math.Round(dueTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        amountDue.EditValue = dueTotal;
+
+        prepaidTotal = Convert.ToDecimal(depositAmount.EditValue) + Convert.ToDecimal(advanceAmount.EditValue) + addy + discountTotal + adea;
+        paidValue = Convert.ToDecimal(paidAmount.EditValue);
+
+        roundedAdjust = Math.Round(Convert.ToDecimal(adhr.EditValue), AppSettings.aohd);
+        expectedPaid = settledAmount - roundedAdjust + taxAmount;
+        // The paid amount is capped at adfx when the expected payment is positive; when it is zero
+        // or less, the text in adir, settledAmount and carryOver decide among the settled amount,
+        // the expected payment and adfx.
+        if (expectedPaid - adfy <= 0)
+        {
+            if ((((TextEdit)adir).Text.Equals(string.Empty)) || settledAmount == 0)
+            {
+                paidAmount.EditValue = settledAmount;
+                paidValue = settledAmount;
+            }
+            else if (carryOver.Equals(0))
+            {
+                if (adfx - expectedPaid > 0)
+                {
+                    paidAmount.EditValue = expectedPaid;
+                    paidValue = expectedPaid;
+                }
+                else
+                {
+                    paidAmount.EditValue = adfx;
+                    paidValue = adfx;
+                }
+                // With a negative expected payment and adfx at zero, the paid amount is held at
+                // zero rather than the negative figure.
+                if (expectedPaid < 0 && adfx == 0)
+                {
+                    paidAmount.EditValue = adfx;
+                    paidValue = adfx;
+                }
+            }
+            else
+            {
+                paidAmount.EditValue = expectedPaid;
+                paidValue = expectedPaid;
+            }
+        }
+        else
+        {
+            if (adfx - expectedPaid > 0)
+            {
+                paidAmount.EditValue = expectedPaid;
+                paidValue = expectedPaid;
+            }
+            else
+            {
+                paidAmount.EditValue = adfx;
+                paidValue = adfx;
+            }
+        }
+
+        // A balance left over is written only for the adv source, or for the two listed customer
+        // types when adca is positive; in other cases the value stays as it was or is set to zero.
+        if (dueTotal - paidValue - prepaidTotal > 0)
+        {
+            if (sourceCode == adv.ains(1114675194))
+            {
+                changeDue.EditValue = dueTotal - paidValue - prepaidTotal;
+            }
+            else if (!adge || !isAmending)
+            {
+                if (customerType == ValueConverter.EditMode.Giavon || customerType == ValueConverter.EditMode.Khuyenmai)
+                {
+                    if (adca > 0)
+                    {
+                        changeDue.EditValue = dueTotal - paidValue - prepaidTotal;
+                    }
+                    else
+                    {
+                        changeDue.EditValue = 0m;
+                    }
+                }
+                else
+                {
+                    changeDue.EditValue = 0m;
+                }
+            }
+        }
+        else
+        {
+            changeDue.EditValue = 0m;
+        }
+
+        decimal deposit, advance;
+        deposit = Convert.ToDecimal(depositAmount.EditValue);
+        advance = Convert.ToDecimal(advanceAmount.EditValue);
+
+        // The shortfall shown is the deposit above what is still owed after the paid amount and
+        // the advance; e.g. due 500, paid 300, advance 50 and deposit 200 leave 200 - 150 = 50.
+        if (deposit > dueTotal - paidValue - advance)
+        {
+            adle.Visible = true;
+            shortageAmount.Visible = true;
+            shortageAmount.EditValue = deposit - (dueTotal - paidValue - advance);
+        }
+        else
+        {
+            adle.Visible = false;
+            shortageAmount.Visible = false;
+            shortageAmount.EditValue = 0m;
+        }
+
+        // rowCount counts every row, including lines whose amounts are zero.
+        AppDataService.SetEditableByCount(paymentMethodEdit, adgh, rowCount);
+        UpdateBalanceWarning();
+        ComputeTotals();
+        UpdateShortageLabel();
+        HandleStateReset();
+    }
+
+    void UpdateShortageLabel()
+    {
+        // A shortfall of zero or less clears the label and resets adgn and lotNumber.
+        if (Convert.ToDecimal(shortageAmount.EditValue) <= 0)
+        {
+            adnc.Text = string.Empty;
+            adgn = 0;
+            lotNumber = adv.ains(1114669486);
+        }
+        else
+        {
+            string prefix = string.Empty;
+            if (lotNumber == adv.ains(1114680445))
+            {
+                prefix = adv.ains(1115434784);
+            }
+            if (lotNumber == adv.ains(1114674242))
+            {
+                prefix = adv.ains(1115434964);
+            }
+
+            // With adgn at zero the label keeps its previous text.
+            if (adgn > 0)
+            {
+                adnc.Text = string.Format(prefix + adv.ains(1115434951), adgn.ToString(adv.ains(1114674954) + AppSettings.aohd));
+            }
+        }
+    }
+
+    private void ClearDetails()
+    {
+    }
+}

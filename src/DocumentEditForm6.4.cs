@@ -1,0 +1,747 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
+{
+    #region fills
+    /// <summary>
+    /// Returns 0 when saving may go on and 1 when it should stop. A null adbe counts as nothing to
+    /// check and returns 0.
+    /// </summary>
+    private int ValidateAllocations(bool askToContinue)
+    {
+
+        string message = "";
+        int quantity, result, mismatchCount;
+        string itemName = string.Empty;
+
+        string itemCode = string.Empty;
+        int lineCount;
+        decimal conversion;
+        conversion = 0;
+        mismatchCount = result = 0;
+        lineCount = 0;
+        quantity = 0;
+        mismatchCount = 0;
+        if (adbe == null)
+            return 0;
+        message = StringTable.ains(1115371967);
+
+        foreach (DataRow row in adbe.Rows)
+        {
+            quantity = 0;
+            itemCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+            quantity = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
+            itemName = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+            conversion = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+            // Convert.ToInt32 rounds the conversion to the nearest whole number, with halves going
+            // to the even number. For example, 1.5 becomes 2 and 2.5 also becomes 2. So 3 units
+            // with a conversion of 12 expect 36 entry lines.
+            quantity = quantity * Convert.ToInt32(conversion);
+            // Only rows whose type column holds this one value are checked against the entry
+            // lines. All other rows are skipped.
+            if (ValueConverter.awcr(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            {
+                lineCount = CountLinesByCode(itemCode);
+                // Each entry line stands for one unit, so the converted quantity must equal the
+                // number of lines that carry this item code.
+                if (quantity != lineCount)
+                {
+                    message = message + StringTable.ains(1114928185) + itemName + StringTable.ains(1114670877) + ValueConverter.awcr(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+                    mismatchCount++;
+                }
+            }
+        }
+        // The closing text is added even when nothing mismatched. The message is only shown when
+        // mismatchCount is above zero.
+        message = message + StringTable.ains(1115375209);
+
+        if (askToContinue)
+        {
+            message = message + StringTable.ains(1115473080);
+        }
+
+        if (mismatchCount > 0)
+        {
+            // Without a prompt, a mismatch always stops the save. When adge is set the warning is
+            // not shown, but the result is still 1.
+            if (!askToContinue)
+            {
+                if (!adge)
+                {
+                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+                result = 1;
+            }
+            else
+            {
+                // Answering Yes accepts the mismatch and lets the save go on. Answering No stops
+                // it.
+                if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
+                {
+                    result = 0;
+                }
+                else
+                {
+                    result = 1;
+                }
+            }
+        }
+        return result;
+
+    }
+
+    /// <summary>
+    /// Counts entry lines whose code matches exactly. The comparison is ordinal and case-sensitive,
+    /// so an empty code only matches lines with an empty code.
+    /// </summary>
+    private int CountLinesByCode(string itemCode)
+    {
+        int count = 0;
+
+        foreach (object row in entryRowsTable.Rows)
+        {
+            if (ValueConverter.awcr(((DataRow)row)[StringTable.ains(1114679833)]).Equals(itemCode))
+            {
+                count++;
+            }
+        }
+
+        return count;
+    }
+
+
+    /// <summary>
+    /// Works the same way as CountLinesByCode, but matches on the paired-account column.
+    /// </summary>
+    private int CountLinesByAccount(string account)
+    {
+        int count = 0;
+
+        foreach (object row in entryRowsTable.Rows)
+        {
+            if (ValueConverter.awcr(((DataRow)row)[StringTable.ains(1115393228)]).Equals(account))
+            {
+                count++;
+            }
+        }
+
+        return count;
+    }
+
+    /// <summary>
+    /// Returns 0 when done or skipped, and -1 when a new document holds a line with an unexpected
+    /// status. Everything is queued on the batch passed in.
+    /// </summary>
+    private int PostEntries(ref RecordWriter3 batch)
+    {
+        // When adge is set and the document is not being amended, nothing is posted.
+        if (adge && (!isAmending))
+        {
+            return 0;
+        }
+
+        string reference, entryId, entryAccount;
+        string pairedAccount = string.Empty;
+        // When amending, the existing rows for every entry are queued for deletion before the
+        // lines are posted again, so each entry is written once rather than twice.
+        if (isAmending)
+        {
+            foreach (object row in entryRowsTable.Rows)
+            {
+                entryId = ValueConverter.awcr(((DataRow)row)[StringTable.ains(1115342924)]);
+                batch.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+                batch.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)entryId, StringTable.ains(1114674021));
+                batch.ojf();
+            }
+        }
+
+        // In Edit mode the journal lines for this document number are posted before the entry
+        // lines. This only happens when aoop is 0.
+        if (customerType == ValueConverter.EditMode.Edit)
+        {
+            reference = documentNumber;
+            if ((int)AppSettings.aoop == 0)
+            {
+                PostJournalLines(reference, ref batch);
+            }
+            adba.uri(reference, adbu, StringTable.ains(1114675194), ref batch);
+        }
+
+        // pairedAccount is set only when a row has a paired account, and it is not reset between
+        // rows.
+        foreach (DataRow row in entryRowsTable.Rows)
+        {
+            reference = descriptionEdit.Text.Trim();
+            entryId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
+            entryAccount = string.Empty;
+            // Lines with this status get the trimmed description put in front of their code to
+            // form the account. Other statuses use the bare code.
+            if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            {
+                entryAccount = reference + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                if (!ValueConverter.awcr(row[StringTable.ains(1115393228)]).Equals(string.Empty))
+                {
+                    pairedAccount = reference + ValueConverter.awcr(row[StringTable.ains(1115393228)]);
+                }
+
+                if ((int)AppSettings.aoop == 0)
+                {
+                    adba.urd(entryId, entryAccount, reference, adhi.DateTime,
+                        adbu, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
+
+                    adba.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, adbu, StringTable.ains(1114674978), ref batch);
+                }
+            }
+            else
+            {
+                // A new document may only hold lines with the status above. Any other status shows
+                // the line's status next to the item's status from adbe and ends with -1.
+                if (customerType == ValueConverter.EditMode.New)
+                {
+                    string itemStatus = string.Empty;
+
+                    // Without adbe, the item status shown in the warning stays empty.
+                    if (adbe != null)
+                    {
+                        itemStatus = ValueConverter.awcr(ValueConverter.awcl(adbe, StringTable.ains(1115433692), ValueConverter.awcr(row[StringTable.ains(1114663675)]))[StringTable.ains(1114638846)]);
+                    }
+
+                    MessageBox.Show(StringTable.ains(1115433675) + ValueConverter.awcr(row[StringTable.ains(1114638846)]) + StringTable.ains(1115433634) + itemStatus, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return -1;
+                }
+
+                entryAccount = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                if ((int)AppSettings.aoop == 0)
+                {
+                    adba.urd(entryId, entryAccount, reference, adhi.DateTime,
+                         adbu, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
+
+                    adba.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, adbu, StringTable.ains(1114674978), ref batch);
+                }
+            }
+        }
+
+
+        return 0;
+
+    }
+
+    /// <summary>
+    /// Queues the query and reads the rows into a local table, which is then dropped, so the caller
+    /// sees no result.
+    /// </summary>
+    private void ReportBatchLines(string reference, ref RecordWriter3 batch)
+    {
+        string query = string.Empty;
+        query = StringTable.ains(1115433804);
+        DataTable rows = null;
+
+        batch.ojc(RecordWriter3.BatchAction.Query);
+        batch.ojc(query);
+        batch.ojd(StringTable.ains(1115386032), reference);
+        batch.ojc(ref rows);
+    }
+
+    /// <summary>
+    /// For each journal row, urf is called twice: once keyed on the entry id joined to the item
+    /// account, and once joined to the paired account.
+    /// </summary>
+    private void PostJournalLines(string reference, ref RecordWriter3 batch)
+    {
+        string entryId;
+        string query = string.Empty;
+        entryId = string.Empty;
+        query = StringTable.ains(1115386109);
+        DataTable rows = null;
+
+        batch.ojc(RecordWriter3.BatchAction.Query);
+        batch.ojc(query);
+        batch.ojd(StringTable.ains(1115386032), reference);
+        // A result above zero ends the method before any line is written.
+        if (batch.ojc(ref rows) > 0)
+        {
+            return;
+        }
+
+        foreach (DataRow row in rows.Rows)
+        {
+            entryId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
+            string itemAccount = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+            string pairedAccount = ValueConverter.awcr(row[StringTable.ains(1115393228)]);
+            adba.urf(entryId + StringTable.ains(1114678098) + itemAccount, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref batch);
+            adba.urf(entryId + StringTable.ains(1114678098) + pairedAccount, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref batch);
+        }
+    }
+
+    /// <summary>
+    /// Each distribution type selects its own amount and account columns. The first two types take
+    /// their amount from adba.urd instead of the row.
+    /// </summary>
+    private void PostDistribution(ref RecordWriter3 batch, string reference, string distributionType, string remark, DateTime entryDate)
+    {
+        decimal amount, discountRate, deduction, limitRate, allocated;
+        amount = discountRate = deduction = limitRate = 0;
+
+
+        string documentCode;
+        string query;
+        string account, amountColumn, accountColumn, limitType;
+        account = amountColumn = accountColumn = documentCode = query = limitType = string.Empty;
+
+        if (distributionType.Equals(StringTable.ains(1114689329)))
+        {
+            amountColumn = StringTable.ains(1114928521);
+            accountColumn = StringTable.ains(1114928560);
+
+        }
+        else if (distributionType.Equals(StringTable.ains(1114680627)))
+        {
+            amountColumn = StringTable.ains(1114928558);
+            accountColumn = StringTable.ains(1114928560);
+
+        }
+        else if (distributionType.Equals(StringTable.ains(1114927692)))
+        {
+            amountColumn = StringTable.ains(1114927687);
+            accountColumn = StringTable.ains(1114927717);
+
+        }
+        else if (distributionType.Equals(StringTable.ains(1114927639)))
+        {
+            amountColumn = StringTable.ains(1114927618);
+            accountColumn = StringTable.ains(1114927658);
+
+        }
+        else if (distributionType.Equals(StringTable.ains(1114927652)))
+        {
+            amountColumn = StringTable.ains(1114927825);
+            accountColumn = StringTable.ains(1114927857);
+        }
+
+        documentCode = descriptionEdit.Text.Trim();
+        // These two types share one query shape, and all the other types use the second one.
+        if (distributionType.Equals(StringTable.ains(1114927692)) || distributionType.Equals(StringTable.ains(1114927639)))
+        {
+            query = StringTable.ains(1115433738) + amountColumn + StringTable.ains(1115420474) + accountColumn + StringTable.ains(1115433861) + amountColumn;
+        }
+        else
+        {
+            query = StringTable.ains(1115419865) + amountColumn + StringTable.ains(1115420474) + accountColumn + StringTable.ains(1115420145) + amountColumn;
+        }
+
+        allocated = 0;
+        DataTable rows = null;
+
+        batch.ojc(RecordWriter3.BatchAction.Query);
+        batch.ojc(query);
+        batch.ojd(StringTable.ains(1114679816), documentCode);
+        // A result above zero ends the method with nothing posted.
+        if (batch.ojc(ref rows) > 0)
+        {
+            return;
+        }
+
+        foreach (DataRow row in rows.Rows)
+        {
+            amount = ValueConverter.awct(row[StringTable.ains(1114927170)]);
+            account = ValueConverter.awcr(row[StringTable.ains(1114927217)]);
+            // For these two types the row amount is ignored. The allocation returned for the
+            // account is posted when it is above zero.
+            if (distributionType.Equals(StringTable.ains(1114689329)) || distributionType.Equals(StringTable.ains(1114680627)))
+            {
+                allocated = adba.urd(documentCode, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue), account, distributionType, ref batch);
+                if (distributionType.Equals(StringTable.ains(1114689329)))
+                {
+                    // Only the first type adds to adgl. WriteAllocationTotals takes adgl off the
+                    // base for its percentage charges, so this method has to run first.
+                    adgl += allocated;
+                }
+
+                if (allocated > decimal.Zero)
+                {
+                    // In these cases the payment method's account replaces the row's account.
+                    if (AppSettings.aomf && distributionType.Equals(StringTable.ains(1114680627)) || adbu.Equals(DocumentTypes.afye) && distributionType.Equals(StringTable.ains(1114680627)))
+                    {
+                        account = adaw.ajzn(paymentMethodEdit.EditValue.ToString());
+                    }
+
+                    // entrySequence is raised before each write, so the first line written here
+                    // gets the previous value plus one.
+                    entrySequence++;
+
+                    adaw.ajzj(account, allocated, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.ajzd, string.Empty, ref batch);
+                }
+
+                continue;
+            }
+
+            // Rows with a zero or negative amount are never posted.
+            if (amount > decimal.Zero)
+            {
+                // The discount and the limit deduction only apply when actionBox shows this value.
+                if (actionBox.Text.Equals(StringTable.ains(1115022791)))
+                {
+                    discountRate = Convert.ToDecimal(adho.EditValue);
+                    if (discountRate > decimal.Zero)
+                    {
+                        // For example, a rate of 10 on 250 gives a deduction of 25, which leaves
+                        // 225 after rounding to aohd decimals.
+                        deduction = (discountRate / new decimal(100)) * amount;
+                        amount -= Math.Round(deduction, AppSettings.aohd);
+                    }
+                    if (distributionType.Equals(StringTable.ains(1114927692)) || distributionType.Equals(StringTable.ains(1114927639)))
+                    {
+                        limitRate = ValueConverter.awct(row[StringTable.ains(1114887345)]);
+                        limitType = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
+                        // The limit deduction is worked out on the amount before it is rounded on
+                        // the next line. It is only taken off when limitRate is above zero.
+                        deduction = adba.ure(amount, limitRate, limitType);
+                        amount = Math.Round(amount, AppSettings.aohd);
+                        if (limitRate > Decimal.Zero)
+                        {
+                            amount -= deduction;
+                        }
+                    }
+                }
+
+                // Midpoints round away from zero here, so 2.345 at two decimals becomes 2.35 and
+                // not 2.34.
+                amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+                entrySequence++;
+
+                adaw.ajzj(account, amount, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.ajzd, string.Empty, ref batch);
+                continue;
+            }
+        }
+    }
+
+
+    /// <summary>
+    /// When a mode is 5 and its flag is 1, the charge is a percentage of adhs minus adgl, floored
+    /// at zero. For example, 5 percent of (1000 − 200) gives 40. Any other flag takes the fixed
+    /// value. When the mode is not 5, the field keeps its earlier value.
+    /// </summary>
+    private void WriteAllocationTotals(ref RecordWriter3 batch)
+    {
+        if (addl == 5)
+        {
+            if (addp == 1)
+            {
+                discountAmount = (addt / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - adgl));
+                // The base goes negative when adgl is larger than adhs. The floor keeps the charge
+                // at zero in that case.
+                if (discountAmount < decimal.Zero)
+                {
+                    discountAmount = (decimal)0;
+                }
+            }
+            else
+            {
+                discountAmount = addt;
+            }
+        }
+
+        if (addm == 5)
+        {
+            if (taxIsPercent == 1)
+            {
+                addi = (addu / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - adgl));
+                if (addi < decimal.Zero)
+                {
+                    addi = (decimal)0;
+                }
+            }
+            else
+            {
+                addi = addu;
+            }
+        }
+
+        if (addn == 5)
+        {
+            if (addr == 1)
+            {
+                feeAmount = (feeBase / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - adgl));
+                if (feeAmount < decimal.Zero)
+                {
+
+                    feeAmount = (decimal)0;
+                }
+            }
+            else
+            {
+                feeAmount = feeBase;
+            }
+        }
+
+        if (addo == 5)
+        {
+            if (adds == 1)
+            {
+                addk = (chargeBase / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - adgl));
+                if (addk < decimal.Zero)
+                {
+                    addk = (decimal)0;
+                }
+            }
+            else
+            {
+                addk = chargeBase;
+            }
+        }
+
+        // The four totals are written together onto the document row that matches the trimmed
+        // description.
+        string documentCode = descriptionEdit.Text.Trim();
+        batch.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114743747));
+        batch.ojd(StringTable.ains(1115418104), discountAmount);
+        batch.ojd(StringTable.ains(1115418102), addi);
+        batch.ojd(StringTable.ains(1115418084), feeAmount);
+        batch.ojd(StringTable.ains(1115418002), addk);
+        batch.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)documentCode, string.Empty);
+        batch.ojf();
+
+    }
+
+    private void WriteHeaderRecord(string source, string documentNo, ref RecordWriter3 batch)
+    {
+        // An empty aden means no header exists yet. A new key is generated and the row is
+        // inserted. Otherwise the row with that key is updated.
+        if (aden.Trim().Equals(string.Empty))
+        {
+            aden = adav.afkp(StringTable.ains(1114742951), StringTable.ains(1114655535));
+            batch.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
+            batch.ojd(StringTable.ains(1114655535), aden);
+            batch.ojd(StringTable.ains(1115433076), adja.EditValue);
+            batch.ojd(StringTable.ains(1114769323), adep);
+            batch.ojd(StringTable.ains(1114768472), adeq);
+            batch.ojd(StringTable.ains(1114768469), ader);
+            batch.ojd(StringTable.ains(1114768125), ades);
+            batch.ojd(StringTable.ains(1114768224), adet);
+            batch.ojd(StringTable.ains(1114768145), adeu);
+            batch.ojd(StringTable.ains(1114769311), adev);
+
+
+            batch.ojd(StringTable.ains(1114749296), AppSettings.aogx);
+
+            // Optional fields are only written when they are not empty. On update, an empty value
+            // leaves the stored value as it was.
+            if (!string.IsNullOrEmpty(adfe))
+            {
+                batch.ojd(StringTable.ains(1114768110), adfe);
+            }
+
+            if (!string.IsNullOrEmpty(adff))
+            {
+                batch.ojd(StringTable.ains(1114768018), adff);
+            }
+
+            if (!string.IsNullOrEmpty(adfg))
+            {
+                batch.ojd(StringTable.ains(1114768208), adfg);
+            }
+
+            if (!string.IsNullOrEmpty(extraField4))
+            {
+                batch.ojd(StringTable.ains(1114768199), extraField4);
+            }
+
+            if (!string.IsNullOrEmpty(adfi))
+            {
+                batch.ojd(StringTable.ains(1114768056), adfi);
+            }
+
+            if (!string.IsNullOrEmpty(extraField6))
+            {
+                batch.ojd(StringTable.ains(1114768043), extraField6);
+            }
+
+            if (!string.IsNullOrEmpty(extraField7))
+            {
+                batch.ojd(StringTable.ains(1114768132), extraField7);
+            }
+
+            if (!string.IsNullOrEmpty(adfl))
+            {
+                batch.ojd(StringTable.ains(1114768172), adfl);
+            }
+            batch.ojf();
+        }
+        else
+        {
+            batch.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114742951));
+            batch.ojd(StringTable.ains(1115433076), adja.EditValue);
+            batch.ojd(StringTable.ains(1114769323), adep);
+            batch.ojd(StringTable.ains(1114768472), adeq);
+            batch.ojd(StringTable.ains(1114768469), ader);
+            batch.ojd(StringTable.ains(1114768125), ades);
+            batch.ojd(StringTable.ains(1114768224), adet);
+            batch.ojd(StringTable.ains(1114768145), adeu);
+            batch.ojd(StringTable.ains(1114769311), adev);
+
+            if (!string.IsNullOrEmpty(adfe))
+            {
+                batch.ojd(StringTable.ains(1114768110), adfe);
+            }
+
+            if (!string.IsNullOrEmpty(adff))
+            {
+                batch.ojd(StringTable.ains(1114768018), adff);
+            }
+
+            if (!string.IsNullOrEmpty(adfg))
+            {
+                batch.ojd(StringTable.ains(1114768208), adfg);
+            }
+
+            if (!string.IsNullOrEmpty(extraField4))
+            {
+                batch.ojd(StringTable.ains(1114768199), extraField4);
+            }
+
+            if (!string.IsNullOrEmpty(adfi))
+            {
+                batch.ojd(StringTable.ains(1114768056), adfi);
+            }
+
+            if (!string.IsNullOrEmpty(extraField6))
+            {
+                batch.ojd(StringTable.ains(1114768043), extraField6);
+            }
+
+            if (!string.IsNullOrEmpty(extraField7))
+            {
+                batch.ojd(StringTable.ains(1114768132), extraField7);
+            }
+
+            if (!string.IsNullOrEmpty(adfl))
+            {
+                batch.ojd(StringTable.ains(1114768172), adfl);
+            }
+            batch.ojc(StringTable.ains(1114655535), StringTable.ains(1114673589), (object)aden, StringTable.ains(1114674021));
+            batch.ojf();
+        }
+
+        // The second record is inserted for new documents or when no records exist for documentNo.
+        // Otherwise it is updated.
+        if ((!adav.HasRecordsFor(documentNo)) || customerType == ValueConverter.EditMode.New)
+        {
+            batch.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
+            batch.ojd(StringTable.ains(1114743482), documentNo);
+            batch.ojd(StringTable.ains(1114743258), aden);
+            batch.ojd(StringTable.ains(1115065736), documentReference);
+            batch.ojd(StringTable.ains(1115065793), adew);
+            batch.ojd(StringTable.ains(1115065832), adey);
+            batch.ojd(StringTable.ains(1115065852), adez);
+            batch.ojd(StringTable.ains(1115433061), adfa);
+            batch.ojd(StringTable.ains(1114745477), amountOutstanding);
+            batch.ojd(StringTable.ains(1115065830), adfd);
+            batch.ojd(StringTable.ains(1115423101), StringTable.ains(1115135530));
+            batch.ojd(StringTable.ains(1115423087), string.Empty);
+            batch.ojd(StringTable.ains(1115423004), string.Empty);
+            batch.ojd(StringTable.ains(1115426685), notes);
+            batch.ojf();
+        }
+        else
+        {
+            batch.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114743478));
+            batch.ojd(StringTable.ains(1114743482), documentNo);
+            batch.ojd(StringTable.ains(1114743258), aden);
+            batch.ojd(StringTable.ains(1115065736), documentReference);
+            // In Edit mode a negative adew is replaced by adex. LoadHeader sets adex from the same
+            // column as adew, so it keeps the value that was loaded.
+            if (customerType == ValueConverter.EditMode.Edit && adew < 0)
+            {
+                batch.ojd(StringTable.ains(1115065793), adex);
+            }
+            else
+            {
+                batch.ojd(StringTable.ains(1115065793), adew);
+            }
+            batch.ojd(StringTable.ains(1115065832), adey);
+            batch.ojd(StringTable.ains(1115065852), adez);
+            batch.ojd(StringTable.ains(1115433061), adfa);
+            batch.ojd(StringTable.ains(1114745477), amountOutstanding);
+            batch.ojd(StringTable.ains(1115065830), adfd);
+            batch.ojd(StringTable.ains(1115426685), notes);
+            // The update matches on documentNumber, while the value written above comes from
+            // documentNo.
+            batch.ojc(StringTable.ains(1114743482), StringTable.ains(1114673589), (object)documentNumber, string.Empty);
+            batch.ojf();
+        }
+    }
+
+    /// <summary>
+    /// Reads only the first header row. A result above zero, or an empty table, leaves every field
+    /// unchanged.
+    /// </summary>
+    private void LoadHeader(string documentNo, bool markLoaded)
+    {
+        adau.aocl(StringTable.ains(1115432977));
+        adau.aocl(StringTable.ains(1114698231), documentNo);
+        DataTable header = null;
+        if (adau.aocl(StringTable.ains(1114678444), ref header, true) > 0)
+        {
+            return;
+        }
+
+        if (header != null && header.Rows.Count > 0)
+        {
+            aden = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115433345)]);
+
+            adep = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114769323)]);
+            adeq = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768472)]);
+            ader = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768469)]);
+            ades = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768125)]);
+            adet = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768224)]);
+            adeu = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768145)]);
+            adev = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114769311)]);
+
+            adez = ValueConverter.awct(header.Rows[0][StringTable.ains(1115065852)]);
+            adfa = ValueConverter.awct(header.Rows[0][StringTable.ains(1115433061)]);
+
+            documentReference = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115065736)]);
+            // adew and adex are loaded from the same column. adex keeps the loaded value for
+            // WriteHeaderRecord to fall back on.
+            adew = ValueConverter.awcu(header.Rows[0][StringTable.ains(1115065793)]);
+            adex = ValueConverter.awcu(header.Rows[0][StringTable.ains(1115065793)]);
+            adey = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115065832)]);
+            amountOutstanding = ValueConverter.awct(header.Rows[0][StringTable.ains(1114745477)]);
+            adfd = ValueConverter.awcx(header.Rows[0][StringTable.ains(1115065830)]);
+            adfg = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768208)]);
+            extraField4 = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768199)]);
+            adfi = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768056)]);
+            extraField6 = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768043)]);
+            extraField7 = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768132)]);
+            adfl = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768172)]);
+            adfe = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768110)]);
+            adff = ValueConverter.awcr(header.Rows[0][StringTable.ains(1114768018)]);
+            notes = ValueConverter.awcr(header.Rows[0][StringTable.ains(1115426685)]);
+            // headerLoaded is only set when a row was found and the caller asked for it.
+            if (markLoaded)
+            {
+                headerLoaded = true;
+            }
+        }
+    }
+    #endregion
+
+}

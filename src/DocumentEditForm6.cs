@@ -1,0 +1,782 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using Npgsql;
+using DevExpress;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
+using DevExpress.XtraReports.UI;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.Utils;
+using DevExpress.XtraPrinting;
+using DevExpress.Utils.Drawing;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using System.Windows.Forms;
+
+public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
+{
+    /// <summary>
+    /// Form state fields. Strings start empty and decimals start at 0, so a fresh form has no
+    /// document, no customer and all totals at zero until it is loaded or cleared.
+    /// </summary>
+    string searchText = string.Empty;
+    string reportCaption = string.Empty;
+    string preferredUomKey = StringTable.ains(1114743747);
+    string preferredUomKey2 = StringTable.ains(1114743729);
+    string uomKey = StringTable.ains(1114679925);
+    string userName = string.Empty;
+    string templateName = StringTable.ains(1115017871);
+    string documentNumber = string.Empty;
+    string warehouseCode = string.Empty;
+    DateTime documentDateValue = DateTime.Now;
+    public string licenseKey = string.Empty;
+    string customerCode = string.Empty;
+    string customerAddress = string.Empty;
+    string customerCity = string.Empty;
+    string customerGroup = string.Empty;
+    string customerName = string.Empty;
+    string vendorName = string.Empty;
+    string vendorCode = string.Empty;
+    string itemCode = string.Empty;
+    string itemName = string.Empty;
+    string unitName = string.Empty;
+    string salesPerson = string.Empty;
+    string costCenterName = string.Empty;
+    string priorityTag = string.Empty;
+    string projectCode = string.Empty;
+    string costCenterCode = string.Empty;
+    string costCenterName2 = string.Empty;
+    string defaultFlag = StringTable.ains(1114669486);
+    string currencyCode = string.Empty;
+    string vatCode = string.Empty;
+    string sourceCode = string.Empty;
+    string shipVia = string.Empty;
+    string orderNumber = string.Empty;
+    string invoiceNumber = string.Empty;
+    string receiptNumber = string.Empty;
+    string referenceNumber = string.Empty;
+    string serialNumber = string.Empty;
+    string lotNumber2 = string.Empty;
+    string expiryDate = string.Empty;
+    string batchCode = string.Empty;
+    string locationCode = string.Empty;
+    string binCode = string.Empty;
+    string accountCode = string.Empty;
+    string accountName = string.Empty;
+    string taxCode = string.Empty;
+    string taxName = string.Empty;
+    string paymentTerm = string.Empty;
+    string paymentMethod = string.Empty;
+    string shippingAddress = string.Empty;
+    string shippingCity = string.Empty;
+    string contactName = string.Empty;
+    string contactPhone = string.Empty;
+    string remark1 = string.Empty;
+    string remark2 = string.Empty;
+    string remark3 = string.Empty;
+    string createdBy = string.Empty;
+    string approvedBy = string.Empty;
+    string postedBy = string.Empty;
+    /// <summary>
+    /// Both start at -1, outside the valid row and column range, meaning nothing is selected yet.
+    /// </summary>
+    int selectedRow = -1;
+    int selectedColumn = -1;
+    string lastError = string.Empty;
+    string documentReference = string.Empty;
+    string extraField1 = string.Empty;
+    string extraField2 = string.Empty;
+    string extraField3 = string.Empty;
+    string extraField4 = string.Empty;
+    string extraField5 = string.Empty;
+    string extraField6 = string.Empty;
+    string extraField7 = string.Empty;
+    string extraField8 = string.Empty;
+    string notes = string.Empty;
+    bool showTotals = true;
+    LineItem lineItems = new LineItem();
+    LineItem selectionState = new LineItem();
+    FixedWidthRecord fixedRecord = new FixedWidthRecord();
+    string statusText = StringTable.ains(1114675993);
+    string pendingReason = string.Empty;
+    string notePrompt = string.Empty;
+    string attachmentPath = string.Empty;
+    bool allowEdit = true;
+    bool isFirstLoad = true;
+    string lotNumber = string.Empty;
+    string filterText = string.Empty;
+    string filterCode = string.Empty;
+    string filterType = string.Empty;
+    string filterFrom = string.Empty;
+    string filterTo = string.Empty;
+    string filterCategory = string.Empty;
+    string filterStatus = string.Empty;
+    string filterRegion = string.Empty;
+    string filterBranch = string.Empty;
+    /// <summary>
+    /// The services below are all created in the constructors, one instance per form. Instance
+    /// methods can assume they are set.
+    /// </summary>
+    QueryRunner queryRunner;
+    AppDataService appDataService;
+    JournalWriter3 journalWriter;
+    LookUpPopulator lookUpPopulator;
+    CacheEntryStore userCacheStore;
+    CacheEntryStore templateCacheStore;
+    PriceCalculator3 priceCalculator;
+    ReportService validationService;
+    FeeCalculator sessionState;
+    ItemLookup2 itemLookup;
+    private DataTable primaryTable;
+    private DataTable entryRowsTable;
+    private DataTable lineTable;
+    private DataTable gridTable;
+    int primaryRowIndex = 0;
+    int entrySequence = 0;
+    DataSession ownerView;
+    bool isLoading = false;
+    bool isDirty = false;
+    bool headerLoaded = false;
+    PermissionChecker licenseChecker;
+    decimal originalAmount = 0;
+    decimal previousAmount = 0;
+    decimal roundingAmount = 0;
+    decimal discountAmount = 0;
+    decimal discountRate = 0;
+    decimal feeAmount = 0;
+    decimal feeRate = 0;
+    int lineCount = 0;
+    int itemCount = 0;
+    int currentRow = 0;
+    int lastRow = 0;
+    int decimalPlaces = 0;
+    int taxIsPercent = 0;
+    int feeIsPercent = 0;
+    int roundingMode = 0;
+    decimal subtotal = 0;
+    decimal taxAmount = 0;
+    decimal feeBase = 0;
+    decimal chargeBase = 0;
+    decimal grandTotal = 0;
+    decimal taxBase = 0;
+    decimal discountTotal = 0;
+    decimal netTotal = 0;
+    decimal paidTotal = 0;
+    decimal changeTotal = 0;
+    decimal depositTotal = 0;
+    decimal advanceTotal = 0;
+    decimal balanceTotal = 0;
+    decimal creditLimit = 0;
+    decimal creditUsed = 0;
+    decimal amountOutstanding = 0;
+    bool isPosted = false;
+    bool isLocked = false;
+    decimal quantityTotal = 0;
+    decimal weightTotal = 0;
+    decimal exchangeRate = 0;
+    decimal rateValue = 0;
+    decimal carryOver = 0;
+    /// <summary>
+    /// customerType holds the form's edit mode (New, Edit, Amend or View), not a customer
+    /// attribute. ApplyModeToControls reads it to set buttons, and HandleFormLoad reads it to
+    /// decide between clearing and loading.
+    /// </summary>
+    ValueConverter.EditMode customerType;
+    bool hasNewRows = false;
+    bool isEditing = false;
+    bool isAmending = false;
+    bool reloadRequested = false;
+    bool isPrinting = false;
+    bool skipNextRefresh = false;
+    bool hasChanges = false;
+    decimal baseQuantity = 0;
+    decimal unitFactor = 0;
+    decimal altQuantity = 0;
+    decimal altFactor = 0;
+    private System.ComponentModel.IContainer components = null;
+    private DevExpress.XtraEditors.PanelControl buttonPanel;
+    private System.Windows.Forms.Panel gridPanel;
+    private DevExpress.XtraEditors.SimpleButton actionButton;
+    private DevExpress.XtraEditors.SimpleButton cancelButton;
+    private DevExpress.XtraEditors.SimpleButton refreshButton;
+    private DevExpress.XtraGrid.GridControl itemGrid;
+    private DevExpress.XtraGrid.Views.Grid.GridView gridView;
+    private DevExpress.XtraEditors.DateEdit documentDate;
+    private DevExpress.XtraEditors.TextEdit descriptionEdit;
+    private DevExpress.XtraEditors.ComboBoxEdit accountTypeEdit;
+    private DevExpress.XtraEditors.TextEdit referenceEdit;
+    private DevExpress.XtraEditors.TextEdit customerEdit;
+    private DevExpress.XtraEditors.TextEdit discountPercent;
+    private DevExpress.XtraEditors.TextEdit taxRateEdit;
+    private DevExpress.XtraEditors.TextEdit amountDue;
+    private DevExpress.XtraEditors.TextEdit adjustmentAmount;
+    private DevExpress.XtraEditors.TextEdit taxAmountEdit;
+    private DevExpress.XtraEditors.TextEdit totalEdit;
+    private DevExpress.XtraEditors.LabelControl discountLabel;
+    private DevExpress.XtraEditors.LabelControl totalLabel;
+    private DevExpress.XtraEditors.LabelControl dateLabel;
+    private DevExpress.XtraEditors.LabelControl statusLabel2;
+    private DevExpress.XtraGrid.Columns.GridColumn lineNumberColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn codeColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn descriptionColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn unitColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn quantityColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn priceColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn amountColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn noteColumn;
+    private DevExpress.XtraEditors.SimpleButton addButton;
+    private DevExpress.XtraEditors.SimpleButton editButton;
+    private DevExpress.XtraEditors.SimpleButton newButton;
+    private DevExpress.XtraEditors.SimpleButton printButton;
+    private DevExpress.XtraGrid.Columns.GridColumn idColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn typeColumn;
+    private System.Windows.Forms.Timer refreshTimer;
+    private DevExpress.XtraEditors.PictureEdit logoPicture;
+    private DevExpress.XtraEditors.TextEdit exchangeRateEdit;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit amountRepository;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit quantityRepository;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit priceRepository;
+    private DevExpress.XtraEditors.TextEdit taxEdit;
+    private DevExpress.XtraEditors.LabelControl taxLabel;
+    private DevExpress.XtraEditors.TextEdit discountValueEdit;
+    private DevExpress.XtraGrid.Columns.GridColumn batchColumn;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit textRepository;
+    private DevExpress.XtraEditors.TextEdit searchEdit;
+    private DevExpress.XtraEditors.SimpleButton addRowButton;
+    private DevExpress.XtraGrid.Columns.GridColumn accountColumn;
+    private DevExpress.XtraEditors.SimpleButton lookupButton;
+    private DevExpress.XtraEditors.LookUpEdit accountLookup;
+    private DevExpress.XtraGrid.Columns.GridColumn supplierColumn;
+    private System.Windows.Forms.Panel headerPanel;
+    private System.Windows.Forms.Panel leftPanel;
+    private System.Windows.Forms.Panel rightPanel;
+    private System.Windows.Forms.Panel detailPanel;
+    private DevExpress.XtraEditors.LabelControl headerLabel;
+    private System.Windows.Forms.Panel topPanel;
+    private DevExpress.XtraEditors.LabelControl filterLabel;
+    private DevExpress.XtraEditors.LabelControl fromDateLabel;
+    private DevExpress.XtraEditors.LabelControl amountLabel;
+    private DevExpress.XtraEditors.LabelControl vatLabel;
+    private DevExpress.XtraEditors.LabelControl exchangeRateLabel;
+    private DevExpress.XtraEditors.LabelControl shippingLabel;
+    private DevExpress.XtraEditors.LabelControl depositLabel;
+    private DevExpress.XtraEditors.LabelControl insuranceLabel;
+    private DevExpress.XtraEditors.LabelControl balanceLabel;
+    private DevExpress.XtraGrid.Columns.GridColumn extraColumn;
+    private DevExpress.XtraEditors.SpinEdit copiesSpin;
+    private DevExpress.XtraEditors.DateEdit valueDate;
+    private DevExpress.XtraEditors.LabelControl dueDateLabel;
+    private DevExpress.XtraEditors.TextEdit changeDue;
+    private DevExpress.XtraEditors.TextEdit depositAmount;
+    private DevExpress.XtraEditors.LabelControl projectLabel;
+    private DevExpress.XtraEditors.LabelControl departmentLabel;
+    private DevExpress.XtraEditors.TextEdit ownerEdit;
+    private DevExpress.XtraEditors.SimpleButton copyButton;
+    private DevExpress.XtraEditors.SimpleButton pasteButton;
+    private DevExpress.XtraEditors.SimpleButton exportButton;
+    private DevExpress.XtraEditors.SimpleButton importButton;
+    private DevExpress.XtraEditors.SimpleButton printPreviewButton;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit noteRepository;
+    private DevExpress.XtraEditors.LabelControl ownerLabel;
+    private DevExpress.XtraEditors.ComboBoxEdit paymentMethodEdit;
+    private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryCombo;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit codeRepository;
+    private DevExpress.XtraEditors.LabelControl priorityLabel;
+    private DevExpress.XtraEditors.LookUpEdit warehouseLookup;
+    private DevExpress.XtraEditors.SimpleButton closeButton;
+    private System.Windows.Forms.Panel toolbarPanel;
+    private System.Windows.Forms.Panel bottomPanel;
+    private DevExpress.XtraTab.XtraTabControl detailTabs;
+    private DevExpress.XtraTab.XtraTabPage listTab;
+    private DevExpress.XtraTab.XtraTabPage summaryPage;
+    private DevExpress.XtraGrid.Columns.GridColumn stockColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn lotColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn serialColumn;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit lotRepository;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit serialRepository;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit uomRepository;
+    private DevExpress.XtraEditors.SimpleButton deleteRowButton;
+    private DevExpress.XtraGrid.Columns.GridColumn reasonColumn;
+    private DevExpress.XtraEditors.SimpleButton insertButton;
+    private DevExpress.XtraEditors.SimpleButton approveButton;
+    private DevExpress.XtraEditors.SimpleButton rejectButton;
+    private DevExpress.XtraEditors.SimpleButton lookupItemButton;
+    private DevExpress.XtraEditors.LabelControl changeLabel;
+    private DevExpress.XtraEditors.TextEdit shortageAmount;
+    private DevExpress.XtraEditors.SimpleButton saveButton;
+    private DevExpress.XtraEditors.TextEdit netAmount;
+    private DevExpress.XtraEditors.LabelControl netLabel;
+    private DevExpress.XtraEditors.LabelControl noteLabel;
+    private DevExpress.XtraEditors.TextEdit creditEdit;
+    private DevExpress.XtraEditors.SimpleButton pickButton;
+    private DevExpress.XtraEditors.SimpleButton emailButton;
+    private DevExpress.XtraEditors.TextEdit paidAmount;
+    private DevExpress.XtraEditors.LabelControl paidLabel;
+    private DevExpress.XtraEditors.MemoEdit infoMemo;
+    private DevExpress.XtraEditors.SimpleButton historyButton;
+    private DevExpress.XtraEditors.LabelControl sessionLabel;
+    private DevExpress.XtraEditors.SimpleButton previewButton;
+    private DevExpress.XtraGrid.Columns.GridColumn priceLevelColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn costColumn;
+    private DevExpress.XtraEditors.ComboBoxEdit actionBox;
+    private DevExpress.XtraEditors.LabelControl reasonHintLabel;
+    private DevExpress.XtraGrid.Columns.GridColumn userColumn;
+    private DevExpress.XtraEditors.SimpleButton addItemButton;
+    private DevExpress.XtraGrid.Columns.GridColumn remarksColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn attachmentColumn;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit memoRepository;
+    private DevExpress.XtraGrid.Columns.GridColumn timestampColumn;
+    private DevExpress.XtraEditors.SimpleButton removeButton;
+    private DevExpress.XtraGrid.Columns.GridColumn discountColumn;
+    private DevExpress.XtraEditors.SimpleButton exportPdfButton;
+    private DevExpress.XtraEditors.LabelControl attachmentLabel;
+    private DevExpress.XtraEditors.TextEdit advanceAmount;
+    private DevExpress.XtraEditors.SimpleButton discountButton;
+    private DevExpress.XtraGrid.Columns.GridColumn approvedColumn;
+    private DevExpress.XtraEditors.SimpleButton addAttachmentButton;
+    private DevExpress.XtraEditors.LabelControl statusLabel;
+    private DevExpress.XtraGrid.Columns.GridColumn taxColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn versionColumn;
+    private DevExpress.XtraEditors.MemoEdit remarkMemo;
+    private DevExpress.XtraGrid.Columns.GridColumn totalColumn;
+    private DevExpress.XtraEditors.TextEdit quickSearchEdit;
+    private DevExpress.XtraGrid.Columns.GridColumn revisionColumn;
+    private DevExpress.XtraEditors.LabelControl rateLabel;
+    private DevExpress.XtraEditors.TextEdit rateEdit;
+    private DevExpress.XtraEditors.SimpleButton scanButton;
+    private DevExpress.XtraGrid.Columns.GridColumn dueColumn;
+    private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit dateRepository;
+    private DevExpress.XtraGrid.Columns.GridColumn effectiveColumn;
+    private DevExpress.XtraEditors.TextEdit weightEdit;
+    private DevExpress.XtraEditors.LabelControl effectiveLabel;
+    private DevExpress.XtraEditors.SimpleButton calcButton;
+    private DevExpress.XtraEditors.SimpleButton memoButton;
+    private DevExpress.XtraEditors.LabelControl weightLabel;
+    private DevExpress.XtraGrid.Columns.GridColumn weightColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn unitPriceColumn;
+    private DevExpress.XtraEditors.ComboBoxEdit creditStatus;
+    private DevExpress.XtraGrid.Columns.GridColumn categoryColumn;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit archiveRepository;
+    private DevExpress.XtraEditors.SimpleButton cancelNoteButton;
+    /// <summary>
+    /// Opens the form in New mode. Here the single argument is the user name, and documentNumber
+    /// stays empty. ApplyModeToControls runs during construction, so the New layout of buttons is
+    /// in place before the form loads.
+    /// </summary>
+    public DocumentEditForm6(string usr)
+    {
+        InitializeComponent();
+        userName = usr;
+        customerType = ValueConverter.EditMode.New;
+        queryRunner = new QueryRunner(ConfigValues.Session);
+        priceCalculator = new PriceCalculator3(ConfigValues.Session);
+        userCacheStore = new CacheEntryStore(usr);
+        templateCacheStore = new CacheEntryStore(templateName);
+        appDataService = new AppDataService(ConfigValues.Session);
+        itemLookup = new ItemLookup2(ConfigValues.Session);
+        journalWriter = new JournalWriter3();
+        lookUpPopulator = new LookUpPopulator();
+        validationService = new ReportService();
+        licenseChecker = new PermissionChecker();
+        sessionState = new FeeCalculator();
+        ApplyModeToControls();
+        documentNumber = string.Empty;
+    }
+    /// <summary>
+    /// Opens the form in Edit mode. The arguments are the reverse of what their names suggest: the
+    /// first (usr) becomes documentNumber and the second (frm) becomes userName and the user cache
+    /// key. Callers must pass the document number first.
+    /// </summary>
+    public DocumentEditForm6(string usr, string frm)
+    {
+        InitializeComponent();
+        userName = frm;
+        customerType = ValueConverter.EditMode.Edit;
+        queryRunner = new QueryRunner(ConfigValues.Session);
+        priceCalculator = new PriceCalculator3(ConfigValues.Session);
+        userCacheStore = new CacheEntryStore(frm);
+        templateCacheStore = new CacheEntryStore(templateName);
+        appDataService = new AppDataService(ConfigValues.Session);
+        itemLookup = new ItemLookup2(ConfigValues.Session);
+        journalWriter = new JournalWriter3();
+        lookUpPopulator = new LookUpPopulator();
+        validationService = new ReportService();
+        licenseChecker = new PermissionChecker();
+        sessionState = new FeeCalculator();
+        ApplyModeToControls();
+        // documentNumber is assigned only after ApplyModeToControls has run. Anything that reads
+        // it inside that call sees the value it had before this line.
+        documentNumber = usr;
+    }
+    /// <summary>
+    /// The pty argument is not read. The attachment column, the add-attachment button and the
+    /// status label are always hidden here, whatever is passed. UpdateAttachmentButtons is what can
+    /// show the button and the label again.
+    /// </summary>
+    private void HideActionPanels(string pty)
+    {
+        attachmentColumn.Visible = false;
+        addAttachmentButton.Visible = false;
+        statusLabel.Visible = false;
+    }
+    /// <summary>
+    /// Reloads the form without the first-load path. reloadRequested is raised before
+    /// HandleFormLoad runs. isEditing is cleared only after the reload, so the load itself still
+    /// sees the previous isEditing value.
+    /// </summary>
+    public void ResetEditState()
+    {
+        isFirstLoad = false;
+        reloadRequested = true;
+        // Null sender and args are fine here because HandleFormLoad reads neither.
+        HandleFormLoad(null, null);
+        isEditing = false;
+    }
+    /// <summary>
+    /// Same reload as ResetEditState, but isEditing and isAmending are set before HandleFormLoad.
+    /// The load therefore already runs in editing state.
+    /// </summary>
+    public void PrepareNewRecord()
+    {
+        isFirstLoad = false;
+        isEditing = true;
+        isAmending = true;
+        reloadRequested = true;
+        HandleFormLoad(null, null);
+    }
+    /// <summary>
+    /// Switches the mode value to Edit and saves through SaveChildEntries, passing its int result
+    /// and message straight back. ApplyModeToControls is not called again, so the buttons keep the
+    /// layout of the mode the form was built with.
+    /// </summary>
+    public int EditRecord(out string message)
+    {
+        message = string.Empty;
+        customerType = ValueConverter.EditMode.Edit;
+        isEditing = true;
+        return SaveChildEntries(false, out message);
+    }
+    /// <summary>
+    /// Also reached directly from ResetEditState and PrepareNewRecord, so it can run several times
+    /// on one form instance. New clears the form. Edit locks editing and reloads documentNumber.
+    /// Amend and View do neither, so whatever the controls already hold stays.
+    /// </summary>
+    private void HandleFormLoad(object sender, EventArgs e)
+    {
+        HideActionPanels(userName);
+        if (customerType == ValueConverter.EditMode.New) {
+            ClearForm();
+        } else if (customerType == ValueConverter.EditMode.Edit) {
+            SetEditState(false);
+            LoadDocument(documentNumber);
+        }
+        // When AppSettings.aoly is false, the account-type and exchange-rate editors and their
+        // labels are hidden. Nothing in this method makes them visible again when the flag is
+        // true, so they then keep their designer visibility.
+        if (!AppSettings.aoly) {
+            accountTypeEdit.Visible = false;
+            exchangeRateEdit.Visible = false;
+            exchangeRateLabel.Visible = false;
+            vatLabel.Visible = false;
+        }
+        // A new DataSession is created on every load and replaces the previous ownerView.
+        ownerView = new DataSession(sessionLabel);
+        ownerView.ajod();
+        // Giving the memo the form's background and no border makes it read as plain text rather
+        // than as an input box.
+        infoMemo.BackColor = this.BackColor;
+        infoMemo.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+        ValueConverter.aopc(buttonPanel);
+        ValueConverter.aopc(newButton);
+        ValueConverter.aopc(refreshButton);
+        ValueConverter.aopc(actionButton);
+        ValueConverter.aopc(editButton);
+        ValueConverter.aopc(cancelButton);
+        ValueConverter.aopc(saveButton);
+        // Applies to the grid view, then column by column. Columns not listed below, such as
+        // accountColumn or taxColumn, are not passed through aopi.
+        ValueConverter.aopd(gridView);
+        ValueConverter.aopi(lineNumberColumn);
+        ValueConverter.aopi(codeColumn);
+        ValueConverter.aopi(descriptionColumn);
+        ValueConverter.aopi(batchColumn);
+        ValueConverter.aopi(unitColumn);
+        ValueConverter.aopi(versionColumn);
+        ValueConverter.aopi(quantityColumn);
+        ValueConverter.aopi(priceLevelColumn);
+        ValueConverter.aopi(approvedColumn);
+        ValueConverter.aopi(costColumn);
+        ValueConverter.aopi(priceColumn);
+        ValueConverter.aopi(amountColumn);
+        ValueConverter.aopi(stockColumn);
+        ValueConverter.aopi(lotColumn);
+        ValueConverter.aopi(serialColumn);
+        ValueConverter.aopi(noteColumn);
+        ValueConverter.aopi(extraColumn);
+        ValueConverter.aopi(dueColumn);
+        ValueConverter.aopi(effectiveColumn);
+        // The amount and discount controls are shown only when the user passes this View-level
+        // check. The third argument is false for this call.
+        if (licenseChecker.hel(StringTable.ains(1115434682), PermissionChecker.AccessLevel.View, false)) {
+            discountLabel.Visible = true;
+            approveButton.Visible = true;
+            discountValueEdit.Visible = true;
+            pasteButton.Visible = true;
+            discountButton.Visible = true;
+            totalLabel.Visible = true;
+            discountPercent.Visible = true;
+            adjustmentAmount.Visible = true;
+            exportButton.Visible = true;
+            reasonHintLabel.Visible = true;
+            actionBox.Visible = true;
+        } else {
+            discountLabel.Visible = false;
+            approveButton.Visible = false;
+            discountValueEdit.Visible = false;
+            pasteButton.Visible = false;
+            discountButton.Visible = false;
+            totalLabel.Visible = false;
+            discountPercent.Visible = false;
+            adjustmentAmount.Visible = false;
+            exportButton.Visible = false;
+            reasonHintLabel.Visible = false;
+            actionBox.Visible = false;
+            // The last five controls in this branch are hidden without permission, but the granted
+            // branch does not set them. With permission, noteLabel, creditEdit, pickButton,
+            // creditStatus and cancelNoteButton keep whatever visibility they already had.
+            noteLabel.Visible = false;
+            creditEdit.Visible = false;
+            pickButton.Visible = false;
+            creditStatus.Visible = false;
+            cancelNoteButton.Visible = false;
+        }
+        // Runs after the permission block, so it sees the final visibility of the amount controls.
+        UpdateShortageLabel();
+    }
+    /// <summary>
+    /// Rebuilds the header table from scratch, discarding any rows it held. Columns added without a
+    /// type are strings, and amount columns are decimal. primaryRowIndex is reset with it, so the
+    /// index never points into a discarded table.
+    /// </summary>
+    private void BuildPrimaryTable()
+    {
+        primaryTable = null;
+        primaryTable = new DataTable(StringTable.ains(1114638785));
+        primaryTable.Columns.Add(StringTable.ains(1114679833));
+        primaryTable.Columns.Add(StringTable.ains(1114638846));
+        primaryTable.Columns.Add(StringTable.ains(1114769599));
+        primaryTable.Columns.Add(StringTable.ains(1114682231));
+        primaryTable.Columns.Add(StringTable.ains(1114698683));
+        primaryTable.Columns.Add(StringTable.ains(1114663675));
+        primaryTable.Columns.Add(StringTable.ains(1114645252));
+        primaryTable.Columns.Add(StringTable.ains(1114663320));
+        primaryTable.Columns.Add(StringTable.ains(1114676363));
+        primaryTable.Columns.Add(StringTable.ains(1115415788));
+        primaryTable.Columns.Add(StringTable.ains(1115372148), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1115372131), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1114698715), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1115434656), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1114663655));
+        primaryTable.Columns.Add(StringTable.ains(1114663786), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1114760780), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1114760946), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1114760883), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1114761076), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1114637804), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1114760759), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1115372050));
+        primaryTable.Columns.Add(StringTable.ains(1114769580));
+        primaryTable.Columns.Add(StringTable.ains(1114833634), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1114769751));
+        primaryTable.Columns.Add(StringTable.ains(1114769789));
+        primaryTable.Columns.Add(StringTable.ains(1114772287));
+        primaryTable.Columns.Add(StringTable.ains(1115387144), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1115372093), typeof(decimal));
+        // This is the only DateTime column in the header table. Values stored here must be
+        // DateTime or DBNull, not text.
+        primaryTable.Columns.Add(StringTable.ains(1114887458), typeof(DateTime));
+        primaryTable.Columns.Add(StringTable.ains(1114771203));
+        primaryTable.Columns.Add(StringTable.ains(1114887174));
+        primaryTable.Columns.Add(StringTable.ains(1115372079), typeof(decimal));
+        primaryTable.Columns.Add(StringTable.ains(1115434836), typeof(decimal));
+        primaryRowIndex = 0;
+    }
+    /// <summary>
+    /// Builds the detail entry table. It has the same table name and the same first four columns as
+    /// the line table from BuildLineTable, plus one extra string column before the trailing decimal
+    /// column. Code that copies rows between the two must allow for that extra column.
+    /// </summary>
+    private void BuildDetailTable()
+    {
+        entryRowsTable = null;
+        entryRowsTable = new DataTable(StringTable.ains(1114796805));
+        entryRowsTable.Columns.Add(StringTable.ains(1114679833));
+        entryRowsTable.Columns.Add(StringTable.ains(1115393228));
+        entryRowsTable.Columns.Add(StringTable.ains(1114638846));
+        entryRowsTable.Columns.Add(StringTable.ains(1114663675));
+        entryRowsTable.Columns.Add(StringTable.ains(1115342924));
+        entryRowsTable.Columns.Add(StringTable.ains(1115378765));
+        entryRowsTable.Columns.Add(StringTable.ains(1114663786), typeof(decimal));
+    }
+    /// <summary>
+    /// Same layout as the detail table without the 1115378765 column. The decimal column is
+    /// therefore the sixth column here but the seventh in entryRowsTable, so access by position
+    /// differs between them.
+    /// </summary>
+    private void BuildLineTable()
+    {
+        lineTable = null;
+        lineTable = new DataTable(StringTable.ains(1114796805));
+        lineTable.Columns.Add(StringTable.ains(1114679833));
+        lineTable.Columns.Add(StringTable.ains(1115393228));
+        lineTable.Columns.Add(StringTable.ains(1114638846));
+        lineTable.Columns.Add(StringTable.ains(1114663675));
+        lineTable.Columns.Add(StringTable.ains(1115342924));
+        lineTable.Columns.Add(StringTable.ains(1114663786), typeof(decimal));
+    }
+    /// <summary>
+    /// Builds the table kept in gridTable. Three of its columns are decimal and the rest are
+    /// strings.
+    /// </summary>
+    private void BuildHistoryTable()
+    {
+        gridTable = null;
+        gridTable = new DataTable(StringTable.ains(1115463161));
+        gridTable.Columns.Add(StringTable.ains(1114679833));
+        gridTable.Columns.Add(StringTable.ains(1115390203));
+        gridTable.Columns.Add(StringTable.ains(1114769599));
+        gridTable.Columns.Add(StringTable.ains(1114682231));
+        gridTable.Columns.Add(StringTable.ains(1114638846));
+        gridTable.Columns.Add(StringTable.ains(1114663675));
+        gridTable.Columns.Add(StringTable.ains(1114773296));
+        gridTable.Columns.Add(StringTable.ains(1114645252));
+        gridTable.Columns.Add(StringTable.ains(1114698715), typeof(decimal));
+        gridTable.Columns.Add(StringTable.ains(1114663655));
+        gridTable.Columns.Add(StringTable.ains(1114663786), typeof(decimal));
+        gridTable.Columns.Add(StringTable.ains(1115389417), typeof(decimal));
+        gridTable.Columns.Add(StringTable.ains(1115463159));
+        gridTable.Columns.Add(StringTable.ains(1114637804), typeof(decimal));
+        gridTable.Columns.Add(StringTable.ains(1114700248));
+    }
+    /// <summary>
+    /// Sets buttons, the action button's image and text, and the form caption from customerType.
+    /// Edit and Amend differ only in refreshButton, which is disabled in Amend. Neither of them
+    /// touches addRowButton, addItemButton, removeButton or deleteRowButton, so those keep their
+    /// previous state. An unknown mode falls to the default case and changes nothing.
+    /// </summary>
+    private void ApplyModeToControls()
+    {
+        switch (customerType) {
+            case ValueConverter.EditMode.New:
+                newButton.Enabled = false;
+                editButton.Enabled = false;
+                actionButton.Enabled = true;
+                refreshButton.Enabled = true;
+                addRowButton.Enabled = false;
+                addItemButton.Enabled = false;
+                removeButton.Enabled = false;
+                deleteRowButton.Enabled = false;
+                saveButton.Enabled = true;
+                pickButton.Enabled = true;
+                previewButton.Enabled = true;
+                actionButton.Image = iResLib.Properties.Resources.refresh_16;
+                // New and View pass 1 with an empty document number, while Edit and Amend pass 2
+                // with documentNumber. The second string is the same in all four modes.
+                ValueConverter.aopc(this, 1, StringTable.ains(1115434819), StringTable.ains(1114643557), string.Empty);
+                actionButton.Text = StringTable.ains(1114684971);
+                // New calls SetEditState(false) and View calls SetEditState(true). Edit and Amend
+                // do not call it here; Edit gets SetEditState(false) later, in HandleFormLoad.
+                SetEditState(false);
+                break;
+            case ValueConverter.EditMode.Edit:
+                newButton.Enabled = true;
+                editButton.Enabled = true;
+                actionButton.Enabled = true;
+                refreshButton.Enabled = true;
+                saveButton.Enabled = true;
+                pickButton.Enabled = false;
+                previewButton.Enabled = true;
+                actionButton.Image = iResLib.Properties.Resources.delete;
+                ValueConverter.aopc(this, 2, StringTable.ains(1115434868), StringTable.ains(1114643557), documentNumber);
+                actionButton.Text = StringTable.ains(1114676945);
+                break;
+            case ValueConverter.EditMode.Amend:
+                newButton.Enabled = true;
+                editButton.Enabled = true;
+                actionButton.Enabled = true;
+                refreshButton.Enabled = false;
+                saveButton.Enabled = true;
+                pickButton.Enabled = false;
+                previewButton.Enabled = true;
+                actionButton.Image = iResLib.Properties.Resources.delete;
+                ValueConverter.aopc(this, 2, StringTable.ains(1115434868), StringTable.ains(1114643557), documentNumber);
+                actionButton.Text = StringTable.ains(1114676945);
+                break;
+            // View is the only mode that disables save, preview and the action button together,
+            // and the only one that calls ResetForm. In this mode the action button shows the same
+            // refresh image and text as in New.
+            case ValueConverter.EditMode.View:
+                newButton.Enabled = true;
+                editButton.Enabled = false;
+                actionButton.Enabled = false;
+                refreshButton.Enabled = false;
+                addRowButton.Enabled = false;
+                addItemButton.Enabled = false;
+                removeButton.Enabled = false;
+                deleteRowButton.Enabled = false;
+                saveButton.Enabled = false;
+                pickButton.Enabled = false;
+                previewButton.Enabled = false;
+                actionButton.Image = iResLib.Properties.Resources.refresh_16;
+                ValueConverter.aopc(this, 1, StringTable.ains(1115434819), StringTable.ains(1114643557), string.Empty);
+                ResetForm();
+                actionButton.Text = StringTable.ains(1114684971);
+                SetEditState(true);
+                // Called only in View mode, after ResetForm and SetEditState have run.
+                ValueConverter.aope(UiHelper.arst);
+                break;
+            default:
+                break;
+        }
+    }
+    /// <summary>
+    /// Shows the attachment controls only when FeeCalculator.altl is set; otherwise they are
+    /// hidden. attachmentPath must not be null, because it is trimmed without a check. The field
+    /// starts empty for that reason.
+    /// </summary>
+    private void UpdateAttachmentButtons()
+    {
+        if (FeeCalculator.altl) {
+            addAttachmentButton.Visible = true;
+            statusLabel.Visible = true;
+            // A path that is blank after trimming counts as no attachment. Any other value
+            // disables adding another one, so at most one attachment is added through this button.
+            if (!attachmentPath.Trim().Equals(string.Empty)) {
+                addAttachmentButton.Enabled = false;
+                // Only when FeeCalculator.alsy is 2 are the tax rate and tax amount editors locked
+                // together with the attachment. They are unlocked again once the path is blank.
+                // For other alsy values their Enabled state is left as it was.
+                if (FeeCalculator.alsy == 2) {
+                    taxRateEdit.Enabled = false;
+                    taxAmountEdit.Enabled = false;
+                }
+            } else {
+                addAttachmentButton.Enabled = true;
+                if (FeeCalculator.alsy == 2) {
+                    taxRateEdit.Enabled = true;
+                    taxAmountEdit.Enabled = true;
+                }
+            }
+        } else {
+            // With the feature off, only visibility changes. The Enabled states of the tax editors
+            // are not touched in this branch.
+            addAttachmentButton.Visible = false;
+            statusLabel.Visible = false;
+        }
+    }
+}

@@ -1,0 +1,787 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
+{
+    /// <summary>
+    /// Returns 1 when at least one checked line's expected count differs from its linked detail
+    /// rows, and 0 otherwise. It also returns 0 when there is no item table. The warning is built
+    /// for every mismatch but shown only when the form is not closing.
+    /// </summary>
+    private int CheckAmountMismatches()
+    {
+        int result = 0;
+        int mismatchCount = 0;
+
+        if (codeTable == null)
+        {
+            return 0;
+        }
+
+        String message = StringTable.ains(1115371967);
+
+        foreach (DataRow row in codeTable.Rows)
+        {
+            String lineId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+            int expected = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
+            String itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+            decimal factor = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+            // Convert.ToInt32 on a decimal rounds to the nearest whole number, with ties going to
+            // even. A factor of 2.5 becomes 2 and 3.5 becomes 4, so a fractional factor changes
+            // the expected count.
+            expected *= Convert.ToInt32(factor);
+
+            // Only lines whose column holds this one value are compared. All other lines are never
+            // counted as mismatches.
+            if (ValueConverter.awcr(row[StringTable.ains(1114769599)]).Equals(StringTable.ains(1114675194)))
+            {
+                int linked = CountLinkedRows(lineId);
+                if (expected != linked)
+                {
+                    message = message + StringTable.ains(1114928185) + itemCode + StringTable.ains(1114670877) + ValueConverter.awcr(row[StringTable.ains(1114645252)]) + StringTable.ains(1115375216);
+                    mismatchCount++;
+                }
+            }
+        }
+
+        message += StringTable.ains(1115375209);
+
+        // The closing text is appended even when nothing mismatched, but the message is shown only
+        // when at least one line was counted.
+        if (mismatchCount > 0)
+        {
+            if (!isClosing)
+            {
+                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            result = 1;
+        }
+
+        return result;
+    }
+
+    /// <summary>
+    /// Counts detail rows whose line id matches exactly (case-sensitive). Duplicate rows are each
+    /// counted, and an empty detail table gives 0.
+    /// </summary>
+    private int CountLinkedRows(String lineId)
+    {
+        int count = 0;
+        foreach (DataRow row in detailTable.Rows)
+        {
+            if (ValueConverter.awcr(row[StringTable.ains(1114679833)]).Equals(lineId))
+            {
+                count++;
+            }
+        }
+        return count;
+    }
+
+    /// <summary>
+    /// Posts one journal line per row returned for this document. The debit and credit column names
+    /// are chosen by payment type and spliced into the query text. A payment type matching none of
+    /// the branches leaves both names empty in that text.
+    /// </summary>
+    private void PostPaymentLines(ref RecordWriter3 writer, String description, String paymentType, String referenceNo, DateTime postingDate)
+    {
+        String debitColumn = String.Empty;
+        String creditColumn = String.Empty;
+
+        // The first two payment types read the same pair of columns. They differ only in how the
+        // account is chosen below.
+        if (paymentType.Equals(StringTable.ains(1115338168)))
+        {
+            debitColumn = StringTable.ains(1114928558);
+            creditColumn = StringTable.ains(1114928560);
+        }
+        else if (paymentType.Equals(StringTable.ains(1114680627)))
+        {
+            debitColumn = StringTable.ains(1114928558);
+            creditColumn = StringTable.ains(1114928560);
+        }
+        else if (paymentType.Equals(StringTable.ains(1114927692)))
+        {
+            debitColumn = StringTable.ains(1114927687);
+            creditColumn = StringTable.ains(1114927717);
+        }
+        else if (paymentType.Equals(StringTable.ains(1114927639)))
+        {
+            debitColumn = StringTable.ains(1114927618);
+            creditColumn = StringTable.ains(1114927658);
+        }
+        else if (paymentType.Equals(StringTable.ains(1114927652)))
+        {
+            debitColumn = StringTable.ains(1114927825);
+            creditColumn = StringTable.ains(1114927857);
+        }
+
+        String documentCode = codeEdit.Text.Trim();
+        String query = StringTable.ains(1115386140) + debitColumn + StringTable.ains(1115419818) + creditColumn + StringTable.ains(1115386353) + debitColumn;
+
+        DataTable table = null;
+        writer.ojc(RecordWriter3.BatchAction.Query);
+        writer.ojc(query);
+        writer.ojd(StringTable.ains(1114679816), (object)documentCode);
+        // A nonzero return from the query call is treated as failure, and nothing is posted.
+        if (writer.ojc(ref table) > 0)
+        {
+            return;
+        }
+
+        foreach (DataRow row in table.Rows)
+        {
+            decimal amount = ValueConverter.awct(row[StringTable.ains(1114927170)]);
+            // Amounts are rounded away from zero here, so with 2 places 2.345 becomes 2.35, where
+            // the default rule would give 2.34.
+            amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
+            String account = ValueConverter.awcr(row[StringTable.ains(1114927217)]);
+
+            // For these two types the posted amount comes from dateProvider.uri, not from the
+            // row's amount. A line is written only when that result is positive.
+            if (paymentType.Equals(StringTable.ains(1115338168)) || paymentType.Equals(StringTable.ains(1114680627)))
+            {
+                decimal lineAmount = dateProvider.uri(documentCode, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue), account, paymentType, ref writer);
+
+                // For this type the row's account is always replaced by a fixed journal account
+                // before posting.
+                if (paymentType.Equals(StringTable.ains(1115338168)))
+                {
+                    account = JournalWriter3.ajzl(StringTable.ains(1114681032));
+                }
+
+                if (lineAmount > decimal.Zero)
+                {
+                    // When AppSettings.aomf is set, this type posts to the account for the
+                    // selected category instead.
+                    if (AppSettings.aomf && paymentType.Equals(StringTable.ains(1114680627)))
+                    {
+                        account = ledger.ajzn(categoryComboBox.EditValue.ToString());
+                    }
+                    // lineCounter is a form field and goes up only when a line is actually posted.
+                    // This keeps line numbers consecutive across every call that shares it.
+                    lineCounter++;
+                    ledger.ajzj(account, lineAmount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, String.Empty, ref writer);
+                }
+            }
+            else if (amount > decimal.Zero)
+            {
+                lineCounter++;
+                ledger.ajzj(account, amount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, String.Empty, ref writer);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Reads the linked entries stored for the document and queues a dateProvider.urd call for each
+    /// one on the shared writer. It stops silently if the read fails.
+    /// </summary>
+    private void SaveLinkedEntries(String documentNumber, ref RecordWriter3 writer)
+    {
+        String query = StringTable.ains(1115378221);
+        DataTable table = null;
+        writer.ojc(RecordWriter3.BatchAction.Query);
+        writer.ojc(query);
+        writer.ojd(StringTable.ains(1115378400), (object)documentNumber);
+        if (writer.ojc(ref table) > 0)
+        {
+            return;
+        }
+
+        foreach (DataRow row in table.Rows)
+        {
+            String lineId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+            dateProvider.urd(lineId, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1115346733)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref writer);
+        }
+    }
+
+    /// <summary>
+    /// When closing outside copy mode, nothing is queued.
+    /// </summary>
+    private void SaveDetailRows(ref RecordWriter3 writer)
+    {
+        if (isClosing && !isCopyMode)
+        {
+            return;
+        }
+
+        String documentCode = String.Empty;
+        String entryId = String.Empty;
+        String lineKey = String.Empty;
+
+        // In edit mode, the stored linked entries and detail rows are first cleared by the calls
+        // below, using documentNo. Rows are then written again from the grid.
+        if (editMode == ValueConverter.EditMode.Edit)
+        {
+            documentCode = documentNo.Trim();
+            if (AppSettings.aoop == 0)
+            {
+                SaveLinkedEntries(documentCode, ref writer);
+            }
+            dateProvider.ure(documentCode, currentUser, ref writer);
+        }
+
+        // Copy mode gives every detail row the same state first. The loop below therefore always
+        // takes the branch that queues deletes for each entry id before rewriting it.
+        if (isCopyMode)
+        {
+            foreach (DataRow row in detailTable.Rows)
+            {
+                row[StringTable.ains(1114638846)] = StringTable.ains(1115299487);
+            }
+        }
+
+        foreach (DataRow row in detailTable.Rows)
+        {
+            // The document code is taken from the editor on every row, replacing the documentNo
+            // value used above. Written rows therefore carry the code as currently shown.
+            documentCode = codeEdit.Text.Trim();
+            entryId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
+            String rowState = ValueConverter.awcr(row[StringTable.ains(1114638846)]);
+
+            // Rows in this state get the document code as a prefix to the line id. Rows in any
+            // other state keep their line id as stored.
+            if (rowState.Equals(StringTable.ains(1114642196)))
+            {
+                lineKey = documentCode + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+            }
+            else if (rowState.Equals(StringTable.ains(1115299487)))
+            {
+                lineKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                if (isCopyMode)
+                {
+                    // Two deletes are queued per copied row: one keyed by entry id, and one keyed
+                    // by entry id plus line key. Each is closed with ojf before the next one
+                    // starts.
+                    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
+                    writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)entryId, StringTable.ains(1114674021));
+                    writer.ojf();
+                    writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115007464));
+                    writer.ojc(StringTable.ains(1114958470), StringTable.ains(1114673589), (object)entryId, StringTable.ains(1114745452));
+                    writer.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), (object)lineKey, StringTable.ains(1114674021));
+                    writer.ojf();
+                }
+            }
+            else
+            {
+                lineKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+            }
+
+            dateProvider.ure(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), lineKey, ValueConverter.awcr(row[StringTable.ains(1115346733)]), documentCode, currentUser, Convert.ToString(categoryComboBox.EditValue), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref writer);
+            // Linked entries are written only when AppSettings.aoop is 0, the same condition used
+            // when clearing them.
+            if (AppSettings.aoop == 0)
+            {
+                dateProvider.urd(lineKey, documentCode, ValueConverter.awcr(row[StringTable.ains(1115346733)]), currentUser, categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryId, ref writer);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Loads a document header. The form is reset only after the query succeeds, so a failed read
+    /// leaves the current contents in place. Fields are filled, and the form is switched to view
+    /// mode, only when a row is found.
+    /// </summary>
+    private void LoadRecord(String documentNumber)
+    {
+        dataAccess.aocl(StringTable.ains(1115386249));
+        dataAccess.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        DataTable table = null;
+        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        {
+            return;
+        }
+
+        ResetForm();
+
+        // The history write happens before the header row is checked, so it runs even when no row
+        // came back.
+        if (!skipRepositorySave)
+        {
+            comboLoader.SaveHistory(documentNumber, saveScript, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+        }
+
+        if (table != null && table.Rows.Count > 0)
+        {
+            DataRow row = table.Rows[0];
+
+            codeEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114679816)]);
+            amountEdit2.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698511)]);
+            lastPartyId = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
+            categoryComboBox.EditValue = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
+            dateEdit.EditValue = ValueConverter.aopc(row[StringTable.ains(1114686090)]);
+            customerLookup.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698741)]);
+            statusEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
+            amountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114698528)]);
+            noteEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114686122)]);
+            discountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114645807)]);
+            discountTypeEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
+            subtotalEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114760759)]);
+            netTotalEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372470)]);
+            discountAmountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372422)]);
+
+            // The date mode comes from one column, lowercased, when it holds a value. Otherwise it
+            // falls back to a second column as stored.
+            if (ValueConverter.awcy(row[StringTable.ains(1115417916)]).HasValue)
+            {
+                String dateValue = ValueConverter.awcx(row[StringTable.ains(1115417916)]).ToString();
+                dateMode = dateValue.ToLower();
+            }
+            else
+            {
+                dateMode = ValueConverter.awcr(row[StringTable.ains(1115417890)]);
+            }
+
+            costCode = ValueConverter.awcr(row[StringTable.ains(1115372455)]);
+            accountCode = ValueConverter.awcr(row[StringTable.ains(1115386620)]);
+            ownerName = ValueConverter.awcr(row[StringTable.ains(1115386592)]);
+            branchCode = ValueConverter.awcr(row[StringTable.ains(1114919451)]);
+            batchNumber = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
+            numericEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115149258)]);
+            del = ValueConverter.awct(row[StringTable.ains(1115149258)]);
+            // customerLookup.EditValue was just set from a converted value, so it is read back
+            // here as text.
+            lastSearch = customerLookup.EditValue.ToString();
+
+            // Detail rows load before grid rows. CheckAmountMismatches compares grid lines against
+            // this detail table.
+            LoadDetailRows(documentNumber);
+            LoadGridRows(documentNumber);
+
+            editMode = ValueConverter.EditMode.View;
+            ApplyModeButtons();
+            UpdateSelectionState(null, null);
+            UpdateEnabledState();
+        }
+    }
+
+    /// <summary>
+    /// Rebuilds the item table from stored lines and marks each line as loaded, or with the copy
+    /// state in copy mode. itemCount is raised to the highest line number parsed from the line ids.
+    /// It is never lowered here.
+    /// </summary>
+    private void LoadGridRows(String documentNumber)
+    {
+        int lineNumber = 0;
+        decimal rate = 0;
+        String rateUnit = String.Empty;
+        decimal rateFactor = 0;
+
+        dataAccess.aocl(StringTable.ains(1115461446));
+        dataAccess.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        DataTable table = null;
+        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        {
+            return;
+        }
+
+        BuildItemTable();
+
+        if (table != null)
+        {
+            for (int i = 0; i < table.Rows.Count; i++)
+            {
+                DataRow source = table.Rows[i];
+                DataRow row = codeTable.NewRow();
+
+                lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(source[StringTable.ains(1114679833)])));
+
+                row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+                row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+                if (isCopyMode)
+                {
+                    row[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
+                }
+                row[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
+                row[StringTable.ains(1114682231)] = ValueConverter.awcr(source[StringTable.ains(1114682231)]);
+                row[StringTable.ains(1114698683)] = ValueConverter.awcu(source[StringTable.ains(1114698683)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
+                row[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
+                row[StringTable.ains(1114698715)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115457860)] = ValueConverter.awct(source[StringTable.ains(1114698715)]);
+                row[StringTable.ains(1115372148)] = ValueConverter.awct(source[StringTable.ains(1115372148)]);
+                row[StringTable.ains(1114663655)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1115457909)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114760780)] = ValueConverter.awct(source[StringTable.ains(1114760780)]);
+                row[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
+                row[StringTable.ains(1114760759)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
+                row[StringTable.ains(1115372050)] = ValueConverter.awcr(source[StringTable.ains(1115372050)]);
+                row[StringTable.ains(1115415788)] = ValueConverter.awcr(source[StringTable.ains(1115415788)]);
+                row[StringTable.ains(1114663320)] = ValueConverter.awcr(source[StringTable.ains(1114663320)]);
+                row[StringTable.ains(1114676363)] = ValueConverter.awcr(source[StringTable.ains(1114676363)]);
+                row[StringTable.ains(1115346733)] = ValueConverter.awcr(source[StringTable.ains(1115295113)]);
+                row[StringTable.ains(1115303027)] = ValueConverter.awcr(source[StringTable.ains(1115378684)]);
+                row[StringTable.ains(1114833634)] = dateProvider.ure(ValueConverter.awct(source[StringTable.ains(1114637804)]), ValueConverter.awct(source[StringTable.ains(1114760759)]), ValueConverter.awcr(source[StringTable.ains(1114773093)]));
+                row[StringTable.ains(1115372093)] = ValueConverter.awct(source[StringTable.ains(1115372093)]);
+                row[StringTable.ains(1114887458)] = ValueConverter.aopc(source[StringTable.ains(1114887458)]);
+                row[StringTable.ains(1114771203)] = ValueConverter.awcr(source[StringTable.ains(1114771203)]);
+                row[StringTable.ains(1114887174)] = ValueConverter.awcr(source[StringTable.ains(1114773093)]);
+                row[StringTable.ains(1115372079)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
+
+                // The rate values are passed by reference and are not reset per row. A code with
+                // no rate row keeps the previous row's values.
+                ReadRateInfo(ValueConverter.awcr(source[StringTable.ains(1115346733)]), ref rate, ref rateUnit, ref rateFactor);
+                row[StringTable.ains(1114882093)] = rate;
+                row[StringTable.ains(1114882108)] = rateUnit;
+                row[StringTable.ains(1114737381)] = rateFactor;
+                row[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
+
+                codeTable.Rows.Add(row);
+
+                if (lineNumber > itemCount)
+                {
+                    itemCount = lineNumber;
+                }
+            }
+        }
+
+        grid.DataSource = codeTable;
+        RecalculateTotals();
+    }
+
+    /// <summary>
+    /// Leaves rate, unit and factor unchanged when the query fails or returns no row.
+    /// </summary>
+    private void ReadRateInfo(String code, ref decimal rate, ref String unit, ref decimal factor)
+    {
+        dataAccess.aocl(StringTable.ains(1115460697));
+        dataAccess.aocl(StringTable.ains(1115344292), (object)code);
+        DataTable table = null;
+        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        {
+            return;
+        }
+
+        if (table == null || table.Rows.Count == 0)
+        {
+            return;
+        }
+
+        DataRow row = table.Rows[0];
+        rate = ValueConverter.awct(row[StringTable.ains(1114679962)]);
+        unit = ValueConverter.awcr(row[StringTable.ains(1114663403)]);
+        factor = ValueConverter.awct(row[StringTable.ains(1114666594)]);
+    }
+
+    /// <summary>
+    /// Adds only source rows for which aopd on the detail table returns -1 for the entry id, so
+    /// entries already present are not duplicated.
+    /// </summary>
+    private void LoadLinkedEntries(String code)
+    {
+        dataAccess.aocl(StringTable.ains(1115460663));
+        dataAccess.aocl(StringTable.ains(1115344292), (object)code);
+        DataTable table = null;
+        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        {
+            return;
+        }
+
+        BuildLineTable();
+
+        if (table != null)
+        {
+            for (int i = 0; i < table.Rows.Count; i++)
+            {
+                DataRow source = table.Rows[i];
+                if (ValueConverter.aopd(detailTable, StringTable.ains(1115342924), ValueConverter.awcr(source[StringTable.ains(1115342924)])) == -1)
+                {
+                    DataRow row = lineTable.NewRow();
+                    row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+                    row[StringTable.ains(1115379644)] = ValueConverter.awcr(source[StringTable.ains(1114958503)]);
+                    row[StringTable.ains(1115379630)] = ValueConverter.awcr(source[StringTable.ains(1114687429)]);
+                    row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+                    row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
+                    row[StringTable.ains(1115342924)] = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
+                    row[StringTable.ains(1115378781)] = ValueConverter.awcr(source[StringTable.ains(1114684745)]);
+                    row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
+                    lineTable.Rows.Add(row);
+                }
+            }
+        }
+    }
+
+    private void LoadDetailRows(String documentNumber)
+    {
+        dataAccess.aocl(StringTable.ains(1115460959));
+        dataAccess.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        dataAccess.aocl(StringTable.ains(1114839342), (object)currentUser);
+        DataTable table = null;
+        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        {
+            return;
+        }
+
+        BuildSummaryTable();
+
+        if (table != null)
+        {
+            for (int i = 0; i < table.Rows.Count; i++)
+            {
+                DataRow source = table.Rows[i];
+                DataRow row = detailTable.NewRow();
+                row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+                row[StringTable.ains(1115346733)] = ValueConverter.awcr(source[StringTable.ains(1115346733)]);
+                row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
+                row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
+                row[StringTable.ains(1115342924)] = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
+                detailTable.Rows.Add(row);
+            }
+        }
+    }
+
+    private void LoadHeaderValues(String documentNumber)
+    {
+        dataAccess.aocl(StringTable.ains(1115374323));
+        dataAccess.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        DataTable table = null;
+        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        {
+            return;
+        }
+
+        if (table != null && table.Rows.Count > 0)
+        {
+            DataRow row = table.Rows[0];
+            customerLookup.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698741)]);
+            statusEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114681173)]);
+            amountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114698528)]);
+            categoryComboBox.EditValue = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
+            noteEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114686122)]);
+            discountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114645807)]);
+            netTotalEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372470)]);
+            discountTypeEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
+            numericEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115149258)]);
+            LoadLineItems(documentNumber);
+        }
+    }
+
+    /// <summary>
+    /// Builds new lines from a document's stored lines. Line ids are formed as separator,
+    /// amountEdit2 text, item code, separator, then a one-based index. The third row of item A
+    /// under text X therefore gets separator+"XA"+separator+"3". itemCount ends equal to the number
+    /// of rows.
+    /// </summary>
+    private void LoadLineItems(String documentNumber)
+    {
+        dataAccess.aocl(StringTable.ains(1115374241));
+        dataAccess.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        DataTable table = null;
+        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        {
+            return;
+        }
+
+        BuildItemTable();
+
+        if (table != null)
+        {
+            for (int i = 0; i < table.Rows.Count; i++)
+            {
+                DataRow source = table.Rows[i];
+                String itemCode = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
+                String lineId = StringTable.ains(1114678098) + amountEdit2.Text + itemCode + StringTable.ains(1114678098) + (i + 1).ToString();
+
+                DataRow row = codeTable.NewRow();
+                row[StringTable.ains(1114679833)] = lineId;
+                row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
+                row[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
+                row[StringTable.ains(1114682231)] = ValueConverter.awcr(source[StringTable.ains(1114682231)]);
+                row[StringTable.ains(1114698683)] = ValueConverter.awcu(source[StringTable.ains(1114698683)]);
+                row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
+                row[StringTable.ains(1114645252)] = ValueConverter.awcr(source[StringTable.ains(1114645252)]);
+                // Both the quantity and the second quantity column are taken from the same source
+                // column.
+                row[StringTable.ains(1114698715)] = ValueConverter.awct(source[StringTable.ains(1115374515)]);
+                row[StringTable.ains(1115372148)] = ValueConverter.awct(source[StringTable.ains(1115374515)]);
+                row[StringTable.ains(1114663655)] = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
+                row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
+                row[StringTable.ains(1114760780)] = ValueConverter.awct(source[StringTable.ains(1114760780)]);
+                row[StringTable.ains(1114637804)] = ValueConverter.awct(source[StringTable.ains(1114637804)]);
+                row[StringTable.ains(1114760759)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
+                row[StringTable.ains(1115372050)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
+                row[StringTable.ains(1115372093)] = ValueConverter.awct(source[StringTable.ains(1115372093)]);
+                row[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
+                codeTable.Rows.Add(row);
+
+                itemCount = i + 1;
+            }
+        }
+
+        grid.DataSource = codeTable;
+        RecalculateTotals();
+    }
+
+    /// <summary>
+    /// Reprices every grid line from dateProvider.urf using the current status and amount, then
+    /// marks each line changed. The enabled state is updated even when the grid has no table.
+    /// </summary>
+    private void RecalculateAmounts()
+    {
+        DataTable table = (DataTable)grid.DataSource;
+
+        UpdateEnabledState();
+
+        if (table == null)
+        {
+            return;
+        }
+
+        foreach (DataRow row in table.Rows)
+        {
+            row.BeginEdit();
+            String itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+            String unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+            decimal price = dateProvider.urf(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
+            // The unit price is rounded to AppSettings.aohd places with the default midpoint rule,
+            // which differs from the away-from-zero rounding used when posting.
+            price = Math.Round(price, AppSettings.aohd);
+            row[StringTable.ains(1114663786)] = price;
+            // Line total is price less a percentage discount of price, times quantity. For
+            // example, price 10, discount 20 and quantity 3 give (10 - 20/100*10) * 3 = 24.
+            // Math.Round here uses its default midpoint rule, rounding ties to even.
+            row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(row[StringTable.ains(1114698715)]), AppSettings.aohd);
+            row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            row.EndEdit();
+        }
+
+        RecalculateTotals();
+    }
+
+    /// <summary>
+    /// The amount editor is locked only when the status text equals AppSettings.aogz exactly.
+    /// </summary>
+    private void UpdateEnabledState()
+    {
+        if (statusEdit.Text.Equals(AppSettings.aogz))
+        {
+            amountEdit.Enabled = false;
+            return;
+        }
+        amountEdit.Enabled = true;
+    }
+
+    /// <summary>
+    /// Edit and View need edit permission first. Add mode only records the code and closes, queuing
+    /// no database writes.
+    /// </summary>
+    private void SaveRecord(Boolean showMessage)
+    {
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+        {
+            if (!dec.hel(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out ReferenceCode))
+            {
+                return;
+            }
+        }
+
+        String message = String.Empty;
+        String documentCode = documentNo.Trim();
+        String displayCode = codeEdit.Text.Trim();
+
+        ValueConverter.awcd(0);
+
+        // The document-in-use check is skipped for one reserved code. When avgg returns 2 the save
+        // is abandoned, with a message only if showMessage is set.
+        if (documentNo.Trim().ToUpper() != StringTable.ains(1114698587) && dateProvider.avgg(documentCode, currentUser) == 2)
+        {
+            if (showMessage)
+            {
+                message = String.Format(StringTable.ains(1115374499), displayCode);
+                MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            return;
+        }
+
+        if (showMessage)
+        {
+            if (editMode == ValueConverter.EditMode.Add)
+            {
+                message = String.Format(StringTable.ains(1115369465), displayCode);
+            }
+            else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+            {
+                message = String.Format(StringTable.ains(1114827241), displayCode);
+            }
+
+            if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                return;
+            }
+        }
+
+        if (editMode == ValueConverter.EditMode.Add)
+        {
+            ValueConverter.awcd(50);
+            if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
+            {
+                codeRegistry.WriteValue(displayCode);
+            }
+            editMode = ValueConverter.EditMode.Closed;
+            ApplyModeButtons();
+            ValueConverter.awcd(100);
+            return;
+        }
+
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+        {
+            String errorMessage = String.Empty;
+            // All steps below are queued on one writer and run together by ojc(out errorMessage).
+            // A result of 0 means the whole batch succeeded.
+            RecordWriter3 writer = new RecordWriter3();
+            writer.ojd();
+
+            ValueConverter.awcd(30);
+            // Journal and linked entries are cleared before the document rows are deleted, all
+            // within the same batch.
+            ledger.ajzj(documentCode, ref writer);
+            if (AppSettings.aoop == 0)
+            {
+                SaveLinkedEntries(documentCode, ref writer);
+            }
+            dateProvider.ure(documentCode, currentUser, ref writer);
+            dateProvider.urh(documentCode, StringTable.ains(1115457985), ref writer);
+            PostLedgerRows(documentCode, ref writer);
+
+            ValueConverter.awcd(60);
+            writer.ojc(RecordWriter3.BatchAction.Delete, removeScript);
+            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentCode, String.Empty);
+            writer.ojf();
+
+            ValueConverter.awcd(80);
+            writer.ojc(RecordWriter3.BatchAction.Delete, saveScript);
+            writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentCode, String.Empty);
+            writer.ojf();
+
+            ValueConverter.awcd(100);
+            int result = writer.ojc(out errorMessage);
+
+            if (result == 0)
+            {
+                if (!isClosing)
+                {
+                    // The audit entry is written only on success and only when the form is not
+                    // closing.
+                    NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, String.Empty, StringTable.ains(1115460904), String.Empty, documentCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ReferenceCode);
+                }
+
+                CloseOpenReports();
+
+                // The reserved code is never written back to the code registry.
+                if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
+                {
+                    codeRegistry.WriteValue(displayCode);
+                }
+
+                editMode = ValueConverter.EditMode.Closed;
+                ApplyModeButtons();
+                return;
+            }
+
+            message = String.Format(StringTable.ains(1115244322), displayCode);
+            ErrorReporter.qbz(message, errorMessage);
+        }
+    }
+}

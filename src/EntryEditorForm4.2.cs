@@ -1,0 +1,868 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
+{
+    /// <summary>
+    /// Saves the voucher on screen. It returns -1 when a check stops it before the batch is sent,
+    /// and 0 when the batch status is 0. It returns 1 only when a new voucher's batch fails. An
+    /// edit whose batch fails still returns -1. The message parameter receives the success or error
+    /// text for callers that pass showMessage as false.
+    /// </summary>
+    private int SaveEntry(bool showMessage, out string message)
+    {
+        message = string.Empty;
+        RecordWriter3 editQuery;
+        string mSg;
+        RecordWriter3 query;
+        string entryNumber;
+        int result = -1;
+        // The edit-rights check is skipped for silent saves and credit notes. When it runs it
+        // fills authorizationCode, which is later stored on the header and in the audit record.
+        if (editState == ValueConverter.EditMode.Edit && !isSilent && !isCreditNote && !accessChecker.hel(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Edit, true, out authorizationCode))
+        {
+            return result;
+        }
+
+        // The period check runs before any field is validated or the layout is reset, so a closed
+        // period stops the save with nothing changed on screen.
+        AccessChecker4 periodGuard = new AccessChecker4(ConfigValues.Session, initialized);
+        if (!periodGuard.arqd(formTitle, StringTable.ains(1114684745), StringTable.ains(1114687429), currentMode))
+        {
+            return result;
+        }
+
+        ResetLayout();
+
+        mSg = string.Empty;
+
+        int status = -1;
+        string errorText = string.Empty;
+        // The number is captured first so that the empty-code branch below can put the same text
+        // back into the editor.
+        entryNumber = codeEdit.Text.Trim();
+        if (!UiHelper.ValidateStartDate(dateEdit.DateTime, showMessage, out message))
+        {
+            return result;
+        }
+
+        if (codeEdit.Text.Trim().Equals(string.Empty))
+        {
+            mSg = StringTable.ains(1114699216);
+            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            codeEdit.Focus();
+            // Restores the captured text after focusing the editor.
+            codeEdit.EditValue = entryNumber;
+            return result;
+        }
+
+        if (dateEdit.EditValue == null)
+        {
+            mSg = StringTable.ains(1114699253);
+            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            dateEdit.Focus();
+            return result;
+        }
+
+        if (Convert.ToString(accountLookup.EditValue).Trim().Equals(string.Empty))
+        {
+            mSg = StringTable.ains(1115387316);
+            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            accountLookup.Focus();
+            return result;
+        }
+
+        if (categoryCombo.EditValue == null)
+        {
+            mSg = StringTable.ains(1114698445);
+            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            categoryCombo.Focus();
+            return result;
+        }
+
+        decimal quantityTotal = Convert.ToDecimal(totalQuantityEdit.EditValue);
+        decimal valueTotal = Convert.ToDecimal(totalValueEdit.EditValue);
+        if (quantityTotal <= decimal.Zero)
+        {
+            mSg = StringTable.ains(1115524550);
+            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return result;
+        }
+
+        // The total quantity is compared with the total value read from the two summary editors. A
+        // save is refused when quantity exceeds value.
+        if (quantityTotal > valueTotal)
+        {
+            mSg = StringTable.ains(1115524491);
+            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            return result;
+        }
+
+        // A missing grid source and an empty grid show the same message, so a voucher always has
+        // at least one line.
+        DataTable detailTable = (DataTable)detailGrid.DataSource;
+        if (detailTable == null)
+        {
+            mSg = StringTable.ains(1114645555);
+            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            detailGrid.Focus();
+            return result;
+        }
+
+        if (detailTable.Rows.Count == 0)
+        {
+            mSg = StringTable.ains(1114645555);
+            MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            detailGrid.Focus();
+            return result;
+        }
+
+        // Category rights are not checked in silent mode. In Edit mode they are checked only when
+        // the category differs from the one saved last; a new voucher is always checked.
+        if (!isSilent)
+        {
+            if (editState == ValueConverter.EditMode.Edit)
+            {
+                if (paymentMode != string.Empty && categoryComboEdit.EditValue.ToString() != paymentMode)
+                {
+                    bool allowed = comboBinder.avrl(categoryComboEdit.EditValue.ToString());
+                    mSg = string.Empty;
+                    if (!allowed)
+                    {
+                        mSg = StringTable.ains(1115372171) + categoryComboEdit.EditValue.ToString() + StringTable.ains(1115372361);
+                        MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return result;
+                    }
+                }
+            }
+            else
+            {
+                bool allowed = comboBinder.avrl(categoryComboEdit.EditValue.ToString());
+                mSg = string.Empty;
+                if (!allowed)
+                {
+                    mSg = StringTable.ains(1115372171) + categoryComboEdit.EditValue.ToString() + StringTable.ains(1115372361);
+                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return result;
+                }
+            }
+        }
+
+        decimal totalAmount = default(decimal);
+        DateTime entryDate = DateTime.Now;
+        int processed = 0;
+
+        if (editState == ValueConverter.EditMode.New)
+        {
+            // This code value means a number has not been assigned yet. A fresh number is loaded
+            // and read back from the editor before the duplicate checks.
+            if (codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
+            {
+                LoadRecordNumber();
+                entryNumber = codeEdit.Text.Trim();
+            }
+
+            // The number must be unused in both the header table and the table named by
+            // headerText. A status of 1 means the number is already taken.
+            status = database.aocl(formTitle, StringTable.ains(1114679816), entryNumber);
+            if (status == 1)
+            {
+                mSg = string.Format(StringTable.ains(1114698582), entryNumber);
+                MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                codeEdit.Focus();
+                return result;
+            }
+
+            status = database.aocl(headerText, StringTable.ains(1114679816), entryNumber);
+            if (status == 1)
+            {
+                mSg = string.Format(StringTable.ains(1114698582), entryNumber);
+                MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                codeEdit.Focus();
+                return result;
+            }
+
+            // An editable date keeps the chosen day but takes the current clock time. For example,
+            // the chosen day with the clock at 14:05:09 is stored with 14:05:09.
+            if (!dateEdit.Properties.ReadOnly)
+            {
+                int years = dateEdit.DateTime.Year;
+                int month = dateEdit.DateTime.Month;
+                int days = dateEdit.DateTime.Day;
+                int hours = DateTime.Now.Hour;
+                int minutes = DateTime.Now.Minute;
+                int seconds = DateTime.Now.Second;
+                entryDate = new DateTime(years, month, days, hours, minutes, seconds);
+            }
+            else
+            {
+                // When the date cannot be edited, the date comes from amountCalculator instead.
+                entryDate = amountCalculator.urd();
+            }
+
+            // The header insert is only queued here. The lines, postings and journal are added to
+            // the same batch before it is sent.
+            query = new RecordWriter3();
+            query.ojd();
+            query.ojc(RecordWriter3.BatchAction.Insert, formTitle);
+            query.ojd(StringTable.ains(1114679816), entryNumber);
+            query.ojd(StringTable.ains(1114698511), codeBox.EditValue);
+            query.ojd(StringTable.ains(1115361941), categoryComboEdit.EditValue);
+            query.ojd(StringTable.ains(1114686090), entryDate);
+            query.ojd(StringTable.ains(1114682231), currentMode);
+            query.ojd(StringTable.ains(1114698741), accountLookup.EditValue);
+            query.ojd(StringTable.ains(1115372528), descriptionEdit.EditValue);
+            query.ojd(StringTable.ains(1114641069), categoryCombo.EditValue);
+            query.ojd(StringTable.ains(1114698528), factorBox.EditValue);
+            query.ojd(StringTable.ains(1114686122), noteEdit.EditValue.ToString());
+            query.ojd(StringTable.ains(1115372513), totalQuantity);
+            query.ojd(StringTable.ains(1115372433), totalValue);
+            query.ojd(StringTable.ains(1114645807), amountEdit.EditValue);
+            query.ojd(StringTable.ains(1115372470), amountEdit.EditValue);
+            query.ojd(StringTable.ains(1114698696), categoryEdit.EditValue);
+            query.ojd(StringTable.ains(1114681700), DateTime.Now);
+            query.ojd(StringTable.ains(1115372455), companySettingTwo);
+            query.ojd(StringTable.ains(1115417890), filterCriteria);
+            query.ojd(StringTable.ains(1114698692), AppSettings.aoik);
+            query.ojd(StringTable.ains(1114928486), ValueConverter.aopd());
+            query.ojd(StringTable.ains(1114887335), distributionModeBox.EditValue);
+            // The authorization column is written only when the rights check returned a code.
+            if (!string.IsNullOrEmpty(authorizationCode))
+            {
+                query.ojd(StringTable.ains(1114698643), authorizationCode);
+            }
+
+            query.ojf();
+            if (!isSilent)
+            {
+                // Progress runs from 20 up to 80 across the lines and is shown only when not
+                // silent.
+                ValueConverter.awcd(20);
+            }
+
+            foreach (DataRow row in detailTable.Rows)
+            {
+                string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                string unitCode = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                string lineMode = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+                ValueConverter.awcr(row[StringTable.ains(1115372032)]);
+                // The line key is the voucher number followed by the row key, so keys stay unique
+                // across vouchers.
+                string lineKey = entryNumber + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                decimal lineFactor = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+                decimal conversion = ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                decimal lineAmount = default(decimal);
+                decimal lineTotal = default(decimal);
+                decimal unitPrice = default(decimal);
+                lineAmount = LoadAmountByCodes(ref query, ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.awcr(row[StringTable.ains(1114663214)]));
+                decimal firstExtra = default(decimal);
+                decimal secondExtra = default(decimal);
+                string postingKey = lineKey;
+                // Lines with a quantity of zero or less keep a price and total of zero and add
+                // nothing to totalAmount. For example, an amount of 120, a conversion of 12 and a
+                // quantity of 5 give a price of 10 and a total of 50, each rounded to aohd places.
+                if (quantity > decimal.Zero)
+                {
+                    unitPrice = lineAmount / conversion;
+                    unitPrice = Math.Round(unitPrice, AppSettings.aohd);
+                    lineTotal = unitPrice * quantity;
+                    lineTotal = Math.Round(lineTotal, AppSettings.aohd);
+                }
+
+                query.ojc(RecordWriter3.BatchAction.Insert, detailStatement);
+                query.ojd(StringTable.ains(1114679833), lineKey);
+                query.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
+                query.ojd(StringTable.ains(1114679816), entryNumber);
+                query.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
+                query.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
+                query.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
+                query.ojd(StringTable.ains(1115524478), ValueConverter.awct(row[StringTable.ains(1115524478)]));
+                query.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
+                query.ojd(StringTable.ains(1114663786), unitPrice);
+                query.ojd(StringTable.ains(1114760780), 0);
+                query.ojd(StringTable.ains(1114637804), lineTotal);
+                query.ojd(StringTable.ains(1114760759), 0);
+                query.ojd(StringTable.ains(1114681700), DateTime.Now);
+                query.ojd(StringTable.ains(1115372050), ValueConverter.awcr(row[StringTable.ains(1115372050)]));
+                query.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
+                query.ojd(StringTable.ains(1114959212), lineFactor);
+                query.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
+                query.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
+                query.ojf();
+                ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                ValueConverter.awct(row[StringTable.ains(1115372148)]);
+                ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                totalAmount += lineTotal;
+                // Standard mode posts both the price movement and the stock movement. Extended
+                // mode posts only the price entry, and any other mode posts neither.
+                if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                {
+                    amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, lineFactor, ref query);
+                    amountCalculator.urd(itemCode, categoryComboEdit.Text, unitCode, quantity, lineFactor, lineMode, false, ref query);
+                }
+                else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
+                {
+                    amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, ref query);
+                }
+
+                amountCalculator.ure(ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1115372148)]), decimal.Zero, ValueConverter.awct(row[StringTable.ains(1114698715)]), ref query);
+                processed++;
+                if (!isSilent)
+                {
+                    ValueConverter.aopc(detailTable.Rows.Count, processed, 20, 80);
+                }
+            }
+
+            // Overwrites both header amount columns, which were first written from amountEdit,
+            // with the sum of the rounded line totals computed in this loop.
+            query.ojc(RecordWriter3.BatchAction.Update, formTitle);
+            query.ojd(StringTable.ains(1114645807), totalAmount);
+            query.ojd(StringTable.ains(1115372470), totalAmount);
+            query.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), entryNumber, string.Empty);
+            // When the number on screen differs from the last saved number, references are moved
+            // from the old number to the new one inside the same batch.
+            if (!documentNumber.Equals(entryNumber))
+            {
+                inventoryService.alvk(documentNumber, entryNumber, ref query);
+            }
+
+            decimal journalAmount = default(decimal);
+            string journalNote = string.Empty;
+            journalAmount = totalAmount;
+            journalNote = noteEdit.Text;
+            // The journal lines are queued after the totals are final, so journalAmount matches
+            // the header amounts written above.
+            PostLines(ref query, journalNote, StringTable.ains(1114680627), StringTable.ains(1114675178), entryDate);
+            ledgerPoster.ajzj(string.Empty, decimal.Zero, string.Empty, ref lineCounter, contactSettingTwo, journalAmount, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, filterCriteria, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNumber, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), journalNote, Convert.ToString(codeBox.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(factorBox.EditValue), JournalWriter3.ajzi, currentMode, ref query);
+
+            // lineCounter is reset after the journal lines are queued, so the next save numbers
+            // its journal lines from zero.
+            lineCounter = 0;
+            // Queued writes are only sent here. The status returned decides success, and 0 means
+            // the batch succeeded.
+            status = query.ojc(out errorText);
+            // The writer is dropped after sending. A new one is built on the next save.
+            query = null;
+            if (status == 0)
+            {
+                if (!isSilent)
+                {
+                    NoOpHelper.aayf(NoOpHelper.AuditAction.EntryVoucher, currentMode, StringTable.ains(1115523661), string.Empty, entryNumber, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationCode);
+                }
+
+                result = 0;
+                // documentNumber and paymentMode change only after a successful commit. The edit
+                // branch later compares against them to detect a renumber and a category change.
+                documentNumber = entryNumber;
+                paymentMode = categoryComboEdit.Text;
+                if (!isSilent)
+                {
+                    LoadVoucherHeader(entryNumber);
+                }
+
+                mSg = string.Format(StringTable.ains(1114697822), entryNumber);
+                message = mSg;
+                if (showMessage)
+                {
+                    if (!isSilent)
+                    {
+                        string periodNote = comboBinder.afko(entryDate);
+                        if (periodNote != string.Empty)
+                        {
+                            mSg += periodNote;
+                        }
+                    }
+
+                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+
+                // The form becomes read-only only after a successful commit. On failure it stays
+                // editable so the user can retry.
+                editState = ValueConverter.EditMode.View;
+                ApplyModeState();
+                CloseOpenDependents();
+                if (!isSilent)
+                {
+                    ValueConverter.aope(UiHelper.arsu);
+                }
+            }
+            else
+            {
+                // A status of -2 switches the form to Edit, so the next save goes through the
+                // update branch instead of inserting again.
+                if (status == -2)
+                {
+                    editState = ValueConverter.EditMode.Edit;
+                }
+
+                result = 1;
+                message = errorText;
+                mSg = string.Format(StringTable.ains(1115366870), entryNumber);
+                if (showMessage)
+                {
+                    ErrorReporter.qbz(mSg, errorText);
+                }
+            }
+        }
+        else if (editState == ValueConverter.EditMode.Edit)
+        {
+            // In Edit mode the unassigned-number placeholder is refused instead of generating a
+            // new number.
+            if (codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
+            {
+                mSg = string.Format(StringTable.ains(1114697783), entryNumber);
+                message = mSg;
+                if (!isSilent)
+                {
+                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    codeEdit.Focus();
+                }
+
+                return result;
+            }
+
+            // A status of 0 means the voucher no longer exists, so the form is marked Deleted and
+            // nothing is written.
+            status = database.aocl(formTitle, StringTable.ains(1114679816), documentNumber);
+            if (status == 0)
+            {
+                mSg = string.Format(StringTable.ains(1114697974), documentNumber);
+                MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                editState = ValueConverter.EditMode.Deleted;
+                ApplyModeState();
+                return result;
+            }
+
+            // Duplicate checks run only when the number was changed; keeping the same number is
+            // always allowed.
+            if (!entryNumber.Equals(documentNumber))
+            {
+                status = database.aocl(formTitle, StringTable.ains(1114679816), entryNumber);
+                if (status == 1)
+                {
+                    mSg = string.Format(StringTable.ains(1114698582), entryNumber);
+                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    codeEdit.Focus();
+                    return result;
+                }
+
+                status = database.aocl(headerText, StringTable.ains(1114679816), entryNumber);
+                if (status == 1)
+                {
+                    mSg = string.Format(StringTable.ains(1114698582), entryNumber);
+                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    codeEdit.Focus();
+                    return result;
+                }
+            }
+
+            // Unlike a new voucher, an edited voucher keeps the full time from the date editor.
+            int editYears = dateEdit.DateTime.Year;
+            int editMonth = dateEdit.DateTime.Month;
+            int editDays = dateEdit.DateTime.Day;
+            int editHours = dateEdit.DateTime.Hour;
+            int editMinutes = dateEdit.DateTime.Minute;
+            int editSeconds = dateEdit.DateTime.Second;
+            entryDate = new DateTime(editYears, editMonth, editDays, editHours, editMinutes, editSeconds);
+
+            // A non-empty text here stops the save. It is shown only when showMessage is true but
+            // is always returned through message.
+            mSg = comboBinder.afko(documentNumber, entryDate, currentMode);
+            if (mSg != string.Empty)
+            {
+                message = mSg;
+                if (showMessage)
+                {
+                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                }
+
+                return result;
+            }
+
+            editQuery = new RecordWriter3();
+            editQuery.ojd();
+            editQuery.ojc(RecordWriter3.BatchAction.Update, formTitle);
+            editQuery.ojd(StringTable.ains(1114679816), entryNumber);
+            editQuery.ojd(StringTable.ains(1114686090), entryDate);
+            editQuery.ojd(StringTable.ains(1114682231), currentMode);
+            editQuery.ojd(StringTable.ains(1114698741), accountLookup.EditValue);
+            editQuery.ojd(StringTable.ains(1115372528), descriptionEdit.EditValue);
+            editQuery.ojd(StringTable.ains(1114641069), categoryCombo.EditValue);
+            editQuery.ojd(StringTable.ains(1114698528), factorBox.EditValue);
+            editQuery.ojd(StringTable.ains(1115361941), categoryComboEdit.EditValue);
+            editQuery.ojd(StringTable.ains(1114686122), noteEdit.EditValue.ToString());
+            editQuery.ojd(StringTable.ains(1115372513), totalQuantity);
+            editQuery.ojd(StringTable.ains(1115372433), totalValue);
+            editQuery.ojd(StringTable.ains(1114645807), amountEdit.EditValue);
+            editQuery.ojd(StringTable.ains(1115372470), amountEdit.EditValue);
+            // The category and timestamp columns are written only for interactive saves; silent
+            // saves leave them as stored.
+            if (!isSilent)
+            {
+                editQuery.ojd(StringTable.ains(1114698111), categoryEdit.EditValue);
+                editQuery.ojd(StringTable.ains(1114681700), DateTime.Now);
+            }
+
+            editQuery.ojd(StringTable.ains(1115372455), companySettingTwo);
+            editQuery.ojd(StringTable.ains(1115417890), filterCriteria);
+            editQuery.ojd(StringTable.ains(1114887335), distributionModeBox.EditValue);
+            if (!string.IsNullOrEmpty(authorizationCode))
+            {
+                editQuery.ojd(StringTable.ains(1114698643), authorizationCode);
+            }
+
+            // The row is matched on documentNumber, the number it was last saved under, while
+            // entryNumber is written as the new value. This lets a renumbered voucher keep its
+            // row.
+            editQuery.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNumber, string.Empty);
+            editQuery.ojf();
+            // Resets the status so a leftover value from the duplicate checks does not carry into
+            // the commit result.
+            status = 0;
+            if (!isSilent)
+            {
+                ValueConverter.awcd(20);
+            }
+
+            string detailQuery = StringTable.ains(1115523691);
+            DataTable savedDetails = null;
+            // Loads the lines as last saved. A non-zero return stops the save with -1, and
+            // everything queued in editQuery so far is dropped without being sent.
+            editQuery.ojc(RecordWriter3.BatchAction.Select);
+            editQuery.ojc(detailQuery);
+            editQuery.ojd(StringTable.ains(1114679816), entryNumber);
+            if (editQuery.ojc(ref savedDetails) > 0)
+            {
+                return result;
+            }
+
+            processed = 0;
+            if (savedDetails != null)
+            {
+                // Saved lines whose key no longer appears in the grid are reversed in stock and
+                // price, then deleted. This has to happen before the remaining lines are reposted
+                // below.
+                foreach (DataRow savedRow in savedDetails.Rows)
+                {
+                    string savedKey = ValueConverter.awcr(savedRow[StringTable.ains(1114679833)]);
+                    if (ValueConverter.aopd(detailTable, StringTable.ains(1114679833), savedKey) == -1)
+                    {
+                        DataRow removedRow = ValueConverter.awcl(savedDetails, StringTable.ains(1114679833), savedKey);
+                        decimal removedQuantity = ValueConverter.awct(removedRow[StringTable.ains(1114698715)]);
+                        string removedMode = ValueConverter.awcr(savedRow[StringTable.ains(1114682231)]);
+                        if (currentMode.Equals(DocumentTypes.afxr) || currentMode.Equals(DocumentTypes.afxs))
+                        {
+                            amountCalculator.urd(ValueConverter.awcr(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ValueConverter.awct(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
+                        }
+                        else if (currentMode.Equals(DocumentTypes.afxx) || currentMode.Equals(DocumentTypes.afxy))
+                        {
+                            amountCalculator.ure(ValueConverter.awcr(removedRow[StringTable.ains(1115372050)]), descriptionEdit.Text, ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ValueConverter.awct(removedRow[StringTable.ains(1115372148)]), removedQuantity, decimal.Zero, ref editQuery);
+                        }
+
+                        amountCalculator.urh(ValueConverter.awcr(savedRow[StringTable.ains(1114679816)]), ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ValueConverter.awcr(savedRow[StringTable.ains(1114679833)]), currentMode, ref editQuery);
+                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        {
+                            // The saved quantity is multiplied by -1, so this call takes back the
+                            // stock the removed line had added. For example, a saved quantity of 4
+                            // is posted as -4.
+                            amountCalculator.urd(ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), paymentMode, ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.awct(savedRow[StringTable.ains(1114698715)]), ValueConverter.awct(savedRow[StringTable.ains(1114959212)]), removedMode, false, ref editQuery);
+                            amountCalculator.urd(savedKey, entryNumber, currentMode, PriceCalculator3.PostingKind.Reverse, ref editQuery);
+                        }
+                        else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
+                        {
+                            // The net price is the stored price minus the amount calculated from
+                            // it and the second stored value.
+                            decimal netPrice = ValueConverter.awct(savedRow[StringTable.ains(1114666594)]) - amountCalculator.urd(ValueConverter.awct(savedRow[StringTable.ains(1114666594)]), ValueConverter.awct(savedRow[StringTable.ains(1114887345)]), (string)null);
+                            decimal discount = ValueConverter.awct(savedRow[StringTable.ains(1114887407)]);
+                            string warehouse = ValueConverter.awcr(savedRow[StringTable.ains(1114663403)]);
+                            string reference = ValueConverter.awcr(savedRow[StringTable.ains(1114663214)]);
+                            decimal rate = ValueConverter.awct(savedRow[StringTable.ains(1114679962)]);
+                            amountCalculator.urd(savedKey, entryNumber, paymentMode, reference, rate, warehouse, netPrice, discount, ref editQuery);
+                        }
+
+                        editQuery.ojc(RecordWriter3.BatchAction.Delete, detailStatement);
+                        editQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), savedKey, string.Empty);
+                        editQuery.ojf();
+                        if (!isSilent)
+                        {
+                            ValueConverter.aopc(detailTable.Rows.Count, processed, 20, 20);
+                        }
+                    }
+                }
+            }
+
+            if (savedDetails != null)
+            {
+                processed = 0;
+                foreach (DataRow row in detailTable.Rows)
+                {
+                    string lineKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                    // A row carrying this status marker is compared with its saved version. The
+                    // old quantity, unit and factor are reversed and the new ones posted in a
+                    // single call.
+                    if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200)))
+                    {
+                        DataRow previousRow = ValueConverter.awcl(savedDetails, StringTable.ains(1114679833), lineKey);
+                        string sourceCode = ValueConverter.awcr(row[StringTable.ains(1115372050)]);
+                        string oldItemCode = ValueConverter.awcr(previousRow[StringTable.ains(1114663675)]);
+                        string newItemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                        string oldUnit = ValueConverter.awcr(previousRow[StringTable.ains(1114663655)]);
+                        string newUnit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                        decimal oldQuantity = ValueConverter.awct(previousRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                        string lineMode = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+                        ValueConverter.awcr(row[StringTable.ains(1115372032)]);
+                        decimal oldFactor = ValueConverter.awct(previousRow[StringTable.ains(1114959212)]);
+                        decimal lineFactor = ValueConverter.awct(row[StringTable.ains(1115372093)]);
+                        decimal conversion = ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                        decimal lineAmount = default(decimal);
+                        decimal lineTotal = default(decimal);
+                        decimal unitPrice = default(decimal);
+                        lineAmount = LoadAmountByCodes(ref editQuery, ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.awcr(row[StringTable.ains(1114663214)]));
+                        decimal firstExtra = default(decimal);
+                        decimal secondExtra = default(decimal);
+                        // Postings for an existing row use the key stored in the row, not the key
+                        // built from the voucher number.
+                        string postingKey = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+                        if (newQuantity > decimal.Zero)
+                        {
+                            unitPrice = lineAmount / conversion;
+                            lineTotal = unitPrice * newQuantity;
+                            lineTotal = Math.Round(lineTotal, AppSettings.aohd);
+                        }
+
+                        editQuery.ojc(RecordWriter3.BatchAction.Update, detailStatement);
+                        editQuery.ojd(StringTable.ains(1114679833), lineKey);
+                        editQuery.ojd(StringTable.ains(1114679816), entryNumber);
+                        editQuery.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
+                        editQuery.ojd(StringTable.ains(1114663675), ValueConverter.awcr(row[StringTable.ains(1114663675)]));
+                        editQuery.ojd(StringTable.ains(1114698715), ValueConverter.awct(row[StringTable.ains(1114698715)]));
+                        editQuery.ojd(StringTable.ains(1115372148), ValueConverter.awct(row[StringTable.ains(1115372148)]));
+                        editQuery.ojd(StringTable.ains(1115524478), ValueConverter.awct(row[StringTable.ains(1115524478)]));
+                        editQuery.ojd(StringTable.ains(1114663655), ValueConverter.awcr(row[StringTable.ains(1114663655)]));
+                        editQuery.ojd(StringTable.ains(1114663786), unitPrice);
+                        editQuery.ojd(StringTable.ains(1114760780), 0);
+                        editQuery.ojd(StringTable.ains(1114637804), lineTotal);
+                        editQuery.ojd(StringTable.ains(1114760759), 0);
+                        editQuery.ojd(StringTable.ains(1114681700), DateTime.Now);
+                        editQuery.ojd(StringTable.ains(1115372050), sourceCode);
+                        editQuery.ojd(StringTable.ains(1115415788), ValueConverter.awcr(row[StringTable.ains(1115415788)]));
+                        editQuery.ojd(StringTable.ains(1114959212), lineFactor);
+                        editQuery.ojd(StringTable.ains(1114887458), ValueConverter.aopc(row[StringTable.ains(1114887458)]));
+                        editQuery.ojd(StringTable.ains(1114771203), ValueConverter.awcr(row[StringTable.ains(1114771203)]));
+                        editQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+                        editQuery.ojf();
+                        if (newQuantity > decimal.Zero)
+                        {
+                            // Recomputes the total from the unrounded price. For example, an
+                            // amount of 100, a conversion of 3 and a quantity of 3 give 100.00
+                            // after rounding to aohd places.
+                            lineTotal = lineAmount / conversion * newQuantity;
+                            lineTotal = Math.Round(lineTotal, AppSettings.aohd);
+                        }
+
+                        totalAmount += lineTotal;
+                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        {
+                            amountCalculator.ure(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, lineFactor, ref editQuery);
+                            // One call carries the old item with its quantity negated and the new
+                            // item with its new quantity. A change of item or unit therefore moves
+                            // stock between both.
+                            amountCalculator.urd(oldItemCode, paymentMode, oldUnit, decimal.MinusOne * oldQuantity, oldFactor, categoryComboEdit.Text, newUnit, newQuantity, lineFactor, lineMode, false, ref editQuery);
+                        }
+                        else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
+                        {
+                            decimal oldNetPrice = ValueConverter.awct(previousRow[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.awct(previousRow[StringTable.ains(1114663786)]), ValueConverter.awct(previousRow[StringTable.ains(1114760759)]), (string)null);
+                            decimal oldDiscount = ValueConverter.awct(previousRow[StringTable.ains(1114887407)]);
+                            decimal newNetPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), (string)null);
+                            decimal newDiscount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                            amountCalculator.urd(lineKey, entryNumber, newItemCode, paymentMode, oldQuantity, oldUnit, oldNetPrice, oldDiscount, categoryComboEdit.Text, newQuantity, newUnit, newNetPrice, newDiscount, ref editQuery);
+                        }
+
+                        amountCalculator.ure(ValueConverter.awcr(previousRow[StringTable.ains(1115372050)]), descriptionEdit.Text, oldItemCode, newQuantity, oldQuantity, newQuantity, ref editQuery);
+                    }
+                    else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
+                    {
+                        string itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                        string unitCode = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                        decimal quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                        ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+                        ValueConverter.awcr(row[StringTable.ains(1115372032)]);
+                        string rowKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
+                        // The factor for an added row is looked up from its item and unit instead
+                        // of being read from the grid.
+                        decimal itemFactor = amountCalculator.urd(itemCode, unitCode, decimal.One, ref editQuery);
+                        decimal conversion = ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                        decimal lineAmount = default(decimal);
+                        decimal lineTotal = default(decimal);
+                        decimal unitPrice = default(decimal);
+                        lineAmount = LoadAmountByCodes(ref editQuery, ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.awcr(row[StringTable.ains(1114663214)]));
+                        decimal firstExtra = default(decimal);
+                        decimal secondExtra = default(decimal);
+                        string postingKey = rowKey;
+                        if (quantity > decimal.Zero)
+                        {
+                            unitPrice = lineAmount / conversion;
+                            lineTotal = unitPrice * quantity;
+                            lineTotal = Math.Round(lineTotal, AppSettings.aohd);
+                        }
+
+                        totalAmount += lineTotal;
+                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        {
+                            amountCalculator.urd(rowKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, itemCode, quantity, unitCode, unitPrice, firstExtra, secondExtra, itemFactor, ref editQuery);
+                        }
+                        else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
+                        {
+                            amountCalculator.urd(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, ref editQuery);
+                        }
+
+                        editQuery.ojc(RecordWriter3.BatchAction.Update, detailStatement);
+                        editQuery.ojd(StringTable.ains(1114663786), unitPrice);
+                        editQuery.ojd(StringTable.ains(1114637804), lineTotal);
+                        editQuery.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
+                        editQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+                        editQuery.ojf();
+                        amountCalculator.ure(ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text, itemCode, ValueConverter.awct(row[StringTable.ains(1115372148)]), decimal.Zero, quantity, ref editQuery);
+                    }
+                    else
+                    {
+                        DataRow previousRow = ValueConverter.awcl(savedDetails, StringTable.ains(1114679833), lineKey);
+                        string oldItemCode = ValueConverter.awcr(previousRow[StringTable.ains(1114663675)]);
+                        string newItemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                        string oldUnit = ValueConverter.awcr(previousRow[StringTable.ains(1114663655)]);
+                        string newUnit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                        decimal oldQuantity = ValueConverter.awct(previousRow[StringTable.ains(1114698715)]);
+                        decimal newQuantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                        string lineMode = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
+                        decimal oldFactor = ValueConverter.awct(previousRow[StringTable.ains(1114959212)]);
+                        decimal newFactor = ValueConverter.awct(row[StringTable.ains(1114959212)]);
+                        decimal conversion = ValueConverter.awct(row[StringTable.ains(1115524478)]);
+                        decimal lineAmount = default(decimal);
+                        decimal lineTotal = default(decimal);
+                        decimal unitPrice = default(decimal);
+                        lineAmount = LoadAmountByCodes(ref editQuery, ValueConverter.awcr(row[StringTable.ains(1115372050)]), descriptionEdit.Text.Trim(), ValueConverter.awcr(row[StringTable.ains(1114663214)]));
+                        decimal firstExtra = default(decimal);
+                        decimal secondExtra = default(decimal);
+                        string postingKey = ValueConverter.awcr(row[StringTable.ains(1114644440)]);
+                        if (newQuantity > decimal.Zero)
+                        {
+                            unitPrice = lineAmount / conversion;
+                            lineTotal = unitPrice * newQuantity;
+                            lineTotal = Math.Round(lineTotal, AppSettings.aohd);
+                        }
+
+                        totalAmount += lineTotal;
+                        editQuery.ojc(RecordWriter3.BatchAction.Update, detailStatement);
+                        editQuery.ojd(StringTable.ains(1114663786), unitPrice);
+                        editQuery.ojd(StringTable.ains(1114637804), lineTotal);
+                        editQuery.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
+                        editQuery.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+                        editQuery.ojf();
+                        if (AppSettings.aoop == AppSettings.PostingMode.Standard)
+                        {
+                            amountCalculator.ure(postingKey, entryNumber, entryDate, currentMode, categoryComboEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), unitPrice, firstExtra, secondExtra, newFactor, ref editQuery);
+                            amountCalculator.urd(oldItemCode, paymentMode, oldUnit, decimal.MinusOne * oldQuantity, oldFactor, categoryComboEdit.Text, newUnit, newQuantity, newFactor, lineMode, false, ref editQuery);
+                        }
+                        else if (AppSettings.aoop == AppSettings.PostingMode.Extended)
+                        {
+                            decimal oldNetPrice = ValueConverter.awct(previousRow[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.awct(previousRow[StringTable.ains(1114663786)]), ValueConverter.awct(previousRow[StringTable.ains(1114760759)]), (string)null);
+                            decimal oldDiscount = ValueConverter.awct(previousRow[StringTable.ains(1114887407)]);
+                            decimal newNetPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - amountCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), (string)null);
+                            decimal newDiscount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
+                            amountCalculator.urd(lineKey, entryNumber, newItemCode, paymentMode, oldQuantity, oldUnit, oldNetPrice, oldDiscount, categoryComboEdit.Text, newQuantity, newUnit, newNetPrice, newDiscount, ref editQuery);
+                        }
+                    }
+
+                    processed++;
+                    if (!isSilent)
+                    {
+                        ValueConverter.aopc(detailTable.Rows.Count, processed, 20, 80);
+                    }
+                }
+            }
+
+            // The saved lines are no longer needed once every row has been compared.
+            savedDetails = null;
+            if (!documentNumber.Equals(entryNumber))
+            {
+                inventoryService.alvk(documentNumber, entryNumber, ref editQuery);
+            }
+
+            editQuery.ojc(RecordWriter3.BatchAction.Update, formTitle);
+            editQuery.ojd(StringTable.ains(1114645807), totalAmount);
+            editQuery.ojd(StringTable.ains(1115372470), totalAmount);
+            editQuery.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), entryNumber, string.Empty);
+            // Clears the journal already held under the old number before the new journal lines
+            // are added below, so an edit does not post the voucher twice.
+            ledgerPoster.ajzj(documentNumber, ref editQuery);
+
+            decimal journalAmount = default(decimal);
+            string journalNote = string.Empty;
+            journalAmount = totalAmount;
+            journalNote = noteEdit.Text;
+            PostLines(ref editQuery, journalNote, StringTable.ains(1114680627), StringTable.ains(1114675178), entryDate);
+            ledgerPoster.ajzj(string.Empty, decimal.Zero, string.Empty, ref lineCounter, contactSettingTwo, journalAmount, StringTable.ains(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, filterCriteria, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, entryNumber, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), journalNote, Convert.ToString(codeBox.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(factorBox.EditValue), JournalWriter3.ajzi, currentMode, ref editQuery);
+            lineCounter = 0;
+            status = editQuery.ojc(out errorText);
+            editQuery = null;
+            if (status == 0)
+            {
+                if (!isSilent)
+                {
+                    NoOpHelper.aayf(NoOpHelper.AuditAction.EntryVoucher, currentMode, StringTable.ains(1115523937), string.Empty, entryNumber, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationCode);
+                }
+
+                result = 0;
+                documentNumber = entryNumber;
+                paymentMode = categoryComboEdit.Text;
+                if (!isSilent)
+                {
+                    LoadVoucherHeader(entryNumber);
+                }
+
+                mSg = string.Format(StringTable.ains(1114697822), entryNumber);
+                message = mSg;
+                if (showMessage)
+                {
+                    if (!isSilent)
+                    {
+                        string periodNote = comboBinder.afko(entryDate);
+                        if (periodNote != string.Empty)
+                        {
+                            mSg += periodNote;
+                        }
+                    }
+
+                    MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
+
+                editState = ValueConverter.EditMode.View;
+                ApplyModeState();
+                // A silent edit skips closing dependents and refreshing, unlike a new voucher,
+                // which always closes its dependents.
+                if (!isSilent)
+                {
+                    CloseOpenDependents();
+                    ValueConverter.aope(UiHelper.arsu);
+                    ValueConverter.awcd(100);
+                }
+            }
+            else
+            {
+                // On failure the edit branch leaves result at -1 and the form stays in Edit.
+                message = errorText;
+                mSg = string.Format(StringTable.ains(1115366870), entryNumber);
+                if (showMessage)
+                {
+                    ErrorReporter.qbz(mSg, errorText);
+                }
+            }
+        }
+
+        return result;
+    }
+}

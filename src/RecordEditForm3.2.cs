@@ -1,0 +1,548 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+
+public sealed partial class RecordEditForm3 : XtraForm
+{
+    private void SaveRecord() {
+        // Edit mode needs the permission check to pass before anything else runs. It also fills
+        // arej, which is written to the header and the audit entry whenever it is non-empty.
+        if (aref == ValueConverter.EditMode.tuk_modeubah && !areh.hel(StringTable.ains(1115470570), PermissionChecker.AccessLevel.Edit, true, out arej)) return;
+        AccessChecker4 DGetBuka = new AccessChecker4(ConfigValues.Session, true);
+        // The batch access check runs for both modes, before validation, so a refused user never
+        // sees field warnings.
+        if (!DGetBuka.arqd(detailBatchKey, StringTable.ains(1114684745), StringTable.ains(1114687429), contextCode)) return;
+
+        RecordWriter3 myEItem;
+        string myValue;
+        int retVal = -1;
+        int myScindex;
+        int myIndex;
+        DateTime lastMod;
+        DataTable dtdetail;
+        string errMsg = string.Empty;
+
+        // Validation
+        myValue = arev.Text.Trim();
+        // Fields are checked in a fixed order and only the first failing one is reported and
+        // focused. On failure the trimmed value is put back into the editor.
+        if (arev.Text.Trim().Equals(string.Empty)) {
+            MessageBox.Show(StringTable.ains(1114699216), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            arev.Focus();
+            arev.EditValue = myValue;
+            return;
+        } else if (areu.EditValue == null) {
+            MessageBox.Show(StringTable.ains(1114699253), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            areu.Focus();
+            return;
+        } else if (accountEdit.Text.Trim().Equals(string.Empty))
+        {
+            MessageBox.Show(StringTable.ains(1115387316), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            accountEdit.Focus();
+            return;
+        } else if (arew.EditValue == null)
+        {
+            MessageBox.Show(StringTable.ains(1114698445), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            arew.Focus();
+            return;
+        }
+        // A missing grid source and an empty grid show the same message, because a header is never
+        // saved without at least one line.
+        dtdetail = (DataTable)areq.DataSource;
+        if (dtdetail == null) {
+            MessageBox.Show(StringTable.ains(1114645555), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return;
+        }
+        if (dtdetail.Rows.Count == 0) {
+            MessageBox.Show(StringTable.ains(1114645555), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return;
+        }
+
+        if (aref == ValueConverter.EditMode.tuk_modeubah) {
+            // When editing, the status check applies only if the status has changed from the
+            // stored value ardb, and ardb is non-empty. An unchanged status is accepted even if
+            // the check would now fail.
+            if (ardb != string.Empty && argr.EditValue.ToString() != ardb && !arcn.IsStatusPositiveAlt(argr.EditValue.ToString())) {
+                MessageBox.Show(StringTable.ains(1115372171) + argr.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+        } else if (!arcn.IsStatusPositiveAlt(argr.EditValue.ToString())) {
+            MessageBox.Show(StringTable.ains(1115372171) + argr.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return;
+        }
+
+        lastMod = DateTime.Now;
+        myIndex = 0;
+
+        ValueConverter.awcd(10);
+        if (aref == ValueConverter.EditMode.tuk_modetambahbaru) {
+            // Typing the placeholder value asks for a generated number. myValue is read again
+            // afterwards so the duplicate checks and every key below use the generated number.
+            if (arev.Text.Trim().ToUpper() == StringTable.ains(1114698587)) {
+                GenerateCode();
+                myValue = arev.Text.Trim();
+            }
+
+            // aocl returns 1 when the number already exists. The number must be free in both
+            // detailBatchKey and arcy before anything is queued.
+            myScindex = arcm.aocl(detailBatchKey, StringTable.ains(1114679816), myValue);
+            if (myScindex == 1) {
+                MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                arev.Focus();
+                return;
+            }
+            myScindex = arcm.aocl(arcy, StringTable.ains(1114679816), myValue);
+            if (myScindex == 1) {
+                MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                arev.Focus();
+                return;
+            }
+
+            if (areu.Properties.ReadOnly == false) {
+                // An editable date takes its day from the picker and its time of day from the
+                // clock. For example, picker 5 March plus a clock time of 14:07:09 gives 5 March
+                // 14:07:09. A read-only picker uses DateProvider instead.
+                lastMod = new DateTime(areu.DateTime.Year, areu.DateTime.Month, areu.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+            } else {
+                lastMod = DateProvider.urd();
+            }
+            myEItem = new RecordWriter3();
+            // The writer is reset before the header is queued. The header, lines, renames and
+            // linked details then all go into one batch, which is run once.
+            myEItem.ojd();
+            // master
+            myEItem.ojc(RecordWriter3.BatchAction.tambahbaru, detailBatchKey);
+            myEItem.ojd(StringTable.ains(1114679816), myValue);
+            myEItem.ojd(StringTable.ains(1114698511), arfu.EditValue);
+            myEItem.ojd(StringTable.ains(1115361941), argr.EditValue);
+            myEItem.ojd(StringTable.ains(1114686090), lastMod);
+            myEItem.ojd(StringTable.ains(1114682231), contextCode);
+            myEItem.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(argo.Text));
+            myEItem.ojd(StringTable.ains(1114698741), accountEdit.EditValue);
+            // These three optional values are sent only when they are not blank, so blank ones
+            // leave the column to its default.
+            if (!ardi.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386409), ardi);
+            if (!ardj.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386586), ardj);
+            if (!ardk.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386571), ardk);
+            myEItem.ojd(StringTable.ains(1114681173), arew.EditValue);
+            myEItem.ojd(StringTable.ains(1114698528), quantityEdit.EditValue);
+            myEItem.ojd(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
+            myEItem.ojd(StringTable.ains(1115372513), arec);
+            myEItem.ojd(StringTable.ains(1115469358), ared);
+            myEItem.ojd(StringTable.ains(1114645807), arho.EditValue);
+            myEItem.ojd(StringTable.ains(1115372470), arho.EditValue);
+            myEItem.ojd(StringTable.ains(1114698696), arey.EditValue);
+            myEItem.ojd(StringTable.ains(1115417890), aree);
+            myEItem.ojd(StringTable.ains(1115386729), ardl);
+            myEItem.ojd(StringTable.ains(1115386727), ardm);
+            myEItem.ojd(StringTable.ains(1115386645), ardn);
+            myEItem.ojd(StringTable.ains(1115386627), ardo);
+            myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
+            myEItem.ojd(StringTable.ains(1114887335), actionCombo.EditValue);
+            if (!String.IsNullOrEmpty(arej)) myEItem.ojd(StringTable.ains(1114698643), arej);
+            myEItem.ojf();
+
+            ValueConverter.awcd(20);
+            foreach (DataRow dr in dtdetail.Rows) {
+                ValueConverter.awcr(dr[StringTable.ains(1114663675)]);
+                ValueConverter.awcr(dr[StringTable.ains(1114663655)]);
+                ValueConverter.awct(dr[StringTable.ains(1114698715)]);
+                decimal myValueQtyBanding = ValueConverter.awct(dr[StringTable.ains(1114959212)]);
+                // A new line key is the header number followed by the grid row key. For example,
+                // header "A01" and row key "3" give "A013". This keeps line keys unique across
+                // headers.
+                string xvaluensubsidi = myValue + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
+
+                myEItem.ojc(RecordWriter3.BatchAction.tambahbaru, captionText);
+                //detail
+                myEItem.ojd(StringTable.ains(1114679833), xvaluensubsidi);
+                myEItem.ojd(StringTable.ains(1114698683), ValueConverter.awcu(dr[StringTable.ains(1114698683)]));
+                myEItem.ojd(StringTable.ains(1114679816), myValue);
+                myEItem.ojd(StringTable.ains(1114663675), ValueConverter.awcr(dr[StringTable.ains(1114663675)]));
+                myEItem.ojd(StringTable.ains(1114698715), ValueConverter.awct(dr[StringTable.ains(1114698715)]));
+                myEItem.ojd(StringTable.ains(1115466156), ValueConverter.awct(dr[StringTable.ains(1115466156)]));
+                myEItem.ojd(StringTable.ains(1114663655), ValueConverter.awcr(dr[StringTable.ains(1114663655)]));
+                myEItem.ojd(StringTable.ains(1114663786), ValueConverter.awct(dr[StringTable.ains(1114663786)]));
+                myEItem.ojd(StringTable.ains(1114760780), ValueConverter.awct(dr[StringTable.ains(1114760780)]));
+                myEItem.ojd(StringTable.ains(1114637804), ValueConverter.awct(dr[StringTable.ains(1114637804)]));
+                myEItem.ojd(StringTable.ains(1114760759), ValueConverter.awct(dr[StringTable.ains(1114760759)]));
+                myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
+                myEItem.ojd(StringTable.ains(1115415788), ValueConverter.awcr(dr[StringTable.ains(1115415788)]));
+                myEItem.ojd(StringTable.ains(1114769751), ValueConverter.awcr(dr[StringTable.ains(1114769751)]));
+                myEItem.ojd(StringTable.ains(1114959212), myValueQtyBanding);
+                myEItem.ojd(StringTable.ains(1114887458), ValueConverter.aopc(dr[StringTable.ains(1114887458)]));
+                myEItem.ojd(StringTable.ains(1114771203), ValueConverter.awcr(dr[StringTable.ains(1114771203)]));
+                myEItem.ojf();
+
+                myIndex++;
+                ValueConverter.aopc((decimal)dtdetail.Rows.Count, myIndex, 20, 80);
+            }
+
+            if (!arda.Equals(myValue)) {
+                // If the number differs from the stored number arda, the rename of dependent
+                // records is queued into the same batch.
+                arcp.BuildUpdateCommand(arda, myValue, ref myEItem);
+            }
+
+            // Linked detail records are queued after the lines so they are part of the same single
+            // execution.
+            WriteDetails(ref myEItem);
+
+            // Nothing reaches the database before this call. The writer is dropped afterwards and
+            // is never reused.
+            retVal = myEItem.ojc(out errMsg);
+            myEItem = null;
+
+            // Only 0 counts as success. arda is updated only here, so a failed save still compares
+            // against the old stored number.
+            if (retVal == 0) {
+                NoOpHelper.aayf(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115524998), string.Empty, myValue, NoOpHelper.AuditSource.duw_tambahbaru, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, arej);
+
+                arda = myValue;
+                LoadHeader(myValue);
+                MessageBox.Show(string.Format(StringTable.ains(1114697822), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                // After a successful save the form switches to saved mode and reloads from the
+                // database, so the grid reflects the stored rows.
+                aref = ValueConverter.EditMode.tuk_modesimpanoke;
+                ApplyModeState();
+                CloseOpenViews();
+                ValueConverter.aope(UiHelper.arsu);
+                return;
+            }
+            // A result of -2 leaves the form in edit mode, so the next save goes through the
+            // update path instead of inserting again.
+            if (retVal == -2) {
+                aref = ValueConverter.EditMode.tuk_modeubah;
+            }
+            MessageBox.Show(string.Format(StringTable.ains(1114697835), myValue, errMsg), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return;
+        }
+        if (aref == ValueConverter.EditMode.tuk_modeubah) {
+            // The generate placeholder is refused in edit mode, because an existing record keeps a
+            // real number.
+            if (arev.Text.Trim().ToUpper() == StringTable.ains(1114698587)) {
+                MessageBox.Show(string.Format(StringTable.ains(1114697783), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                arev.Focus();
+                return;
+            }
+
+            // A result of 0 for the original number means the record no longer exists. The form is
+            // reset to empty mode instead of updating nothing.
+            myScindex = arcm.aocl(detailBatchKey, StringTable.ains(1114679816), arda);
+            if (myScindex == 0) {
+                MessageBox.Show(string.Format(StringTable.ains(1114697974), arda), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                aref = ValueConverter.EditMode.tuk_modekosong;
+                ApplyModeState();
+                return;
+            }
+
+            // Duplicate checks run only when the number was changed. An unchanged number would
+            // always match itself.
+            if (!myValue.Equals(arda)) {
+                myScindex = arcm.aocl(detailBatchKey, StringTable.ains(1114679816), myValue);
+                if (myScindex == 1) {
+                    MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    arev.Focus();
+                    return;
+                }
+
+                myScindex = arcm.aocl(arcy, StringTable.ains(1114679816), myValue);
+                if (myScindex == 1) {
+                    MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    arev.Focus();
+                    return;
+                }
+            }
+
+            // Unlike a new record, an edit keeps the picker's own time of day rather than the
+            // current clock.
+            lastMod = new DateTime(areu.DateTime.Year, areu.DateTime.Month, areu.DateTime.Day, areu.DateTime.Hour, areu.DateTime.Minute, areu.DateTime.Second);
+
+            myEItem = new RecordWriter3();
+            myEItem.ojd();
+            myEItem.ojc(RecordWriter3.BatchAction.ubah, detailBatchKey);
+            myEItem.ojd(StringTable.ains(1114679816), myValue);
+            myEItem.ojd(StringTable.ains(1114686090), lastMod);
+            myEItem.ojd(StringTable.ains(1114682231), contextCode);
+            myEItem.ojd(StringTable.ains(1115361941), argr.EditValue);
+            myEItem.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(argo.Text));
+            myEItem.ojd(StringTable.ains(1114698741), accountEdit.EditValue);
+            myEItem.ojd(StringTable.ains(1114681173), arew.EditValue);
+            myEItem.ojd(StringTable.ains(1114698528), quantityEdit.EditValue);
+            myEItem.ojd(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
+            myEItem.ojd(StringTable.ains(1115372513), arec);
+            myEItem.ojd(StringTable.ains(1115469358), ared);
+            myEItem.ojd(StringTable.ains(1114645807), arho.EditValue);
+            myEItem.ojd(StringTable.ains(1114698111), arey.EditValue);
+            myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
+            myEItem.ojd(StringTable.ains(1115417890), aree);
+            myEItem.ojd(StringTable.ains(1115372470), arho.EditValue);
+            myEItem.ojd(StringTable.ains(1115386729), ardl);
+            myEItem.ojd(StringTable.ains(1115386727), ardm);
+            myEItem.ojd(StringTable.ains(1115386645), ardn);
+            myEItem.ojd(StringTable.ains(1115386627), ardo);
+            myEItem.ojd(StringTable.ains(1114887335), actionCombo.EditValue);
+            if (!String.IsNullOrEmpty(arej)) myEItem.ojd(StringTable.ains(1114698643), arej);
+            // The update targets the original number arda, which lets the same statement rename
+            // the header to myValue.
+            myEItem.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), arda, string.Empty);
+            myEItem.ojf();
+
+            ValueConverter.awcd(20);
+            myIndex = 0;
+
+            // The stored lines are fetched by the current number. A non-zero result aborts the
+            // save with no message and nothing executed.
+            string myScript = StringTable.ains(1115450572);
+            DataTable myTabm = null;
+            myEItem.ojc(RecordWriter3.BatchAction.skrip);
+            myEItem.ojc(myScript);
+            myEItem.ojd(StringTable.ains(1114679816), myValue);
+            if (myEItem.ojc(ref myTabm) > 0) return;
+
+            // Delete removed detail rows
+            if (myTabm != null) {
+                foreach (DataRow myod in myTabm.Rows) {
+                    string myData = ValueConverter.awcr(myod[StringTable.ains(1114679833)]);
+                    string myDataSubs = ValueConverter.awcr(myod[StringTable.ains(1114682231)]);
+                    // A stored line that is missing from the grid is deleted. For one context
+                    // value its linked records are queued for deletion first, so they go before
+                    // the line in the batch.
+                    if (ValueConverter.aopd(dtdetail, StringTable.ains(1114679833), myData) == -1) {
+                        if (myDataSubs.Equals(StringTable.ains(1114674298))) {
+                            WriteDetailRows(ValueConverter.awcr(myod[StringTable.ains(1114679816)]), ValueConverter.awcr(myod[StringTable.ains(1114679833)]), ref myEItem);
+                        }
+                        myEItem.ojc(RecordWriter3.BatchAction.hapus, captionText);
+                        myEItem.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), myData, string.Empty);
+                        myEItem.ojf();
+                        ValueConverter.aopc((decimal)dtdetail.Rows.Count, myIndex, 20, 20);
+                    }
+                }
+            }
+
+            // Insert / update detail rows
+            if (myTabm != null) {
+                // Each grid row's state column decides what happens. One marker updates every
+                // field, another inserts with a prefixed key, and any other value updates only a
+                // single field.
+                foreach (DataRow myDR in dtdetail.Rows) {
+                    string myValueTransID = ValueConverter.awcr(myDR[StringTable.ains(1114679833)]);
+                    // An updated line keeps its existing key. Only inserted lines get the header
+                    // prefix.
+                    if (ValueConverter.awcr(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200))) {
+                        ValueConverter.awcr(myDR[StringTable.ains(1114663675)]);
+                        ValueConverter.awcr(myDR[StringTable.ains(1114663655)]);
+                        ValueConverter.awct(myDR[StringTable.ains(1114698715)]);
+                        decimal myValueQtyBanding = ValueConverter.awct(myDR[StringTable.ains(1114959212)]);
+                        myEItem.ojc(RecordWriter3.BatchAction.ubah, captionText);
+
+                        //detail
+                        myEItem.ojd(StringTable.ains(1114679833), myValueTransID);
+                        myEItem.ojd(StringTable.ains(1114679816), myValue);
+                        myEItem.ojd(StringTable.ains(1114698683), ValueConverter.awcu(myDR[StringTable.ains(1114698683)]));
+                        myEItem.ojd(StringTable.ains(1114663675), ValueConverter.awcr(myDR[StringTable.ains(1114663675)]));
+                        myEItem.ojd(StringTable.ains(1114698715), ValueConverter.awct(myDR[StringTable.ains(1114698715)]));
+                        myEItem.ojd(StringTable.ains(1115466156), ValueConverter.awct(myDR[StringTable.ains(1115466156)]));
+                        myEItem.ojd(StringTable.ains(1114663655), ValueConverter.awcr(myDR[StringTable.ains(1114663655)]));
+                        myEItem.ojd(StringTable.ains(1114663786), ValueConverter.awct(myDR[StringTable.ains(1114663786)]));
+                        myEItem.ojd(StringTable.ains(1114760780), ValueConverter.awct(myDR[StringTable.ains(1114760780)]));
+                        myEItem.ojd(StringTable.ains(1114637804), ValueConverter.awct(myDR[StringTable.ains(1114637804)]));
+                        myEItem.ojd(StringTable.ains(1114760759), ValueConverter.awct(myDR[StringTable.ains(1114760759)]));
+                        myEItem.ojd(StringTable.ains(1115415788), ValueConverter.awcr(myDR[StringTable.ains(1115415788)]));
+                        myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
+                        myEItem.ojd(StringTable.ains(1114769751), ValueConverter.awcr(myDR[StringTable.ains(1114769751)]));
+                        myEItem.ojd(StringTable.ains(1114959212), myValueQtyBanding);
+                        myEItem.ojd(StringTable.ains(1114887458), ValueConverter.aopc(myDR[StringTable.ains(1114887458)]));
+                        myEItem.ojd(StringTable.ains(1114771203), ValueConverter.awcr(myDR[StringTable.ains(1114771203)]));
+                        myEItem.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), myValueTransID, string.Empty);
+                        myEItem.ojf();
+                    }
+                    else if (ValueConverter.awcr(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
+                        ValueConverter.awcr(myDR[StringTable.ains(1114663675)]);
+                        ValueConverter.awcr(myDR[StringTable.ains(1114663655)]);
+                        ValueConverter.awct(myDR[StringTable.ains(1114698715)]);
+                        decimal myValueQtyBanding = ValueConverter.awct(myDR[StringTable.ains(1114959212)]);
+                        string myScanCode = myValue + ValueConverter.awcr(myDR[StringTable.ains(1114679833)]);
+
+                        myEItem.ojc(RecordWriter3.BatchAction.tambahbaru, captionText);
+                        //detail
+                        myEItem.ojd(StringTable.ains(1114679833), myScanCode);
+                        myEItem.ojd(StringTable.ains(1114698683), ValueConverter.awcu(myDR[StringTable.ains(1114698683)]));
+                        myEItem.ojd(StringTable.ains(1114679816), myValue);
+                        myEItem.ojd(StringTable.ains(1114663675), ValueConverter.awcr(myDR[StringTable.ains(1114663675)]));
+                        myEItem.ojd(StringTable.ains(1114698715), ValueConverter.awct(myDR[StringTable.ains(1114698715)]));
+                        myEItem.ojd(StringTable.ains(1115466156), ValueConverter.awct(myDR[StringTable.ains(1115466156)]));
+                        myEItem.ojd(StringTable.ains(1114663655), ValueConverter.awcr(myDR[StringTable.ains(1114663655)]));
+                        myEItem.ojd(StringTable.ains(1114663786), ValueConverter.awct(myDR[StringTable.ains(1114663786)]));
+                        myEItem.ojd(StringTable.ains(1114760780), ValueConverter.awct(myDR[StringTable.ains(1114760780)]));
+                        myEItem.ojd(StringTable.ains(1114637804), ValueConverter.awct(myDR[StringTable.ains(1114637804)]));
+                        myEItem.ojd(StringTable.ains(1114760759), ValueConverter.awct(myDR[StringTable.ains(1114760759)]));
+                        myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
+                        myEItem.ojd(StringTable.ains(1114769751), ValueConverter.awcr(myDR[StringTable.ains(1114769751)]));
+                        myEItem.ojd(StringTable.ains(1115415788), ValueConverter.awcr(myDR[StringTable.ains(1115415788)]));
+                        myEItem.ojd(StringTable.ains(1114959212), myValueQtyBanding);
+                        myEItem.ojd(StringTable.ains(1114887458), ValueConverter.aopc(myDR[StringTable.ains(1114887458)]));
+                        myEItem.ojd(StringTable.ains(1114771203), ValueConverter.awcr(myDR[StringTable.ains(1114771203)]));
+                        myEItem.ojf();
+                    }
+                    else {
+                        myEItem.ojc(RecordWriter3.BatchAction.ubah, captionText);
+                        myEItem.ojd(StringTable.ains(1114679833), myValueTransID);
+                        myEItem.ojd(StringTable.ains(1114698683), ValueConverter.awcu(myDR[StringTable.ains(1114698683)]));
+                        myEItem.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), myValueTransID, string.Empty);
+                        myEItem.ojf();
+                    }
+                    myIndex++;
+                    ValueConverter.aopc((decimal)dtdetail.Rows.Count, myIndex, 20, 80);
+                }
+            }
+            myTabm = null;
+
+            // As in new mode, a changed number queues the rename in the same batch.
+            if (!arda.Equals(myValue)) {
+                arcp.BuildUpdateCommand(arda, myValue, ref myEItem);
+            }
+
+            WriteDetails(ref myEItem);
+
+            retVal = myEItem.ojc(out errMsg);
+            myEItem = null;
+
+            if (retVal == 0) {
+                NoOpHelper.aayf(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115525028), string.Empty, myValue, NoOpHelper.AuditSource.duw_ubah, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, arej);
+
+                arda = myValue;
+                LoadHeader(myValue);
+                MessageBox.Show(string.Format(StringTable.ains(1114697822), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                aref = ValueConverter.EditMode.tuk_modesimpanoke;
+                ApplyModeState();
+                CloseOpenViews();
+                ValueConverter.aope(UiHelper.arsu);
+                return;
+            }
+            MessageBox.Show(string.Format(StringTable.ains(1114697835), myValue, errMsg), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return;
+        }
+    }
+
+    /// <summary>
+    /// Queues deletes for the linked records found for pGudang and pBarang. If the query fails,
+    /// nothing is queued and the caller carries on.
+    /// </summary>
+    private void WriteDetailRows(string pGudang, string pBarang, ref RecordWriter3 pEltep) {
+        string lcStr = string.Empty;
+
+        arcm.aocl(StringTable.ains(1115470932));
+        arcm.aocl(StringTable.ains(1114698231), pGudang);
+        arcm.aocl(StringTable.ains(1115388664), pBarang);
+        DataTable myDstore = null;
+        if (arcm.aocl(StringTable.ains(1114678444), ref myDstore, true) > 0) return;
+
+        // One delete is queued per stored record, each matched by its own key.
+        foreach (DataRow myDr in myDstore.Rows) {
+            lcStr = ValueConverter.awcr(myDr[StringTable.ains(1114679833)]);
+            pEltep.ojc(RecordWriter3.BatchAction.hapus, StringTable.ains(1115470894));
+            pEltep.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lcStr, string.Empty);
+            pEltep.ojf();
+        }
+    }
+
+    /// <summary>
+    /// Brings the linked detail records in line with arcu. Records stored under the old number arda
+    /// but absent from arcu are deleted, and arcu rows are updated or inserted under the current
+    /// number.
+    /// </summary>
+    private void WriteDetails(ref RecordWriter3 pri)
+    {
+        string myKey = string.Empty;
+        string myTransId = string.Empty;
+        string unitLabel;
+        DataTable myTab;
+        string lineKey, scanKey;
+        decimal amount;
+
+        amount = default(decimal);
+        unitLabel = string.Empty;
+        // Stored records are looked up by the old number, because a rename queued earlier has not
+        // run yet.
+        myKey = arda.Trim();
+        arcm.aocl(StringTable.ains(1115471061));
+        arcm.aocl(StringTable.ains(1114698231), myKey);
+        myTab = null;
+        // A failed lookup returns without queuing anything, so neither deletes nor inserts happen.
+        if (arcm.aocl(StringTable.ains(1114678444), ref myTab, true) > 0) return;
+
+        foreach (DataRow myRow in myTab.Rows) {
+            myTransId = ValueConverter.awcr(myRow[StringTable.ains(1114679833)]);
+            if (ValueConverter.aopd(arcu, StringTable.ains(1114679833), myTransId) == -1) {
+                pri.ojc(RecordWriter3.BatchAction.hapus, StringTable.ains(1115470894));
+                pri.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), myTransId, string.Empty);
+                pri.ojf();
+            }
+        }
+
+        // From here on the current editor value is the key, so written records follow a renamed
+        // header.
+        myKey = arev.Text.Trim();
+        foreach (DataRow myDR in arcu.Rows) {
+            lineKey = ValueConverter.awcr(myDR[StringTable.ains(1114679833)]);
+            string itemKey = ValueConverter.awcr(myDR[StringTable.ains(1115390203)]);
+            // amount and unitLabel are passed by ref and written for every row, including rows
+            // that are neither updated nor inserted.
+            UiHelper.ReadAmountAndLabel(arcs, itemKey, ref amount, ref unitLabel);
+            if (ValueConverter.awcr(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200))) {
+                ValueConverter.awcr(ValueConverter.awcl(myTab, StringTable.ains(1114679833), lineKey)[StringTable.ains(1114773296)]);
+                ValueConverter.awcr(myDR[StringTable.ains(1114773296)]);
+                decimal myQty = ValueConverter.awct(myDR[StringTable.ains(1114959212)]);
+                pri.ojc(RecordWriter3.BatchAction.ubah, StringTable.ains(1115470894));
+                pri.ojd(StringTable.ains(1114679833), ValueConverter.awcr(myDR[StringTable.ains(1114679833)]));
+                pri.ojd(StringTable.ains(1115390203), ValueConverter.awcr(myDR[StringTable.ains(1115390203)]));
+                pri.ojd(StringTable.ains(1114679816), myKey);
+                pri.ojd(StringTable.ains(1114682231), contextCode);
+                pri.ojd(StringTable.ains(1114663675), ValueConverter.awcr(myDR[StringTable.ains(1114663675)]));
+                pri.ojd(StringTable.ains(1114773296), ValueConverter.awcr(myDR[StringTable.ains(1114773296)]));
+                pri.ojd(StringTable.ains(1114698715), ValueConverter.awct(myDR[StringTable.ains(1114698715)]));
+                pri.ojd(StringTable.ains(1114663655), ValueConverter.awcr(myDR[StringTable.ains(1114663655)]));
+                pri.ojd(StringTable.ains(1114663786), ValueConverter.awct(myDR[StringTable.ains(1114663786)]));
+                pri.ojd(StringTable.ains(1115389417), amount);
+                pri.ojd(StringTable.ains(1115463159), unitLabel);
+                pri.ojd(StringTable.ains(1114637804), ValueConverter.awct(myDR[StringTable.ains(1114637804)]));
+                pri.ojd(StringTable.ains(1114681700), DateTime.Now);
+                pri.ojd(StringTable.ains(1115470988), ValueConverter.awcr(myDR[StringTable.ains(1114700248)]));
+                pri.ojd(StringTable.ains(1115372093), myQty);
+                pri.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineKey, string.Empty);
+                pri.ojf();
+            } else if (ValueConverter.awcr(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
+                // New keys are prefixed with the current number. For example, "A01" plus "7" gives
+                // "A017".
+                string newLineKey = myKey + ValueConverter.awcr(myDR[StringTable.ains(1114679833)]);
+                scanKey = myKey + ValueConverter.awcr(myDR[StringTable.ains(1115390203)]);
+                string rowState = ValueConverter.awcr(myDR[StringTable.ains(1115525084)]);
+                decimal myQty = ValueConverter.awct(myDR[StringTable.ains(1115372093)]);
+                // In edit mode a row whose own state is not the insert marker keeps its scan key
+                // unprefixed. Only rows that are new in both senses get the prefix.
+                if (aref == ValueConverter.EditMode.tuk_modeubah && !rowState.Equals(StringTable.ains(1114642196))) {
+                    scanKey = ValueConverter.awcr(myDR[StringTable.ains(1115390203)]);
+                }
+                pri.ojc(RecordWriter3.BatchAction.tambahbaru, StringTable.ains(1115470894));
+                pri.ojd(StringTable.ains(1114679833), newLineKey);
+                pri.ojd(StringTable.ains(1115390203), scanKey);
+                pri.ojd(StringTable.ains(1114679816), myKey);
+                pri.ojd(StringTable.ains(1114682231), contextCode);
+                pri.ojd(StringTable.ains(1114663675), ValueConverter.awcr(myDR[StringTable.ains(1114663675)]));
+                pri.ojd(StringTable.ains(1114773296), ValueConverter.awcr(myDR[StringTable.ains(1114773296)]));
+                pri.ojd(StringTable.ains(1114698715), ValueConverter.awct(myDR[StringTable.ains(1114698715)]));
+                pri.ojd(StringTable.ains(1114663655), ValueConverter.awcr(myDR[StringTable.ains(1114663655)]));
+                pri.ojd(StringTable.ains(1114663786), ValueConverter.awct(myDR[StringTable.ains(1114663786)]));
+                pri.ojd(StringTable.ains(1115389417), amount);
+                pri.ojd(StringTable.ains(1115463159), unitLabel);
+                pri.ojd(StringTable.ains(1114637804), ValueConverter.awct(myDR[StringTable.ains(1114637804)]));
+                pri.ojd(StringTable.ains(1114681700), DateTime.Now);
+                pri.ojd(StringTable.ains(1115470988), ValueConverter.awcr(myDR[StringTable.ains(1114700248)]));
+                pri.ojd(StringTable.ains(1115372093), myQty);
+                pri.ojf();
+            }
+        }
+    }
+}

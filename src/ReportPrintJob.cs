@@ -1,0 +1,127 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraReports;
+
+/// <summary>
+/// Fills a settlement report template with merchant, contact, amount and date fields and then hands
+/// it to the report engine.
+/// </summary>
+internal sealed class ReportPrintJob
+{
+    private decimal receivableAmount;
+
+    private decimal receivedAmount;
+
+    private decimal cancelledAmount;
+
+    private decimal settledAmount;
+    private string manager = string.Empty;
+    private string contactName = string.Empty;
+    private string phone = string.Empty;
+    private string oldCode = string.Empty;
+    private string beginDate = string.Empty;
+    private string endDate = string.Empty;
+
+    public ReportPrintJob()
+    {
+    }
+    public void PrintReport(string op, string name, string tell, decimal money1, decimal money2, decimal money3, decimal money4, string begindate, string enddate, string t1, string t2)
+    {
+
+        manager = op;
+        contactName = name;
+        phone = tell;
+        receivableAmount = money1;
+        receivedAmount = money2;
+        cancelledAmount = money3;
+        settledAmount = money4;
+        beginDate = begindate;
+        endDate = enddate;
+        oldCode = t1;
+        ReportEngine.shp(ajg.aoiq, ajg.aoio, ajg.aoin, ajg.aogl + ajg.aoip, ajg.aoim);
+        // Any non-zero result from this call stops the print before a template is chosen.
+        if (ReportEngine.shp() != 0)
+        {
+            return;
+        }
+        string reportPath = string.Empty;
+        // aokl picks the template: "是", "否" or "自定义". Any other value leaves the path empty, so
+        // the file check fails and the missing-report message is shown.
+        if (ajg.aokl.Equals("是"))
+        {
+            reportPath = Application.StartupPath + "\\Report\\Left_BzxL.repx";
+        }
+        else if (ajg.aokl.Equals("否"))
+        {
+            reportPath = Application.StartupPath + "\\Report\\Left_BqBzx.repx";
+        }
+        else if (ajg.aokl.Equals("自定义"))
+        {
+            reportPath = Application.StartupPath + "\\Report\\Left_Bfb.repx";
+        }
+        if (!System.IO.File.Exists(reportPath))
+        {
+            System.Windows.Forms.MessageBox.Show("找不到指定报表:", AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+            return;
+        }
+        ReportEngine.shp(reportPath);
+        ReportEngine.avbf(ajg.aokb);
+        // The code given as t1 is passed to the engine before any field values are set.
+        ReportEngine.shq(oldCode);
+
+        ReportEngine.shp("FSL_IDNO", t2);
+        ReportEngine.shp("共打印:", false);
+        // Store and merchant text goes through EscapeQuotes, while the contact and date arguments
+        // below are passed unescaped.
+        if (ajg.aome)
+        {
+            ReportEngine.shq("门店名", AppSettingsCache.EscapeQuotes(ajg.aooi));
+        }
+        else
+        {
+            ReportEngine.shq("门店名", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("门店名")));
+        }
+
+        if (ajg.aomd)
+        {
+            ReportEngine.shq("商户名", AppSettingsCache.EscapeQuotes(ajg.aoof));
+            // When the ajg merchant fields are used, the merchant type is left blank instead of
+            // being taken from settings.
+            ReportEngine.shq("商户类型", string.Empty);
+            ReportEngine.shq("商户代码", AppSettingsCache.EscapeQuotes(ajg.aoog));
+            ReportEngine.shq("经营方名称", AppSettingsCache.EscapeQuotes(ajg.aooh));
+            ReportEngine.shq("经营方类型", AppSettingsCache.EscapeQuotes(ajg.aooj));
+            ReportEngine.shq("经营方代码", AppSettingsCache.EscapeQuotes(ajg.aook));
+        }
+        else
+        {
+            ReportEngine.shq("商户名", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("商户名")));
+            ReportEngine.shq("商户类型", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("商户类型")));
+            ReportEngine.shq("商户代码", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("商户代码")));
+            ReportEngine.shq("经营方名称", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("经营方名称")));
+            ReportEngine.shq("经营方类型", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("经营方类型")));
+            ReportEngine.shq("经营方代码", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("经营方代码")));
+        }
+        ReportEngine.shq("所在门店", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("所在门店")));
+        ReportEngine.shq("收款工号", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("收款工号")));
+
+
+        ReportEngine.shq("业务主管", op);
+        ReportEngine.shq("商户联系人", name);
+        ReportEngine.shq("联系方式", tell);
+
+        // Amounts are converted from decimal to double for the engine, so values with more
+        // significant digits than a double holds can lose precision.
+        ReportEngine.shp("商户应收金额", System.Convert.ToDouble(money1));
+        ReportEngine.shp("商户实收金额", System.Convert.ToDouble(money2));
+        ReportEngine.shp("撤消点位金额", System.Convert.ToDouble(money3));
+        ReportEngine.shp("单据结账金额", System.Convert.ToDouble(money4));
+        ReportEngine.shq("营业开始日期", begindate);
+        ReportEngine.shq("营业截止日期", enddate);
+        
+        ReportEngine.shp("价签系统名称", string.Empty, false);
+        ReportEngine.shp(false);
+        ReportEngine.shq();
+        ReportEngine.avbe();
+    }
+}

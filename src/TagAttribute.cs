@@ -1,0 +1,9 @@
+using System;
+
+[TagAttribute]
+internal sealed class TagAttribute : Attribute
+{
+    public TagAttribute()
+    {
+    }
+}

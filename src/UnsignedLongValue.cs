@@ -1,0 +1,144 @@
+using System;
+
+/// <summary>
+/// Holds a 64-bit unsigned value; the type code passed to the base is 14.
+/// </summary>
+internal sealed class UnsignedLongValue : ValueBase
+{
+    private ulong data;
+    public UnsignedLongValue() : base(14)
+    {
+    }
+
+    public ulong GetValue()
+    {
+        return this.data;
+    }
+
+    public void SetValue(ulong value)
+    {
+        this.data = value;
+    }
+    public override object Value
+    {
+        get
+        {
+            return this.GetValue();
+        }
+        set
+        {
+            // Casts are unchecked by default, so negative integers wrap, e.g. -1 becomes
+            // 18446744073709551615, and fractions truncate toward zero.
+            if (value is short)
+            {
+                this.SetValue((ulong)((short)value));
+            }
+            else if (value is int)
+            {
+                this.SetValue((ulong)((int)value));
+            }
+            else if (value is long)
+            {
+                this.SetValue((ulong)((long)value));
+            }
+            else if (value is float)
+            {
+                this.SetValue((ulong)((float)value));
+            }
+            else if (value is double)
+            {
+                this.SetValue((ulong)((double)value));
+            }
+            else
+            {
+                // Other types go through Convert, which throws on out-of-range or non-convertible
+                // input.
+                this.SetValue(Convert.ToUInt64(value));
+            }
+        }
+    }
+    public override ValueBase Clone()
+    {
+        UnsignedLongValue instance = new UnsignedLongValue();
+        instance.SetValue(this.data);
+        // The clone copies both the value and the base state read by aupx.
+        instance.gyg(this.aupx());
+        return instance;
+    }
+
+    /// <summary>
+    /// Copies the base state first, then converts by the source's type code; an unknown code throws
+    /// ArgumentOutOfRangeException after the base state has already changed.
+    /// </summary>
+    public override ValueBase CopyFrom(ValueBase instance)
+    {
+        base.gyg(instance.aupx());
+        switch (instance.gyg())
+        {
+            case 15:
+                this.SetValue((ulong)Convert.ToByte(((ByteValue)instance).buu()));
+                break;
+
+            case 12:
+                this.SetValue((ulong)((Int32Holder)instance).qix());
+                break;
+
+            case 26:
+                this.SetValue((ulong)((FlagValue)instance).ahci());
+                break;
+
+            case 1:
+                this.SetValue((ulong)((CharValue)instance).aigx());
+                break;
+
+            case 17:
+                this.SetValue((ulong)((FloatValue2)instance).uwh());
+                break;
+
+            case 16:
+                this.SetValue((ulong)((DoubleValue2)instance).ayo());
+                break;
+
+            case 3:
+                this.SetValue((ulong)((Int64Holder)instance).aiqq());
+                break;
+
+            case 13:
+                this.SetValue((ulong)((LongValue)instance).uwj());
+                break;
+
+            case 14:
+                this.SetValue(((UnsignedLongValue)instance).GetValue());
+                break;
+
+            case 19:
+                this.SetValue(Convert.ToUInt64(((ConvertibleHolder)instance).aosz()));
+                break;
+
+            case 7:
+                this.SetValue(Convert.ToUInt64(((ValueHolder)instance).Value()));
+                break;
+
+            case 0:
+                // Goes through long, so a negative pointer value wraps to a large unsigned number.
+                this.SetValue((ulong)((long)((IntPtr)((IntPtrVariant)instance).NativeValue())));
+                break;
+
+            case 20:
+                this.SetValue((ulong)((UIntPtr)((NativeUIntValue)instance).arka()));
+                break;
+
+            case 0x16:
+                this.SetValue((ulong)((FloatValue)instance).GetFloat());
+                break;
+
+            case 8:
+                this.SetValue((ulong)((DoubleValue)instance).GetValue());
+                break;
+
+            default:
+                throw new ArgumentOutOfRangeException();
+        }
+        return this;
+    }
+}
