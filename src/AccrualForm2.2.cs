@@ -8,9 +8,9 @@ using DevExpress.XtraGrid.Views.Grid;
 public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
     #region Operations
     private void RefreshOpenReports() {
-        // Open browsers are skipped entirely while acoy is true. Matching forms are cast directly
+        // Open browsers are skipped entirely while reloadRequested is true. Matching forms are cast directly
         // to RecordBrowserForm2.
-        if (acoy != true)
+        if (reloadRequested != true)
             for (int index = 0; index < Application.OpenForms.Count; index++) {
                 System.Windows.Forms.Form form = Application.OpenForms[index];
                 if (form.Name.Equals(StringTable.ains(1115474688))) {
@@ -19,13 +19,13 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
             }
     }
     private void LoadAccountFromSession() {
-        this.acps.Text = this.acng.ReadValue();
+        this.numberEdit.Text = this.cacheStore.ReadValue();
         // acoa keeps a copy of the shown account text.
-        this.acoa = this.acps.Text;
+        this.acoa = this.numberEdit.Text;
     }
     private void ResetAccountText() {
-        this.acps.Text = StringTable.ains(1114699045);
-        this.acoa = this.acps.Text;
+        this.numberEdit.Text = StringTable.ains(1114699045);
+        this.acoa = this.numberEdit.Text;
     }
     private void RecalculateTotals() {
         decimal netTotal;
@@ -51,18 +51,18 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         grossTotal = Math.Round(grossTotal, AppSettings.aoha);
         Convert.ToDecimal(amountBox.EditValue);
         grossTotalEdit.EditValue = grossTotal;
-        acsp.EditValue = acoo;
+        totalQuantityEdit.EditValue = acoo;
         // The advance is subtracted before any adjustment, so percentages apply to the amount
         // after the advance.
         netTotal = grossTotal - Math.Round(Convert.ToDecimal(advanceEdit.EditValue), AppSettings.aohd);
-        extraAmount = Convert.ToDecimal(acrb.EditValue);
+        extraAmount = Convert.ToDecimal(netTotalEdit.EditValue);
         // In this branch discountAmountEdit shows the summed per-row discounts. These are not
         // added to netTotal.
         if (actionCombo.Text.Equals(StringTable.ains(1115022791))) {
             balanceBox.EditValue = 0m;
             discountAmountEdit.EditValue = Math.Round(discountSum, AppSettings.aohd);
         } else if (actionCombo.Text.Equals(StringTable.ains(1114841010))) {
-            if (acpe == StringTable.ains(1114922723)) {
+            if (selectedAccount == StringTable.ains(1114922723)) {
                 // The net total is first scaled by this fixed fraction and rounded, then the
                 // percentage is taken of that. For example, net 120 gives 110.
                 decimal let = Math.Round(0.9166666666666666666666666667m * netTotal, AppSettings.aohd);
@@ -80,7 +80,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
             discountAmountEdit.EditValue = 0m;
             netTotal += Convert.ToDecimal(discountAmountEdit.EditValue);
         }
-        if (acot.Equals(StringTable.ains(1114679524))) {
+        if (lastError.Equals(StringTable.ains(1114679524))) {
             total = netTotal + extraAmount;
         } else {
             total = netTotal;
@@ -88,13 +88,13 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         // Only this final rounding is away from zero. The others use Math.Round's default banker's
         // rounding, so a total of 10.125 at two places becomes 10.13 here rather than 10.12.
         total = Math.Round(total, AppSettings.aohd, MidpointRounding.AwayFromZero);
-        acpy.EditValue = total;
-        decimal paid = Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(actm.EditValue);
+        taxAmountEdit.EditValue = total;
+        decimal paid = Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(adjustmentEdit.EditValue);
         // The amount still due never goes below zero. Overpayment shows as 0.
         if (total - paid > 0)
-            acry.EditValue = total - paid;
-        else acry.EditValue = 0m;
-        AppDataService.SetEditableByCount(itemCountCombo, acpd, rowCount);
+            remainingEdit.EditValue = total - paid;
+        else remainingEdit.EditValue = 0m;
+        AppDataService.SetEditableByCount(itemCountCombo, isCountEnabled, rowCount);
         ReturnToEditMode();
     } 
     private void AdjustEntryBalances(string key, decimal newAmount, decimal oldAmount) { 
@@ -108,12 +108,12 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         string code = string.Empty;
         string commandText = string.Empty;
         decimal amount = 0;
-        acnd.aocl(StringTable.ains(1115474740));
-        acnd.aocl(StringTable.ains(1115474940), documentId);
+        queryRunner.aocl(StringTable.ains(1115474740));
+        queryRunner.aocl(StringTable.ains(1115474940), documentId);
         DataTable result = null;
         // A positive return from the query call ends the method before anything is written to the
         // batch.
-        if (acnd.aocl(StringTable.ains(1114678444), ref result, true) > 0) return;
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref result, true) > 0) return;
         foreach (DataRow row in result.Rows) {
             code = ValueConverter.awcr(row[StringTable.ains(1115303027)]);
             amount = ValueConverter.awct(row[StringTable.ains(1115302968)]);
@@ -123,7 +123,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         commandText = StringTable.ains(1115474923);
         writer.ojc(RecordWriter3.BatchAction.Sql, StringTable.ains(1114685032));
         writer.ojc(commandText);
-        writer.ojd(StringTable.ains(1115378521), ((acps.EditValue).ToString()));
+        writer.ojd(StringTable.ains(1115378521), ((numberEdit.EditValue).ToString()));
         writer.ojd(StringTable.ains(1115326819), code);
         writer.ojd(StringTable.ains(1115378519), amount);
         writer.ojf();
@@ -131,11 +131,11 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
     private void ReverseLedgerEntries(string documentId, ref RecordWriter3 writer) {
         string code = string.Empty;
         decimal amount = 0;
-        acnd.aocl(StringTable.ains(1115378333));
-        acnd.aocl(StringTable.ains(1115378653), documentId);
+        queryRunner.aocl(StringTable.ains(1115378333));
+        queryRunner.aocl(StringTable.ains(1115378653), documentId);
         DataTable result = null;
         // As in posting, a positive return from the query call leaves the batch untouched.
-        if (acnd.aocl(StringTable.ains(1114678444), ref result, true) > 0) return;
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref result, true) > 0) return;
         foreach (DataRow row in result.Rows) {
             code = ValueConverter.awcr(row[StringTable.ains(1115326819)]);
             amount = ValueConverter.awct(row[StringTable.ains(1115378519)]);

@@ -71,9 +71,9 @@ public sealed partial class AccrualForm2 : XtraForm
 		{
 			if (!askToContinue)
 			{
-				// When acoy is set, the message box is suppressed but the result is still 1. The
+				// When reloadRequested is set, the message box is suppressed but the result is still 1. The
 				// caller is therefore blocked without any prompt.
-				if (!this.acoy)
+				if (!this.reloadRequested)
 				{
 					MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
@@ -139,9 +139,9 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void WriteEntries(ref RecordWriter3 writer)
 	{
-		// When acoy is set without acoz, nothing at all is written. Every other combination
+		// When reloadRequested is set without skipPrompt, nothing at all is written. Every other combination
 		// continues.
-		if (this.acoy && !this.acoz)
+		if (this.reloadRequested && !this.skipPrompt)
 		{
 			return;
 		}
@@ -149,9 +149,9 @@ public sealed partial class AccrualForm2 : XtraForm
 		string lineCode = string.Empty;
 		string itemKey = string.Empty;
 		string refKey = string.Empty;
-		// When acoz is set, each allocation's existing line is deleted before anything is
+		// When skipPrompt is set, each allocation's existing line is deleted before anything is
 		// rewritten. The removal is queued ahead of the inserts in the same batch.
-		if (this.acoz)
+		if (this.skipPrompt)
 		{
 			foreach (DataRow dataRow in this.allocationTable.Rows)
 			{
@@ -163,7 +163,7 @@ public sealed partial class AccrualForm2 : XtraForm
 		}
 		// Only in edit mode aoxs are the source lines and the previous entries handled before the
 		// allocation rows are replayed.
-		if (this.acov == ValueConverter.EditMode.aoxs)
+		if (this.editMode == ValueConverter.EditMode.aoxs)
 		{
 			documentNo = this.acoa;
 			if (AppSettings.aoop == AppSettings.PostingMode.aony)
@@ -179,7 +179,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				DataRow dataRow2 = (DataRow)enumerator.Current;
 				// The document number is taken from the text box on every row rather than from
 				// acoa. This can differ from the documentNo used above in mode aoxs.
-				documentNo = this.acps.Text.Trim();
+				documentNo = this.numberEdit.Text.Trim();
 				lineCode = ValueConverter.awcr(dataRow2[StringTable.ains(1115342924)]);
 				// Rows flagged with this value get the document number prefixed to their item key.
 				// Other rows use the bare item code.
@@ -197,7 +197,7 @@ public sealed partial class AccrualForm2 : XtraForm
 					// runs without writing anything.
 					if (AppSettings.aoop == AppSettings.PostingMode.aony)
 					{
-						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.acpr.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
+						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.dateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
 						this.amountCalculator.urd(lineCode, ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
 					}
 				}
@@ -206,7 +206,7 @@ public sealed partial class AccrualForm2 : XtraForm
 					itemKey = ValueConverter.awcr(dataRow2[StringTable.ains(1114679833)]);
 					if (AppSettings.aoop == AppSettings.PostingMode.aony)
 					{
-						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.acpr.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
+						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.dateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
 						this.amountCalculator.urd(lineCode, ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
 					}
 				}
@@ -258,7 +258,7 @@ public sealed partial class AccrualForm2 : XtraForm
 			columnName = StringTable.ains(1114928521);
 			tableName = StringTable.ains(1114928560);
 		}
-		documentNo = this.acps.Text.Trim();
+		documentNo = this.numberEdit.Text.Trim();
 		if (AppSettings.aoop == AppSettings.PostingMode.aony)
 		{
 			// The decimal-places setting is written into the SQL text. The SQL differs by posting
@@ -311,7 +311,7 @@ public sealed partial class AccrualForm2 : XtraForm
 					// postingSequence is a field, so numbering continues across calls within one
 					// save. Each posted line gets the next number.
 					this.postingSequence++;
-					this.ledgerPoster.ajzj(accountCode, amount, reference, this.postingSequence, documentNo, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(this.acrd.EditValue), Convert.ToString(this.acpt.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.ajzc, string.Empty, ref writer);
+					this.ledgerPoster.ajzj(accountCode, amount, reference, this.postingSequence, documentNo, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(this.userEdit.EditValue), Convert.ToString(this.codeCombo.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.ajzc, string.Empty, ref writer);
 				}
 			}
 		}
@@ -480,11 +480,11 @@ public sealed partial class AccrualForm2 : XtraForm
 	private bool FindAllocatedAmount(string documentNo, string sourceCode, ref decimal amount)
 	{
 		bool result = false;
-		this.acnd.aocl(StringTable.ains(1115378536));
-		this.acnd.aocl(StringTable.ains(1115378653), documentNo);
-		this.acnd.aocl(StringTable.ains(1115378636), sourceCode);
+		this.queryRunner.aocl(StringTable.ains(1115378536));
+		this.queryRunner.aocl(StringTable.ains(1115378653), documentNo);
+		this.queryRunner.aocl(StringTable.ains(1115378636), sourceCode);
 		DataTable table = null;
-		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -507,11 +507,11 @@ public sealed partial class AccrualForm2 : XtraForm
 	private bool FindReservedAmount(string documentNo, string sourceCode, ref decimal amount)
 	{
 		bool result = false;
-		this.acnd.aocl(StringTable.ains(1115477020));
-		this.acnd.aocl(StringTable.ains(1115378653), documentNo);
-		this.acnd.aocl(StringTable.ains(1115378636), sourceCode);
+		this.queryRunner.aocl(StringTable.ains(1115477020));
+		this.queryRunner.aocl(StringTable.ains(1115378653), documentNo);
+		this.queryRunner.aocl(StringTable.ains(1115378636), sourceCode);
 		DataTable table = null;
-		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return result;
 		}
@@ -547,71 +547,71 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void LoadHeader(string documentNo)
 	{
-		this.acnd.aocl(StringTable.ains(1115374758));
-		this.acnd.aocl(StringTable.ains(1114698231), documentNo);
+		this.queryRunner.aocl(StringTable.ains(1115374758));
+		this.queryRunner.aocl(StringTable.ains(1114698231), documentNo);
 		DataTable table = null;
-		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
 		// History is saved only before initialization completes.
 		if (!this.isInitialized)
 		{
-			this.acne.SaveHistory(documentNo, this.auditUser, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+			this.dataService.SaveHistory(documentNo, this.auditUser, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
 		}
 		if (table != null && table.Rows.Count > 0)
 		{
-			this.acps.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679816)]);
-			this.acrd.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
-			this.acpr.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
-			this.acrg.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
-			this.acob = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
-			// The same column fills both acob and the combo, so the two start out equal.
+			this.numberEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679816)]);
+			this.userEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
+			this.dateEdit.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
+			this.accountLookUp.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
+			this.cleanupQuery = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
+			// The same column fills both cleanupQuery and the combo, so the two start out equal.
 			this.itemCountCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
-			this.acpt.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
+			this.codeCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
 			this.amountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
-			this.acrx.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114686122)]);
+			this.referenceEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114686122)]);
 			this.grossTotalEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114645807)]);
 			this.amountBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115417659)]);
 			this.discountAmountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114760759)]);
-			this.acpy.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
-			this.acrb.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372422)]);
+			this.taxAmountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
+			this.netTotalEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372422)]);
 			this.actionCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114887335)]);
 			// If the nullable value is present, its text is lower-cased. Otherwise a separate
 			// column is used as it stands.
 			if (ValueConverter.awcy(table.Rows[0][StringTable.ains(1115417916)]).HasValue)
 			{
 				string value = ValueConverter.awcx(table.Rows[0][StringTable.ains(1115417916)]).ToString();
-				this.acot = value.ToLower();
+				this.lastError = value.ToLower();
 			}
 			else
 			{
-				this.acot = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115417890)]);
+				this.lastError = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115417890)]);
 			}
-			this.acog = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473676)]);
-			this.acoh = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115372455)]);
+			this.initialCountText = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473676)]);
+			this.previousCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115372455)]);
 			this.acoi = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386620)]);
-			this.acoj = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461971)]);
-			this.acok = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473727)]);
-			this.acol = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114914816)]);
+			this.defaultKey = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461971)]);
+			this.accountCode1 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473727)]);
+			this.accountCode2 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114914816)]);
 			this.creditEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115418057)]);
-			this.actm.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115473697)]);
-			this.acry.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914940)]);
-			this.acpe = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114773093)]);
+			this.adjustmentEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115473697)]);
+			this.remainingEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914940)]);
+			this.selectedAccount = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114773093)]);
 			this.balanceBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
 			// The balance column is kept both in the box and in creditLimit. Later edits to the
 			// box do not update creditLimit.
 			this.creditLimit = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
 			this.codeNameBox.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115378684)]);
-			this.acoe = this.acpr.DateTime;
-			this.acoc = this.acrg.EditValue.ToString();
+			this.acoe = this.dateEdit.DateTime;
+			this.acoc = this.accountLookUp.EditValue.ToString();
 			// LoadAllocations must run before LoadDetails and LoadGridRows. LoadSourceBalances
 			// sets acod, which the lock check below reads.
 			this.LoadAllocations(documentNo);
 			this.LoadDetails(documentNo);
 			this.LoadGridRows(documentNo);
 			this.LoadSourceBalances(documentNo);
-			this.acov = ValueConverter.EditMode.aoxt;
+			this.editMode = ValueConverter.EditMode.aoxt;
 			this.ApplyModeState();
 			this.OnSelectionChanged(null, null);
 			// A positive total in acod locks the save button and the key header fields.
@@ -619,15 +619,15 @@ public sealed partial class AccrualForm2 : XtraForm
 			{
 				this.saveButton.Enabled = false;
 				this.itemCountCombo.Enabled = false;
-				this.acrg.Properties.ReadOnly = true;
+				this.accountLookUp.Properties.ReadOnly = true;
 				this.amountEdit.Properties.ReadOnly = true;
-				this.acpt.Properties.ReadOnly = true;
+				this.codeCombo.Properties.ReadOnly = true;
 			}
 			this.UpdateAmountEnabled();
 		}
 		// isChanged is cleared by LoadGridRows, so this runs only if that load failed early or if
 		// a later step set the flag.
-		if (this.isChanged && !this.acoy)
+		if (this.isChanged && !this.reloadRequested)
 		{
 			MessageBox.Show(StringTable.ains(1115477186), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			this.ReturnToEditMode();
@@ -636,10 +636,10 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void LoadSettings(string code, ref decimal amount, ref string unit, ref decimal ratio)
 	{
-		this.acnd.aocl(StringTable.ains(1115378669));
-		this.acnd.aocl(StringTable.ains(1115344292), code);
+		this.queryRunner.aocl(StringTable.ains(1115378669));
+		this.queryRunner.aocl(StringTable.ains(1115344292), code);
 		DataTable table = null;
-		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -653,10 +653,10 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void LoadDefaults(string code, ref decimal amount, ref string unit, ref decimal ratio)
 	{
-		this.acnd.aocl(StringTable.ains(1115477372));
-		this.acnd.aocl(StringTable.ains(1115344292), code);
+		this.queryRunner.aocl(StringTable.ains(1115477372));
+		this.queryRunner.aocl(StringTable.ains(1115344292), code);
 		DataTable table = null;
-		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -669,10 +669,10 @@ public sealed partial class AccrualForm2 : XtraForm
 	private void LoadGridRows(string documentNo)
 	{
 		this.isChanged = false;
-		this.acnd.aocl(StringTable.ains(1115477500));
-		this.acnd.aocl(StringTable.ains(1114698231), documentNo);
+		this.queryRunner.aocl(StringTable.ains(1115477500));
+		this.queryRunner.aocl(StringTable.ains(1114698231), documentNo);
 		DataTable table = null;
-		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -686,9 +686,9 @@ public sealed partial class AccrualForm2 : XtraForm
 				// itemCount. itemCount only grows and is never reset here.
 				int lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)])));
 				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(table.Rows[i][StringTable.ains(1114679833)]);
-				// The row state flag depends on acoz, so rows loaded when acoz is set are marked
+				// The row state flag depends on skipPrompt, so rows loaded when skipPrompt is set are marked
 				// differently from ordinary ones.
-				if (!this.acoz)
+				if (!this.skipPrompt)
 				{
 					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
 				}
@@ -742,10 +742,10 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void LoadAllocations(string documentNo)
 	{
-		this.acnd.aocl(StringTable.ains(1115377787));
-		this.acnd.aocl(StringTable.ains(1114698231), documentNo);
+		this.queryRunner.aocl(StringTable.ains(1115377787));
+		this.queryRunner.aocl(StringTable.ains(1114698231), documentNo);
 		DataTable table = null;
-		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -770,10 +770,10 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void LoadDetails(string documentNo)
 	{
-		this.acnd.aocl(StringTable.ains(1115377699));
-		this.acnd.aocl(StringTable.ains(1114958484), this.itemCountCombo.Text);
+		this.queryRunner.aocl(StringTable.ains(1115377699));
+		this.queryRunner.aocl(StringTable.ains(1114958484), this.itemCountCombo.Text);
 		DataTable table = null;
-		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}
@@ -799,10 +799,10 @@ public sealed partial class AccrualForm2 : XtraForm
 
 	private void LoadSourceBalances(string documentNo)
 	{
-		this.acnd.aocl(StringTable.ains(1115377813));
-		this.acnd.aocl(StringTable.ains(1115378653), documentNo);
+		this.queryRunner.aocl(StringTable.ains(1115377813));
+		this.queryRunner.aocl(StringTable.ains(1115378653), documentNo);
 		DataTable table = null;
-		if (this.acnd.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+		if (this.queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
 		{
 			return;
 		}

@@ -29,7 +29,7 @@ public sealed partial class AccrualForm2 : XtraForm
             row.BeginEdit();
             itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
             unitCode = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-            price = amountCalculator.urf(itemCode, unitCode, acpt.Text, Convert.ToDecimal(amountEdit.EditValue));
+            price = amountCalculator.urf(itemCode, unitCode, codeCombo.Text, Convert.ToDecimal(amountEdit.EditValue));
             // Rounded before use so the stored price and the line total built from it agree to the
             // same number of decimals.
             price = Math.Round(price, AppSettings.aohd);
@@ -50,7 +50,7 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         // The amount editor is disabled only for this one pricing mode; every other mode allows
         // entry.
-        if (acpt.Text.Equals(AppSettings.aogz))
+        if (codeCombo.Text.Equals(AppSettings.aogz))
         {
             amountEdit.Enabled = false;
             return;
@@ -85,22 +85,22 @@ public sealed partial class AccrualForm2 : XtraForm
                 decimal accrual = 0m;
                 // The rate comes from a per-item lookup, a form-level rate, typed text, or the
                 // application defaults, in that order of checks.
-                if (acor.Equals(StringTable.ains(1114680445)))
+                if (accountCode8.Equals(StringTable.ains(1114680445)))
                 {
                     rate = amountCalculator.urd(itemCode, out rateType);
                     accrual = amountCalculator.ure(lineTotal, rate, rateType);
                 }
-                else if (acor.Equals(StringTable.ains(1114674242)))
+                else if (accountCode8.Equals(StringTable.ains(1114674242)))
                 {
                     rate = acoq;
                     accrual = amountCalculator.ure(lineTotal, rate, rateType);
                 }
-                else if (acor.Equals(StringTable.ains(1114674298)))
+                else if (accountCode8.Equals(StringTable.ains(1114674298)))
                 {
                     // The type parsed from the entered text replaces the line's stored type, so
                     // the accrual is computed with it.
                     string enteredType;
-                    rate = amountCalculator.ure(acrd.Text, out enteredType);
+                    rate = amountCalculator.ure(userEdit.Text, out enteredType);
                     rateType = enteredType;
                     accrual = amountCalculator.ure(lineTotal, rate, rateType);
                 }
@@ -138,25 +138,25 @@ public sealed partial class AccrualForm2 : XtraForm
     /// </summary>
     private void SaveRecord(bool confirm)
     {
-        if (acov == ValueConverter.EditMode.Edit || acov == ValueConverter.EditMode.Modified)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Modified)
         {
-            if (!acou.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Edit, true, out StatusMessage))
+            if (!permissionChecker.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Edit, true, out StatusMessage))
             {
                 return;
             }
         }
         string message = string.Empty;
         string documentId = acoa;
-        string documentNo = acps.Text.Trim();
+        string documentNo = numberEdit.Text.Trim();
         // Progress is reset here and stepped at 30, 50, 60, 80 and 100 below.
         ValueConverter.awcd(0);
         if (confirm)
         {
-            if (acov == ValueConverter.EditMode.New)
+            if (editMode == ValueConverter.EditMode.New)
             {
                 message = string.Format(StringTable.ains(1115369465), documentNo);
             }
-            else if (acov == ValueConverter.EditMode.Edit || acov == ValueConverter.EditMode.Modified)
+            else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Modified)
             {
                 message = string.Format(StringTable.ains(1114827241), documentNo);
             }
@@ -167,21 +167,21 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         // A new document only records its number and switches to saved; no ledger or stock batch
         // is written on this path.
-        if (acov == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.New)
         {
             ValueConverter.awcd(50);
             // The number is written back unless it equals one reserved value, compared in upper
             // case.
-            if (acps.Text.Trim().ToUpper() != StringTable.ains(1114698587))
+            if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
-                acng.WriteValue(documentNo);
+                cacheStore.WriteValue(documentNo);
             }
-            acov = ValueConverter.EditMode.Saved;
+            editMode = ValueConverter.EditMode.Saved;
             ApplyModeState();
             ValueConverter.awcd(100);
             return;
         }
-        if (acov == ValueConverter.EditMode.Edit || acov == ValueConverter.EditMode.Modified)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Modified)
         {
             string error = string.Empty;
             // All postings below go into one batch, and nothing reaches the store until the final
@@ -215,16 +215,16 @@ public sealed partial class AccrualForm2 : XtraForm
             // in edit mode.
             if (result == 0)
             {
-                if (!acoy)
+                if (!reloadRequested)
                 {
                     NoOpHelper.aayf(NoOpHelper.AuditAction.Update, string.Empty, StringTable.ains(1115476688), string.Empty, documentId, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, StatusMessage);
                 }
                 RefreshOpenReports();
-                if (acps.Text.Trim().ToUpper() != StringTable.ains(1114698587))
+                if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                 {
-                    acng.WriteValue(documentNo);
+                    cacheStore.WriteValue(documentNo);
                 }
-                acov = ValueConverter.EditMode.Saved;
+                editMode = ValueConverter.EditMode.Saved;
                 ApplyModeState();
                 ValueConverter.awcd(100);
                 return;
@@ -259,7 +259,7 @@ public sealed partial class AccrualForm2 : XtraForm
             if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
             {
                 amountCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114644440)]), documentId, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ref writer);
-                amountCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114663214)]), acob, ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awct(row[StringTable.ains(1114959212)]), ValueConverter.awcr(row[StringTable.ains(1114682231)]), false, ref writer);
+                amountCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114663214)]), cleanupQuery, ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awct(row[StringTable.ains(1114959212)]), ValueConverter.awcr(row[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Summary)
             {
@@ -278,19 +278,19 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void StartNewRecord(object sender, EventArgs e)
     {
-        if (!acou.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Add, true, out StatusMessage))
+        if (!permissionChecker.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Add, true, out StatusMessage))
         {
             return;
         }
         // A new record cannot start while another is being edited or created; the user is told the
         // current document number instead.
-        if (acov == ValueConverter.EditMode.Edit || acov == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), acps.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), numberEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
-        acov = ValueConverter.EditMode.New;
-        acow = ValueConverter.ViewMode.Normal;
+        editMode = ValueConverter.EditMode.New;
+        viewMode = ValueConverter.ViewMode.Normal;
         ResetForm();
         ApplyModeState();
         ResetAccountText();
@@ -328,12 +328,12 @@ public sealed partial class AccrualForm2 : XtraForm
         // empty, so the method returns quietly.
         try
         {
-            rowHandle = acpo.GetSelectedRows()[0];
-            itemCode = acpo.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-            lineId = acpo.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
-            sourceCode = acpo.GetRowCellValue(rowHandle, StringTable.ains(1115303027)).ToString();
-            sourceAmount = Convert.ToDecimal(acpo.GetRowCellValue(rowHandle, StringTable.ains(1115302952)));
-            rowState = acpo.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
+            rowHandle = itemView.GetSelectedRows()[0];
+            itemCode = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+            lineId = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
+            sourceCode = itemView.GetRowCellValue(rowHandle, StringTable.ains(1115303027)).ToString();
+            sourceAmount = Convert.ToDecimal(itemView.GetRowCellValue(rowHandle, StringTable.ains(1115302952)));
+            rowState = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
         }
         catch (Exception)
         {
@@ -344,9 +344,9 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
-            acpo.DeleteRow(rowHandle);
+            itemView.DeleteRow(rowHandle);
             // Reselects the same handle so the next line moves into the deleted line's place.
-            acpo.SelectRow(rowHandle);
+            itemView.SelectRow(rowHandle);
             if (rowState != StringTable.ains(1114642196))
             {
                 AddAccrual(sourceCode, sourceAmount);
@@ -391,18 +391,18 @@ public sealed partial class AccrualForm2 : XtraForm
         decimal unitAmount = 0m;
         try
         {
-            rowHandle = acpo.GetSelectedRows()[0];
-            itemCode = acpo.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-            lineId = acpo.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
-            rateType = acpo.GetRowCellValue(rowHandle, StringTable.ains(1115346733)).ToString();
+            rowHandle = itemView.GetSelectedRows()[0];
+            itemCode = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+            lineId = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
+            rateType = itemView.GetRowCellValue(rowHandle, StringTable.ains(1115346733)).ToString();
             // Reading this cell throws when it is missing, which makes the whole read fall through
             // to the empty-item check.
-            acpo.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
-            lineKind = acpo.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
-            quantity = (decimal)acpo.GetRowCellValue(rowHandle, StringTable.ains(1114698715));
-            rowState = acpo.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
-            sourceCode = acpo.GetRowCellValue(rowHandle, StringTable.ains(1115303027)).ToString();
-            unitAmount = (decimal)acpo.GetRowCellValue(rowHandle, StringTable.ains(1115372093));
+            itemView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
+            lineKind = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
+            quantity = (decimal)itemView.GetRowCellValue(rowHandle, StringTable.ains(1114698715));
+            rowState = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
+            sourceCode = itemView.GetRowCellValue(rowHandle, StringTable.ains(1115303027)).ToString();
+            unitAmount = (decimal)itemView.GetRowCellValue(rowHandle, StringTable.ains(1115372093));
         }
         catch (Exception)
         {
@@ -438,9 +438,9 @@ public sealed partial class AccrualForm2 : XtraForm
         string lineKind = string.Empty;
         try
         {
-            rowHandle = acpo.GetSelectedRows()[0];
-            itemCode = acpo.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-            lineKind = acpo.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
+            rowHandle = itemView.GetSelectedRows()[0];
+            itemCode = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+            lineKind = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
         }
         catch (Exception)
         {
@@ -457,27 +457,27 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         // One pending totals recalculation runs on the next selection change, then the flag is
         // cleared.
-        if (acox)
+        if (hasPendingChanges)
         {
             RecalculateTotals();
-            acox = false;
+            hasPendingChanges = false;
         }
         if (itemCode.Equals(string.Empty))
         {
-            acre.Enabled = false;
+            printButton.Enabled = false;
             return;
         }
         // The extra action is enabled only for lines of this kind.
         if (lineKind.Equals(StringTable.ains(1114675194)))
         {
-            acre.Enabled = true;
+            printButton.Enabled = true;
         }
         else
         {
-            acre.Enabled = false;
+            printButton.Enabled = false;
         }
         codeColumn.OptionsColumn.AllowEdit = false;
-        lookupService.LoadPictureAndCaption(itemCode, logoEdit, acrm);
-        acne.FillRepositoryByQuery(acsm, itemCode);
+        lookupService.LoadPictureAndCaption(itemCode, logoEdit, extraLabel);
+        dataService.FillRepositoryByQuery(unitRepository, itemCode);
     }
 }

@@ -198,22 +198,22 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void EditNoteOne(object sender, EventArgs e)
     {
-        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381392), this.acog);
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381392), this.initialCountText);
         // The stored note changes only when the dialog returns 1. Any other result keeps the old
         // value.
         if (lookupForm.ShowAndGetResult() == 1)
         {
-            this.acog = lookupForm.GetSelectedValue();
+            this.initialCountText = lookupForm.GetSelectedValue();
             this.ReturnToEditMode();
         }
     }
 
     private void EditNoteTwo(object sender, EventArgs e)
     {
-        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381422), this.acoh);
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381422), this.previousCode);
         if (lookupForm.ShowAndGetResult() == 1)
         {
-            this.acoh = lookupForm.GetSelectedValue();
+            this.previousCode = lookupForm.GetSelectedValue();
             this.ReturnToEditMode();
         }
     }
@@ -230,22 +230,22 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void EditNoteFour(object sender, EventArgs e)
     {
-        LookupForm lookupForm = new LookupForm(StringTable.ains(1115471874), this.acoj);
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115471874), this.defaultKey);
         // This lookup is filtered by the current role label before it is shown.
         lookupForm.SetFilterValue(UiHelper.GetRoleLabel());
         if (lookupForm.ShowAndGetResult() == 1)
         {
-            this.acoj = lookupForm.GetSelectedValue();
+            this.defaultKey = lookupForm.GetSelectedValue();
             this.ReturnToEditMode();
         }
     }
 
     private void EditNoteFive(object sender, EventArgs e)
     {
-        LookupForm lookupForm = new LookupForm(StringTable.ains(1115383229), this.acol);
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115383229), this.accountCode2);
         if (lookupForm.ShowAndGetResult() == 1)
         {
-            this.acol = lookupForm.GetSelectedValue();
+            this.accountCode2 = lookupForm.GetSelectedValue();
             this.ReturnToEditMode();
         }
     }
@@ -254,13 +254,13 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         // Convert.ToDecimal turns a null edit value into 0, and the quantity check below then
         // rejects it.
-        decimal quantity = Convert.ToDecimal(this.acry.EditValue);
+        decimal quantity = Convert.ToDecimal(this.remainingEdit.EditValue);
         // The checks run in order: name field first, then quantity. Each shows a message and stops
         // before any saver is built.
-        if (this.acrg.Text.Trim().Equals(string.Empty))
+        if (this.accountLookUp.Text.Trim().Equals(string.Empty))
         {
             MessageBox.Show(StringTable.ains(1115476876), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.acrg.Focus();
+            this.accountLookUp.Focus();
             return;
         }
         if (quantity <= 0m)
@@ -273,17 +273,17 @@ public sealed partial class AccrualForm2 : XtraForm
         // lines accumulate on the same document.
         if (this.entries == null)
         {
-            saver = new InvoiceSaver(this.acov, this.companyCode, this.acof);
+            saver = new InvoiceSaver(this.editMode, this.companyCode, this.acof);
         }
         else
         {
-            saver = new InvoiceSaver(this.entries, StringTable.ains(1115476076), this.acov, this.companyCode, this.acof);
+            saver = new InvoiceSaver(this.entries, StringTable.ains(1115476076), this.editMode, this.companyCode, this.acof);
         }
         saver.ssh(this.codeNameBox.EditValue.ToString().Trim());
-        saver.ssf(this.acrg.EditValue.ToString());
-        saver.ssi(this.acpt.Text);
-        saver.ssf(Convert.ToDecimal(this.acry.EditValue));
-        saver.ssg(this.acps.Text.Trim());
+        saver.ssf(this.accountLookUp.EditValue.ToString());
+        saver.ssi(this.codeCombo.Text);
+        saver.ssf(Convert.ToDecimal(this.remainingEdit.EditValue));
+        saver.ssg(this.numberEdit.Text.Trim());
         int result = saver.avcc();
         // Result 1 keeps the accumulated entries and returns to edit mode.
         if (result == 1)
@@ -293,15 +293,15 @@ public sealed partial class AccrualForm2 : XtraForm
             return;
         }
         // Result 3 also keeps the entries, then re-enables saving, unlocks the name, amount and
-        // acpt fields and resets acod to zero.
+        // codeCombo fields and resets acod to zero.
         if (result == 3)
         {
             this.entries = saver.avcb();
             this.ReturnToEditMode();
             this.saveButton.Enabled = true;
-            this.acrg.Properties.ReadOnly = false;
+            this.accountLookUp.Properties.ReadOnly = false;
             this.amountEdit.Properties.ReadOnly = false;
-            this.acpt.Properties.ReadOnly = false;
+            this.codeCombo.Properties.ReadOnly = false;
             this.acod = 0m;
         }
     }
@@ -309,24 +309,24 @@ public sealed partial class AccrualForm2 : XtraForm
     private void OnInitNewRow(object sender, InitNewRowEventArgs e)
     {
         string fieldName = string.Empty;
-        fieldName = this.acpo.FocusedColumn.FieldName;
-        // A negative row handle means the grid's new-item row. The acns flag makes the
+        fieldName = this.itemView.FocusedColumn.FieldName;
+        // A negative row handle means the grid's new-item row. The isBusy flag makes the
         // column-focus change happen only once each time that row is entered, and landing on a
         // real row resets the flag.
         if (e.RowHandle < 0)
         {
-            if (!this.acns)
+            if (!this.isBusy)
             {
                 if (fieldName.Equals(StringTable.ains(1114663675)))
                 {
                     this.SetColumnFocus(false);
                 }
-                this.acns = true;
+                this.isBusy = true;
             }
         }
         else
         {
-            this.acns = false;
+            this.isBusy = false;
         }
     }
 
@@ -357,10 +357,10 @@ public sealed partial class AccrualForm2 : XtraForm
         int result;
         try
         {
-            fieldName = this.acpo.FocusedColumn.FieldName;
+            fieldName = this.itemView.FocusedColumn.FieldName;
             // GetSelectedRows()[0] throws when no row is selected. The catch then leaves fieldName
             // empty, and the column check below returns early.
-            rowHandle = this.acpo.GetSelectedRows()[0];
+            rowHandle = this.itemView.GetSelectedRows()[0];
         }
         catch (Exception)
         {
@@ -387,7 +387,7 @@ public sealed partial class AccrualForm2 : XtraForm
         // The search key must be set from itemCountCombo before LoadItemExtendedFields runs,
         // because that load reads it.
         this.lookupService.SetSearchKey(this.itemCountCombo.EditValue.ToString());
-        result = this.lookupService.LoadItemExtendedFields(itemCode, this.logoEdit, this.acrm, ref itemKey, ref itemName, ref printName, ref unitName, ref price, ref groupName, ref brandName, ref categoryName, ref batchNo, ref rateNote);
+        result = this.lookupService.LoadItemExtendedFields(itemCode, this.logoEdit, this.extraLabel, ref itemKey, ref itemName, ref printName, ref unitName, ref price, ref groupName, ref brandName, ref categoryName, ref batchNo, ref rateNote);
         // Only lookup results 0 and 1 count as a found item. Every other code falls through to the
         // rejection below.
         if ((result == 0) || (result == 1))
@@ -443,7 +443,7 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         if (e.KeyCode == Keys.Next)
         {
-            this.acrx.Focus();
+            this.referenceEdit.Focus();
         }
     }
 
@@ -455,9 +455,9 @@ public sealed partial class AccrualForm2 : XtraForm
         decimal rate = 0m;
         try
         {
-            itemCode = Convert.ToString(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            Convert.ToDecimal(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1115379596)));
-            fieldName = this.acpo.FocusedColumn.FieldName;
+            itemCode = Convert.ToString(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
+            Convert.ToDecimal(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1115379596)));
+            fieldName = this.itemView.FocusedColumn.FieldName;
         }
         catch (Exception)
         {
@@ -474,18 +474,18 @@ public sealed partial class AccrualForm2 : XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unitValue = e.Value.ToString();
-            rate = this.amountCalculator.urf(itemCode, unitValue, this.acpt.Text, Convert.ToDecimal(this.amountEdit.EditValue));
+            rate = this.amountCalculator.urf(itemCode, unitValue, this.codeCombo.Text, Convert.ToDecimal(this.amountEdit.EditValue));
             // Math.Round on a decimal rounds to even by default. With AppSettings.aohd = 2, 12.345
             // becomes 12.34 and 12.355 becomes 12.36.
             rate = Math.Round(rate, AppSettings.aohd);
-            this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), rate);
-            decimal quantity = Convert.ToDecimal(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-            decimal amount = Convert.ToDecimal(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            string amountNote = Convert.ToString(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
+            this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), rate);
+            decimal quantity = Convert.ToDecimal(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+            decimal amount = Convert.ToDecimal(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+            string amountNote = Convert.ToString(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
             decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
-            this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
+            this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             decimal factor = this.amountCalculator.urd(itemCode, unitValue, 1m);
-            this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), factor);
+            this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), factor);
         }
     }
 
@@ -494,12 +494,12 @@ public sealed partial class AccrualForm2 : XtraForm
         // Activation always turns KeyPreview back on, undoing the report handlers that switch it
         // off.
         base.KeyPreview = true;
-        // acox defers a total recalculation until the form is next activated, and it is cleared so
+        // hasPendingChanges defers a total recalculation until the form is next activated, and it is cleared so
         // the recalculation runs once.
-        if (this.acox)
+        if (this.hasPendingChanges)
         {
             this.RecalculateTotals();
-            this.acox = false;
+            this.hasPendingChanges = false;
         }
     }
 
@@ -516,12 +516,12 @@ public sealed partial class AccrualForm2 : XtraForm
     private void EditFilter(object sender, EventArgs e)
     {
         ChoiceDialog dialog = new ChoiceDialog(false);
-        dialog.SetSelectedValue(this.acot);
+        dialog.SetSelectedValue(this.lastError);
         dialog.SetNote(this.acom);
         dialog.SetOptionsEnabled(false);
         if (dialog.ShowAndGetResult() == 1)
         {
-            this.acot = dialog.GetSelectedValue();
+            this.lastError = dialog.GetSelectedValue();
             this.acom = dialog.GetNote();
             this.RecalculateTotals();
             this.ReturnToEditMode();
@@ -562,7 +562,7 @@ public sealed partial class AccrualForm2 : XtraForm
         DataTable table = (DataTable) this.itemGrid.DataSource;
         // A template cannot be applied in the aoph view mode, or once the grid has lines, because
         // it overwrites the header fields that existing lines rely on.
-        if (this.acow == ValueConverter.ViewMode.aoph)
+        if (this.viewMode == ValueConverter.ViewMode.aoph)
         {
             MessageBox.Show(StringTable.ains(1115460407), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
@@ -576,7 +576,7 @@ public sealed partial class AccrualForm2 : XtraForm
             if (recordList.ShowSelectionDialog() == 1)
             {
                 this.codeNameBox.EditValue = recordList.GetSelectedId();
-                this.acrg.EditValue = recordList.GetSelectedName();
+                this.accountLookUp.EditValue = recordList.GetSelectedName();
                 this.actionCombo.EditValue = recordList.GetSelectedCode();
             }
         }
@@ -612,25 +612,25 @@ public sealed partial class AccrualForm2 : XtraForm
             MessageBox.Show(StringTable.ains(1115459814), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;
         }
-        this.acnd.aocl(StringTable.ains(1115479181));
-        this.acnd.aocl(StringTable.ains(1114869133), itemKey);
+        this.queryRunner.aocl(StringTable.ains(1115479181));
+        this.queryRunner.aocl(StringTable.ains(1114869133), itemKey);
         dataTable = null;
         // A positive return from the query is treated as failure, and the method returns without
         // adding a row or recalculating.
-        if (this.acnd.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+        if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
         {
             return;
         }
         if (dataTable != null)
         {
             int index = 0;
-            // itemCount only grows. Combined with the current tick count and acrd text, it keeps
+            // itemCount only grows. Combined with the current tick count and userEdit text, it keeps
             // row keys distinct even when two rows are added within the same tick.
             this.itemCount++;
             // The new line number is one above the value ValueConverter.awci returns for
             // itemTable.
             lineNumber = ValueConverter.awci(this.itemTable);
-            rowKey = StringTable.ains(1114678098) + this.acrd.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemCount.ToString();
+            rowKey = StringTable.ains(1114678098) + this.userEdit.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemCount.ToString();
             lineNumber++;
             // Only the first returned row is used, at index 0.
             string unitCode = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114682231)]);
@@ -671,21 +671,21 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         if (this.actionCombo.Text.Equals(StringTable.ains(1115022791)))
         {
-            this.acrw.Visible = true;
+            this.extraColumn.Visible = true;
             this.balanceBox.Enabled = false;
-            // acrw is placed directly after the discount column, so it sits beside it when shown.
+            // extraColumn is placed directly after the discount column, so it sits beside it when shown.
             int visibleIndex = this.discountColumn2.VisibleIndex;
-            this.acrw.VisibleIndex = visibleIndex + 1;
+            this.extraColumn.VisibleIndex = visibleIndex + 1;
         }
         else if (this.actionCombo.Text.Equals(StringTable.ains(1114841010)))
         {
-            this.acrw.Visible = false;
+            this.extraColumn.Visible = false;
             this.balanceBox.Enabled = true;
-            // The balance is either computed by amountCalculator, which also fills acpe, or
+            // The balance is either computed by amountCalculator, which also fills selectedAccount, or
             // restored from acoq.
-            if (this.acor.Equals(StringTable.ains(1114674298)))
+            if (this.accountCode8.Equals(StringTable.ains(1114674298)))
             {
-                this.balanceBox.EditValue = this.amountCalculator.ure(this.acrd.Text, out this.acpe);
+                this.balanceBox.EditValue = this.amountCalculator.ure(this.userEdit.Text, out this.selectedAccount);
             }
             else
             {
@@ -694,7 +694,7 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         else
         {
-            this.acrw.Visible = false;
+            this.extraColumn.Visible = false;
             this.balanceBox.Enabled = false;
         }
         // Accruals are recalculated after every mode change, whichever branch ran.
@@ -709,7 +709,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void CheckCode(object sender, EventArgs e)
     {
-        this.acps.Text.Trim().Equals(this.acoa);
+        this.numberEdit.Text.Trim().Equals(this.acoa);
     }
 
     private void OnClosingNoOp(object sender, CancelEventArgs e)
@@ -718,7 +718,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void CaptureUnit(object sender, EventArgs e)
     {
-        this.acoc = this.acrg.EditValue.ToString();
+        this.acoc = this.accountLookUp.EditValue.ToString();
     }
 
     private void OnFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -759,12 +759,12 @@ public sealed partial class AccrualForm2 : XtraForm
                             {
                                 quantity = 1m;
                             }
-                            this.acpo.SetRowCellValue(rowHandle, fieldName, quantity);
+                            this.itemView.SetRowCellValue(rowHandle, fieldName, quantity);
                         }
                         if (quantity < 0m)
                         {
                             quantity = Math.Abs(quantity);
-                            this.acpo.SetRowCellValue(rowHandle, fieldName, quantity);
+                            this.itemView.SetRowCellValue(rowHandle, fieldName, quantity);
                         }
                     }
                 }
@@ -774,7 +774,7 @@ public sealed partial class AccrualForm2 : XtraForm
                     if (value < 0m)
                     {
                         value = Math.Abs(value);
-                        this.acpo.SetRowCellValue(rowHandle, fieldName, value);
+                        this.itemView.SetRowCellValue(rowHandle, fieldName, value);
                     }
                 }
             }
@@ -783,13 +783,13 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void EditRate(object sender, EventArgs e)
     {
-        // Confirming sets acnt, which marks that the rate was changed through this dialog.
-        CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), this.acok, ((object) this.acrd.EditValue).ToString(), ((object) this.acrg.EditValue).ToString());
+        // Confirming sets isPosting, which marks that the rate was changed through this dialog.
+        CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), this.accountCode1, ((object) this.userEdit.EditValue).ToString(), ((object) this.accountLookUp.EditValue).ToString());
         if (dialog.igz() == 1)
         {
-            this.acok = dialog.auri();
+            this.accountCode1 = dialog.auri();
             this.ReturnToEditMode();
-            this.acnt = true;
+            this.isPosting = true;
         }
     }
 
@@ -820,9 +820,9 @@ public sealed partial class AccrualForm2 : XtraForm
             // opens with defaults.
             try
             {
-                amountNote = this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-                quantity = Convert.ToDecimal(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-                amount = Convert.ToDecimal(this.acpo.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                amountNote = this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
+                quantity = Convert.ToDecimal(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+                amount = Convert.ToDecimal(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             }
             catch (Exception)
             {
@@ -835,28 +835,28 @@ public sealed partial class AccrualForm2 : XtraForm
                 amountNote = dialog.lwy();
                 amount = dialog.auto();
                 decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
-                this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), amountNote);
-                this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
-                this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), amount);
-                this.acpo.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
+                this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), amountNote);
+                this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
+                this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), amount);
+                this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                 this.RecalculateTotals();
             }
         }
     }
 
     /// <summary>
-    /// A confirmed dialog stores the note in acpe and the new balance, then clamps the rate through
+    /// A confirmed dialog stores the note in selectedAccount and the new balance, then clamps the rate through
     /// ClampAbsoluteRate.
     /// </summary>
     private void ApplyAmount(object sender, EventArgs e)
     {
         decimal balance = Convert.ToDecimal(this.balanceBox.EditValue);
         AmountDialog dialog = new AmountDialog();
-        dialog.lwy(this.acpe);
+        dialog.lwy(this.selectedAccount);
         dialog.lwy(balance);
         if (dialog.autq() == 1)
         {
-            this.acpe = dialog.lwy();
+            this.selectedAccount = dialog.lwy();
             this.balanceBox.EditValue = dialog.auto();
             this.ClampAbsoluteRate((object) null, (EventArgs) null);
         }
@@ -868,11 +868,11 @@ public sealed partial class AccrualForm2 : XtraForm
 
     protected override void Dispose(bool disposing)
     {
-        // acph is released only on an explicit dispose and only if it was created, before the base
+        // components is released only on an explicit dispose and only if it was created, before the base
         // class cleans up.
-        if (disposing && (this.acph != null))
+        if (disposing && (this.components != null))
         {
-            this.acph.Dispose();
+            this.components.Dispose();
         }
         base.Dispose(disposing);
     }

@@ -793,4 +793,40 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
             this.ApplyModeState();
         }
     }
+    private decimal accountRate;
+    private string accountType;
+    private string acoa;
+    private decimal acod;
+    private System.DateTime acoe;
+    private string acoi;
+    private decimal acoo;
+    private int acop;
+    private string advanceAccount;
+    private string allocatedAccount;
+    private string cashDiscountAccount;
+    private string creditAccount;
+    private string discountAccount;
+    private bool discountChanged;
+    private string documentType;
+    private bool hasChanges;
+    private bool isBatchMode;
+    private bool isModified;
+    private string itemLookupEdit;
+    private string locationCode;
+    private string lockKey;
+    private bool pendingDetailPrompt;
+    private string rateSource;
+    private string remarkCode;
+    private string roundingAccount;
+    private decimal roundingAmount;
+    private string savedComboValue;
+    private bool savedDate;
+    private string savedDocumentNumber;
+    private bool skipAccessCheck;
+    private string sourceCode;
+    private string sourceName;
+    private string sourceOption;
+    private decimal sourceRate;
+    private string sourceRateCode;
+    private string vatAccount;
 }

@@ -125,12 +125,12 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         string firstFlagColumn = StringTable.GlobalValue(1115611055);
         int[] flagIds = { 1115611055, 1115610141, 1115610242, 1115610327, 1115610493, 1115610473 };
 
-        amph.DbPrepare(StringTable.GlobalValue(1115561316));
-        amph.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
+        queryRunner.DbPrepare(StringTable.GlobalValue(1115561316));
+        queryRunner.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
         DataTable _tbl = null;
         // A positive return ends the whole import at this point, and none of the later groups or
         // lookups are read.
-        if (amph.DbExecuteQuery(StringTable.GlobalValue(1115561457), ref _tbl, true) > 0)
+        if (queryRunner.DbExecuteQuery(StringTable.GlobalValue(1115561457), ref _tbl, true) > 0)
         {
             return;
         }
@@ -155,10 +155,10 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        amph.DbPrepare(StringTable.GlobalValue(1115561440));
-        amph.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
+        queryRunner.DbPrepare(StringTable.GlobalValue(1115561440));
+        queryRunner.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
         _tbl = null;
-        if (amph.DbExecuteQuery(StringTable.GlobalValue(1115560573), ref _tbl, true) > 0)
+        if (queryRunner.DbExecuteQuery(StringTable.GlobalValue(1115560573), ref _tbl, true) > 0)
         {
             return;
         }
@@ -209,10 +209,10 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        amph.DbPrepare(StringTable.GlobalValue(1115560556));
-        amph.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
+        queryRunner.DbPrepare(StringTable.GlobalValue(1115560556));
+        queryRunner.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
         _tbl = null;
-        if (amph.DbExecuteQuery(StringTable.GlobalValue(1115560649), ref _tbl, true) > 0)
+        if (queryRunner.DbExecuteQuery(StringTable.GlobalValue(1115560649), ref _tbl, true) > 0)
         {
             return;
         }
@@ -231,10 +231,10 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        amph.DbPrepare(StringTable.GlobalValue(1115560696));
-        amph.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
+        queryRunner.DbPrepare(StringTable.GlobalValue(1115560696));
+        queryRunner.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
         _tbl = null;
-        if (amph.DbExecuteQuery(StringTable.GlobalValue(1115560613), ref _tbl, true) > 0)
+        if (queryRunner.DbExecuteQuery(StringTable.GlobalValue(1115560613), ref _tbl, true) > 0)
         {
             return;
         }
@@ -264,10 +264,10 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        amph.DbPrepare(StringTable.GlobalValue(1115560788));
-        amph.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
+        queryRunner.DbPrepare(StringTable.GlobalValue(1115560788));
+        queryRunner.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
         _tbl = null;
-        if (amph.DbExecuteQuery(StringTable.GlobalValue(1115560753), ref _tbl, true) > 0)
+        if (queryRunner.DbExecuteQuery(StringTable.GlobalValue(1115560753), ref _tbl, true) > 0)
         {
             return;
         }
@@ -286,10 +286,10 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        amph.DbPrepare(StringTable.GlobalValue(1115560736));
-        amph.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
+        queryRunner.DbPrepare(StringTable.GlobalValue(1115560736));
+        queryRunner.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
         _tbl = null;
-        if (amph.DbExecuteQuery(StringTable.GlobalValue(1115560845), ref _tbl, true) > 0)
+        if (queryRunner.DbExecuteQuery(StringTable.GlobalValue(1115560845), ref _tbl, true) > 0)
         {
             return;
         }
@@ -308,10 +308,10 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        amph.DbPrepare(StringTable.GlobalValue(1115560892));
-        amph.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
+        queryRunner.DbPrepare(StringTable.GlobalValue(1115560892));
+        queryRunner.DbAddParameter(StringTable.GlobalValue(1115561409), codeComboBox.Text);
         _tbl = null;
-        if (amph.DbExecuteQuery(StringTable.GlobalValue(1115560060), ref _tbl, true) > 0)
+        if (queryRunner.DbExecuteQuery(StringTable.GlobalValue(1115560060), ref _tbl, true) > 0)
         {
             return;
         }
@@ -382,11 +382,11 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         // The delete runs before the inserts so that saving replaces the stored rows for this code
         // instead of adding duplicates. A failed delete is only counted, and the inserts still
         // run.
-        amph.SqlAction(QueryRunner.CommandKind.Delete, StringTable.GlobalValue(1115560377));
-        amph.SqlActionFilter(codeColumn, StringTable.GlobalValue(1114673589), _code, string.Empty);
+        queryRunner.SqlAction(QueryRunner.CommandKind.Delete, StringTable.GlobalValue(1115560377));
+        queryRunner.SqlActionFilter(codeColumn, StringTable.GlobalValue(1114673589), _code, string.Empty);
         try
         {
-            amph.SqlExecuteActions();
+            queryRunner.SqlExecuteActions();
         }
         catch (DatabaseException _ex)
         {
@@ -396,11 +396,11 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             _result++;
         }
 
-        amph.SqlAction(QueryRunner.CommandKind.Delete, StringTable.GlobalValue(1115560365));
-        amph.SqlActionFilter(codeColumn, StringTable.GlobalValue(1114673589), _code, string.Empty);
+        queryRunner.SqlAction(QueryRunner.CommandKind.Delete, StringTable.GlobalValue(1115560365));
+        queryRunner.SqlActionFilter(codeColumn, StringTable.GlobalValue(1114673589), _code, string.Empty);
         try
         {
-            amph.SqlExecuteActions();
+            queryRunner.SqlExecuteActions();
         }
         catch (DatabaseException _ex)
         {
@@ -423,20 +423,20 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow dr in tables[i].Rows)
             {
-                amph.SqlAction(QueryRunner.CommandKind.Insert, StringTable.GlobalValue(1115560377));
-                amph.SqlActionPara(codeColumn, _code);
-                amph.SqlActionPara(keyColumn, ValueConverter.SystemCheckCharactor(dr[keyColumn]));
+                queryRunner.SqlAction(QueryRunner.CommandKind.Insert, StringTable.GlobalValue(1115560377));
+                queryRunner.SqlActionPara(codeColumn, _code);
+                queryRunner.SqlActionPara(keyColumn, ValueConverter.SystemCheckCharactor(dr[keyColumn]));
                 for (int f = 0; f < flagCount; f++)
                 {
                     string column = StringTable.GlobalValue(flagIds[f]);
-                    amph.SqlActionPara(column, ValueConverter.SystemCheckBoolean(dr[column]));
+                    queryRunner.SqlActionPara(column, ValueConverter.SystemCheckBoolean(dr[column]));
                 }
-                amph.SqlActionPara(orderColumn, ValueConverter.SystemCheckInt(dr[orderColumn]));
-                amph.SqlActionPara(kindColumn, kinds[i]);
+                queryRunner.SqlActionPara(orderColumn, ValueConverter.SystemCheckInt(dr[orderColumn]));
+                queryRunner.SqlActionPara(kindColumn, kinds[i]);
 
                 try
                 {
-                    amph.SqlExecuteActions();
+                    queryRunner.SqlExecuteActions();
                 }
                 catch (DatabaseException _ex)
                 {
@@ -448,8 +448,8 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
         // The mode setting is written even when earlier steps failed. This catch takes any
         // exception, while the others take only DatabaseException.
-        amph.SqlAction(QueryRunner.CommandKind.Update, StringTable.GlobalValue(1114741624));
-        amph.SqlActionFilter(StringTable.GlobalValue(1114741623), StringTable.GlobalValue(1114750997));
+        queryRunner.SqlAction(QueryRunner.CommandKind.Update, StringTable.GlobalValue(1114741624));
+        queryRunner.SqlActionFilter(StringTable.GlobalValue(1114741623), StringTable.GlobalValue(1114750997));
         if (modeCombo.EditValue.ToString().Equals(StringTable.GlobalValue(1115619115)))
         {
             // AppSettings.ModeKey is changed in memory before the update runs, so it keeps the new
@@ -460,10 +460,10 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         {
             AppSettings.ModeKey = StringTable.GlobalValue(1114674242);
         }
-        amph.SqlActionSet(StringTable.GlobalValue(1114753478), AppSettings.ModeKey);
+        queryRunner.SqlActionSet(StringTable.GlobalValue(1114753478), AppSettings.ModeKey);
         try
         {
-            amph.SqlExecuteActions();
+            queryRunner.SqlExecuteActions();
         }
         catch (Exception _ex)
         {
@@ -473,15 +473,15 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
         // The lock flag is stored as an extra row under a fixed key, with order 444 and kind 4.
         // Kind 4 is also the kind given to the ampo rows above.
-        amph.SqlAction(QueryRunner.CommandKind.Insert, StringTable.GlobalValue(1115560377));
-        amph.SqlActionPara(codeColumn, _code);
-        amph.SqlActionPara(keyColumn, StringTable.GlobalValue(1114686615));
-        amph.SqlActionPara(StringTable.GlobalValue(1115611055), activeCheck.Checked);
-        amph.SqlActionPara(orderColumn, 444);
-        amph.SqlActionPara(kindColumn, 4);
+        queryRunner.SqlAction(QueryRunner.CommandKind.Insert, StringTable.GlobalValue(1115560377));
+        queryRunner.SqlActionPara(codeColumn, _code);
+        queryRunner.SqlActionPara(keyColumn, StringTable.GlobalValue(1114686615));
+        queryRunner.SqlActionPara(StringTable.GlobalValue(1115611055), activeCheck.Checked);
+        queryRunner.SqlActionPara(orderColumn, 444);
+        queryRunner.SqlActionPara(kindColumn, 4);
         try
         {
-            amph.SqlExecuteActions();
+            queryRunner.SqlExecuteActions();
         }
         catch (DatabaseException _ex)
         {
@@ -498,13 +498,13 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            amph.DbPrepare(_sql);
-            amph.DbAddParameter(StringTable.GlobalValue(1115563135), _code);
-            amph.DbAddParameter(StringTable.GlobalValue(1115563117), levelOneLookUp.EditValue);
-            amph.DbAddParameter(StringTable.GlobalValue(1115563034), levelTwoLookUp.EditValue);
-            amph.DbAddParameter(StringTable.GlobalValue(1115563031), amsc.EditValue);
-            amph.DbAddParameter(StringTable.GlobalValue(1115563012), amsg.EditValue);
-            amph.DbExecuteNoQuery();
+            queryRunner.DbPrepare(_sql);
+            queryRunner.DbAddParameter(StringTable.GlobalValue(1115563135), _code);
+            queryRunner.DbAddParameter(StringTable.GlobalValue(1115563117), levelOneLookUp.EditValue);
+            queryRunner.DbAddParameter(StringTable.GlobalValue(1115563034), levelTwoLookUp.EditValue);
+            queryRunner.DbAddParameter(StringTable.GlobalValue(1115563031), amsc.EditValue);
+            queryRunner.DbAddParameter(StringTable.GlobalValue(1115563012), amsg.EditValue);
+            queryRunner.DbExecuteNoQuery();
         }
         catch (DatabaseException _ex)
         {

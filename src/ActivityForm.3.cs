@@ -216,16 +216,16 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
       {
         // The stored count is read before the insert and written as the new entry's code, so the
         // code follows the number of existing rows.
-        int code = ampi.GetStoredCountFor(StringTable.ains(1115563246), StringTable.ains(1115618215));
+        int code = appDataService.GetStoredCountFor(StringTable.ains(1115563246), StringTable.ains(1115618215));
 
-        amph.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1115563246));
+        queryRunner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1115563246));
 
-        amph.aocm(StringTable.ains(1114680398), newValue);
-        amph.aocm(StringTable.ains(1115618215), code);
+        queryRunner.aocm(StringTable.ains(1114680398), newValue);
+        queryRunner.aocm(StringTable.ains(1115618215), code);
 
         try
         {
-          amph.aocn();
+          queryRunner.aocn();
 
           // The combo list is reloaded before EditValue is set, so the new value is present in the
           // list when it is selected.
@@ -272,18 +272,18 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
       if (dialog.amlo(ref newValue) == 1)
       {
-        amph.aocl(QueryRunner.CommandKind.Update, StringTable.ains(1115563246));
+        queryRunner.aocl(QueryRunner.CommandKind.Update, StringTable.ains(1115563246));
 
-        amph.aocn(StringTable.ains(1114680398), newValue);
+        queryRunner.aocn(StringTable.ains(1114680398), newValue);
 
         // Matches the existing row by its old name, so the update sets the name column only on
         // rows that had oldValue.
-        amph.aocl(StringTable.ains(1114680398), StringTable.ains(1114673589),
+        queryRunner.aocl(StringTable.ains(1114680398), StringTable.ains(1114673589),
                   oldValue, string.Empty);
 
         try
         {
-          amph.aocn();
+          queryRunner.aocn();
 
           editorRefresher.hem(codeComboBox);
           codeComboBox.EditValue = newValue;
@@ -328,14 +328,14 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
       {
         return;
       }
-      amph.aocl(QueryRunner.CommandKind.Delete, StringTable.ains(1115563246));
+      queryRunner.aocl(QueryRunner.CommandKind.Delete, StringTable.ains(1115563246));
 
-      amph.aocl(StringTable.ains(1114680398), StringTable.ains(1114673589),
+      queryRunner.aocl(StringTable.ains(1114680398), StringTable.ains(1114673589),
                 currentValue, string.Empty);
 
       try
       {
-        amph.aocn();
+        queryRunner.aocn();
 
         editorRefresher.hem(codeComboBox);
         // After a delete the combo box returns to the first protected entry, which always exists

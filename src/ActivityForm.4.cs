@@ -1778,68 +1778,9 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         this.ResumeLayout(false);
     }
 
-    private DevExpress.XtraGrid.Columns.GridColumn linksColumn1;
-    private DevExpress.XtraGrid.Columns.GridColumn linksColumn2;
-    private DevExpress.XtraGrid.Columns.GridColumn linksColumn3;
-    private DevExpress.XtraGrid.Columns.GridColumn linksColumn4;
-    private DevExpress.XtraGrid.Columns.GridColumn linksColumn5;
-    private DevExpress.XtraGrid.Columns.GridColumn linksColumn6;
-    private DevExpress.XtraGrid.Columns.GridColumn linksColumn7;
-    private DevExpress.XtraGrid.Columns.GridColumn linksColumn8;
-    /// <summary>
-    /// The tags columns sit one per view: tagsColumn1 in linksView, tagsColumn5 in regionsView,
-    /// tagsColumn6 in unitsView.
-    /// </summary>
-    private DevExpress.XtraGrid.Columns.GridColumn tagsColumn1;
-    private DevExpress.XtraGrid.Columns.GridColumn tagsColumn5;
-    private DevExpress.XtraGrid.Columns.GridColumn tagsColumn6;
-    private DevExpress.XtraGrid.Columns.GridColumn auditColumn1;
-    private DevExpress.XtraGrid.Columns.GridColumn auditColumn3;
-    private DevExpress.XtraGrid.Columns.GridColumn auditColumn7;
-    private DevExpress.XtraGrid.Columns.GridColumn accountsColumn1;
-    private DevExpress.XtraGrid.Columns.GridColumn accountsColumn2;
-    private DevExpress.XtraGrid.Columns.GridColumn accountsColumn8;
-    private DevExpress.XtraGrid.Columns.GridColumn contactsColumn2;
-    private DevExpress.XtraGrid.Columns.GridColumn contactsColumn3;
-    private DevExpress.XtraGrid.Columns.GridColumn contactsColumn4;
-    private DevExpress.XtraGrid.Columns.GridColumn regionsColumn2;
-    private DevExpress.XtraGrid.Columns.GridColumn regionsColumn3;
-    private DevExpress.XtraGrid.Columns.GridColumn regionsColumn4;
-    private DevExpress.XtraGrid.Columns.GridColumn regionsColumn5;
-    private DevExpress.XtraGrid.Columns.GridColumn regionsColumn6;
-    private DevExpress.XtraGrid.Columns.GridColumn regionsColumn7;
-    private DevExpress.XtraGrid.Columns.GridColumn regionsColumn8;
-    private DevExpress.XtraGrid.GridControl regionsGrid;
-    private DevExpress.XtraGrid.Columns.GridColumn unitsColumn1;
-    private DevExpress.XtraGrid.Columns.GridColumn unitsColumn3;
-    private DevExpress.XtraGrid.Columns.GridColumn unitsColumn4;
-    private DevExpress.XtraGrid.Columns.GridColumn unitsColumn5;
-    private DevExpress.XtraGrid.Columns.GridColumn unitsColumn6;
-    private DevExpress.XtraGrid.Columns.GridColumn unitsColumn8;
-    private DevExpress.XtraTab.XtraTabPage linksPage;
-    private DevExpress.XtraTab.XtraTabPage extraPage1;
-    private DevExpress.XtraTab.XtraTabPage extraPage2;
-    private DevExpress.XtraTab.XtraTabPage extraPage3;
-    private DevExpress.XtraTab.XtraTabPage extraPage5;
-    private DevExpress.XtraGrid.GridControl historyGrid;
-    private DevExpress.XtraGrid.Columns.GridColumn historyColumn2;
-    private DevExpress.XtraGrid.Columns.GridColumn historyColumn3;
-    private DevExpress.XtraTab.XtraTabPage remarksPage;
-    private DevExpress.XtraGrid.Views.Grid.GridView remarksGridView;
-    private DevExpress.XtraGrid.Columns.GridColumn remarksColumn4;
-    private DevExpress.XtraGrid.Views.Grid.GridView detailGridView;
-    private DevExpress.XtraTab.XtraTabPage optionsPage;
-    private DevExpress.XtraEditors.LabelControl optionLabel1;
-    private DevExpress.XtraEditors.LabelControl optionLabel2;
-    private DevExpress.XtraEditors.LabelControl optionLabel5;
-    private DevExpress.XtraEditors.LabelControl optionLabel6;
-    private DevExpress.XtraEditors.LabelControl optionLabel8;
-    private DevExpress.XtraEditors.LabelControl optionLabel9;
-    private DevExpress.XtraEditors.LabelControl optionLabel10;
-    private DevExpress.XtraEditors.LabelControl optionLabel11;
-    private DevExpress.XtraEditors.LookUpEdit levelThreeLookUp;
-    private DevExpress.XtraEditors.LookUpEdit levelFourLookUp;
-    private System.Windows.Forms.Panel buttonPanel;
     private DevExpress.XtraEditors.SimpleButton saveItemButton;
     private DevExpress.XtraEditors.SimpleButton deleteButton;
+    private DevExpress.XtraEditors.TextEdit amsc;
+    private DevExpress.XtraEditors.TextEdit amsg;
+    private DevExpress.XtraGrid.GridControl purchasesGrid;
 }

@@ -577,4 +577,15 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 		this.RefreshGridSource();
 	}
 	#endregion
+	private System.Data.DataTable accountingTable;
+	private System.Data.DataTable cashTable;
+	private System.Data.DataTable closingTable;
+	private System.Data.DataTable reportsTable;
+	private System.Data.DataTable returnsTable;
+	private System.Data.DataTable salesTable;
+	private System.Data.DataTable settingsTable;
+	private System.Data.DataTable spareTable;
+	private System.Data.DataTable statisticsTable;
+	private System.Data.DataTable warehouseTable;
+	private System.Data.DataTable wholesaleTable;
 }

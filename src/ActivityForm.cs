@@ -157,6 +157,10 @@ public sealed partial class ActivityForm : XtraForm
     private SimpleButton exportButton;
     private SimpleButton optionButton1;
     private SimpleButton optionButton2;
+    /// <summary>
+    /// The tags columns sit one per view: tagsColumn1 in linksView, tagsColumn5 in regionsView,
+    /// tagsColumn6 in unitsView.
+    /// </summary>
     private GridColumn tagsColumn1;
     private GridColumn tagsColumn2;
     private GridColumn tagsColumn3;
@@ -506,4 +510,6 @@ public sealed partial class ActivityForm : XtraForm
         row[StringTable.Get(1115609171)] = name;
         notesTable.Rows.Add(row);
     }
+    private System.Data.DataTable ampx;
+    private System.Data.DataTable ampy;
 }

@@ -9,16 +9,16 @@ internal sealed class AppTexts
     
     public static string GetAppTitle()
     {
-        return adv.ains(1114819866);
+        return StringTable.ains(1114819866);
     }
 
     public static string GetAppDescription()
     {
-        return adv.ains(1114819185);
+        return StringTable.ains(1114819185);
     }
 
     public static string GetAppFooter()
     {
-        return adv.ains(1114824377);
+        return StringTable.ains(1114824377);
     }
 }

@@ -13,7 +13,7 @@ internal sealed partial class BackgroundSyncRunner
     private XtraForm ownerForm;
     private DataTable pendingTable;
     private Thread workerThread;
-    private ProgressForm progressForm;
+    private ProgressForm2 progressForm;
     private ActionPanel actionPanel;
     private AppDataService dataService;
     private string keyValue = string.Empty;
@@ -185,7 +185,7 @@ internal sealed partial class BackgroundSyncRunner
             return;
         }
 
-        progressForm = new ProgressForm();
+        progressForm = new ProgressForm2();
         // Control.Invoke is synchronous: the worker waits until the UI thread has shown the
         // progress form and disabled the windows before it touches any document.
         ownerForm.Invoke(new UiAction(ShowProgress));
@@ -533,12 +533,12 @@ internal sealed partial class BackgroundSyncRunner
     /// </summary>
     private void ShowProgress()
     {
-        progressForm = new ProgressForm();
+        progressForm = new ProgressForm2();
         progressForm.Owner = ownerForm;
         progressForm.StartPosition = FormStartPosition.CenterScreen;
         // Progress is reported as a percentage, so the maximum is fixed at 100 whatever the row
         // count.
-        progressForm.SetMaximum(100);
+        progressForm.SetProgressMaximum(100);
         progressForm.Show();
         actionPanel.Enabled = false;
         ownerForm.Enabled = false;

@@ -11,7 +11,7 @@ internal sealed class BarVisibilityController
     private bool showFirstItem;
     private bool showSecondItem;
     private bool showThirdItem;
-    private ActionPanel actionPanel = ActionPanel.agta();
+    private ActionPanel actionPanel = ActionPanel.GetInstance();
 
     public bool GetShowFirstItem()
     {

@@ -27,7 +27,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     void SetEditorsReadOnly(bool readOnly)
     {
         // A restriction keeps the code editor read-only even when editing is otherwise allowed.
-        if (accessChecker.IsRestricted("1169222603916Z210D62CF1A310039", AccessLevel.LockCode, true))
+        if (permissionChecker.IsRestricted("1169222603916Z210D62CF1A310039", AccessLevel.LockCode, true))
         {
             codeEdit.Properties.ReadOnly = true;
         }
@@ -35,7 +35,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             codeEdit.Properties.ReadOnly = readOnly;
         }
-        if (accessChecker.IsRestricted("1169222603916Z210D62CF1A310039", AccessLevel.LockDate, true))
+        if (permissionChecker.IsRestricted("1169222603916Z210D62CF1A310039", AccessLevel.LockDate, true))
         {
             dateEdit.Properties.ReadOnly = true;
         }
@@ -78,7 +78,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         addRowButton.Enabled = !readOnly;
         // Without this permission, the row-action buttons stay disabled even in edit mode.
-        if (accessChecker.IsRestricted("1169222603916Z210C5CF1A310039", AccessLevel.Denied, false))
+        if (permissionChecker.IsRestricted("1169222603916Z210C5CF1A310039", AccessLevel.Denied, false))
         {
             deleteButton3.Enabled = false;
             copyButton.Enabled = false;
@@ -202,7 +202,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
     void SetTextFromFormatter()
     {
-        codeEdit.Text = postingService.ReadValue();
+        codeEdit.Text = cacheEntryStore.ReadValue();
         documentKey = codeEdit.Text;
 
     }
@@ -219,7 +219,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     void RecalculateFromServer()
     {
-        codeResolver.LoadAmountsByType(customerName, contactName, contactPhone, contactEmail, ref level1Rate, ref closingBalance,
+        appDataService.LoadAmountsByType(customerName, contactName, contactPhone, contactEmail, ref level1Rate, ref closingBalance,
             ref creditTotal, ref debitTotal, ref level1Mode, ref level2Mode, ref level3Mode, ref errorCount, ref level1Basis, ref level2Basis, ref level3Basis, ref level4Basis
             );
         RecalculateTotals();

@@ -40,7 +40,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // the save is forced. The out value lands in ReportPath, which is written to the header
         // only when it is non-empty.
         if ((this.editMode == ValueConverter.EditMode.Edit) && (!this.skipValidation && !this.isForced))
-            if (!this.accessChecker.RequestPermission(StringTable.Get(1115440990), PermissionChecker.AccessLevel.Modify, true, out this.ReportPath)) return -1;
+            if (!this.permissionChecker.RequestPermission(StringTable.Get(1115440990), PermissionChecker.AccessLevel.Modify, true, out this.ReportPath)) return -1;
 
         AccessChecker4 access = new AccessChecker4(ConfigValues.Session, this.isFirstLoad);
         if (!access.CheckAccess(this.batchKeyA, StringTable.Get(1114684745), StringTable.Get(1114687429), this.companyCode)) return -1;

@@ -96,13 +96,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     if ((AppSettings.UseKindAccount && entryType.Equals(StringTable.Get(1114680627))) ||
                         (companyCode.Equals(DocumentTypes.Default) && entryType.Equals(StringTable.Get(1114680627))))
                     {
-                        account = documentWriter.GetKindAccount(kindEdit.EditValue.ToString());
+                        account = journalWriter.GetKindAccount(kindEdit.EditValue.ToString());
                     }
 
                     // lineIndex is a form-level counter shared by every WriteEntry call. Each
                     // posted entry gets the next number across all calls.
                     lineIndex++;
-                    documentWriter.WriteEntry(account, postedAmount, description, lineIndex, documentCode, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), journalNo,
+                    journalWriter.WriteEntry(account, postedAmount, description, lineIndex, documentCode, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), journalNo,
                         System.Convert.ToString(codeEdit2.EditValue), System.Convert.ToString(statusCombo.EditValue),
                         System.Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultSource, string.Empty, ref writer);
                 }
@@ -134,7 +134,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 lineIndex++;
-                documentWriter.WriteEntry(account, amount, description, lineIndex, documentCode, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), journalNo,
+                journalWriter.WriteEntry(account, amount, description, lineIndex, documentCode, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), journalNo,
                     System.Convert.ToString(codeEdit2.EditValue), System.Convert.ToString(statusCombo.EditValue),
                     System.Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultSource, string.Empty, ref writer);
             }
@@ -248,8 +248,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // Each saved entry is reversed by adding its amount times -1, to both the running
             // balance and the period balance. The two calls must stay paired so the two balances
             // agree.
-            auxiliaryData.UpdateBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
-            auxiliaryData.UpdatePeriodBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
+            reportService.UpdateBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
+            reportService.UpdatePeriodBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
         }
 
         // The command below is sent after the loop, so it receives the account code and amount of
@@ -289,8 +289,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // before the insert and update pass below, so every saved account is settled once.
             if (ValueConverter.FindRowIndex(pendingTable, StringTable.Get(1115326819), accountCode) == -1)
             {
-                auxiliaryData.UpdateBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
-                auxiliaryData.UpdatePeriodBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
+                reportService.UpdateBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
+                reportService.UpdatePeriodBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
                 writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.Get(1115401695));
                 writer.AddCondition(StringTable.Get(1115378521), StringTable.Get(1114673589), key, StringTable.Get(1114745452));
                 writer.AddCondition(StringTable.Get(1115326819), StringTable.Get(1114673589), accountCode, string.Empty);
@@ -308,8 +308,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // full amount is added to the balances and a new row is inserted.
             if (!TryGetPendingAmount(key, accountCode, ref previousAmount))
             {
-                auxiliaryData.UpdateBalance(accountCode, ledgerCode, amount, decimal.Zero, ref writer);
-                auxiliaryData.UpdatePeriodBalance(accountCode, ledgerCode, amount, decimal.Zero, ref writer);
+                reportService.UpdateBalance(accountCode, ledgerCode, amount, decimal.Zero, ref writer);
+                reportService.UpdatePeriodBalance(accountCode, ledgerCode, amount, decimal.Zero, ref writer);
                 writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.Get(1115401695));
                 writer.AddParameter(StringTable.Get(1115378521), key);
                 writer.AddParameter(StringTable.Get(1115326819), accountCode);
@@ -322,8 +322,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // against a new 200 adds 50, and a new 120 adds -30. The stored row is then
                 // overwritten with the new full amount.
                 difference = amount - previousAmount;
-                auxiliaryData.UpdateBalance(accountCode, ledgerCode, difference, decimal.Zero, ref writer);
-                auxiliaryData.UpdatePeriodBalance(accountCode, ledgerCode, difference, decimal.Zero, ref writer);
+                reportService.UpdateBalance(accountCode, ledgerCode, difference, decimal.Zero, ref writer);
+                reportService.UpdatePeriodBalance(accountCode, ledgerCode, difference, decimal.Zero, ref writer);
                 writer.Begin(RecordWriter3.BatchAction.Update, StringTable.Get(1115401695));
                 writer.AddParameter(StringTable.Get(1115378519), amount);
                 writer.AddCondition(StringTable.Get(1115378521), StringTable.Get(1114673589), key, StringTable.Get(1114745452));
@@ -633,7 +633,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // false.
         if (!isInitialized)
         {
-            codeResolver.RegisterAccess(documentId, batchKeyA, true, ValueConverter.GetCurrentUser(), PermissionChecker.ChildSettings);
+            appDataService.RegisterAccess(documentId, batchKeyA, true, ValueConverter.GetCurrentUser(), PermissionChecker.ChildSettings);
         }
 
         if (header != null && header.Rows.Count > 0)

@@ -297,7 +297,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // Only edit modes need modify permission; new documents skip the check.
         if (this.editMode == ValueConverter.EditMode.EditX2 || this.editMode == ValueConverter.EditMode.EditX3)
         {
-            if (!this.accessChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Modify, true, out this.ReportPath))
+            if (!this.permissionChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Modify, true, out this.ReportPath))
             {
                 return;
             }
@@ -333,7 +333,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.awcd(0);
 
         // A result of 2 from the auxiliary load also aborts the save.
-        if (auxiliaryData.LoadRecordsSimple(localidref, localverification) == 2)
+        if (reportService.LoadRecordsSimple(localidref, localverification) == 2)
         {
             return;
         }
@@ -367,7 +367,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             ValueConverter.awcd(50);
             if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
-                this.postingService.WriteValue(localssno);
+                this.cacheEntryStore.WriteValue(localssno);
             }
             this.editMode = ValueConverter.EditMode.ViewX4;
             ApplyFormMode();
@@ -392,7 +392,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 priceCalculator.urd(string.Empty, localidref, this.companyCode, PriceCalculator3.PostingKind.Reverse, ref sptj);
             }
 
-            documentWriter.ajzj(localidref, ref sptj);
+            journalWriter.ajzj(localidref, ref sptj);
 
             priceCalculator.urf(localidref, this.companyCode, ref sptj);
             priceCalculator.ure(localidref, this.companyCode, ref sptj);
@@ -437,7 +437,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // not use up a code.
                 if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                 {
-                    this.postingService.WriteValue(localssno);
+                    this.cacheEntryStore.WriteValue(localssno);
                 }
                 #endregion
 
@@ -479,8 +479,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             currqty = ValueConverter.awct(row[StringTable.ains(1115378519)]);
             // Quantities are negated to reverse the earlier postings; example: a stored 5 posts -5
             // to both status and balance.
-            this.auxiliaryData.WriteStatusReport(localkodebrg, this.ledgerCode, currqty * -1, 0M, ref sptj);
-            this.auxiliaryData.WriteBalanceReport(localkodebrg, this.ledgerCode, currqty * -1, 0M, ref sptj);
+            this.reportService.WriteStatusReport(localkodebrg, this.ledgerCode, currqty * -1, 0M, ref sptj);
+            this.reportService.WriteBalanceReport(localkodebrg, this.ledgerCode, currqty * -1, 0M, ref sptj);
         }
 
         // The delete is queued after the reversals, inside the same batch.
@@ -542,7 +542,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         decimal localqty;
         int urut = 1;
 
-        foreach (DataRow rowsrc in this.exporter.FetchRowsByCode(kodebrg).Rows)
+        foreach (DataRow rowsrc in this.itemLookup.FetchRowsByCode(kodebrg).Rows)
         {
             string localnama;
             decimal localharga;
@@ -590,7 +590,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
     void OnUnlockClick(object sender, System.EventArgs e)
     {
-        if (!this.accessChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Unlock, true, out this.ReportPath))
+        if (!this.permissionChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Unlock, true, out this.ReportPath))
         {
             return;
         }
@@ -835,9 +835,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         #endregion
 
         this.amountColumn.OptionsColumn.AllowEdit = false;
-        this.exporter.LoadPictureAndCaption(localkodebrg, this.picturePreview, this.infoLabel);
+        this.itemLookup.LoadPictureAndCaption(localkodebrg, this.picturePreview, this.infoLabel);
 
-        this.codeResolver.FillRepositoryByQuery(this.comboRepository, localkodebrg);
+        this.appDataService.FillRepositoryByQuery(this.comboRepository, localkodebrg);
     }
     #endregion
 }

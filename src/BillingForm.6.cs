@@ -92,8 +92,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
             // The search key must be set before the lookup, because the lookup uses it to resolve
             // the input.
-            this.exporter.SetSearchKey(((Object)this.kindEdit.EditValue).ToString());
-            int result = this.exporter.LoadItemFlaggedFields(input, this.picturePreview, this.infoLabel, true, ref itemCode, ref itemName, ref unit, ref group, ref price, ref cost, ref category, ref kind, ref info1, ref info2, ref discountType);
+            this.itemLookup.SetSearchKey(((Object)this.kindEdit.EditValue).ToString());
+            int result = this.itemLookup.LoadItemFlaggedFields(input, this.picturePreview, this.infoLabel, true, ref itemCode, ref itemName, ref unit, ref group, ref price, ref cost, ref category, ref kind, ref info1, ref info2, ref discountType);
             // Results 0 and 1 both count as a found item. Any other result rejects the input and
             // clears the cell.
             if ((result == 0 || result == 1))
@@ -299,7 +299,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // Locks the amount column once an item is filled in. OnRowValidating unlocks it again
             // for the new-item row.
             this.amountColumn.OptionsColumn.AllowEdit = false;
-            this.codeResolver.FillRepositoryByQuery(this.comboRepository, code);
+            this.appDataService.FillRepositoryByQuery(this.comboRepository, code);
         }
         else if (e.Column.FieldName.Equals(StringTable.ains(1114698715)))
         {

@@ -104,7 +104,7 @@ public sealed partial class BillingForm : XtraForm
 
         // Every close that is not cancelled records history and calls ValueConverter.aope,
         // including a close where the user answered No.
-        codeResolver.SaveHistory(documentKey, batchKeyA, false, string.Empty, string.Empty);
+        appDataService.SaveHistory(documentKey, batchKeyA, false, string.Empty, string.Empty);
         ValueConverter.aope(UiHelper.arsr);
     }
 
@@ -125,9 +125,9 @@ public sealed partial class BillingForm : XtraForm
 
         if (frmINS.aurc() == 1)
         {
-            codeResolver.SetupLookUpFiltered(categoryLookUp, StringTable.ains(1114699693));
+            appDataService.SetupLookUpFiltered(categoryLookUp, StringTable.ains(1114699693));
             categoryLookUp.EditValue = frmINS.hpf();
-            statusCombo.EditValue = codeResolver.GetFirstDisplayName(frmINS.hpf());
+            statusCombo.EditValue = appDataService.GetFirstDisplayName(frmINS.hpf());
             ResetViewMode();
         }
         else
@@ -169,14 +169,14 @@ public sealed partial class BillingForm : XtraForm
             {
                 ReportPrinter ctl = new ReportPrinter(strCfg);
                 ctl.Execute();
-                // A direct print is logged through aayf and then passed to codeResolver.avrd. The
+                // A direct print is logged through aayf and then passed to appDataService.avrd. The
                 // dialog path does neither.
                 ctl.StartWorker();
 
                 NoOpHelper.aayf(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441690), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
                     DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ReportPath);
 
-                codeResolver.avrd(strCfg);
+                appDataService.avrd(strCfg);
             }
             else if (AppSettings.aokt == StringTable.ains(1114853426))
             {
@@ -185,7 +185,7 @@ public sealed partial class BillingForm : XtraForm
                 NoOpHelper.aayf(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441727), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
                   DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ReportPath);
 
-                codeResolver.avrd(strCfg);
+                appDataService.avrd(strCfg);
             }
             else
             {
@@ -220,7 +220,7 @@ public sealed partial class BillingForm : XtraForm
 
         // strBrcd is passed twice by ref, so whatever the call writes to the later parameter is
         // the value it holds afterwards.
-        codeResolver.GetInvoiceInfo(statusCombo.Text, ref dclBal, ref strBrcd, ref costCentreCode, ref dateFormat, ref strBrcd);
+        appDataService.GetInvoiceInfo(statusCombo.Text, ref dclBal, ref strBrcd, ref costCentreCode, ref dateFormat, ref strBrcd);
         rateEdit.EditValue = dclBal;
         RecalculateLines();
     }
@@ -245,7 +245,7 @@ public sealed partial class BillingForm : XtraForm
         int intCount = 0;
         decimal dclAmount = new decimal();
 
-        codeResolver.ReadRecordDetails(categoryLookUp.EditValue.ToString(), out strName, out strNote, out strStatus, out strDiscountType, out strCustomer, out intCount, out dclAmount, out defaultStatus, out adjustment, out rateKind, out calculationMethod);
+        appDataService.ReadRecordDetails(categoryLookUp.EditValue.ToString(), out strName, out strNote, out strStatus, out strDiscountType, out strCustomer, out intCount, out dclAmount, out defaultStatus, out adjustment, out rateKind, out calculationMethod);
 
         statusCombo.EditValue = strStatus;
         memoEdit.Text = strNote;
@@ -643,7 +643,7 @@ public sealed partial class BillingForm : XtraForm
         SelectionDialog2 frmAcn = new SelectionDialog2();
         if (frmAcn.avhi() == 1)
         {
-            codeResolver.SetupLookUpFiltered(categoryLookUp2, StringTable.ains(1114840329));
+            appDataService.SetupLookUpFiltered(categoryLookUp2, StringTable.ains(1114840329));
             categoryLookUp2.EditValue = frmAcn.vfi();
 
             ResetViewMode();

@@ -101,7 +101,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
 	private void ResolveValue(string code)
 	{
-		string name = this.codeResolver.GetFirstNameFor(code);
+		string name = this.appDataService.GetFirstNameFor(code);
 		// An empty lookup result falls back to the default cost centre.
 		if (name != String.Empty)
 		{

@@ -973,4 +973,5 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         }
     }
 
+    private LookUpPopulator lookupPopulator;
 }

@@ -24,7 +24,7 @@ internal sealed class CharValue2 : ValueBase
     }
     public override ValueBase CopyFrom(ValueBase f)
     {
-        this.SetKind(f.GetOriginalKind());
+        this.SetTag(f.GetTag());
         switch (f.GetKind())
         {
             case 15:
@@ -110,7 +110,7 @@ internal sealed class CharValue2 : ValueBase
     {
         CharValue2 xor = new CharValue2();
         xor.SetValue(this._value);
-        xor.SetKind(this.GetOriginalKind());
+        xor.SetTag(this.GetTag());
         return xor;
     }
 }

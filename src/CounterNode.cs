@@ -23,13 +23,13 @@ internal sealed class CounterNode : CounterNodeBase
   }
 
   /// <summary>
-  /// The key is copied before the kind check, so a source of another kind still changes this key
+  /// The tag is copied before the kind check, so a source of another kind still changes this tag
   /// before the exception. A source of kind 23 is assumed to be a CounterNode; the cast throws
   /// otherwise.
   /// </summary>
   public override ValueBase CopyFrom(ValueBase other)
   {
-    this.SetKey(other.GetKey());
+    this.SetTag(other.GetTag());
     if (other.GetKind() != 23)
       throw new ArgumentOutOfRangeException();
     this.SetValue(((CounterNode) other).GetValue());
@@ -37,14 +37,14 @@ internal sealed class CounterNode : CounterNodeBase
   }
 
   /// <summary>
-  /// Copies both the value and the key into a new node, so changing the clone leaves this one
+  /// Copies both the value and the tag into a new node, so changing the clone leaves this one
   /// unchanged.
   /// </summary>
   public override ValueBase Clone()
   {
     CounterNode node = new CounterNode();
     node.SetValue(this.counterValue);
-    node.SetKey(this.GetKey());
+    node.SetTag(this.GetTag());
     return (ValueBase) node;
   }
 }

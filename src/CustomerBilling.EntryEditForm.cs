@@ -325,7 +325,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		creditAccount = journalWriter.GetSetting(StringTable.Get(1114687924));
 		taxAccount = journalWriter.GetSetting(StringTable.Get(1114687873));
 		discountAccount = journalWriter.GetSetting(StringTable.Get(1114690989));
-		if (AppSettings.DisplayMode == AppSettings.DisplayKind.Standard)
+		if (AppSettings.CurrentDisplayKind == AppSettings.DisplayKind.Standard)
 		{
 			cashAccount = journalWriter.GetSetting(StringTable.Get(1114687855));
 		}

@@ -1737,4 +1737,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
     }
 
     #endregion
+    private DevExpress.XtraGrid.Columns.GridColumn auxiliaryColumn;
+    private DevExpress.XtraEditors.TextEdit customerText;
+    private DevExpress.XtraEditors.SimpleButton newButton;
+    private DevExpress.XtraEditors.SimpleButton printButton;
+    private DevExpress.XtraEditors.PanelControl sidePanel;
+    private DevExpress.XtraEditors.SimpleButton syncButton;
+    private DevExpress.XtraEditors.TextEdit timestampEdit;
+    private DevExpress.XtraEditors.TextEdit userEdit;
 }

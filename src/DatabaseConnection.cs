@@ -112,7 +112,7 @@ public sealed class DatabaseConnection
         {
             if (pShowMsg)
             {
-                MessageBox.Show(string.Format(StringTable.Get(1114675505), exc.Code.ToString(), exc.Message), StringTable.Get(1114675697), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show(string.Format(StringTable.Get(1114675505), (exc as PostgresException)?.SqlState, exc.Message), StringTable.Get(1114675697), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             lRetVal = 10;
         }
@@ -127,7 +127,7 @@ public sealed class DatabaseConnection
         }
         catch (NpgsqlException exc)
         {
-            string msg = string.Format(StringTable.Get(1114675608), exc.Code.ToString(), exc.Message);
+            string msg = string.Format(StringTable.Get(1114675608), (exc as PostgresException)?.SqlState, exc.Message);
             if (pShowMsg)
             {
                 MessageBox.Show(msg, StringTable.Get(1114675697), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -33,7 +33,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             unit = ValueConverter.awcr(dr[StringTable.ains(1114663675)]);
             baseUnit = ValueConverter.awcr(dr[StringTable.ains(1114663655)]);
 
-            factor = alge.urd(unit, baseUnit, 1m);
+            factor = priceCalculator.urd(unit, baseUnit, 1m);
             // Quantity is scaled by the unit-to-base factor truncated to an int, so a factor of
             // 2.5 counts as 2. Both sides of the check below must be in base units or every
             // multi-unit line fails.
@@ -80,7 +80,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                             // not the item-code column that CountRowsByKey uses.
                             expected = CountRowsByCode(ValueConverter.awcr(dr1[StringTable.ains(1114679833)]));
 
-                            factor = alge.urd(unit, baseUnit, 1m);
+                            factor = priceCalculator.urd(unit, baseUnit, 1m);
                             // Child quantity × factor × parent base quantity must equal the
                             // child's row count. For example, 2 per unit × factor 1 × parent 3 = 6
                             // rows.
@@ -219,14 +219,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // On edit, the earlier ledger entries (immediate posting only) and the earlier postings
         // for this document number are reversed before new ones are written. Changing this order
         // would post twice.
-        if (alim == ValueConverter.EditMode.Edit)
+        if (editMode == ValueConverter.EditMode.Edit)
         {
             number = documentNumber;
             if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
             {
                 WriteLedgerTable(number, ref writer);
             }
-            alge.uri(number, currentMode, StringTable.ains(1114675194), ref writer);
+            priceCalculator.uri(number, currentMode, StringTable.ains(1114675194), ref writer);
         }
 
         foreach (DataRow dr in bonusTable.Rows)
@@ -257,13 +257,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     // there is not. The amount found is written into the header row below.
                     if (!ValueConverter.awcr(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
                     {
-                        amount = alge.urd(uniqueCode, parentCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, parentCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
                     }
                     else
                     {
-                        amount = alge.urd(uniqueCode, itemCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, itemCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
                     }
-                    alge.urd(uniqueCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), itemCode, parentCode, (string)null, number, currentMode, StringTable.ains(1114674978), ref writer);
+                    priceCalculator.urd(uniqueCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), itemCode, parentCode, (string)null, number, currentMode, StringTable.ains(1114674978), ref writer);
                     WriteHeaderRow(ref writer, parentCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), amount);
                 }
             }
@@ -279,13 +279,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     decimal amount = 0;
                     if (!ValueConverter.awcr(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
                     {
-                        amount = alge.urd(uniqueCode, parentCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, parentCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
                     }
                     else
                     {
-                        amount = alge.urd(uniqueCode, itemCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, itemCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
                     }
-                    alge.urd(uniqueCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), itemCode, parentCode, (string)null, number, currentMode, StringTable.ains(1114674978), ref writer);
+                    priceCalculator.urd(uniqueCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), itemCode, parentCode, (string)null, number, currentMode, StringTable.ains(1114674978), ref writer);
                     WriteHeaderRow(ref writer, parentCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), amount);
                 }
             }
@@ -321,8 +321,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             // Each stored row is reversed twice: once under its item code and once under its
             // parent code. Both are joined to the unique code with the same separator.
-            alge.urf(uniqueCode + StringTable.ains(1114678098) + itemCode, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ref writer);
-            alge.urf(uniqueCode + StringTable.ains(1114678098) + parentCode, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ref writer);
+            priceCalculator.urf(uniqueCode + StringTable.ains(1114678098) + itemCode, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ref writer);
+            priceCalculator.urf(uniqueCode + StringTable.ains(1114678098) + parentCode, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ref writer);
         }
     }
 
@@ -365,8 +365,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     // In immediate mode, the stock given back is the stored quantity × its stored
                     // rate at the stored unit cost.
-                    alge.ure(unit, algy, baseUnit, ValueConverter.awct(dr[StringTable.ains(1114698715)]) * ValueConverter.awct(dr[StringTable.ains(1115389417)]), unitCost, costType, true, ref writer);
-                    alge.urd(code, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1114773296)]), ref writer);
+                    priceCalculator.ure(unit, algy, baseUnit, ValueConverter.awct(dr[StringTable.ains(1114698715)]) * ValueConverter.awct(dr[StringTable.ains(1115389417)]), unitCost, costType, true, ref writer);
+                    priceCalculator.urd(code, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1114773296)]), ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
@@ -375,7 +375,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     decimal existingCost = ValueConverter.awct(existing[StringTable.ains(1115288874)]);
                     // Deferred mode undoes the line with the stored cost column instead. The
                     // quantity is likewise the stored quantity × its stored rate.
-                    alge.urd(code, documentNo, algy, existingUnit, existingQuantity * ValueConverter.awct(dr[StringTable.ains(1115389417)]), existingBaseUnit, existingCost, ref writer);
+                    priceCalculator.urd(code, documentNo, algy, existingUnit, existingQuantity * ValueConverter.awct(dr[StringTable.ains(1115389417)]), existingBaseUnit, existingCost, ref writer);
                 }
 
                 writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115389337));
@@ -428,7 +428,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                     {
-                        value = alge.avga(ValueConverter.awcr(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, allg.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), newCost, ref writer);
+                        value = priceCalculator.avga(ValueConverter.awcr(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, allg.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), newCost, ref writer);
                     }
                 }
                 else
@@ -460,15 +460,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     // The old quantity × old rate is given back, and the new quantity × rate is
                     // taken out as a negative, both in a single call.
-                    alge.ure(oldUnit, algy, oldBaseUnit, oldQuantity * oldRate, oldCost, allg.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
+                    priceCalculator.ure(oldUnit, algy, oldBaseUnit, oldQuantity * oldRate, oldCost, allg.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
                     decimal existingCost = ValueConverter.awct(existing[StringTable.ains(1115288874)]);
-                    alge.urd(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, allg.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    priceCalculator.urd(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, allg.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
                     // In deferred mode the value is recalculated from the unit's current cost ×
                     // rate × quantity. The row just written is then updated with it.
-                    value = alge.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), allg.EditValue.ToString(), ref writer);
+                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), allg.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
 
                     writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
@@ -484,7 +484,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 string parentFlag = ValueConverter.awcr(line[StringTable.ains(1115525084)]);
                 // On edit, a parent that was not new itself already has its stored code, so the
                 // prefix would point to a row that does not exist.
-                if (alim == ValueConverter.EditMode.Edit && !parentFlag.Equals(StringTable.ains(1114642196)))
+                if (editMode == ValueConverter.EditMode.Edit && !parentFlag.Equals(StringTable.ains(1114642196)))
                 {
                     newParentCode = ValueConverter.awcr(line[StringTable.ains(1115390203)]);
                 }
@@ -504,7 +504,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                     {
-                        value = alge.avga(newCode, number, postDate, currentMode, lineMode, allg.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), unitCost, ref writer);
+                        value = priceCalculator.avga(newCode, number, postDate, currentMode, lineMode, allg.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), unitCost, ref writer);
                     }
                 }
                 else
@@ -535,12 +535,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     // In immediate mode the new line only takes stock out; there is no earlier
                     // amount to give back.
-                    alge.ure(unit, allg.Text, baseUnit, decimal.MinusOne * quantity * rate, unitCost, lineMode, true, ref writer);
+                    priceCalculator.ure(unit, allg.Text, baseUnit, decimal.MinusOne * quantity * rate, unitCost, lineMode, true, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
-                    alge.urd(newCode, number, allg.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
-                    value = alge.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), allg.EditValue.ToString(), ref writer);
+                    priceCalculator.urd(newCode, number, allg.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
+                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), allg.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
 
                     writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
@@ -568,7 +568,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     }
                     else
                     {
-                        value = alge.avga(lineCode, number, postDate, currentMode, lineMode, allg.EditValue.ToString(), unit, quantity * rate, baseUnit, unitCost, ref writer);
+                        value = priceCalculator.avga(lineCode, number, postDate, currentMode, lineMode, allg.EditValue.ToString(), unit, quantity * rate, baseUnit, unitCost, ref writer);
                     }
                 }
                 else
@@ -608,7 +608,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                     {
-                        value = alge.avga(ValueConverter.awcr(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, allg.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), newCost, ref writer);
+                        value = priceCalculator.avga(ValueConverter.awcr(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, allg.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), newCost, ref writer);
                     }
                 }
                 else
@@ -626,13 +626,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
-                    alge.ure(oldUnit, algy, oldBaseUnit, oldQuantity * oldRate, oldCost, allg.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
+                    priceCalculator.ure(oldUnit, algy, oldBaseUnit, oldQuantity * oldRate, oldCost, allg.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
                     decimal existingCost = ValueConverter.awct(existing[StringTable.ains(1115288874)]);
-                    alge.urd(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, allg.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
-                    value = alge.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), allg.EditValue.ToString(), ref writer);
+                    priceCalculator.urd(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, allg.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), allg.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
 
                     writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
@@ -709,7 +709,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // exchange rate, and the stored amount is not used.
             if (sourceType.Equals(StringTable.ains(1114689329)) || sourceType.Equals(StringTable.ains(1114680627)))
             {
-                computed = alge.urd(code, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
+                computed = priceCalculator.urd(code, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
 
                 // Only positive amounts are posted. The entry counter algn goes up only when an
                 // entry is actually written, so entry numbers have no gaps.
@@ -777,7 +777,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // That value is not rounded again.
             if (sourceType.Equals(StringTable.ains(1114684731)))
             {
-                amount = alge.urf(code, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
+                amount = priceCalculator.urf(code, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
             }
 
             if (amount > 0)

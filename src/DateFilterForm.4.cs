@@ -35,7 +35,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			// History is written before the header fields are filled, and only while alit is
 			// false.
-			alga.SaveHistory(recordId, algs, true, ValueConverter.aopd(), PermissionChecker.heh);
+			appDataService.SaveHistory(recordId, algs, true, ValueConverter.aopd(), PermissionChecker.heh);
 		}
 		if (therTable != null && therTable.Rows.Count > 0)
 		{
@@ -91,10 +91,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			alij = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115149279)]);
 			currency = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115417643)]);
 			alik = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115346981)]);
-			// alil keeps the stored value. alik then has alge.avgc of alkf's text added to it.
+			// alil keeps the stored value. alik then has priceCalculator.avgc of alkf's text added to it.
 			// With a stored 50 and avgc returning 20, alil is 50 and alik is 70.
 			alil = alik;
-			alik = alge.avgc(alkf.Text) + alik;
+			alik = priceCalculator.avgc(alkf.Text) + alik;
 			baseAmount = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115473697)]);
 			ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115372470)]);
 			// The order matters. LoadDetailRows raises mainRowCount to the highest stored line
@@ -103,20 +103,20 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			LoadSummaryRows(recordId);
 			LoadDetailRows(recordId);
 			decimal @decimal = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115528848)]);
-			// alim is still the mode the form was opened in at this point. The lock applies only
+			// editMode is still the mode the form was opened in at this point. The lock applies only
 			// when that mode is Edit and the stored value is above zero. Line 97 then switches the
 			// form to View.
-			if (alim == ValueConverter.EditMode.Edit && @decimal > 0m)
+			if (editMode == ValueConverter.EditMode.Edit && @decimal > 0m)
 			{
 				alkl.Properties.ReadOnly = true;
 				editButton.Enabled = false;
 				codeEdit.Properties.ReadOnly = true;
 				allu.Enabled = false;
 				alkk.Enabled = false;
-				aljd.OptionsBehavior.Editable = false;
+				gridView.OptionsBehavior.Editable = false;
 			}
 			LoadLedgerRows(recordId);
-			alim = ValueConverter.EditMode.View;
+			editMode = ValueConverter.EditMode.View;
 			ApplyModeButtons();
 			var refundedQuantity = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114914924)]);
 			var returnedQuantity = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114914846)]);
@@ -213,7 +213,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1114769580)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769580)]);
 				// The tax amount is computed again from the stored amount and the stored tax rate
 				// rather than read from the record.
-				dataRow[StringTable.ains(1114833634)] = alge.ure(ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]), null);
+				dataRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]), null);
 				dataRow[StringTable.ains(1114769751)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769751)]);
 				dataRow[StringTable.ains(1114769789)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114887198)]);
 				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
@@ -389,7 +389,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1115415788)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115415788)]);
 				dataRow[StringTable.ains(1114663320)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663320)]);
 				dataRow[StringTable.ains(1114676363)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114676363)]);
-				dataRow[StringTable.ains(1114833634)] = alge.ure(ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]), null);
+				dataRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]), ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760759)]), null);
 				dataRow[StringTable.ains(1114769751)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114769751)]);
 				dataRow[StringTable.ains(1114769789)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114887198)]);
 				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
@@ -551,11 +551,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// uses the overload without it.
 				if (priceGroup.Equals(string.Empty))
 				{
-					price = alge.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
+					price = priceCalculator.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
 				}
 				else
 				{
-					price = alge.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+					price = priceCalculator.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
 				}
 			}
 			price = Math.Round(price, AppSettings.aohd);
@@ -575,7 +575,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				code = ValueConverter.awcr(dataRow2[StringTable.ains(1114773296)]);
 				unit = ValueConverter.awcr(dataRow2[StringTable.ains(1114663655)]);
 				quantity = ValueConverter.awct(dataRow2[StringTable.ains(1114698715)]);
-				price = alge.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
+				price = priceCalculator.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
 				price = Math.Round(price, AppSettings.aohd);
 				dataRow2[StringTable.ains(1114663786)] = price;
 				// Ledger amounts are price times quantity, with no discount applied and no
@@ -625,9 +625,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			{
 				// The rate is looked up per item code. The tax amount is then derived from the
 				// row's current amount, so amounts must be up to date before this runs.
-				taxRate = alge.urd(code, out rateText);
+				taxRate = priceCalculator.urd(code, out rateText);
 				amount = ValueConverter.awct(dataRow[StringTable.ains(1114637804)]);
-				taxAmount = alge.ure(amount, taxRate, null);
+				taxAmount = priceCalculator.ure(amount, taxRate, null);
 				dataRow[StringTable.ains(1114760759)] = taxRate;
 				dataRow[StringTable.ains(1114833634)] = taxAmount;
 			}

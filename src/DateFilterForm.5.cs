@@ -25,18 +25,18 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         string code;
 
 
-        if (this.alim == ValueConverter.EditMode.Edit || this.alim == ValueConverter.EditMode.Copy)
+        if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Copy)
         {
             // Edit and Copy need edit rights; the check is chosen by document type, and a refusal
             // returns before anything is read or written.
             if (this.currentMode.Equals(DocumentTypes.afyd) || this.currentMode.Equals(DocumentTypes.afye))
             {
-                if (!algr.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Edit, true, out aliv))
+                if (!permissionChecker.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Edit, true, out aliv))
                     return;
             }
             else if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
             {
-                if (!algr.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Edit, true, out aliv))
+                if (!permissionChecker.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Edit, true, out aliv))
                     return;
             }
 
@@ -71,11 +71,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.awcd(0);
         if (up == true)
         {
-            if (this.alim == ValueConverter.EditMode.Insert)
+            if (this.editMode == ValueConverter.EditMode.Insert)
             {
                 message = string.Format(StringTable.ains(1115369465), code);
             }
-            else if (this.alim == ValueConverter.EditMode.Edit || this.alim == ValueConverter.EditMode.Copy)
+            else if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Copy)
             {
                 message = string.Format(StringTable.ains(1114827241), code);
             }
@@ -87,19 +87,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         }
 
 
-        if (this.alim == ValueConverter.EditMode.Insert)
+        if (this.editMode == ValueConverter.EditMode.Insert)
         {
             ValueConverter.awcd(50);
             // The code is written to codeTracker unless it matches that fixed value, compared in
             // upper case.
             if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                 this.codeTracker.WriteValue(code);
-            this.alim = ValueConverter.EditMode.View;
+            this.editMode = ValueConverter.EditMode.View;
             this.ApplyModeButtons();
 
             ValueConverter.awcd(100);
         }
-        else if (this.alim == ValueConverter.EditMode.Edit || this.alim == ValueConverter.EditMode.Copy)
+        else if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Copy)
         {
             writer = new RecordWriter3();
             string error = string.Empty;
@@ -113,7 +113,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             if (AppSettings.aoop == AppSettings.PostingMode.Average)
                 this.WriteLedgerTable(documentId, ref writer);
 
-            this.alge.uri(documentId, this.currentMode, StringTable.ains(1114675194), ref writer);
+            this.priceCalculator.uri(documentId, this.currentMode, StringTable.ains(1114675194), ref writer);
 
             ValueConverter.awcd(50);
 
@@ -158,7 +158,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // commit fails, the form stays as it was.
                 this.fallbackNumberSource.WriteValue(this.alij);
 
-                this.alim = ValueConverter.EditMode.View;
+                this.editMode = ValueConverter.EditMode.View;
                 this.ApplyModeButtons();
 
                 ValueConverter.awcd(100);
@@ -206,12 +206,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 // The quantity posted is the product of two row columns. For example, 3 and 12
                 // post 36.
-                this.alge.ure(stockId, this.algy, unitId, ValueConverter.awct(dataRow[StringTable.ains(1114698715)]) * ValueConverter.awct(dataRow[StringTable.ains(1115389417)]),
+                this.priceCalculator.ure(stockId, this.algy, unitId, ValueConverter.awct(dataRow[StringTable.ains(1114698715)]) * ValueConverter.awct(dataRow[StringTable.ains(1115389417)]),
                     cost, serial, true, ref writer);
-                this.alge.urd(code, documentId, ValueConverter.awcr(dataRow[StringTable.ains(1114773296)]), ref writer);
+                this.priceCalculator.urd(code, documentId, ValueConverter.awcr(dataRow[StringTable.ains(1114773296)]), ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Lot)
-                this.alge.urd(code, documentId, this.algy, ValueConverter.awcr(dataRow[StringTable.ains(1115002902)]),
+                this.priceCalculator.urd(code, documentId, this.algy, ValueConverter.awcr(dataRow[StringTable.ains(1115002902)]),
                     ValueConverter.awct(dataRow[StringTable.ains(1114698715)]) * ValueConverter.awct(dataRow[StringTable.ains(1115389417)]), unitId,
                     ValueConverter.awct(dataRow[StringTable.ains(1115288874)]), ref writer);
 
@@ -250,12 +250,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             if (AppSettings.aoop == AppSettings.PostingMode.Average)
             {
-                this.alge.ure(stockId, this.algy, unitId, ValueConverter.awct(dataRow[StringTable.ains(1114698715)]) * ValueConverter.awct(dataRow[StringTable.ains(1115389417)]),
+                this.priceCalculator.ure(stockId, this.algy, unitId, ValueConverter.awct(dataRow[StringTable.ains(1114698715)]) * ValueConverter.awct(dataRow[StringTable.ains(1115389417)]),
                     cost, serial, true, ref writer);
-                this.alge.urd(code, documentId, ValueConverter.awcr(dataRow[StringTable.ains(1115002902)]), ref writer);
+                this.priceCalculator.urd(code, documentId, ValueConverter.awcr(dataRow[StringTable.ains(1115002902)]), ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Lot)
-                this.alge.urd(code, documentId, this.algy, ValueConverter.awcr(dataRow[StringTable.ains(1115002902)]),
+                this.priceCalculator.urd(code, documentId, this.algy, ValueConverter.awcr(dataRow[StringTable.ains(1115002902)]),
                     ValueConverter.awct(dataRow[StringTable.ains(1114698715)]) * ValueConverter.awct(dataRow[StringTable.ains(1115389417)]), unitId,
                     ValueConverter.awct(dataRow[StringTable.ains(1115288874)]), ref writer);
 
@@ -283,7 +283,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow dataRow in table.Rows)
         {
-            this.alge.urd(ValueConverter.awcr(dataRow[StringTable.ains(1115374021)]), ValueConverter.awcr(dataRow[StringTable.ains(1115097335)]),
+            this.priceCalculator.urd(ValueConverter.awcr(dataRow[StringTable.ains(1115374021)]), ValueConverter.awcr(dataRow[StringTable.ains(1115097335)]),
                 ValueConverter.awcr(dataRow[StringTable.ains(1114663214)]), ValueConverter.awct(dataRow[StringTable.ains(1115374067)]),
                 ValueConverter.awct(dataRow[StringTable.ains(1114679962)]), 0m, ref writer);
         }
@@ -299,7 +299,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         int lineNo = 1;
 
-        foreach (System.Data.DataRow source in this.algh.FetchRowsByCode(documentId).Rows)
+        foreach (System.Data.DataRow source in this.itemLookup.FetchRowsByCode(documentId).Rows)
         {
             string unitId;
             decimal qty, unitCost;
@@ -317,8 +317,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // number with the same separator. Two loads of the same document therefore give
             // different keys.
             string trans = StringTable.ains(1114678098) + this.alki.Text + StringTable.ains(1114678098) + documentId + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + lineNo.ToString();
-            // Asks alge for the factor of stockId and unitId, starting from 1m.
-            decimal factor = this.alge.urd(stockId, unitId, 1m);
+            // Asks priceCalculator for the factor of stockId and unitId, starting from 1m.
+            decimal factor = this.priceCalculator.urd(stockId, unitId, 1m);
 
             newRow = this.algl.NewRow();
 
@@ -358,22 +358,22 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     {
         if (this.currentMode.Equals(DocumentTypes.afyd) || this.currentMode.Equals(DocumentTypes.afye))
         {
-            if (!this.algr.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Add, true, out this.aliv))
+            if (!this.permissionChecker.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Add, true, out this.aliv))
                 return;
         }
         else if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
         {
-            if (!this.algr.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Add, true, out this.aliv))
+            if (!this.permissionChecker.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Add, true, out this.aliv))
                 return;
         }
 
-        if (this.alim == ValueConverter.EditMode.Edit || this.alim == ValueConverter.EditMode.Insert)
+        if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Insert)
         {
             MessageBox.Show(string.Format(StringTable.ains(1114701672), this.codeEdit.EditValue), AppInfo.ahln
                             , MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
-        this.alim = ValueConverter.EditMode.Insert;
+        this.editMode = ValueConverter.EditMode.Insert;
         this.ClearForm();
         this.ApplyModeButtons();
         this.ResetNumber();
@@ -409,13 +409,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            rowHandle = this.aljd.GetSelectedRows()[0];
-            itemCode = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-            transKey = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
-            statusFlag = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114682231)).ToString();
+            rowHandle = this.gridView.GetSelectedRows()[0];
+            itemCode = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+            transKey = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
+            statusFlag = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114682231)).ToString();
 
             // Any remain read from the grid is overwritten whenever the lookup returns a table.
-            remain = Convert.ToDecimal(this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1115434656)));
+            remain = Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1115434656)));
         }
         catch (Exception)
         {
@@ -444,8 +444,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             // Removing the row can move other rows into this handle, and SelectRow then selects
             // the row that took its place.
-            this.aljd.DeleteRow(rowHandle);
-            this.aljd.SelectRow(rowHandle);
+            this.gridView.DeleteRow(rowHandle);
+            this.gridView.SelectRow(rowHandle);
 
             // Rows with that status flag also update bonusTable and algl by trans key, but only
             // for types afyb and afyc. Rows with any other flag remove their matching bonus rows.
@@ -485,16 +485,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            rowHandle = this.aljd.GetSelectedRows()[0];
-            itemCode = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-            transKey = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
-            this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
-            stockName = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
-            qty = (decimal)this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114698715));
-            unitName = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
+            rowHandle = this.gridView.GetSelectedRows()[0];
+            itemCode = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+            transKey = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
+            this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
+            stockName = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
+            qty = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715));
+            unitName = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
             // A direct cast to decimal throws when the cell holds any other type. The throw is
             // swallowed, and the values read before it are kept.
-            unitCost = (decimal)this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1115372093));
+            unitCost = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1115372093));
         }
         catch (Exception)
         {
@@ -534,7 +534,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnEditLineClicked(object sender, EventArgs e)
     {
-        if (!algr.hel(StringTable.ains(1115524334), PermissionChecker.AccessLevel.View, true))
+        if (!permissionChecker.hel(StringTable.ains(1115524334), PermissionChecker.AccessLevel.View, true))
             return;
 
 
@@ -566,15 +566,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         remain = 0;
         try
         {
-            rowHandle = this.aljd.GetSelectedRows()[0];
-            itemCode = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-            transKey = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
-            unitName = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
-            qty = Convert.ToDecimal(this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
+            rowHandle = this.gridView.GetSelectedRows()[0];
+            itemCode = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+            transKey = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
+            unitName = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
+            qty = Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
             lookupValue = this.alkl.EditValue.ToString();
-            unitId = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
+            unitId = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
             rate = Convert.ToDecimal(this.rateEdit2.EditValue);
-            price = Convert.ToDecimal(this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
+            price = Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
         }
         catch (Exception)
         {
@@ -601,7 +601,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         // The entry form gets a quantity converted by the unit factor; for example, a factor of 12
         // with qty 2 gives 24.
-        baseQty = this.alge.urf(itemCode, unitId) * qty;
+        baseQty = this.priceCalculator.urf(itemCode, unitId) * qty;
 
         ItemEntryForm2 entryForm = new ItemEntryForm2(this.algl, this.bonusTable, this.pendingCopyTable, transKey, itemCode, code, this.currentMode, lookupValue,
             this.aljg.Text, rate, baseQty, unitName, hasRemain);
@@ -614,8 +614,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // The price is written back to the row even if the dialog is cancelled. In that case it
         // holds whatever ReadTotal returns.
         price = entryForm.ReadTotal();
-        this.aljd.SetRowCellValue(rowHandle, StringTable.ains(1114663786), price);
-        this.aljd.RefreshData();
+        this.gridView.SetRowCellValue(rowHandle, StringTable.ains(1114663786), price);
+        this.gridView.RefreshData();
     }
 
     /// <summary>
@@ -631,15 +631,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            rowHandle = this.aljd.GetSelectedRows()[0];
-            itemCode = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-            this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
-            this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114769580)).ToString();
-            statusFlag = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114682231)).ToString();
-            unitId = this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
+            rowHandle = this.gridView.GetSelectedRows()[0];
+            itemCode = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+            this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
+            this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114769580)).ToString();
+            statusFlag = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114682231)).ToString();
+            unitId = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
 
-            this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1114769789)).ToString();
-            Convert.ToDecimal(this.aljd.GetRowCellValue(rowHandle, StringTable.ains(1115526562)));
+            this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114769789)).ToString();
+            Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1115526562)));
 
             this.alid.eia(itemCode);
             this.alid.eie(unitId);
@@ -686,7 +686,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // Once a line with a code is selected, the column is locked again whatever the earlier
         // branch set.
         this.editableColumn.OptionsColumn.AllowEdit = false;
-        this.algh.LoadPictureAndCaption(itemCode, this.alka, this.alkr);
-        this.alga.FillRepositoryByQuery(this.allh, itemCode);
+        this.itemLookup.LoadPictureAndCaption(itemCode, this.alka, this.alkr);
+        this.appDataService.FillRepositoryByQuery(this.allh, itemCode);
     }
 }

@@ -33,9 +33,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             // If any of these reads throws, rowStatus and priceLevel stay empty. Empty priceLevel
             // falls back to default pricing, and empty rowStatus lets a new-row status be stamped.
-            rowStatus = aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)).ToString();
-            Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
-            priceLevel = aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)).ToString();
+            rowStatus = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)).ToString();
+            Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
+            priceLevel = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)).ToString();
         }
         catch (Exception)
         {
@@ -94,8 +94,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 // If the read throws, quantity stays 1 and lineNo stays -1, so the row is treated
                 // as new.
-                itemQty = Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-                lineNo = Convert.ToInt32(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114698683)));
+                itemQty = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+                lineNo = Convert.ToInt32(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698683)));
             }
             catch (Exception)
             {
@@ -105,12 +105,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (priceLevel.Equals(string.Empty))
                 {
-                    itemPrice = alge.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
+                    itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
                         Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    itemPrice = alge.urd(itemCode, alkl.EditValue.ToString(),
+                    itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(),
                         cashCode, itemQty, aljg.Text,
                         Convert.ToDecimal(rateEdit2.EditValue), priceLevel);
                 }
@@ -119,7 +119,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
 
                 // Relate original item price with tax
-                itemToBasePrice = alge.ure(itemPrice, itemTaxAmount, (string)null);
+                itemToBasePrice = priceCalculator.ure(itemPrice, itemTaxAmount, (string)null);
                 // Rounding uses AppSettings.aohd places with the default to-even rule. With 2
                 // places, 12.345 becomes 12.34 and 12.355 becomes 12.36.
                 itemToBasePrice = System.Math.Round(itemToBasePrice, AppSettings.aohd);
@@ -133,9 +133,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.aomm.Equals(StringTable.ains(1114680445)))
                     {
-                        itemBaseLevelPrice = alge.urf(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
                             aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
-                        string mssgItemLevelPercent = alga.GetThresholdMessage(itemPrice,
+                        string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice,
                             itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
                         {
@@ -158,7 +158,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 }
             }
             // Unit cost is always looked up for a quantity of 1, whatever the mode.
-            unitCost = alge.urd(itemCode, cashCode, 1m);
+            unitCost = priceCalculator.urd(itemCode, cashCode, 1m);
 
             lineTag = string.Empty;
 
@@ -176,29 +176,29 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // populate grid
                 if (rowStatus.Equals(string.Empty))
                 {
-                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));
+                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));
                 }
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114679833), lineTag);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114698683), counter);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), itemName);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), cashCode);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), itemQty);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), itemDiscount);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), itemTaxAmount);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), itemType);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114769580), itemGroup);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114769789), priceType);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), taxValue);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114663320), taxCode);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), taxName);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitCost);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114679833), lineTag);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698683), counter);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), itemName);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), cashCode);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), itemQty);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), itemDiscount);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), itemTaxAmount);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), itemType);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769580), itemGroup);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769789), priceType);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), taxValue);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663320), taxCode);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), taxName);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), unitCost);
                 // A timestamp is written only when this setting is on.
                 if (AppSettings.aomt)
                 {
-                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114887458), DateTime.Now);
+                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887458), DateTime.Now);
                 }
                 // disable allowedit
                 editableColumn.OptionsColumn.AllowEdit = false;
@@ -213,30 +213,30 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     itemPrice = SumAmountByCode(lineTag);
                     // Round it off
                     itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
-                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
+                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
                 }
             }
             else
             {
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), itemName);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), cashCode);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), itemQty);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), itemDiscount);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), itemTaxAmount);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), itemType);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114769580), itemGroup);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1115470517), priceType);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), taxValue);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114663320), taxCode);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), taxName);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), itemName);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), cashCode);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), itemQty);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), itemDiscount);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), itemTaxAmount);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), itemType);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769580), itemGroup);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115470517), priceType);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), taxValue);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663320), taxCode);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), taxName);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
                 // Rows that already have a line number get a base price of 0 here rather than a
                 // computed one.
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), 0);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), 0);
             }
 
-            alga.FillRepositoryByQuery(allh, itemCode);
+            appDataService.FillRepositoryByQuery(allh, itemCode);
 
             // These values record the state at item selection so a cancelled threshold prompt can
             // restore price and discount.
@@ -252,26 +252,26 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 // Quantity Changed
                 // Get runtime variables
-                itemPrice = System.Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-                itemCode = aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
-                cashCode = aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
+                itemPrice = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+                itemCode = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
+                cashCode = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
                 // Negative entries are stored as positive quantities.
                 itemQty = System.Math.Abs(System.Convert.ToDecimal(editVal));
-                itemDiscount = System.Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+                itemDiscount = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
                 itemDiscount2 = 0;
                 itemDiscount3 = 0;
                 itemAdjustment = 0;
-                taxValue = aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)).ToString();
+                taxValue = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)).ToString();
                 if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc))
                 {
                     if (priceLevel.Equals(string.Empty))
                     {
-                        itemPrice = alge.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
+                        itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
                             Convert.ToDecimal(rateEdit2.EditValue));
                     }
                     else
                     {
-                        itemPrice = alge.urd(itemCode, alkl.EditValue.ToString(),
+                        itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(),
                             cashCode, itemQty, aljg.Text,
                             Convert.ToDecimal(rateEdit2.EditValue), priceLevel);
                     }
@@ -282,21 +282,21 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemAmount = UiHelper.CalculateNetPrice(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
 
                 // Populate grid
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), itemAmount);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), itemAmount);
 
                 // A row still carrying the new-row status set at creation keeps it; any other row
                 // is marked with the changed status.
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
                 {
-                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
 
-                itemTaxAmount = System.Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                itemTaxAmount = System.Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The base price is derived from the line amount and its tax, not from the unit
                 // price.
-                itemToBasePrice = alge.ure(itemAmount, itemTaxAmount, (string)null);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
+                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
             {
@@ -309,7 +309,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
                 {
-                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
             }
             catch (Exception)
@@ -323,7 +323,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
                 {
-                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
             }
             catch (Exception)
@@ -337,14 +337,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 // Instantiate variables
                 itemPrice = System.Math.Abs(Convert.ToDecimal(editVal));
-                itemQty = System.Math.Abs(Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
-                itemDiscount = Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+                itemQty = System.Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
+                itemDiscount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
                 itemDiscount2 = 0;
                 itemDiscount3 = 0;
                 itemAdjustment = 0;
                 itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
                 itemAmount = UiHelper.CalculateNetPrice(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), itemAmount);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), itemAmount);
 
                 if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc) && alip)
                 {
@@ -352,8 +352,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     {
                         try
                         {
-                            itemCode = Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-                            cashCode = Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
+                            itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
+                            cashCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
                         }
                         catch (Exception)
                         {
@@ -362,9 +362,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         // like with like against the base-level price. The net amount was already
                         // written above from the entered price.
                         itemPrice = UiHelper.CalculatePriceBeforeTax(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
-                        itemBaseLevelPrice = alge.urf(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
                             aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
-                        string mssgItemLevelPercent = alga.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
+                        string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
                         {
                             DialogResult answer = MessageBox.Show(mssgItemLevelPercent, AppInfo.ahln,
@@ -384,7 +384,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                                 // the before-tax value from CalculatePriceBeforeTax.
                                 if (discountAmount != itemPrice)
                                 {
-                                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), discountAmount);
+                                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), discountAmount);
                                 }
                             }
                         }
@@ -395,12 +395,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // Populate grid
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
                 {
-                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
 
-                itemTaxAmount = Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                itemToBasePrice = alge.ure(itemAmount, itemTaxAmount, (string)null);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
+                itemTaxAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
             {
@@ -410,15 +410,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                itemPrice = Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-                itemQty = System.Math.Abs(Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
+                itemPrice = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+                itemQty = System.Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 itemDiscount = System.Math.Abs(Convert.ToDecimal(editVal));
                 itemDiscount2 = 0;
                 itemDiscount3 = 0;
                 itemAdjustment = 0;
                 itemPrice = System.Math.Round(itemPrice, AppSettings.aohd);
                 itemAmount = UiHelper.CalculateNetPrice(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), itemAmount);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), itemAmount);
 
                 if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc) && alip)
                 {
@@ -426,16 +426,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     {
                         try
                         {
-                            itemCode = Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-                            cashCode = Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
+                            itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
+                            cashCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
                         }
                         catch (Exception)
                         {
                         }
                         itemPrice = UiHelper.CalculatePriceBeforeTax(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
-                        itemBaseLevelPrice = alge.urf(itemCode, cashCode,
+                        itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
                             aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
-                        string mssgItemLevelPercent = alga.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
+                        string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
                         {
                             DialogResult answer = MessageBox.Show(mssgItemLevelPercent, AppInfo.ahln,
@@ -451,7 +451,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                                 // captured when the item was chosen.
                                 if (discountAmount != itemPrice)
                                 {
-                                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), alhr);
+                                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), alhr);
                                 }
                             }
                         }
@@ -461,12 +461,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
                 {
-                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
 
-                itemTaxAmount = Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-                itemToBasePrice = alge.ure(itemAmount, itemTaxAmount, (string)null);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
+                itemTaxAmount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
             }
             catch (Exception)
             {
@@ -479,15 +479,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 // The amount is rounded before the base price is derived, so the base price
                 // matches the displayed amount.
-                itemAmount = System.Math.Round(Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                itemAmount = System.Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                 itemTaxAmount = System.Math.Abs(Convert.ToDecimal(editVal));
 
-                itemToBasePrice = alge.ure(itemAmount, itemTaxAmount, (string)null);
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
+                itemToBasePrice = priceCalculator.ure(itemAmount, itemTaxAmount, (string)null);
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), itemToBasePrice);
 
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
                 {
-                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
             }
             catch (Exception) { }
@@ -499,7 +499,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (!rowStatus.Equals(StringTable.ains(1114642196)))
                 {
-                    aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
             }
             catch (Exception)
@@ -531,18 +531,18 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            itemQty = Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            itemPrice = Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            itemDiscount = Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-            itemType = Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
-            itemCode = Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            cashCode = Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
-            lineTag = Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
-            Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114769580)));
-            rowStatus = Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
-            priceType = Convert.ToString(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114769789)));
-            priceLevel = aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)).ToString();
-            unitCost = Convert.ToDecimal(aljd.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
+            itemQty = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            itemPrice = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            itemDiscount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            itemType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
+            itemCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
+            cashCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
+            lineTag = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
+            Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769580)));
+            rowStatus = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
+            priceType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769789)));
+            priceLevel = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)).ToString();
+            unitCost = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
         }
         catch (Exception)
         {
@@ -553,10 +553,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         if (itemCode.Equals(string.Empty))
         {
             // Set error here
-            GridColumn col = aljd.Columns[StringTable.ains(1114663675)];
+            GridColumn col = gridView.Columns[StringTable.ains(1114663675)];
             e.Valid = false;
 
-            aljd.SetColumnError(col, UiHelper.arsc);
+            gridView.SetColumnError(col, UiHelper.arsc);
             SendKeys.Send(StringTable.ains(1114641750));
         }
         // Price-level repricing applies only to this price type while a row is being added.
@@ -571,15 +571,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (validator.azj().Equals(string.Empty))
                 {
-                    itemPrice = alge.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
+                    itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
                         Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    itemPrice = alge.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
+                    itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
                         Convert.ToDecimal(rateEdit2.EditValue), validator.azj());
                 }
-                aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
+                gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
             }
         }
         // This item type is forced to whole quantities. For example, 3.7 becomes 3, and the value
@@ -608,9 +608,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         itemDiscount = System.Math.Abs(itemDiscount);
 
         // Populate grid
-        aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), itemQty);
-        aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
-        aljd.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), itemDiscount);
+        gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), itemQty);
+        gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), itemPrice);
+        gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), itemDiscount);
 
         SetColumnFocus(true);
 

@@ -88,7 +88,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
     private System.ComponentModel.IContainer components;
     private PanelControl topPanel;
-    private System.Windows.Forms.Panel buttonPanel;
+    private DevExpress.XtraEditors.PanelControl buttonPanel;
     private SimpleButton actionButton;
     private SimpleButton closeButton;
     private SimpleButton addButton;
@@ -936,4 +936,51 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         return this.SaveRecord(true, out str);
     }
     #endregion
+    private string accessContext;
+    private System.Data.DataTable algi;
+    private System.Data.DataTable algl;
+    private int algn;
+    private string algy;
+    private string alha;
+    private string alhd;
+    private string alhe;
+    private string alhi;
+    private string alho;
+    private string alhy;
+    private string alia;
+    private bool alib;
+    private LineItem alic;
+    private LineItem alid;
+    private string alih;
+    private string alij;
+    private decimal alik;
+    private bool alio;
+    private bool alip;
+    private bool aliq;
+    private bool alit;
+    private bool alkk;
+    private bool alll;
+    private bool amountEdited;
+    private string approverId;
+    private ValueConverter.EditMode entryMode;
+    private string headerTable;
+    private string historyKey;
+    private bool isApproved;
+    private bool isBatchMode;
+    private string itemCaptionLabel;
+    private string itemPicture;
+    private int journalLineNo;
+    private string labelTargetText;
+    private string lastLookupValue;
+    private LineItem lineItem;
+    private System.Data.DataTable lineTable;
+    private LineItem lookupItem;
+    private string noteText;
+    private bool pendingRecalculation;
+    private DevExpress.XtraEditors.CheckEdit postingDateCheck;
+    private bool postingFlag;
+    private string savedOwner;
+    private decimal totalAmount;
+    private int totalCount;
+    private decimal totalQty;
 }

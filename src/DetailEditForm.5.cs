@@ -157,7 +157,7 @@ public sealed partial class DetailEditForm : XtraForm
         ValueConverter.SetProgress(0);
         // A result of 2 from loading the detailed records stops the save before the user is asked
         // anything.
-        if (this.akca.LoadRecordsDetailed(documentNo, confirm) == 2)
+        if (this.reportService.LoadRecordsDetailed(documentNo, confirm) == 2)
         {
             return;
         }

@@ -1253,4 +1253,5 @@ partial class DocumentEditForm2 {
         this.ResumeLayout(false);
 
     }
+    private DevExpress.XtraEditors.SimpleButton secondaryFilterButton;
 }

@@ -14,6 +14,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 {
     #region "Deklarasi Variable"
     private QueryRunner dataAccess;
+    private QueryRunner DuplicateChecker6 = new QueryRunner(ConfigValues.Session);
     private AppDataService Calculator;
     private JournalWriter3 textResolver;
     private CacheEntryStore Localizer;

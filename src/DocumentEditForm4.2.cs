@@ -95,7 +95,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             // originalOwner is set by LoadDocument. If it is empty, the owner is not checked at
             // all when editing.
-            if (originalOwner != String.Empty && ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() != originalOwner && (!accountValidator.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString())))
+            if (originalOwner != String.Empty && ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() != originalOwner && (!appData.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString())))
             {
                 MessageBox.Show(StringTable.ains(1115372171) + ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -103,7 +103,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            if (!accountValidator.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString()))
+            if (!appData.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString()))
             {
                 MessageBox.Show(StringTable.ains(1115372171) + ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -146,14 +146,14 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // If the date is editable, the day comes from the editor and the time of day comes
             // from the clock. For example, an editor date of 2 March with a clock time of 14:05:09
             // gives 2 March 14:05:09. If the date is read-only, the whole value comes from
-            // calculator.urd().
+            // priceCalculator.urd().
             if (!this.documentDateEdit.Properties.ReadOnly)
             {
                 dtmTime = new DateTime(this.documentDateEdit.DateTime.Year, this.documentDateEdit.DateTime.Month, this.documentDateEdit.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             }
             else
             {
-                dtmTime = this.calculator.urd();
+                dtmTime = this.priceCalculator.urd();
             }
             ctr = new RecordWriter3();
             // Everything added to ctr from here on is queued. Nothing reaches the database until
@@ -240,11 +240,11 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 // progress across the loop.
                 ValueConverter.aopc((decimal)cliDt.Rows.Count, i2, 20, 80);
             }
-            // If the number differs from the loaded one, lineSync adds its own commands to the
+            // If the number differs from the loaded one, cacheStore adds its own commands to the
             // same batch, so the related records are renumbered in the same execution.
             if (!this.documentNumber.Equals(txBH))
             {
-                this.lineSync.BuildUpdateCommand(this.documentNumber, txBH, ref ctr);
+                this.cacheStore.BuildUpdateCommand(this.documentNumber, txBH, ref ctr);
             }
             // 0 means the whole batch succeeded, and voe carries the error text otherwise. ctr is
             // cleared right after, so each save builds a fresh batch.
@@ -502,7 +502,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             #endregion
             if (!this.documentNumber.Equals(txBH))
             {
-                this.lineSync.BuildUpdateCommand(this.documentNumber, txBH, ref ctr);
+                this.cacheStore.BuildUpdateCommand(this.documentNumber, txBH, ref ctr);
             }
             ckd = ctr.ojc(out voe);
             ctr = null;

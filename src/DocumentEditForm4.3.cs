@@ -56,9 +56,9 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 row[StringTable.Get(1114663320)] = ValueConverter.ToText(source.Rows[i][StringTable.Get(1114663320)]);
                 row[StringTable.Get(1114676363)] = ValueConverter.ToText(source.Rows[i][StringTable.Get(1114676363)]);
                 // The converted amount is recomputed from the stored amount, rate and currency
-                // rather than read from the source, so it follows the calculator's current rules
+                // rather than read from the source, so it follows the priceCalculator's current rules
                 // on every load.
-                row[StringTable.Get(1114833634)] = calculator.ConvertAmount(ValueConverter.ToDecimal(source.Rows[i][StringTable.Get(1114637804)]), ValueConverter.ToDecimal(source.Rows[i][StringTable.Get(1114760759)]), ValueConverter.ToText(source.Rows[i][StringTable.Get(1114773093)]));
+                row[StringTable.Get(1114833634)] = priceCalculator.ConvertAmount(ValueConverter.ToDecimal(source.Rows[i][StringTable.Get(1114637804)]), ValueConverter.ToDecimal(source.Rows[i][StringTable.Get(1114760759)]), ValueConverter.ToText(source.Rows[i][StringTable.Get(1114773093)]));
                 row[StringTable.Get(1115372093)] = ValueConverter.ToDecimal(source.Rows[i][StringTable.Get(1115372093)]);
                 row[StringTable.Get(1114887458)] = ValueConverter.ToDateValue(source.Rows[i][StringTable.Get(1114887458)]);
                 row[StringTable.Get(1114771203)] = ValueConverter.ToText(source.Rows[i][StringTable.Get(1114771203)]);
@@ -110,7 +110,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // Convert.ToDecimal turns a null EditValue into 0 but throws on non-numeric text.
             // There is no catch here, so a throw stops the loop with earlier rows already
             // repriced.
-            price = calculator.GetPrice(itemCode, department, documentTypeCombo.Text, Convert.ToDecimal(discountEdit2.EditValue));
+            price = priceCalculator.GetPrice(itemCode, department, documentTypeCombo.Text, Convert.ToDecimal(discountEdit2.EditValue));
             price = Math.Round(price, AppSettings.DecimalPlaces);
             row[StringTable.Get(1114663786)] = price;
             // Amount = (price − discount% × price) × quantity, rounded. For example, price 200,
@@ -156,27 +156,27 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     // This call replaces the currency read from the row above with the item's
                     // currency.
-                    rate = calculator.GetItemRate(itemCode, out currency);
-                    converted = calculator.ConvertAmount(amount, rate, currency);
+                    rate = priceCalculator.GetItemRate(itemCode, out currency);
+                    converted = priceCalculator.ConvertAmount(amount, rate, currency);
                 }
                 else if (lastSearch.Equals(StringTable.Get(1114674242)))
                 {
                     rate = defaultPrice;
                     currency = attachmentName;
-                    converted = calculator.ConvertAmount(amount, rate, currency);
+                    converted = priceCalculator.ConvertAmount(amount, rate, currency);
                 }
                 else if (lastSearch.Equals(StringTable.Get(1114674298)))
                 {
                     string rateCurrency;
-                    rate = calculator.GetRateByText(descriptionEdit.Text, out rateCurrency);
+                    rate = priceCalculator.GetRateByText(descriptionEdit.Text, out rateCurrency);
                     currency = rateCurrency;
-                    converted = calculator.ConvertAmount(amount, rate, currency);
+                    converted = priceCalculator.ConvertAmount(amount, rate, currency);
                 }
                 else
                 {
                     rate = AppSettings.DefaultRate;
                     currency = AppSettings.DefaultCurrency;
-                    converted = calculator.ConvertAmount(amount, rate, currency);
+                    converted = priceCalculator.ConvertAmount(amount, rate, currency);
                 }
                 row[StringTable.Get(1114760759)] = rate;
                 row[StringTable.Get(1114833634)] = converted;
@@ -278,12 +278,12 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         {//insert
             ValueConverter.SetProgress(50);
 
-            // The code is written to lineSync only when it differs from the placeholder code in
+            // The code is written to cacheStore only when it differs from the placeholder code in
             // the string table. The comparison is case-insensitive because the text is upper-cased
             // first.
             if (codeEdit.Text.Trim().ToUpper() != StringTable.Get(1114698587))
             {
-                lineSync.WriteValue(code);
+                cacheStore.WriteValue(code);
             }
 
             editMode = ValueConverter.EditMode.View;
@@ -322,7 +322,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.Get(1114698587))
                 {
-                    lineSync.WriteValue(code);
+                    cacheStore.WriteValue(code);
                 }
                 editMode = ValueConverter.EditMode.View;
                 ApplyMode();
@@ -501,7 +501,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         logService.LoadPictureAndCaption(itemCode, imageEdit, imageLabel);
 
-        accountValidator.FillRepositoryByQuery(itemRepository, itemCode);
+        appData.FillRepositoryByQuery(itemRepository, itemCode);
 
     }
 
@@ -551,17 +551,17 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         catch (Exception)
         {
         }
-        // Choosing an item fills the whole row from rowSource. It must be read before Clear below,
+        // Choosing an item fills the whole row from currentItem. It must be read before Clear below,
         // because the values are gone afterwards.
         if (e.Column.FieldName.Equals(StringTable.Get(1114663675)))
         {
-            itemCode = rowSource.GetItemCode();
-            description = rowSource.GetDescription();
-            department = rowSource.GetDepartment();
-            remark = rowSource.GetRemark();
-            price = rowSource.GetPrice();
-            unit = rowSource.GetUnit();
-            category = rowSource.GetCategory();
+            itemCode = currentItem.GetItemCode();
+            description = currentItem.GetDescription();
+            department = currentItem.GetDepartment();
+            remark = currentItem.GetRemark();
+            price = currentItem.GetPrice();
+            unit = currentItem.GetUnit();
+            category = currentItem.GetCategory();
             string lineKey;
 
             //rate
@@ -569,8 +569,8 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (lastSearch.Equals(StringTable.Get(1114680445)))
                 {
-                    rate = rowSource.GetRate();
-                    currency = rowSource.GetCurrency();
+                    rate = currentItem.GetRate();
+                    currency = currentItem.GetCurrency();
                 }
                 else if (lastSearch.Equals(StringTable.Get(1114674242)))
                 {
@@ -580,7 +580,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 else if (lastSearch.Equals(StringTable.Get(1114674298)))
                 {
                     string rateCurrency;
-                    rate = calculator.GetRateByText(descriptionEdit.Text, out rateCurrency);
+                    rate = priceCalculator.GetRateByText(descriptionEdit.Text, out rateCurrency);
                     currency = rateCurrency;
                 }
                 else
@@ -605,7 +605,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 currency = string.Empty;
             }
 
-            rowSource.Clear();
+            currentItem.Clear();
 
             lineNo = ValueConverter.CountRows(itemsTable);
             quantity = 1;
@@ -623,12 +623,12 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
 
             //price
-            price = calculator.GetPrice(itemCode, department, documentTypeCombo.Text, Convert.ToDecimal(discountEdit2.EditValue));
+            price = priceCalculator.GetPrice(itemCode, department, documentTypeCombo.Text, Convert.ToDecimal(discountEdit2.EditValue));
             price = Math.Round(price, AppSettings.DecimalPlaces);
             // The converted amount here comes from the unit price, not from quantity × price. A
             // quantity edit later recomputes it from the amount.
-            converted = calculator.ConvertAmount(price, rate, currency);
-            cost = calculator.GetCost(itemCode, department, 1);
+            converted = priceCalculator.ConvertAmount(price, rate, currency);
+            cost = priceCalculator.GetCost(itemCode, department, 1);
 
 
             if (existingLine <= 0)
@@ -686,7 +686,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             }
 
 
-            accountValidator.FillRepositoryByQuery(itemRepository, itemCode);
+            appData.FillRepositoryByQuery(itemRepository, itemCode);
         }
         else if (e.Column.FieldName.Equals(StringTable.Get(1114698715)))
         {
@@ -707,7 +707,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 currency = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
                 rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
 
-                converted = calculator.ConvertAmount(amount, rate, currency);
+                converted = priceCalculator.ConvertAmount(amount, rate, currency);
 
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), converted);
 
@@ -769,7 +769,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
                 currency = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
 
-                converted = calculator.ConvertAmount(amount, rate, currency);
+                converted = priceCalculator.ConvertAmount(amount, rate, currency);
 
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), converted);
 
@@ -797,7 +797,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 currency = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
                 rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
 
-                converted = calculator.ConvertAmount(amount, rate, currency);
+                converted = priceCalculator.ConvertAmount(amount, rate, currency);
 
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), converted);
 
@@ -820,7 +820,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 // price and quantity.
                 rate = Math.Abs(Convert.ToDecimal(value));
                 currency = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
-                converted = calculator.ConvertAmount(amount, rate, currency);
+                converted = priceCalculator.ConvertAmount(amount, rate, currency);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), converted);
 
                 if (!flag.Equals(StringTable.Get(1114642196)))

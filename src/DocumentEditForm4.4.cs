@@ -47,13 +47,13 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 decimal vdDiscRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
                 string vsDiscFrom = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)));
 
-                decimal vdDiscAmount = calculator.ComputeDiscount(vdAmtBfrDisc, vdDiscRate, vsDiscFrom);
+                decimal vdDiscAmount = priceCalculator.ComputeDiscount(vdAmtBfrDisc, vdDiscRate, vsDiscFrom);
 
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), vdDiscAmount);
 
                 // Points are computed for a quantity of one, using the edited cell value as the
                 // second argument.
-                decimal FinalPoints = calculator.ComputeRate(vsItemCode, vsItemDesc, decimal.One);
+                decimal FinalPoints = priceCalculator.ComputeRate(vsItemCode, vsItemDesc, decimal.One);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1115372093), FinalPoints);
             }
         }
@@ -124,15 +124,15 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 // failure branch below.
                 if (vnRes == 0 || vnRes == 1)
                 {
-                    rowSource.SetItemCode(vsItemCode);
-                    rowSource.SetDescription(vsItemDesc);
-                    rowSource.SetGroup(vsGroupCode);
-                    rowSource.SetUnit(vsUOM);
-                    rowSource.SetPrice(vsUnitPrice);
-                    rowSource.SetAmount(vdAmount);
-                    rowSource.SetLocation(vsLocationCode);
-                    rowSource.SetBatch(vsBatch);
-                    rowSource.SetDiscount(vsDiscount);
+                    currentItem.SetItemCode(vsItemCode);
+                    currentItem.SetDescription(vsItemDesc);
+                    currentItem.SetGroup(vsGroupCode);
+                    currentItem.SetUnit(vsUOM);
+                    currentItem.SetPrice(vsUnitPrice);
+                    currentItem.SetAmount(vdAmount);
+                    currentItem.SetLocation(vsLocationCode);
+                    currentItem.SetBatch(vsBatch);
+                    currentItem.SetDiscount(vsDiscount);
 
                     // A looked-up amount of zero or less needs explicit confirmation. Answering No
                     // cancels the edit so the row never takes a free item silently.
@@ -147,21 +147,21 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                         }
                     }
                     // The discount depends on the channel. One channel takes a per-item rate and
-                    // its source from the calculator, and every other channel clears the discount
+                    // its source from the priceCalculator, and every other channel clears the discount
                     // to zero.
                     if (channelEdit.Text.Equals(StringTable.Get(1115022791)))
                     {
-                        vdDiscAmt = calculator.ComputeRate(vsItemCode, out vsDiscFrom);
-                        rowSource.SetDiscount(vdDiscAmt);
-                        rowSource.SetDiscountFrom(vsDiscFrom);
+                        vdDiscAmt = priceCalculator.ComputeRate(vsItemCode, out vsDiscFrom);
+                        currentItem.SetDiscount(vdDiscAmt);
+                        currentItem.SetDiscountFrom(vsDiscFrom);
                     }
                     else if (channelEdit.Text.Equals(StringTable.Get(1114841010)))
                     {
-                        rowSource.SetDiscount(decimal.Zero);
+                        currentItem.SetDiscount(decimal.Zero);
                     }
                     else
                     {
-                        rowSource.SetDiscount(decimal.Zero);
+                        currentItem.SetDiscount(decimal.Zero);
                     }
                     // The editor value is replaced with the resolved item code, so the cell stores
                     // the code even when a barcode was entered.
@@ -317,7 +317,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 return;
             }
-            discountEdit2.EditValue = accountValidator.GetDefaultDiscount(documentTypeCombo.Text);
+            discountEdit2.EditValue = appData.GetDefaultDiscount(documentTypeCombo.Text);
             ApplyDiscountToRows();
         }
         void RefreshSummary(object sender, EventArgs e)
@@ -340,7 +340,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // Loads the account picked in the customer box. It also refreshes the form fields
             // lastSearch, defaultPrice, barcode and attachmentName, which later pricing and
             // discount code depends on.
-            accountValidator.Load(customerLookup.EditValue.ToString(), out vsCode, out vsMemo, out vsType, out vsChannel, out vsExtra,
+            appData.Load(customerLookup.EditValue.ToString(), out vsCode, out vsMemo, out vsType, out vsChannel, out vsExtra,
                 out vnCount, out vdValue, out lastSearch, out defaultPrice, out barcode, out attachmentName);
             documentTypeCombo.EditValue = vsType;
             memoEdit.Text = vsMemo;
@@ -466,9 +466,9 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ItemPicker vfrm = new ItemPicker();
             if (vfrm.Run() == 1)
             {
-                accountValidator.Load(customerLookup, StringTable.Get(1114698946));
+                appData.Load(customerLookup, StringTable.Get(1114698946));
                 customerLookup.EditValue = vfrm.SelectedCode();
-                documentTypeCombo.EditValue = accountValidator.GetTypeFor(vfrm.SelectedCode());
+                documentTypeCombo.EditValue = appData.GetTypeFor(vfrm.SelectedCode());
                 return;
             }
             customerLookup.EditValue = string.Empty;
@@ -682,9 +682,9 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 string vsUnit = ValueConverter.ToText(vdrImport[StringTable.Get(1114663403)]);
                 vsDiscFrom = ValueConverter.ToText(vdrImport[StringTable.Get(1114773093)]);
                 vdrNew = itemsTable.NewRow();
-                vdUnitPrice = calculator.ComputePrice(vsItemCode, vsUnit, documentTypeCombo.Text, Convert.ToDecimal(discountEdit2.EditValue));
+                vdUnitPrice = priceCalculator.ComputePrice(vsItemCode, vsUnit, documentTypeCombo.Text, Convert.ToDecimal(discountEdit2.EditValue));
                 vdQty = ValueConverter.ToDecimal(vdrImport[StringTable.Get(1114772240)]);
-                decimal vdPoints = calculator.ComputeRate(vsItemCode, vsUnit, decimal.One);
+                decimal vdPoints = priceCalculator.ComputeRate(vsItemCode, vsUnit, decimal.One);
 
                 // The discount rate and its source depend on the channel and then on lastSearch.
                 // Lookup, fixed default price, description-based rate and application default are
@@ -693,7 +693,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     if (lastSearch.Equals(StringTable.Get(1114680445)))
                     {
-                        vdDiscRate = calculator.ComputeRate(vsItemCode, out vsDiscFrom);
+                        vdDiscRate = priceCalculator.ComputeRate(vsItemCode, out vsDiscFrom);
                     }
                     else if (lastSearch.Equals(StringTable.Get(1114674242)))
                     {
@@ -703,7 +703,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                     else if (lastSearch.Equals(StringTable.Get(1114674298)))
                     {
                         string vsFrom;
-                        vdDiscRate = calculator.ComputeDiscount(descriptionEdit.Text, out vsFrom);
+                        vdDiscRate = priceCalculator.ComputeDiscount(descriptionEdit.Text, out vsFrom);
                         vsDiscFrom = vsFrom;
                     }
                     else
@@ -711,7 +711,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                         vdDiscRate = AppSettings.DefaultDiscountRate;
                         vsDiscFrom = AppSettings.DefaultDiscountFrom;
                     }
-                    calculator.ComputeDiscount(vdUnitPrice * vdQty, vdDiscRate, vsDiscFrom);
+                    priceCalculator.ComputeDiscount(vdUnitPrice * vdQty, vdDiscRate, vsDiscFrom);
                 }
                 else
                 {
@@ -877,7 +877,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     // Besides setting the amount, this call overwrites attachmentName with the
                     // source it returns.
-                    amountEdit.EditValue = calculator.ComputeDiscount(descriptionEdit.Text, out attachmentName);
+                    amountEdit.EditValue = priceCalculator.ComputeDiscount(descriptionEdit.Text, out attachmentName);
                 }
                 else
                 {

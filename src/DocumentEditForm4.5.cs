@@ -40,7 +40,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm 
 
                 // The total uses the edited amount and note with the base price read before the
                 // dialog opened.
-                decimal total = calculator.Calculate(basePrice, amount, note);
+                decimal total = priceCalculator.Calculate(basePrice, amount, note);
 
                 // Both amount columns receive the same edited amount.
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114887174), note);

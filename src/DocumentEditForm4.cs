@@ -735,4 +735,25 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         SwitchToEditMode(); // edit data mode
     }
 
+    private string accountCode;
+    private string attachmentName;
+    private string barcode;
+    private string captionText;
+    private string costCode;
+    private decimal defaultPrice;
+    private string detailCommand;
+    private string documentKind;
+    private string documentNumber;
+    private ValueConverter.EditMode editMode;
+    private decimal firstAmount;
+    private decimal grandTotal;
+    private bool isGridReady;
+    private bool isLoaded;
+    private System.Data.DataTable itemsTable;
+    private string lastSearch;
+    private int maxSequence;
+    private string messageText;
+    private string originalOwner;
+    private string saveService;
+    private decimal secondAmount;
 }

@@ -31,32 +31,32 @@ public sealed partial class DocumentEditForm6 : XtraForm
         for (int i = 0; i < table.Rows.Count; i++)
         {
             decimal lineExtra;
-            goodsTotal += ValueConverter.awct(table.Rows[i][adv.ains(1114637804)]);
-            adfs += ValueConverter.awct(table.Rows[i][adv.ains(1114698715)]);
-            adft += ValueConverter.awct(table.Rows[i][adv.ains(1115372148)]);
-            decimal tientra = ValueConverter.awct(table.Rows[i][adv.ains(1114760759)]);
-            decimal lineAmount = ValueConverter.awct(table.Rows[i][adv.ains(1114637804)]);
+            goodsTotal += ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
+            adfs += ValueConverter.awct(table.Rows[i][StringTable.ains(1114698715)]);
+            adft += ValueConverter.awct(table.Rows[i][StringTable.ains(1115372148)]);
+            decimal tientra = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]);
+            decimal lineAmount = ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
             // The same adho discount applies to every line and is read again for each row; each
-            // line's discount is rounded on its own before adba.urd splits it.
+            // line's discount is rounded on its own before priceCalculator.urd splits it.
             discountRate = Convert.ToDecimal(adho.EditValue);
             if (discountRate > 0)
             {
                 // At 10% a line of 250 becomes 250 - 25 = 225.
                 lineAmount = lineAmount - Math.Round(discountRate / 100 * lineAmount, AppSettings.aohd);
             }
-            decimal lineResult = adba.urd(lineAmount, tientra, out lineExtra, ValueConverter.awcr(table.Rows[i][adv.ains(1114887174)]));
+            decimal lineResult = priceCalculator.urd(lineAmount, tientra, out lineExtra, ValueConverter.awcr(table.Rows[i][StringTable.ains(1114887174)]));
             extraTotal += lineExtra;
             lineResultTotal += lineResult;
-            if (ValueConverter.awcr(table.Rows[i][adv.ains(1114772287)]).Equals(adv.ains(1115388814)))
+            if (ValueConverter.awcr(table.Rows[i][StringTable.ains(1114772287)]).Equals(StringTable.ains(1115388814)))
             {
-                reducedTotal += ValueConverter.awct(table.Rows[i][adv.ains(1114637804)]);
+                reducedTotal += ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
             }
-            decimal atot = ValueConverter.awct(table.Rows[i][adv.ains(1115372148)]);
+            decimal atot = ValueConverter.awct(table.Rows[i][StringTable.ains(1115372148)]);
             // A line adds to the confirmed total only when the column is non-blank and its amount
             // is positive.
-            if (!ValueConverter.awcr(table.Rows[i][adv.ains(1115372050)]).Trim().Equals(string.Empty) && atot > 0)
+            if (!ValueConverter.awcr(table.Rows[i][StringTable.ains(1115372050)]).Trim().Equals(string.Empty) && atot > 0)
             {
-                confirmedTotal += ValueConverter.awct(table.Rows[i][adv.ains(1114637804)]);
+                confirmedTotal += ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
             }
             rowCount++;
         }
@@ -78,14 +78,14 @@ public sealed partial class DocumentEditForm6 : XtraForm
 
         // Only the second action applies tax; the first clears the rate and shows the summed line
         // results instead, and the third clears both the rate and the adjustment.
-        if (((TextEdit)actionBox).Text.Equals(adv.ains(1115022791)))
+        if (((TextEdit)actionBox).Text.Equals(StringTable.ains(1115022791)))
         {
             discountPercent.EditValue = 0m;
             adjustmentAmount.EditValue = Math.Round(lineResultTotal, AppSettings.aohd);
         }
-        else if (((TextEdit)actionBox).Text.Equals(adv.ains(1114841010)))
+        else if (((TextEdit)actionBox).Text.Equals(StringTable.ains(1114841010)))
         {
-            if (calcMode == adv.ains(1114922723))
+            if (calcMode == StringTable.ains(1114922723))
             {
                 decimal purchaseAmount = subtotal - reducedTotal;
                 // The tax base is the purchase amount times 11/12, so 1200 gives a base of 1100,
@@ -115,17 +115,17 @@ public sealed partial class DocumentEditForm6 : XtraForm
         {
             if (extraTotal > 0)
             {
-                creditStatus.EditValue = adv.ains(1115355852);
+                creditStatus.EditValue = StringTable.ains(1115355852);
             }
             else
             {
-                creditStatus.EditValue = adv.ains(1115149094);
+                creditStatus.EditValue = StringTable.ains(1115149094);
             }
         }
 
         // Only these two adfu values add otherAmount to the amount due, and otherAmount counts as
         // settled only when adfx plus otherAmount covers the whole due.
-        if (adfu.Equals(adv.ains(1114679524)) || adfu.Equals(adv.ains(1114679528)))
+        if (adfu.Equals(StringTable.ains(1114679524)) || adfu.Equals(StringTable.ains(1114679528)))
         {
             dueTotal = subtotal + otherAmount;
             if (adfx + otherAmount >= dueTotal)
@@ -206,7 +206,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         // types when adca is positive; in other cases the value stays as it was or is set to zero.
         if (dueTotal - paidValue - prepaidTotal > 0)
         {
-            if (sourceCode == adv.ains(1114675194))
+            if (sourceCode == StringTable.ains(1114675194))
             {
                 changeDue.EditValue = dueTotal - paidValue - prepaidTotal;
             }
@@ -268,24 +268,24 @@ public sealed partial class DocumentEditForm6 : XtraForm
         {
             adnc.Text = string.Empty;
             adgn = 0;
-            lotNumber = adv.ains(1114669486);
+            lotNumber = StringTable.ains(1114669486);
         }
         else
         {
             string prefix = string.Empty;
-            if (lotNumber == adv.ains(1114680445))
+            if (lotNumber == StringTable.ains(1114680445))
             {
-                prefix = adv.ains(1115434784);
+                prefix = StringTable.ains(1115434784);
             }
-            if (lotNumber == adv.ains(1114674242))
+            if (lotNumber == StringTable.ains(1114674242))
             {
-                prefix = adv.ains(1115434964);
+                prefix = StringTable.ains(1115434964);
             }
 
             // With adgn at zero the label keeps its previous text.
             if (adgn > 0)
             {
-                adnc.Text = string.Format(prefix + adv.ains(1115434951), adgn.ToString(adv.ains(1114674954) + AppSettings.aohd));
+                adnc.Text = string.Format(prefix + StringTable.ains(1115434951), adgn.ToString(StringTable.ains(1114674954) + AppSettings.aohd));
             }
         }
     }

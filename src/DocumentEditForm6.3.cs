@@ -235,7 +235,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
-        // Paid is rounded first, so the comparison below and the journal both use the rounded
+        // Paid is rounded first, so the comparison below and the journalWriter both use the rounded
         // figure.
         paid = Math.Round(paid, AppSettings.DecimalPlaces);
         // Excluding deposit, the sources may not exceed the amount due after rounding. For
@@ -674,7 +674,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 string downPaymentNo = documentNo + StringTable.Get(1115434326);
                 CalculationService.WriteReceivable(downPaymentNo, this.customerName, saveTime, this.documentType, this.downPayment, this.partnerEdit.EditValue.ToString(), this.currencyEdit.EditValue.ToString(), StringTable.Get(1115434304), ref writer);
             }
-            // When this action is chosen, tax is zeroed before the journal lines are built, so no
+            // When this action is chosen, tax is zeroed before the journalWriter lines are built, so no
             // tax line amount is posted.
             if (this.actionBox.Text.Equals(StringTable.Get(1115022791)))
             {
@@ -692,16 +692,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             // PostJournal advances entrySequence through ref. Each PostLine and PostEntry below
             // increments it first, so every line gets a distinct number.
-            this.journal.PostJournal(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, this.documentType, ref writer);
+            this.journalWriter.PostJournal(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, this.documentType, ref writer);
             string subAccount = string.Empty;
             this.entrySequence++;
-            this.journal.PostLine(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.PostLine(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journal.PostLine(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.PostLine(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journal.PostLine(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.PostLine(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journal.PostLine(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.PostLine(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             // Both down payment variants debit the receivable account. The first variant credits
             // the customer account; the second credits the down payment account.
             if (this.downPayment > 0M)
@@ -714,20 +714,20 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     creditValue = 0M;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journal.RequiresSubAccount(this.receivableAccount))
+                    if (this.journalWriter.RequiresSubAccount(this.receivableAccount))
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journal.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journal.RequiresSubAccount(this.customerName))
+                    if (this.journalWriter.RequiresSubAccount(this.customerName))
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journal.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                 }
                 else if (this.lotNumber.Equals(StringTable.Get(1114674242)))
                 {
@@ -737,24 +737,24 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     creditValue = 0M;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journal.RequiresSubAccount(this.receivableAccount))
+                    if (this.journalWriter.RequiresSubAccount(this.receivableAccount))
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journal.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
-                    this.journal.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, string.Empty, ref writer);
+                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, string.Empty, ref writer);
                 }
             }
             // Nothing queued above reaches the database before this call. An early return after
-            // Begin simply drops the writer, so none of the queued inserts, stock moves or journal
+            // Begin simply drops the writer, so none of the queued inserts, stock moves or journalWriter
             // lines are applied.
             status = writer.Execute(out errorText);
             writer = null;
             // PostJournal and the later lines advance entrySequence through ref. Resetting it here
-            // makes the next save number its journal lines from zero again.
+            // makes the next save number its journalWriter lines from zero again.
             this.entrySequence = 0;
             if (status == 0)
             {
@@ -1376,7 +1376,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                                 CalculationService.MoveWarehouseStock(savedItem, this.warehouseCode, savedUnit, savedQuantity, savedCost, this.paymentMethodEdit.Text, newUnit, -1M * newQuantity, newCost, lineType, true, ref writer);
                             }
                             // A change of date or number forces the stock card to be rewritten and
-                            // the journal to be reposted, even when the line itself is unchanged.
+                            // the journalWriter to be reposted, even when the line itself is unchanged.
                             if (!this.documentDate.Equals(this.dateEdit.DateTime) || !this.documentNumber.Equals(this.descriptionEdit.Text))
                             {
                                 if (costing.Equals(StringTable.Get(1114674954)) && (AppSettings.PostingMethod == AppSettings.PostingMode.Average) && !this.isBatchMode)
@@ -1442,12 +1442,12 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 string newDownPaymentNo = documentNo + StringTable.Get(1115434326);
                 CalculationService.WriteReceivable(newDownPaymentNo, this.customerName, saveTime, this.documentType, this.downPayment, this.partnerEdit.EditValue.ToString(), this.currencyEdit.EditValue.ToString(), StringTable.Get(1115434304), ref writer);
             }
-            // Existing entries, links and journal lines are removed under the stored number before
+            // Existing entries, links and journalWriter lines are removed under the stored number before
             // everything is reposted under documentNo. This keeps a rename from leaving rows
             // behind under the old number.
             this.validationService.RemoveEntries(this.documentNumber, ref writer);
             this.validationService.RemoveLinks(this.documentNumber, ref writer);
-            this.journal.DeleteJournal(this.documentNumber, ref writer);
+            this.journalWriter.DeleteJournal(this.documentNumber, ref writer);
             if (this.actionBox.Text.Equals(StringTable.Get(1115022791)))
             {
                 taxValue = 0M;
@@ -1462,18 +1462,18 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 this.WriteAllocationTotals(ref writer);
             }
-            // Same journal layout as the add path, so an edited document ends up with the same set
+            // Same journalWriter layout as the add path, so an edited document ends up with the same set
             // of lines a new one would get.
-            this.journal.PostJournal(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, this.documentType, ref writer);
+            this.journalWriter.PostJournal(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, this.documentType, ref writer);
             string subAccount = string.Empty;
             this.entrySequence++;
-            this.journal.PostLine(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.PostLine(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journal.PostLine(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.PostLine(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journal.PostLine(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.PostLine(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journal.PostLine(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.PostLine(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             if (this.downPayment > 0M)
             {
                 if (this.lotNumber.Equals(StringTable.Get(1114680445)))
@@ -1484,20 +1484,20 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     creditValue = 0M;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journal.RequiresSubAccount(this.receivableAccount))
+                    if (this.journalWriter.RequiresSubAccount(this.receivableAccount))
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journal.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journal.RequiresSubAccount(this.customerName))
+                    if (this.journalWriter.RequiresSubAccount(this.customerName))
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journal.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                 }
                 else if (this.lotNumber.Equals(StringTable.Get(1114674242)))
                 {
@@ -1507,18 +1507,18 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     creditValue = 0M;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journal.RequiresSubAccount(this.receivableAccount))
+                    if (this.journalWriter.RequiresSubAccount(this.receivableAccount))
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journal.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
-                    this.journal.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                 }
             }
-            // In this path the sequence is reset before Execute, because no further journal lines
+            // In this path the sequence is reset before Execute, because no further journalWriter lines
             // are added after this point.
             this.entrySequence = 0;
             status = writer.Execute(out errorText);

@@ -173,7 +173,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        // In Edit mode the journal lines for this document number are posted before the entry
+        // In Edit mode the journalWriter lines for this document number are posted before the entry
         // lines. This only happens when aoop is 0.
         if (customerType == ValueConverter.EditMode.Edit)
         {
@@ -182,7 +182,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             {
                 PostJournalLines(reference, ref batch);
             }
-            adba.uri(reference, adbu, StringTable.ains(1114675194), ref batch);
+            priceCalculator.uri(reference, adbu, StringTable.ains(1114675194), ref batch);
         }
 
         // pairedAccount is set only when a row has a paired account, and it is not reset between
@@ -204,10 +204,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
                 if ((int)AppSettings.aoop == 0)
                 {
-                    adba.urd(entryId, entryAccount, reference, adhi.DateTime,
+                    priceCalculator.urd(entryId, entryAccount, reference, adhi.DateTime,
                         adbu, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
 
-                    adba.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, adbu, StringTable.ains(1114674978), ref batch);
+                    priceCalculator.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, adbu, StringTable.ains(1114674978), ref batch);
                 }
             }
             else
@@ -231,10 +231,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 entryAccount = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
                 if ((int)AppSettings.aoop == 0)
                 {
-                    adba.urd(entryId, entryAccount, reference, adhi.DateTime,
+                    priceCalculator.urd(entryId, entryAccount, reference, adhi.DateTime,
                          adbu, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
 
-                    adba.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, adbu, StringTable.ains(1114674978), ref batch);
+                    priceCalculator.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, adbu, StringTable.ains(1114674978), ref batch);
                 }
             }
         }
@@ -261,7 +261,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// For each journal row, urf is called twice: once keyed on the entry id joined to the item
+    /// For each journalWriter row, urf is called twice: once keyed on the entry id joined to the item
     /// account, and once joined to the paired account.
     /// </summary>
     private void PostJournalLines(string reference, ref RecordWriter3 batch)
@@ -286,14 +286,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             entryId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
             string itemAccount = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
             string pairedAccount = ValueConverter.awcr(row[StringTable.ains(1115393228)]);
-            adba.urf(entryId + StringTable.ains(1114678098) + itemAccount, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref batch);
-            adba.urf(entryId + StringTable.ains(1114678098) + pairedAccount, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref batch);
+            priceCalculator.urf(entryId + StringTable.ains(1114678098) + itemAccount, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref batch);
+            priceCalculator.urf(entryId + StringTable.ains(1114678098) + pairedAccount, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref batch);
         }
     }
 
     /// <summary>
     /// Each distribution type selects its own amount and account columns. The first two types take
-    /// their amount from adba.urd instead of the row.
+    /// their amount from priceCalculator.urd instead of the row.
     /// </summary>
     private void PostDistribution(ref RecordWriter3 batch, string reference, string distributionType, string remark, DateTime entryDate)
     {
@@ -367,7 +367,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // account is posted when it is above zero.
             if (distributionType.Equals(StringTable.ains(1114689329)) || distributionType.Equals(StringTable.ains(1114680627)))
             {
-                allocated = adba.urd(documentCode, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue), account, distributionType, ref batch);
+                allocated = priceCalculator.urd(documentCode, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue), account, distributionType, ref batch);
                 if (distributionType.Equals(StringTable.ains(1114689329)))
                 {
                     // Only the first type adds to adgl. WriteAllocationTotals takes adgl off the
@@ -380,14 +380,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                     // In these cases the payment method's account replaces the row's account.
                     if (AppSettings.aomf && distributionType.Equals(StringTable.ains(1114680627)) || adbu.Equals(DocumentTypes.afye) && distributionType.Equals(StringTable.ains(1114680627)))
                     {
-                        account = adaw.ajzn(paymentMethodEdit.EditValue.ToString());
+                        account = journalWriter.ajzn(paymentMethodEdit.EditValue.ToString());
                     }
 
                     // entrySequence is raised before each write, so the first line written here
                     // gets the previous value plus one.
                     entrySequence++;
 
-                    adaw.ajzj(account, allocated, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.ajzd, string.Empty, ref batch);
+                    journalWriter.ajzj(account, allocated, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.ajzd, string.Empty, ref batch);
                 }
 
                 continue;
@@ -413,7 +413,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                         limitType = ValueConverter.awcr(row[StringTable.ains(1114773093)]);
                         // The limit deduction is worked out on the amount before it is rounded on
                         // the next line. It is only taken off when limitRate is above zero.
-                        deduction = adba.ure(amount, limitRate, limitType);
+                        deduction = priceCalculator.ure(amount, limitRate, limitType);
                         amount = Math.Round(amount, AppSettings.aohd);
                         if (limitRate > Decimal.Zero)
                         {
@@ -427,7 +427,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
                 entrySequence++;
 
-                adaw.ajzj(account, amount, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.ajzd, string.Empty, ref batch);
+                journalWriter.ajzj(account, amount, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.ajzd, string.Empty, ref batch);
                 continue;
             }
         }
@@ -527,7 +527,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // inserted. Otherwise the row with that key is updated.
         if (aden.Trim().Equals(string.Empty))
         {
-            aden = adav.afkp(StringTable.ains(1114742951), StringTable.ains(1114655535));
+            aden = appDataService.afkp(StringTable.ains(1114742951), StringTable.ains(1114655535));
             batch.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
             batch.ojd(StringTable.ains(1114655535), aden);
             batch.ojd(StringTable.ains(1115433076), adja.EditValue);
@@ -642,7 +642,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
         // The second record is inserted for new documents or when no records exist for documentNo.
         // Otherwise it is updated.
-        if ((!adav.HasRecordsFor(documentNo)) || customerType == ValueConverter.EditMode.New)
+        if ((!appDataService.HasRecordsFor(documentNo)) || customerType == ValueConverter.EditMode.New)
         {
             batch.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
             batch.ojd(StringTable.ains(1114743482), documentNo);

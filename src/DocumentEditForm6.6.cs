@@ -121,9 +121,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			// A row with no price type falls back to the overload without it; a non-empty type is
 			// passed through so that price list is used.
 			if (priceType.Equals(string.Empty)) {
-				price = adba.urd(itemCode, adja.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue));
+				price = priceCalculator.urd(itemCode, adja.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue));
 			} else {
-				price = adba.urd(itemCode, adja.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue), priceType);
+				price = priceCalculator.urd(itemCode, adja.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue), priceType);
 			}
 			// The unit price is rounded before the line amount is computed, so the amount is built
 			// from the rounded price and not the raw one.
@@ -173,21 +173,21 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				// The tax rate and code come from one of four sources chosen by adcs; the final
 				// branch uses the configured default rate and code.
 				if (adcs.Equals(StringTable.ains(1114680445))) {
-					rate = adba.urd(itemCode, out taxCode);
-					taxAmount = adba.ure(baseAmount, rate, taxCode);
+					rate = priceCalculator.urd(itemCode, out taxCode);
+					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
 				} else if (adcs.Equals(StringTable.ains(1114674242))) {
 					rate = adcr;
 					taxCode = calcMode;
-					taxAmount = adba.ure(baseAmount, rate, taxCode);
+					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
 				} else if (adcs.Equals(StringTable.ains(1114674298))) {
 					string code;
-					rate = adba.ure(adiw.Text, out code);
+					rate = priceCalculator.ure(adiw.Text, out code);
 					taxCode = code;
-					taxAmount = adba.ure(baseAmount, rate, taxCode);
+					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
 				} else {
 					rate = AppSettings.aoho;
 					taxCode = AppSettings.aomh;
-					taxAmount = adba.ure(baseAmount, rate, taxCode);
+					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
 				}
 				dr1[StringTable.ains(1114760759)] = rate;
 				dr1[StringTable.ains(1114833634)] = taxAmount;
@@ -243,7 +243,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				aday.WriteValue(ltt);
 			}
 			adaz.WriteValue(notePrompt);
-			adba.urk(adga);
+			priceCalculator.urk(adga);
 			customerType = ValueConverter.EditMode.View;
 			ApplyEditMode();
 			ValueConverter.awcd(100);
@@ -256,7 +256,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			}
 			// In standard posting mode a non-zero result from this check blocks the save before
 			// any write is queued.
-			if (AppSettings.aoop == AppSettings.PostingMode.Standard && adba.urd(string.Empty, docNo, true) != 0) return;
+			if (AppSettings.aoop == AppSettings.PostingMode.Standard && priceCalculator.urd(string.Empty, docNo, true) != 0) return;
 			c1 = new RecordWriter3();
 			decimal lrn;
 			DataTable dt1;
@@ -266,19 +266,19 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			// rcode.
 			c1.ojd();
 			ValueConverter.awcd(30);
-			adaw.ajzj(docNo, ref c1);
+			journalWriter.ajzj(docNo, ref c1);
 			if (AppSettings.aoop == AppSettings.PostingMode.Standard) {
 				PostJournalLines(docNo, ref c1);
 			}
-			adba.urf(docNo, adbu, ref c1);
-			adba.uri(docNo, adbu, StringTable.ains(1114675194), ref c1);
-			adba.urd(documentNumber, ref c1);
+			priceCalculator.urf(docNo, adbu, ref c1);
+			priceCalculator.uri(docNo, adbu, StringTable.ains(1114675194), ref c1);
+			priceCalculator.urd(documentNumber, ref c1);
 			ValueConverter.awcd(50);
 			// The document lines are read through the same writer, so their reversals are queued
 			// before the line and header rows are deleted further down.
 			LoadDocumentLines(docNo, ref c1);
 			string lsn = docNo + StringTable.ains(1115434326);
-			adba.urh(lsn, adbu, StringTable.ains(1115434304), ref c1);
+			priceCalculator.urh(lsn, adbu, StringTable.ains(1115434304), ref c1);
 			lrn = 0;
 			adau.aocl(StringTable.ains(1115436450));
 			adau.aocl(StringTable.ains(1114698231), (object)docNo);
@@ -291,7 +291,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 					lrn = ValueConverter.awct(dr2[StringTable.ains(1115346981)]);
 				}
 				if (lrn != 0) {
-					adba.urd(adir.Text, lrn * (-1), ref c1);
+					priceCalculator.urd(adir.Text, lrn * (-1), ref c1);
 				}
 			}
 			ValueConverter.awcd(60);
@@ -309,7 +309,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			int rcode = c1.ojc(out outl);
 			c1 = null;
 			if (rcode == 0) {
-				adba.urk(adga);
+				priceCalculator.urk(adga);
 				if (! adge) {
 					// The audit record is written only after the batch succeeded, and is skipped
 					// when adge is set.
@@ -347,15 +347,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		if (writer.ojc(ref dt1) > 0) return;
 		if (dt1 == null) return;
 		foreach (DataRow dr1 in dt1.Rows) {
-			adba.urd(ValueConverter.awcr(dr1[StringTable.ains(1115374021)]), ValueConverter.awcr(dr1[StringTable.ains(1115097335)]), ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ValueConverter.awct(dr1[StringTable.ains(1115374067)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), 0, ref writer);
+			priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1115374021)]), ValueConverter.awcr(dr1[StringTable.ains(1115097335)]), ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ValueConverter.awct(dr1[StringTable.ains(1115374067)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), 0, ref writer);
 			// Stock and ledger reversals per line apply only to two document types; the shape of
 			// the reversal depends on the posting mode.
 			if (adbu.Equals(DocumentTypes.afyd) || adbu.Equals(DocumentTypes.afye)) {
 				if (AppSettings.aoop == AppSettings.PostingMode.Standard) {
-					adba.urd(ValueConverter.awcr(dr1[StringTable.ains(1114644440)]), docNo, ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ref writer);
-					adba.urd(ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), warehouseCode, ValueConverter.awcr(dr1[StringTable.ains(1114663403)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), ValueConverter.awct(dr1[StringTable.ains(1114959212)]), ValueConverter.awcr(dr1[StringTable.ains(1114682231)]), false, ref writer);
+					priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1114644440)]), docNo, ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ref writer);
+					priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), warehouseCode, ValueConverter.awcr(dr1[StringTable.ains(1114663403)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), ValueConverter.awct(dr1[StringTable.ains(1114959212)]), ValueConverter.awcr(dr1[StringTable.ains(1114682231)]), false, ref writer);
 				} else if (AppSettings.aoop == AppSettings.PostingMode.Detailed) {
-					adba.urd(ValueConverter.awcr(dr1[StringTable.ains(1114644440)]), ValueConverter.awcr(dr1[StringTable.ains(1114684745)]), ValueConverter.awcr(dr1[StringTable.ains(1115077813)]), ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), ValueConverter.awcr(dr1[StringTable.ains(1114663403)]), ValueConverter.awct(dr1[StringTable.ains(1115288874)]), ref writer);
+					priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1114644440)]), ValueConverter.awcr(dr1[StringTable.ains(1114684745)]), ValueConverter.awcr(dr1[StringTable.ains(1115077813)]), ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), ValueConverter.awcr(dr1[StringTable.ains(1114663403)]), ValueConverter.awct(dr1[StringTable.ains(1115288874)]), ref writer);
 				}
 			}
 		}
@@ -367,7 +367,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		DataRow dr1;
 		decimal qty;
 		int i = 1;
-		foreach (DataRow dr2 in adbd.FetchRowsByCode(itemCode).Rows) {
+		foreach (DataRow dr2 in itemLookup.FetchRowsByCode(itemCode).Rows) {
 			string unit;
 			decimal price;
 			string mtx = ValueConverter.awcr(dr2[StringTable.ains(1114700248)]);
@@ -376,7 +376,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			string mpb = adja.EditValue.ToString();
 			qty = ValueConverter.awct(dr2[StringTable.ains(1114698715)]);
 			decimal lSTB = Convert.ToDecimal(adin.EditValue);
-			price = adba.urd(day, mpb, unit, qty, accountTypeEdit.Text, lSTB);
+			price = priceCalculator.urd(day, mpb, unit, qty, accountTypeEdit.Text, lSTB);
 			// The line amount is quantity times price with no discount and no rounding, unlike
 			// RecalculateRows.
 			decimal lpgs = qty * price;
@@ -455,7 +455,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		}
 		// In standard posting mode a non-zero result from this check for the line key stops the
 		// removal before the user is asked.
-		if (AppSettings.aoop == AppSettings.PostingMode.Standard && adba.urd(ltt, btdsc, true) != 0) return;
+		if (AppSettings.aoop == AppSettings.PostingMode.Standard && priceCalculator.urd(ltt, btdsc, true) != 0) return;
 		if (MessageBox.Show(string.Format(StringTable.ains(1114641592), pfd), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 			gridView.DeleteRow(rh);
 			gridView.SelectRow(rh);
@@ -606,8 +606,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		adek = fwsq;
 		adel = tsq;
 		adem = unit;
-		adbd.LoadPictureAndCaption(pfd, adim, adjg);
-		adav.FillRepositoryByQuery(repositoryCombo, pfd);
+		itemLookup.LoadPictureAndCaption(pfd, adim, adjg);
+		appDataService.FillRepositoryByQuery(repositoryCombo, pfd);
 	}
 
 	#endregion

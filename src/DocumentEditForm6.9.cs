@@ -232,10 +232,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         } else if (actionBox.Text.Equals(StringTable.ains(1114841010))) {
             extraColumn.Visible = false;
             discountPercent.Enabled = true;
-            // When adcs matches the configured value, the percent is computed by adba.ure, which
+            // When adcs matches the configured value, the percent is computed by priceCalculator.ure, which
             // also updates calcMode. Otherwise the stored adcr is shown.
             if (adcs.Equals(StringTable.ains(1114674298))) {
-                discountPercent.EditValue = adba.ure(adiw.Text, out calcMode);
+                discountPercent.EditValue = priceCalculator.ure(adiw.Text, out calcMode);
             } else {
                 discountPercent.EditValue = adcr;
             }
@@ -270,7 +270,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             string code = quickSearchEdit.Text.Trim();
             // A result of -1 means no record was found. The text stays selected so the user can
             // retype it, and the editor stays open.
-            if (adbd.HasRecordForCodeAndKey(code, StringTable.ains(1114699693)) == -1) {
+            if (itemLookup.HasRecordForCodeAndKey(code, StringTable.ains(1114699693)) == -1) {
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115435261), code), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 quickSearchEdit.SelectAll();
                 return;
@@ -306,7 +306,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             System.Windows.Forms.MessageBox.Show(StringTable.ains(1114773514), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
-        int lookupResult = adbd.LookupPriceByCode(product, ref itemName, ref unitName, ref price, ref groupName, ref batchCode);
+        int lookupResult = itemLookup.LookupPriceByCode(product, ref itemName, ref unitName, ref price, ref groupName, ref batchCode);
         // Only lookup results 0 and 1 add a row. Any other result adds nothing and shows no
         // message.
         if (lookupResult == 0 || lookupResult == 1) {
@@ -317,10 +317,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             // The line id joins a separator, adiw's text, the current tick count and the counter,
             // each preceded by the same separator.
             string lineId = StringTable.ains(1114678098) + adiw.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + adbi.ToString();
-            // The price from LookupPriceByCode is replaced by adba.urd. It is then rounded to
+            // The price from LookupPriceByCode is replaced by priceCalculator.urd. It is then rounded to
             // AppSettings.aohd decimals using Math.Round's default to-even rule. For example, with
             // 2 decimals, 12.345 becomes 12.34.
-            price = adba.urd(product);
+            price = priceCalculator.urd(product);
             price = System.Math.Round(price, AppSettings.aohd);
             DataRow row = table.NewRow();
             row[StringTable.ains(1114679833)] = lineId;
@@ -418,7 +418,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
                 discountValue = dialog.auto();
                 // The net amount is computed from the row amount read before the dialog opened.
                 // The chosen discount value is written to two columns.
-                decimal netAmount = adba.ure(amount, discountValue, discountType);
+                decimal netAmount = priceCalculator.ure(amount, discountValue, discountType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), discountType);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), discountValue);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), discountValue);
@@ -471,7 +471,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         request.alef(FeeCalculator.altb);
         request.aleg(FeeCalculator.altc);
         // The same balance is passed to the request twice, through two setters.
-        decimal balance = adba.avgd(adja.EditValue.ToString());
+        decimal balance = priceCalculator.avgd(adja.EditValue.ToString());
         request.alef(allowed);
         request.aleg(balance);
         request.alef(balance);
@@ -558,7 +558,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         if (!licenseChecker.hel(StringTable.ains(1115387290), (PermissionChecker.AccessLevel)0, true)) {
             return;
         }
-        // The price variable here is filled from the quantity column and passed to adba.urd as it
+        // The price variable here is filled from the quantity column and passed to priceCalculator.urd as it
         // stands.
         int rowHandle = -1;
         string phyCode = string.Empty;
@@ -586,9 +586,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             decimal newPrice;
             // An empty remark uses the urd overload without a remark argument.
             if (validator.azj().Equals(string.Empty)) {
-                newPrice = adba.urd(phyCode, adja.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(adin.EditValue));
+                newPrice = priceCalculator.urd(phyCode, adja.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(adin.EditValue));
             } else {
-                newPrice = adba.urd(phyCode, adja.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(adin.EditValue), validator.azj());
+                newPrice = priceCalculator.urd(phyCode, adja.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(adin.EditValue), validator.azj());
             }
             // The new price is rounded to the same number of decimals as new rows before it is
             // written back.
@@ -622,9 +622,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         // The difference is measured against originalAmount. For example, an advance of 150
         // against an original of 100 gives 50.
         decimal difference = System.Convert.ToDecimal(advanceAmount.EditValue) - originalAmount;
-        // When adba.urd rejects the difference, a key sequence is sent and the advance is restored
+        // When priceCalculator.urd rejects the difference, a key sequence is sent and the advance is restored
         // to originalAmount.
-        if (!adba.urd(adja.EditValue.ToString(), difference, adiw.EditValue.ToString(), true)) {
+        if (!priceCalculator.urd(adja.EditValue.ToString(), difference, adiw.EditValue.ToString(), true)) {
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
             advanceAmount.EditValue = originalAmount;
             return;

@@ -9,7 +9,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         // A true result from hel for this right forces the field read-only, even when the document
         // itself is editable.
-        if (adse.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditCode, true))
+        if (permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditCode, true))
         {
             codeEdit.Properties.ReadOnly = true;
         }
@@ -17,7 +17,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             codeEdit.Properties.ReadOnly = readOnly;
         }
-        if (adse.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditDate, true))
+        if (permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.EditDate, true))
         {
             dateEdit.Properties.ReadOnly = true;
         }
@@ -65,7 +65,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         closeAllButton.Enabled = false;
         closeAllButton.Visible = false;
 
-        if (adse.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.None, false))
+        if (permissionChecker.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.None, false))
         {
             editRowButton.Enabled = false;
             lastButton.Enabled = false;
@@ -87,7 +87,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // With this restriction, the price-related columns and amount editors are locked first.
         // Each narrower right checked below then unlocks only its own part and appends its text to
         // adsd.
-        if (adse.hel(StringTable.ains(1115387331), PermissionChecker.AccessLevel.None, false))
+        if (permissionChecker.hel(StringTable.ains(1115387331), PermissionChecker.AccessLevel.None, false))
         {
             adwa.OptionsColumn.ReadOnly = true;
             amountColumn.OptionsColumn.ReadOnly = true;
@@ -101,7 +101,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             adsd = StringTable.ains(1114669486);
 
-            if (adse.hel(StringTable.ains(1115387382), PermissionChecker.AccessLevel.None, false))
+            if (permissionChecker.hel(StringTable.ains(1115387382), PermissionChecker.AccessLevel.None, false))
             {
                 amountColumn.OptionsColumn.ReadOnly = false;
                 discountColumn.OptionsColumn.ReadOnly = false;
@@ -114,7 +114,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 adsd += StringTable.ains(1114680445);
             }
 
-            if (adse.hel(StringTable.ains(1115387290), PermissionChecker.AccessLevel.None, false))
+            if (permissionChecker.hel(StringTable.ains(1115387290), PermissionChecker.AccessLevel.None, false))
             {
                 adwa.OptionsColumn.ReadOnly = false;
                 adsd += StringTable.ains(1114674242);
@@ -214,9 +214,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         // Only the Pending mode is moved to Edit. ConfigureForMode then reapplies the layout for
         // the new mode.
-        if (aduk != ValueConverter.EditMode.None && aduk == ValueConverter.EditMode.Pending)
+        if (editMode != ValueConverter.EditMode.None && editMode == ValueConverter.EditMode.Pending)
         {
-            aduk = ValueConverter.EditMode.Edit;
+            editMode = ValueConverter.EditMode.Edit;
             ConfigureForMode();
         }
         return;
@@ -265,7 +265,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         // The ref arguments are refreshed from storage before recalculating, so RecalculateAmounts
         // uses the current rates and modes.
-        this.adrn.LoadAmountsByType(this.groupCodeOne, this.adta, this.groupCodeThree, this.groupCodeFour, ref this.baseOne, ref this.baseTwo, ref this.adtr, ref this.adts
+        this.appDataService.LoadAmountsByType(this.groupCodeOne, this.adta, this.groupCodeThree, this.groupCodeFour, ref this.baseOne, ref this.baseTwo, ref this.adtr, ref this.adts
             , ref this.adth, ref this.adti, ref this.modeThree, ref this.modeFour, ref this.adtl, ref this.basisTwo, ref this.basisThree, ref this.adto);
 
         this.RecalculateAmounts();
@@ -678,7 +678,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 // of them, the account is replaced with a fixed resolved account.
                 if (typeCode.Equals(StringTable.ains(1114689329)) || typeCode.Equals(StringTable.ains(1115338168)) || typeCode.Equals(StringTable.ains(1114680627)))
                 {
-                    effect = this.adrr.urd(code, advi.Text, Convert.ToDecimal(amountEdit.EditValue), account, typeCode);
+                    effect = this.priceCalculator.urd(code, advi.Text, Convert.ToDecimal(amountEdit.EditValue), account, typeCode);
                     if (typeCode.Equals(StringTable.ains(1115338168)))
                     {
                         account = JournalWriter3.ajzl(StringTable.ains(1114681032));
@@ -688,7 +688,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                         // adsa numbers the ledger lines and is advanced before each write, so the
                         // sequence continues across calls.
                         adsa++;
-                        this.adro.ajzj(account, effect, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(adws.EditValue)
+                        this.journalWriter.ajzj(account, effect, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(adws.EditValue)
                                      , Convert.ToString(advi.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, string.Empty
                                      , ref writer);
                     }
@@ -702,7 +702,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                     {
                         normalPrice = ValueConverter.awct(table.Rows[index][StringTable.ains(1114887345)]);
                         refCode = ValueConverter.awcr(table.Rows[index][StringTable.ains(1114773093)]);
-                        taxPart = this.adrr.ure(amount, normalPrice, refCode);
+                        taxPart = this.priceCalculator.ure(amount, normalPrice, refCode);
                         amount = Math.Round(amount, AppSettings.aohd);
                         if (normalPrice > 0)
                         {
@@ -711,7 +711,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                     }
 
                     adsa++;
-                    this.adro.ajzj(account, amount, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(adws.EditValue)
+                    this.journalWriter.ajzj(account, amount, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(adws.EditValue)
                                  , Convert.ToString(advi.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, string.Empty
                                  , ref writer);
                 }

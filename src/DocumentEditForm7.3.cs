@@ -241,7 +241,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             }
             else
             {
-                documentDate = JournalWriter.urd();
+                documentDate = priceCalculator.urd();
             }
 
             writer = new RecordWriter3();
@@ -386,7 +386,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 // entry.
                 if (stockFlag.Equals(StringTable.ains(1114674954)))
                 {
-                    JournalWriter.ure(detailKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]), documentType, rowType, categoryCombo.EditValue.ToString(),
+                    priceCalculator.ure(detailKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]), documentType, rowType, categoryCombo.EditValue.ToString(),
                         ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]), ValueConverter.awct(detailRow[StringTable.ains(1114698715)]),
                         ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                 }
@@ -679,7 +679,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         string oldKey = ValueConverter.awcr(oldRow[StringTable.ains(1114679833)]);
                         if (ValueConverter.aopd(details, StringTable.ains(1114679833), oldKey) == -1)
                         {
-                            JournalWriter.urf(oldKey, ValueConverter.awcr(oldRow[StringTable.ains(1114679816)]), ValueConverter.awcr(oldRow[StringTable.ains(1114887505)]),
+                            priceCalculator.urf(oldKey, ValueConverter.awcr(oldRow[StringTable.ains(1114679816)]), ValueConverter.awcr(oldRow[StringTable.ains(1114887505)]),
                                 ValueConverter.awcr(oldRow[StringTable.ains(1114663675)]), ref writer);
 
                             // The quantity is negated to undo the original amount record. For
@@ -760,7 +760,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                         if (stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            JournalWriter.ure(lineKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114887505)]), documentType, rowType, categoryCombo.EditValue.ToString(),
+                            priceCalculator.ure(lineKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114887505)]), documentType, rowType, categoryCombo.EditValue.ToString(),
                                 ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]), newQuantity, ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                         }
                     }
@@ -809,7 +809,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                         if (stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            JournalWriter.ure(newKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]), documentType, rowType, categoryCombo.EditValue.ToString(),
+                            priceCalculator.ure(newKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]), documentType, rowType, categoryCombo.EditValue.ToString(),
                                 ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]), ValueConverter.awct(detailRow[StringTable.ains(1114698715)]), ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                         }
                     }
@@ -829,7 +829,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         // listed document types, and only for stock rows.
                         if ((documentType.Equals(DocumentTypes.afzg) || documentType.Equals(DocumentTypes.afzh)) && stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            JournalWriter.ure(rowKey, code, sourceKey, documentType, rowType, categoryCombo.EditValue.ToString(), productCode,
+                            priceCalculator.ure(rowKey, code, sourceKey, documentType, rowType, categoryCombo.EditValue.ToString(), productCode,
                                 quantity, unitCode, conversion, ref writer);
                         }
                     }

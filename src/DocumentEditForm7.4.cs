@@ -34,7 +34,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			// The unit factor is truncated by Convert.ToInt32 before multiplying, so a fractional
 			// factor is rounded to an integer first. A line quantity of 3 with a factor of 12 must
 			// match 36 detail rows.
-			sQty = JournalWriter.urd(sItemCode, sUnit, decimal.One);
+			sQty = priceCalculator.urd(sItemCode, sUnit, decimal.One);
 			currQty = currQty * Convert.ToInt32(sQty);
 
 			// Only lines whose flag column equals this value are checked against detail rows;
@@ -125,7 +125,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			string sISINo = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
 			// The first argument joins two columns around a fixed separator, so both parts must
 			// stay stable for the entry to be found again.
-			JournalWriter.urg(sSItemCode + StringTable.ains(1114678098) + sISINo, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1115390203)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ref oDb);
+			priceCalculator.urg(sSItemCode + StringTable.ains(1114678098) + sISINo, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ValueConverter.awcr(dr[StringTable.ains(1115390203)]), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ref oDb);
 		}
 	}
 
@@ -160,7 +160,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		if (this.editMode == ValueConverter.EditMode.Add_New)
 		{
 			this.BuildLedgerEntries(sTransId, ref oDb);
-			JournalWriter.urk(sTransId, this.locationCode, StringTable.ains(1114675194), ref oDb);
+			priceCalculator.urk(sTransId, this.locationCode, StringTable.ains(1114675194), ref oDb);
 		}
 		foreach (DataRow dr in this.detailTable.Rows)
 		{
@@ -174,14 +174,14 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			if (ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				sSubTransId = sTransId + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-				JournalWriter.ure(sBarcode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.locationCode, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ref oDb);
-				JournalWriter.urd(sSubTransId, sTransId, ValueConverter.awcr(dr[StringTable.ains(1114679833)]), this.locationCode, null, this.categoryCombo.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
+				priceCalculator.ure(sBarcode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.locationCode, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ref oDb);
+				priceCalculator.urd(sSubTransId, sTransId, ValueConverter.awcr(dr[StringTable.ains(1114679833)]), this.locationCode, null, this.categoryCombo.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
 			}
 			else
 			{
 				sSubTransId = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-				JournalWriter.ure(sBarcode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.locationCode, ValueConverter.awcr(dr[StringTable.ains(1115466765)]), ref oDb);
-				JournalWriter.urd(sSubTransId, sTransId, ValueConverter.awcr(dr[StringTable.ains(1115390203)]), this.locationCode, null, this.categoryCombo.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
+				priceCalculator.ure(sBarcode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.locationCode, ValueConverter.awcr(dr[StringTable.ains(1115466765)]), ref oDb);
+				priceCalculator.urd(sSubTransId, sTransId, ValueConverter.awcr(dr[StringTable.ains(1115390203)]), this.locationCode, null, this.categoryCombo.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
 			}
 		}
 	}
@@ -372,7 +372,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				newRow[StringTable.ains(1115415788)] = ValueConverter.awcr(source[StringTable.ains(1115415788)]);
 				newRow[StringTable.ains(1114663320)] = ValueConverter.awcr(source[StringTable.ains(1114663320)]);
 				newRow[StringTable.ains(1114676363)] = ValueConverter.awcr(source[StringTable.ains(1114676363)]);
-				newRow[StringTable.ains(1114833634)] = JournalWriter.ure(ValueConverter.awct(source[StringTable.ains(1114637804)]), ValueConverter.awct(source[StringTable.ains(1114760759)]), ValueConverter.awcr(source[StringTable.ains(1114773093)]));
+				newRow[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.awct(source[StringTable.ains(1114637804)]), ValueConverter.awct(source[StringTable.ains(1114760759)]), ValueConverter.awcr(source[StringTable.ains(1114773093)]));
 				newRow[StringTable.ains(1115462926)] = ValueConverter.awct(source[StringTable.ains(1115287750)]);
 				newRow[StringTable.ains(1115462960)] = ValueConverter.awct(source[StringTable.ains(1115461893)]);
 				newRow[StringTable.ains(1115463017)] = ValueConverter.awcr(source[StringTable.ains(1115464482)]);
@@ -535,9 +535,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			// clears the rate, result and note.
 			if (this.methodCombo.Text.Equals(StringTable.ains(1115022791)))
 			{
-				mRate = JournalWriter.urd(sItemCode, out sNote);
+				mRate = priceCalculator.urd(sItemCode, out sNote);
 				decimal mAmount = ValueConverter.awct(row[StringTable.ains(1114637804)]);
-				decimal mResult = JournalWriter.ure(mAmount, mRate, sNote);
+				decimal mResult = priceCalculator.ure(mAmount, mRate, sNote);
 				row[StringTable.ains(1114760759)] = mRate;
 				row[StringTable.ains(1114833634)] = mResult;
 			}
@@ -629,7 +629,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			RegisterPoster.ajzj(sCode, ref oDb);
 			ValueConverter.awcd(50);
 			this.BuildLedgerEntries(sCode, ref oDb);
-			JournalWriter.urk(sCode, this.locationCode, StringTable.ains(1114675194), ref oDb);
+			priceCalculator.urk(sCode, this.locationCode, StringTable.ains(1114675194), ref oDb);
 			// Linked postings are reversed by writing the negative of each stored amount, so 150
 			// is offset by -150.
 			this.WriteLinkedEntries(sCode, ref oDb);
@@ -690,7 +690,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			string sAccount = ValueConverter.awcr(dr[StringTable.ains(1114644440)]);
 			string sRecordCode = ValueConverter.awcr(dr[StringTable.ains(1115461942)]);
 			decimal mAmount = ValueConverter.awct(dr[StringTable.ains(1114679962)]);
-			JournalWriter.urf(sAccount, sCatatan, ValueConverter.awcr(dr[StringTable.ains(1114887505)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ref oDb);
+			priceCalculator.urf(sAccount, sCatatan, ValueConverter.awcr(dr[StringTable.ains(1114887505)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ref oDb);
 			RecordWriter2.WriteAmountRecord(sRecordCode, decimal.MinusOne * mAmount, ref oDb);
 		}
 		iTable = null;

@@ -126,9 +126,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             // exc is worked out from the unit price here, not from a line total. On a new row it
             // is stored as is, even though the quantity is set to 0.
-            exc = adrr.ure(over1, _slvat, _pst);
+            exc = priceCalculator.ure(over1, _slvat, _pst);
 
-            _trncost = adrr.urd(topu, unit, decimal.One);
+            _trncost = priceCalculator.urd(topu, unit, decimal.One);
 
             // failgrn holds the row's stored counter, and it is -1 when that cell is missing or
             // fails to parse. A value of zero or less means the row is new, so every field is
@@ -197,7 +197,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             }
 
 
-            adrn.FillRepositoryByQuery(adyc, topu);
+            appDataService.FillRepositoryByQuery(adyc, topu);
 
         }
         else if (e.Column.FieldName.Equals(StringTable.ains(1114698715)))
@@ -230,7 +230,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 // and tax columns stay in step.
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = adrr.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.ure(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
             }
@@ -280,7 +280,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = adrr.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.ure(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
             }
@@ -312,7 +312,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 _slvat = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                exc = adrr.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.ure(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
 
@@ -333,7 +333,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 _slvat = Math.Abs(Convert.ToDecimal(value));
                 _pst = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
 
-                exc = adrr.ure(_tot, _slvat, _pst);
+                exc = priceCalculator.ure(_tot, _slvat, _pst);
 
                 itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), exc);
 
@@ -510,7 +510,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         if (um.Equals(StringTable.ains(1114663655)))
         {
             vpro = e.Value.ToString();
-            _pr = adrr.ure(topuu, vpro, vpro, _pr);
+            _pr = priceCalculator.ure(topuu, vpro, vpro, _pr);
             _pr = Math.Round(_pr, AppSettings.aohd);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), _pr);
@@ -519,11 +519,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             decimal _lvl = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             String _pse = Convert.ToString(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
 
-            decimal _co = adrr.ure(_ovg, _lvl, _pse);
+            decimal _co = priceCalculator.ure(_ovg, _lvl, _pse);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), _co);
 
-            decimal _proft = adrr.urd(topuu, vpro, decimal.One);
+            decimal _proft = priceCalculator.urd(topuu, vpro, decimal.One);
 
             itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), _proft);
 
@@ -604,9 +604,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             _topu = _topu.Trim();
 
-            adrt.SetSearchKey(categoryCombo.EditValue.ToString());
+            itemLookup.SetSearchKey(categoryCombo.EditValue.ToString());
 
-            _in = adrt.LoadItemWithDateOptions(_topu, pictureEdit, extraLabel, ref _code, ref _desc, ref _manu, ref _unit, ref _cost, ref _cat,
+            _in = itemLookup.LoadItemWithDateOptions(_topu, pictureEdit, extraLabel, ref _code, ref _desc, ref _manu, ref _unit, ref _cost, ref _cat,
                 customerLookup.EditValue.ToString(), methodCombo.Text, ref _loc, ValueConverter.SearchScope.All, true, ref _slp,
                 ref _dtt, ref _vat_in, ref ucat, ref _discount, ref _profit, ref _infvl, ref _ntrnsptlvl, ref _inflvl, ref _ntrnspt,
                 ValueConverter.CalcOption.Purchase, StringTable.ains(1114679414), string.Empty, string.Empty, string.Empty,

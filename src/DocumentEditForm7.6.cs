@@ -44,7 +44,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void ShowCurrentTime(object sender, EventArgs e)
     {
-        nameEdit.Text = DateTime.Now.ToString(adv.ains(1114701816));
+        nameEdit.Text = DateTime.Now.ToString(StringTable.ains(1114701816));
     }
 
     private void OnFormClosingConfirm(object sender, FormClosingEventArgs e)
@@ -56,11 +56,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (aduk == ValueConverter.EditMode.Edit || aduk == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
             // Yes runs ResolveStatus and keeps the form open. Cancel keeps the form open. No lets
             // the form close, and a new document is first passed to SaveRecord with false.
-            DialogResult result = MessageBox.Show(string.Format(adv.ains(1114701815), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Yes)
             {
                 ResolveStatus();
@@ -74,7 +74,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             }
             else if (result == DialogResult.No)
             {
-                if (aduk == ValueConverter.EditMode.New)
+                if (editMode == ValueConverter.EditMode.New)
                 {
                     SaveRecord(false);
                 }
@@ -94,9 +94,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             // The lookup is filtered again before the new value is set, so the selected key can
             // match a row.
-            adrn.SetupLookUpFiltered(customerLookup, adv.ains(1114699693));
+            appDataService.SetupLookUpFiltered(customerLookup, StringTable.ains(1114699693));
             customerLookup.EditValue = dialog.hpf();
-            advi.EditValue = adrn.GetFirstDisplayName(dialog.hpf());
+            advi.EditValue = appDataService.GetFirstDisplayName(dialog.hpf());
 
             ResetFormModeIfPending();
         }
@@ -202,7 +202,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         ReportDialog report = new ReportDialog(adsk.Trim(), adsi);
 
-        report.SetFileName(adv.ains(1115368714));
+        report.SetFileName(StringTable.ains(1115368714));
         report.ShowDialog();
     }
 
@@ -226,7 +226,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         // The first and last string outputs share one variable, so only the rate and the two note
         // fields keep their values.
-        adrn.GetInvoiceInfo(advi.Text, ref rate, ref unused, ref adsq, ref adsp, ref unused);
+        appDataService.GetInvoiceInfo(advi.Text, ref rate, ref unused, ref adsq, ref adsp, ref unused);
         amountEdit.EditValue = rate;
 
         RecalculateAmounts2();
@@ -260,7 +260,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         // All record fields are read in a single call, and several form fields are filled through
         // the out parameters.
-        adrn.ReadRecordDetails(customerLookup.EditValue.ToString(), out code, out memo, out typeCode, out status, out extra, out days, out price,
+        appDataService.ReadRecordDetails(customerLookup.EditValue.ToString(), out code, out memo, out typeCode, out status, out extra, out days, out price,
             out modeText, out adun, out adup, out planType, out adjustmentNote);
 
         advi.EditValue = typeCode;
@@ -268,12 +268,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         percentEdit.Value = (decimal)days;
 
         // For this status the adjustment note taken from the record is cleared.
-        if (status.Equals(adv.ains(1114841010)))
+        if (status.Equals(StringTable.ains(1114841010)))
         {
             adjustmentNote = string.Empty;
         }
 
-        if (AppSettings.aoml.Equals(adv.ains(1114674242)))
+        if (AppSettings.aoml.Equals(StringTable.ains(1114674242)))
         {
             if (!customerLookup.EditValue.ToString().Trim().Equals(lastCode.Trim()))
             {
@@ -322,7 +322,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // Return sends a key sequence so that Enter moves between fields.
         if (e.KeyCode == Keys.Return)
         {
-            SendKeys.Send(adv.ains(1114684991));
+            SendKeys.Send(StringTable.ains(1114684991));
         }
 
         bool handled = true;
@@ -619,7 +619,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void EditFirstNote(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(adv.ains(1115387992), adsn);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115387992), adsn);
         if (lookup.ShowAndGetResult() == 1)
         {
             adsn = lookup.GetSelectedValue();
@@ -629,7 +629,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void EditSecondNote(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(adv.ains(1115388019), adso);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115388019), adso);
         if (lookup.ShowAndGetResult() == 1)
         {
             adso = lookup.GetSelectedValue();
@@ -639,7 +639,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void EditThirdNote(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(adv.ains(1115463993), adsp);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115463993), adsp);
         if (lookup.ShowAndGetResult() == 1)
         {
             adsp = lookup.GetSelectedValue();
@@ -649,7 +649,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void EditFourthNote(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(adv.ains(1115464148), adsq);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115464148), adsq);
         if (lookup.ShowAndGetResult() == 1)
         {
             adsq = lookup.GetSelectedValue();
@@ -721,7 +721,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             // With no selected row, the index lookup throws and the code stays empty, so no detail
             // window opens.
             rowHandle = itemGridView.GetSelectedRows()[0];
-            code = itemGridView.GetRowCellValue(rowHandle, adv.ains(1114663675)).ToString();
+            code = itemGridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
         }
         catch (Exception)
         {
@@ -746,9 +746,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         // The confirmation is asked only under this setting. In every other case all rows are
         // repriced without asking.
-        if (AppSettings.aoml.Equals(adv.ains(1114680445)))
+        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)))
         {
-            if (MessageBox.Show(adv.ains(1115387907), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+            if (MessageBox.Show(StringTable.ains(1115387907), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
             {
                 return;
             }
@@ -783,20 +783,20 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         // The first fee lookup uses an empty item code and decides for the whole document which
         // branch is taken.
-        adrn.GetFeeDetails(customerLookup.EditValue.ToString(), code, out feeType, out discount1, out discount2, out discount3, out discount4);
+        appDataService.GetFeeDetails(customerLookup.EditValue.ToString(), code, out feeType, out discount1, out discount2, out discount3, out discount4);
         // In this branch the header percent comes from the document-level first discount, and each
         // row's discounts are reset to zero before the rate rules run.
-        if (feeType.Equals(adv.ains(1114840527)))
+        if (feeType.Equals(StringTable.ains(1114840527)))
         {
             baseAmountEdit.EditValue = 0m;
             baseAmountEdit.EditValue = discount1;
 
             foreach (DataRow row in table.Rows)
             {
-                code = ValueConverter.awcr(row[adv.ains(1114663675)]);
-                unit = ValueConverter.awcr(row[adv.ains(1114663655)]);
-                price = ValueConverter.awct(row[adv.ains(1114698715)]);
-                quantity = ValueConverter.awct(row[adv.ains(1114663786)]);
+                code = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                price = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                quantity = ValueConverter.awct(row[StringTable.ains(1114663786)]);
 
                 // The discounts are reset for each row so that values from the row before cannot
                 // leak into the rate rules.
@@ -805,25 +805,25 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 discount3 = 0;
                 discount4 = 0;
 
-                adrr.urd(code, unit,
+                priceCalculator.urd(code, unit,
                     out info1, out info2, out info3, out info4);
 
-                adrn.ApplyRateRules(code, planType, unit, GetSelectedDate(), quantity, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
+                appDataService.ApplyRateRules(code, planType, unit, GetSelectedDate(), quantity, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
 
                 netAmount = UiHelper.CalculateNetPrice(price, quantity, discount1, discount2, discount3, discount4);
                 // The row status is changed only when it does not already hold that one value, so
                 // a row marked that way keeps its mark.
-                if (!ValueConverter.awcr(row[adv.ains(1114638846)]).Equals(adv.ains(1114642196)))
+                if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                 {
-                    row[adv.ains(1114638846)] = adv.ains(1114642200);
+                    row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                 }
 
-                row[adv.ains(1114663786)] = quantity;
-                row[adv.ains(1114760780)] = discount1;
-                row[adv.ains(1114760946)] = discount2;
-                row[adv.ains(1114760883)] = discount3;
-                row[adv.ains(1114761076)] = discount4;
-                row[adv.ains(1114637804)] = netAmount;
+                row[StringTable.ains(1114663786)] = quantity;
+                row[StringTable.ains(1114760780)] = discount1;
+                row[StringTable.ains(1114760946)] = discount2;
+                row[StringTable.ains(1114760883)] = discount3;
+                row[StringTable.ains(1114761076)] = discount4;
+                row[StringTable.ains(1114637804)] = netAmount;
             }
         }
         else
@@ -834,32 +834,32 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             foreach (DataRow row in table.Rows)
             {
-                unit = ValueConverter.awcr(row[adv.ains(1114663655)]);
-                code = ValueConverter.awcr(row[adv.ains(1114663675)]);
-                price = ValueConverter.awct(row[adv.ains(1114698715)]);
-                quantity = ValueConverter.awct(row[adv.ains(1114663786)]);
+                unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
+                code = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
+                price = ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                quantity = ValueConverter.awct(row[StringTable.ains(1114663786)]);
 
-                adrr.urd(
+                priceCalculator.urd(
                     code, unit,
                     out info1, out info2, out info3, out info4);
 
-                adrn.GetFeeDetails(customerLookup.EditValue.ToString(), code, out feeType, out discount1, out discount2, out discount3, out discount4);
+                appDataService.GetFeeDetails(customerLookup.EditValue.ToString(), code, out feeType, out discount1, out discount2, out discount3, out discount4);
 
-                adrn.ApplyRateRules(code, planType, unit, GetSelectedDate(), quantity, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
+                appDataService.ApplyRateRules(code, planType, unit, GetSelectedDate(), quantity, ref discount1, ref discount2, ref discount3, ref discount4, string.Empty);
 
                 netAmount = UiHelper.CalculateNetPrice(price, quantity, discount1, discount2, discount3, discount4);
 
-                if (!ValueConverter.awcr(row[adv.ains(1114638846)]).Equals(adv.ains(1114642196)))
+                if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
                 {
-                    row[adv.ains(1114638846)] = adv.ains(1114642200);
+                    row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                 }
 
-                row[adv.ains(1114663786)] = quantity;
-                row[adv.ains(1114760780)] = discount1;
-                row[adv.ains(1114760946)] = discount2;
-                row[adv.ains(1114760883)] = discount3;
-                row[adv.ains(1114761076)] = discount4;
-                row[adv.ains(1114637804)] = netAmount;
+                row[StringTable.ains(1114663786)] = quantity;
+                row[StringTable.ains(1114760780)] = discount1;
+                row[StringTable.ains(1114760946)] = discount2;
+                row[StringTable.ains(1114760883)] = discount3;
+                row[StringTable.ains(1114761076)] = discount4;
+                row[StringTable.ains(1114637804)] = netAmount;
             }
         }
 
@@ -869,7 +869,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void SaveLastCode(object sender, EventArgs e)
     {
-        if (AppSettings.aoml.Equals(adv.ains(1114680445)))
+        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)))
         {
             if (!customerLookup.EditValue.ToString().Trim().Equals(lastCode.Trim()))
             {
@@ -880,7 +880,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void LookupCode(string code)
     {
-        string name = adrn.GetFirstNameFor(code);
+        string name = appDataService.GetFirstNameFor(code);
 
         if (name != string.Empty)
         {
@@ -948,23 +948,23 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     private void ResetDocument(object sender, EventArgs e)
     {
         // A user without add permission cannot start a new document.
-        if (!adse.hel(adv.ains(1115459159), PermissionChecker.AccessLevel.Add, true, out adux))
+        if (!permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Add, true, out adux))
         {
             return;
         }
 
         // A document that is already being edited or created must be finished before a new one can
         // start.
-        if (aduk == ValueConverter.EditMode.Edit || aduk == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
-            MessageBox.Show(string.Format(adv.ains(1114701672), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
 
             return;
         }
 
         // The mode is set to New before loading and configuring, because both steps depend on the
         // mode.
-        aduk = ValueConverter.EditMode.New;
+        editMode = ValueConverter.EditMode.New;
 
         LoadFormData();
         ConfigureForMode();
@@ -996,15 +996,15 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (fieldName == adv.ains(1114760759))
+        if (fieldName == StringTable.ains(1114760759))
         {
             try
             {
-                label = itemGridView.GetRowCellValue(e.RowHandle, adv.ains(1114887174)).ToString();
-                total = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, adv.ains(1114637804)));
-                amount = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, adv.ains(1114760759)));
+                label = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
+                total = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+                amount = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The price read here is not used again later on.
-                decimal price = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, adv.ains(1115372079)));
+                decimal price = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372079)));
             }
             catch (Exception)
             {
@@ -1021,13 +1021,13 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 // The change is worked out from the total and amount read before the edit, and
                 // from the new amount.
-                decimal change = adrr.ure(total, amount, label);
+                decimal change = priceCalculator.ure(total, amount, label);
 
-                itemGridView.SetRowCellValue(e.RowHandle, adv.ains(1114887174), label);
-                itemGridView.SetRowCellValue(e.RowHandle, adv.ains(1114760759), amount);
+                itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), label);
+                itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
                 // The same entered amount is written to both amount columns.
-                itemGridView.SetRowCellValue(e.RowHandle, adv.ains(1115372079), amount);
-                itemGridView.SetRowCellValue(e.RowHandle, adv.ains(1114833634), change);
+                itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), amount);
+                itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), change);
 
                 RefreshTotals();
             }

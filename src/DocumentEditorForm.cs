@@ -704,4 +704,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
     }
 
+    private string archiveKey;
+    private string customerGroup;
+    private string operatorId;
+    private bool web;
 }

@@ -32,14 +32,14 @@ internal sealed class DoubleValue : ValueBase
     {
         DoubleValue copy = new DoubleValue();
         copy.SetValue(this.value);
-        copy.gyg(this.aupx());
+        copy.SetTag(this.GetTag());
         return copy;
     }
 
     public override ValueBase CopyFrom(ValueBase source)
     {
-        this.gyg(source.aupx());
-        switch (source.gyg())
+        this.SetTag(source.GetTag());
+        switch (source.GetKind())
         {
             case 8:
                 this.SetValue(((DoubleValue)source).GetValue());
@@ -48,25 +48,25 @@ internal sealed class DoubleValue : ValueBase
                 this.SetValue((double)((FloatValue)source).GetFloat());
                 break;
             case 12:
-                this.SetValue((double)((Int32Holder)source).qix());
+                this.SetValue((double)((Int32Holder)source).GetValue());
                 break;
             case 26:
-                this.SetValue((double)((FlagValue)source).ahci());
+                this.SetValue((double)((FlagValue)source).GetValue());
                 break;
             case 1:
-                this.SetValue((double)((CharValue)source).aigx());
+                this.SetValue((double)((CharValue)source).GetValue());
                 break;
             case 13:
-                this.SetValue((double)((LongValue)source).uwj());
+                this.SetValue((double)((LongValue)source).GetValue());
                 break;
             case 17:
-                this.SetValue((double)((FloatValue2)source).uwh());
+                this.SetValue((double)((FloatValue2)source).GetValue());
                 break;
             case 16:
-                this.SetValue((double)((DoubleValue2)source).ayo());
+                this.SetValue((double)((DoubleValue2)source).GetValue());
                 break;
             case 3:
-                this.SetValue((double)((Int64Holder)source).aiqq());
+                this.SetValue((double)((Int64Holder)source).GetValue());
                 break;
             case 14:
                 this.SetValue((double)((UnsignedLongValue)source).GetValue());

@@ -137,11 +137,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
             String account = ValueConverter.awcr(row[StringTable.ains(1114927217)]);
 
-            // For these two types the posted amount comes from dateProvider.uri, not from the
+            // For these two types the posted amount comes from priceCalculator.uri, not from the
             // row's amount. A line is written only when that result is positive.
             if (paymentType.Equals(StringTable.ains(1115338168)) || paymentType.Equals(StringTable.ains(1114680627)))
             {
-                decimal lineAmount = dateProvider.uri(documentCode, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue), account, paymentType, ref writer);
+                decimal lineAmount = priceCalculator.uri(documentCode, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue), account, paymentType, ref writer);
 
                 // For this type the row's account is always replaced by a fixed journal account
                 // before posting.
@@ -156,24 +156,24 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                     // selected category instead.
                     if (AppSettings.aomf && paymentType.Equals(StringTable.ains(1114680627)))
                     {
-                        account = ledger.ajzn(categoryComboBox.EditValue.ToString());
+                        account = journalWriter.ajzn(categoryComboBox.EditValue.ToString());
                     }
                     // lineCounter is a form field and goes up only when a line is actually posted.
                     // This keeps line numbers consecutive across every call that shares it.
                     lineCounter++;
-                    ledger.ajzj(account, lineAmount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, String.Empty, ref writer);
+                    journalWriter.ajzj(account, lineAmount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, String.Empty, ref writer);
                 }
             }
             else if (amount > decimal.Zero)
             {
                 lineCounter++;
-                ledger.ajzj(account, amount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, String.Empty, ref writer);
+                journalWriter.ajzj(account, amount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, String.Empty, ref writer);
             }
         }
     }
 
     /// <summary>
-    /// Reads the linked entries stored for the document and queues a dateProvider.urd call for each
+    /// Reads the linked entries stored for the document and queues a priceCalculator.urd call for each
     /// one on the shared writer. It stops silently if the read fails.
     /// </summary>
     private void SaveLinkedEntries(String documentNumber, ref RecordWriter3 writer)
@@ -191,7 +191,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow row in table.Rows)
         {
             String lineId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-            dateProvider.urd(lineId, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1115346733)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref writer);
+            priceCalculator.urd(lineId, ValueConverter.awcr(row[StringTable.ains(1114679816)]), ValueConverter.awcr(row[StringTable.ains(1115346733)]), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ref writer);
         }
     }
 
@@ -218,7 +218,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             {
                 SaveLinkedEntries(documentCode, ref writer);
             }
-            dateProvider.ure(documentCode, currentUser, ref writer);
+            priceCalculator.ure(documentCode, currentUser, ref writer);
         }
 
         // Copy mode gives every detail row the same state first. The loop below therefore always
@@ -267,12 +267,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 lineKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
             }
 
-            dateProvider.ure(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), lineKey, ValueConverter.awcr(row[StringTable.ains(1115346733)]), documentCode, currentUser, Convert.ToString(categoryComboBox.EditValue), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref writer);
+            priceCalculator.ure(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), lineKey, ValueConverter.awcr(row[StringTable.ains(1115346733)]), documentCode, currentUser, Convert.ToString(categoryComboBox.EditValue), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref writer);
             // Linked entries are written only when AppSettings.aoop is 0, the same condition used
             // when clearing them.
             if (AppSettings.aoop == 0)
             {
-                dateProvider.urd(lineKey, documentCode, ValueConverter.awcr(row[StringTable.ains(1115346733)]), currentUser, categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryId, ref writer);
+                priceCalculator.urd(lineKey, documentCode, ValueConverter.awcr(row[StringTable.ains(1115346733)]), currentUser, categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryId, ref writer);
             }
         }
     }
@@ -284,10 +284,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadRecord(String documentNumber)
     {
-        dataAccess.aocl(StringTable.ains(1115386249));
-        dataAccess.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.aocl(StringTable.ains(1115386249));
+        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -298,7 +298,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // came back.
         if (!skipRepositorySave)
         {
-            comboLoader.SaveHistory(documentNumber, saveScript, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            appData.SaveHistory(documentNumber, saveScript, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
         }
 
         if (table != null && table.Rows.Count > 0)
@@ -367,10 +367,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         String rateUnit = String.Empty;
         decimal rateFactor = 0;
 
-        dataAccess.aocl(StringTable.ains(1115461446));
-        dataAccess.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.aocl(StringTable.ains(1115461446));
+        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -412,7 +412,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1114676363)] = ValueConverter.awcr(source[StringTable.ains(1114676363)]);
                 row[StringTable.ains(1115346733)] = ValueConverter.awcr(source[StringTable.ains(1115295113)]);
                 row[StringTable.ains(1115303027)] = ValueConverter.awcr(source[StringTable.ains(1115378684)]);
-                row[StringTable.ains(1114833634)] = dateProvider.ure(ValueConverter.awct(source[StringTable.ains(1114637804)]), ValueConverter.awct(source[StringTable.ains(1114760759)]), ValueConverter.awcr(source[StringTable.ains(1114773093)]));
+                row[StringTable.ains(1114833634)] = priceCalculator.ure(ValueConverter.awct(source[StringTable.ains(1114637804)]), ValueConverter.awct(source[StringTable.ains(1114760759)]), ValueConverter.awcr(source[StringTable.ains(1114773093)]));
                 row[StringTable.ains(1115372093)] = ValueConverter.awct(source[StringTable.ains(1115372093)]);
                 row[StringTable.ains(1114887458)] = ValueConverter.aopc(source[StringTable.ains(1114887458)]);
                 row[StringTable.ains(1114771203)] = ValueConverter.awcr(source[StringTable.ains(1114771203)]);
@@ -445,10 +445,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ReadRateInfo(String code, ref decimal rate, ref String unit, ref decimal factor)
     {
-        dataAccess.aocl(StringTable.ains(1115460697));
-        dataAccess.aocl(StringTable.ains(1115344292), (object)code);
+        queryRunner.aocl(StringTable.ains(1115460697));
+        queryRunner.aocl(StringTable.ains(1115344292), (object)code);
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -470,10 +470,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadLinkedEntries(String code)
     {
-        dataAccess.aocl(StringTable.ains(1115460663));
-        dataAccess.aocl(StringTable.ains(1115344292), (object)code);
+        queryRunner.aocl(StringTable.ains(1115460663));
+        queryRunner.aocl(StringTable.ains(1115344292), (object)code);
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -504,11 +504,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadDetailRows(String documentNumber)
     {
-        dataAccess.aocl(StringTable.ains(1115460959));
-        dataAccess.aocl(StringTable.ains(1114698231), (object)documentNumber);
-        dataAccess.aocl(StringTable.ains(1114839342), (object)currentUser);
+        queryRunner.aocl(StringTable.ains(1115460959));
+        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.aocl(StringTable.ains(1114839342), (object)currentUser);
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -534,10 +534,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadHeaderValues(String documentNumber)
     {
-        dataAccess.aocl(StringTable.ains(1115374323));
-        dataAccess.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.aocl(StringTable.ains(1115374323));
+        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -566,10 +566,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadLineItems(String documentNumber)
     {
-        dataAccess.aocl(StringTable.ains(1115374241));
-        dataAccess.aocl(StringTable.ains(1114698231), (object)documentNumber);
+        queryRunner.aocl(StringTable.ains(1115374241));
+        queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
         DataTable table = null;
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref table, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
         {
             return;
         }
@@ -615,7 +615,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Reprices every grid line from dateProvider.urf using the current status and amount, then
+    /// Reprices every grid line from priceCalculator.urf using the current status and amount, then
     /// marks each line changed. The enabled state is updated even when the grid has no table.
     /// </summary>
     private void RecalculateAmounts()
@@ -634,7 +634,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             row.BeginEdit();
             String itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
             String unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-            decimal price = dateProvider.urf(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
+            decimal price = priceCalculator.urf(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
             // The unit price is rounded to AppSettings.aohd places with the default midpoint rule,
             // which differs from the away-from-zero rounding used when posting.
             price = Math.Round(price, AppSettings.aohd);
@@ -671,7 +671,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     {
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
         {
-            if (!dec.hel(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out ReferenceCode))
+            if (!permissionChecker.hel(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out ReferenceCode))
             {
                 return;
             }
@@ -685,7 +685,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         // The document-in-use check is skipped for one reserved code. When avgg returns 2 the save
         // is abandoned, with a message only if showMessage is set.
-        if (documentNo.Trim().ToUpper() != StringTable.ains(1114698587) && dateProvider.avgg(documentCode, currentUser) == 2)
+        if (documentNo.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.avgg(documentCode, currentUser) == 2)
         {
             if (showMessage)
             {
@@ -717,7 +717,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             ValueConverter.awcd(50);
             if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
-                codeRegistry.WriteValue(displayCode);
+                cacheStore.WriteValue(displayCode);
             }
             editMode = ValueConverter.EditMode.Closed;
             ApplyModeButtons();
@@ -736,13 +736,13 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             ValueConverter.awcd(30);
             // Journal and linked entries are cleared before the document rows are deleted, all
             // within the same batch.
-            ledger.ajzj(documentCode, ref writer);
+            journalWriter.ajzj(documentCode, ref writer);
             if (AppSettings.aoop == 0)
             {
                 SaveLinkedEntries(documentCode, ref writer);
             }
-            dateProvider.ure(documentCode, currentUser, ref writer);
-            dateProvider.urh(documentCode, StringTable.ains(1115457985), ref writer);
+            priceCalculator.ure(documentCode, currentUser, ref writer);
+            priceCalculator.urh(documentCode, StringTable.ains(1115457985), ref writer);
             PostLedgerRows(documentCode, ref writer);
 
             ValueConverter.awcd(60);
@@ -772,7 +772,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 // The reserved code is never written back to the code registry.
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                 {
-                    codeRegistry.WriteValue(displayCode);
+                    cacheStore.WriteValue(displayCode);
                 }
 
                 editMode = ValueConverter.EditMode.Closed;

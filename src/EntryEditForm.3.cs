@@ -35,14 +35,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
                 // Standard mode writes three entries per row through the same writer, in this
                 // order: a transfer, a stock-out and a stock entry.
-                dateProvider.PostTransfer(storeCode, documentCode,
+                priceCalculator.PostTransfer(storeCode, documentCode,
                     ValueConverter.ToText(row[StringTable.Get(1115295113)]), lineUnit, ref writer);
-                dateProvider.PostStockOut(ValueConverter.ToText(row[StringTable.Get(1115346733)]),
+                priceCalculator.PostStockOut(ValueConverter.ToText(row[StringTable.Get(1115346733)]),
                     ValueConverter.ToText(row[StringTable.Get(1115378684)]),
                     ValueConverter.ToText(row[StringTable.Get(1114663675)]),
                     ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]) * decimal.MinusOne,
                     ValueConverter.ToText(row[StringTable.Get(1114663655)]), unitCost, ref writer);
-                dateProvider.PostStockEntry(lineUnit, lastPartyId,
+                priceCalculator.PostStockEntry(lineUnit, lastPartyId,
                     ValueConverter.ToText(row[StringTable.Get(1114663403)]),
                     decimal.MinusOne * ValueConverter.ToDecimal(row[StringTable.Get(1114679962)]), unitCost,
                     ValueConverter.ToText(row[StringTable.Get(1114682231)]), false, ref writer);
@@ -55,12 +55,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 // Simple mode posts the net amount, which is the line total minus the tax computed
                 // on it. For example, if CalculateTax returns 20.00 on a total of 120.00, then
                 // 100.00 is posted.
-                decimal netAmount = lineTotal - dateProvider.CalculateTax(lineTotal,
+                decimal netAmount = lineTotal - priceCalculator.CalculateTax(lineTotal,
                     ValueConverter.ToDecimal(row[StringTable.Get(1114887345)]),
                     ValueConverter.ToText(row[StringTable.Get(1114773093)]));
                 string unitCode = ValueConverter.ToText(row[StringTable.Get(1115378684)]);
 
-                dateProvider.PostSale(unitCode, storeCode, documentCode, amountEdit2.Text,
+                priceCalculator.PostSale(unitCode, storeCode, documentCode, amountEdit2.Text,
                     ValueConverter.ToText(row[StringTable.Get(1114663214)]),
                     ValueConverter.ToDecimal(row[StringTable.Get(1114679962)]),
                     ValueConverter.ToText(row[StringTable.Get(1114663403)]), netAmount,
@@ -84,7 +84,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     private void SaveRecord(object pSender, EventArgs e)
     {
         // Without edit access nothing changes.
-        if (!dec.HasAccess(StringTable.Get(1115457845), PermissionChecker.AccessLevel.Edit, true, out ReferenceCode))
+        if (!permissionChecker.HasAccess(StringTable.Get(1115457845), PermissionChecker.AccessLevel.Edit, true, out ReferenceCode))
             return;
 
         #region code
@@ -147,7 +147,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         if (documentNo.Trim().ToUpper() != StringTable.Get(1114698587))
         {
             // A status of 2 blocks deletion of the line.
-            if (dateProvider.GetLineStatus(documentCode, itemCode, lineKey, currentUser) == 2)
+            if (priceCalculator.GetLineStatus(documentCode, itemCode, lineKey, currentUser) == 2)
             {
                 MessageBox.Show(String.Format(StringTable.Get(1115374050), itemCode), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -199,7 +199,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             quantity = (decimal)(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114698715)));
             lineStatus = (gridView.GetRowCellValue(rowHandle, StringTable.Get(1114638846))).ToString();
             binCode = (gridView.GetRowCellValue(rowHandle, StringTable.Get(1115303027))).ToString();
-            dateProvider.PrepareDiscount(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
+            priceCalculator.PrepareDiscount(itemCode, unit, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
             conversionRate = (decimal)(gridView.GetRowCellValue(rowHandle, StringTable.Get(1115372093)));
         }
         catch (Exception)
@@ -285,8 +285,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         editableColumn.OptionsColumn.AllowEdit = false;
 
-        auditLog.LoadPictureAndCaption(itemCode, logoEdit, infoLabel);
-        comboLoader.FillRepositoryByQuery(statusRepository, itemCode);
+        itemLookup.LoadPictureAndCaption(itemCode, logoEdit, infoLabel);
+        appData.FillRepositoryByQuery(statusRepository, itemCode);
     }
 
     private void HandleCellValueChanged(object pSender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
@@ -387,8 +387,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
             price = Math.Round(price, AppSettings.AmountDecimals);
             basePrice = Math.Round(basePrice, AppSettings.AmountDecimals);
-            vatAmount = dateProvider.CalculateVat(price, vatRate, vatCode);
-            conversionRate = dateProvider.GetConversionRate(itemCode, unit, decimal.One);
+            vatAmount = priceCalculator.CalculateVat(price, vatRate, vatCode);
+            conversionRate = priceCalculator.GetConversionRate(itemCode, unit, decimal.One);
             lineKey = string.Empty;
 
             // A row with no line number yet, or a row where reading it threw, is treated as new.
@@ -447,7 +447,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), 0);
             }
 
-            comboLoader.FillRepositoryByQuery(statusRepository, itemCode);
+            appData.FillRepositoryByQuery(statusRepository, itemCode);
         }
         else if (e.Column.FieldName.Equals(StringTable.Get(1115415788)))
         {
@@ -510,7 +510,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 amount = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804))), AppSettings.AmountDecimals);
                 vatRate = Math.Abs(Convert.ToDecimal(newValue));
                 vatCode = (gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174))).ToString();
-                vatAmount = dateProvider.CalculateVat(amount, vatRate, vatCode);
+                vatAmount = priceCalculator.CalculateVat(amount, vatRate, vatCode);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), vatAmount);
                 MarkRowChanged(e.RowHandle, lineStatus);
             }
@@ -547,7 +547,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // rounded line amount just written, not from the price.
         MarkRowChanged(rowHandle, lineStatus);
         decimal vatRate = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760759)));
-        decimal vatAmount = dateProvider.CalculateVat(amount, vatRate, vatCode);
+        decimal vatAmount = priceCalculator.CalculateVat(amount, vatRate, vatCode);
         gridView.SetRowCellValue(rowHandle, StringTable.Get(1114833634), vatAmount);
     }
 
@@ -601,7 +601,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         if (focusedField.Equals(StringTable.Get(1114663655)))
         {
             unit = e.Value.ToString();
-            price = dateProvider.CalculatePrice(itemCode, secondUnit, unit, basePrice);
+            price = priceCalculator.CalculatePrice(itemCode, secondUnit, unit, basePrice);
             price = Math.Round(price, AppSettings.AmountDecimals);
             gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663786), price);
 
@@ -609,12 +609,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             decimal amount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
             decimal vatRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
             string vatCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)));
-            decimal vatAmount = dateProvider.CalculateVat(amount, vatRate, vatCode);
+            decimal vatAmount = priceCalculator.CalculateVat(amount, vatRate, vatCode);
             gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), vatAmount);
 
             // The conversion rate is refreshed for the newly chosen unit so that later quantity
             // conversions use it.
-            decimal conversionRate = dateProvider.GetConversionRate(itemCode, unit, decimal.One);
+            decimal conversionRate = priceCalculator.GetConversionRate(itemCode, unit, decimal.One);
             gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1115372093), conversionRate);
         }
     }

@@ -45,7 +45,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			_unitCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
 			_linkKey = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115346733)));
 			_refCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115303027)));
-			dateProvider.urf(_dsc1, _dsn1, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
+			priceCalculator.urf(_dsc1, _dsn1, statusEdit.Text, Convert.ToDecimal(amountEdit.EditValue));
 			_rate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
 		}
 		catch (Exception ex) { }
@@ -138,9 +138,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			// An empty code is accepted as is, with no lookup.
 			if (_proCode.ToString().Equals(string.Empty)) { return; }
 			_proCode = _proCode.Trim();
-			auditLog.arqj(((object)categoryComboBox.EditValue).ToString());
+			itemLookup.arqj(((object)categoryComboBox.EditValue).ToString());
 
-			int _getAfterSearchResult = auditLog.arqj(_proCode, logoEdit, infoLabel, ref _productName, ref _unitCode, ref _vat, ref _groupCode, ref _price, ref _typeCode, ((object)customerLookup.EditValue).ToString(), discountTypeEdit.Text, ref _plugCode, ValueConverter.SearchScope.All, true, ref _priceShow, ref _remarks, ref _priceModel, ref _saleType, ref _priceSet, ref _taxRate, ref _pcs, ref _totalRP, ref _totalPrice, ValueConverter.CalcOption.Include, StringTable.ains(1114870927), string.Empty, string.Empty, string.Empty, Convert.ToDateTime(dateEdit.EditValue), ref _barcodeCus, ref _descriptionProduct, ref _serialNumber);
+			int _getAfterSearchResult = itemLookup.arqj(_proCode, logoEdit, infoLabel, ref _productName, ref _unitCode, ref _vat, ref _groupCode, ref _price, ref _typeCode, ((object)customerLookup.EditValue).ToString(), discountTypeEdit.Text, ref _plugCode, ValueConverter.SearchScope.All, true, ref _priceShow, ref _remarks, ref _priceModel, ref _saleType, ref _priceSet, ref _taxRate, ref _pcs, ref _totalRP, ref _totalPrice, ValueConverter.CalcOption.Include, StringTable.ains(1114870927), string.Empty, string.Empty, string.Empty, Convert.ToDateTime(dateEdit.EditValue), ref _barcodeCus, ref _descriptionProduct, ref _serialNumber);
 			// The lookup results 0 and 1 both count as found. Any other result rejects the value.
 			if (_getAfterSearchResult == 0 || _getAfterSearchResult == 1)
 			{
@@ -235,7 +235,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			}
 		}
 		// Runs on every close that gets past the prompts above.
-		comboLoader.afko(documentNo, saveScript, false, string.Empty, string.Empty);
+		appData.afko(documentNo, saveScript, false, string.Empty, string.Empty);
 		ValueConverter.aope(UiHelper.arsr);
 	}
 	/// <summary>
@@ -254,9 +254,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		LookupDialog _lookupDialog = new LookupDialog();
 		if (_lookupDialog.aurc() == 1)
 		{
-			comboLoader.afko(customerLookup, StringTable.ains(1114699693));
+			appData.afko(customerLookup, StringTable.ains(1114699693));
 			customerLookup.EditValue = _lookupDialog.hpf();
-			statusEdit.EditValue = comboLoader.afkt(_lookupDialog.hpf());
+			statusEdit.EditValue = appData.afkt(_lookupDialog.hpf());
 			return;
 		}
 		// When the dialog does not return 1, the selection is cleared instead of keeping the old
@@ -285,7 +285,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		if (!AppSettings.aoly) { return; }
 		decimal _amount = 0;
 		string _text = string.Empty;
-		comboLoader.afko(statusEdit.Text, ref _amount, ref branchCode, ref _text, ref _text, ref _text);
+		appData.afko(statusEdit.Text, ref _amount, ref branchCode, ref _text, ref _text, ref _text);
 		amountEdit.EditValue = _amount;
 		RecalculateAmounts();
 	}
@@ -310,7 +310,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		string _extra = string.Empty;
 		int _count = 0;
 		decimal _amount = 0;
-		comboLoader.afko(((object)customerLookup.EditValue).ToString(), out _name, out _note, out _status, out _discountType, out _extra, out _count, out _amount, out adjustmentMode, out baseAmount, out lastDocument, out batchNumber);
+		appData.afko(((object)customerLookup.EditValue).ToString(), out _name, out _note, out _status, out _discountType, out _extra, out _count, out _amount, out adjustmentMode, out baseAmount, out lastDocument, out batchNumber);
 		statusEdit.EditValue = _status;
 		notesMemo.Text = _note;
 		discountTypeEdit.EditValue = _discountType;
@@ -816,11 +816,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			MessageBox.Show(StringTable.ains(1115459814), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
-		dataAccess.aocl(StringTable.ains(1115344559));
-		dataAccess.aocl(StringTable.ains(1114869133), (object)code);
+		queryRunner.aocl(StringTable.ains(1115344559));
+		queryRunner.aocl(StringTable.ains(1114869133), (object)code);
 		_table = null;
 		// A result above 0 ends the method with no new line and no recalculation.
-		if (dataAccess.aocl(StringTable.ains(1114678444), ref _table, true) > 0)
+		if (queryRunner.aocl(StringTable.ains(1114678444), ref _table, true) > 0)
 		{
 			return;
 		}

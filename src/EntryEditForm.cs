@@ -24,7 +24,7 @@ public sealed partial class EntryEditForm : XtraForm
         // In Edit mode, the permission check runs only when the form is not closing and the record
         // is not a copy. The check also fills ReferenceCode, which the header and the audit entry
         // later write out.
-        if (((this.editMode == ValueConverter.EditMode.Edit) && !this.isClosing) && (!this.isCopyMode && !this.permissionService.hel(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out this.ReferenceCode)))
+        if (((this.editMode == ValueConverter.EditMode.Edit) && !this.isClosing) && (!this.isCopyMode && !this.permissionChecker.hel(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out this.ReferenceCode)))
         {
             return result;
         }
@@ -106,7 +106,7 @@ public sealed partial class EntryEditForm : XtraForm
                 // check fires on every later edit.
                 if ((this.lastPartyId != string.Empty) && (this.categoryComboBox.EditValue.ToString() != this.lastPartyId))
                 {
-                    bool partyActive = this.comboLoader.avrl(this.categoryComboBox.EditValue.ToString());
+                    bool partyActive = this.appData.avrl(this.categoryComboBox.EditValue.ToString());
                     message = string.Empty;
                     if (!partyActive)
                     {
@@ -118,7 +118,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             else
             {
-                bool partyActive = this.comboLoader.avrl(this.categoryComboBox.EditValue.ToString());
+                bool partyActive = this.appData.avrl(this.categoryComboBox.EditValue.ToString());
                 message = string.Empty;
                 if (!partyActive)
                 {
@@ -170,7 +170,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             // The number must be unused both in the main table and in the table named by
             // sourcePrefix. A match in either one stops the save before anything is written.
-            status = this.dataAccess.aocl(this.saveScript, StringTable.ains(1114679816), code);
+            status = this.queryRunner.aocl(this.saveScript, StringTable.ains(1114679816), code);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), code);
@@ -178,7 +178,7 @@ public sealed partial class EntryEditForm : XtraForm
                 this.codeEdit.Focus();
                 return result;
             }
-            status = this.dataAccess.aocl(this.sourcePrefix, StringTable.ains(1114679816), code);
+            status = this.queryRunner.aocl(this.sourcePrefix, StringTable.ains(1114679816), code);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), code);
@@ -195,13 +195,13 @@ public sealed partial class EntryEditForm : XtraForm
             }
             else
             {
-                postingDate = this.dateProvider.urd();
+                postingDate = this.priceCalculator.urd();
             }
             // The period check against detailTable runs only when the table test passes. A
             // non-empty message stops the save.
             if (ValueConverter.aopc(table))
             {
-                string periodMessage = this.comboLoader.afko(this.detailTable, postingDate);
+                string periodMessage = this.appData.afko(this.detailTable, postingDate);
                 if (periodMessage != string.Empty)
                 {
                     message = periodMessage;
@@ -215,7 +215,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             // A non-empty message from this table check stops the save. On the closing path that
             // message is returned only through resultMessage.
-            message = this.comboLoader.afkp(table, postingDate, StringTable.ains(1114680248));
+            message = this.appData.afkp(table, postingDate, StringTable.ains(1114680248));
             if (message != string.Empty)
             {
                 resultMessage = message;
@@ -337,28 +337,28 @@ public sealed partial class EntryEditForm : XtraForm
                 // The net price is the row price minus the amount the provider works out from that
                 // price, the subtotal column and the row's batch value. For example, 100 minus 10
                 // gives 90.
-                decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.dateProvider.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
                 decimal cost = ValueConverter.awct(row[StringTable.ains(1114887407)]);
                 // The new line queues an entry with quantity as the first amount and zero as the
                 // second. In the Edit path the same call gets new and old values, so here there is
                 // no earlier value to offset.
-                this.dateProvider.urd(lineId, itemCode, quantity, 0M, unit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref insertWriter);
+                this.priceCalculator.urd(lineId, itemCode, quantity, 0M, unit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref insertWriter);
                 // The posting mode picks the stock entries. Standard mode queues per-item entries,
                 // with an extra one for the listed line type. Detailed mode queues one entry with
                 // the net price and cost.
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
-                    this.dateProvider.urd(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref insertWriter);
+                    this.priceCalculator.urd(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref insertWriter);
                     if (lineType.Equals(StringTable.ains(1114674954)))
                     {
-                        this.dateProvider.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
+                        this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
                     }
-                    this.dateProvider.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
+                    this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                 {
                     string location = ValueConverter.awcr(row[StringTable.ains(1115303027)]);
-                    this.dateProvider.urd(stockLineId, code, location, postingDate, this.currentUser, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref insertWriter);
+                    this.priceCalculator.urd(stockLineId, code, location, postingDate, this.currentUser, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref insertWriter);
                 }
                 processed++;
                 if (!this.isClosing)
@@ -372,7 +372,7 @@ public sealed partial class EntryEditForm : XtraForm
             // number from documentNo to code inside the same batch.
             if (!this.documentNo.Equals(code))
             {
-                this.codeRegistry.alvk(this.documentNo, code, ref insertWriter);
+                this.cacheStore.alvk(this.documentNo, code, ref insertWriter);
             }
             this.SaveDetailRows(ref insertWriter);
             // For the listed discount type, zero is passed as the subtotal to the journal.
@@ -395,7 +395,7 @@ public sealed partial class EntryEditForm : XtraForm
             // The journal call fills only three account slots. The unused slots get empty strings
             // and zero values. lineCounter is advanced by reference and reset to 0 right after the
             // call, so the next save starts again from zero.
-            this.ledger.ajzj(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.ajzf, this.currentUser, ref insertWriter);
+            this.journalWriter.ajzj(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.ajzf, this.currentUser, ref insertWriter);
             this.lineCounter = 0;
             // The single commit. A status of 0 means success, and any other value leaves the form
             // in its current mode, except -2 in the Add path.
@@ -424,7 +424,7 @@ public sealed partial class EntryEditForm : XtraForm
                 {
                     if (!this.isClosing)
                     {
-                        string warning = this.comboLoader.afko(postingDate);
+                        string warning = this.appData.afko(postingDate);
                         if (warning != string.Empty)
                         {
                             message = message + warning;
@@ -476,7 +476,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             // A status of 0 means the stored document is gone. The form drops to mode None and
             // nothing is written.
-            status = this.dataAccess.aocl(this.saveScript, StringTable.ains(1114679816), this.documentNo);
+            status = this.queryRunner.aocl(this.saveScript, StringTable.ains(1114679816), this.documentNo);
             if (status == 0)
             {
                 message = string.Format(StringTable.ains(1114697974), this.documentNo);
@@ -489,7 +489,7 @@ public sealed partial class EntryEditForm : XtraForm
             // refused and the editor goes back to documentNo.
             if (!code.Equals(this.documentNo))
             {
-                status = this.dataAccess.aocl(this.saveScript, StringTable.ains(1114679816), code);
+                status = this.queryRunner.aocl(this.saveScript, StringTable.ains(1114679816), code);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), code);
@@ -497,7 +497,7 @@ public sealed partial class EntryEditForm : XtraForm
                     this.codeEdit.Focus();
                     return result;
                 }
-                status = this.dataAccess.aocl(this.sourcePrefix, StringTable.ains(1114679816), code);
+                status = this.queryRunner.aocl(this.sourcePrefix, StringTable.ains(1114679816), code);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), code);
@@ -519,7 +519,7 @@ public sealed partial class EntryEditForm : XtraForm
             postingDate = new DateTime(this.dateEdit.DateTime.Year, this.dateEdit.DateTime.Month, this.dateEdit.DateTime.Day, this.dateEdit.DateTime.Hour, this.dateEdit.DateTime.Minute, this.dateEdit.DateTime.Second);
             if (ValueConverter.aopc(table))
             {
-                string periodMessage = this.comboLoader.afko(this.detailTable, postingDate);
+                string periodMessage = this.appData.afko(this.detailTable, postingDate);
                 if (periodMessage != string.Empty)
                 {
                     message = periodMessage;
@@ -531,7 +531,7 @@ public sealed partial class EntryEditForm : XtraForm
                     return result;
                 }
             }
-            message = this.comboLoader.afkp(table, postingDate, StringTable.ains(1114680248));
+            message = this.appData.afkp(table, postingDate, StringTable.ains(1114680248));
             if (message != string.Empty)
             {
                 resultMessage = message;
@@ -631,25 +631,25 @@ public sealed partial class EntryEditForm : XtraForm
                         {
                             // The reversals use negative quantities and lastPartyId, the party the
                             // line was posted under.
-                            this.dateProvider.urd(ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ValueConverter.awct(removedRow[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.awcr(removedRow[StringTable.ains(1114663655)]), ValueConverter.awct(removedRow[StringTable.ains(1114959212)]), ref updateWriter);
-                            this.dateProvider.urd(ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), this.lastPartyId, ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.awct(savedRow[StringTable.ains(1114698715)]), ValueConverter.awct(savedRow[StringTable.ains(1114959212)]), savedUser, false, ref updateWriter);
-                            this.dateProvider.urd(lineId, ValueConverter.awcr(savedRow[StringTable.ains(1114679816)]), ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ref updateWriter);
+                            this.priceCalculator.urd(ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ValueConverter.awct(removedRow[StringTable.ains(1114698715)]) * decimal.MinusOne, ValueConverter.awcr(removedRow[StringTable.ains(1114663655)]), ValueConverter.awct(removedRow[StringTable.ains(1114959212)]), ref updateWriter);
+                            this.priceCalculator.urd(ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), this.lastPartyId, ValueConverter.awcr(savedRow[StringTable.ains(1114663655)]), decimal.MinusOne * ValueConverter.awct(savedRow[StringTable.ains(1114698715)]), ValueConverter.awct(savedRow[StringTable.ains(1114959212)]), savedUser, false, ref updateWriter);
+                            this.priceCalculator.urd(lineId, ValueConverter.awcr(savedRow[StringTable.ains(1114679816)]), ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), ValueConverter.awcr(savedRow[StringTable.ains(1114663675)]), ref updateWriter);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                         {
-                            decimal netPrice = ValueConverter.awct(savedRow[StringTable.ains(1114666594)]) - this.dateProvider.urd(ValueConverter.awct(savedRow[StringTable.ains(1114666594)]), ValueConverter.awct(savedRow[StringTable.ains(1114887345)]), ValueConverter.awcr(savedRow[StringTable.ains(1114773093)]));
+                            decimal netPrice = ValueConverter.awct(savedRow[StringTable.ains(1114666594)]) - this.priceCalculator.urd(ValueConverter.awct(savedRow[StringTable.ains(1114666594)]), ValueConverter.awct(savedRow[StringTable.ains(1114887345)]), ValueConverter.awcr(savedRow[StringTable.ains(1114773093)]));
                             decimal cost = ValueConverter.awct(savedRow[StringTable.ains(1114887407)]);
                             string unitName = ValueConverter.awcr(savedRow[StringTable.ains(1114663403)]);
                             string location = ValueConverter.awcr(savedRow[StringTable.ains(1114663214)]);
                             decimal amount = ValueConverter.awct(savedRow[StringTable.ains(1114679962)]);
                             string reference = ValueConverter.awcr(savedRow[StringTable.ains(1115378684)]);
-                            this.dateProvider.urd(reference, lineId, code, this.lastPartyId, location, amount, unitName, netPrice, cost, ref updateWriter);
+                            this.priceCalculator.urd(reference, lineId, code, this.lastPartyId, location, amount, unitName, netPrice, cost, ref updateWriter);
                         }
                         // The removed value is the quantity times the provider's figure for the
                         // item and unit. For example, 3 times 12 gives 36, and that value is
                         // passed as the old amount with zero as the new one.
-                        decimal removedValue = removedQuantity * this.dateProvider.avgl(savedItem, removedUnit, ref updateWriter);
-                        this.dateProvider.urd(lineId, savedItem, 0M, removedValue, removedUnit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
+                        decimal removedValue = removedQuantity * this.priceCalculator.avgl(savedItem, removedUnit, ref updateWriter);
+                        this.priceCalculator.urd(lineId, savedItem, 0M, removedValue, removedUnit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
                         updateWriter.ojc(RecordWriter3.BatchAction.Delete, this.removeScript);
                         updateWriter.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
                         updateWriter.ojf();
@@ -724,27 +724,27 @@ public sealed partial class EntryEditForm : XtraForm
                         // becomes 3 at 5, so 10 becomes 15, and both values go to the provider.
                         decimal newValue = newQuantity * newRate;
                         decimal oldValue = oldQuantity * oldRate;
-                        this.dateProvider.urd(lineId, newItem, newValue, oldValue, newUnit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
+                        this.priceCalculator.urd(lineId, newItem, newValue, oldValue, newUnit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
-                                this.dateProvider.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), newRate, ref updateWriter);
+                                this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), newRate, ref updateWriter);
                                 // The old item and party are reversed and the new ones booked in
                                 // one call. This happens only for the listed line type.
-                                this.dateProvider.urd(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
-                                this.dateProvider.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateWriter);
-                                this.dateProvider.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, newItem, newQuantity, newUnit, newRate, ref updateWriter);
+                                this.priceCalculator.urd(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
+                                this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, oldItem, oldQuantity * decimal.MinusOne, oldUnit, oldRate, ref updateWriter);
+                                this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, newItem, newQuantity, newUnit, newRate, ref updateWriter);
                             }
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                         {
-                            decimal oldNetPrice = ValueConverter.awct(savedRow[StringTable.ains(1114663786)]) - this.dateProvider.urd(ValueConverter.awct(savedRow[StringTable.ains(1114663786)]), ValueConverter.awct(savedRow[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            decimal oldNetPrice = ValueConverter.awct(savedRow[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(savedRow[StringTable.ains(1114663786)]), ValueConverter.awct(savedRow[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
                             decimal oldCost = ValueConverter.awct(savedRow[StringTable.ains(1114887407)]);
-                            decimal newNetPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.dateProvider.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            decimal newNetPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
                             decimal newCost = ValueConverter.awct(row[StringTable.ains(1114887407)]);
                             string warehouse = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
-                            this.dateProvider.urd(lineId, code, warehouse, newItem, this.lastPartyId, oldQuantity, oldUnit, oldNetPrice, oldCost, this.categoryComboBox.Text, newQuantity, newUnit, newNetPrice, newCost, ref updateWriter);
+                            this.priceCalculator.urd(lineId, code, warehouse, newItem, this.lastPartyId, oldQuantity, oldUnit, oldNetPrice, oldCost, this.categoryComboBox.Text, newQuantity, newUnit, newNetPrice, newCost, ref updateWriter);
                         }
                     }
                     else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
@@ -790,22 +790,22 @@ public sealed partial class EntryEditForm : XtraForm
                         }
                         updateWriter.ojf();
                         decimal value = quantity * rate;
-                        this.dateProvider.urd(newLineId, itemCode, value, 0M, unit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
+                        this.priceCalculator.urd(newLineId, itemCode, value, 0M, unit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
                         if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
-                                this.dateProvider.urd(newLineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
+                                this.priceCalculator.urd(newLineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
                             }
-                            this.dateProvider.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
-                            this.dateProvider.urd(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref updateWriter);
+                            this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
+                            this.priceCalculator.urd(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref updateWriter);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                         {
-                            decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.dateProvider.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
                             decimal cost = ValueConverter.awct(row[StringTable.ains(1114887407)]);
                             string stockLineId = newLineId;
-                            this.dateProvider.urd(stockLineId, code, ValueConverter.awcr(row[StringTable.ains(1115303027)]), postingDate, this.currentUser, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
+                            this.priceCalculator.urd(stockLineId, code, ValueConverter.awcr(row[StringTable.ains(1115303027)]), postingDate, this.currentUser, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
                         }
                     }
                     else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
@@ -820,16 +820,16 @@ public sealed partial class EntryEditForm : XtraForm
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
-                                this.dateProvider.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), itemCode, quantity, unit, rate, ref updateWriter);
+                                this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), itemCode, quantity, unit, rate, ref updateWriter);
                             }
-                            this.dateProvider.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, itemCode, quantity, unit, rate, ref updateWriter);
+                            this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, itemCode, quantity, unit, rate, ref updateWriter);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                         {
-                            decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.dateProvider.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
                             decimal cost = ValueConverter.awct(row[StringTable.ains(1114887407)]);
                             string warehouse = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
-                            this.dateProvider.urd(warehouse, code, ValueConverter.awcr(row[StringTable.ains(1115303027)]), postingDate, this.currentUser, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
+                            this.priceCalculator.urd(warehouse, code, ValueConverter.awcr(row[StringTable.ains(1115303027)]), postingDate, this.currentUser, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
                         }
                     }
                     else
@@ -853,7 +853,7 @@ public sealed partial class EntryEditForm : XtraForm
                         // lastPartyId.
                         if (!this.lastPartyId.Equals(this.categoryComboBox.Text))
                         {
-                            this.dateProvider.urd(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
+                            this.priceCalculator.urd(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
                         }
                     }
                     processed++;
@@ -866,12 +866,12 @@ public sealed partial class EntryEditForm : XtraForm
             savedLines = null;
             if (!this.documentNo.Equals(code))
             {
-                this.codeRegistry.alvk(this.documentNo, code, ref updateWriter);
+                this.cacheStore.alvk(this.documentNo, code, ref updateWriter);
             }
             this.SaveDetailRows(ref updateWriter);
             // The existing journal for documentNo is handled in the batch before the journal
             // entries are posted again.
-            this.ledger.ajzj(this.documentNo, ref updateWriter);
+            this.journalWriter.ajzj(this.documentNo, ref updateWriter);
             if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
             {
                 subtotal = new decimal();
@@ -886,7 +886,7 @@ public sealed partial class EntryEditForm : XtraForm
                 this.PostPaymentLines(ref updateWriter, note, StringTable.ains(1114680627), StringTable.ains(1114675178), postingDate);
             }
             this.PostPaymentLines(ref updateWriter, note, StringTable.ains(1115338168), StringTable.ains(1114675130), postingDate);
-            this.ledger.ajzj(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.ajzf, this.currentUser, ref updateWriter);
+            this.journalWriter.ajzj(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.ajzf, this.currentUser, ref updateWriter);
             this.lineCounter = 0;
             // The single commit for the update path. documentNo and lastPartyId stay unchanged
             // until it succeeds.
@@ -911,7 +911,7 @@ public sealed partial class EntryEditForm : XtraForm
                 {
                     if (!this.isClosing)
                     {
-                        string warning = this.comboLoader.afko(postingDate);
+                        string warning = this.appData.afko(postingDate);
                         if (warning != string.Empty)
                         {
                             message = message + warning;
@@ -947,4 +947,36 @@ public sealed partial class EntryEditForm : XtraForm
         }
         return result;
     }
+    private string accountCode;
+    private string adjustmentMode;
+    private decimal baseAmount;
+    private string batchNumber;
+    private string branchCode;
+    private System.Data.DataTable codeTable;
+    private string costCode;
+    private string currentUser;
+    private string dateMode;
+    private decimal del;
+    private System.Data.DataTable detailTable;
+    private string documentNo;
+    private bool gridDirty;
+    private bool isClosing;
+    private bool isCopyMode;
+    private bool isNew;
+    private bool isReady;
+    private int itemCount;
+    private LineItem itemsCache;
+    private string lastDocument;
+    private string[] lastPartyId;
+    private string lastSearch;
+    private int lineCounter;
+    private string ownerName;
+    private string removeScript;
+    private string saveScript;
+    private bool skipRepositorySave;
+    private LineItem snapshot;
+    private string sourcePrefix;
+    private string taxCode;
+    private decimal totalQuantity;
+    private decimal totalValue;
 }

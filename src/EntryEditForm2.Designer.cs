@@ -1220,4 +1220,9 @@ public sealed partial class EntryEditForm2 : XtraForm
         this.summaryPanel.PerformLayout();
         base.ResumeLayout(false);
     }
+    private LabelControl grossTotalCaption;
+    private System.Windows.Forms.Panel infoPanel;
+    private TextEdit numberEdit;
+    private SimpleButton reportButton;
+    private DevExpress.XtraEditors.PanelControl sidePanel;
 }

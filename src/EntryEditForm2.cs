@@ -780,4 +780,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
         codeEdit.Text = "SẼ ĐƯỢC SINH TỰ ĐỘNG KHI GHI";
         recordKey = codeEdit.Text;
     }
+    private bool btnReport;
+    private System.DateTime dns;
+    private DevExpress.XtraEditors.PictureEdit itemPicture;
 }

@@ -664,7 +664,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 		itemDetailForm.ShowDialog();
 	}
 
-	private void SuppressGridPopup(object sender, PopupMenuShowingEventArgs e)
+	private void SuppressGridPopup(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
 	{
 		e.Allow = false;
 	}

@@ -1,5 +1,5 @@
 internal sealed class EntryState : RecordBase {
-    private FieldDescriptor2 target;
+    private FieldDescriptor target;
     private string code;
     private bool isEnabled;
 
@@ -8,9 +8,9 @@ internal sealed class EntryState : RecordBase {
     /// </summary>
     public override byte GetKind() { return 1; }
 
-    public FieldDescriptor2 Target() { return this.target; }
+    public FieldDescriptor Target() { return this.target; }
 
-    public void Target(FieldDescriptor2 value) { this.target = value; }
+    public void Target(FieldDescriptor value) { this.target = value; }
 
     public string Code() { return this.code; }
 

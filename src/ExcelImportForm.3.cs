@@ -237,11 +237,11 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     {
                         // Cell 54 may be numeric or text. Any other cell type falls back to the
                         // default goods type.
-                        if (cell.CellType == NPOI.SS.UserModel.CellType.NUMERIC)
+                        if (cell.CellType == NPOI.SS.UserModel.CellType.Numeric)
                         {
                             goodsType = System.Convert.ToString(cell.NumericCellValue);
                         }
-                        else if (cell.CellType == NPOI.SS.UserModel.CellType.STRING)
+                        else if (cell.CellType == NPOI.SS.UserModel.CellType.String)
                         {
                             goodsType = cell.StringCellValue;
                         }

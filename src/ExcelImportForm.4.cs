@@ -69,7 +69,7 @@ public sealed partial class ExcelImportForm : XtraForm
             // The trial limit is checked before each row against the current item count. Hitting
             // it stops further rows, but rows already written stay. The run log at the end is
             // still written.
-            if (AppState.CurrentMode == LicenseLevel.Trial && amountValidator.CountItems() > AppState.ItemLimit)
+            if (AppState.CurrentMode == AppState.LicenseLevel.Trial && amountValidator.CountItems() > AppState.ItemLimit)
             {
                 MessageBox.Show(StringTable.Get(1114883624), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;

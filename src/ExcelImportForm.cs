@@ -758,4 +758,9 @@ public sealed partial class ExcelImportForm : XtraForm
     private LabelControl descriptionLabel;
     private SimpleButton helpButton;
     private LabelControl statusLabel;
+    private DevExpress.XtraEditors.CheckEdit anaf;
+    private DevExpress.XtraEditors.CheckEdit check1;
+    private DevExpress.XtraEditors.CheckEdit chkNoTitleRow;
+    private string iTXT_Path;
+    private string textEditor3;
 }

@@ -18,16 +18,14 @@ internal sealed class FloatValue : ValueBase
 
     private float value;
 
-    public override object ObjectValue
+    public override object GetObjectValue()
     {
-        get
-        {
-            return GetFloat();
-        }
-        set
-        {
-            SetFloat(Convert.ToSingle(value));
-        }
+        return GetFloat();
+    }
+
+    public override void SetObjectValue(object value)
+    {
+        SetFloat(Convert.ToSingle(value));
     }
 
     public override ValueBase Clone()
@@ -100,7 +98,7 @@ internal sealed class FloatValue : ValueBase
                 }
             case 7:
                 {
-                    SetFloat((float)((ValueHolder)w).Value);
+                    SetFloat((float)((ValueHolder)w).Value());
                     break;
                 }
             default:

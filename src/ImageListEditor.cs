@@ -127,16 +127,16 @@ public sealed class ImageListEditor : UserControl
   public string GetOwner() { return this.owner; }
   
   /// <summary>
-  /// Also writes the shared DbValueConverter.StoredText, which every ImageListEditor appends to
+  /// Also writes the shared ValueConverter.StoredText, which every ImageListEditor appends to
   /// file names; setting it here affects all of them.
   /// </summary>
   public void SetSeparator(string value) { 
     this.separator = value;
-    DbValueConverter.StoredText = separator;
+    ValueConverter.StoredText = separator;
   }
   
   public string GetSeparator() { 
-    separator = DbValueConverter.StoredText;
+    separator = ValueConverter.StoredText;
     return this.separator;
   }
 
@@ -187,13 +187,13 @@ public sealed class ImageListEditor : UserControl
     nextNumber = 1;
     foreach(System.Data.DataRow row in table.Rows) { 
       // Every row gets image index 0, the single image in itemImages.
-      itemList.Items.Add(DbValueConverter.ToStringOrEmpty(row[StringTable.ains(1114673425)]), 0);
-      fileNames.Add(DbValueConverter.ToStringOrEmpty(row[StringTable.ains(1114673410)]));
-      values.Add(DbValueConverter.ToStringOrEmpty(row[StringTable.ains(1114673457)]));
+      itemList.Items.Add(ValueConverter.ToText(row[StringTable.ains(1114673425)]), 0);
+      fileNames.Add(ValueConverter.ToText(row[StringTable.ains(1114673410)]));
+      values.Add(ValueConverter.ToText(row[StringTable.ains(1114673457)]));
       // Null or unreadable values become 0 here, so such a row counts as not locked in
       // DeleteButton_Click.
-      lockedFlags.Add(DbValueConverter.ToInt32OrZero(row[StringTable.ains(1114673454)]));
-      ids.Add(DbValueConverter.ToInt32OrZero(row[StringTable.ains(1114673627)]));
+      lockedFlags.Add(ValueConverter.ToInt(row[StringTable.ains(1114673454)]));
+      ids.Add(ValueConverter.ToInt(row[StringTable.ains(1114673627)]));
       nextNumber++;
     }//foreach
     table = null;
@@ -227,7 +227,7 @@ public sealed class ImageListEditor : UserControl
     if (index != -1) { 
       // With no selection the previous selectedFile and selectedValue stay as they were, and the
       // handler is still raised.
-      selectedFile = fileNames[index].ToString() + DbValueConverter.StoredText;
+      selectedFile = fileNames[index].ToString() + ValueConverter.StoredText;
       selectedValue = values[index].ToString();
     }
     
@@ -240,7 +240,7 @@ public sealed class ImageListEditor : UserControl
   {
     int index = itemList.SelectedIndex;
     if (index != -1) { 
-      selectedFile = fileNames[index].ToString() + DbValueConverter.StoredText;
+      selectedFile = fileNames[index].ToString() + ValueConverter.StoredText;
       selectedValue = values[index].ToString();
     }
 
@@ -253,7 +253,7 @@ public sealed class ImageListEditor : UserControl
   {
     int index = itemList.SelectedIndex;
     if (index != -1) { 
-      selectedFile = fileNames[index].ToString() + DbValueConverter.StoredText;
+      selectedFile = fileNames[index].ToString() + ValueConverter.StoredText;
       selectedValue = values[index].ToString();
     }
     if (this.editedHandler != null) {
@@ -292,7 +292,7 @@ public sealed class ImageListEditor : UserControl
     
     itemName = System.Convert.ToString(itemList.Items[index].Value);
 
-    string filePath = selectedFolder + StringTable.ains(1114673164) + fileNames[index].ToString() + DbValueConverter.StoredText;
+    string filePath = selectedFolder + StringTable.ains(1114673164) + fileNames[index].ToString() + ValueConverter.StoredText;
     
     // A flag of exactly 1 blocks deletion; any other value lets it proceed.
     if (locked == 1) {

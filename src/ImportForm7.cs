@@ -46,7 +46,7 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
     private LabelControl warningLabel;
     private string filePath = string.Empty;
     private OleDbConnection dbfConnection;
-    private DatabaseOpener dbfOpener;
+    private DatabaseConnector dbfOpener;
     private string itemAccount1 = string.Empty;
     private string itemAccount2 = string.Empty;
     private string itemAccount3 = string.Empty;
@@ -177,10 +177,10 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
         string version;
         DataTable dataTable = new DataTable(StringTable.Get(1114917075));
         this.dbfOpener = null;
-        this.dbfOpener = new DatabaseOpener(this.filePath);
+        this.dbfOpener = new DatabaseConnector(this.filePath);
         // A nonzero result means the source file could not be opened, and the method returns
         // quietly.
-        if (this.dbfOpener.Open() != 0)
+        if (this.dbfOpener.Connect() != 0)
         {
             return;
         }

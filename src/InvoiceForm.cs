@@ -987,4 +987,5 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		this.colAmount.OptionsColumn.AllowEdit = false;
 		this.colNotes.OptionsColumn.AllowEdit = false;
 	}
+	private ValueConverter.ViewMode qty;
 }

@@ -117,7 +117,7 @@ public sealed partial class ItemEntryForm : XtraForm
       string str = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
       // The key is the line key, a separator and the code. Both parts must match how the rows were
       // keyed when they were first posted.
-      this.akov.ure(lineKey + StringTable.ains(1114678098) + str, ValueConverter.awcr(dataRow[StringTable.ains(1114679816)]), ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), ref writer);
+      this.priceCalculator.ure(lineKey + StringTable.ains(1114678098) + str, ValueConverter.awcr(dataRow[StringTable.ains(1114679816)]), ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), ref writer);
     }
   }
 
@@ -149,7 +149,7 @@ public sealed partial class ItemEntryForm : XtraForm
       code = this.documentNo;
       if ((int) AppSettings.aoop == 0)
         this.PostTaxRows(code, ref writer);
-      this.akov.uri(code, this.baseCode, StringTable.ains(1114675194), ref writer);
+      this.priceCalculator.uri(code, this.baseCode, StringTable.ains(1114675194), ref writer);
     }
     foreach (DataRow dataRow in (InternalDataCollectionBase) this.detailsTable.Rows)
     {
@@ -162,18 +162,18 @@ public sealed partial class ItemEntryForm : XtraForm
       if (ValueConverter.awcr(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
       {
         itemKey = code + ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
-        this.akov.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.baseCode, StringTable.ains(1114674978), ref writer);
+        this.priceCalculator.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.baseCode, StringTable.ains(1114674978), ref writer);
         // The second call runs only when the AppSettings.aoop setting is 0. It takes the account
         // from accountCombo, while the other branch takes it from akse.
         if ((int) AppSettings.aoop == 0)
-          this.akov.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.baseCode, ((object) this.accountCombo.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
+          this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.baseCode, ((object) this.accountCombo.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
       else
       {
         itemKey = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
-        this.akov.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.baseCode, StringTable.ains(1114674978), ref writer);
+        this.priceCalculator.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.baseCode, StringTable.ains(1114674978), ref writer);
         if ((int) AppSettings.aoop == 0)
-          this.akov.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.baseCode, ((object) this.akse.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
+          this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.baseCode, ((object) this.akse.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
     }
   }
@@ -260,13 +260,13 @@ public sealed partial class ItemEntryForm : XtraForm
             amount -= num;
         }
         if (AppSettings.aomf && amountKind.Equals(StringTable.ains(1114680627)))
-          account = this.akot.ajzn(((object) this.accountCombo.EditValue).ToString());
+          account = this.journalWriter.ajzn(((object) this.accountCombo.EditValue).ToString());
         // Rounding is away from zero. With aohd = 2, an amount of 12.345 posts as 12.35.
         amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
         // currentStep grows by one for every posted line, so every line in the journal gets a
         // distinct, increasing step number.
         ++this.currentStep;
-        JournalWriter3 journal = this.akot;
+        JournalWriter3 journal = this.journalWriter;
         string str1 = account;
         Decimal num1 = amount;
         string str2 = code;
@@ -309,7 +309,7 @@ public sealed partial class ItemEntryForm : XtraForm
       entryKey = code;
       if (ValueConverter.aopd(this.balancesTable, StringTable.ains(1115326819), balanceKey) == -1)
       {
-        this.akow.WriteEntryReport(balanceKey, this.akpl, amount * Decimal.MinusOne, Decimal.Zero, ref writer);
+        this.reportService.WriteEntryReport(balanceKey, this.akpl, amount * Decimal.MinusOne, Decimal.Zero, ref writer);
         writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
         writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), (object) entryKey, StringTable.ains(1114745452));
         writer.ojc(StringTable.ains(1115326819), StringTable.ains(1114673589), (object) balanceKey, string.Empty);
@@ -327,7 +327,7 @@ public sealed partial class ItemEntryForm : XtraForm
       // previousAmount starts at zero and is only overwritten when a stored row exists.
       if (!this.HasExistingAmount(entryKey, balanceKey, ref previousAmount))
       {
-        this.akow.WriteEntryReport(balanceKey, this.akpl, amount, Decimal.Zero, ref writer);
+        this.reportService.WriteEntryReport(balanceKey, this.akpl, amount, Decimal.Zero, ref writer);
         writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
         writer.ojd(StringTable.ains(1115378521), (object) entryKey);
         writer.ojd(StringTable.ains(1115326819), (object) balanceKey);
@@ -337,7 +337,7 @@ public sealed partial class ItemEntryForm : XtraForm
       else
       {
         Decimal difference = amount - previousAmount;
-        this.akow.WriteEntryReport(balanceKey, this.akpl, difference, Decimal.Zero, ref writer);
+        this.reportService.WriteEntryReport(balanceKey, this.akpl, difference, Decimal.Zero, ref writer);
         writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115378500));
         writer.ojd(StringTable.ains(1115378519), (object) amount);
         writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), (object) entryKey, StringTable.ains(1114745452));
@@ -354,11 +354,11 @@ public sealed partial class ItemEntryForm : XtraForm
   private bool HasExistingAmount(string entryNo, string balanceKey, ref Decimal amount)
   {
     bool flag = false;
-    this.akor.aocl(StringTable.ains(1115378536));
-    this.akor.aocl(StringTable.ains(1115378653), (object) entryNo);
-    this.akor.aocl(StringTable.ains(1115378636), (object) balanceKey);
+    this.queryRunner.aocl(StringTable.ains(1115378536));
+    this.queryRunner.aocl(StringTable.ains(1115378653), (object) entryNo);
+    this.queryRunner.aocl(StringTable.ains(1115378636), (object) balanceKey);
     DataTable dataTable = (DataTable) null;
-    if (this.akor.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return flag;
     if (dataTable == null)
       return flag;
@@ -390,15 +390,15 @@ public sealed partial class ItemEntryForm : XtraForm
   /// </summary>
   private void LoadEntry(string entryNo)
   {
-    this.akor.aocl(StringTable.ains(1115374758));
-    this.akor.aocl(StringTable.ains(1114698231), (object) entryNo);
+    this.queryRunner.aocl(StringTable.ains(1115374758));
+    this.queryRunner.aocl(StringTable.ains(1114698231), (object) entryNo);
     DataTable dataTable = (DataTable) null;
-    if (this.akor.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     this.ResetForm();
     // History is recorded even when the entry number returns no rows.
     if (!this.isSkipSave)
-      this.akos.SaveHistory(entryNo, this.documentTypeCode, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+      this.appData.SaveHistory(entryNo, this.documentTypeCode, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
     if (dataTable != null && dataTable.Rows.Count > 0)
     {
       this.codeEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114679816)]);
@@ -478,10 +478,10 @@ public sealed partial class ItemEntryForm : XtraForm
     decimal num4 = new Decimal();
     decimal num5 = new Decimal();
     decimal num6 = new Decimal();
-    this.akor.aocl(StringTable.ains(1115374871));
-    this.akor.aocl(StringTable.ains(1114698231), (object) entryNo);
+    this.queryRunner.aocl(StringTable.ains(1115374871));
+    this.queryRunner.aocl(StringTable.ains(1114698231), (object) entryNo);
     dataTable = (DataTable) null;
-    if (this.akor.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     this.CreateItemsTable();
     if (dataTable != null)
@@ -516,7 +516,7 @@ public sealed partial class ItemEntryForm : XtraForm
         row[StringTable.ains(1115415788)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115415788)]);
         row[StringTable.ains(1114663320)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663320)]);
         row[StringTable.ains(1114676363)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114676363)]);
-        row[StringTable.ains(1114833634)] = (object) this.akov.ure(ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760759)]), ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114773093)]));
+        row[StringTable.ains(1114833634)] = (object) this.priceCalculator.ure(ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114637804)]), ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760759)]), ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114773093)]));
         row[StringTable.ains(1115346733)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115295113)]);
         row[StringTable.ains(1115303027)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115378684)]);
         row[StringTable.ains(1115372093)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1115372093)]);
@@ -532,7 +532,7 @@ public sealed partial class ItemEntryForm : XtraForm
         row[StringTable.ains(1115379596)] = (object) num4;
         Decimal num7 = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]);
         decimal num8 = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114698715)]);
-        num6 = this.akov.urd(ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663675)]), str, ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663655)]), num4);
+        num6 = this.priceCalculator.urd(ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663675)]), str, ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114663655)]), num4);
         num5 = ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760780)]);
         num1 = new Decimal();
         // The stored price is compared after rounding to AppSettings.aohd decimals. Only a real
@@ -570,10 +570,10 @@ public sealed partial class ItemEntryForm : XtraForm
     ref string taxType,
     ref decimal taxBase)
   {
-    this.akor.aocl(StringTable.ains(1115378669));
-    this.akor.aocl(StringTable.ains(1115344292), (object) taxCode);
+    this.queryRunner.aocl(StringTable.ains(1115378669));
+    this.queryRunner.aocl(StringTable.ains(1115344292), (object) taxCode);
     DataTable dataTable = (DataTable) null;
-    if (this.akor.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     foreach (DataRow dataRow in (InternalDataCollectionBase) dataTable.Rows)
     {
@@ -585,10 +585,10 @@ public sealed partial class ItemEntryForm : XtraForm
 
   private void LoadDetailRows(string entryNo)
   {
-    this.akor.aocl(StringTable.ains(1115377787));
-    this.akor.aocl(StringTable.ains(1114698231), (object) entryNo);
+    this.queryRunner.aocl(StringTable.ains(1115377787));
+    this.queryRunner.aocl(StringTable.ains(1114698231), (object) entryNo);
     DataTable dataTable = (DataTable) null;
-    if (this.akor.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     // The table is recreated only after a successful query. A failed query keeps the previous
     // detail rows.
@@ -613,11 +613,11 @@ public sealed partial class ItemEntryForm : XtraForm
 
   private void LoadSubItems(string entryNo)
   {
-    this.akor.aocl(StringTable.ains(1115377699));
+    this.queryRunner.aocl(StringTable.ains(1115377699));
     // Sub-items are selected by the account text, not by the entry number that is passed in.
-    this.akor.aocl(StringTable.ains(1114958484), (object) ((Control) this.accountCombo).Text);
+    this.queryRunner.aocl(StringTable.ains(1114958484), (object) ((Control) this.accountCombo).Text);
     DataTable dataTable = (DataTable) null;
-    if (this.akor.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     this.CreateLineTable();
     if (dataTable != null)
@@ -641,10 +641,10 @@ public sealed partial class ItemEntryForm : XtraForm
 
   private void LoadBalances(string entryNo)
   {
-    this.akor.aocl(StringTable.ains(1115377813));
-    this.akor.aocl(StringTable.ains(1115378653), (object) entryNo);
+    this.queryRunner.aocl(StringTable.ains(1115377813));
+    this.queryRunner.aocl(StringTable.ains(1115378653), (object) entryNo);
     DataTable dataTable = (DataTable) null;
-    if (this.akor.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     this.CreatePaymentTable();
     // balanceTotal is reset here so that reloading an entry does not add to an earlier total.
@@ -680,7 +680,7 @@ public sealed partial class ItemEntryForm : XtraForm
       dataRow.BeginEdit();
       str1 = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
       str2 = ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
-      num = this.akov.urf(str1, str2, ((Control) this.modeCombo).Text, Convert.ToDecimal(this.amountEdit.EditValue));
+      num = this.priceCalculator.urf(str1, str2, ((Control) this.modeCombo).Text, Convert.ToDecimal(this.amountEdit.EditValue));
       num = Math.Round(num, AppSettings.aohd);
       dataRow[StringTable.ains(1114663786)] = (object) num;
       // Uses the same formula as LoadItems: round((price − disc% × price) × quantity). For
@@ -713,7 +713,7 @@ public sealed partial class ItemEntryForm : XtraForm
     // or write.
     if (this.editState == ValueConverter.EditMode.Edit || this.editState == ValueConverter.EditMode.Loaded)
     {
-      if (!this.accessRights.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.Delete, true, out this.approvalReference))
+      if (!this.permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.Delete, true, out this.approvalReference))
         return;
     }
     RecordWriter3 writer;
@@ -737,7 +737,7 @@ public sealed partial class ItemEntryForm : XtraForm
       ValueConverter.awcd(50);
       // The value is skipped when the trimmed, uppercased code equals this one marker.
       if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
-        this.akou.WriteValue(str2);
+        this.cacheStore.WriteValue(str2);
       this.editState = ValueConverter.EditMode.Browse;
       this.ApplyMode();
       ValueConverter.awcd(100);
@@ -755,10 +755,10 @@ public sealed partial class ItemEntryForm : XtraForm
       // still readable.
       this.RemoveBalances(str1, ref writer);
       ValueConverter.awcd(30);
-      this.akot.ajzj(str1, ref writer);
+      this.journalWriter.ajzj(str1, ref writer);
       if ((int) AppSettings.aoop == 0)
         this.PostTaxRows(str1, ref writer);
-      this.akov.uri(str1, this.baseCode, StringTable.ains(1114675194), ref writer);
+      this.priceCalculator.uri(str1, this.baseCode, StringTable.ains(1114675194), ref writer);
       this.LoadDetailRows(str1, ref writer);
       ValueConverter.awcd(60);
       writer.ojc(RecordWriter3.BatchAction.Delete, this.batchHeaderKey);
@@ -779,7 +779,7 @@ public sealed partial class ItemEntryForm : XtraForm
           NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, this.baseCode, StringTable.ains(1115378002), string.Empty, str1, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.approvalReference);
         this.RefreshOpenForms();
         if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
-          this.akou.WriteValue(str2);
+          this.cacheStore.WriteValue(str2);
         this.editState = ValueConverter.EditMode.Browse;
         this.ApplyMode();
         ValueConverter.awcd(100);
@@ -800,21 +800,22 @@ public sealed partial class ItemEntryForm : XtraForm
   {
     string str = string.Empty;
     decimal num = new Decimal();
-    this.akor.aocl(StringTable.ains(1115378333));
-    this.akor.aocl(StringTable.ains(1115378653), (object) entryNo);
+    this.queryRunner.aocl(StringTable.ains(1115378333));
+    this.queryRunner.aocl(StringTable.ains(1115378653), (object) entryNo);
     DataTable dataTable = (DataTable) null;
     // If the query fails, nothing is queued, so neither the reversals nor the delete are added to
     // the batch.
-    if (this.akor.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
+    if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
     foreach (DataRow dataRow in (InternalDataCollectionBase) dataTable.Rows)
     {
       str = ValueConverter.awcr(dataRow[StringTable.ains(1115326819)]);
       num = ValueConverter.awct(dataRow[StringTable.ains(1115378519)]);
-      this.akow.WriteEntryReport(str, this.akpl, num * Decimal.MinusOne, Decimal.Zero, ref writer);
+      this.reportService.WriteEntryReport(str, this.akpl, num * Decimal.MinusOne, Decimal.Zero, ref writer);
     }
     writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
     writer.ojc(StringTable.ains(1115378521), StringTable.ains(1114673589), (object) entryNo, string.Empty);
     writer.ojf();
   }
+  private Decimal balanceTotal;
 }

@@ -11,14 +11,14 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 {
     private void LoadDetailRows(string documentId, ref RecordWriter3 writer)
     {
-        akor.aocl(StringTable.ains(1115378026));
-        akor.aocl(StringTable.ains(1114698231), documentId);
+        queryRunner.aocl(StringTable.ains(1115378026));
+        queryRunner.aocl(StringTable.ains(1114698231), documentId);
 
         DataTable haveRecord = null;
 
         // A positive return from this call ends the method before any row is read, so nothing is
         // written for this document.
-        if( akor.aocl(this.batchHeaderKey, ref haveRecord, true) > 0 ) {
+        if( queryRunner.aocl(this.batchHeaderKey, ref haveRecord, true) > 0 ) {
             return;
         }
 
@@ -31,16 +31,16 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         {
             string paymentId = ValueConverter.awcr(dr[StringTable.ains(1114644440)]);
 
-            // The posting mode picks which pair of akov calls runs per row; a mode matching
+            // The posting mode picks which pair of priceCalculator calls runs per row; a mode matching
             // neither branch skips every row without error.
             if (AppSettings.aoop == AppSettings.PostingMode.ajk)
             {
                 // The first call receives the payment id and document id; the second reuses the
                 // same column read again plus this.previousStatus, so both must see the same row.
-                akov.ure(paymentId, documentId, ValueConverter.awcr(dr[StringTable.ains(1115295113)]),
+                priceCalculator.ure(paymentId, documentId, ValueConverter.awcr(dr[StringTable.ains(1115295113)]),
                            ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ref writer);
 
-                akov.urd( ValueConverter.awcr(dr[StringTable.ains(1114663214)]),
+                priceCalculator.urd( ValueConverter.awcr(dr[StringTable.ains(1114663214)]),
                           this.previousStatus, ValueConverter.awcr(dr[StringTable.ains(1114663403)]),
                           ValueConverter.awct(dr[StringTable.ains(1114679962)]), ValueConverter.awct(dr[StringTable.ains(1114959212)]), ValueConverter.awcr(dr[StringTable.ains(1114682231)]), true, ref writer);
             }
@@ -48,7 +48,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             {
                 // This mode posts each row through a single call that reads the payment id column
                 // directly instead of the local paymentId.
-                akov.urg(ValueConverter.awcr(dr[StringTable.ains(1114644440)]), ValueConverter.awcr(dr[StringTable.ains(1114684745)]), ValueConverter.awcr(dr[StringTable.ains(1115378684)]),
+                priceCalculator.urg(ValueConverter.awcr(dr[StringTable.ains(1114644440)]), ValueConverter.awcr(dr[StringTable.ains(1114684745)]), ValueConverter.awcr(dr[StringTable.ains(1115378684)]),
                          ValueConverter.awcr(dr[StringTable.ains(1115140411)]), ValueConverter.awcr(dr[StringTable.ains(1114663214)]), ValueConverter.awct(dr[StringTable.ains(1114679962)]), ValueConverter.awcr(dr[StringTable.ains(1114663403)]), ref writer);
             }
         }
@@ -72,7 +72,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void OnSaveClick(object sender, EventArgs e)
     {
-        if(!accessRights.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.fx, true, out approvalReference))
+        if(!permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.fx, true, out approvalReference))
             return;
 
         // A form already in either of these edit modes refuses to start a new entry and shows the
@@ -295,8 +295,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         this.keyColumn.OptionsColumn.AllowEdit = false;
 
 
-        this.akox.LoadPictureAndCaption( id, this.itemPicture, this.aksm);
-        this.akos.FillRepositoryByQuery( this.itemCodeRepository, id);
+        this.itemLookup.LoadPictureAndCaption( id, this.itemPicture, this.aksm);
+        this.appData.FillRepositoryByQuery( this.itemCodeRepository, id);
     }
     
     private void OnCellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
@@ -324,7 +324,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         if (e.Column.FieldName.Equals(StringTable.ains(1114663675)))
         {
             // Throws if the new value is null; the value read here is then replaced by
-            // currentRecord below.
+            // currentLine below.
             string skuId = e.Value.ToString();
 
             string stockId = string.Empty;
@@ -349,24 +349,24 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             
             string wh = string.Empty;
 
-            skuId = currentRecord.aumi();
-            stockName = currentRecord.eid();
-            barcode = currentRecord.eie();
-            unitId = currentRecord.eih();
-            perDis = currentRecord.auml();
-            lotNo = currentRecord.eil();
-            batchNo = currentRecord.eig();
-            secId = currentRecord.eif();
-            stockId = currentRecord.eio();
-            stockNumber = currentRecord.ein();
+            skuId = currentLine.aumi();
+            stockName = currentLine.eid();
+            barcode = currentLine.eie();
+            unitId = currentLine.eih();
+            perDis = currentLine.auml();
+            lotNo = currentLine.eil();
+            batchNo = currentLine.eig();
+            secId = currentLine.eif();
+            stockId = currentLine.eio();
+            stockNumber = currentLine.ein();
             // wh is taken from the same accessor as barcode, so both columns receive the same
             // value.
-            wh = currentRecord.eie();
+            wh = currentLine.eie();
 
             if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
             {
-                vat = currentRecord.aump();
-                vId = currentRecord.eiq();
+                vat = currentLine.aump();
+                vId = currentLine.eiq();
                 discountMax = 0;
             }
             else if (this.discountTypeEdit.Text.Equals(StringTable.ains(1114841010)))
@@ -382,9 +382,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
             
 
-            stdCost = currentRecord.aumr();
-            amQuantity = currentRecord.aumq();
-            discountPercent = currentRecord.aums();
+            stdCost = currentLine.aumr();
+            amQuantity = currentLine.aumq();
+            discountPercent = currentLine.aums();
 
             // count starts from the number of rows in akoy and is bumped once below, giving this
             // line the next index.
@@ -408,9 +408,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             stdCost = System.Math.Round(stdCost, AppSettings.aohd );
 
             // check discount
-            discountMax = akov.ure(stdCost, vat, vId);
+            discountMax = priceCalculator.ure(stdCost, vat, vId);
 
-            decimal keyVatRate = akov.urd(skuId, barcode, decimal.One);
+            decimal keyVatRate = priceCalculator.urd(skuId, barcode, decimal.One);
 
             string skuLine = string.Empty;
 
@@ -465,7 +465,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             // Locks the key column once the line is filled so the item cannot be changed in place.
             this.keyColumn.OptionsColumn.AllowEdit = false;
 
-            this.akos.FillRepositoryByQuery( this.itemCodeRepository, skuId);
+            this.appData.FillRepositoryByQuery( this.itemCodeRepository, skuId);
         }
         else if (e.Column.FieldName.Equals(StringTable.ains(1115415788))) // Remark Column
         {
@@ -501,7 +501,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
                 // The limit is recalculated from the new total so it never lags behind a price,
                 // quantity or discount change.
-                decimal newDis = akov.ure(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
             }
@@ -530,7 +530,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
                 decimal rate = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                decimal newDis = akov.ure(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
             }
@@ -560,7 +560,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
                 decimal rate = System.Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 
-                decimal newDis = akov.ure(discountPrice, rate, vCode);
+                decimal newDis = priceCalculator.ure(discountPrice, rate, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
 
@@ -579,7 +579,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 decimal discountAmount = System.Math.Abs(System.Convert.ToDecimal(val));
                 string vCode = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
 
-                decimal newDis = akov.ure(lineTotal, discountAmount, vCode);
+                decimal newDis = priceCalculator.ure(lineTotal, discountAmount, vCode);
 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), newDis);
 
@@ -763,7 +763,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         }
 
         // History is written on every close that reaches here, whichever answer was given.
-        akos.SaveHistory(documentNo, documentTypeCode, false, string.Empty, string.Empty);
+        appData.SaveHistory(documentNo, documentTypeCode, false, string.Empty, string.Empty);
 
         
         ValueConverter.aope( UiHelper.arsr);

@@ -26,9 +26,9 @@ public sealed partial class ItemEntryForm : XtraForm
 		ItemPicker picker = new ItemPicker();
 		if (picker.awdn() == (int)DialogResult.OK)
 		{
-			this.akos.SetupLookUpFiltered(this.accountEdit, StringTable.ains(1114698946));
+			this.appData.SetupLookUpFiltered(this.accountEdit, StringTable.ains(1114698946));
 			this.accountEdit.EditValue = picker.apau();
-			this.modeCombo.EditValue = this.akos.GetFirstDisplayName(picker.apau());
+			this.modeCombo.EditValue = this.appData.GetFirstDisplayName(picker.apau());
 			return;
 		}
 		this.accountEdit.EditValue = string.Empty;
@@ -58,7 +58,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		}
 		decimal amount = default(decimal);
 		string unused = string.Empty;
-		this.akos.GetInvoiceInfo(this.modeCombo.Text, ref amount, ref this.currencyCode, ref unused, ref unused, ref unused);
+		this.appData.GetInvoiceInfo(this.modeCombo.Text, ref amount, ref this.currencyCode, ref unused, ref unused, ref unused);
 		this.amountEdit.EditValue = amount;
 		this.RecalculateRates();
 	}
@@ -84,7 +84,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		decimal amount = default(decimal);
 		// Besides the locals, this fills calcBasis, balance, filterText and costCenter, which
 		// UpdateModeLayout and RecalculateRows read later.
-		this.akos.ReadRecordDetails(this.accountEdit.EditValue.ToString(), out code, out name, out mode, out discountType, out extra, out count, out amount, out this.calcBasis, out this.balance, out this.filterText, out this.costCenter);
+		this.appData.ReadRecordDetails(this.accountEdit.EditValue.ToString(), out code, out name, out mode, out discountType, out extra, out count, out amount, out this.calcBasis, out this.balance, out this.filterText, out this.costCenter);
 		this.modeCombo.EditValue = mode;
 		this.discountTypeEdit.EditValue = discountType;
 		// The layout is refreshed only when the editor actually accepted the discount type value.
@@ -487,7 +487,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			itemCode = itemCode.Trim();
 			// The search key comes from accountCombo and must be set before the lookup below,
 			// which runs against it.
-			this.akox.SetSearchKey(this.accountCombo.EditValue.ToString());
+			this.itemLookup.SetSearchKey(this.accountCombo.EditValue.ToString());
 			string code = string.Empty;
 			string name = string.Empty;
 			string unit = string.Empty;
@@ -509,39 +509,39 @@ public sealed partial class ItemEntryForm : XtraForm
 			decimal value5 = default(decimal);
 			// Passing the document date ties the lookup to the date on the form. If dateEdit holds
 			// no convertible value, Convert.ToDateTime throws here, outside any try block.
-			int result = this.akox.LoadItemWithOptionsSummary(itemCode, this.itemPicture, this.aksm, ref code, ref name, ref unit, ref group, ref price, ref category, this.accountEdit.EditValue.ToString(), this.discountTypeEdit.Text, ref kind, (ValueConverter.SearchScope)1, true, ref discountRate, ref text4, ref text5, ref text3, ref value1, ref value2, ref value3, ref value4, ref value5, (ValueConverter.CalcOption)1, StringTable.ains(1114680917), string.Empty, string.Empty, string.Empty, Convert.ToDateTime(this.dateEdit.EditValue), ref text1, ref text2, ref taxNote);
+			int result = this.itemLookup.LoadItemWithOptionsSummary(itemCode, this.itemPicture, this.aksm, ref code, ref name, ref unit, ref group, ref price, ref category, this.accountEdit.EditValue.ToString(), this.discountTypeEdit.Text, ref kind, (ValueConverter.SearchScope)1, true, ref discountRate, ref text4, ref text5, ref text3, ref value1, ref value2, ref value3, ref value4, ref value5, (ValueConverter.CalcOption)1, StringTable.ains(1114680917), string.Empty, string.Empty, string.Empty, Convert.ToDateTime(this.dateEdit.EditValue), ref text1, ref text2, ref taxNote);
 			if (result == 0 || result == 1)
 			{
-				this.currentRecord.eia(code);
-				this.currentRecord.eic(name);
-				this.currentRecord.eid(unit);
-				this.currentRecord.eie(group);
-				this.currentRecord.eih(category);
-				this.currentRecord.eib(price);
-				this.currentRecord.eil(kind);
-				this.currentRecord.eig(text1);
-				this.currentRecord.eif(text2);
-				this.currentRecord.ein(text5);
-				this.currentRecord.eio(text3);
-				this.currentRecord.eig(value1);
-				this.currentRecord.eii(value3);
-				this.currentRecord.eih(value2);
-				this.currentRecord.eij(value4);
+				this.currentLine.eia(code);
+				this.currentLine.eic(name);
+				this.currentLine.eid(unit);
+				this.currentLine.eie(group);
+				this.currentLine.eih(category);
+				this.currentLine.eib(price);
+				this.currentLine.eil(kind);
+				this.currentLine.eig(text1);
+				this.currentLine.eif(text2);
+				this.currentLine.ein(text5);
+				this.currentLine.eio(text3);
+				this.currentLine.eig(value1);
+				this.currentLine.eii(value3);
+				this.currentLine.eih(value2);
+				this.currentLine.eij(value4);
 				// The discount rate and tax note from the lookup are kept only for this discount
 				// type. Every other type stores a zero rate, so a line never carries a rate from a
 				// mode that does not use one.
 				if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
 				{
-					this.currentRecord.eif(discountRate);
-					this.currentRecord.eiq(taxNote);
+					this.currentLine.eif(discountRate);
+					this.currentLine.eiq(taxNote);
 				}
 				else if (this.discountTypeEdit.Text.Equals(StringTable.ains(1114841010)))
 				{
-					this.currentRecord.eif(decimal.Zero);
+					this.currentLine.eif(decimal.Zero);
 				}
 				else
 				{
-					this.currentRecord.eif(decimal.Zero);
+					this.currentLine.eif(decimal.Zero);
 				}
 				if (result == 0)
 				{
@@ -604,15 +604,15 @@ public sealed partial class ItemEntryForm : XtraForm
 		if (fieldName.Equals(StringTable.ains(1114663655)))
 		{
 			newValue = e.Value.ToString();
-			amount = this.akov.urd(code, unit, newValue, factor);
+			amount = this.priceCalculator.urd(code, unit, newValue, factor);
 			amount = Math.Round(amount, AppSettings.aohd);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
 			decimal price = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
 			decimal rate = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
 			string rateType = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
-			decimal total = this.akov.ure(price, rate, rateType);
+			decimal total = this.priceCalculator.ure(price, rate, rateType);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
-			decimal baseAmount = this.akov.urd(code, newValue, decimal.One);
+			decimal baseAmount = this.priceCalculator.urd(code, newValue, decimal.One);
 			this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), baseAmount);
 		}
 	}
@@ -712,7 +712,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			if (this.calcBasis.Equals(StringTable.ains(1114674298)))
 			{
 				// This call also overwrites costCenter with the rate type it returns.
-				this.discountRateEdit.EditValue = this.akov.ure(this.akse.Text, out this.costCenter);
+				this.discountRateEdit.EditValue = this.priceCalculator.ure(this.akse.Text, out this.costCenter);
 			}
 			else
 			{
@@ -758,33 +758,33 @@ public sealed partial class ItemEntryForm : XtraForm
 				{
 					if (this.calcBasis.Equals(StringTable.ains(1114680445)))
 					{
-						rate = this.akov.urd(code, out rateType);
-						total = this.akov.ure(price, rate, rateType);
+						rate = this.priceCalculator.urd(code, out rateType);
+						total = this.priceCalculator.ure(price, rate, rateType);
 					}
 					else if (this.calcBasis.Equals(StringTable.ains(1114674242)))
 					{
 						rate = this.balance;
 						rateType = this.costCenter;
-						total = this.akov.ure(price, rate, rateType);
+						total = this.priceCalculator.ure(price, rate, rateType);
 					}
 					else if (this.calcBasis.Equals(StringTable.ains(1114674298)))
 					{
 						string sourceType;
-						rate = this.akov.ure(this.akse.Text, out sourceType);
+						rate = this.priceCalculator.ure(this.akse.Text, out sourceType);
 						rateType = sourceType;
-						total = this.akov.ure(price, rate, rateType);
+						total = this.priceCalculator.ure(price, rate, rateType);
 					}
 					else
 					{
 						rate = AppSettings.aoho;
 						rateType = AppSettings.aomh;
-						total = this.akov.ure(price, rate, rateType);
+						total = this.priceCalculator.ure(price, rate, rateType);
 					}
 				}
 				else
 				{
-					rate = this.akov.urd(code, unit, out rateType);
-					total = this.akov.ure(price, rate, rateType);
+					rate = this.priceCalculator.urd(code, unit, out rateType);
+					total = this.priceCalculator.ure(price, rate, rateType);
 				}
 				row[StringTable.ains(1114760759)] = rate;
 				row[StringTable.ains(1114833634)] = total;
@@ -952,7 +952,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			{
 				rateType = dialog.lwy();
 				rate = dialog.auto();
-				decimal value = this.akov.ure(price, rate, rateType);
+				decimal value = this.priceCalculator.ure(price, rate, rateType);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), rateType);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), rate);
 				this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), rate);

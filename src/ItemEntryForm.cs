@@ -781,4 +781,36 @@ public sealed partial class ItemEntryForm : XtraForm
             this.SwitchToEditMode();
         }
     }
+    private System.Data.DataTable akoy;
+    private System.Data.DataTable akpa;
+    private bool akpe;
+    private string akpr;
+    private decimal balance;
+    private string baseCode;
+    private string batchHeaderKey;
+    private string calcBase;
+    private decimal calcBaseAmount;
+    private string calcBasis;
+    private string commissionAccount;
+    private string costCenter;
+    private string currencyCode;
+    private int currentStep;
+    private System.Data.DataTable detailsTable;
+    private decimal discountAmount;
+    private string documentNo;
+    private string documentTypeCode;
+    private ValueConverter.EditMode editState;
+    private string feeAccount;
+    private string filterText;
+    private string groupFilter;
+    private bool hasPendingChange;
+    private bool isFullRefresh;
+    private bool isSearchVisible;
+    private bool isSilentRefresh;
+    private bool isSkipSave;
+    private int itemCount;
+    private string prefixKey;
+    private string previousStatus;
+    private decimal totalCost;
+    private decimal totalTax;
 }

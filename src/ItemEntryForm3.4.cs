@@ -2553,4 +2553,6 @@ public sealed partial class ItemEntryForm3 : XtraForm
         this.mainTabs.ResumeLayout(false);
         this.ResumeLayout(false);
     }
+    private System.Windows.Forms.Label extraDataLabel;
+    private LabelControl rateLabel;
 }

@@ -25,7 +25,7 @@ internal sealed class ItemRange : RecordBase
         this._High = value;
     }
 
-    public override byte Kind()
+    public override byte GetKind()
     {
         return 3;
     }

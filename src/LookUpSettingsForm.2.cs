@@ -3144,4 +3144,5 @@ public sealed partial class LookUpSettingsForm : XtraForm {
         ((ISupportInitialize)(this.lookUpEdit102.Properties)).EndInit();
         this.ResumeLayout(false);
     }
+    private System.Windows.Forms.Panel headerPanel;
 }

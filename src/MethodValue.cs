@@ -26,16 +26,14 @@ internal sealed class MethodValue : ValueBase
         return GetMethod().MethodHandle.GetFunctionPointer();
     }
 
-    public override object ObjectValue
+    public override object GetObjectValue()
     {
-        get
-        {
-            return GetMethod();
-        }
-        set
-        {
-            SetMethod((MethodBase)value);
-        }
+        return GetMethod();
+    }
+
+    public override void SetObjectValue(object value)
+    {
+        SetMethod((MethodBase)value);
     }
 
     public override ValueBase CopyFrom(ValueBase w)

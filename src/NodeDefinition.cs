@@ -1,11 +1,11 @@
 internal sealed class NodeDefinition : RecordBase
 {
     private byte flags;
-    private FieldDescriptor2 head;
+    private FieldDescriptor head;
     private string label;
-    private FieldDescriptor2 tail;
-    private FieldDescriptor2[] items = new FieldDescriptor2[0];
-    private FieldDescriptor2[] extraItems = new FieldDescriptor2[0];
+    private FieldDescriptor tail;
+    private FieldDescriptor[] items = new FieldDescriptor[0];
+    private FieldDescriptor[] extraItems = new FieldDescriptor[0];
     public NodeDefinition()
     {
     }
@@ -30,12 +30,12 @@ internal sealed class NodeDefinition : RecordBase
         return (GetFlags() & (byte)0x02) != (byte)0x00;
     }
 
-    public FieldDescriptor2 GetHead()
+    public FieldDescriptor GetHead()
     {
         return head;
     }
 
-    public void SetHead(FieldDescriptor2 value)
+    public void SetHead(FieldDescriptor value)
     {
         head = value;
     }
@@ -50,32 +50,32 @@ internal sealed class NodeDefinition : RecordBase
         label = value;
     }
 
-    public FieldDescriptor2[] GetItems()
+    public FieldDescriptor[] GetItems()
     {
         return items;
     }
 
-    public void SetItems(FieldDescriptor2[] value)
+    public void SetItems(FieldDescriptor[] value)
     {
         items = value;
     }
 
-    public FieldDescriptor2[] GetExtraItems()
+    public FieldDescriptor[] GetExtraItems()
     {
         return extraItems;
     }
 
-    public void SetExtraItems(FieldDescriptor2[] value)
+    public void SetExtraItems(FieldDescriptor[] value)
     {
         extraItems = value;
     }
 
-    public FieldDescriptor2 GetTail()
+    public FieldDescriptor GetTail()
     {
         return tail;
     }
 
-    public void SetTail(FieldDescriptor2 value)
+    public void SetTail(FieldDescriptor value)
     {
         tail = value;
     }

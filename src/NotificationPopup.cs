@@ -80,7 +80,7 @@ public sealed class NotificationPopup : FormBase
 		// lblProcessing
 		// 
 		this.lblProcessing.Location = new System.Drawing.Point(75, 5);
-		this.lblProcessing.Name = adv.ains(1114752636);
+		this.lblProcessing.Name = StringTable.ains(1114752636);
 		this.lblProcessing.Size = new System.Drawing.Size(206, 70);
 		this.lblProcessing.TabIndex = 0;
 		// 
@@ -88,7 +88,7 @@ public sealed class NotificationPopup : FormBase
 		// 
 		this.picture.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
 		this.picture.Location = new System.Drawing.Point(2, 5);
-		this.picture.Name = adv.ains(1114678124);
+		this.picture.Name = StringTable.ains(1114678124);
 		this.picture.Size = new System.Drawing.Size(67, 70);
 		this.picture.TabIndex = 1;
 		this.picture.TabStop = false;
@@ -101,9 +101,9 @@ public sealed class NotificationPopup : FormBase
 		this.Controls.Add(this.picture);
 		this.Controls.Add(this.lblProcessing);
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
-		this.Name = adv.ains(1114752618);
+		this.Name = StringTable.ains(1114752618);
 		this.ShowInTaskbar = false;
-		this.Text = adv.ains(1114752541);
+		this.Text = StringTable.ains(1114752541);
 		this.TopMost = true;
 		this.Load += new System.EventHandler(this.formLoading_Load);
 		((System.ComponentModel.ISupportInitialize)(this.picture)).EndInit();

@@ -89,8 +89,8 @@ public sealed class PageEditForm : XtraForm
         {
             string str = this.txtName.Text.Trim();
             str = str.Replace(' ', '_');
-            string lastpathdestinations = str + DbValueConverter.StoredText;
-            string destPath = this._FolderSource + @"\Data\" + this._ArrFolderDest[index].ToString() + DbValueConverter.StoredText;
+            string lastpathdestinations = str + ValueConverter.StoredText;
+            string destPath = this._FolderSource + @"\Data\" + this._ArrFolderDest[index].ToString() + ValueConverter.StoredText;
             string str3 = this._FolderSource + @"\Data\" + lastpathdestinations;
             string datavalue = this._ArrBasedOn[index].ToString();
             if (!File.Exists(destPath))
@@ -170,9 +170,9 @@ public sealed class PageEditForm : XtraForm
         this._ArrFolderDest.Clear();
         foreach (DataRow row in AsTable.Rows)
         {
-            this.cboLanguage.Properties.Items.Add(DbValueConverter.ToStringOrEmpty(row[StringTable.Get(1114673425)]));
-            this._ArrBasedOn.Add(DbValueConverter.ToStringOrEmpty(row[StringTable.Get(1114673457)]));
-            this._ArrFolderDest.Add(DbValueConverter.ToStringOrEmpty(row[StringTable.Get(1114673410)]));
+            this.cboLanguage.Properties.Items.Add(ValueConverter.ToText(row[StringTable.Get(1114673425)]));
+            this._ArrBasedOn.Add(ValueConverter.ToText(row[StringTable.Get(1114673457)]));
+            this._ArrFolderDest.Add(ValueConverter.ToText(row[StringTable.Get(1114673410)]));
         }
         AsTable = null;
     }

@@ -498,7 +498,7 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
             }
             _isCloseSafely = true;
             this.Close();
-            ActionPanel.agta().ageg = false;
+            ActionPanel.GetInstance().ageg = false;
             Application.ExitThread();
             Application.Exit();
             return;

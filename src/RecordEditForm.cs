@@ -700,4 +700,11 @@ public sealed partial class RecordEditForm : XtraForm {
         // inputs.
         result = null;
     }
+    private string aliasText;
+    private DevExpress.XtraTab.XtraTabPage basicTab;
+    private string classLookup;
+    private string customerTypeRadio;
+    private string emailText;
+    private string entryModeCombo;
+    private string rateLookup;
 }

@@ -7,8 +7,8 @@ public sealed partial class RecordEditForm3 : XtraForm
 {
     private void SaveRecord() {
         // Edit mode needs the permission check to pass before anything else runs. It also fills
-        // arej, which is written to the header and the audit entry whenever it is non-empty.
-        if (aref == ValueConverter.EditMode.tuk_modeubah && !areh.hel(StringTable.ains(1115470570), PermissionChecker.AccessLevel.Edit, true, out arej)) return;
+        // returnCode, which is written to the header and the audit entry whenever it is non-empty.
+        if (editMode == ValueConverter.EditMode.tuk_modeubah && !permissionChecker.hel(StringTable.ains(1115470570), PermissionChecker.AccessLevel.Edit, true, out returnCode)) return;
         AccessChecker4 DGetBuka = new AccessChecker4(ConfigValues.Session, true);
         // The batch access check runs for both modes, before validation, so a refused user never
         // sees field warnings.
@@ -24,32 +24,32 @@ public sealed partial class RecordEditForm3 : XtraForm
         string errMsg = string.Empty;
 
         // Validation
-        myValue = arev.Text.Trim();
+        myValue = codeEdit.Text.Trim();
         // Fields are checked in a fixed order and only the first failing one is reported and
         // focused. On failure the trimmed value is put back into the editor.
-        if (arev.Text.Trim().Equals(string.Empty)) {
+        if (codeEdit.Text.Trim().Equals(string.Empty)) {
             MessageBox.Show(StringTable.ains(1114699216), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            arev.Focus();
-            arev.EditValue = myValue;
+            codeEdit.Focus();
+            codeEdit.EditValue = myValue;
             return;
-        } else if (areu.EditValue == null) {
+        } else if (dateEdit.EditValue == null) {
             MessageBox.Show(StringTable.ains(1114699253), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            areu.Focus();
+            dateEdit.Focus();
             return;
         } else if (accountEdit.Text.Trim().Equals(string.Empty))
         {
             MessageBox.Show(StringTable.ains(1115387316), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             accountEdit.Focus();
             return;
-        } else if (arew.EditValue == null)
+        } else if (typeCombo.EditValue == null)
         {
             MessageBox.Show(StringTable.ains(1114698445), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            arew.Focus();
+            typeCombo.Focus();
             return;
         }
         // A missing grid source and an empty grid show the same message, because a header is never
         // saved without at least one line.
-        dtdetail = (DataTable)areq.DataSource;
+        dtdetail = (DataTable)itemsGrid.DataSource;
         if (dtdetail == null) {
             MessageBox.Show(StringTable.ains(1114645555), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
@@ -59,16 +59,16 @@ public sealed partial class RecordEditForm3 : XtraForm
             return;
         }
 
-        if (aref == ValueConverter.EditMode.tuk_modeubah) {
+        if (editMode == ValueConverter.EditMode.tuk_modeubah) {
             // When editing, the status check applies only if the status has changed from the
-            // stored value ardb, and ardb is non-empty. An unchanged status is accepted even if
+            // stored value selectionText, and selectionText is non-empty. An unchanged status is accepted even if
             // the check would now fail.
-            if (ardb != string.Empty && argr.EditValue.ToString() != ardb && !arcn.IsStatusPositiveAlt(argr.EditValue.ToString())) {
-                MessageBox.Show(StringTable.ains(1115372171) + argr.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            if (selectionText != string.Empty && roleCombo.EditValue.ToString() != selectionText && !appDataService.IsStatusPositiveAlt(roleCombo.EditValue.ToString())) {
+                MessageBox.Show(StringTable.ains(1115372171) + roleCombo.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-        } else if (!arcn.IsStatusPositiveAlt(argr.EditValue.ToString())) {
-            MessageBox.Show(StringTable.ains(1115372171) + argr.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+        } else if (!appDataService.IsStatusPositiveAlt(roleCombo.EditValue.ToString())) {
+            MessageBox.Show(StringTable.ains(1115372171) + roleCombo.EditValue.ToString() + StringTable.ains(1115372361), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
 
@@ -76,34 +76,34 @@ public sealed partial class RecordEditForm3 : XtraForm
         myIndex = 0;
 
         ValueConverter.awcd(10);
-        if (aref == ValueConverter.EditMode.tuk_modetambahbaru) {
+        if (editMode == ValueConverter.EditMode.tuk_modetambahbaru) {
             // Typing the placeholder value asks for a generated number. myValue is read again
             // afterwards so the duplicate checks and every key below use the generated number.
-            if (arev.Text.Trim().ToUpper() == StringTable.ains(1114698587)) {
+            if (codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587)) {
                 GenerateCode();
-                myValue = arev.Text.Trim();
+                myValue = codeEdit.Text.Trim();
             }
 
             // aocl returns 1 when the number already exists. The number must be free in both
-            // detailBatchKey and arcy before anything is queued.
-            myScindex = arcm.aocl(detailBatchKey, StringTable.ains(1114679816), myValue);
+            // detailBatchKey and auxiliaryText before anything is queued.
+            myScindex = queryRunner.aocl(detailBatchKey, StringTable.ains(1114679816), myValue);
             if (myScindex == 1) {
                 MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                arev.Focus();
+                codeEdit.Focus();
                 return;
             }
-            myScindex = arcm.aocl(arcy, StringTable.ains(1114679816), myValue);
+            myScindex = queryRunner.aocl(auxiliaryText, StringTable.ains(1114679816), myValue);
             if (myScindex == 1) {
                 MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                arev.Focus();
+                codeEdit.Focus();
                 return;
             }
 
-            if (areu.Properties.ReadOnly == false) {
+            if (dateEdit.Properties.ReadOnly == false) {
                 // An editable date takes its day from the picker and its time of day from the
                 // clock. For example, picker 5 March plus a clock time of 14:07:09 gives 5 March
                 // 14:07:09. A read-only picker uses DateProvider instead.
-                lastMod = new DateTime(areu.DateTime.Year, areu.DateTime.Month, areu.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+                lastMod = new DateTime(dateEdit.DateTime.Year, dateEdit.DateTime.Month, dateEdit.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             } else {
                 lastMod = DateProvider.urd();
             }
@@ -114,33 +114,33 @@ public sealed partial class RecordEditForm3 : XtraForm
             // master
             myEItem.ojc(RecordWriter3.BatchAction.tambahbaru, detailBatchKey);
             myEItem.ojd(StringTable.ains(1114679816), myValue);
-            myEItem.ojd(StringTable.ains(1114698511), arfu.EditValue);
-            myEItem.ojd(StringTable.ains(1115361941), argr.EditValue);
+            myEItem.ojd(StringTable.ains(1114698511), operatorEdit.EditValue);
+            myEItem.ojd(StringTable.ains(1115361941), roleCombo.EditValue);
             myEItem.ojd(StringTable.ains(1114686090), lastMod);
             myEItem.ojd(StringTable.ains(1114682231), contextCode);
-            myEItem.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(argo.Text));
+            myEItem.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(choiceCombo.Text));
             myEItem.ojd(StringTable.ains(1114698741), accountEdit.EditValue);
             // These three optional values are sent only when they are not blank, so blank ones
             // leave the column to its default.
-            if (!ardi.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386409), ardi);
-            if (!ardj.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386586), ardj);
-            if (!ardk.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386571), ardk);
-            myEItem.ojd(StringTable.ains(1114681173), arew.EditValue);
+            if (!amountKey2.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386409), amountKey2);
+            if (!amountKey3.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386586), amountKey3);
+            if (!amountKey4.Trim().Equals(string.Empty)) myEItem.ojd(StringTable.ains(1115386571), amountKey4);
+            myEItem.ojd(StringTable.ains(1114681173), typeCombo.EditValue);
             myEItem.ojd(StringTable.ains(1114698528), quantityEdit.EditValue);
             myEItem.ojd(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
-            myEItem.ojd(StringTable.ains(1115372513), arec);
+            myEItem.ojd(StringTable.ains(1115372513), totalCost);
             myEItem.ojd(StringTable.ains(1115469358), ared);
             myEItem.ojd(StringTable.ains(1114645807), arho.EditValue);
             myEItem.ojd(StringTable.ains(1115372470), arho.EditValue);
-            myEItem.ojd(StringTable.ains(1114698696), arey.EditValue);
+            myEItem.ojd(StringTable.ains(1114698696), settingsEdit.EditValue);
             myEItem.ojd(StringTable.ains(1115417890), aree);
-            myEItem.ojd(StringTable.ains(1115386729), ardl);
-            myEItem.ojd(StringTable.ains(1115386727), ardm);
-            myEItem.ojd(StringTable.ains(1115386645), ardn);
-            myEItem.ojd(StringTable.ains(1115386627), ardo);
+            myEItem.ojd(StringTable.ains(1115386729), reserveAmount1);
+            myEItem.ojd(StringTable.ains(1115386727), reserveAmount2);
+            myEItem.ojd(StringTable.ains(1115386645), reserveAmount3);
+            myEItem.ojd(StringTable.ains(1115386627), reserveAmount4);
             myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
             myEItem.ojd(StringTable.ains(1114887335), actionCombo.EditValue);
-            if (!String.IsNullOrEmpty(arej)) myEItem.ojd(StringTable.ains(1114698643), arej);
+            if (!String.IsNullOrEmpty(returnCode)) myEItem.ojd(StringTable.ains(1114698643), returnCode);
             myEItem.ojf();
 
             ValueConverter.awcd(20);
@@ -179,10 +179,10 @@ public sealed partial class RecordEditForm3 : XtraForm
                 ValueConverter.aopc((decimal)dtdetail.Rows.Count, myIndex, 20, 80);
             }
 
-            if (!arda.Equals(myValue)) {
-                // If the number differs from the stored number arda, the rename of dependent
+            if (!transactionCode.Equals(myValue)) {
+                // If the number differs from the stored number transactionCode, the rename of dependent
                 // records is queued into the same batch.
-                arcp.BuildUpdateCommand(arda, myValue, ref myEItem);
+                cacheEntryStore.BuildUpdateCommand(transactionCode, myValue, ref myEItem);
             }
 
             // Linked detail records are queued after the lines so they are part of the same single
@@ -194,17 +194,17 @@ public sealed partial class RecordEditForm3 : XtraForm
             retVal = myEItem.ojc(out errMsg);
             myEItem = null;
 
-            // Only 0 counts as success. arda is updated only here, so a failed save still compares
+            // Only 0 counts as success. transactionCode is updated only here, so a failed save still compares
             // against the old stored number.
             if (retVal == 0) {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115524998), string.Empty, myValue, NoOpHelper.AuditSource.duw_tambahbaru, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, arej);
+                NoOpHelper.aayf(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115524998), string.Empty, myValue, NoOpHelper.AuditSource.duw_tambahbaru, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, returnCode);
 
-                arda = myValue;
+                transactionCode = myValue;
                 LoadHeader(myValue);
                 MessageBox.Show(string.Format(StringTable.ains(1114697822), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // After a successful save the form switches to saved mode and reloads from the
                 // database, so the grid reflects the stored rows.
-                aref = ValueConverter.EditMode.tuk_modesimpanoke;
+                editMode = ValueConverter.EditMode.tuk_modesimpanoke;
                 ApplyModeState();
                 CloseOpenViews();
                 ValueConverter.aope(UiHelper.arsu);
@@ -213,51 +213,51 @@ public sealed partial class RecordEditForm3 : XtraForm
             // A result of -2 leaves the form in edit mode, so the next save goes through the
             // update path instead of inserting again.
             if (retVal == -2) {
-                aref = ValueConverter.EditMode.tuk_modeubah;
+                editMode = ValueConverter.EditMode.tuk_modeubah;
             }
             MessageBox.Show(string.Format(StringTable.ains(1114697835), myValue, errMsg), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             return;
         }
-        if (aref == ValueConverter.EditMode.tuk_modeubah) {
+        if (editMode == ValueConverter.EditMode.tuk_modeubah) {
             // The generate placeholder is refused in edit mode, because an existing record keeps a
             // real number.
-            if (arev.Text.Trim().ToUpper() == StringTable.ains(1114698587)) {
+            if (codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587)) {
                 MessageBox.Show(string.Format(StringTable.ains(1114697783), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                arev.Focus();
+                codeEdit.Focus();
                 return;
             }
 
             // A result of 0 for the original number means the record no longer exists. The form is
             // reset to empty mode instead of updating nothing.
-            myScindex = arcm.aocl(detailBatchKey, StringTable.ains(1114679816), arda);
+            myScindex = queryRunner.aocl(detailBatchKey, StringTable.ains(1114679816), transactionCode);
             if (myScindex == 0) {
-                MessageBox.Show(string.Format(StringTable.ains(1114697974), arda), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                aref = ValueConverter.EditMode.tuk_modekosong;
+                MessageBox.Show(string.Format(StringTable.ains(1114697974), transactionCode), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                editMode = ValueConverter.EditMode.tuk_modekosong;
                 ApplyModeState();
                 return;
             }
 
             // Duplicate checks run only when the number was changed. An unchanged number would
             // always match itself.
-            if (!myValue.Equals(arda)) {
-                myScindex = arcm.aocl(detailBatchKey, StringTable.ains(1114679816), myValue);
+            if (!myValue.Equals(transactionCode)) {
+                myScindex = queryRunner.aocl(detailBatchKey, StringTable.ains(1114679816), myValue);
                 if (myScindex == 1) {
                     MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    arev.Focus();
+                    codeEdit.Focus();
                     return;
                 }
 
-                myScindex = arcm.aocl(arcy, StringTable.ains(1114679816), myValue);
+                myScindex = queryRunner.aocl(auxiliaryText, StringTable.ains(1114679816), myValue);
                 if (myScindex == 1) {
                     MessageBox.Show(string.Format(StringTable.ains(1114698582), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    arev.Focus();
+                    codeEdit.Focus();
                     return;
                 }
             }
 
             // Unlike a new record, an edit keeps the picker's own time of day rather than the
             // current clock.
-            lastMod = new DateTime(areu.DateTime.Year, areu.DateTime.Month, areu.DateTime.Day, areu.DateTime.Hour, areu.DateTime.Minute, areu.DateTime.Second);
+            lastMod = new DateTime(dateEdit.DateTime.Year, dateEdit.DateTime.Month, dateEdit.DateTime.Day, dateEdit.DateTime.Hour, dateEdit.DateTime.Minute, dateEdit.DateTime.Second);
 
             myEItem = new RecordWriter3();
             myEItem.ojd();
@@ -265,28 +265,28 @@ public sealed partial class RecordEditForm3 : XtraForm
             myEItem.ojd(StringTable.ains(1114679816), myValue);
             myEItem.ojd(StringTable.ains(1114686090), lastMod);
             myEItem.ojd(StringTable.ains(1114682231), contextCode);
-            myEItem.ojd(StringTable.ains(1115361941), argr.EditValue);
-            myEItem.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(argo.Text));
+            myEItem.ojd(StringTable.ains(1115361941), roleCombo.EditValue);
+            myEItem.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(choiceCombo.Text));
             myEItem.ojd(StringTable.ains(1114698741), accountEdit.EditValue);
-            myEItem.ojd(StringTable.ains(1114681173), arew.EditValue);
+            myEItem.ojd(StringTable.ains(1114681173), typeCombo.EditValue);
             myEItem.ojd(StringTable.ains(1114698528), quantityEdit.EditValue);
             myEItem.ojd(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
-            myEItem.ojd(StringTable.ains(1115372513), arec);
+            myEItem.ojd(StringTable.ains(1115372513), totalCost);
             myEItem.ojd(StringTable.ains(1115469358), ared);
             myEItem.ojd(StringTable.ains(1114645807), arho.EditValue);
-            myEItem.ojd(StringTable.ains(1114698111), arey.EditValue);
+            myEItem.ojd(StringTable.ains(1114698111), settingsEdit.EditValue);
             myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
             myEItem.ojd(StringTable.ains(1115417890), aree);
             myEItem.ojd(StringTable.ains(1115372470), arho.EditValue);
-            myEItem.ojd(StringTable.ains(1115386729), ardl);
-            myEItem.ojd(StringTable.ains(1115386727), ardm);
-            myEItem.ojd(StringTable.ains(1115386645), ardn);
-            myEItem.ojd(StringTable.ains(1115386627), ardo);
+            myEItem.ojd(StringTable.ains(1115386729), reserveAmount1);
+            myEItem.ojd(StringTable.ains(1115386727), reserveAmount2);
+            myEItem.ojd(StringTable.ains(1115386645), reserveAmount3);
+            myEItem.ojd(StringTable.ains(1115386627), reserveAmount4);
             myEItem.ojd(StringTable.ains(1114887335), actionCombo.EditValue);
-            if (!String.IsNullOrEmpty(arej)) myEItem.ojd(StringTable.ains(1114698643), arej);
-            // The update targets the original number arda, which lets the same statement rename
+            if (!String.IsNullOrEmpty(returnCode)) myEItem.ojd(StringTable.ains(1114698643), returnCode);
+            // The update targets the original number transactionCode, which lets the same statement rename
             // the header to myValue.
-            myEItem.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), arda, string.Empty);
+            myEItem.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), transactionCode, string.Empty);
             myEItem.ojf();
 
             ValueConverter.awcd(20);
@@ -400,8 +400,8 @@ public sealed partial class RecordEditForm3 : XtraForm
             myTabm = null;
 
             // As in new mode, a changed number queues the rename in the same batch.
-            if (!arda.Equals(myValue)) {
-                arcp.BuildUpdateCommand(arda, myValue, ref myEItem);
+            if (!transactionCode.Equals(myValue)) {
+                cacheEntryStore.BuildUpdateCommand(transactionCode, myValue, ref myEItem);
             }
 
             WriteDetails(ref myEItem);
@@ -410,12 +410,12 @@ public sealed partial class RecordEditForm3 : XtraForm
             myEItem = null;
 
             if (retVal == 0) {
-                NoOpHelper.aayf(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115525028), string.Empty, myValue, NoOpHelper.AuditSource.duw_ubah, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, arej);
+                NoOpHelper.aayf(NoOpHelper.AuditAction.adjustmentstockdeduction23, contextCode, StringTable.ains(1115525028), string.Empty, myValue, NoOpHelper.AuditSource.duw_ubah, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, returnCode);
 
-                arda = myValue;
+                transactionCode = myValue;
                 LoadHeader(myValue);
                 MessageBox.Show(string.Format(StringTable.ains(1114697822), myValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                aref = ValueConverter.EditMode.tuk_modesimpanoke;
+                editMode = ValueConverter.EditMode.tuk_modesimpanoke;
                 ApplyModeState();
                 CloseOpenViews();
                 ValueConverter.aope(UiHelper.arsu);
@@ -433,11 +433,11 @@ public sealed partial class RecordEditForm3 : XtraForm
     private void WriteDetailRows(string pGudang, string pBarang, ref RecordWriter3 pEltep) {
         string lcStr = string.Empty;
 
-        arcm.aocl(StringTable.ains(1115470932));
-        arcm.aocl(StringTable.ains(1114698231), pGudang);
-        arcm.aocl(StringTable.ains(1115388664), pBarang);
+        queryRunner.aocl(StringTable.ains(1115470932));
+        queryRunner.aocl(StringTable.ains(1114698231), pGudang);
+        queryRunner.aocl(StringTable.ains(1115388664), pBarang);
         DataTable myDstore = null;
-        if (arcm.aocl(StringTable.ains(1114678444), ref myDstore, true) > 0) return;
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref myDstore, true) > 0) return;
 
         // One delete is queued per stored record, each matched by its own key.
         foreach (DataRow myDr in myDstore.Rows) {
@@ -449,8 +449,8 @@ public sealed partial class RecordEditForm3 : XtraForm
     }
 
     /// <summary>
-    /// Brings the linked detail records in line with arcu. Records stored under the old number arda
-    /// but absent from arcu are deleted, and arcu rows are updated or inserted under the current
+    /// Brings the linked detail records in line with secondaryTable. Records stored under the old number transactionCode
+    /// but absent from secondaryTable are deleted, and secondaryTable rows are updated or inserted under the current
     /// number.
     /// </summary>
     private void WriteDetails(ref RecordWriter3 pri)
@@ -466,16 +466,16 @@ public sealed partial class RecordEditForm3 : XtraForm
         unitLabel = string.Empty;
         // Stored records are looked up by the old number, because a rename queued earlier has not
         // run yet.
-        myKey = arda.Trim();
-        arcm.aocl(StringTable.ains(1115471061));
-        arcm.aocl(StringTable.ains(1114698231), myKey);
+        myKey = transactionCode.Trim();
+        queryRunner.aocl(StringTable.ains(1115471061));
+        queryRunner.aocl(StringTable.ains(1114698231), myKey);
         myTab = null;
         // A failed lookup returns without queuing anything, so neither deletes nor inserts happen.
-        if (arcm.aocl(StringTable.ains(1114678444), ref myTab, true) > 0) return;
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref myTab, true) > 0) return;
 
         foreach (DataRow myRow in myTab.Rows) {
             myTransId = ValueConverter.awcr(myRow[StringTable.ains(1114679833)]);
-            if (ValueConverter.aopd(arcu, StringTable.ains(1114679833), myTransId) == -1) {
+            if (ValueConverter.aopd(secondaryTable, StringTable.ains(1114679833), myTransId) == -1) {
                 pri.ojc(RecordWriter3.BatchAction.hapus, StringTable.ains(1115470894));
                 pri.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), myTransId, string.Empty);
                 pri.ojf();
@@ -484,13 +484,13 @@ public sealed partial class RecordEditForm3 : XtraForm
 
         // From here on the current editor value is the key, so written records follow a renamed
         // header.
-        myKey = arev.Text.Trim();
-        foreach (DataRow myDR in arcu.Rows) {
+        myKey = codeEdit.Text.Trim();
+        foreach (DataRow myDR in secondaryTable.Rows) {
             lineKey = ValueConverter.awcr(myDR[StringTable.ains(1114679833)]);
             string itemKey = ValueConverter.awcr(myDR[StringTable.ains(1115390203)]);
             // amount and unitLabel are passed by ref and written for every row, including rows
             // that are neither updated nor inserted.
-            UiHelper.ReadAmountAndLabel(arcs, itemKey, ref amount, ref unitLabel);
+            UiHelper.ReadAmountAndLabel(mainTable, itemKey, ref amount, ref unitLabel);
             if (ValueConverter.awcr(myDR[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642200))) {
                 ValueConverter.awcr(ValueConverter.awcl(myTab, StringTable.ains(1114679833), lineKey)[StringTable.ains(1114773296)]);
                 ValueConverter.awcr(myDR[StringTable.ains(1114773296)]);
@@ -522,7 +522,7 @@ public sealed partial class RecordEditForm3 : XtraForm
                 decimal myQty = ValueConverter.awct(myDR[StringTable.ains(1115372093)]);
                 // In edit mode a row whose own state is not the insert marker keeps its scan key
                 // unprefixed. Only rows that are new in both senses get the prefix.
-                if (aref == ValueConverter.EditMode.tuk_modeubah && !rowState.Equals(StringTable.ains(1114642196))) {
+                if (editMode == ValueConverter.EditMode.tuk_modeubah && !rowState.Equals(StringTable.ains(1114642196))) {
                     scanKey = ValueConverter.awcr(myDR[StringTable.ains(1115390203)]);
                 }
                 pri.ojc(RecordWriter3.BatchAction.tambahbaru, StringTable.ains(1115470894));

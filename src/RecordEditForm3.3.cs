@@ -5,29 +5,29 @@ using System.Windows.Forms;
 public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
     private void LoadHeader(string invoiceNo) {
-        this.arcm.Prepare("inc-Sale-start-");
+        this.queryRunner.Prepare("inc-Sale-start-");
 
-        this.arcm.AddParameter("inc-SaleMaster-load-NoInv-", invoiceNo);
+        this.queryRunner.AddParameter("inc-SaleMaster-load-NoInv-", invoiceNo);
 
         DataTable header = null;
 
         // A positive result stops loading and leaves every field as it was.
-        if (this.arcm.Execute("inc-select-SaleMaster", ref header, true) > 0) {
+        if (this.queryRunner.Execute("inc-select-SaleMaster", ref header, true) > 0) {
             return;
         }
 
         if (header != null && header.Rows.Count > 0) {
-            this.arev.EditValue = ValueConverter.ToText(header.Rows[0]["NoInv"]);
-            this.arfu.EditValue = ValueConverter.ToText(header.Rows[0]["SaleNo"]);
-            this.ardb = ValueConverter.ToText(header.Rows[0]["Username"]);
-            this.argr.EditValue = ValueConverter.ToText(header.Rows[0]["Username"]);
-            this.areu.EditValue = ValueConverter.ToDateObject(header.Rows[0]["SaleDate"]);
+            this.codeEdit.EditValue = ValueConverter.ToText(header.Rows[0]["NoInv"]);
+            this.operatorEdit.EditValue = ValueConverter.ToText(header.Rows[0]["SaleNo"]);
+            this.selectionText = ValueConverter.ToText(header.Rows[0]["Username"]);
+            this.roleCombo.EditValue = ValueConverter.ToText(header.Rows[0]["Username"]);
+            this.dateEdit.EditValue = ValueConverter.ToDateObject(header.Rows[0]["SaleDate"]);
             this.accountEdit.EditValue = ValueConverter.ToText(header.Rows[0]["KdCust"]);
-            this.arew.EditValue = ValueConverter.ToText(header.Rows[0]["KdTrans"]);
+            this.typeCombo.EditValue = ValueConverter.ToText(header.Rows[0]["KdTrans"]);
             this.quantityEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0]["Diskon"]);
             this.memoEdit.EditValue = ValueConverter.ToText(header.Rows[0]["CatatanSale"]);
             this.arho.EditValue = ValueConverter.ToDecimal(header.Rows[0]["Cetak"]);
-            this.argo.EditValue = UiHelper.MapLevelReverse(ValueConverter.ToText(header.Rows[0]["KdGroup"]));
+            this.choiceCombo.EditValue = UiHelper.MapLevelReverse(ValueConverter.ToText(header.Rows[0]["KdGroup"]));
             if (ValueConverter.ToNullable(header.Rows[0]["NoInvRef"]).HasValue) {
                 string reference = ValueConverter.ToValue(header.Rows[0]["NoInvRef"]).ToString();
                 // A reference number is stored lower-case; without one, NoSale is used instead.
@@ -36,10 +36,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
                 this.aree = ValueConverter.ToText(header.Rows[0]["NoSale"]);
             }
             this.actionCombo.EditValue = ValueConverter.ToText(header.Rows[0]["IsTax"]);
-            this.ardc = ValueConverter.ToText(header.Rows[0]["KdSales"]);
-            this.ardd = ValueConverter.ToText(header.Rows[0]["KdWarehouse"]);
-            // areg holds the account as it was loaded.
-            this.areg = ((object)this.accountEdit.EditValue).ToString();
+            this.journalValue1 = ValueConverter.ToText(header.Rows[0]["KdSales"]);
+            this.journalValue2 = ValueConverter.ToText(header.Rows[0]["KdWarehouse"]);
+            // formatText holds the account as it was loaded.
+            this.formatText = ((object)this.accountEdit.EditValue).ToString();
             this.LoadTaxRates();
             // Items are loaded before details; each rebuilds its own table, so reloading replaces
             // earlier rows rather than adding to them.
@@ -47,19 +47,19 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             this.LoadDetails(invoiceNo);
             decimal decDiskonItem = ValueConverter.ToDecimal(header.Rows[0]["UNI"]);
 
-            // This runs while aref still holds the mode from before loading. In Update mode, a
-            // paid invoice (UNI > 0) gets its account, buttons, arev and actionCombo locked.
-            if (this.aref == ValueConverter.EditMode.Update && decDiskonItem > 0) {
+            // This runs while editMode still holds the mode from before loading. In Update mode, a
+            // paid invoice (UNI > 0) gets its account, buttons, codeEdit and actionCombo locked.
+            if (this.editMode == ValueConverter.EditMode.Update && decDiskonItem > 0) {
                 this.accountEdit.Properties.ReadOnly = true;
                 this.browseButton.Enabled = false;
                 this.addButton.Enabled = false;
-                this.arev.Properties.ReadOnly = true;
+                this.codeEdit.Properties.ReadOnly = true;
                 this.actionCombo.Enabled = false;
             }
 
             // The mode is switched only after the lock check above, because that check reads the
             // previous mode.
-            this.aref = ValueConverter.EditMode.OldData;
+            this.editMode = ValueConverter.EditMode.OldData;
             this.ApplyModeState();
             // Calling with nulls applies the column and button states for whichever row is
             // selected after loading.
@@ -69,12 +69,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
     private void LoadItems(string invoiceNo) {
         int sequence = 0;
-        this.arcm.Prepare("inc-SaleDetail-Add");
-        this.arcm.AddParameter("inc-SaleMaster-load-NoInv-", invoiceNo);
+        this.queryRunner.Prepare("inc-SaleDetail-Add");
+        this.queryRunner.AddParameter("inc-SaleMaster-load-NoInv-", invoiceNo);
 
         DataTable items = null;
 
-        if (this.arcm.Execute("inc-select-SaleMaster", ref items, true) > 0) {
+        if (this.queryRunner.Execute("inc-select-SaleMaster", ref items, true) > 0) {
             return;
         }
 
@@ -82,7 +82,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
         if (items != null) {
             for (int i = 0; i < items.Rows.Count; i++) {
-                DataRow row = this.arcs.NewRow();
+                DataRow row = this.mainTable.NewRow();
                 // Only the digits of NoSaleChild count toward highestSequence, which ends as the
                 // largest sequence among the loaded lines.
                 sequence = Convert.ToInt32(ValueConverter.DigitsOnly(ValueConverter.ToText(items.Rows[i]["NoSaleChild"])));
@@ -114,26 +114,26 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
                 row["Totalinout"] = ValueConverter.ToDecimal(items.Rows[i]["Totalinout"]);
                 row["Cvalue"] = ValueConverter.ToDateObject(items.Rows[i]["Cvalue"]);
                 row["NoDelivery"] = ValueConverter.ToText(items.Rows[i]["NoDelivery"]);
-                this.arcs.Rows.Add(row);
+                this.mainTable.Rows.Add(row);
                 if (sequence > this.highestSequence) {
                     this.highestSequence = sequence;
                 }
             }
         }
 
-        this.areq.DataSource = this.arcs;
+        this.itemsGrid.DataSource = this.mainTable;
         this.RecalculateTotals();
         items = null;
     }
 
     private void LoadDetails(string invoiceNo) {
-        this.arcm.Prepare("inc-SaleDetail-load-NoInv-");
-        this.arcm.AddParameter("inc-SaleMaster-load-NoInv-", invoiceNo);
-        this.arcm.AddParameter("inc-PosCode-load-ByReff-", this.contextCode);
+        this.queryRunner.Prepare("inc-SaleDetail-load-NoInv-");
+        this.queryRunner.AddParameter("inc-SaleMaster-load-NoInv-", invoiceNo);
+        this.queryRunner.AddParameter("inc-PosCode-load-ByReff-", this.contextCode);
 
         DataTable details = null;
 
-        if (this.arcm.Execute("inc-select-SaleMaster", ref details, true) > 0) {
+        if (this.queryRunner.Execute("inc-select-SaleMaster", ref details, true) > 0) {
             return;
         }
 
@@ -141,7 +141,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
         if (details != null) {
             for (int i = 0; i < details.Rows.Count; i++) {
-                DataRow row = this.arcu.NewRow();
+                DataRow row = this.secondaryTable.NewRow();
                 row["NoSaleChild"] = ValueConverter.ToText(details.Rows[i]["NoSaleChild"]);
                 row["NoSaleChildReff"] = ValueConverter.ToText(details.Rows[i]["NoSaleChildReff"]);
                 row["TipeData"] = "OldData";
@@ -175,7 +175,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
                 {
                     row["Totalinout"] = ValueConverter.ToDecimal(details.Rows[i]["Totalinout"]);
                 }
-                this.arcu.Rows.Add(row);
+                this.secondaryTable.Rows.Add(row);
             }
         }
 
@@ -185,7 +185,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
     private void RecalculatePrices() {
         decimal price;
         string itemCode, priceCode, reference;
-        DataTable table = (DataTable)this.areq.DataSource;
+        DataTable table = (DataTable)this.itemsGrid.DataSource;
         itemCode = string.Empty;
         priceCode = string.Empty;
         reference = string.Empty;
@@ -195,7 +195,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
         // The quantity editor is enabled or disabled before the null check, so the state applies
         // even when there is no table.
-        if (this.arew.Text.Equals(AppSettings.FixedQuantityType)) {
+        if (this.typeCombo.Text.Equals(AppSettings.FixedQuantityType)) {
             this.quantityEdit.Enabled = false;
         } else {
             this.quantityEdit.Enabled = true;
@@ -212,10 +212,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             diskon = ValueConverter.ToDecimal(row["Diskon"]);
             priceCode = ValueConverter.ToText(row["KdPrice"]);
             if (priceCode.Equals(string.Empty)) {
-                price = this.DateProvider.GetPrice(itemCode, ((object)this.accountEdit.EditValue).ToString(), reference, diskon, this.arew.Text,
+                price = this.DateProvider.GetPrice(itemCode, ((object)this.accountEdit.EditValue).ToString(), reference, diskon, this.typeCombo.Text,
                 Convert.ToDecimal(this.quantityEdit.EditValue));
             } else {
-                price = this.DateProvider.GetPrice(itemCode, ((object)this.accountEdit.EditValue).ToString(), reference, diskon, this.arew.Text,
+                price = this.DateProvider.GetPrice(itemCode, ((object)this.accountEdit.EditValue).ToString(), reference, diskon, this.typeCombo.Text,
                 Convert.ToDecimal(this.quantityEdit.EditValue), priceCode);
             }
             // The price is rounded once and the rounded value feeds both PPn and Total.
@@ -234,7 +234,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void RecalculateTotals2() {
-        DataTable table = (DataTable)this.areq.DataSource;
+        DataTable table = (DataTable)this.itemsGrid.DataSource;
         string itemCode = string.Empty;
         decimal taxRate;
         taxRate = default(decimal);
@@ -273,7 +273,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
     private void InsertDetailRow(string itemCode, string parentKey) {
         int index = 1;
-        foreach (DataRow source in this.arcr.FetchRowsByCode(itemCode).Rows) {
+        foreach (DataRow source in this.itemLookup.FetchRowsByCode(itemCode).Rows) {
             string reference;
             decimal diskon, tax;
             string groupCode = ValueConverter.ToText(source["KdGroup"]);
@@ -292,7 +292,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             // keeps rows created within the same tick distinct, as in "XC" + itemCode + "XC" +
             // ticks + "XC1", then "...XC2".
             string childKey = "XC" + itemCode + "XC" + System.DateTime.Now.Ticks.ToString() + "XC" + index.ToString();
-            DataRow row = this.arcu.NewRow();
+            DataRow row = this.secondaryTable.NewRow();
             row["KdItem"] = itemCode;
             row["XtraCostType"] = ValueConverter.ToText(source["XtraCostType"]);
             row["TipeData"] = "NewData";
@@ -309,7 +309,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             row["Total"] = total;
             row["KdGroup"] = groupCode;
             row["Totalinout"] = unitCount;
-            this.arcu.Rows.Add(row);
+            this.secondaryTable.Rows.Add(row);
             index++;
         }
     }
@@ -320,14 +320,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         string invoiceKey, invoiceText;
         // Only Update and OldData modes need the permission check and the paid check; New skips
         // both.
-        if (aref == ValueConverter.EditMode.Update || aref == ValueConverter.EditMode.OldData) {
-            if (!this.areh.CheckAccess("zc-posCode-0002", PermissionChecker.AccessLevel.Add, true, out this.arej)) {
+        if (editMode == ValueConverter.EditMode.Update || editMode == ValueConverter.EditMode.OldData) {
+            if (!this.permissionChecker.CheckAccess("zc-posCode-0002", PermissionChecker.AccessLevel.Add, true, out this.returnCode)) {
                 return;
             }
             DataTable master;
             decimal paid;
             paid = default(decimal);
-            master = this.arcm.SelectWhere("SaleMaster", "NoInv", this.arda);
+            master = this.queryRunner.SelectWhere("SaleMaster", "NoInv", this.transactionCode);
             if (master != null) {
                 paid = ValueConverter.ToDecimal(master.Rows[0]["UNI"]);
             }
@@ -335,21 +335,21 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             // confirmation or progress is shown.
             if (paid > 0) {
                 message = "Tidak Bisa Di Update, {0} Sudah Di Bayar";
-                message = string.Format(message, this.arev.Text.Trim());
+                message = string.Format(message, this.codeEdit.Text.Trim());
                 MessageBox.Show(message, AppInfo.Title,
                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
         }
-        invoiceKey = this.arda.Trim();
-        invoiceText = this.arev.Text.Trim();
+        invoiceKey = this.transactionCode.Trim();
+        invoiceText = this.codeEdit.Text.Trim();
         ValueConverter.ShowProgress(0);
 
         // With confirm false the question is skipped and saving goes straight on.
         if (confirm) {
-            if (this.aref == ValueConverter.EditMode.New) {
+            if (this.editMode == ValueConverter.EditMode.New) {
                 message = string.Format("Simpan {0} ?", invoiceText);
-            } else if (aref == ValueConverter.EditMode.Update || aref == ValueConverter.EditMode.OldData) {
+            } else if (editMode == ValueConverter.EditMode.Update || editMode == ValueConverter.EditMode.OldData) {
                 message = string.Format("Update {0} ?", invoiceText);
             }
 
@@ -358,28 +358,28 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             }
         }
 
-        if (this.aref == ValueConverter.EditMode.New) {
+        if (this.editMode == ValueConverter.EditMode.New) {
             ValueConverter.ShowProgress(50);
             // "AUTO" is compared after trimming and upper-casing, so any casing of it skips
-            // writing the number to arcp.
-            if (this.arev.Text.Trim().ToUpper() != "AUTO") {
-                this.arcp.WriteValue(invoiceText);
+            // writing the number to cacheEntryStore.
+            if (this.codeEdit.Text.Trim().ToUpper() != "AUTO") {
+                this.cacheEntryStore.WriteValue(invoiceText);
             }
 
             // A New record only records its number here and moves to NewSaved; no batch is written
             // in this branch.
-            this.aref = ValueConverter.EditMode.NewSaved;
+            this.editMode = ValueConverter.EditMode.NewSaved;
             this.ApplyModeState();
             ValueConverter.ShowProgress(100);
             return;
         }
 
-        if (aref == ValueConverter.EditMode.Update || aref == ValueConverter.EditMode.OldData) {
+        if (editMode == ValueConverter.EditMode.Update || editMode == ValueConverter.EditMode.OldData) {
             writer = new RecordWriter3();
             string txtError = string.Empty;
             // The journal, the detail table, the header and the detail batch are queued on one
             // writer. Nothing reaches the database until Execute runs.
-            this.arco.WriteJournal(invoiceKey, ref writer);
+            this.journalWriter.WriteJournal(invoiceKey, ref writer);
             ValueConverter.ShowProgress(20);
             this.WriteBatchRequest(invoiceKey, ref writer);
             ValueConverter.ShowProgress(30);
@@ -402,15 +402,15 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
                 NoOpHelper.LogActivity(NoOpHelper.AuditAction.Transact_Sale, this.contextCode, "zc-PosCode-0002", string.Empty, invoiceKey, NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings,
                         AppSettings.UserId, ValueConverter.GetLocalAddress(), AppSettings.BranchCode,
                         System.DateTime.Now, AppInfo.ComputerName,
-                        Application.ProductVersion, this.arej);
+                        Application.ProductVersion, this.returnCode);
 
                 this.CloseOpenViews();
 
-                if (this.arev.Text.Trim().ToUpper() != "AUTO") {
-                    this.arcp.WriteValue(invoiceText);
+                if (this.codeEdit.Text.Trim().ToUpper() != "AUTO") {
+                    this.cacheEntryStore.WriteValue(invoiceText);
                 }
 
-                aref = ValueConverter.EditMode.NewSaved;
+                editMode = ValueConverter.EditMode.NewSaved;
                 this.ApplyModeState();
                 ValueConverter.ShowProgress(100);
                 return;
@@ -436,21 +436,21 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void OnCancelClick(object sender, System.EventArgs e) {
-        if (!this.areh.CheckAccess("zc-posCode-0002", PermissionChecker.AccessLevel.Print, true, out this.arej)) {
+        if (!this.permissionChecker.CheckAccess("zc-posCode-0002", PermissionChecker.AccessLevel.Print, true, out this.returnCode)) {
             return;
         }
 
         // Resetting is refused while the record is in Update or New mode, so unsaved edits are
         // never cleared here.
-        if (aref == ValueConverter.EditMode.Update || aref == ValueConverter.EditMode.New) {
-            MessageBox.Show(string.Format("Data {0} Belum Di Save", this.arev.EditValue), AppInfo.Title,
+        if (editMode == ValueConverter.EditMode.Update || editMode == ValueConverter.EditMode.New) {
+            MessageBox.Show(string.Format("Data {0} Belum Di Save", this.codeEdit.EditValue), AppInfo.Title,
                     MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
         // Fields are reset before the mode changes to New, and a default code is set last.
         this.ResetFields();
-        this.aref = ValueConverter.EditMode.New;
+        this.editMode = ValueConverter.EditMode.New;
         this.ApplyModeState();
         this.SetDefaultCode();
     }
@@ -470,18 +470,18 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         string itemCode = string.Empty;
         string childKey = string.Empty;
         string unitCode = string.Empty;
-        this.arda.Trim();
+        this.transactionCode.Trim();
         decimal paid;
         paid = default(decimal);
 
         // An exception while reading the selection is swallowed; itemCode then stays empty and the
         // method returns below.
         try {
-            rowHandle = this.arer.GetSelectedRows()[0];
-            itemCode = ((object)this.arer.GetRowCellValue(rowHandle, "KdItem")).ToString();
-            childKey = ((object)this.arer.GetRowCellValue(rowHandle, "NoSaleChild")).ToString();
-            unitCode = ((object)this.arer.GetRowCellValue(rowHandle, "KdUOM")).ToString();
-            paid = Convert.ToDecimal(this.arer.GetRowCellValue(rowHandle, "UNI"));
+            rowHandle = this.itemsView.GetSelectedRows()[0];
+            itemCode = ((object)this.itemsView.GetRowCellValue(rowHandle, "KdItem")).ToString();
+            childKey = ((object)this.itemsView.GetRowCellValue(rowHandle, "NoSaleChild")).ToString();
+            unitCode = ((object)this.itemsView.GetRowCellValue(rowHandle, "KdUOM")).ToString();
+            paid = Convert.ToDecimal(this.itemsView.GetRowCellValue(rowHandle, "UNI"));
         } catch (Exception) {
         }
 
@@ -498,18 +498,18 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
         if (MessageBox.Show(string.Format("Hapus {0} ?", itemCode), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 
-            this.arer.DeleteRow(rowHandle);
+            this.itemsView.DeleteRow(rowHandle);
             // Selecting the same handle after deletion moves the selection to the row that took
             // its place.
-            this.arer.SelectRow(rowHandle);
+            this.itemsView.SelectRow(rowHandle);
 
-            // Only PCS lines carry extra-charge rows in arcu, so only their charges are removed
+            // Only PCS lines carry extra-charge rows in secondaryTable, so only their charges are removed
             // with them.
             if (unitCode.Equals("PCS")) {
-                UiHelper.RemoveMatchingRows(this.arcu, childKey);
+                UiHelper.RemoveMatchingRows(this.secondaryTable, childKey);
             }
             // Changes are accepted before totals are recalculated.
-            ValueConverter.AcceptTable((DataTable)this.areq.DataSource);
+            ValueConverter.AcceptTable((DataTable)this.itemsGrid.DataSource);
             this.RecalculateTotals();
         }
     }
@@ -522,22 +522,22 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         paid = default(decimal);
 
         try {
-            rowHandle = this.arer.GetSelectedRows()[0];
-            itemCode = ((object)this.arer.GetRowCellValue(rowHandle, "KdItem")).ToString();
-            ((object)this.arer.GetRowCellValue(rowHandle, "XtraCostType")).ToString();
-            ((object)this.arer.GetRowCellValue(rowHandle, "NoSaleBefore")).ToString();
-            unitCode = ((object)this.arer.GetRowCellValue(rowHandle, "KdUOM")).ToString();
-            ((object)this.arer.GetRowCellValue(rowHandle, "Currency")).ToString();
-            paid = Convert.ToDecimal(this.arer.GetRowCellValue(rowHandle, "UNI1"));
+            rowHandle = this.itemsView.GetSelectedRows()[0];
+            itemCode = ((object)this.itemsView.GetRowCellValue(rowHandle, "KdItem")).ToString();
+            ((object)this.itemsView.GetRowCellValue(rowHandle, "XtraCostType")).ToString();
+            ((object)this.itemsView.GetRowCellValue(rowHandle, "NoSaleBefore")).ToString();
+            unitCode = ((object)this.itemsView.GetRowCellValue(rowHandle, "KdUOM")).ToString();
+            ((object)this.itemsView.GetRowCellValue(rowHandle, "Currency")).ToString();
+            paid = Convert.ToDecimal(this.itemsView.GetRowCellValue(rowHandle, "UNI1"));
         } catch (Exception) {
         }
 
-        // arfa is editable only when no row is selected. Any row with an item code also turns
+        // itemColumn is editable only when no row is selected. Any row with an item code also turns
         // editing off further down.
         if (rowHandle < 0) {
-            this.arfa.OptionsColumn.AllowEdit = true;
+            this.itemColumn.OptionsColumn.AllowEdit = true;
         } else {
-            this.arfa.OptionsColumn.AllowEdit = false;
+            this.itemColumn.OptionsColumn.AllowEdit = false;
         }
 
         // argu stays editable only on lines without a loaded payment in UNI1.
@@ -548,15 +548,15 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         }
 
         if (unitCode.Equals("PCS")) {
-            this.argx.Enabled = true;
+            this.expiryColumn.Enabled = true;
         } else {
-            this.argx.Enabled = false;
+            this.expiryColumn.Enabled = false;
         }
 
-        // arei marks a pending recalculation; it runs once here and is then cleared.
-        if (this.arei) {
+        // isChanged marks a pending recalculation; it runs once here and is then cleared.
+        if (this.isChanged) {
             this.RecalculateTotals();
-            this.arei = false;
+            this.isChanged = false;
         }
 
         // Picture, caption and repository lookups are skipped when no item is selected.
@@ -564,9 +564,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             return;
         }
 
-        this.arfa.OptionsColumn.AllowEdit = false;
+        this.itemColumn.OptionsColumn.AllowEdit = false;
 
-        this.arcr.LoadPictureAndCaption(itemCode, this.photoEdit, this.statusLabel);
-        this.arcn.FillRepositoryByQuery(this.argt, itemCode);
+        this.itemLookup.LoadPictureAndCaption(itemCode, this.photoEdit, this.statusLabel);
+        this.appDataService.FillRepositoryByQuery(this.batchColumn, itemCode);
     }
 }

@@ -35,7 +35,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             // Reading the status throws when the cell is null. In that case rowStatus stays empty,
             // and both the new-row stamp and MarkRowEdited treat the row as having no status.
-            rowStatus = arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)).ToString();
+            rowStatus = itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)).ToString();
         }
         catch (Exception)
         {
@@ -43,36 +43,36 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         if (e.Column.FieldName.Equals(StringTable.ains(1114663675)))
         {
-            itemCode = areb.aumi();
-            itemName = areb.eid();
-            unit = areb.eie();
-            quantityType = areb.eih();
-            trackingMode = areb.eij();
-            category = areb.eig();
-            subCategory = areb.eif();
-            itemType = areb.eil();
+            itemCode = lineItem.aumi();
+            itemName = lineItem.eid();
+            unit = lineItem.eie();
+            quantityType = lineItem.eih();
+            trackingMode = lineItem.eij();
+            category = lineItem.eig();
+            subCategory = lineItem.eif();
+            itemType = lineItem.eil();
             // The tax rate is taken from the item only when this action is selected. Otherwise it
             // stays 0 and is written to the row as 0.
             if (actionCombo.Text.Equals(StringTable.ains(1115022791)))
             {
-                taxRate = areb.aump();
+                taxRate = lineItem.aump();
             }
-            areb.eia();
-            rowCount = ValueConverter.awci(arcs);
+            lineItem.eia();
+            rowCount = ValueConverter.awci(mainTable);
             quantity = decimal.One;
             // If either read fails, quantity falls back to 1 and sequence to -1. A failed sequence
             // read therefore sends the row down the new-line path.
             try
             {
-                quantity = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-                sequence = Convert.ToInt32(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114698683)));
+                quantity = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+                sequence = Convert.ToInt32(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698683)));
             }
             catch (Exception)
             {
             }
-            // The price is looked up for the item code, unit, arew.Text and the value in
+            // The price is looked up for the item code, unit, typeCombo.Text and the value in
             // quantityEdit, then rounded to the configured number of decimals.
-            price = DateProvider.urf(itemCode, unit, arew.Text, Convert.ToDecimal(quantityEdit.EditValue));
+            price = DateProvider.urf(itemCode, unit, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
             price = Math.Round(price, AppSettings.aohd);
             conversion = DateProvider.urd(itemCode, unit, decimal.One);
 
@@ -84,39 +84,39 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 highestSequence++;
                 rowCount++;
                 string separator = StringTable.ains(1114678098);
-                // The row key joins arfu.Text, the current tick count and highestSequence with a
+                // The row key joins operatorEdit.Text, the current tick count and highestSequence with a
                 // separator. The counter keeps keys distinct even when two rows are added within
                 // the same tick.
-                rowKey = separator + arfu.Text + separator + DateTime.Now.Ticks.ToString() + separator + highestSequence.ToString();
+                rowKey = separator + operatorEdit.Text + separator + DateTime.Now.Ticks.ToString() + separator + highestSequence.ToString();
                 // Only a row with no status yet is stamped with the new-row status. A status
                 // already present is left as it is.
                 if (rowStatus.Equals(string.Empty))
                 {
-                    arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));
+                    itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));
                 }
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114679833), rowKey);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114698683), rowCount);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), itemName);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), unit);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), quantity);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663320), category);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), subCategory);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), 0);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), taxRate);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), quantityType);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), itemType);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114769789), trackingMode);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114679833), rowKey);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698683), rowCount);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), itemName);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), unit);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), quantity);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663320), category);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), subCategory);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), 0);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), taxRate);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), quantityType);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), itemType);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769789), trackingMode);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
                 if (AppSettings.aomt)
                 {
-                    arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114887458), DateTime.Now);
+                    itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887458), DateTime.Now);
                 }
                 // The item code column is locked once a new row is filled in. OnValidateRow
                 // unlocks it again only for the new-item row, whose handle is negative.
-                arfa.OptionsColumn.AllowEdit = false;
+                itemColumn.OptionsColumn.AllowEdit = false;
                 // For this item type the detail rows are inserted first. The price is then
                 // replaced by the sum over those rows, so InsertDetailRow must run before
                 // SumByCode.
@@ -125,53 +125,53 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                     InsertDetailRow(itemCode, rowKey);
                     price = SumByCode(rowKey);
                     price = Math.Round(price, AppSettings.aohd);
-                    arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
+                    itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
                 }
             }
             else
             {
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), itemName);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), unit);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663320), category);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), subCategory);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), quantity);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), 0);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), taxRate);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), quantityType);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), itemType);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), 0);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1115470517), trackingMode);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), itemName);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), unit);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663320), category);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), subCategory);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), quantity);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), 0);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), taxRate);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769599), quantityType);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114682231), itemType);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), 0);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1115470517), trackingMode);
             }
             // The repository for this column is reloaded for the chosen item code on both the
             // new-row and existing-row paths.
-            arcn.FillRepositoryByQuery(argt, itemCode);
+            appDataService.FillRepositoryByQuery(batchColumn, itemCode);
         }
         else if (e.Column.FieldName.Equals(StringTable.ains(1114698715)))
         {
             try
             {
-                price = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-                itemCode = arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
-                unit = arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
-                itemType = arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)).ToString();
+                price = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+                itemCode = itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)).ToString();
+                unit = itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
+                itemType = itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)).ToString();
                 // Negative quantities are made positive before the total is computed, so the line
                 // total is never negative because of the sign of the quantity.
                 quantity = Math.Abs(Convert.ToDecimal(newValue));
-                discount = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+                discount = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
                 price = Math.Round(price, AppSettings.aohd);
                 // Line total applies the discount as a percentage of the rounded unit price:
                 // quantity 3, price 10.00 and discount 15 give 3 * (10.00 - 1.50) = 25.50, rounded
                 // to AppSettings.aohd places.
                 lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.aohd);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
-                taxRate = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
+                taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 // The tax is always recomputed from the freshly rounded line total. A change to
                 // quantity, price or discount therefore updates both cells together.
                 taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
             catch (Exception)
@@ -203,14 +203,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             try
             {
                 price = Math.Abs(Convert.ToDecimal(newValue));
-                quantity = Math.Abs(Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
-                discount = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+                quantity = Math.Abs(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
+                discount = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
                 price = Math.Round(price, AppSettings.aohd);
                 lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.aohd);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
-                taxRate = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
+                taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
             catch (Exception)
@@ -221,15 +221,15 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             try
             {
-                price = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-                quantity = Math.Abs(Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
+                price = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+                quantity = Math.Abs(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
                 discount = Math.Abs(Convert.ToDecimal(newValue));
                 price = Math.Round(price, AppSettings.aohd);
                 lineTotal = Math.Round(quantity * (price - discount / 100m * price), AppSettings.aohd);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
-                taxRate = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
+                taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
                 taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
             catch (Exception)
@@ -242,10 +242,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 // A tax rate edit does not recompute the line total. It reuses the stored total,
                 // rounded, as the base for the tax.
-                lineTotal = Math.Round(Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                lineTotal = Math.Round(Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                 taxRate = Math.Abs(Convert.ToDecimal(newValue));
                 taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
                 MarkRowEdited(e.RowHandle, rowStatus);
             }
             catch (Exception)
@@ -266,7 +266,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         // Totals are recalculated and the form is flagged as changed after every cell edit,
         // including edits to columns no branch handles.
         RecalculateTotals();
-        arei = true;
+        isChanged = true;
     }
 
     /// <summary>
@@ -277,7 +277,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
     {
         if (!rowStatus.Equals(StringTable.ains(1114642196)))
         {
-            arer.SetRowCellValue(rowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+            itemsView.SetRowCellValue(rowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
         }
     }
 
@@ -299,12 +299,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            rowKey = Convert.ToString(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
-            itemCode = Convert.ToString(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            itemType = Convert.ToString(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)));
-            quantity = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            batchNumber = Convert.ToString(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)));
-            fieldName = arer.FocusedColumn.FieldName;
+            rowKey = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)));
+            itemCode = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
+            itemType = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)));
+            quantity = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            batchNumber = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)));
+            fieldName = itemsView.FocusedColumn.FieldName;
         }
         catch (Exception)
         {
@@ -325,7 +325,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 price = SumByCode(rowKey);
                 price = Math.Round(price, AppSettings.aohd);
                 factor = DateProvider.urf(itemCode, unit);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * factor);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * factor);
             }
             else
             {
@@ -333,24 +333,24 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 // The batch-aware price lookup is used only when the row carries a batch number.
                 if (batchNumber.Equals(string.Empty))
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, arew.Text, Convert.ToDecimal(quantityEdit.EditValue));
+                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
                 }
                 else
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, arew.Text, Convert.ToDecimal(quantityEdit.EditValue), batchNumber);
+                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), batchNumber);
                 }
                 price = Math.Round(price, AppSettings.aohd);
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
             }
 
             // Tax is based on the line total as stored in the row, which this handler does not
             // recompute after changing the price.
-            decimal lineTotal = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-            decimal taxRate = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+            decimal lineTotal = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+            decimal taxRate = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             decimal taxAmount = DateProvider.ure(lineTotal, taxRate, (string)null);
-            arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
+            itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), taxAmount);
             decimal conversion = DateProvider.urd(itemCode, unit, decimal.One);
-            arer.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
+            itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), conversion);
         }
     }
 
@@ -373,7 +373,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            fieldName = arer.FocusedColumn.FieldName;
+            fieldName = itemsView.FocusedColumn.FieldName;
         }
         catch (Exception)
         {
@@ -393,9 +393,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 return;
             }
             input = input.Trim();
-            // Item codes are accepted only while a row is being entered, that is while ardg is
+            // Item codes are accepted only while a row is being entered, that is while flagEnabled is
             // set. Otherwise the editor rejects the input.
-            if (!ardg)
+            if (!flagEnabled)
             {
                 e.ErrorText = UiHelper.arsh;
                 e.Valid = false;
@@ -403,51 +403,51 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             }
 
             result = -1;
-            arcr.SetSearchKey(argr.EditValue.ToString());
+            itemLookup.SetSearchKey(roleCombo.EditValue.ToString());
             if (contextCode.Equals(StringTable.ains(1114679420)))
             {
-                result = arcr.arqj(input, photoEdit, statusLabel, ref itemCode, ref alias, ref itemName, ref unit, ref price, ref quantityType, ref trackingMode, ref itemType, ValueConverter.SearchScope.Item, ref subCategory, ref category, ref taxRate);
+                result = itemLookup.arqj(input, photoEdit, statusLabel, ref itemCode, ref alias, ref itemName, ref unit, ref price, ref quantityType, ref trackingMode, ref itemType, ValueConverter.SearchScope.Item, ref subCategory, ref category, ref taxRate);
             }
             else if (contextCode.Equals(DocumentTypes.afzq) || contextCode.Equals(DocumentTypes.afzr))
             {
-                result = arcr.LoadItemByCodeOrNameValue(input, StringTable.ains(1114643462), photoEdit, statusLabel, ref itemCode, ref alias, ref itemName, ref unit, ref price, ref quantityType, ref trackingMode, ref itemType, ref subCategory, ref category, ref taxRate);
+                result = itemLookup.LoadItemByCodeOrNameValue(input, StringTable.ains(1114643462), photoEdit, statusLabel, ref itemCode, ref alias, ref itemName, ref unit, ref price, ref quantityType, ref trackingMode, ref itemType, ref subCategory, ref category, ref taxRate);
             }
             else
             {
-                result = arcr.LoadItemByCodeOrNameValue(input, string.Empty, photoEdit, statusLabel, ref itemCode, ref alias, ref itemName, ref unit, ref price, ref quantityType, ref trackingMode, ref itemType, ref subCategory, ref category, ref taxRate);
+                result = itemLookup.LoadItemByCodeOrNameValue(input, string.Empty, photoEdit, statusLabel, ref itemCode, ref alias, ref itemName, ref unit, ref price, ref quantityType, ref trackingMode, ref itemType, ref subCategory, ref category, ref taxRate);
             }
 
             // Only results 0 and 1 count as a found item. Any other result clears the cell and
             // marks the editor invalid.
             if (result == 0 || result == 1)
             {
-                areb.eia(itemCode);
-                areb.eic(alias);
-                areb.eid(itemName);
-                areb.eie(unit);
-                areb.eih(quantityType);
-                areb.eij(trackingMode);
-                // These document types store the found price through the other areb setter.
+                lineItem.eia(itemCode);
+                lineItem.eic(alias);
+                lineItem.eid(itemName);
+                lineItem.eie(unit);
+                lineItem.eih(quantityType);
+                lineItem.eij(trackingMode);
+                // These document types store the found price through the other lineItem setter.
                 if (contextCode.Equals(DocumentTypes.afzq) || contextCode.Equals(DocumentTypes.afzr))
                 {
-                    areb.eia(price);
+                    lineItem.eia(price);
                 }
                 else
                 {
-                    areb.eib(price);
+                    lineItem.eib(price);
                 }
-                areb.eil(itemType);
-                areb.eif(subCategory);
-                areb.eig(category);
+                lineItem.eil(itemType);
+                lineItem.eif(subCategory);
+                lineItem.eig(category);
                 // The tax rate is stored only for this action and is reset to zero for any other,
                 // which matches the check in OnCellValueChanged.
                 if (actionCombo.Text.Equals(StringTable.ains(1115022791)))
                 {
-                    areb.eif(taxRate);
+                    lineItem.eif(taxRate);
                 }
                 else
                 {
-                    areb.eif(decimal.Zero);
+                    lineItem.eif(decimal.Zero);
                 }
                 e.Value = itemCode;
                 return;
@@ -463,23 +463,23 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnInitNewRow(object sender, InitNewRowEventArgs e)
     {
-        string fieldName = arer.FocusedColumn.FieldName;
-        // A negative handle is the new-item row. ardg is set once per new row, and the code column
-        // loses focus the first time. Any other row clears ardg.
+        string fieldName = itemsView.FocusedColumn.FieldName;
+        // A negative handle is the new-item row. flagEnabled is set once per new row, and the code column
+        // loses focus the first time. Any other row clears flagEnabled.
         if (e.RowHandle < 0)
         {
-            if (!ardg)
+            if (!flagEnabled)
             {
                 if (fieldName.Equals(StringTable.ains(1114663675)))
                 {
                     SetColumnFocus(false);
                 }
-                ardg = true;
+                flagEnabled = true;
             }
         }
         else
         {
-            ardg = false;
+            flagEnabled = false;
         }
     }
 
@@ -496,14 +496,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            quantity = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
-            price = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
-            discount = Convert.ToDecimal(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
-            quantityType = arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)).ToString();
-            itemCode = Convert.ToString(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            unit = Convert.ToString(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
-            trackingMode = Convert.ToString(arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114769789)));
-            batchNumber = arer.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)).ToString();
+            quantity = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            price = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            discount = Convert.ToDecimal(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            quantityType = itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)).ToString();
+            itemCode = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
+            unit = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)));
+            trackingMode = Convert.ToString(itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769789)));
+            batchNumber = itemsView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)).ToString();
         }
         catch (Exception)
         {
@@ -519,7 +519,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
         // A batch is looked up only for this tracking mode and only while a new row is being
         // entered. The price it computes is not written back here.
-        if (trackingMode.Equals(StringTable.ains(1115388814)) && ardg)
+        if (trackingMode.Equals(StringTable.ains(1115388814)) && flagEnabled)
         {
             FieldValidator2 validator = new FieldValidator2(itemCode);
             validator.azj(batchNumber);
@@ -527,13 +527,13 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             {
                 if (validator.azj().Equals(string.Empty))
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, arew.Text, Convert.ToDecimal(quantityEdit.EditValue));
+                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue));
                 }
                 else
                 {
-                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, arew.Text, Convert.ToDecimal(quantityEdit.EditValue), validator.azj());
+                    price = DateProvider.urd(itemCode, accountEdit.EditValue.ToString(), unit, quantity, typeCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), validator.azj());
                 }
-                arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
+                itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
             }
         }
 
@@ -546,24 +546,24 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         quantity = Math.Abs(quantity);
         price = Math.Abs(price);
         discount = Math.Abs(discount);
-        arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), quantity);
-        arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
-        arer.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), discount);
+        itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), quantity);
+        itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
+        itemsView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), discount);
         SetColumnFocus(true);
         if (e.RowHandle < 0)
         {
-            arfa.OptionsColumn.AllowEdit = true;
+            itemColumn.OptionsColumn.AllowEdit = true;
         }
-        // Clearing ardg ends row entry, so item code validation is refused until OnInitNewRow sets
+        // Clearing flagEnabled ends row entry, so item code validation is refused until OnInitNewRow sets
         // it again.
-        ardg = false;
+        flagEnabled = false;
     }
     #endregion
 
     #region === Form Events ============
     private void UpdateClock(object sender, EventArgs e)
     {
-        arex.Text = DateTime.Now.ToString(StringTable.ains(1114701816));
+        referenceEdit.Text = DateTime.Now.ToString(StringTable.ains(1114701816));
     }
 
     private void OnFormClosing(object sender, FormClosingEventArgs e)
@@ -571,9 +571,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
         // Closing prompts only in the Edit and New modes. Yes saves and keeps the form open, and
         // Cancel keeps it open. No in New mode calls SaveRecord(false) and then lets the form
         // close.
-        if (aref == ValueConverter.EditMode.Edit || aref == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), arev.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes)
             {
                 SaveRecord();
@@ -585,7 +585,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
                 e.Cancel = true;
                 return;
             }
-            if (answer == DialogResult.No && aref == ValueConverter.EditMode.New)
+            if (answer == DialogResult.No && editMode == ValueConverter.EditMode.New)
             {
                 SaveRecord(false);
             }
@@ -595,14 +595,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OpenNotes(object sender, EventArgs e)
     {
-        ReportDialog dialog = new ReportDialog(arda.Trim(), contextCode);
+        ReportDialog dialog = new ReportDialog(transactionCode.Trim(), contextCode);
         dialog.SetFileName(StringTable.ains(1115524291));
         dialog.ShowDialog();
     }
 
     private void LoadPriceFromCatalog(object sender, EventArgs e)
     {
-        quantityEdit.EditValue = arcn.GetExchangeRate(arew.Text);
+        quantityEdit.EditValue = appDataService.GetExchangeRate(typeCombo.Text);
         RecalculatePrices();
     }
 

@@ -23,18 +23,18 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 			case Keys.F11:
 				e.Handled = true;
 				this.memoEdit.Focus();
-				if (this.arep.Enabled) {
+				if (this.submitButton.Enabled) {
 					this.OnFormLoad2(null, null);
 				}
 				break;
 			case Keys.F12:
 				e.Handled = true;
-				if (this.aren.Enabled) {
+				if (this.modeButton.Enabled) {
 					this.OnSaveClick(null, null);
 				}
 				break;
 			case Keys.P:
-				if (e.Control && this.arfi.Enabled) {
+				if (e.Control && this.cancelButton.Enabled) {
 					this.OpenNotes(null, null);
 				}
 				break;
@@ -46,14 +46,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 			case Keys.PageDown:
 				// PageDown toggles focus between the two editors, so pressing it again returns to
 				// the memo.
-				if (!this.areq.Focused) {
-					this.areq.Focus();
+				if (!this.itemsGrid.Focused) {
+					this.itemsGrid.Focus();
 				} else {
 					this.memoEdit.Focus();
 				}
 				break;
 			case Keys.PageUp:
-				this.arev.Focus();
+				this.codeEdit.Focus();
 				break;
 		}
 	}
@@ -61,9 +61,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	private void PickAccount(object sender, EventArgs e) {
 		LookupDialog dialog = new LookupDialog();
 		if (dialog.aurc() == 1) {
-			this.arcn.SetupLookUpFiltered(this.accountEdit, StringTable.ains(1114699693));
+			this.appDataService.SetupLookUpFiltered(this.accountEdit, StringTable.ains(1114699693));
 			this.accountEdit.EditValue = dialog.hpf();
-			this.arew.EditValue = this.arcn.GetFirstDisplayName(dialog.hpf());
+			this.typeCombo.EditValue = this.appDataService.GetFirstDisplayName(dialog.hpf());
 			this.RevertToEditMode();
 		} else {
 			this.accountEdit.EditValue = string.Empty;
@@ -124,9 +124,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	/// </summary>
 	private void ResumeKeyPreview(object sender, EventArgs e) {
 		this.KeyPreview = true;
-		if (this.arei) {
+		if (this.isChanged) {
 			this.RecalculateTotals();
-			this.arei = false;
+			this.isChanged = false;
 		}
 	}
 
@@ -225,7 +225,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	private void EditReference(object sender, EventArgs e) {
 		ChoiceDialog dialog = new ChoiceDialog(false);
 		dialog.SetSelectedValue(this.aree);
-		dialog.SetNote(this.arde);
+		dialog.SetNote(this.journalValue3);
 		if (dialog.ShowAndGetResult() == 1) {
 			this.aree = dialog.GetSelectedValue();
 			this.RecalculateTotals();
@@ -242,8 +242,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		int rowHandle = -1;
 		string code = string.Empty;
 		try {
-			rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetSelectedRows()[0];
-			code = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+			rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetSelectedRows()[0];
+			code = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
 		} catch (System.Exception) {
 		}
 		if (code.Equals(string.Empty)) {
@@ -259,29 +259,29 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	/// and later fields stay zero or empty.
 	/// </summary>
 	private void AddItemLine(object sender, EventArgs e) {
-		if (!this.areh.hel(StringTable.ains(1115524334), PermissionChecker.AccessLevel.View, true)) {
+		if (!this.permissionChecker.hel(StringTable.ains(1115524334), PermissionChecker.AccessLevel.View, true)) {
 			return;
 		}
 		int rowHandle = -1;
 		string code = string.Empty;
 		string name = string.Empty;
 		string unit = string.Empty;
-		string searchText = this.arev.Text.Trim();
+		string searchText = this.codeEdit.Text.Trim();
 		string account = string.Empty;
 		string priceType = string.Empty;
 		decimal editQuantity = System.Decimal.Zero;
 		decimal rowQuantity = System.Decimal.Zero;
 		decimal amount = System.Decimal.Zero;
 		try {
-			rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetSelectedRows()[0];
-			code = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-			name = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
-			rowQuantity = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
+			rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetSelectedRows()[0];
+			code = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+			name = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
+			rowQuantity = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
 			account = this.accountEdit.EditValue.ToString();
-			priceType = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
+			priceType = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
 			editQuantity = System.Convert.ToDecimal(this.quantityEdit.EditValue);
-			amount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
-			unit = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
+			amount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
+			unit = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
 		} catch (System.Exception) {
 		}
 		if (code.Equals(string.Empty)) {
@@ -294,15 +294,15 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		// Total is the unit price for this code and price type times the row's quantity. For
 		// example, a price of 12 with a quantity of 3 gives 36.
 		total = this.DateProvider.urf(code, priceType) * rowQuantity;
-		ItemEntryForm2 form = new ItemEntryForm2(this.arcu, this.arct, this.arct, name, code, searchText, this.contextCode, account, this.arew.Text, editQuantity, total, unit, false);
-		form.SetNoteText(this.argr.Text);
+		ItemEntryForm2 form = new ItemEntryForm2(this.secondaryTable, this.detailTable, this.detailTable, name, code, searchText, this.contextCode, account, this.typeCombo.Text, editQuantity, total, unit, false);
+		form.SetNoteText(this.roleCombo.Text);
 		form.SetEditButtonVisible(false);
 		form.SetTotal(amount);
-		form.SetBalanceReadOnly(this.arfe.ReadOnly);
+		form.SetBalanceReadOnly(this.labelColumn.ReadOnly);
 		form.ShowDialog();
 		// The dialog's total is written back to the row however the dialog was closed.
 		amount = form.ReadTotal();
-		((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, StringTable.ains(1114663786), (System.Object) (amount));
+		((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114663786), (System.Object) (amount));
 	}
 
 	/// <summary>
@@ -326,8 +326,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	/// differs from the last cached one, so the cache follows the editor without redundant writes.
 	/// </summary>
 	private void SyncAccountText(object sender, EventArgs e) {
-		if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && !this.accountEdit.EditValue.ToString().Trim().Equals(this.areg.Trim())) {
-			this.areg = this.accountEdit.EditValue.ToString().Trim();
+		if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && !this.accountEdit.EditValue.ToString().Trim().Equals(this.formatText.Trim())) {
+			this.formatText = this.accountEdit.EditValue.ToString().Trim();
 		}
 	}
 
@@ -337,7 +337,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	/// </summary>
 	private decimal SumByCode(string code) {
 		decimal total = System.Decimal.Zero;
-		foreach (DataRow row in this.arcu.Rows) {
+		foreach (DataRow row in this.secondaryTable.Rows) {
 			if (ValueConverter.awcr(row[StringTable.ains(1115390203)]).Equals(code)) {
 				total += ValueConverter.awct(row[StringTable.ains(1114637804)]);
 			}
@@ -366,10 +366,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	}
 
 	private void EditDescription(object sender, EventArgs e) {
-		CategoryDialog dialog = new CategoryDialog(StringTable.ains(1115470650), this.ardd, StringTable.ains(1115470790), this.ardc);
+		CategoryDialog dialog = new CategoryDialog(StringTable.ains(1115470650), this.journalValue2, StringTable.ains(1115470790), this.journalValue1);
 		if (dialog.qdj() == 1) {
-			this.ardc = dialog.qdk();
-			this.ardd = dialog.avah();
+			this.journalValue1 = dialog.qdk();
+			this.journalValue2 = dialog.avah();
 			this.RevertToEditMode();
 		}
 	}
@@ -406,7 +406,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	/// </summary>
 	private void ResizeSummaryMemo(object sender, EventArgs e) {
 		try {
-			this.notesMemo.Width = this.Width - this.notesMemo.Left - this.argd.Width - 10;
+			this.notesMemo.Width = this.Width - this.notesMemo.Left - this.footerPanel.Width - 10;
 		} catch (System.Exception) {
 		}
 	}
@@ -446,22 +446,22 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		extra3 = System.Decimal.Zero;
 		extra4 = System.Decimal.Zero;
 		try {
-			rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetSelectedRows()[0];
-			code = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-			name = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
-			unit = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114682231)).ToString();
-			barcode = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114645252)).ToString();
-			priceType = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
-			quantity = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
-			price = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114760780)));
+			rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetSelectedRows()[0];
+			code = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+			name = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
+			unit = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114682231)).ToString();
+			barcode = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114645252)).ToString();
+			priceType = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
+			quantity = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
+			price = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114760780)));
 			extra1 = decimal.Zero;
 			extra2 = decimal.Zero;
 			extra3 = decimal.Zero;
-			amount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
-			total = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114637804)));
-			discount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1115372093)));
-			tax = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114760759)));
-			lockedAmount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1115466156)));
+			amount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
+			total = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114637804)));
+			discount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1115372093)));
+			tax = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114760759)));
+			lockedAmount = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1115466156)));
 		} catch (System.Exception) {
 		}
 		if (code.Equals(string.Empty)) {
@@ -481,7 +481,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		record.eqo(barcode);
 		record.eqp(unit);
 		record.eqt(this.accountEdit.EditValue.ToString());
-		record.eqs(this.arew.EditValue.ToString());
+		record.eqs(this.typeCombo.EditValue.ToString());
 		record.eqo(System.Convert.ToDecimal(this.quantityEdit.EditValue));
 		record.equ(priceType);
 		record.eqp(quantity);
@@ -495,14 +495,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		record.eqx(tax);
 		record.eqy(discount);
 		if (record.aund() == 0) {
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, StringTable.ains(1114663655), (System.Object) (record.eqo()));
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, StringTable.ains(1114698715), (System.Object) (record.aunc()));
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, StringTable.ains(1114760780), (System.Object) (record.eqp()));
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, StringTable.ains(1114663786), (System.Object) (record.equ()));
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, StringTable.ains(1114637804), (System.Object) (record.eqv()));
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, StringTable.ains(1114760759), (System.Object) (record.eqw()));
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, StringTable.ains(1115372093), (System.Object) (record.eqx()));
-			this.arer.RefreshData();
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114663655), (System.Object) (record.eqo()));
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114698715), (System.Object) (record.aunc()));
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114760780), (System.Object) (record.eqp()));
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114663786), (System.Object) (record.equ()));
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114637804), (System.Object) (record.eqv()));
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114760759), (System.Object) (record.eqw()));
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1115372093), (System.Object) (record.eqx()));
+			this.itemsView.RefreshData();
 		}
 	}
 
@@ -515,7 +515,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	}
 
 	private void CheckSearchText(object sender, EventArgs e) {
-		if (this.arev.Text.Trim().Equals(this.arda)) {
+		if (this.codeEdit.Text.Trim().Equals(this.transactionCode)) {
 			return;
 		}
 	}
@@ -548,11 +548,11 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 					if ((quantity) == ((decimal) (0))) {
 						quantity = new decimal(1);
 					}
-					((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, fieldName, (System.Object) (quantity));
+					((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, fieldName, (System.Object) (quantity));
 				}
 				if ((quantity) < ((decimal) (0))) {
 					quantity = System.Math.Abs(quantity);
-					((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, fieldName, (System.Object) (quantity));
+					((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, fieldName, (System.Object) (quantity));
 					return;
 				}
 			}
@@ -561,7 +561,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 			value = System.Convert.ToDecimal(cellValue);
 			if ((value) < ((decimal) (0))) {
 				value = System.Math.Abs(value);
-				((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, fieldName, (System.Object) (value));
+				((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, fieldName, (System.Object) (value));
 			}
 		}
 	}
@@ -572,9 +572,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	/// </summary>
 	private void UpdateKeyColumnEditable(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e) {
 		if (e.FocusedRowHandle < 0) {
-			this.arfa.OptionsColumn.AllowEdit = true;
+			this.itemColumn.OptionsColumn.AllowEdit = true;
 		} else {
-			this.arfa.OptionsColumn.AllowEdit = false;
+			this.itemColumn.OptionsColumn.AllowEdit = false;
 		}
 	}
 
@@ -595,12 +595,12 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		decimal quantity;
 		quantity = System.Decimal.Zero;
 		try {
-			rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetSelectedRows()[0];
-			code = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
-			formula = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114769751)).ToString();
-			priceType = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
-			quantity = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
+			rowHandle = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetSelectedRows()[0];
+			code = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
+			formula = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114769751)).ToString();
+			priceType = ((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
+			quantity = System.Convert.ToDecimal(((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
 		} catch (System.Exception) {
 		}
 		if (code.Equals(string.Empty)) {
@@ -612,14 +612,14 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		validator.azj(formula);
 		if (validator.aujp() == 0) {
 			if (validator.azj().Equals(string.Empty)) {
-				amount = this.DateProvider.urd(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.arew.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue));
+				amount = this.DateProvider.urd(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue));
 			} else {
-				amount = this.DateProvider.urd(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.arew.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue), validator.azj());
+				amount = this.DateProvider.urd(code, this.accountEdit.EditValue.ToString(), priceType, quantity, this.typeCombo.Text, System.Convert.ToDecimal(this.quantityEdit.EditValue), validator.azj());
 			}
 			amount = System.Math.Round(amount, AppSettings.aohd);
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, StringTable.ains(1114663786), (System.Object) (amount));
-			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.arer)).SetRowCellValue(rowHandle, StringTable.ains(1114769751), (System.Object) (validator.azj()));
-			this.arer.RefreshData();
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114663786), (System.Object) (amount));
+			((DevExpress.XtraGrid.Views.Base.ColumnView) (this.itemsView)).SetRowCellValue(rowHandle, StringTable.ains(1114769751), (System.Object) (validator.azj()));
+			this.itemsView.RefreshData();
 		}
 	}
 
@@ -646,8 +646,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 	/// Disposes the held component together with the form when disposing is managed.
 	/// </summary>
 	protected override void Dispose(bool disposing) {
-		if (disposing && this.arek != null) {
-			this.arek.Dispose();
+		if (disposing && this.components != null) {
+			this.components.Dispose();
 		}
 		base.Dispose(disposing);
 	}

@@ -1233,4 +1233,45 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.ResumeLayout(false);
 
     }
+    private DevExpress.XtraEditors.SimpleButton addLineButton;
+    private DevExpress.XtraGrid.Columns.GridColumn amountColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn articleColumn;
+    private System.Windows.Forms.Panel bottomPanel;
+    private DevExpress.XtraEditors.ComboBoxEdit catalogCombo;
+    private DevExpress.XtraEditors.LabelControl catalogLabel;
+    private DevExpress.XtraEditors.ComboBoxEdit categoryCombo;
+    private DevExpress.XtraEditors.LabelControl categoryLabel;
+    private DevExpress.XtraEditors.SimpleButton closeButton;
+    private System.Windows.Forms.Panel closePanel;
+    private DevExpress.XtraGrid.Columns.GridColumn commentColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn discountColumn;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit discountRepository;
+    private DevExpress.XtraGrid.GridControl gridControl;
+    private DevExpress.XtraGrid.Views.Grid.GridView gridView;
+    private DevExpress.XtraGrid.Columns.GridColumn indexColumn;
+    private System.Windows.Forms.Panel infoPanel;
+    private DevExpress.XtraGrid.Columns.GridColumn keyColumn;
+    private DevExpress.XtraEditors.LabelControl memoLabel;
+    private DevExpress.XtraEditors.TextEdit netAmountEdit;
+    private DevExpress.XtraGrid.Columns.GridColumn noteColumn;
+    private DevExpress.XtraEditors.TextEdit noteInfoEdit;
+    private DevExpress.XtraEditors.SimpleButton notesButton;
+    private DevExpress.XtraGrid.Columns.GridColumn numberColumn;
+    private DevExpress.XtraEditors.TextEdit numberEdit;
+    private DevExpress.XtraEditors.LabelControl numberLabel;
+    private DevExpress.XtraEditors.ComboBoxEdit ownerCombo;
+    private System.Windows.Forms.Panel photoPanel;
+    private DevExpress.XtraGrid.Columns.GridColumn priceColumn;
+    private DevExpress.XtraEditors.TextEdit priceInfoEdit;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit priceRepository;
+    private DevExpress.XtraEditors.LabelControl quantityCaptionLabel;
+    private DevExpress.XtraEditors.TextEdit quantityInfoEdit;
+    private DevExpress.XtraEditors.SimpleButton reloadButton;
+    private DevExpress.XtraEditors.SimpleButton removeRowButton;
+    private DevExpress.XtraEditors.SimpleButton saveButton;
+    private DevExpress.XtraGrid.Columns.GridColumn totalColumn;
+    private DevExpress.XtraGrid.Columns.GridColumn typeColumn;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit unitRepository;
+    private DevExpress.XtraGrid.Columns.GridColumn argu;
+    private DevExpress.XtraEditors.TextEdit arho;
 }

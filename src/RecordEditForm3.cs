@@ -50,8 +50,8 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
     public string returnCode = string.Empty;
 
     System.ComponentModel.IContainer components;
-    DevExpress.XtraEditors.PanelControl headerPanel;
-    System.Windows.Forms.Panel buttonPanel;
+    System.Windows.Forms.Panel headerPanel;
+    DevExpress.XtraEditors.PanelControl buttonPanel;
     DevExpress.XtraEditors.SimpleButton modeButton;
     DevExpress.XtraEditors.SimpleButton optionButton;
     DevExpress.XtraEditors.SimpleButton submitButton;

@@ -3401,4 +3401,17 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         ResumeLayout(false);
     }
     #endregion
+    private DevExpress.XtraEditors.SimpleButton addItemButton;
+    private DevExpress.XtraEditors.SimpleButton clearButton;
+    private DevExpress.XtraGrid.Views.Grid.GridView grv_Col;
+    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit lineComboRepository;
+    private DevExpress.XtraGrid.GridControl primaryItemsGrid;
+    private DevExpress.XtraEditors.TextEdit recordIdEdit;
+    private DevExpress.XtraEditors.TextEdit recordKeyEdit;
+    private DevExpress.XtraEditors.TextEdit rowIdEdit;
+    private DevExpress.XtraEditors.TextEdit rowStateEdit;
+    private DevExpress.XtraGrid.GridControl secondaryItemsGrid;
+    private DevExpress.XtraGrid.GridControl sourceGrid;
+    private DevExpress.XtraEditors.TextEdit totalEditPrimary;
+    private DevExpress.XtraEditors.TextEdit totalEditSecondary;
 }

@@ -735,4 +735,6 @@ public sealed partial class RecordEditForm4
         dataColumn20.Visible = visible;
         dataColumn22.Visible = visible;
     }
+    private DataTable linesTable;
+    private DataTable totalsTable;
 }

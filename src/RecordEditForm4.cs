@@ -1022,4 +1022,12 @@ public sealed partial class RecordEditForm4 : XtraForm
     private void OnReservedHook()
     {
     }
+    private int detailRowCount;
+    private int entryRowCount;
+    private int mainRowCount;
+    private string summaryLabelFive;
+    private string summaryLabelFour;
+    private string summaryLabelOne;
+    private string summaryLabelThree;
+    private string summaryLabelTwo;
 }

@@ -641,4 +641,8 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
                 }
         }
     }
+    private QueryRunner dataAccess;
+    private DataTable itemRows;
+    private DataTable itemsTable;
+    private DataTable lineTable;
 }

@@ -629,7 +629,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 		CategoryEditForm dialog = new CategoryEditForm() ;
 		dialog.ShowDialog() ;
-		comboBinder.FillLfnCombo( categoryCombo ) ;
+		appDataService.FillLfnCombo( categoryCombo ) ;
 		pyf() ;
 	}
 
@@ -642,7 +642,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 		DetailDialog2 dialog = new DetailDialog2() ;
 		dialog.ShowDialog() ;
-		comboBinder.FillLfrCombo( gradeCombo ) ;
+		appDataService.FillLfrCombo( gradeCombo ) ;
 		pyf() ;
 	}
 

@@ -130,7 +130,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             pendingGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), decBackSumm);
             pendingGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), decValue);
             // The service combo is refilled for the newly chosen product code.
-            comboBinder.FillRepositoryByQuery(serviceComboEditor, stprodstrProdCode);
+            appDataService.FillRepositoryByQuery(serviceComboEditor, stprodstrProdCode);
         }
         else if (e.Column.FieldName.Equals(StringTable.ains(1114698715)))
         {
@@ -533,7 +533,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             // The item combo is refilled only when a mode combo text is present.
             if (!modeCombo.Text.Equals(string.Empty))
             {
-                comboBinder.FillRepositoryFromList(itemComboEditor);
+                appDataService.FillRepositoryFromList(itemComboEditor);
             }
             itemGridControl.Visible = true;
             inputPanel.Visible = false;
@@ -795,7 +795,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void CopyComboSelection(object sender, EventArgs e)
     {
-        comboBinder.FillRepositoryFromList(itemComboEditor);
+        appDataService.FillRepositoryFromList(itemComboEditor);
         displayEdit.EditValue = modeCombo.EditValue;
     }
 

@@ -98,7 +98,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         // Form-level key preview is off while a popup editor is open, so the form's key handling
         // does not take keys meant for the popup. The matching end handler turns it back on.
         this.KeyPreview = false;
-        comboBinder.OpenPopup(componentComboEditor);
+        appDataService.OpenPopup(componentComboEditor);
     }
 
     private void EndPusEntry(Object sender, EventArgs e)
@@ -109,7 +109,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     private void BeginPuqEntry(Object sender, EventArgs e)
     {
         this.KeyPreview = false;
-        comboBinder.OpenPopup(priceComboEditor);
+        appDataService.OpenPopup(priceComboEditor);
     }
 
     private void EndPuqEntry(Object sender, EventArgs e)
@@ -120,7 +120,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     private void BeginPtkEntry(Object sender, EventArgs e)
     {
         this.KeyPreview = false;
-        comboBinder.OpenPopup(itemComboEditor);
+        appDataService.OpenPopup(itemComboEditor);
     }
 
     private void EndPtkEntry(Object sender, EventArgs e)
@@ -131,7 +131,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     private void BeginPtsEntry(Object sender, EventArgs e)
     {
         this.KeyPreview = false;
-        comboBinder.OpenPopup(detailComboEditor);
+        appDataService.OpenPopup(detailComboEditor);
     }
 
     private void EndPtsEntry(Object sender, EventArgs e)
@@ -324,7 +324,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             { }
             // Empty input is accepted as it is, with no lookup and no duplicate check.
             if (newValue.ToString().Equals(string.Empty)) return;
-            outReturnValue = itemLookupService.Lookup(newValue, true, false,
+            outReturnValue = itemLookup.Lookup(newValue, true, false,
                ref outCode, ref outName, ref outChildNodeName, ref outFullName, ref outCost, ref outSpecification,
                ref outUnit);
             // Only results 0 and 1 count as a found item. Any other result clears the value and
@@ -416,7 +416,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         {
             isRowValidating = false;
         }
-        comboBinder.SelectValue(serviceComboEditor, code);
+        appDataService.SelectValue(serviceComboEditor, code);
         if (refreshPending)
         {
             RecalculateTotals();
@@ -810,12 +810,12 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void ShowPvcPicker(object sender, EventArgs e)
     {
-        comboBinder.ShowGradeList(gradeCombo);
+        appDataService.ShowGradeList(gradeCombo);
     }
 
     private void ShowPolPicker(object sender, EventArgs e)
     {
-        comboBinder.ShowCategoryList(categoryCombo);
+        appDataService.ShowCategoryList(categoryCombo);
     }
 
     private void DisableKeyPreviewForPicker(Object sender, EventArgs e)
@@ -931,12 +931,12 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void ShowPuiEditor(Object sender, EventArgs e)
     {
-        comboBinder.ShowEditor(copyPartCombo);
+        appDataService.ShowEditor(copyPartCombo);
     }
 
     private void ShowPrlEditor(Object sender, EventArgs e)
     {
-        comboBinder.ShowEditor(modeCombo);
+        appDataService.ShowEditor(modeCombo);
     }
 
     private void OpenPtsOnFieldFocus(object sender, DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventArgs e)
@@ -944,7 +944,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         // Entering the name column opens that grid's picker without an extra click.
         if (e.FocusedColumn.FieldName.Equals(StringTable.Get(1114663655)))
         {
-            comboBinder.OpenPopup(detailComboEditor);
+            appDataService.OpenPopup(detailComboEditor);
         }
     }
 
@@ -952,7 +952,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.Get(1114663655)))
         {
-            comboBinder.OpenPopup(priceComboEditor);
+            appDataService.OpenPopup(priceComboEditor);
         }
     }
 
@@ -960,7 +960,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.Get(1114663655)))
         {
-            comboBinder.OpenPopup(componentComboEditor);
+            appDataService.OpenPopup(componentComboEditor);
         }
     }
 
@@ -968,7 +968,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.Get(1114663655)))
         {
-            comboBinder.OpenPopup(itemComboEditor);
+            appDataService.OpenPopup(itemComboEditor);
         }
     }
 

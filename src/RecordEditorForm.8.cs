@@ -100,7 +100,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             }
             // Only results 0 and 1 count as a found item; every other result is treated as not
             // found and rejects the editor value.
-            lookupResult = itemLookupService.LoadItemByBoolFlags(enteredCode, false, true, ref itemCode, ref shortName, ref itemName, ref unit, ref price, ref groupCode, ref categoryCode);
+            lookupResult = itemLookup.LoadItemByBoolFlags(enteredCode, false, true, ref itemCode, ref shortName, ref itemName, ref unit, ref price, ref groupCode, ref categoryCode);
             if (lookupResult == 0 || lookupResult == 1) {
                 // The looked-up fields are parked in documentInfo because the CellValueChanged
                 // handler that fills the rest of the row reads them from there after this
@@ -170,7 +170,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         if (rowHandle >= 0) {
             isRowValidating = false;
         }
-        comboBinder.FillRepositoryByQuery(unitComboBox, code);
+        appDataService.FillRepositoryByQuery(unitComboBox, code);
         if (refreshPending) {
             RecalculateTotals();
             refreshPending = false;
@@ -271,7 +271,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             }
             // The unit combo is refilled with the units of the new code so the unit editor lists
             // only units valid for that item.
-            comboBinder.FillRepositoryByQuery(unitComboBox, code);
+            appDataService.FillRepositoryByQuery(unitComboBox, code);
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114698715)))
         {
@@ -406,8 +406,8 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         string unit = string.Empty;
         try
         {
-            code = componentGrid.GetRowCellValue(e.RowHandle, StringTable.GetString(1114773296)).ToString();
-            unit = componentGrid.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663655)).ToString();
+            code = componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114773296)).ToString();
+            unit = componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663655)).ToString();
         }
         catch (System.Exception)
         {
@@ -485,11 +485,11 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         note = string.Empty;
         try
         {
-            fieldName = componentGrid.FocusedColumn.FieldName;
-            rowHandle = componentGrid.GetSelectedRows()[0];
-            componentGrid.GetRowCellValue(rowHandle, StringTable.GetString(1114638846)).ToString();
-            componentGrid.GetRowCellValue(rowHandle, StringTable.GetString(1114773296)).ToString();
-            componentGrid.GetRowCellValue(rowHandle, StringTable.GetString(1114679833)).ToString();
+            fieldName = componentGridView.FocusedColumn.FieldName;
+            rowHandle = componentGridView.GetSelectedRows()[0];
+            componentGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114638846)).ToString();
+            componentGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114773296)).ToString();
+            componentGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114679833)).ToString();
         }
         catch (System.Exception) { }
         if (fieldName.Equals(StringTable.GetString(1114773296)))
@@ -503,7 +503,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 return;
             }
-            lookupResult = itemLookupService.LoadItemByBoolFlags(enteredCode, false, true, ref itemCode, ref shortName, ref itemName, ref unit, ref price, ref groupCode, ref categoryCode);
+            lookupResult = itemLookup.LoadItemByBoolFlags(enteredCode, false, true, ref itemCode, ref shortName, ref itemName, ref unit, ref price, ref groupCode, ref categoryCode);
             if (lookupResult == 0 || lookupResult == 1)
             {
                 documentInfo.SetCode(itemCode);
@@ -572,7 +572,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         int existingCount = -1;
         try
         {
-            status = componentGrid.GetRowCellValue(e.RowHandle, StringTable.GetString(1114638846)).ToString();
+            status = componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114638846)).ToString();
         }
         catch (System.Exception) { }
         if (e.Column.FieldName.Equals(StringTable.GetString(1114773296)))
@@ -587,7 +587,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             quantity = decimal.One;
             try
             {
-                quantity = System.Convert.ToDecimal(componentGrid.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
+                quantity = System.Convert.ToDecimal(componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
             }
             catch (System.Exception ex) { }
             price = priceCalculator.GetUnitPrice(code, unit, AppSettings.PriceListCode, decimal.One);
@@ -596,38 +596,38 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 if (status.Equals(string.Empty))
                 {
-                    componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114638846), StringTable.GetString(1114642196));
+                    componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114638846), StringTable.GetString(1114642196));
                 }
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114679833), lineKey);
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114645252), itemName);
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663655), unit);
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114698715), quantity);
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114679833), lineKey);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114645252), itemName);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663655), unit);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114698715), quantity);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
             }
             else
             {
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114645252), itemName);
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663655), unit);
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114698715), quantity);
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114645252), itemName);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663655), unit);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114698715), quantity);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
 
             }
-            comboBinder.FillRepositoryByQuery(componentUnitComboBox, code);
+            appDataService.FillRepositoryByQuery(componentUnitComboBox, code);
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114698715)))
         {
             try
             {
-                code = componentGrid.GetRowCellValue(e.RowHandle, StringTable.GetString(1114773296)).ToString();
-                unit = componentGrid.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663655)).ToString();
+                code = componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114773296)).ToString();
+                unit = componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114663655)).ToString();
                 quantity = System.Math.Abs(System.Convert.ToDecimal(newValue));
                 price = priceCalculator.GetUnitPrice(code, unit, AppSettings.PriceListCode, decimal.One);
                 amount = price * quantity;
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114637804), amount);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114637804), amount);
                 if (!status.Equals(StringTable.GetString(1114642196)))
                 {
-                    componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114638846), StringTable.GetString(1114642200));
+                    componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114638846), StringTable.GetString(1114642200));
                 }
             }
             catch (Exception)
@@ -638,12 +638,12 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             try
             {
                 price = System.Math.Abs(System.Convert.ToDecimal(newValue));
-                quantity = System.Math.Abs(System.Convert.ToDecimal(componentGrid.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715))));
+                quantity = System.Math.Abs(System.Convert.ToDecimal(componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715))));
                 amount = price * quantity;
-                componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114637804), amount);
+                componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114637804), amount);
                 if (!status.Equals(StringTable.GetString(1114642196)))
                 {
-                    componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114638846), StringTable.GetString(1114642200));
+                    componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114638846), StringTable.GetString(1114642200));
                 }
             }
             catch (Exception)
@@ -664,9 +664,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         price = new decimal();
         try
         {
-            code = System.Convert.ToString(componentGrid.GetRowCellValue(e.RowHandle, StringTable.GetString(1114773296)));
-            System.Convert.ToDecimal(componentGrid.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
-            fieldName = componentGrid.FocusedColumn.FieldName;
+            code = System.Convert.ToString(componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114773296)));
+            System.Convert.ToDecimal(componentGridView.GetRowCellValue(e.RowHandle, StringTable.GetString(1114698715)));
+            fieldName = componentGridView.FocusedColumn.FieldName;
         }
         catch (System.Exception) { }
         if (code.Equals(string.Empty))
@@ -677,7 +677,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         {
             unit = e.Value.ToString();
             price = priceCalculator.GetUnitPrice(code, unit, AppSettings.PriceListCode, decimal.One);
-            componentGrid.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
+            componentGridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
             RecalculateTotals();
         }
     }
@@ -687,15 +687,15 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         int rowHandle = -1;
         try
         {
-            rowHandle = componentGrid.GetSelectedRows()[0];
-            code = componentGrid.GetRowCellValue(rowHandle, StringTable.GetString(1114773296)).ToString();
+            rowHandle = componentGridView.GetSelectedRows()[0];
+            code = componentGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114773296)).ToString();
         }
         catch (System.Exception) { }
         if (rowHandle >= 0)
         {
             isRowValidating = false;
         }
-        comboBinder.FillRepositoryByQuery(componentUnitComboBox, code);
+        appDataService.FillRepositoryByQuery(componentUnitComboBox, code);
         if (refreshPending)
         {
             RecalculateTotals();
@@ -734,8 +734,8 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         int rowHandle = -1;
         try
         {
-            rowHandle = componentGrid.GetSelectedRows()[0];
-            componentGrid.GetRowCellValue(rowHandle, StringTable.GetString(1114679833)).ToString();
+            rowHandle = componentGridView.GetSelectedRows()[0];
+            componentGridView.GetRowCellValue(rowHandle, StringTable.GetString(1114679833)).ToString();
         }
         catch (System.Exception)
         {
@@ -744,7 +744,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         }
         if (WinForms.MessageBox.Show(string.Format(StringTable.GetString(1114775458)), AppInfo.Title, WinForms.MessageBoxButtons.YesNo, WinForms.MessageBoxIcon.Question) == WinForms.DialogResult.Yes)
         {
-            componentGrid.DeleteRow(rowHandle);
+            componentGridView.DeleteRow(rowHandle);
         }
         RecalculateTotals();
     }
@@ -897,4 +897,5 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         }
     }
     #endregion
+    private decimal amount;
 }

@@ -129,7 +129,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             if (nilai < 0)
             {
                 nilai = Math.Abs(nilai);
-                componentGrid.SetRowCellValue(baris, kolom, nilai);
+                componentGridView.SetRowCellValue(baris, kolom, nilai);
             }
         }
     }

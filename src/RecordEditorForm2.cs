@@ -152,7 +152,7 @@ public sealed partial class RecordEditorForm2 : XtraForm
     }
 }
 
-internal sealed class NoOpHelper
+internal sealed partial class NoOpHelper
 {
     public NoOpHelper()
     {

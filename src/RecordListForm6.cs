@@ -311,7 +311,7 @@ public sealed class RecordListForm6 :
         writer = null;
         if (hasil == 0)
         {
-            NoOpHelper.aayf(NoOpHelper.AuditAction.Diubah, string.Empty, StringTable.ains(1115607855), string.Empty, kodeTransaksi, NoOpHelper.AuditSource.Invoice, PermissionChecker.ChildSettings.Tambah, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, CurrentUserName);
+            NoOpHelper.aayf(NoOpHelper.AuditAction.Diubah, string.Empty, StringTable.ains(1115607855), string.Empty, kodeTransaksi, NoOpHelper.AuditSource.Invoice, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, CurrentUserName);
             MessageBox.Show(string.Format(StringTable.ains(1114839215)), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
             _frmStatus = ValueConverter.EditMode.Lihat;
             LoadData();

@@ -104,7 +104,7 @@ public sealed class RecordListForm7 : XtraForm
         _btnPrint.Visible = false;
         // Basic license level never shows the approval drop-down; other levels hide it only when
         // the form is read-only.
-        if (AppSettings.CurrentLicenseLevel == UserRole.Basic)
+        if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Basic)
         {
             _btnApproval.Visible = false;
         }
@@ -771,7 +771,7 @@ public sealed class RecordListForm7 : XtraForm
                 AppSettings.LoginUserName, DateTime.Now, AppInfo.ProgramCode, Application.ProductVersion, note);
 
             // Only Basic license level marks the approval complete here.
-            if (AppSettings.CurrentLicenseLevel == UserRole.Basic)
+            if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Basic)
             {
                 approval.CompleteApproval(type, ValueConverter.EditMode.Delete, number, string.Empty);
                 return;

@@ -19,7 +19,7 @@ public sealed class ReportFilterForm10 : XtraForm
     private QueryRunner queryRunner;
     private AppDataService dataService;
     private PermissionChecker permissionChecker;
-    private DataSet reportData = new DataSet(adv.ains(1114684547));
+    private DataSet reportData = new DataSet(StringTable.ains(1114684547));
     private ControlBinder controlBinder;
     private DateTime monthStart;
     private DateTime monthEnd;
@@ -79,7 +79,7 @@ public sealed class ReportFilterForm10 : XtraForm
         permissionChecker = new PermissionChecker();
         priceCalculator = new PriceCalculator3(ConfigValues.Connection);
         controlBinder = new ControlBinder();
-        reportName = adv.ains(1115214959);
+        reportName = StringTable.ains(1115214959);
         userSettings.auxd();
     }
 
@@ -96,27 +96,27 @@ public sealed class ReportFilterForm10 : XtraForm
         dateFromEdit.EditValue = dateFrom;
         dateToEdit.EditValue = dateTo;
 
-        dataService.SetupLookUpPair(fromItemLookUp, toItemLookUp, adv.ains(1114699693));
+        dataService.SetupLookUpPair(fromItemLookUp, toItemLookUp, StringTable.ains(1114699693));
         dataService.FillNamesCombo(nameCombo);
-        dataService.SetupLookUpGroup4(group1LookUp, group2LookUp, group3LookUp, group4LookUp, adv.ains(1114840329));
+        dataService.SetupLookUpGroup4(group1LookUp, group2LookUp, group3LookUp, group4LookUp, StringTable.ains(1114840329));
         dataService.SetupLookUp(firstTypeLookUp);
         dataService.SetupLookUpAlt(secondTypeLookUp);
 
         sourceCombo.Properties.Items.Clear();
-        sourceCombo.Properties.Items.Add(adv.ains(1114643557));
-        sourceCombo.Properties.Items.Add(adv.ains(1115019229));
-        sourceCombo.Properties.Items.Add(adv.ains(1114639145));
-        sourceCombo.EditValue = adv.ains(1114639145);
+        sourceCombo.Properties.Items.Add(StringTable.ains(1114643557));
+        sourceCombo.Properties.Items.Add(StringTable.ains(1115019229));
+        sourceCombo.Properties.Items.Add(StringTable.ains(1114639145));
+        sourceCombo.EditValue = StringTable.ains(1114639145);
 
         statusCombo.Properties.Items.Clear();
-        statusCombo.Properties.Items.Add(adv.ains(1115077417));
-        statusCombo.Properties.Items.Add(adv.ains(1114679437));
-        statusCombo.Properties.Items.Add(adv.ains(1115077510));
-        statusCombo.Properties.Items.Add(adv.ains(1114639145));
-        statusCombo.EditValue = adv.ains(1114639145);
+        statusCombo.Properties.Items.Add(StringTable.ains(1115077417));
+        statusCombo.Properties.Items.Add(StringTable.ains(1114679437));
+        statusCombo.Properties.Items.Add(StringTable.ains(1115077510));
+        statusCombo.Properties.Items.Add(StringTable.ains(1114639145));
+        statusCombo.EditValue = StringTable.ains(1114639145);
 
         string viewerSource = AppSettings.aopa();
-        string stylePath = Application.StartupPath + adv.ains(1115147720);
+        string stylePath = Application.StartupPath + StringTable.ains(1115147720);
 
         reportSelector.SetDatabasePath(viewerSource);
         reportSelector.SetOwner(reportName);
@@ -169,17 +169,17 @@ public sealed class ReportFilterForm10 : XtraForm
         string result = string.Empty;
         if (sourceCombo.SelectedIndex == 0 || sourceCombo.SelectedIndex == 2)
         {
-            result = adv.ains(1115214871) + BuildFirstQueryFilter();
-            result = result + adv.ains(1115214532) + BuildSecondQueryFilter();
+            result = StringTable.ains(1115214871) + BuildFirstQueryFilter();
+            result = result + StringTable.ains(1115214532) + BuildSecondQueryFilter();
         }
 
         if (sourceCombo.SelectedIndex == 1 || sourceCombo.SelectedIndex == 2)
         {
             if (sourceCombo.SelectedIndex == 2)
             {
-                result += adv.ains(1114683342);
+                result += StringTable.ains(1114683342);
             }
-            result = result + adv.ains(1115213994) + BuildThirdQueryFilter();
+            result = result + StringTable.ains(1115213994) + BuildThirdQueryFilter();
         }
         return result;
     }
@@ -195,33 +195,33 @@ public sealed class ReportFilterForm10 : XtraForm
         if (!fromCodeEdit.Text.Trim().Equals(string.Empty) &&
             !toCodeEdit.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217683);
+            result += StringTable.ains(1115217683);
         }
 
         if (!fromItemLookUp.Text.Trim().Equals(string.Empty) &&
             !toItemLookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217879);
+            result += StringTable.ains(1115217879);
         }
 
         if (!group1LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217804);
+            result += StringTable.ains(1115217804);
         }
 
         if (!group2LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217831);
+            result += StringTable.ains(1115217831);
         }
 
         if (!group3LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217011);
+            result += StringTable.ains(1115217011);
         }
 
         if (!group4LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115216911);
+            result += StringTable.ains(1115216911);
         }
 
         // The type lookups are checked through EditValue, not Text, and EditValue.ToString() needs
@@ -229,30 +229,30 @@ public sealed class ReportFilterForm10 : XtraForm
         // reason.
         if (!firstTypeLookUp.EditValue.ToString().Equals(string.Empty))
         {
-            result += adv.ains(1115088876);
+            result += StringTable.ains(1115088876);
         }
 
         if (!secondTypeLookUp.EditValue.ToString().Equals(string.Empty))
         {
-            result += adv.ains(1115088825);
+            result += StringTable.ains(1115088825);
         }
 
         if (!nameCombo.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115215517);
+            result += StringTable.ains(1115215517);
         }
 
-        if (statusCombo.Text.Trim().Equals(adv.ains(1115077510)))
+        if (statusCombo.Text.Trim().Equals(StringTable.ains(1115077510)))
         {
-            result += adv.ains(1115217115);
+            result += StringTable.ains(1115217115);
         }
-        else if (statusCombo.Text.Trim().Equals(adv.ains(1115077417)))
+        else if (statusCombo.Text.Trim().Equals(StringTable.ains(1115077417)))
         {
-            result += adv.ains(1115217131);
+            result += StringTable.ains(1115217131);
         }
-        else if (statusCombo.Text.Trim().Equals(adv.ains(1114679437)))
+        else if (statusCombo.Text.Trim().Equals(StringTable.ains(1114679437)))
         {
-            result += adv.ains(1115217083);
+            result += StringTable.ains(1115217083);
         }
         return result;
     }
@@ -267,61 +267,61 @@ public sealed class ReportFilterForm10 : XtraForm
         if (!fromCodeEdit.Text.Trim().Equals(string.Empty) &&
             !toCodeEdit.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217683);
+            result += StringTable.ains(1115217683);
         }
 
         if (!fromItemLookUp.Text.Trim().Equals(string.Empty) &&
             !toItemLookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217879);
+            result += StringTable.ains(1115217879);
         }
 
         if (!group1LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217229);
+            result += StringTable.ains(1115217229);
         }
 
         if (!group2LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217178);
+            result += StringTable.ains(1115217178);
         }
 
         if (!group3LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217192);
+            result += StringTable.ains(1115217192);
         }
 
         if (!group4LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217350);
+            result += StringTable.ains(1115217350);
         }
 
         if (!firstTypeLookUp.EditValue.ToString().Equals(string.Empty))
         {
-            result += adv.ains(1115088876);
+            result += StringTable.ains(1115088876);
         }
 
         if (!secondTypeLookUp.EditValue.ToString().Equals(string.Empty))
         {
-            result += adv.ains(1115088825);
+            result += StringTable.ains(1115088825);
         }
 
         if (!nameCombo.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115215517);
+            result += StringTable.ains(1115215517);
         }
 
-        if (statusCombo.Text.Trim().Equals(adv.ains(1115077510)))
+        if (statusCombo.Text.Trim().Equals(StringTable.ains(1115077510)))
         {
-            result += adv.ains(1115217115);
+            result += StringTable.ains(1115217115);
         }
-        else if (statusCombo.Text.Trim().Equals(adv.ains(1115077417)))
+        else if (statusCombo.Text.Trim().Equals(StringTable.ains(1115077417)))
         {
-            result += adv.ains(1115217131);
+            result += StringTable.ains(1115217131);
         }
-        else if (statusCombo.Text.Trim().Equals(adv.ains(1114679437)))
+        else if (statusCombo.Text.Trim().Equals(StringTable.ains(1114679437)))
         {
-            result += adv.ains(1115217083);
+            result += StringTable.ains(1115217083);
         }
         return result;
     }
@@ -336,61 +336,61 @@ public sealed class ReportFilterForm10 : XtraForm
         if (!fromCodeEdit.Text.Trim().Equals(string.Empty) &&
             !toCodeEdit.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115217300);
+            result += StringTable.ains(1115217300);
         }
 
         if (!fromItemLookUp.Text.Trim().Equals(string.Empty) &&
             !toItemLookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115216461);
+            result += StringTable.ains(1115216461);
         }
 
         if (!group1LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115216391);
+            result += StringTable.ains(1115216391);
         }
 
         if (!group2LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115216599);
+            result += StringTable.ains(1115216599);
         }
 
         if (!group3LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115216536);
+            result += StringTable.ains(1115216536);
         }
 
         if (!group4LookUp.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115216553);
+            result += StringTable.ains(1115216553);
         }
 
         if (!firstTypeLookUp.EditValue.ToString().Equals(string.Empty))
         {
-            result += adv.ains(1115088876);
+            result += StringTable.ains(1115088876);
         }
 
         if (!secondTypeLookUp.EditValue.ToString().Equals(string.Empty))
         {
-            result += adv.ains(1115088825);
+            result += StringTable.ains(1115088825);
         }
 
         if (!nameCombo.Text.Trim().Equals(string.Empty))
         {
-            result += adv.ains(1115215517);
+            result += StringTable.ains(1115215517);
         }
 
-        if (statusCombo.Text.Trim().Equals(adv.ains(1115077510)))
+        if (statusCombo.Text.Trim().Equals(StringTable.ains(1115077510)))
         {
-            result += adv.ains(1115216762);
+            result += StringTable.ains(1115216762);
         }
-        else if (statusCombo.Text.Trim().Equals(adv.ains(1115077417)))
+        else if (statusCombo.Text.Trim().Equals(StringTable.ains(1115077417)))
         {
-            result += adv.ains(1115216655);
+            result += StringTable.ains(1115216655);
         }
-        else if (statusCombo.Text.Trim().Equals(adv.ains(1114679437)))
+        else if (statusCombo.Text.Trim().Equals(StringTable.ains(1114679437)))
         {
-            result += adv.ains(1115216852);
+            result += StringTable.ains(1115216852);
         }
         return result;
     }
@@ -409,24 +409,24 @@ public sealed class ReportFilterForm10 : XtraForm
         // Every parameter is bound even when its filter clause was left out of the query text, so
         // the same binding list serves every combination of filters.
         queryRunner.aocl(sql);
-        queryRunner.aocl(adv.ains(1114687450), (object)dateFrom);
-        queryRunner.aocl(adv.ains(1114683844), (object)dateTo);
-        queryRunner.aocl(adv.ains(1115087929), (object)fromCodeEdit.EditValue);
-        queryRunner.aocl(adv.ains(1114735336), (object)toCodeEdit.EditValue);
-        queryRunner.aocl(adv.ains(1115087926), (object)fromItemLookUp.EditValue);
-        queryRunner.aocl(adv.ains(1115087908), (object)toItemLookUp.EditValue);
-        queryRunner.aocl(adv.ains(1115088082), (object)group1LookUp.EditValue);
-        queryRunner.aocl(adv.ains(1115098429), (object)group2LookUp.EditValue);
-        queryRunner.aocl(adv.ains(1115098585), (object)group3LookUp.EditValue);
-        queryRunner.aocl(adv.ains(1115098565), (object)group4LookUp.EditValue);
-        queryRunner.aocl(adv.ains(1115088126), (object)firstTypeLookUp.EditValue);
-        queryRunner.aocl(adv.ains(1115088109), (object)secondTypeLookUp.EditValue);
-        queryRunner.aocl(adv.ains(1115215735), (object)nameCombo.EditValue);
+        queryRunner.aocl(StringTable.ains(1114687450), (object)dateFrom);
+        queryRunner.aocl(StringTable.ains(1114683844), (object)dateTo);
+        queryRunner.aocl(StringTable.ains(1115087929), (object)fromCodeEdit.EditValue);
+        queryRunner.aocl(StringTable.ains(1114735336), (object)toCodeEdit.EditValue);
+        queryRunner.aocl(StringTable.ains(1115087926), (object)fromItemLookUp.EditValue);
+        queryRunner.aocl(StringTable.ains(1115087908), (object)toItemLookUp.EditValue);
+        queryRunner.aocl(StringTable.ains(1115088082), (object)group1LookUp.EditValue);
+        queryRunner.aocl(StringTable.ains(1115098429), (object)group2LookUp.EditValue);
+        queryRunner.aocl(StringTable.ains(1115098585), (object)group3LookUp.EditValue);
+        queryRunner.aocl(StringTable.ains(1115098565), (object)group4LookUp.EditValue);
+        queryRunner.aocl(StringTable.ains(1115088126), (object)firstTypeLookUp.EditValue);
+        queryRunner.aocl(StringTable.ains(1115088109), (object)secondTypeLookUp.EditValue);
+        queryRunner.aocl(StringTable.ains(1115215735), (object)nameCombo.EditValue);
 
         mechSalaryTable = null;
         // A positive return stops here without adding a table, so on that path reportData holds
         // only the settings table that PrepareReportData adds next.
-        if (queryRunner.aocl(adv.ains(1114982213), ref mechSalaryTable, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114982213), ref mechSalaryTable, true) > 0)
         {
             return;
         }
@@ -438,35 +438,35 @@ public sealed class ReportFilterForm10 : XtraForm
         DataTable motouchSettingsTable = null;
         EntryTable settingsEntries = new EntryTable();
         // The period text is built from the same dates that LoadReportData bound as parameters.
-        string sql = adv.ains(1114687390) + dateFrom.ToString(adv.ains(1114852590)) + adv.ains(1114680792) + dateTo.ToString(adv.ains(1114852590));
+        string sql = StringTable.ains(1114687390) + dateFrom.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + dateTo.ToString(StringTable.ains(1114852590));
 
         // Each flag chooses between a fixed application setting and a value read from the settings
         // cache. In the cache branch one more field is filled than in the flag branch.
         if (AppSettings.aome)
         {
-            settingsEntries.UpdateField(adv.ains(1114687375), AppSettings.aooi);
+            settingsEntries.UpdateField(StringTable.ains(1114687375), AppSettings.aooi);
         }
         else
         {
-            settingsEntries.UpdateField(adv.ains(1114687375), AppSettingsCache.GetValue2(adv.ains(1114687412)));
+            settingsEntries.UpdateField(StringTable.ains(1114687375), AppSettingsCache.GetValue2(StringTable.ains(1114687412)));
         }
 
         if (AppSettings.aomd)
         {
-            settingsEntries.UpdateField(adv.ains(1114687395), AppSettings.aoof);
-            settingsEntries.UpdateField(adv.ains(1114686545), AppSettings.aoog);
-            settingsEntries.UpdateField(adv.ains(1114686543), AppSettings.aooh);
+            settingsEntries.UpdateField(StringTable.ains(1114687395), AppSettings.aoof);
+            settingsEntries.UpdateField(StringTable.ains(1114686545), AppSettings.aoog);
+            settingsEntries.UpdateField(StringTable.ains(1114686543), AppSettings.aooh);
         }
         else
         {
-            settingsEntries.UpdateField(adv.ains(1114687395), AppSettingsCache.GetValue2(adv.ains(1114686585)));
-            settingsEntries.UpdateField(adv.ains(1114686571), AppSettingsCache.GetValue2(adv.ains(1114686489)));
-            settingsEntries.UpdateField(adv.ains(1114686545), AppSettingsCache.GetValue2(adv.ains(1114686475)));
-            settingsEntries.UpdateField(adv.ains(1114686543), AppSettingsCache.GetValue2(adv.ains(1114686522)));
+            settingsEntries.UpdateField(StringTable.ains(1114687395), AppSettingsCache.GetValue2(StringTable.ains(1114686585)));
+            settingsEntries.UpdateField(StringTable.ains(1114686571), AppSettingsCache.GetValue2(StringTable.ains(1114686489)));
+            settingsEntries.UpdateField(StringTable.ains(1114686545), AppSettingsCache.GetValue2(StringTable.ains(1114686475)));
+            settingsEntries.UpdateField(StringTable.ains(1114686543), AppSettingsCache.GetValue2(StringTable.ains(1114686522)));
         }
-        settingsEntries.UpdateField(adv.ains(1114686504), AppSettingsCache.GetValue2(adv.ains(1114686499)));
-        settingsEntries.UpdateField(adv.ains(1114686674), AppSettingsCache.GetValue2(adv.ains(1114686668)));
-        settingsEntries.UpdateField(adv.ains(1114686718), sql);
+        settingsEntries.UpdateField(StringTable.ains(1114686504), AppSettingsCache.GetValue2(StringTable.ains(1114686499)));
+        settingsEntries.UpdateField(StringTable.ains(1114686674), AppSettingsCache.GetValue2(StringTable.ains(1114686668)));
+        settingsEntries.UpdateField(StringTable.ains(1114686718), sql);
 
         motouchSettingsTable = settingsEntries.GetTable();
         reportData.Tables.Add(motouchSettingsTable);
@@ -481,7 +481,7 @@ public sealed class ReportFilterForm10 : XtraForm
     {
         UpdateMonthRange();
         reportData.Tables.Clear();
-        if (selectedQuery == adv.ains(1115216795))
+        if (selectedQuery == StringTable.ains(1115216795))
         {
             LoadReportData(BuildQuery());
         }
@@ -538,13 +538,13 @@ public sealed class ReportFilterForm10 : XtraForm
 
     private void OnSelectFromCodeClick(object sender, EventArgs e)
     {
-        controlBinder.BindEditByName(fromCodeEdit, adv.ains(1114680130));
+        controlBinder.BindEditByName(fromCodeEdit, StringTable.ains(1114680130));
         toCodeEdit.EditValue = fromCodeEdit.EditValue;
     }
 
     private void OnSelectToCodeClick(object sender, EventArgs e)
     {
-        controlBinder.BindEditByName(toCodeEdit, adv.ains(1114680130));
+        controlBinder.BindEditByName(toCodeEdit, StringTable.ains(1114680130));
     }
 
     private void OnSelectGroup1Click(object sender, EventArgs e)
@@ -673,18 +673,18 @@ public sealed class ReportFilterForm10 : XtraForm
         ((ISupportInitialize)statusCombo.Properties).BeginInit();
         SuspendLayout();
 
-        selectGroup3Button.Image = (Image)resources.GetObject(adv.ains(1115043025));
+        selectGroup3Button.Image = (Image)resources.GetObject(StringTable.ains(1115043025));
         selectGroup3Button.ImageLocation = ImageLocation.MiddleCenter;
         selectGroup3Button.Location = new Point(210, 154);
-        selectGroup3Button.Name = adv.ains(1115043064);
+        selectGroup3Button.Name = StringTable.ains(1115043064);
         selectGroup3Button.Size = new Size(26, 23);
         selectGroup3Button.TabIndex = 24;
         selectGroup3Button.Click += new EventHandler(OnSelectGroup3Click);
 
-        selectGroup2Button.Image = (Image)resources.GetObject(adv.ains(1115043049));
+        selectGroup2Button.Image = (Image)resources.GetObject(StringTable.ains(1115043049));
         selectGroup2Button.ImageLocation = ImageLocation.MiddleCenter;
         selectGroup2Button.Location = new Point(210, 128);
-        selectGroup2Button.Name = adv.ains(1115042960);
+        selectGroup2Button.Name = StringTable.ains(1115042960);
         selectGroup2Button.Size = new Size(26, 23);
         selectGroup2Button.TabIndex = 21;
         selectGroup2Button.Click += new EventHandler(OnSelectGroup2Click);
@@ -728,7 +728,7 @@ public sealed class ReportFilterForm10 : XtraForm
         filterGroupBox.Controls.Add(fromItemLookUp);
         filterGroupBox.Controls.Add(fromItemLabel);
         filterGroupBox.Location = new Point(12, 13);
-        filterGroupBox.Name = adv.ains(1115079426);
+        filterGroupBox.Name = StringTable.ains(1115079426);
         filterGroupBox.Size = new Size(435, 365);
         filterGroupBox.TabIndex = 0;
         filterGroupBox.TabStop = false;
@@ -736,13 +736,13 @@ public sealed class ReportFilterForm10 : XtraForm
         nameLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         nameLabel.AutoSizeMode = LabelAutoSizeMode.None;
         nameLabel.Location = new Point(213, 216);
-        nameLabel.Name = adv.ains(1114757262);
+        nameLabel.Name = StringTable.ains(1114757262);
         nameLabel.Size = new Size(59, 28);
         nameLabel.TabIndex = 36;
-        nameLabel.Text = adv.ains(1115215648);
+        nameLabel.Text = StringTable.ains(1115215648);
 
         nameCombo.Location = new Point(275, 220);
-        nameCombo.Name = adv.ains(1114842938);
+        nameCombo.Name = StringTable.ains(1114842938);
         nameCombo.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         nameCombo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         nameCombo.Properties.ValidateOnEnterKey = true;
@@ -752,28 +752,28 @@ public sealed class ReportFilterForm10 : XtraForm
         sourceLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         sourceLabel.AutoSizeMode = LabelAutoSizeMode.None;
         sourceLabel.Location = new Point(11, 223);
-        sourceLabel.Name = adv.ains(1114757321);
+        sourceLabel.Name = StringTable.ains(1114757321);
         sourceLabel.Size = new Size(70, 13);
         sourceLabel.TabIndex = 28;
-        sourceLabel.Text = adv.ains(1115089327);
+        sourceLabel.Text = StringTable.ains(1115089327);
 
         sourceCombo.Location = new Point(84, 220);
-        sourceCombo.Name = adv.ains(1115060702);
+        sourceCombo.Name = StringTable.ains(1115060702);
         sourceCombo.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         sourceCombo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         sourceCombo.Size = new Size(123, 20);
         sourceCombo.TabIndex = 29;
 
-        selectGroup4Button.Image = (Image)resources.GetObject(adv.ains(1115042993));
+        selectGroup4Button.Image = (Image)resources.GetObject(StringTable.ains(1115042993));
         selectGroup4Button.ImageLocation = ImageLocation.MiddleCenter;
         selectGroup4Button.Location = new Point(210, 180);
-        selectGroup4Button.Name = adv.ains(1115043160);
+        selectGroup4Button.Name = StringTable.ains(1115043160);
         selectGroup4Button.Size = new Size(26, 23);
         selectGroup4Button.TabIndex = 27;
         selectGroup4Button.Click += new EventHandler(OnSelectGroup4Click);
 
         group4LookUp.Location = new Point(84, 181);
-        group4LookUp.Name = adv.ains(1115043145);
+        group4LookUp.Name = StringTable.ains(1115043145);
         group4LookUp.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         group4LookUp.Properties.NullText = string.Empty;
         group4LookUp.Size = new Size(123, 20);
@@ -782,13 +782,13 @@ public sealed class ReportFilterForm10 : XtraForm
         group4Label.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         group4Label.AutoSizeMode = LabelAutoSizeMode.None;
         group4Label.Location = new Point(11, 185);
-        group4Label.Name = adv.ains(1114641818);
+        group4Label.Name = StringTable.ains(1114641818);
         group4Label.Size = new Size(70, 13);
         group4Label.TabIndex = 25;
-        group4Label.Text = adv.ains(1115043193);
+        group4Label.Text = StringTable.ains(1115043193);
 
         group3LookUp.Location = new Point(84, 155);
-        group3LookUp.Name = adv.ains(1115043121);
+        group3LookUp.Name = StringTable.ains(1115043121);
         group3LookUp.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         group3LookUp.Properties.NullText = string.Empty;
         group3LookUp.Size = new Size(123, 20);
@@ -797,13 +797,13 @@ public sealed class ReportFilterForm10 : XtraForm
         group3Label.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         group3Label.AutoSizeMode = LabelAutoSizeMode.None;
         group3Label.Location = new Point(11, 159);
-        group3Label.Name = adv.ains(1114757481);
+        group3Label.Name = StringTable.ains(1114757481);
         group3Label.Size = new Size(70, 13);
         group3Label.TabIndex = 22;
-        group3Label.Text = adv.ains(1115043105);
+        group3Label.Text = StringTable.ains(1115043105);
 
         group2LookUp.Location = new Point(84, 129);
-        group2LookUp.Name = adv.ains(1115043225);
+        group2LookUp.Name = StringTable.ains(1115043225);
         group2LookUp.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         group2LookUp.Properties.NullText = string.Empty;
         group2LookUp.Size = new Size(123, 20);
@@ -812,21 +812,21 @@ public sealed class ReportFilterForm10 : XtraForm
         group2Label.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         group2Label.AutoSizeMode = LabelAutoSizeMode.None;
         group2Label.Location = new Point(11, 133);
-        group2Label.Name = adv.ains(1114700685);
+        group2Label.Name = StringTable.ains(1114700685);
         group2Label.Size = new Size(70, 13);
         group2Label.TabIndex = 19;
-        group2Label.Text = adv.ains(1115043209);
+        group2Label.Text = StringTable.ains(1115043209);
 
-        selectGroup1Button.Image = (Image)resources.GetObject(adv.ains(1115092497));
+        selectGroup1Button.Image = (Image)resources.GetObject(StringTable.ains(1115092497));
         selectGroup1Button.ImageLocation = ImageLocation.MiddleCenter;
         selectGroup1Button.Location = new Point(210, 102);
-        selectGroup1Button.Name = adv.ains(1115092536);
+        selectGroup1Button.Name = StringTable.ains(1115092536);
         selectGroup1Button.Size = new Size(26, 23);
         selectGroup1Button.TabIndex = 18;
         selectGroup1Button.Click += new EventHandler(OnSelectGroup1Click);
 
         group1LookUp.Location = new Point(84, 103);
-        group1LookUp.Name = adv.ains(1115092521);
+        group1LookUp.Name = StringTable.ains(1115092521);
         group1LookUp.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         group1LookUp.Properties.NullText = string.Empty;
         group1LookUp.Size = new Size(123, 20);
@@ -835,49 +835,49 @@ public sealed class ReportFilterForm10 : XtraForm
         group1Label.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         group1Label.AutoSizeMode = LabelAutoSizeMode.None;
         group1Label.Location = new Point(11, 107);
-        group1Label.Name = adv.ains(1114686650);
+        group1Label.Name = StringTable.ains(1114686650);
         group1Label.Size = new Size(70, 13);
         group1Label.TabIndex = 16;
-        group1Label.Text = adv.ains(1115092697);
+        group1Label.Text = StringTable.ains(1115092697);
 
         secondTypeLookUp.EditValue = string.Empty;
         secondTypeLookUp.Location = new Point(84, 302);
-        secondTypeLookUp.Name = adv.ains(1114842823);
+        secondTypeLookUp.Name = StringTable.ains(1114842823);
         secondTypeLookUp.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         secondTypeLookUp.Properties.NullText = string.Empty;
         secondTypeLookUp.Size = new Size(123, 20);
         secondTypeLookUp.TabIndex = 33;
 
-        secondTypeLabel.Appearance.Font = new Font(adv.ains(1114677807), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+        secondTypeLabel.Appearance.Font = new Font(StringTable.ains(1114677807), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
         secondTypeLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         secondTypeLabel.AutoSizeMode = LabelAutoSizeMode.None;
         secondTypeLabel.Location = new Point(11, 305);
-        secondTypeLabel.Name = adv.ains(1114676699);
+        secondTypeLabel.Name = StringTable.ains(1114676699);
         secondTypeLabel.Size = new Size(70, 13);
         secondTypeLabel.TabIndex = 32;
-        secondTypeLabel.Text = adv.ains(1115089343);
+        secondTypeLabel.Text = StringTable.ains(1115089343);
 
         firstTypeLookUp.EditValue = string.Empty;
         firstTypeLookUp.Location = new Point(84, 274);
-        firstTypeLookUp.Name = adv.ains(1114842778);
+        firstTypeLookUp.Name = StringTable.ains(1114842778);
         firstTypeLookUp.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         firstTypeLookUp.Properties.NullText = string.Empty;
         firstTypeLookUp.Size = new Size(123, 20);
         firstTypeLookUp.TabIndex = 31;
 
-        firstTypeLabel.Appearance.Font = new Font(adv.ains(1114677807), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+        firstTypeLabel.Appearance.Font = new Font(StringTable.ains(1114677807), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
         firstTypeLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         firstTypeLabel.AutoSizeMode = LabelAutoSizeMode.None;
         firstTypeLabel.Location = new Point(11, 277);
-        firstTypeLabel.Name = adv.ains(1114685228);
+        firstTypeLabel.Name = StringTable.ains(1114685228);
         firstTypeLabel.Size = new Size(70, 13);
         firstTypeLabel.TabIndex = 30;
-        firstTypeLabel.Text = adv.ains(1114842762);
+        firstTypeLabel.Text = StringTable.ains(1114842762);
 
-        selectToCodeButton.Image = (Image)resources.GetObject(adv.ains(1115092651));
+        selectToCodeButton.Image = (Image)resources.GetObject(StringTable.ains(1115092651));
         selectToCodeButton.ImageLocation = ImageLocation.MiddleCenter;
         selectToCodeButton.Location = new Point(401, 25);
-        selectToCodeButton.Name = adv.ains(1115092817);
+        selectToCodeButton.Name = StringTable.ains(1115092817);
         selectToCodeButton.Size = new Size(26, 23);
         selectToCodeButton.TabIndex = 5;
         selectToCodeButton.Click += new EventHandler(OnSelectToCodeClick);
@@ -885,26 +885,26 @@ public sealed class ReportFilterForm10 : XtraForm
         toCodeLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
         toCodeLabel.AutoSizeMode = LabelAutoSizeMode.None;
         toCodeLabel.Location = new Point(238, 29);
-        toCodeLabel.Name = adv.ains(1114685097);
+        toCodeLabel.Name = StringTable.ains(1114685097);
         toCodeLabel.Size = new Size(34, 13);
         toCodeLabel.TabIndex = 3;
-        toCodeLabel.Text = adv.ains(1114686796);
+        toCodeLabel.Text = StringTable.ains(1114686796);
 
         toCodeEdit.Location = new Point(275, 26);
-        toCodeEdit.Name = adv.ains(1115089281);
+        toCodeEdit.Name = StringTable.ains(1115089281);
         toCodeEdit.Size = new Size(123, 20);
         toCodeEdit.TabIndex = 4;
 
-        selectFromCodeButton.Image = (Image)resources.GetObject(adv.ains(1115092801));
+        selectFromCodeButton.Image = (Image)resources.GetObject(StringTable.ains(1115092801));
         selectFromCodeButton.ImageLocation = ImageLocation.MiddleCenter;
         selectFromCodeButton.Location = new Point(210, 25);
-        selectFromCodeButton.Name = adv.ains(1115092855);
+        selectFromCodeButton.Name = StringTable.ains(1115092855);
         selectFromCodeButton.Size = new Size(26, 23);
         selectFromCodeButton.TabIndex = 2;
         selectFromCodeButton.Click += new EventHandler(OnSelectFromCodeClick);
 
         fromCodeEdit.Location = new Point(84, 26);
-        fromCodeEdit.Name = adv.ains(1115092839);
+        fromCodeEdit.Name = StringTable.ains(1115092839);
         fromCodeEdit.Size = new Size(123, 20);
         fromCodeEdit.TabIndex = 1;
         fromCodeEdit.EditValueChanged += new EventHandler(OnFromCodeChanged);
@@ -912,14 +912,14 @@ public sealed class ReportFilterForm10 : XtraForm
         codeLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         codeLabel.AutoSizeMode = LabelAutoSizeMode.None;
         codeLabel.Location = new Point(11, 29);
-        codeLabel.Name = adv.ains(1114684504);
+        codeLabel.Name = StringTable.ains(1114684504);
         codeLabel.Size = new Size(70, 13);
         codeLabel.TabIndex = 0;
-        codeLabel.Text = adv.ains(1114700705);
+        codeLabel.Text = StringTable.ains(1114700705);
 
         dateToEdit.EditValue = null;
         dateToEdit.Location = new Point(275, 78);
-        dateToEdit.Name = adv.ains(1114686818);
+        dateToEdit.Name = StringTable.ains(1114686818);
         dateToEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         dateToEdit.Properties.ValidateOnEnterKey = true;
         dateToEdit.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[] { new EditorButton() });
@@ -928,7 +928,7 @@ public sealed class ReportFilterForm10 : XtraForm
 
         dateFromEdit.EditValue = null;
         dateFromEdit.Location = new Point(84, 78);
-        dateFromEdit.Name = adv.ains(1114686740);
+        dateFromEdit.Name = StringTable.ains(1114686740);
         dateFromEdit.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         dateFromEdit.Properties.ValidateOnEnterKey = true;
         dateFromEdit.Properties.VistaTimeProperties.Buttons.AddRange(new EditorButton[] { new EditorButton() });
@@ -939,52 +939,52 @@ public sealed class ReportFilterForm10 : XtraForm
         periodLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         periodLabel.AutoSizeMode = LabelAutoSizeMode.None;
         periodLabel.Location = new Point(11, 81);
-        periodLabel.Name = adv.ains(1114685316);
+        periodLabel.Name = StringTable.ains(1114685316);
         periodLabel.Size = new Size(70, 13);
         periodLabel.TabIndex = 12;
-        periodLabel.Text = adv.ains(1114686639);
+        periodLabel.Text = StringTable.ains(1114686639);
 
         dateToLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
         dateToLabel.AutoSizeMode = LabelAutoSizeMode.None;
         dateToLabel.Location = new Point(238, 81);
-        dateToLabel.Name = adv.ains(1114685431);
+        dateToLabel.Name = StringTable.ains(1114685431);
         dateToLabel.Size = new Size(34, 13);
         dateToLabel.TabIndex = 14;
-        dateToLabel.Text = adv.ains(1114686796);
+        dateToLabel.Text = StringTable.ains(1114686796);
 
         toItemLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Center;
         toItemLabel.AutoSizeMode = LabelAutoSizeMode.None;
         toItemLabel.Location = new Point(238, 55);
-        toItemLabel.Name = adv.ains(1114685154);
+        toItemLabel.Name = StringTable.ains(1114685154);
         toItemLabel.Size = new Size(34, 13);
         toItemLabel.TabIndex = 9;
-        toItemLabel.Text = adv.ains(1114686796);
+        toItemLabel.Text = StringTable.ains(1114686796);
 
-        selectToItemButton.Image = (Image)resources.GetObject(adv.ains(1115060621));
+        selectToItemButton.Image = (Image)resources.GetObject(StringTable.ains(1115060621));
         selectToItemButton.ImageLocation = ImageLocation.MiddleCenter;
         selectToItemButton.Location = new Point(401, 51);
-        selectToItemButton.Name = adv.ains(1115060660);
+        selectToItemButton.Name = StringTable.ains(1115060660);
         selectToItemButton.Size = new Size(26, 23);
         selectToItemButton.TabIndex = 11;
         selectToItemButton.Click += new EventHandler(OnSelectToItemClick);
 
         toItemLookUp.Location = new Point(275, 52);
-        toItemLookUp.Name = adv.ains(1115036435);
+        toItemLookUp.Name = StringTable.ains(1115036435);
         toItemLookUp.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         toItemLookUp.Properties.NullText = string.Empty;
         toItemLookUp.Size = new Size(123, 20);
         toItemLookUp.TabIndex = 10;
 
-        selectFromItemButton.Image = (Image)resources.GetObject(adv.ains(1114980906));
+        selectFromItemButton.Image = (Image)resources.GetObject(StringTable.ains(1114980906));
         selectFromItemButton.ImageLocation = ImageLocation.MiddleCenter;
         selectFromItemButton.Location = new Point(210, 51);
-        selectFromItemButton.Name = adv.ains(1114981073);
+        selectFromItemButton.Name = StringTable.ains(1114981073);
         selectFromItemButton.Size = new Size(26, 23);
         selectFromItemButton.TabIndex = 8;
         selectFromItemButton.Click += new EventHandler(OnSelectFromItemClick);
 
         fromItemLookUp.Location = new Point(84, 52);
-        fromItemLookUp.Name = adv.ains(1114981058);
+        fromItemLookUp.Name = StringTable.ains(1114981058);
         fromItemLookUp.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         fromItemLookUp.Properties.NullText = string.Empty;
         fromItemLookUp.Size = new Size(123, 20);
@@ -994,25 +994,25 @@ public sealed class ReportFilterForm10 : XtraForm
         fromItemLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         fromItemLabel.AutoSizeMode = LabelAutoSizeMode.None;
         fromItemLabel.Location = new Point(11, 55);
-        fromItemLabel.Name = adv.ains(1114676483);
+        fromItemLabel.Name = StringTable.ains(1114676483);
         fromItemLabel.Size = new Size(70, 13);
         fromItemLabel.TabIndex = 6;
-        fromItemLabel.Text = adv.ains(1114699707);
+        fromItemLabel.Text = StringTable.ains(1114699707);
 
         imageCollection.ImageSize = new Size(32, 32);
-        imageCollection.ImageStream = (ImageCollectionStreamer)resources.GetObject(adv.ains(1114677190));
-        imageCollection.Images.SetKeyName(0, adv.ains(1115092757));
+        imageCollection.ImageStream = (ImageCollectionStreamer)resources.GetObject(StringTable.ains(1114677190));
+        imageCollection.Images.SetKeyName(0, StringTable.ains(1115092757));
 
         reportSelector.SetEditEnabled(true);
         reportSelector.SetActionsEnabled(true);
         reportSelector.SetDatabasePath(string.Empty);
         reportSelector.SetOwner(string.Empty);
         reportSelector.Location = new Point(453, 21);
-        reportSelector.Name = adv.ains(1115092792);
-        reportSelector.SetSeparator(adv.ains(1114677127));
+        reportSelector.Name = StringTable.ains(1115092792);
+        reportSelector.SetSeparator(StringTable.ains(1114677127));
         reportSelector.Size = new Size(327, 357);
         reportSelector.SetSelectedFolder(string.Empty);
-        reportSelector.SetKind(adv.ains(1114673178));
+        reportSelector.SetKind(StringTable.ains(1114673178));
         reportSelector.TabIndex = 118;
         reportSelector.AddChosenHandler(new EventHandler(OnReportChosen));
         reportSelector.AddOpenedHandler(new EventHandler(OnReportOpened));
@@ -1022,13 +1022,13 @@ public sealed class ReportFilterForm10 : XtraForm
         statusLabel.Appearance.TextOptions.HAlignment = HorzAlignment.Far;
         statusLabel.AutoSizeMode = LabelAutoSizeMode.None;
         statusLabel.Location = new Point(11, 251);
-        statusLabel.Name = adv.ains(1114699844);
+        statusLabel.Name = StringTable.ains(1114699844);
         statusLabel.Size = new Size(70, 13);
         statusLabel.TabIndex = 38;
-        statusLabel.Text = adv.ains(1115128132);
+        statusLabel.Text = StringTable.ains(1115128132);
 
         statusCombo.Location = new Point(84, 248);
-        statusCombo.Name = adv.ains(1115128146);
+        statusCombo.Name = StringTable.ains(1115128146);
         statusCombo.Properties.Buttons.AddRange(new EditorButton[] { new EditorButton(ButtonPredefines.Combo) });
         statusCombo.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
         statusCombo.Size = new Size(123, 20);
@@ -1039,8 +1039,8 @@ public sealed class ReportFilterForm10 : XtraForm
         ClientSize = new Size(792, 390);
         Controls.Add(reportSelector);
         Controls.Add(filterGroupBox);
-        Name = adv.ains(1115216780);
-        Text = adv.ains(1115216821);
+        Name = StringTable.ains(1115216780);
+        Text = StringTable.ains(1115216821);
         Load += new EventHandler(OnFormLoad);
         filterGroupBox.ResumeLayout(false);
         ((ISupportInitialize)nameCombo.Properties).EndInit();

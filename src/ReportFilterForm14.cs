@@ -59,7 +59,7 @@ public sealed partial class ReportFilterForm14 : XtraForm
 		comboPrintOut.Properties.Items.Add (StringTable.ains (1114878590));
 		comboPrintOut.Properties.Items.Add (StringTable.ains (1114769599));
 		// The third preprint option is offered only under the Full license.
-		if (AppSettings.CurrentLicenseLevel == AppState.LicenseLevel.Full) {
+		if (AppState.CurrentMode == AppState.LicenseLevel.Full) {
 			comboPrintOut.Properties.Items.Add (StringTable.ains (1114777200));
 		}
 		// EditValue is set here so the later ToString comparison never runs on a null value.

@@ -206,7 +206,7 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm {
 			// InitializeFilters and when switching to the single-date type.
 			queryRunner.AddParameter(StringTable.Get(1114681093), ((object)this.filterLookup.EditValue).ToString());
 	        queryRunner.AddParameter(StringTable.Get(1114829298), 1);
-	        queryRunner.AddParameter(StringTable.Get(1114963836), AppSettings.ReportScope);
+	        queryRunner.AddParameter(StringTable.Get(1114963836), AppSettings.CurrentReportScope);
 	        // A positive result ends loading early, so no data table is added. The callers still
 	        // go on to add the header and open the report.
 	        if (queryRunner.ExecuteNonQuery() > 0) {
@@ -236,7 +236,7 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm {
 			queryRunner.AddParameter(StringTable.Get(1114748287), PermissionChecker.ChildSettings);
 			queryRunner.AddParameter(StringTable.Get(1114829204), AppSettings.DataScope);
 			queryRunner.AddParameter(StringTable.Get(1114829298), 1);
-	        queryRunner.AddParameter(StringTable.Get(1114963836), AppSettings.ReportScope);
+	        queryRunner.AddParameter(StringTable.Get(1114963836), AppSettings.CurrentReportScope);
 	        if (queryRunner.ExecuteNonQuery() > 0) {
 	            return;
 	        }

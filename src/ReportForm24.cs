@@ -93,7 +93,7 @@ public sealed class ReportForm24 : XtraForm
 		this.typeCombo.Properties.Items.Add(StringTable.ains(1114861899));
 		// The third document type is offered only under the full licence; BuildFilterCondition
 		// includes it in the all-types list under the same check, so the two must change together.
-		if (AppSettings.CurrentLicenseLevel == AppState.LicenseLevel.Full)
+		if (AppState.CurrentMode == AppState.LicenseLevel.Full)
 		{
 			this.typeCombo.Properties.Items.Add(StringTable.ains(1115019229));
 		}
@@ -172,7 +172,7 @@ public sealed class ReportForm24 : XtraForm
 	{
 		string text = string.Empty;
 		string by = DocumentTypes.agae(StringTable.ains(1114680081)) + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680130));
-		if (AppSettings.CurrentLicenseLevel == AppState.LicenseLevel.Full)
+		if (AppState.CurrentMode == AppState.LicenseLevel.Full)
 		{
 			by = by + StringTable.ains(1114675228) + DocumentTypes.agae(StringTable.ains(1114680945));
 		}

@@ -68,7 +68,7 @@ public sealed class SalesReportForm : DevExpress.XtraEditors.XtraForm
 
         // BOTH is offered only under the SALES_AMT_TAX license level. Otherwise the list is YES,
         // NO and UNSETTLE, with UNSETTLE preselected.
-        if (AppSettings.CurrentLicenseLevel == SalesTaxMode.SALES_AMT_TAX)
+        if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SALES_AMT_TAX)
         {
             taxComboBox.Properties.Items.Add("BOTH");
         }
@@ -177,7 +177,7 @@ public sealed class SalesReportForm : DevExpress.XtraEditors.XtraForm
         string customerPart =
                 DocumentTypes.GetColumn("CUST_CODE") + "||"
                 + DocumentTypes.GetColumn("CUST_NAME");
-        if (AppSettings.CurrentLicenseLevel == SalesTaxMode.SALES_AMT_TAX)
+        if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SALES_AMT_TAX)
         {
             customerPart = customerPart + "||" + DocumentTypes.GetColumn("CUST_REMARK");
         }
@@ -449,7 +449,7 @@ public sealed class SalesReportForm : DevExpress.XtraEditors.XtraForm
     {
         string customerPart = DocumentTypes.GetColumn("CUST_CODE") + "||"
             + DocumentTypes.GetColumn("CUST_NAME");
-        if (AppSettings.CurrentLicenseLevel == SalesTaxMode.SALES_AMT_TAX)
+        if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SALES_AMT_TAX)
         {
             customerPart = customerPart + "||" + DocumentTypes.GetColumn("CUST_REMARK");
         }
@@ -470,7 +470,7 @@ public sealed class SalesReportForm : DevExpress.XtraEditors.XtraForm
     {
         string customerPart = DocumentTypes.GetColumn("CUST_CODE") + "||"
             + DocumentTypes.GetColumn("CUST_NAME");
-        if (AppSettings.CurrentLicenseLevel == SalesTaxMode.SALES_AMT_TAX)
+        if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SALES_AMT_TAX)
         {
             customerPart = customerPart + "||" + DocumentTypes.GetColumn("CUST_REMARK");
         }
@@ -502,7 +502,7 @@ public sealed class SalesReportForm : DevExpress.XtraEditors.XtraForm
     {
         string customerPart = DocumentTypes.GetColumn("CUST_CODE") + "||"
             + DocumentTypes.GetColumn("CUST_NAME");
-        if (AppSettings.CurrentLicenseLevel == SalesTaxMode.SALES_AMT_TAX)
+        if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SALES_AMT_TAX)
         {
             customerPart = customerPart + "||" + DocumentTypes.GetColumn("CUST_REMARK");
         }
@@ -519,7 +519,7 @@ public sealed class SalesReportForm : DevExpress.XtraEditors.XtraForm
     {
         string customerPart = DocumentTypes.GetColumn("CUST_CODE") + "||"
             + DocumentTypes.GetColumn("CUST_NAME");
-        if (AppSettings.CurrentLicenseLevel == SalesTaxMode.SALES_AMT_TAX)
+        if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SALES_AMT_TAX)
         {
             customerPart = customerPart + "||" + DocumentTypes.GetColumn("CUST_REMARK");
         }

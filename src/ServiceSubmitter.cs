@@ -12,21 +12,21 @@ internal sealed class ServiceSubmitter
 	public int Submit(string key, string value, string command, out string message)
 	{
 	    ServiceClient client = new ServiceClient();
-	    RequestBuilder builder = new RequestBuilder(adv.ains(1114741148));
+	    RequestBuilder builder = new RequestBuilder(StringTable.ains(1114741148));
 	    builder.nol(command);
-	    builder.nom(adv.ains(1114684745), value);
+	    builder.nom(StringTable.ains(1114684745), value);
 
-	    string condition = adv.ains(1114743861);
-	    builder.nol(adv.ains(1114744044), string.Empty, condition, adv.ains(1114744429), key);
+	    string condition = StringTable.ains(1114743861);
+	    builder.nol(StringTable.ains(1114744044), string.Empty, condition, StringTable.ains(1114744429), key);
 	    builder.nom(string.Empty, string.Empty);
 
-	    condition = adv.ains(1114743955);
-	    builder.nol(adv.ains(1114744138), string.Empty, condition, adv.ains(1114744429), key);
+	    condition = StringTable.ains(1114743955);
+	    builder.nol(StringTable.ains(1114744138), string.Empty, condition, StringTable.ains(1114744429), key);
 
 	    string response = string.Empty;
 	    // A nonzero result means the call itself failed and the response is returned as the
 	    // message; only on zero is the response parsed into the service's own code and message.
-	    int result = client.RequestAuthorization(builder.auxc(), adv.ains(1114744177), out response);
+	    int result = client.RequestAuthorization(builder.auxc(), StringTable.ains(1114744177), out response);
 	    if (result == 0)
 	    {
 	        wo.zxd(response, out result, out message);
@@ -44,11 +44,11 @@ internal sealed class ServiceSubmitter
 	public int SubmitSimple(string key, string value, out string message)
 	{
 	    ServiceClient client = new ServiceClient();
-	    RequestBuilder builder = new RequestBuilder(adv.ains(1114741148));
+	    RequestBuilder builder = new RequestBuilder(StringTable.ains(1114741148));
 	    builder.nol(key, AppSettings.aogx, string.Empty, string.Empty);
 
 	    string response = string.Empty;
-	    int result = client.RequestAuthorization(builder.auxc(), adv.ains(1114744177), out response);
+	    int result = client.RequestAuthorization(builder.auxc(), StringTable.ains(1114744177), out response);
 	    if (result == 0)
 	    {
 	        wo.zxd(response, out result, out message);
@@ -64,14 +64,14 @@ internal sealed class ServiceSubmitter
 	public int SubmitByQuery(string key, string command, out string message)
 	{
 	    ServiceClient client = new ServiceClient();
-	    RequestBuilder builder = new RequestBuilder(adv.ains(1114741148));
+	    RequestBuilder builder = new RequestBuilder(StringTable.ains(1114741148));
 	    builder.nol(command);
 	    builder.nom(string.Empty, string.Empty);
-	    builder.nol(adv.ains(1114744044), string.Empty, adv.ains(1114744088), adv.ains(1114744429), key);
+	    builder.nol(StringTable.ains(1114744044), string.Empty, StringTable.ains(1114744088), StringTable.ains(1114744429), key);
 
 	    string response = string.Empty;
 	    // Uses a different endpoint argument from Submit and SubmitSimple.
-	    int result = client.RequestAuthorization(builder.auxc(), adv.ains(1114743440), out response);
+	    int result = client.RequestAuthorization(builder.auxc(), StringTable.ains(1114743440), out response);
 	    if (result == 0)
 	    {
 	        wo.zxd(response, out result, out message);

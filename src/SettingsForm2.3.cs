@@ -787,4 +787,5 @@ public sealed partial class SettingsForm2 : DevExpress.XtraEditors.XtraForm
         footerImagePicture.Image = null;
         footerImagePathEdit.Text = string.Empty;
     }
+    private Thread lookupThread;
 }

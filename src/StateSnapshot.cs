@@ -24,10 +24,10 @@ internal sealed class StateSnapshot : CounterNodeBase
 
     public override ValueBase CopyFrom(ValueBase source)
     {
-        this.SetCounter(source.GetCounter());
+        this.SetTag(source.GetTag());
         // Only another node of type 2 can be copied; any other type throws after the counter was
         // already overwritten.
-        if (source.GetNodeType() == 2)
+        if (source.GetKind() == 2)
         {
             SetValue(((StateSnapshot)source).GetValue());
         }
@@ -43,7 +43,7 @@ internal sealed class StateSnapshot : CounterNodeBase
         StateSnapshot copy = new StateSnapshot();
         // The copy shares the same value object and does not duplicate it.
         copy.SetValue(GetValue());
-        copy.SetCounter(GetCounter());
+        copy.SetTag(GetTag());
         return copy;
     }
 }

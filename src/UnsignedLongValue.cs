@@ -19,13 +19,13 @@ internal sealed class UnsignedLongValue : ValueBase
     {
         this.data = value;
     }
-    public override object Value
+    public override object GetObjectValue()
     {
-        get
-        {
-            return this.GetValue();
-        }
-        set
+        return this.GetValue();
+    }
+
+    public override void SetObjectValue(object value)
+    {
         {
             // Casts are unchecked by default, so negative integers wrap, e.g. -1 becomes
             // 18446744073709551615, and fractions truncate toward zero.
@@ -61,50 +61,50 @@ internal sealed class UnsignedLongValue : ValueBase
     {
         UnsignedLongValue instance = new UnsignedLongValue();
         instance.SetValue(this.data);
-        // The clone copies both the value and the base state read by aupx.
-        instance.gyg(this.aupx());
+        // The clone copies both the value and the tag.
+        instance.SetTag(this.GetTag());
         return instance;
     }
 
     /// <summary>
-    /// Copies the base state first, then converts by the source's type code; an unknown code throws
-    /// ArgumentOutOfRangeException after the base state has already changed.
+    /// Copies the tag first, then converts by the source's type code; an unknown code throws
+    /// ArgumentOutOfRangeException after the tag has already changed.
     /// </summary>
     public override ValueBase CopyFrom(ValueBase instance)
     {
-        base.gyg(instance.aupx());
-        switch (instance.gyg())
+        base.SetTag(instance.GetTag());
+        switch (instance.GetKind())
         {
             case 15:
-                this.SetValue((ulong)Convert.ToByte(((ByteValue)instance).buu()));
+                this.SetValue((ulong)Convert.ToByte(((ByteValue)instance).GetValue()));
                 break;
 
             case 12:
-                this.SetValue((ulong)((Int32Holder)instance).qix());
+                this.SetValue((ulong)((Int32Holder)instance).GetValue());
                 break;
 
             case 26:
-                this.SetValue((ulong)((FlagValue)instance).ahci());
+                this.SetValue((ulong)((FlagValue)instance).GetValue());
                 break;
 
             case 1:
-                this.SetValue((ulong)((CharValue)instance).aigx());
+                this.SetValue((ulong)((CharValue)instance).GetValue());
                 break;
 
             case 17:
-                this.SetValue((ulong)((FloatValue2)instance).uwh());
+                this.SetValue((ulong)((FloatValue2)instance).GetValue());
                 break;
 
             case 16:
-                this.SetValue((ulong)((DoubleValue2)instance).ayo());
+                this.SetValue((ulong)((DoubleValue2)instance).GetValue());
                 break;
 
             case 3:
-                this.SetValue((ulong)((Int64Holder)instance).aiqq());
+                this.SetValue((ulong)((Int64Holder)instance).GetValue());
                 break;
 
             case 13:
-                this.SetValue((ulong)((LongValue)instance).uwj());
+                this.SetValue((ulong)((LongValue)instance).GetValue());
                 break;
 
             case 14:
@@ -112,7 +112,7 @@ internal sealed class UnsignedLongValue : ValueBase
                 break;
 
             case 19:
-                this.SetValue(Convert.ToUInt64(((ConvertibleHolder)instance).aosz()));
+                this.SetValue(Convert.ToUInt64(((ConvertibleHolder)instance).GetValue()));
                 break;
 
             case 7:
@@ -125,7 +125,7 @@ internal sealed class UnsignedLongValue : ValueBase
                 break;
 
             case 20:
-                this.SetValue((ulong)((UIntPtr)((NativeUIntValue)instance).arka()));
+                this.SetValue((ulong)((UIntPtr)((NativeUIntValue)instance).GetValue()));
                 break;
 
             case 0x16:

@@ -17,31 +17,31 @@ internal sealed class ValueHolder : ValueBase
 		_value = value;
 	}
 
-	public override object __nfc653cb15d6422ceaad57ac9()
+	public override object GetObjectValue()
 	{
 		return Value();
 	}
 
-	public override void __nfc653cb15d6422ceaad57ac9(object value)
+	public override void SetObjectValue(object value)
 	{
 		Value(value);
 	}
 
-	public override ValueBase __nfc653cb15d6422ceaad57ac9(ValueBase source)
+	public override ValueBase CopyFrom(ValueBase source)
 	{
-		// Copies the kind before the value; the value itself is shared by reference, not
+		// Copies the tag before the value; the value itself is shared by reference, not
 		// deep-copied, so both nodes then hold the same object.
-		gyg(source.aupx());
-		Value(source.__nfc653cb15d6422ceaad57ac9());
+		SetTag(source.GetTag());
+		Value(source.GetObjectValue());
 		return this;
 	}
 
 	public override ValueBase Clone()
 	{
-		// The clone keeps this node's kind rather than the constructor's 7.
+		// The clone keeps this node's tag as well as its value.
 		ValueHolder copy = new ValueHolder();
 		copy.Value(_value);
-		copy.gyg(aupx());
+		copy.SetTag(GetTag());
 		return copy;
 	}
 }

@@ -404,7 +404,7 @@ internal sealed class ReportSettings : RecordBase
 
     private bool locked;
 
-    private FieldDescriptor2[] items = new FieldDescriptor2[0];
+    private FieldDescriptor[] items = new FieldDescriptor[0];
 
     private int index = -1;
 
@@ -444,12 +444,12 @@ internal sealed class ReportSettings : RecordBase
         locked = value;
     }
 
-    public FieldDescriptor2[] GetItems()
+    public FieldDescriptor[] GetItems()
     {
         return items;
     }
 
-    public void SetItems(FieldDescriptor2[] value)
+    public void SetItems(FieldDescriptor[] value)
     {
         items = value;
     }

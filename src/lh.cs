@@ -308,23 +308,23 @@ internal sealed class IntPtrVariant : ValueBase
     {
         IntPtrVariant cl = new IntPtrVariant();
         cl.NativeValue(this.varPointer);
-        cl.SetAttributes(GetAttributes());
+        cl.SetTag(GetTag());
         return cl;
     }
 
-    public override object GetBoxedValue()
+    public override object GetObjectValue()
     {
         return NativeValue();
     }
 
-    public override void SetBoxedValue(object value)
+    public override void SetObjectValue(object value)
     {
         NativeValue((IntPtr)value);
     }
 
-    public override ValueBase Assign(ValueBase source)
+    public override ValueBase CopyFrom(ValueBase source)
     {
-        this.SetAttributes(source.GetAttributes());
+        this.SetTag(source.GetTag());
         int kind = source.GetKind();
         switch (kind)
         {

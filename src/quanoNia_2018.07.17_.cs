@@ -7,9 +7,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
-using quanoNia.BE.EntityClasses;
-using quanoNia.BE.HelperClasses;
-using quanoNia.HLL.FactoryClasses;
 using iResLib;
 using MRG.Controls.UI;
 using Newtonsoft.Json;
@@ -77,7 +74,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
         else
         {
-            this.dateEdit.EditValue = this.calculationService.GetServerDate();
+            this.dateEdit.EditValue = this.priceCalculator.GetServerDate();
         }
         this.currentLocation = string.Empty;
         this.referenceEdit.EditValue = string.Empty;

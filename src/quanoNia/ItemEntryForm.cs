@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-namespace quanoNia
-{
     /// <summary>
     /// 加工单发料 GF2200
     /// </summary>
@@ -29,7 +27,7 @@ namespace quanoNia
                         // The extra permission check runs only for an interactive edit of an
                         // existing document. Silent or full refreshes skip it, and in that case
                         // approvalReference keeps whatever value it already had.
-                        if (!accessRights.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.fx, true, out approvalReference))
+                        if (!permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.fx, true, out approvalReference))
                         {
                             return -1;
                         }
@@ -941,4 +939,3 @@ namespace quanoNia
             return result;
         }
     }
-}

@@ -1,17 +1,11 @@
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
-using quanoNia.Forms.Inventory.inv06;
-using quanoNia.Forms.Sale.SaleRptObjects;
-using quanoNia.Forms.SaleBilling;
-using quanoNia.Utility;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-namespace quanoNia.Forms.Sale
-{
     public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         private void ValidateCellValue(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
@@ -173,4 +167,3 @@ namespace quanoNia.Forms.Sale
             base.Dispose(disposing);
         }
     }
-}

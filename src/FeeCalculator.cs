@@ -1,0 +1,9 @@
+/// <summary>
+/// Fees and rate tiers of the sales documents.
+/// </summary>
+public class FeeCalculator
+{
+    public struct RateTier
+    {
+    }
+}

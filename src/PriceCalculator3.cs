@@ -1,0 +1,2135 @@
+using System;
+using System.Data;
+using System.IO;
+
+/// <summary>
+/// The stock, cost and receivable postings of the documents' lines, and the price arithmetic of the
+/// sales windows. The postings queue their statements on the writer the caller hands in; the
+/// statements (the program's posting SQL and its tables) are not in the sources, so a posting
+/// reports that with a NotSupportedException instead of writing a guess. The arithmetic works on
+/// the values the caller hands in.
+/// </summary>
+internal class PriceCalculator3
+{
+    public enum PostingKind
+    {
+        Reversal = 1,
+        Cancel = 2,
+        Charge = 3,
+        Reverse = 4,
+        Item = 5,
+        Removal = 6,
+        Adjustment = 7,
+        Clear = 8,
+        Confirmed = 9,
+        DFT_EDIT = 10,
+        Deduct = 11,
+        Delete = 12,
+        Detail = 13,
+        Document = 14,
+        Insert = 15,
+        Recipe = 16,
+        Replace = 17,
+        STRUK = 18
+
+    }
+
+    private DatabaseConnection connection;
+
+    public PriceCalculator3(DatabaseConnection connection)
+    {
+        this.connection = connection;
+    }
+
+    private static Exception NotInSources()
+    {
+        return new NotSupportedException("The posting statements of PriceCalculator3 are not in the sources.");
+    }
+
+    public void AddReceivable(string code, string text2, DateTime billDate, string docType, decimal amount5, string text6, string text7, string text8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void AppendReversal(string number, string type, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int avgg(object documentNumber, string documentType)
+    {
+        throw NotInSources();
+    }
+
+    public void avgj(string text1, string lv_sKodeTipe, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public bool CheckCredit(string text1, decimal money, string text3, bool flag4)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckItemDeletable(string text1, string srefno, string locationCode, string text4, string text5)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckItemUsage(string srefno, string sitemcode, string sautonum, string locationCode)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckLineLocked(string sautonum, string srefno, string locationCode, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckPostingLock(string text1, string period, string documentType, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public bool CheckStock(string text1, decimal amount2, string text3, string text4, string text5, ValueConverter.EditMode editMode, decimal originalQuantity)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckTransactionUsage(string srefno, string locationCode)
+    {
+        throw NotInSources();
+    }
+
+    public void ClearImportLinks(string number, string transactionType, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void ClearPostings(string code, string docNo, string docType, PriceCalculator3.PostingKind value4, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ConvertToBaseQuantity(string itemCode, string unit, decimal difference)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ConvertUnit(string itemCode, string unit, decimal difference)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteDetailsIn(string period, string code, string id, string documentType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteDetailsOut(string period, string id, string documentType, string text4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeletePostings(string text1, string period, string documentType, PriceCalculator3.PostingKind value4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteSerialEntries(string documentNo, string voucherNo, string documentType, string text4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteSerialIn(string billId, string itemCode, string rowId, string moduleCode, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteSerialOut(string billId, string rowId, string moduleCode, string text4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteStock(string srefno, string locationCode, ref RecordWriter3 del)
+    {
+        throw NotInSources();
+    }
+
+    public object GetAccountAmount(string voucher, string text2, decimal amount3, string account, string accountType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object GetAdjustedLineAmount(string docKey, string text2, int number3, string lineAccount, string kind, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetAverageCost(string code, string unit, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public object GetBaseUnit(string itemCode)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetBaseUnitPrice(string itemCode, string unit)
+    {
+        throw NotInSources();
+    }
+
+    public int GetBatchState(string referenceNumber, string itemCode, string rowKey, string moduleCode)
+    {
+        throw NotInSources();
+    }
+
+    public object GetCostPrice(string itemCode, string unit, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public object GetDefaultUnit(string code)
+    {
+        throw NotInSources();
+    }
+
+    public int GetDetailUsage(string period, string code, string id, string documentType)
+    {
+        throw NotInSources();
+    }
+
+    public object GetLineAmount(string docKey, string text2, int number3, string lineAccount, string kind, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public object GetPresaleAmount(string number, string text2, decimal amount3, string account, string kind, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int GetPrice(string sitemcode, string sunitcode, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public int GetPrice(string itemCode, string text2, string unit, int number4, string text5, int number6)
+    {
+        throw NotInSources();
+    }
+
+    public object GetProductType(string sproduct)
+    {
+        throw NotInSources();
+    }
+
+    public int GetSerialState(string billId, string itemCode, string rowId, string moduleCode)
+    {
+        throw NotInSources();
+    }
+
+    public object GetUnitConversion(string code, string unit, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetUnitCost(string sproduct, string sspec, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetUnitCost(string code, string unit, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetUnitFactor(string itemCode, string unit)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetUnitFactor(string sitemcode, string sunitcode, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetUnitFactor(string item, string unit, int number3, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetUnitPrice(string code, string unit)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetUnitRate(string itemCode, string unit)
+    {
+        throw NotInSources();
+    }
+
+    public void LinkImportRecord(string importRef, string text2, string key, string text4, string text5, string number, string transactionType, string text8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void MoveStock(string oldCode, string previousWarehouse, string oldUnit, string oldQuantity, string oldFactor, string text6, string newUnit, decimal amount8, string newFactor, string group, bool flag11, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostBalance(string itemCode, string originalBranch, string unitCode, decimal itemQty, decimal factor, string itemLocation, bool flag7, ref RecordWriter3 upd)
+    {
+        throw NotInSources();
+    }
+
+    public void PostBalanceTransfer(string oldItemCode, string originalBranch, string oldUnit, decimal amount4, decimal oldFactor, string text6, string newUnit, decimal newQty, decimal newFactor, string rowLocation, bool flag11, ref string upd)
+    {
+        throw NotInSources();
+    }
+
+    public void PostCostEntry(string detailKey, string number, DateTime date, string transactionType, string group, string text6, string code, decimal quantity, string unit, decimal factor, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostDetailIn(string serial, string text2, string id, string period, string documentType, string text6, decimal amount7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostDetailOut(string serial, string rowId, string period, DateTime date4, string documentType, string text6, string text7, decimal amount8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostEntry(string docNo, string dates, DateTime now, string stype, string sname, string sproduct, decimal dcostprice, string sspec, decimal qty, decimal amount1, decimal amount2)
+    {
+        throw NotInSources();
+    }
+
+    public void PostEntry(string docNo, string dates, DateTime now, string stype, string sname, string sproduct, decimal dcostprice, string sspec, decimal qty, decimal amount1, decimal amount2, decimal dnetamount)
+    {
+        throw NotInSources();
+    }
+
+    public void PostImportCost(string importRef, string key, string number, DateTime date4, string transactionType, string text6, string text7, decimal amount8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostInvoiceStock(string detailKey, string number, string text3, string group, string code, string quantity, string unit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostItemReversal(string lineKey, string sTransNo, string originalBranch, string stockCode, decimal stockQty, string costRef, decimal cost, decimal extra, ref RecordWriter3 upd)
+    {
+        throw NotInSources();
+    }
+
+    public void PostItemStock(string stockRef, string sTransNo, DateTime dt, string locationCode, string text5, string text6, decimal amount7, string text8, decimal itemPrice, decimal itemDiscount, decimal itemTax, ref RecordWriter3 ins)
+    {
+        throw NotInSources();
+    }
+
+    public void PostItemTransfer(string lineKey, string sTransNo, string newItemCode, string originalBranch, decimal oldQty, string oldUnit, decimal oldPrice, decimal oldExtra, string text9, decimal newQty, string newUnit, decimal newPrice, decimal newExtra, ref string upd)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineSerial, string text2, string item, decimal quantity, string unit, decimal factor, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, string lineAccount, string lineWarehouse, string item, decimal quantity, string unit, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, DateTime lineSerial, string lineType, string lineWarehouse, string lineAccount, string item, decimal quantity, string unit, decimal factor, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string reference, DateTime date, string docType, string lineAccount, string item, decimal quantity, string unit, decimal price, decimal firstDiscount, decimal secondDiscount, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, DateTime date, string docType, string lineType, string item, object quantity, object unit, object price, decimal netPrice, decimal listPrice, decimal factor, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string serial, string batch, string lineCode, string docNo, DateTime date, string docType, string batchNo, string item, decimal quantity, string unit, decimal price, int number12, int number13, string expiry, decimal factor, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostMovement(string goodsCode, string warehouseCode, string goodsUnit, decimal quantity, decimal amount5, string movementType)
+    {
+        throw NotInSources();
+    }
+
+    public void PostMovement(string entryBillNumber, string text2, DateTime entryDate, string entryType, string warehouseCode, string goodsCode, decimal quantity, string goodsUnit, decimal costPrice, decimal firstExtra, decimal secondExtra)
+    {
+        throw NotInSources();
+    }
+
+    public void PostMovement(string entryBillNumber, string text2, DateTime entryDate, string entryType, string warehouseCode, string goodsCode, decimal quantity, string goodsUnit, decimal costPrice, decimal firstExtra, decimal secondExtra, decimal amount12)
+    {
+        throw NotInSources();
+    }
+
+    public void PostReversal(string lineKey, string sTransNo, string locationCode, PriceCalculator3.PostingKind value4, ref RecordWriter3 upd)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerial(string lineCode, string docNo, DateTime date, string docType, string lineType, string account, string item, decimal quantity, string unit, decimal factor, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerialIn(string serialNo, string itemCode, string voucherNo, string documentNo, string documentType, string warehouse, string quantity, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerialOut(string serialNo, string voucherNo, string documentNo, DateTime entryDate, string documentType, string warehouse, string itemCode, string quantity, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostService(string text1, string text2, string sservkey, string stransno, string locationCode, string text6, decimal amount7, ref RecordWriter3 ins)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStock(string item, string warehouse, string unit, decimal quantity, decimal factor, string group, bool flag7, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStock(string code, string docNo, string warehouse, string batchNo, string item, decimal quantity, string unit, bool flag8, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockCard(string postedId, string documentNo, DateTime periodStart, string stockLocation, string warehouseCode, string code, decimal quantity, string unit, decimal price, decimal discount, decimal tax)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockCard(string postedId, string documentNo, DateTime periodStart, string stockLocation, string warehouseCode, string code, decimal quantity, string unit, decimal price, decimal discount, decimal tax, decimal averageCost)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockIn(string inVoucherNo, string documentNo, DateTime entryDate, string documentType, string warehouse, string itemCode, decimal difference, string unit, decimal unitCost, decimal discount, decimal tax, decimal amount12, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockInSummary(string inVoucherNo, string documentNo, DateTime entryDate, string documentType, string text5, string itemCode, decimal roundedDifference, string text8, decimal unitCost, decimal discount, decimal tax, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockOut(string outVoucherNo, string documentNo, DateTime entryDate, string documentType, string itemKind, string warehouse, string itemCode, decimal amount8, string unit, decimal amount10, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockOut(string stockRef, string sTransNo, DateTime dt, string locationCode, string text5, string text6, decimal amount7, string text8, decimal itemPrice, decimal itemDiscount, decimal itemTax, decimal factor, ref RecordWriter3 upd)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockOutSummary(string outVoucherNo, string documentNo, string warehouse, string itemKind, string itemCode, decimal amount6, string unit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockUpdate(string stockRef, string sTransNo, DateTime dt, string locationCode, string text5, string text6, decimal amount7, string text8, decimal itemPrice, decimal itemDiscount, decimal itemTax, decimal newFactor, ref string upd)
+    {
+        throw NotInSources();
+    }
+
+    public void QueueInBatch(string batchNumber, string text2, string rowKey, string referenceNumber, string moduleCode, string text6, decimal amount7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void QueueInBatchRemoval(string referenceNumber, string itemCode, string rowKey, string moduleCode, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void QueueOutBatch(string batchNumber, string text2, string batchKey, string text4, string text5, string referenceNumber, string moduleCode, string text8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void QueueOutBatchRemoval(string referenceNumber, string rowKey, string moduleCode, string text4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RecordMovement(string itemCode, string warehouseCode, string unitCode, decimal quantity, decimal amount5, string itemKind)
+    {
+        throw NotInSources();
+    }
+
+    public void RecordMovement(string documentId, string openingCode, DateTime openingDate, string stockSourceCode, string warehouseCode, string itemCode, decimal quantity, string unitCode, decimal unitPrice, decimal amount10, decimal amount11)
+    {
+        throw NotInSources();
+    }
+
+    public void RecordMovement(string documentId, string openingCode, DateTime openingDate, string stockSourceCode, string warehouseCode, string itemCode, decimal quantity, string unitCode, decimal unitPrice, decimal amount10, decimal amount11, decimal amount12)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveCostEntry(string text1, string text2, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveLine(string text1, string text2, string text3, string locationCode, ref string upd)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveReceivable(string currentCode, string docType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveService(string sservcode, string text2, string text3, string locationCode, ref RecordWriter3 ins)
+    {
+        throw NotInSources();
+    }
+
+    public void RepostLine(string lineCode, string docNo, DateTime date, string docType, string lineAccount, string item, decimal quantity, string unit, decimal price, decimal firstDiscount, decimal secondDiscount, decimal factor, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseCostEntry(string key, string number, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseDetail(string id, string period, string code, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseInvoiceStock(string key, string number, string previousWarehouse, string removedCode, decimal removedQuantity, string removedUnit, decimal removedPrice, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseService(string sservkey, string text2, string text3, string stransno, ref RecordWriter3 ins)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ToBaseQuantity(string itemCode, string unit, decimal difference)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateCost(string sproduct, string sname, string sspec, decimal dcostprice, decimal dnetamount, string ptype)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateDetailStatus(string serial, string text2, string rowId, string text4, string text5, string period, string documentType, string text8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateInvoiceStock(string key, string number, string newCode, string group, string previousWarehouse, string oldQuantity, string oldUnit, string oldPrice, string text9, string newQuantity, string newUnit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateSerialLink(string text1, string text2, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateSerialStatus(string serialNo, string itemCode, string voucherNo, string text4, string text5, string documentNo, string documentType, string text8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateService(string text1, string text2, string sservkey, string transNo, string stransno, string locationCode, string text7, decimal amount8, ref RecordWriter3 ins)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateStock(string code, string warehouseCode, string unit, decimal quantity, decimal averageCost, string itemType)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateStock(string code, string text2, string unit, decimal difference, decimal amount5, string group, bool flag7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateStockBalance(string itemCode, string text2, string unit, decimal roundedDifference, decimal amount5, string itemKind, bool flag7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd()
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(decimal price, decimal baseQuantity)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string code, object unit, ref object quantity)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(object qty, object approvePercent, out object otherBase, ref bool itemTaxType)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string key, object av, object trans_st, PriceCalculator3.PostingKind related, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string code, string partyCode, string unit, decimal quantity, object priceCode, object rateValue)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string text1, string text2, string text3, string text4, string text5, decimal amount6, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string warehouse, string unit, object quantity, object conversion, object source, object cost, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string number, string documentNumber, DateTime dateTime, string ownerCode, decimal quantity, string storedUnit, object cost, object zero, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string akun, string kode, string[] noTransaksi, string text4, string kodeItem, int jumlah, string gudang, decimal nilaiBersih, decimal harga, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string referenceId, string tableName, DateTime entryDate, string periodCode, string person, string accountNo, object amount, object description, object someThing, decimal extraOne, ref decimal extraTwo)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string trans_cd, string doc_type, string pickup_sl, object trans_qty, object sell_price, string model, object pickup_sl7, object description, decimal sell_price9, object unit_cd, bool extraTwo, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string key, string documentNumber, DateTime period, string documentType, string warehouse, string as_CoaCode, decimal ln_Round, string ls_Unit, decimal price, decimal discount, decimal discountAmount, decimal conversion, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string key, string documentNumber, string itemCode, string oldWarehouse, decimal oldQuantity, string oldUnit, decimal oldCost, decimal oldZero, string warehouse, string quantity, string unit, decimal newCost, decimal newZero, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string as_CoaCode)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(object roundedDiscount, object approvePercent, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string key, object av, string documentType, ref string lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string itemCode, string txnNo, string text3, string text4, ref RecordWriter3 logObjDCUpd)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string text1, string text2, string text3, string text4, string text5, decimal amount6, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string text1, string av, string doc_type, string model, string trans_cd, decimal amount6, string pickup_sl, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string reference, string documentNumber, DateTime period, string documentType, string warehouse, string text6, string text7, string text8, decimal price, decimal discount, decimal discountAmount, decimal conversion, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urf(string as_CoaCode)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urf(string code, string unit)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urf(string documentNumber, string ownerCode, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urf(string itemCode, string unit, string text3, ref decimal writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urg(string itemCode, string unit, string key, ref object lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public int urg(string text1, string text2, string text3, string text4, string text5, string text6, string text7, ref RecordWriter3 logObjDCUpd)
+    {
+        throw NotInSources();
+    }
+
+    public object urh(string documentNumber, string itemCode, string key, string documentType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object urh(string ls_Key, string text2, decimal amount3, string ls_AcCode, string as_Type, ref RecordWriter3 as_Writer)
+    {
+        throw NotInSources();
+    }
+
+    public object uri(string as_CoaCode)
+    {
+        throw NotInSources();
+    }
+
+    public object uri(string key, string type, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object uri(string serial, string text2, string text3, string documentType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urj(string text1, string lv_sKodeTipe, string text3, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public object url(string lookupCode)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteDocumentReversal(string code, string documentType, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteMovementReversal(string text1, string text2, string currency, string text4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteSerialIn(string serialNo, string text2, string rowId, string billId, string moduleCode, string text6, decimal amount7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteSerialOut(string serialNo, string text2, string serialRowId, string text4, string text5, string billId, string moduleCode, string text8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteStockReversal(string itemCode, string code, string text3, string text4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    /// <summary>The amount of a line: price times quantity.</summary>
+    public decimal CalculateAmount(decimal price, decimal quantity)
+    {
+        return price * quantity;
+    }
+
+    /// <summary>The value of a quantity in another unit: the cost times the unit's factor.</summary>
+    public decimal CalculateValue(decimal unitCost, decimal unitFactor)
+    {
+        return unitCost * unitFactor;
+    }
+
+    /// <summary>The price of one unit of a unit that holds <paramref name="unitRate"/> base units.</summary>
+    public decimal ConvertPrice(decimal price, decimal unitRate)
+    {
+        return price * unitRate;
+    }
+
+    /// <summary>
+    /// The discount of an amount: <paramref name="rate"/> percent of it. A method text that names
+    /// an amount ("A", "AMOUNT", "NOMINAL") takes the rate as the discount itself.
+    /// </summary>
+    public decimal CalculateDiscount(decimal amount, decimal rate, string method)
+    {
+        if (IsAmountMethod(method))
+        {
+            return rate;
+        }
+        return amount * rate / 100m;
+    }
+
+    public decimal GetDiscount(decimal amount, decimal rate, string method)
+    {
+        return CalculateDiscount(amount, rate, method);
+    }
+
+    /// <summary>
+    /// The tax of an amount at <paramref name="taxRate"/> percent. When the type says the amount
+    /// includes the tax ("I", "INCLUDE", "INCLUSIVE"), the tax is the part of the amount that is tax.
+    /// </summary>
+    public decimal GetTaxAmount(decimal amount, decimal taxRate, string taxType)
+    {
+        string type = (taxType ?? string.Empty).Trim().ToUpperInvariant();
+        if (type == "I" || type == "INCLUDE" || type == "INCLUSIVE")
+        {
+            return amount * taxRate / (100m + taxRate);
+        }
+        return amount * taxRate / 100m;
+    }
+
+    private static bool IsAmountMethod(string method)
+    {
+        string text = (method ?? string.Empty).Trim().ToUpperInvariant();
+        return text == "A" || text == "AMOUNT" || text == "NOMINAL";
+    }
+
+    /// <summary>The date and time of this computer.</summary>
+    public DateTime GetServerDate()
+    {
+        return DateTime.Today;
+    }
+
+    public DateTime GetServerTime()
+    {
+        return DateTime.Now;
+    }
+
+    public DateTime GetCurrentDate()
+    {
+        return DateTime.Today;
+    }
+
+    public void AddStockMovement(string sCode1, string sTodBarcode, string text3, string sUnitA, string sCode, decimal dBaseQtyA, string sProNo, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public void AdjustBalance(string text1, decimal amount2, ref RecordWriter3 batchTable)
+    {
+        throw NotInSources();
+    }
+
+    public void AdjustSalesLine(string lineNo, string docNo, string newItemCode, string savedAccount, decimal oldQuantity, string oldUnit, decimal oldNetPrice, decimal oldDiscount, decimal oldExtraOne, decimal oldExtraTwo, decimal oldExtraThree, string text12, decimal newQuantity, string newUnit, decimal newNetPrice, decimal newDiscount, decimal newExtraOne, decimal newExtraTwo, decimal newExtraThree, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void AdjustStockMovement(string oldItemCode, string savedComboValue, string oldUnit, decimal oldQty, decimal oldCost, string text6, string newUnit, decimal newQuantity, decimal newCost, string rowCompany, bool flag11, ref RecordWriter3 jhctrl)
+    {
+        throw NotInSources();
+    }
+
+    public void AdjustSummaryMovement(string rowKey, string documentNumber, string text3, string newItemCode, string savedComboValue, decimal oldQty, string oldUnit, string text8, decimal newQty, string newUnit, ref RecordWriter3 jhctrl)
+    {
+        throw NotInSources();
+    }
+
+    public object ApplyDiscount(decimal price, decimal discount, string note)
+    {
+        throw NotInSources();
+    }
+
+    public int ApplyExclusion(string text1, bool flag2)
+    {
+        throw NotInSources();
+    }
+
+    public int ApplyItemChange(string text1, string goodsCard, bool flag3)
+    {
+        throw NotInSources();
+    }
+
+    public object ApplyRate(decimal netAmount, decimal rate, string rateType)
+    {
+        throw NotInSources();
+    }
+
+    public object ApplySurcharge(decimal amount, decimal surchargeValue, string surchargeMode)
+    {
+        throw NotInSources();
+    }
+
+    public object avga(string newCode, string number, DateTime postDate, string currentMode, string lineMode, string text6, string unit, decimal amount8, string baseUnit, decimal newCost, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object avgc(string text1)
+    {
+        throw NotInSources();
+    }
+
+    public object avgd(string text1)
+    {
+        throw NotInSources();
+    }
+
+    public object avgl(string savedItem, string removedUnit, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public object avgm(string text1, string text2, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object Calculate(string basePrice, decimal amount, string note)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateAccountAmount(string documentCode, string text2, decimal amount3, string account, string entryType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateAmount(string itemCode, string text2, string rateCode, string quantity, string text5, decimal amount6)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateBaseCost(decimal price, decimal amount)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateCommission(string text1, out string mode)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateCommission(decimal amount, string commission, string commissionMode)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateDiscountAmount(decimal discPer, decimal qty, string discStr)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateFee(decimal amount, decimal rate, string rateCode)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateLimit(decimal num6, decimal num9)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateMargin(decimal countQty, decimal receiveQty, string strValue)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateMarkup(string baseValue, string rate, string markupType)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculatePrice(string itemCode, string unit, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculatePrice(string itemCode, string secondUnit, string unit, decimal basePrice)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculatePrice(string code, string text2, string unit, decimal quantity, string text5, decimal amount6)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculatePrice(string itemCode, string text2, string unit, decimal quantity, string text5, decimal amount6, string rowKey)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateRatePrice(decimal num3, decimal num, string str5)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateTax(decimal total, decimal taxRate, string taxCode)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateTotal(string text1)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateValue(decimal amount, decimal price, string basis)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateVat(decimal amount, decimal vatRate, string vatCode)
+    {
+        throw NotInSources();
+    }
+
+    public object CalculateVat(string money, decimal vat, out decimal sumVat, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public void ChangeBalance(string oldItem, string text2, string oldUnit, string oldQuantity, string oldRate, string text6, string newUnit, decimal amount8, string newRate, string lineTarget, bool flag11, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void ChangeCostEntry(string lineId, string documentNo, string newItem, string lineTarget, string text5, string oldQuantity, string oldUnit, string oldCost, string text9, string newQuantity, string newUnit, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void ChangeStockMovement(string sCode2, string sTodBarcode, string sNewCode, string sUnitA, string sourceCode, decimal dOldQty, string sOldProNo, decimal dProID, string text9, string dNewQty, string sNewProNo, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckAccountLock(string text1, string documentNo, string akcr, string text4, string text5)
+    {
+        throw NotInSources();
+    }
+
+    public object CheckAvailability(string text1, decimal amount2, string rowUnit, string text4, string text5, string dateMode, decimal limitValue)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckDetailRow(string rowId, string code, string documentType, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckLineRemoval(string text1, string itemCode, bool flag3)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckMinimumSettlement(string text1, decimal amount2)
+    {
+        throw NotInSources();
+    }
+
+    public object CheckQuantity(string code, decimal qty, string unit, string text4, string spec, string dateMode, decimal limit)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckStockLock(string itemId, string documentNo, string akcr, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckUsage(string itemCode, string value, bool flag3)
+    {
+        throw NotInSources();
+    }
+
+    public void ClearSerialStatus(string text1, string itemCode, string productCode, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeAmount(string text1, out string amountBase)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeAmount(decimal netPrice, decimal amount, string amountBase)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeDiscount(string text1, out string vsFrom)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeDiscount(decimal vdAmtBfrDisc, decimal vdDiscRate, string vsDiscFrom)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeDiscountAmount(decimal lineAmount, decimal rate, string discountCode)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeLineAmount(string documentNo, string text2, decimal amount3, string targetName, string docKind, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeLineValue(decimal baseValue, string factorValue, string operatorText)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputePrice(string vsItemCode, string vsUnit, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputePrice(string code, string text2, string unit, decimal quantity, string text5, decimal amount6)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputePrice(string code, string text2, string unit, decimal quantity, string text5, decimal amount6, string group)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeRate(string vsItemCode, out string vsDiscFrom)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeRate(string vsItemCode, string vsItemDesc, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeRebate(string itemCode, string itemName, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeTax(decimal amount, decimal taxRate, string taxCode)
+    {
+        throw NotInSources();
+    }
+
+    public object ComputeTotalPrice(string itemCode, string itemName, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public object ConvertAmount(decimal amount, decimal rate, string currency)
+    {
+        throw NotInSources();
+    }
+
+    public object ConvertPrice(string itemCode, string itemName, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public int CountUsages(string text1, string kodeLama, bool flag3)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteEntry(string codeValue, string auditModule, string text3, ref RecordWriter3 vwUpdate)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteLine(string lineKey, string text2, string text3, string documentType, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteLinePostings(string text1, string text2, string text3, string documentType, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteLinkedEntry(string removedLineId, string text2, string text3, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteMovement(string vwLineKey, string text2, string text3, ref RecordWriter3 vwUpdate)
+    {
+        throw NotInSources();
+    }
+
+    public void DeletePayments(string codeValue, string auditModule, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteSerialNumbers(string code, string documentType, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteSerialReturns(string rowId, string savedCode, string item, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteSerials(string rowId, string savedCode, string item, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteStockCard(string sCode1, string text2, string text3, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteTaxEntries(string code, string documentType, string text3, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public object ExceedsMaximumSettlement(string text1, decimal tendered, decimal settlement)
+    {
+        throw NotInSources();
+    }
+
+    public int FetchItem(string text1, string iCode, bool flag3)
+    {
+        throw NotInSources();
+    }
+
+    public object GetCodeDiscount(string text1, out string codeLabel)
+    {
+        throw NotInSources();
+    }
+
+    public object GetCommissionRate(string text1, out string basisCode)
+    {
+        throw NotInSources();
+    }
+
+    public object GetConversionFactor(string itemCode, string itemName, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public object GetConversionRate(string itemCode, string unit, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public object GetCost(string itemCode, string department, int number3)
+    {
+        throw NotInSources();
+    }
+
+    public object GetCostPrice(string productCode, string unitCode, decimal amount3, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public object GetCustomerRate(string text1, out string rateCode)
+    {
+        throw NotInSources();
+    }
+
+    public object GetDefaultAmount(string text1, out string attachmentName)
+    {
+        throw NotInSources();
+    }
+
+    public object GetDefaultRate(string itemCode, out string rateType)
+    {
+        throw NotInSources();
+    }
+
+    public object GetDeposit(string text1)
+    {
+        throw NotInSources();
+    }
+
+    public object GetDiscount(string itemCode, out string note)
+    {
+        throw NotInSources();
+    }
+
+    public int GetDocumentStatus(string documentNo, string akcr)
+    {
+        throw NotInSources();
+    }
+
+    public void GetItemDetails(string itemCode, string unitCode, out string detailOne, out string detailTwo, out string detailThree, out string detailFour)
+    {
+        throw NotInSources();
+    }
+
+    public object GetItemDiscount(string itemCode, out string discountCode)
+    {
+        throw NotInSources();
+    }
+
+    public object GetItemRate(string code, out string rateCode)
+    {
+        throw NotInSources();
+    }
+
+    public object GetLimit(string code, string unit, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public object GetLineRate(string itemCode, string customerCode, string itemName, decimal quantity, string text5, decimal charge)
+    {
+        throw NotInSources();
+    }
+
+    public object GetLineRate(string itemCode, string text2, string itemName, decimal quantity, string text5, decimal amount6, string discountCode)
+    {
+        throw NotInSources();
+    }
+
+    public int GetLineStatus(string documentNo, string itemCode, string itemId, string akcr)
+    {
+        throw NotInSources();
+    }
+
+    public object GetLineValue(string price, decimal totalQuantity)
+    {
+        throw NotInSources();
+    }
+
+    public object GetMarkupRate(string itemCode, out string markupType)
+    {
+        throw NotInSources();
+    }
+
+    public object GetMarkupRateByName(string text1, out string currentLabel)
+    {
+        throw NotInSources();
+    }
+
+    public object GetMaxDiscount(string itemCode, string unitCode, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public object GetMinimumPrice(string itemCode, string unit, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public object GetPostedTotal(string code, string text2, decimal amount3, string text4, string text5, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object GetPrice(string itemCode, string unitCode, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public object GetPrice(string itemCode, string text2, string unitCode, decimal quantity, string text5, decimal amount6, string priceLevel)
+    {
+        throw NotInSources();
+    }
+
+    public string GetPriceMode(string itemCode)
+    {
+        throw NotInSources();
+    }
+
+    public string GetPriceType(string itemCode)
+    {
+        throw NotInSources();
+    }
+
+    public object GetRate(string text1, out string rateType)
+    {
+        throw NotInSources();
+    }
+
+    public object GetRateByDescription(string text1, out string taxCode)
+    {
+        throw NotInSources();
+    }
+
+    public object GetRateByText(string text1, out string rateCurrency)
+    {
+        throw NotInSources();
+    }
+
+    public object GetRateFromText(string text1, out string taxMode)
+    {
+        throw NotInSources();
+    }
+
+    public object GetRatePercentage(string itemCode, string rateCode, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public object GetRealPrice(string str, out string str5)
+    {
+        throw NotInSources();
+    }
+
+    public object GetSurchargeRate(string text1, out string text2)
+    {
+        throw NotInSources();
+    }
+
+    public object GetTaxRate(string itemCode, out string taxCode)
+    {
+        throw NotInSources();
+    }
+
+    public void GetUnitInfo(string itemCode, string unitCode, out string unitInfo3, out string unitInfo4, out string unitInfo1, out string unitInfo2)
+    {
+        throw NotInSources();
+    }
+
+    public object GetUnitPrice(string itemId, string unitId, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public object GetUnitPrice(string code, string unit, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public object GetUnitPrice(string itemCode, string text2, string unit, decimal quantity, string text5, decimal amount6)
+    {
+        throw NotInSources();
+    }
+
+    public object GetUnitPrice(string itemCode, string text2, string unit, decimal quantity, string text5, decimal amount6, string rowPriceMode)
+    {
+        throw NotInSources();
+    }
+
+    public object GetUnitRate(string code, string unit, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public object GetUnitRatio(string code, string unit, int number3)
+    {
+        throw NotInSources();
+    }
+
+    public void LinkContractLine(string cardCode, string text2, string text3, string voucherNo, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void LinkSerial(string movementKey, string text2, string text3, string documentNo, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public int LogCategoryChange(string text1, string originalCode, bool flag3)
+    {
+        throw NotInSources();
+    }
+
+    public int LogFlagChange(string text1, bool flag2)
+    {
+        throw NotInSources();
+    }
+
+    public object ParsePercentage(string text1, out string str2)
+    {
+        throw NotInSources();
+    }
+
+    public object ParseRate(string text1, out string parsedType)
+    {
+        throw NotInSources();
+    }
+
+    public void Post(string lineKey, string text2, string text3, ref RecordWriter3 writer4)
+    {
+        throw NotInSources();
+    }
+
+    public void Post(string lineKey, string reference, string documentName, PriceCalculator3.PostingKind value4, ref RecordWriter3 writer5)
+    {
+        throw NotInSources();
+    }
+
+    public void Post(string itemCode, string reference, string unit, object lineDocument, object lineCost, object lineDocument6, object unit7, ref RecordWriter3 writer8)
+    {
+        throw NotInSources();
+    }
+
+    public void Post(string reference, string revisionCode, DateTime entryDate, string documentName, decimal laborCost, string oldSourceCode, object oldNetPrice, object oldTaxRate, ref RecordWriter3 writer9)
+    {
+        throw NotInSources();
+    }
+
+    public void Post(string lineReference, string reference, DateTime date3, string documentName, string lineDocument, string text6, string text7, decimal amount8, string text9, decimal lineCost, ref RecordWriter3 writer11)
+    {
+        throw NotInSources();
+    }
+
+    public void Post(string oldItem, string previousMethod, string oldUnit, object documentName, object oldCost, object oldQty, object newUnit, object newQty, object lineCost, object lineDocument, object fee, ref RecordWriter3 writer12)
+    {
+        throw NotInSources();
+    }
+
+    public void Post(string issueReference, string reference, DateTime date3, string documentName, string text5, string text6, decimal amount7, string text8, decimal netPrice, decimal taxRate, decimal fee, decimal lineCost, ref RecordWriter3 writer13)
+    {
+        throw NotInSources();
+    }
+
+    public void Post(string lineKey, string reference, string newItem, string previousMethod, decimal oldQty, string oldUnit, decimal oldNetPrice, decimal oldTaxRate, string text9, decimal newQty, string newUnit, decimal newNetPrice, decimal newTaxRate, ref RecordWriter3 writer14)
+    {
+        throw NotInSources();
+    }
+
+    public void PostAccountEntry(string text1, string documentCode, string savedType, string channelText, string productName, decimal amount6, string unitCode, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostAccrualItem(string lineKey, string documentNumber, DateTime currDateTime, string companyCode, string rowCompany, string text6, string itemCode, decimal newQty, string unitCode, decimal cost, ref RecordWriter3 jhctrl)
+    {
+        throw NotInSources();
+    }
+
+    public void PostAdvance(string docNo, string captionFive, DateTime docTime, string documentType, decimal amount5, string text6, string text7, string text8, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void PostBalance(string text1, string text2, string text3, decimal amount4, decimal amount5, decimal amount6, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostChainLine(string str3, string str, string str4, string str6, decimal num3, string str5, decimal num, decimal num2, ref RecordWriter3 batchTable)
+    {
+        throw NotInSources();
+    }
+
+    public void PostComponentItems(string itemCode, string unitCode, string text3, string text4, string text5, string text6, string text7, string text8, decimal amount9, bool useAverage, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void PostDiscount(string documentNumber, string cashDiscountAccount, DateTime currDateTime, string companyCode, decimal amount5, string text6, string text7, string text8, ref RecordWriter3 jhctrl)
+    {
+        throw NotInSources();
+    }
+
+    public void PostEntry(string lineId, string docNo, string sourceKey, string defaultUnit, string unitCode, string text6, string itemCode, decimal quantity, string itemUnit, decimal lineRate, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLedgerEntry(string productName, string channelText, string unitCode, decimal amount4, decimal amount, string typeCode, bool flag7, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLedgerPair(string productName, string savedType, string unitCode, decimal quantity, decimal amount, string channelText, string unitCode7, decimal amount8, decimal amount9, string typeCode, bool flag11, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, string lineAccount, string documentCode, string item, object quantity, object unit, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLineLink(string lineCode, string text2, string text3, string documentCode, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLink(string lineKey, string recordId, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostMovement(string text1, string text2, string text3, decimal amount4, decimal amount5, string reference, bool flag7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostPayment(string sTodBarcode, string teTotalAmount, DateTime dtSave, string auditModule, string teTransferAmt, string text6, string text7, string text8, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public void PostPeriodicTransfer(string rowId, string code, string typeCode, string categoryCode, string item, decimal quantity, string unit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostReversal(string recordId, string text2, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostRevision(string issueKey, string reference, DateTime date3, string documentName, string text5, string text6, decimal amount7, string text8, decimal netPrice, decimal taxRate, decimal fee, decimal lineCost, ref RecordWriter3 writer13)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSale(string unitCode, string storeCode, string documentCode, string text4, string text5, decimal amount6, string text7, decimal netAmount, decimal amount9, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSalesLine(string lineKey, string docNo, DateTime docTime, string documentType, string text5, string text6, string text7, string text8, decimal netPrice, decimal lineDiscount, decimal extraOne, decimal extraTwo, decimal extraThree, decimal headerQuantity, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSalesLine(string lineKey, string docNo, DateTime docTime, string documentType, string text5, string itemCode, decimal quantity, string unitCode, decimal netPrice, decimal lineDiscount, decimal extraOne, decimal extraTwo, decimal extraThree, decimal headerQuantity, decimal cost, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerialCost(string serialKey, string movementKey, string documentNo, DateTime date4, string documentType, string text6, string text7, decimal amount8, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerialMovement(string text1, string text2, string movementKey, string documentNo, string documentType, string text6, decimal amount7, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerialReturns(string rowId, string code, DateTime transferDate, string documentType, string rowType, string typeCode, string item, decimal quantity, string unit, decimal secondQuantity, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerials(string rowId, string code, DateTime transferDate, string documentType, string rowType, string typeCode, string item, decimal quantity, string unit, decimal secondQuantity, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSettlement(string text1, decimal amount2, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockCard(string sCode1, string sTodBarcode, DateTime dtSave, string originalCode, string sUnitA, string text6, string sCode, decimal dBaseQtyA, string sProNo, string dLineTotal, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockEntry(string lineUnit, string lastPartyId, string text3, decimal amount4, decimal unitCost, string text6, bool flag7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockMovement(string itemCode, string savedType, string unitCode, decimal quantity, decimal cost, string rowType, bool flag7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockMovement(string accountFrom, string accountTo, string targetAccount, string documentCode, DateTime date5, string documentType, string text7, string productCode, decimal quantity, string unitCode, decimal unitQuantity, decimal amount12, decimal amount13, string rowKey, string costPrice, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockOut(string text1, string text2, string text3, decimal amount4, string text5, decimal unitCost, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockTransfer(string item, string savedType, string unit, decimal quantity, decimal secondQuantity, bool flag6, string channelText, string unit8, decimal quantity9, decimal secondQuantity10, string rowType, bool flag12, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSummaryMovement(string lineKey, string documentNumber, string sourceDoc, string text4, string itemCode, decimal qty, string unitCode, ref RecordWriter3 jh)
+    {
+        throw NotInSources();
+    }
+
+    public void PostTransfer(string storeCode, string documentCode, string text3, string lineUnit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostTransfer(string text1, string text2, string text3, string text4, decimal amount5, string text6, decimal amount7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PrepareDiscount(string itemCode, string unit, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public void ReleaseSerial(string itemCode, string serialKey, string rowId, string documentType, string text5, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveAccrualItem(string rowKey, string text2, string text3, ref RecordWriter3 jhctrl)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveAdvancePostings(string savedDocNo, string documentType, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveAltStock(string vwLineKey, string vwCode, string sourceCode, string vwOldItem, decimal vwOldQty, string vwOldUnit, decimal vwFactor, ref RecordWriter3 vwUpdate)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveDetailEntry(string locationCode, string documentCode, string text3, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveDiscount(string savedDocumentNumber, string companyCode, ref RecordWriter3 jhctrl)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveEntry(string removedKey, string text2, string text3, string text4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveLine(string lineKey, string text2, string text3, string currencyCode, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveLinkedEntry(string text1, string documentCode, string text3, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveMovement(string rowId, string savedCode, string documentType, PriceCalculator3.PostingKind value4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemovePosting(string targetAccount, string documentCode, string postingType, PriceCalculator3.PostingKind value4, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveStockMovement(string sCode1, string sTodBarcode, string sourceCode, string sCode, decimal dBaseQtyA, string sProNo, decimal dProID, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseCostEntry(string removedLineId, string documentNo, string text3, string removedItem, string removedQuantity, string removedUnit, string removedCost, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseLine(string lineCode, string docNo, string documentType, string text4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseReceipt(string text1, string text2, string documentName, string text4, ref RecordWriter3 writer5)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseSalesLine(string savedLineNo, string docNo, string savedAccount, string savedCode, decimal savedLineQuantity, string savedUnit, decimal savedNetPrice, decimal savedDiscount, decimal savedExtraOne, decimal savedExtraTwo, decimal savedExtraThree, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseSummaryMovement(string rowKey, string documentNumber, string sourceDoc, string savedComboValue, string originalItemCode, decimal originalQty, string originalUnit, ref RecordWriter3 jhctrl)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseWarehouseStock(string text1, string text2, string oldItemCode, decimal newQuantity, decimal oldQuantity, decimal newQuantity6, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void SaveCardLine(string text1, string text2, string cardCode, string voucherNo, string documentType, string text6, decimal price, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void SaveServiceLine(string text1, string text2, string cardCode, string voucherId, string voucherNo, string documentType, string text7, decimal price, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public int TrackCategoryChange(string text1, string currentCode, bool flag3)
+    {
+        throw NotInSources();
+    }
+
+    public int TrackStatusChange(string text1, bool flag2)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateAltStockChange(string vwLineKey, string vwCode, string vwNewItem, string vwUser, string sourceCode, decimal vwOldQty, string vwOldUnit, decimal vwFactor, string text9, decimal vwNewQty, string vwNewUnit, ref RecordWriter3 vwUpdate)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateBalance(string addedItem, string text2, string addedUnit, decimal amount4, decimal addedRate, string addedTarget, bool flag7, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateLine(string text1, string text2, string lineCode, string documentKey, string documentCode, string currencyCode, string text7, decimal amount8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateLineDate(DateTime docTime, string lineNo, string docNo, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdatePostingDate(DateTime date1, string sourceAccount, string text3, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdatePostingKind(string text1, string documentNo, string akcr, PriceCalculator3.PostingKind value4, ref RecordWriter3 batchTable)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateSalesLine(string postingKey, string docNo, DateTime docTime, string documentType, string text5, string text6, string text7, string text8, decimal netPrice, decimal lineDiscount, decimal extraOne, decimal extraTwo, decimal extraThree, decimal headerQuantity, decimal newCost, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateStatusLine(string text1, string text2, string text3, decimal amount4, decimal amount5, decimal amount6, ref RecordWriter3 batchTable)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateStock(string text1, string text2, string oldItem, decimal newQuantity, int oldQuantity, decimal newQuantity6, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateStockChange(string sOldCode, string sourceCode, string sOldProNo, decimal dOldQty, decimal dOldTotal, string text6, string sNewProNo, decimal amount8, decimal dNewTotal, string sUnitA, bool flag11, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateStocktakingLine(string text1, string text2, string text3, decimal amount4, decimal amount5, decimal amount6, ref RecordWriter3 batchTable)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateWarehouseStock(string text1, string text2, string oldItemCode, decimal newQuantity, decimal oldQuantity, decimal newQuantity6, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string product)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(object itemCode, out decimal rateType)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string itemCode, object unit, out decimal num)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(object code, object difference, out object otherBase, ref decimal writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string lineId, object documentNo, object branchCode, string accountNo, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string code, string customer, out object sizeCode, out object quantity, out string info3, out object rate)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string itemCode, object customer, string unit, object quantity, decimal measuringUnit, decimal rate, ref object writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string code, string documentId, string algy, object quantity, object rate, object unitId, bool ls_Unit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string uniqueCode, string itemCode, object itemCode3, object refKey, object currentMode, string code, object companyCode, object zero, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string lineNo, string docNo, string code, string categoryCode, string location, decimal itemCode, object quantity, object unitCode, decimal lineAmount, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string lineId, string entryNo, string entryDate, string branchCode, string rowBranch, object oldQty, object oldUnit, string description, object newQty, object cost, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string code, string number, DateTime entryDate, object lineMode, object algy, object model, object oldBaseUnit, object existingCost, object netAmount, object totalAmount, object newBaseUnit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string stockLineId, string code, string location, DateTime postingDate, string currentUser, string text6, string text7, string text8, string text9, decimal netPrice, decimal cost, decimal discountPercent, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string lineKey, string entryNumber, string newItemCode, string paymentMode, decimal oldQuantity, string oldUnit, decimal oldNetPrice, decimal oldDiscount, string warehouse, decimal newQuantity, string newUnit, decimal newNetPrice, decimal newDiscount, ref RecordWriter3 editQuery)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string lineId, string code, string warehouse, string newItem, string lastPartyId, decimal oldQuantity, string oldUnit, decimal oldNetPrice, decimal oldCost, string text10, decimal newQuantity, string newUnit, decimal newNetPrice, decimal newCost, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string text1, out string sql23)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(decimal amount, object rate, out string rateType)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string topuu, object documentNo, string currentMode, ref object lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string docNo, string text2, decimal amount3, string account, string kind, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string sBarcode, string text2, string sSubTransId, object sTransId, decimal locationCode, object newQuantity, ref RecordWriter3 editQuery)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string unit, string algy, string baseUnit, object model, object unitCost, object serial, bool pickup_sl, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string entryId, string text2, string lineCode, string text4, string documentCode, string branchCode, string text7, string text8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string detailKey, string code, string sourceKey, string documentType, string rowType, string text6, string productCode, decimal newQuantity, string unitCode, decimal conversion, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string oldUnit, string algy, string oldBaseUnit, decimal amount4, decimal oldCost, string text6, string newBaseUnit, decimal amount8, decimal newCost, string lineMode, bool flag11, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object urf(string oldKey, string documentNo, string text3, string text4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object urf(string code, string text2, decimal amount3, string refNo, string sourceType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object urf(string lineNo, string docNo, string lineNo3, string docNo4, string itemCode, object quantity, string unitCode, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object urf(string text1, string text2, string barcode, string documentNumber, string referenceID, string branchCode, string text7, decimal qty, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urg(string text1, string text2, string text3, string text4, ref RecordWriter3 hasilQuery)
+    {
+        throw NotInSources();
+    }
+
+    public int urg(string lineNo, string docNo, string savedAllocation, string defaultCode, string savedItem, decimal savedQty, string savedUnit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urh(string documentCode, string text2, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urh(string key, string documentName, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public object uri(string documentCode, string text2, decimal amount3, string account, string paymentType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urj(string barcode, string text2, string text3, string referenceID, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urk(string adga)
+    {
+        throw NotInSources();
+    }
+
+    public void urk(string tempItemKode, string defaultUnit, string text3, ref RecordWriter3 oDb)
+    {
+        throw NotInSources();
+    }
+
+    public void urm(string docNo, string text2, string documentName, string text4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int ValidateAmendment(string text1, string code, string documentType, string text4, string text5)
+    {
+        throw NotInSources();
+    }
+
+    public int ValidateDocument(string text1, string code, string documentType, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public int ValidateRowDeletion(string rowId, string code, string documentType, string message)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteAltStock(string vwNewLineKey, string vwCode, string text3, string vwUser, string vwItem, decimal vwQty, string vwUnit, ref RecordWriter3 vwUpdate)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteCostEntry(string addedLineId, string documentNo, string text3, string addedTarget, string addedItem, string addedQuantity, string addedUnit, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteDetailUpdate(string documentNo, string akcr, ref RecordWriter3 batchTable)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteEntry(string vwCode, string depositAccount, DateTime vwDocTime, string auditModule, string depositAmount, string text6, string text7, string text8, ref RecordWriter3 vwUpdate)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteHeaderUpdate(string documentNo, string akcr, ref RecordWriter3 batchTable)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteLinkedEntry(string addedLineId, string documentNo, DateTime documentDate, string text4, string lineTarget, string text6, string relinkItem, decimal relinkQuantity, string relinkUnit, string newRate, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteMovement(string vwNewLineKey, string vwCode, DateTime vwDocTime, string auditModule, string vwUser, string text6, string vwItem, decimal vwQty, string vwUnit, decimal vwLineAmount, ref RecordWriter3 vwUpdate)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteSerialHistory(string serialKey, string text2, string movementKey, string text4, string text5, string documentNo, string documentType, string text8, ref string writer)
+    {
+        throw NotInSources();
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Reads values from the Windows registry.
+/// </summary>
+public class RegistryReader
+{
+}

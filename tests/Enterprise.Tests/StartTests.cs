@@ -1,0 +1,26 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void SplashShowsVersionAndMainWindowIsTheMdiParent()
+    {
+        using (SplashForm splash = new SplashForm())
+        {
+            splash.Show();
+            Control label = splash.Controls.Cast<Control>().Single();
+            Assert.Equal("Version " + Application.ProductVersion, label.Text);
+            Assert.NotNull(splash.BackgroundImage);
+        }
+        using (ActionPanel main = new ActionPanel())
+        {
+            Assert.Same(main, ActionPanel.GetInstance());
+            Assert.True(main.IsMdiContainer);
+            Form child = new Form { MdiParent = ActionPanel.GetInstance() };
+            child.Show();
+            Assert.Contains(child, main.MdiChildren);
+        }
+    }
+}
