@@ -11,7 +11,7 @@ public class StartTests
         {
             splash.Show();
             Control label = splash.Controls.Cast<Control>().Single();
-            Assert.Equal("Version " + Application.ProductVersion, label.Text);
+            Assert.Equal("Version " + typeof(SplashForm).Assembly.GetName().Version, label.Text);
             Assert.NotNull(splash.BackgroundImage);
         }
         using (ActionPanel main = new ActionPanel())
