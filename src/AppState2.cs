@@ -1,5 +1,6 @@
 /// <summary>
-/// The second record of the running copy's state.
+/// The state of the running copy as the check dialogs read it. An unlicensed copy is restricted:
+/// nothing here lifts that.
 /// </summary>
 public class AppState2
 {
@@ -8,4 +9,7 @@ public class AppState2
         Restricted = 1
 
     }
+
+    /// <summary>The state of the running copy.</summary>
+    public static AppStateKind und = AppStateKind.Restricted;
 }

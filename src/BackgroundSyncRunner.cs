@@ -261,7 +261,7 @@ internal sealed partial class BackgroundSyncRunner
             {
                 DocumentEditorForm editorForm = new DocumentEditorForm(documentNo, documentType);
                 editorForm.Reload();
-                result = editorForm.ReloadWithResult(out message);
+                result = editorForm.LoadWithStatus(out message);
                 editorForm.Close();
                 editorForm.Dispose();
             }
@@ -281,8 +281,8 @@ internal sealed partial class BackgroundSyncRunner
         if (documentType.Equals(ActionKeys.Document))
         {
             DocumentEditForm6 documentForm = new DocumentEditForm6(documentNo, documentType);
-            documentForm.Reload();
-            result = documentForm.ReloadWithResult(out message);
+            documentForm.ResetEditState();
+            result = documentForm.EditRecord(out message);
             documentForm.Close();
             documentForm.Dispose();
             // Linked records of this type are reprocessed whatever result the main form returned.
@@ -291,8 +291,8 @@ internal sealed partial class BackgroundSyncRunner
         else if (documentType.Equals(ActionKeys.Calculation))
         {
             CalculationForm calculationForm = new CalculationForm(documentNo, documentType);
-            calculationForm.Reload();
-            result = calculationForm.ReloadWithResult(out message);
+            calculationForm.LoadRecords();
+            result = calculationForm.LoadRecordsReturningCount(out message);
             calculationForm.Close();
             calculationForm.Dispose();
             // A nonzero result skips the linked records; zero lets them be reprocessed.
@@ -307,8 +307,8 @@ internal sealed partial class BackgroundSyncRunner
             if (documentType.Equals(ActionKeys.Order))
             {
                 EntryEditForm5 orderForm = new EntryEditForm5(documentNo, documentType);
-                orderForm.Reload();
-                result = orderForm.ReloadWithResult(out message);
+                orderForm.Refresh();
+                result = orderForm.Refresh(out message);
                 orderForm.Close();
                 orderForm.Dispose();
                 return result;

@@ -35,7 +35,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             codeEdit.Properties.ReadOnly = readOnly;
         }
-        if (permissionChecker.IsRestricted("1169222603916Z210D62CF1A310039", AccessLevel.LockDate, true))
+        if (permissionChecker.IsRestricted("1169222603916Z210D62CF1A310039", PermissionChecker.AccessLevel.LockDate, true))
         {
             dateEdit.Properties.ReadOnly = true;
         }

@@ -359,7 +359,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // to the user. This check is skipped when validation is skipped.
         if (!this.skipValidation)
         {
-            ext = BalanceUpdater.CheckLock(this.pendingTable, StringTable.Get(1114913729));
+            ext = BalanceUpdater.CheckLock(this.scheduleTable, StringTable.Get(1114913729));
 
             if (!string.IsNullOrEmpty(ext))
             {
@@ -702,7 +702,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             this.WriteSerials(ref dacs);
 
-            this.WriteAttachments(ref dacs, docCode);
+            this.SyncPendingEntries(ref dacs, docCode);
 
             // A payment is posted only when the payment data is flagged as changed and the paid
             // amount is non-zero. The flag is cleared here, before the commit.
@@ -718,11 +718,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             string note = this.noteEdit.Text;
 
             // The same note text is written to three targets.
-            this.WriteNote(ref dacs, note, StringTable.Get(1114680627), StringTable.Get(1114675178), dt);
+            this.PostAccountEntries(ref dacs, note, StringTable.Get(1114680627), StringTable.Get(1114675178), dt);
 
-            this.WriteNote(ref dacs, note, StringTable.Get(1114689329), StringTable.Get(1114675130), dt);
+            this.PostAccountEntries(ref dacs, note, StringTable.Get(1114689329), StringTable.Get(1114675130), dt);
 
-            this.WriteNote(ref dacs, note, StringTable.Get(1114927692), StringTable.Get(1114675178), dt);
+            this.PostAccountEntries(ref dacs, note, StringTable.Get(1114927692), StringTable.Get(1114675178), dt);
 
             if (!this.skipValidation)
             {
@@ -1320,7 +1320,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             this.WriteSerials(ref daud);
 
-            this.WriteAttachments(ref daud, docCode);
+            this.SyncPendingEntries(ref daud, docCode);
 
             // Payments are removed under the old key and then posted again under docCode when the
             // paid amount is non-zero.
@@ -1345,11 +1345,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             string note = this.noteEdit.Text;
 
-            this.WriteNote(ref daud, note, StringTable.Get(1114680627), StringTable.Get(1114675178), dt);
+            this.PostAccountEntries(ref daud, note, StringTable.Get(1114680627), StringTable.Get(1114675178), dt);
 
-            this.WriteNote(ref daud, note, StringTable.Get(1114689329), StringTable.Get(1114675130), dt);
+            this.PostAccountEntries(ref daud, note, StringTable.Get(1114689329), StringTable.Get(1114675130), dt);
 
-            this.WriteNote(ref daud, note, StringTable.Get(1114927692), StringTable.Get(1114675178), dt);
+            this.PostAccountEntries(ref daud, note, StringTable.Get(1114927692), StringTable.Get(1114675178), dt);
 
             if (!this.skipValidation)
             {

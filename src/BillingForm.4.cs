@@ -284,10 +284,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             accountCode = ValueConverter.ToText(entry[StringTable.Get(1115326819)]);
             amount = ValueConverter.ToDecimal(entry[StringTable.Get(1115378519)]);
             key = number;
-            // A saved pending row whose account no longer appears in pendingTable has its whole
+            // A saved pending row whose account no longer appears in scheduleTable has its whole
             // amount taken back out of both balances before the row is deleted. This pass runs
             // before the insert and update pass below, so every saved account is settled once.
-            if (ValueConverter.FindRowIndex(pendingTable, StringTable.Get(1115326819), accountCode) == -1)
+            if (ValueConverter.FindRowIndex(scheduleTable, StringTable.Get(1115326819), accountCode) == -1)
             {
                 reportService.UpdateBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
                 reportService.UpdatePeriodBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
@@ -298,7 +298,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        foreach (DataRow pending in pendingTable.Rows)
+        foreach (DataRow pending in scheduleTable.Rows)
         {
             accountCode = ValueConverter.ToText(pending[StringTable.Get(1115326819)]);
             amount = ValueConverter.ToDecimal(pending[StringTable.Get(1115326738)]);
@@ -602,13 +602,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Sums the pending amount column over every row in pendingTable. An empty table gives 0.
+    /// Sums the pending amount column over every row in scheduleTable. An empty table gives 0.
     /// </summary>
     private decimal GetPendingTotal()
     {
         decimal total;
         total = default(decimal);
-        foreach (DataRow pending in pendingTable.Rows)
+        foreach (DataRow pending in scheduleTable.Rows)
         {
             total += ValueConverter.ToDecimal(pending[StringTable.Get(1115326738)]);
         }

@@ -63,12 +63,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // table is left untouched.
         if (dataAccess.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
 
-        CreateReviewTable();
+        BuildInvoiceSerialTable();
         if (existDT != null)
         {
             for (int vpri = 0; vpri < existDT.Rows.Count; vpri++)
             {
-                DataRow rowdet = this.auditTable.NewRow();
+                DataRow rowdet = this.invoiceSerialTable.NewRow();
                 rowdet[StringTable.ains(1114679833)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1114679833)]);
                 rowdet[StringTable.ains(1115390203)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1115390203)]);
                 rowdet[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
@@ -85,7 +85,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 rowdet[StringTable.ains(1115463159)] = ValueConverter.awcr(existDT.Rows[vpri][StringTable.ains(1115463159)]);
                 rowdet[StringTable.ains(1114663786)] = ValueConverter.awct(existDT.Rows[vpri][StringTable.ains(1114663786)]);
                 rowdet[StringTable.ains(1114637804)] = ValueConverter.awct(existDT.Rows[vpri][StringTable.ains(1114637804)]);
-                this.auditTable.Rows.Add(rowdet);
+                this.invoiceSerialTable.Rows.Add(rowdet);
             }
         }
         existDT = null;
@@ -103,21 +103,21 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // Unlike the other loaders there is no null check on the result, so a zero return must
         // come with a table.
         if (dataAccess.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
-        CreateSummaryTable();
+        BuildScheduleTable();
         // The pending amount is reset here and rebuilt from the rows below, so reloading never
         // adds to an earlier total.
         this.pendingAmount = 0M;
 
         foreach (DataRow rowHead in existDT.Rows)
         {
-            DataRow rowDet = this.pendingTable.NewRow();
+            DataRow rowDet = this.scheduleTable.NewRow();
             rowDet[StringTable.ains(1115326819)] = ValueConverter.awcr(rowHead[StringTable.ains(1115326819)]);
             // Two target columns are filled from the same source amount, so both start out equal.
             rowDet[StringTable.ains(1115326738)] = ValueConverter.awct(rowHead[StringTable.ains(1115378519)]);
             rowDet[StringTable.ains(1115326724)] = ValueConverter.awct(rowHead[StringTable.ains(1115378519)]);
 
             this.pendingAmount += ValueConverter.awct(rowHead[StringTable.ains(1115378519)]);
-            this.pendingTable.Rows.Add(rowDet);
+            this.scheduleTable.Rows.Add(rowDet);
         }
         #endregion
     }
@@ -557,7 +557,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // same tick still differ.
             string localsn = StringTable.ains(1114678098) + this.codeEdit2.Text + StringTable.ains(1114678098) + kodebrg + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + urut.ToString();
 
-            rowdet = this.auditTable.NewRow();
+            rowdet = this.invoiceSerialTable.NewRow();
             rowdet[StringTable.ains(1114663675)] = kodebrg;
             rowdet[StringTable.ains(1114769599)] = ValueConverter.awcr(rowsrc[StringTable.ains(1114769599)]);
             rowdet[StringTable.ains(1114682231)] = ValueConverter.awcr(rowsrc[StringTable.ains(1115389434)]);
@@ -572,7 +572,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             rowdet[StringTable.ains(1114663655)] = localnama;
             rowdet[StringTable.ains(1114663786)] = localharga;
             rowdet[StringTable.ains(1114637804)] = localtotal;
-            this.auditTable.Rows.Add(rowdet);
+            this.invoiceSerialTable.Rows.Add(rowdet);
             urut++;
         }
     }

@@ -458,7 +458,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     private decimal SumRowsByCode(string code)
     {
         decimal sum = 0;
-        foreach (DataRow row in this.auditTable.Rows)
+        foreach (DataRow row in this.invoiceSerialTable.Rows)
         {
             if (ValueConverter.awcr(row[StringTable.ains(1115390203)]).Equals(code))
             {

@@ -693,13 +693,13 @@ public sealed partial class BillingForm : XtraForm
 
         // The first save creates a new InvoiceSaver. Later saves pass the pending table back in,
         // so lines accumulate.
-        if (pendingTable == null)
+        if (scheduleTable == null)
         {
             frmM = new InvoiceSaver(editMode, companyCode, branchCode);
         }
         else
         {
-            frmM = new InvoiceSaver(pendingTable, StringTable.ains(1115476076), editMode, companyCode, branchCode);
+            frmM = new InvoiceSaver(scheduleTable, StringTable.ains(1115476076), editMode, companyCode, branchCode);
         }
 
         frmM.ssh(customerEdit.EditValue.ToString().Trim());
@@ -714,12 +714,12 @@ public sealed partial class BillingForm : XtraForm
 
         if (intAsndRt == 1)
         {
-            pendingTable = frmM.avcb();
+            scheduleTable = frmM.avcb();
             ResetViewMode();
         }
         else if (intAsndRt == 3)
         {
-            pendingTable = frmM.avcb();
+            scheduleTable = frmM.avcb();
             ResetViewMode();
 
             addButton.Enabled = true;
@@ -994,7 +994,7 @@ public sealed partial class BillingForm : XtraForm
 
                 string strBs = StringTable.ains(1114678098) + codeEdit2.Text + StringTable.ains(1114678098) + strDht + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + intCt.ToString();
 
-                dtrhp = auditTable.NewRow();
+                dtrhp = invoiceSerialTable.NewRow();
                 dtrhp[StringTable.ains(1114679833)] = strBs;
                 dtrhp[StringTable.ains(1115390203)] = strDeatil;
                 dtrhp[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
@@ -1009,7 +1009,7 @@ public sealed partial class BillingForm : XtraForm
                 dtrhp[StringTable.ains(1115463159)] = ValueConverter.awcr(dts.Rows[intIdx][StringTable.ains(1115463159)]);
                 dtrhp[StringTable.ains(1114663786)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114663786)]);
                 dtrhp[StringTable.ains(1114637804)] = ValueConverter.awct(dts.Rows[intIdx][StringTable.ains(1114637804)]);
-                auditTable.Rows.Add(dtrhp);
+                invoiceSerialTable.Rows.Add(dtrhp);
             }
         }
 

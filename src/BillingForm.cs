@@ -770,7 +770,6 @@ public sealed partial class BillingForm : XtraForm
 		this.OnKindChanged(null, null);
 	}
 	private decimal adjustment;
-	private System.Data.DataTable auditTable;
 	private decimal balanceAmount;
 	private decimal baseAmount;
 	private int baseRate;
@@ -784,7 +783,7 @@ public sealed partial class BillingForm : XtraForm
 	private string contactName;
 	private string contactNote;
 	private string contactPhone;
-	private decimal costCentreCode;
+	private string costCentreCode;
 	private string currencyCode;
 	private string currencyCode2;
 	private string currentCode;
@@ -827,7 +826,6 @@ public sealed partial class BillingForm : XtraForm
 	private int mainRowCount;
 	private string pageSize;
 	private decimal pendingAmount;
-	private System.Data.DataTable pendingTable;
 	private string printerName;
 	private string rateKind;
 	private bool recordDate;

@@ -578,7 +578,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			// *** INSERT CHI SO
 
-			if (WriteIndexRows(ref insertWriter) == (-1))
+			if (WriteDetails(ref insertWriter) == (-1))
 			{
 				return result;
 			}
@@ -587,8 +587,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			var noteText = String.Empty;
 			noteText = NoteEditor.Text;
-			WriteAdjustment(ref insertWriter, noteText, StringTable.Get(1114680627), StringTable.Get(1114675130), documentDate);
-			WriteAdjustment(ref insertWriter, noteText, StringTable.Get(1115338168), StringTable.Get(1114675178), documentDate);
+			WriteJournalEntries(ref insertWriter, noteText, StringTable.Get(1114680627), StringTable.Get(1114675130), documentDate);
+			WriteJournalEntries(ref insertWriter, noteText, StringTable.Get(1115338168), StringTable.Get(1114675178), documentDate);
 
 			// WriteJournal takes SelectedRow by ref, and the value is reset to 0 right after. Only
 			// the slots with warehouse, tax and mode values are filled; every other pair is passed
@@ -1239,7 +1239,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if (needIndex)
 			{
-				if (WriteIndexRows(ref updateWriter) == (-1))
+				if (WriteDetails(ref updateWriter) == (-1))
 				{
 					return result;
 				}
@@ -1256,8 +1256,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			var noteText = String.Empty;
 			noteText = NoteEditor.Text;
-			WriteAdjustment(ref updateWriter, noteText, StringTable.Get(1114680627), StringTable.Get(1114675130), documentDate);
-			WriteAdjustment(ref updateWriter, noteText, StringTable.Get(1115338168), StringTable.Get(1114675178), documentDate);
+			WriteJournalEntries(ref updateWriter, noteText, StringTable.Get(1114680627), StringTable.Get(1114675130), documentDate);
+			WriteJournalEntries(ref updateWriter, noteText, StringTable.Get(1115338168), StringTable.Get(1114675178), documentDate);
 
 			Translator.WriteJournal(
 				String.Empty, 0, String.Empty, ref SelectedRow, String.Empty, 0, String.Empty, 0,

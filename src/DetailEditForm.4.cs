@@ -237,7 +237,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 lineKey = ValueConverter.ToText(savedLine[StringTable.Get(1115342924)]);
                 // A line is matched by its line key. A key missing from the sub rows (-1) means
                 // the line was removed on the form.
-                if (ValueConverter.FindRow(subRows, StringTable.Get(1115342924), lineKey) == -1)
+                if (ValueConverter.FindRowIndex(subRows, StringTable.Get(1115342924), lineKey) == -1)
                 {
                     amountCalculator.DeleteLine(lineKey, ValueConverter.ToText(savedLine[StringTable.Get(1114663675)]), ValueConverter.ToText(savedLine[StringTable.Get(1114679833)]), documentType, ref writer);
                 }

@@ -1,6 +1,848 @@
+using System;
+using System.Collections.Generic;
+
 /// <summary>
-/// The values of one document that a window hands on.
+/// The values of one document that a window hands to another: each Set call keeps a value under its name and the Get call of that name gives it back.
 /// </summary>
 public class DocumentData
 {
+    private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+    private object Get(string key)
+    {
+        object value;
+        return values.TryGetValue(key, out value) ? value : null;
+    }
+
+    public string avid()
+    {
+        return ValueConverter.ToText(Get("avid"));
+    }
+
+    public string avif()
+    {
+        return ValueConverter.ToText(Get("avif"));
+    }
+
+    public string avig()
+    {
+        return ValueConverter.ToText(Get("avig"));
+    }
+
+    public string avii()
+    {
+        return ValueConverter.ToText(Get("avii"));
+    }
+
+    public string avik()
+    {
+        return ValueConverter.ToText(Get("avik"));
+    }
+
+    public string avim()
+    {
+        return ValueConverter.ToText(Get("avim"));
+    }
+
+    public string avio()
+    {
+        return ValueConverter.ToText(Get("avio"));
+    }
+
+    public string avip()
+    {
+        return ValueConverter.ToText(Get("avip"));
+    }
+
+    public string aviq()
+    {
+        return ValueConverter.ToText(Get("aviq"));
+    }
+
+    public string avir()
+    {
+        return ValueConverter.ToText(Get("avir"));
+    }
+
+    public string CustomerType
+    {
+        get { return ValueConverter.ToText(Get("CustomerType")); }
+        set { values["CustomerType"] = value; }
+    }
+
+    public ValueConverter.EditMode DateMode { get; set; }
+
+    public string GetAdvanceAmount()
+    {
+        return ValueConverter.ToText(Get("AdvanceAmount"));
+    }
+
+    public string GetAdvancePaid()
+    {
+        return ValueConverter.ToText(Get("AdvancePaid"));
+    }
+
+    public string GetAmount1()
+    {
+        return ValueConverter.ToText(Get("Amount1"));
+    }
+
+    public string GetAmount2()
+    {
+        return ValueConverter.ToText(Get("Amount2"));
+    }
+
+    public string GetAmount3()
+    {
+        return ValueConverter.ToText(Get("Amount3"));
+    }
+
+    public string GetAmount4()
+    {
+        return ValueConverter.ToText(Get("Amount4"));
+    }
+
+    public string GetAmount5()
+    {
+        return ValueConverter.ToText(Get("Amount5"));
+    }
+
+    public string GetAmount6()
+    {
+        return ValueConverter.ToText(Get("Amount6"));
+    }
+
+    public string GetBalanceDue()
+    {
+        return ValueConverter.ToText(Get("BalanceDue"));
+    }
+
+    public string GetChangeDue()
+    {
+        return ValueConverter.ToText(Get("ChangeDue"));
+    }
+
+    public string GetChargeBase1()
+    {
+        return ValueConverter.ToText(Get("ChargeBase1"));
+    }
+
+    public string GetChargeBase2()
+    {
+        return ValueConverter.ToText(Get("ChargeBase2"));
+    }
+
+    public string GetChargeBase3()
+    {
+        return ValueConverter.ToText(Get("ChargeBase3"));
+    }
+
+    public string GetChargeValue1()
+    {
+        return ValueConverter.ToText(Get("ChargeValue1"));
+    }
+
+    public string GetChargeValue2()
+    {
+        return ValueConverter.ToText(Get("ChargeValue2"));
+    }
+
+    public string GetChargeValue3()
+    {
+        return ValueConverter.ToText(Get("ChargeValue3"));
+    }
+
+    public string GetCode()
+    {
+        return ValueConverter.ToText(Get("Code"));
+    }
+
+    public string GetContactEmail()
+    {
+        return ValueConverter.ToText(Get("ContactEmail"));
+    }
+
+    public string GetContactPhone()
+    {
+        return ValueConverter.ToText(Get("ContactPhone"));
+    }
+
+    public string GetCostCenterName()
+    {
+        return ValueConverter.ToText(Get("CostCenterName"));
+    }
+
+    public string GetCustomer()
+    {
+        return ValueConverter.ToText(Get("Customer"));
+    }
+
+    public string GetCustomerCode()
+    {
+        return ValueConverter.ToText(Get("CustomerCode"));
+    }
+
+    public string GetCustomerName()
+    {
+        return ValueConverter.ToText(Get("CustomerName"));
+    }
+
+    public string GetCustomText3()
+    {
+        return ValueConverter.ToText(Get("CustomText3"));
+    }
+
+    public string GetCustomText4()
+    {
+        return ValueConverter.ToText(Get("CustomText4"));
+    }
+
+    public string GetDepartmentName()
+    {
+        return ValueConverter.ToText(Get("DepartmentName"));
+    }
+
+    public string GetDepositAmount()
+    {
+        return ValueConverter.ToText(Get("DepositAmount"));
+    }
+
+    public string GetDiscountTotal()
+    {
+        return ValueConverter.ToText(Get("DiscountTotal"));
+    }
+
+    public string GetDueDate()
+    {
+        return ValueConverter.ToText(Get("DueDate"));
+    }
+
+    public string GetExtraCharge()
+    {
+        return ValueConverter.ToText(Get("ExtraCharge"));
+    }
+
+    public string GetExtraCode1()
+    {
+        return ValueConverter.ToText(Get("ExtraCode1"));
+    }
+
+    public string GetExtraCode2()
+    {
+        return ValueConverter.ToText(Get("ExtraCode2"));
+    }
+
+    public string GetExtraCode3()
+    {
+        return ValueConverter.ToText(Get("ExtraCode3"));
+    }
+
+    public string GetExtraCode4()
+    {
+        return ValueConverter.ToText(Get("ExtraCode4"));
+    }
+
+    public string GetExtraValue1()
+    {
+        return ValueConverter.ToText(Get("ExtraValue1"));
+    }
+
+    public string GetExtraValue2()
+    {
+        return ValueConverter.ToText(Get("ExtraValue2"));
+    }
+
+    public string GetExtraValue3()
+    {
+        return ValueConverter.ToText(Get("ExtraValue3"));
+    }
+
+    public string GetLotDescription()
+    {
+        return ValueConverter.ToText(Get("LotDescription"));
+    }
+
+    public string GetLotNumber()
+    {
+        return ValueConverter.ToText(Get("LotNumber"));
+    }
+
+    public string GetLotReference()
+    {
+        return ValueConverter.ToText(Get("LotReference"));
+    }
+
+    public string GetNote1()
+    {
+        return ValueConverter.ToText(Get("Note1"));
+    }
+
+    public string GetNote2()
+    {
+        return ValueConverter.ToText(Get("Note2"));
+    }
+
+    public string GetNote3()
+    {
+        return ValueConverter.ToText(Get("Note3"));
+    }
+
+    public string GetNote4()
+    {
+        return ValueConverter.ToText(Get("Note4"));
+    }
+
+    public string GetNoteFour()
+    {
+        return ValueConverter.ToText(Get("NoteFour"));
+    }
+
+    public string GetNoteOne()
+    {
+        return ValueConverter.ToText(Get("NoteOne"));
+    }
+
+    public string GetNoteThree()
+    {
+        return ValueConverter.ToText(Get("NoteThree"));
+    }
+
+    public string GetNoteTwo()
+    {
+        return ValueConverter.ToText(Get("NoteTwo"));
+    }
+
+    public string GetOtherCharge()
+    {
+        return ValueConverter.ToText(Get("OtherCharge"));
+    }
+
+    public string GetOtherPayment()
+    {
+        return ValueConverter.ToText(Get("OtherPayment"));
+    }
+
+    public string GetPeriodCode()
+    {
+        return ValueConverter.ToText(Get("PeriodCode"));
+    }
+
+    public string GetProjectName()
+    {
+        return ValueConverter.ToText(Get("ProjectName"));
+    }
+
+    public string GetRatePeriod()
+    {
+        return ValueConverter.ToText(Get("RatePeriod"));
+    }
+
+    public string GetTaxCode()
+    {
+        return ValueConverter.ToText(Get("TaxCode"));
+    }
+
+    public string GetValueDate()
+    {
+        return ValueConverter.ToText(Get("ValueDate"));
+    }
+
+    public string GetVendorName()
+    {
+        return ValueConverter.ToText(Get("VendorName"));
+    }
+
+    public string GetVoucherAmount()
+    {
+        return ValueConverter.ToText(Get("VoucherAmount"));
+    }
+
+    public string PartnerType
+    {
+        get { return ValueConverter.ToText(Get("PartnerType")); }
+        set { values["PartnerType"] = value; }
+    }
+
+    public string ReferenceValue
+    {
+        get { return ValueConverter.ToText(Get("ReferenceValue")); }
+        set { values["ReferenceValue"] = value; }
+    }
+
+    public void SetAdvanceAmount(object value)
+    {
+        values["AdvanceAmount"] = value;
+    }
+
+    public void SetAltQuantity(object value)
+    {
+        values["AltQuantity"] = value;
+    }
+
+    public void SetAmount1(object value)
+    {
+        values["Amount1"] = value;
+    }
+
+    public void SetAmount2(object value)
+    {
+        values["Amount2"] = value;
+    }
+
+    public void SetAmount3(object value)
+    {
+        values["Amount3"] = value;
+    }
+
+    public void SetAmount4(object value)
+    {
+        values["Amount4"] = value;
+    }
+
+    public void SetAmount5(object value)
+    {
+        values["Amount5"] = value;
+    }
+
+    public void SetAmount6(object value)
+    {
+        values["Amount6"] = value;
+    }
+
+    public void SetCashDue(decimal value)
+    {
+        values["CashDue"] = value;
+    }
+
+    public void SetChangeDue(object value)
+    {
+        values["ChangeDue"] = value;
+    }
+
+    public void SetChargeBase1(object value)
+    {
+        values["ChargeBase1"] = value;
+    }
+
+    public void SetChargeBase2(object value)
+    {
+        values["ChargeBase2"] = value;
+    }
+
+    public void SetChargeBase3(object value)
+    {
+        values["ChargeBase3"] = value;
+    }
+
+    public void SetChargeValue1(object value)
+    {
+        values["ChargeValue1"] = value;
+    }
+
+    public void SetChargeValue2(object value)
+    {
+        values["ChargeValue2"] = value;
+    }
+
+    public void SetChargeValue3(object value)
+    {
+        values["ChargeValue3"] = value;
+    }
+
+    public void SetCode(string value)
+    {
+        values["Code"] = value;
+    }
+
+    public void SetCodeText(string value)
+    {
+        values["CodeText"] = value;
+    }
+
+    public void SetCostCenterName(object value)
+    {
+        values["CostCenterName"] = value;
+    }
+
+    public void SetCustomer(string value)
+    {
+        values["Customer"] = value;
+    }
+
+    public void SetCustomerName(object value)
+    {
+        values["CustomerName"] = value;
+    }
+
+    public void SetDate(object value)
+    {
+        values["Date"] = value;
+    }
+
+    public void SetDepartmentName(object value)
+    {
+        values["DepartmentName"] = value;
+    }
+
+    public void SetDepositAmount(object value)
+    {
+        values["DepositAmount"] = value;
+    }
+
+    public void SetDescription(string value)
+    {
+        values["Description"] = value;
+    }
+
+    public void SetDiscountTotal(object value)
+    {
+        values["DiscountTotal"] = value;
+    }
+
+    public void SetDocumentDate(object value)
+    {
+        values["DocumentDate"] = value;
+    }
+
+    public void SetDocumentType(object value)
+    {
+        values["DocumentType"] = value;
+    }
+
+    public void SetDueDate(object value)
+    {
+        values["DueDate"] = value;
+    }
+
+    public void SetExtraCode1(object value)
+    {
+        values["ExtraCode1"] = value;
+    }
+
+    public void SetExtraCode2(object value)
+    {
+        values["ExtraCode2"] = value;
+    }
+
+    public void SetExtraCode3(object value)
+    {
+        values["ExtraCode3"] = value;
+    }
+
+    public void SetExtraCode4(object value)
+    {
+        values["ExtraCode4"] = value;
+    }
+
+    public void SetExtraValue1(object value)
+    {
+        values["ExtraValue1"] = value;
+    }
+
+    public void SetExtraValue2(object value)
+    {
+        values["ExtraValue2"] = value;
+    }
+
+    public void SetExtraValue3(object value)
+    {
+        values["ExtraValue3"] = value;
+    }
+
+    public void SetLotDescription(object value)
+    {
+        values["LotDescription"] = value;
+    }
+
+    public void SetLotNumber(object value)
+    {
+        values["LotNumber"] = value;
+    }
+
+    public void SetLotReference(object value)
+    {
+        values["LotReference"] = value;
+    }
+
+    public void SetModule(object value)
+    {
+        values["Module"] = value;
+    }
+
+    public void SetNote1(object value)
+    {
+        values["Note1"] = value;
+    }
+
+    public void SetNote2(object value)
+    {
+        values["Note2"] = value;
+    }
+
+    public void SetNote3(object value)
+    {
+        values["Note3"] = value;
+    }
+
+    public void SetNote4(object value)
+    {
+        values["Note4"] = value;
+    }
+
+    public void SetOtherPayment(object value)
+    {
+        values["OtherPayment"] = value;
+    }
+
+    public void SetOwner(object value)
+    {
+        values["Owner"] = value;
+    }
+
+    public void SetPeriodCode(object value)
+    {
+        values["PeriodCode"] = value;
+    }
+
+    public void SetProjectName(object value)
+    {
+        values["ProjectName"] = value;
+    }
+
+    public void SetRatePeriod(object value)
+    {
+        values["RatePeriod"] = value;
+    }
+
+    public void SetReference(string value)
+    {
+        values["Reference"] = value;
+    }
+
+    public void SetSecondaryCode(string value)
+    {
+        values["SecondaryCode"] = value;
+    }
+
+    public void SetSourceCode(object value)
+    {
+        values["SourceCode"] = value;
+    }
+
+    public void SetSubjectCode(object value)
+    {
+        values["SubjectCode"] = value;
+    }
+
+    public void SetTaxCode(object value)
+    {
+        values["TaxCode"] = value;
+    }
+
+    public void SetTotal(decimal value)
+    {
+        values["Total"] = value;
+    }
+
+    public void SetValueDate(object value)
+    {
+        values["ValueDate"] = value;
+    }
+
+    public void SetVendorName(object value)
+    {
+        values["VendorName"] = value;
+    }
+
+    public void SetVoucherAmount(object value)
+    {
+        values["VoucherAmount"] = value;
+    }
+
+    public string ShowAndGetResult()
+    {
+        return ValueConverter.ToText(Get("ShowAndGetResult"));
+    }
+
+    public string wnq
+    {
+        get { return ValueConverter.ToText(Get("wnq")); }
+        set { values["wnq"] = value; }
+    }
+
+    public string wnr
+    {
+        get { return ValueConverter.ToText(Get("wnr")); }
+        set { values["wnr"] = value; }
+    }
+
+    public void wpo(object value)
+    {
+        values["wpo"] = value;
+    }
+
+    public string wpp()
+    {
+        return ValueConverter.ToText(Get("wpp"));
+    }
+
+    public void wpp(object value)
+    {
+        values["wpp"] = value;
+    }
+
+    public string wpq()
+    {
+        return ValueConverter.ToText(Get("wpq"));
+    }
+
+    public void wpq(object value)
+    {
+        values["wpq"] = value;
+    }
+
+    public void wpr(object value)
+    {
+        values["wpr"] = value;
+    }
+
+    public void wps(string value)
+    {
+        values["wps"] = value;
+    }
+
+    public string wpt()
+    {
+        return ValueConverter.ToText(Get("wpt"));
+    }
+
+    public void wpt(object value)
+    {
+        values["wpt"] = value;
+    }
+
+    public string wpu()
+    {
+        return ValueConverter.ToText(Get("wpu"));
+    }
+
+    public void wpu(object value)
+    {
+        values["wpu"] = value;
+    }
+
+    public string wpv()
+    {
+        return ValueConverter.ToText(Get("wpv"));
+    }
+
+    public void wpv(object value)
+    {
+        values["wpv"] = value;
+    }
+
+    public string wpw()
+    {
+        return ValueConverter.ToText(Get("wpw"));
+    }
+
+    public void wpw(object value)
+    {
+        values["wpw"] = value;
+    }
+
+    public string wpx()
+    {
+        return ValueConverter.ToText(Get("wpx"));
+    }
+
+    public void wpx(string value)
+    {
+        values["wpx"] = value;
+    }
+
+    public void wpy(string value)
+    {
+        values["wpy"] = value;
+    }
+
+    public string wpz()
+    {
+        return ValueConverter.ToText(Get("wpz"));
+    }
+
+    public void wpz(object value)
+    {
+        values["wpz"] = value;
+    }
+
+    public string wqa()
+    {
+        return ValueConverter.ToText(Get("wqa"));
+    }
+
+    public void wqa(object value)
+    {
+        values["wqa"] = value;
+    }
+
+    public string wqb()
+    {
+        return ValueConverter.ToText(Get("wqb"));
+    }
+
+    public void wqb(object value)
+    {
+        values["wqb"] = value;
+    }
+
+    public string wqc()
+    {
+        return ValueConverter.ToText(Get("wqc"));
+    }
+
+    public void wqc(object value)
+    {
+        values["wqc"] = value;
+    }
+
+    public string wqd()
+    {
+        return ValueConverter.ToText(Get("wqd"));
+    }
+
+    public void wqd(object value)
+    {
+        values["wqd"] = value;
+    }
+
+    public string wqe()
+    {
+        return ValueConverter.ToText(Get("wqe"));
+    }
+
+    public void wqe(object value)
+    {
+        values["wqe"] = value;
+    }
+
+    public string wqf()
+    {
+        return ValueConverter.ToText(Get("wqf"));
+    }
+
+    public void wqf(object value)
+    {
+        values["wqf"] = value;
+    }
+
+    public string wqg()
+    {
+        return ValueConverter.ToText(Get("wqg"));
+    }
+
+    public void wqg(object value)
+    {
+        values["wqg"] = value;
+    }
 }

@@ -193,7 +193,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     if (grdVColumn.Equals(StringTable.Get(1114663675)))
                     {
-                        SetLineFocus(false);
+                        SetColumnFocus(false);
                     }
 
                     isLoaded = true;
@@ -249,7 +249,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114698715), vdQty);
             gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663786), vdUnitPrice);
             gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114760780), vdDiscAmt);
-            SetLineFocus(true);
+            SetColumnFocus(true);
             // Committing from the new-row position turns description editing back on for the next
             // entry.
             if (e.RowHandle < 0)

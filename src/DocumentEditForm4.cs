@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Views.Grid;
 public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 {
     private QueryRunner queryRunner;
+    private QueryRunner dataGateway = new QueryRunner(ConfigValues.Session);
     private AppDataService appData;
     private JournalWriter3 journalWriter;
     private CacheEntryStore cacheStore;

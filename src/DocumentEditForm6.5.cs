@@ -336,7 +336,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         }
         // The entry rows are cleared only after a successful query. An empty result then leaves
         // the grid empty.
-        this.ClearEntryRows();
+        this.BuildDetailTable();
         if (dtDoVehAddlCaranYa != null)
         {
             for (int i = 0; i < dtDoVehAddlCaranYa.Rows.Count; i++)

@@ -648,7 +648,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		{
 			return;
 		}
-		ClearEntryTable();
+		BuildItemsTable();
 		if (dataTable != null)
 		{
 			for (num = 0; num < dataTable.Rows.Count; num++)
@@ -749,7 +749,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		DataTable dataTable = null;
 		if (dataGateway.aocl(StringTable.ains(1114678444), ref dataTable, true) <= 0)
 		{
-			ClearChangesTable();
+			BuildHistoryTable();
 			if (dataTable != null)
 			{
 				for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -780,7 +780,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		DataTable dataTable = null;
 		if (dataGateway.aocl(StringTable.ains(1114678444), ref dataTable, true) <= 0)
 		{
-			ClearLogTable();
+			BuildLinesTable();
 			if (dataTable != null)
 			{
 				for (int i = 0; i < dataTable.Rows.Count; i++)

@@ -34,12 +34,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataRow dataRow;
         System.Data.DataTable dataTable = null;
         // A positive return is treated as failure; the method then leaves allocationTable and
-        // lastAmount as they were, without calling ResetItemTable.
+        // lastAmount as they were, without calling BuildTotalsTable.
         if (this.dataGateway.aocl("SELECT * FROM SALEITEM", ref dataTable, true) > 0)
         {
             return;
         }
-        this.ResetItemTable();
+        this.BuildTotalsTable();
         // lastAmount is rebuilt as the sum of PU_TTL_UTP_AMN over every loaded row, so it must
         // start at zero after the table reset.
         this.lastAmount = 0m;

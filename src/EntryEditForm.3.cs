@@ -76,8 +76,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     {
         ValueConverter.ShowWait();
         string result = string.Empty;
-        // The result text is not used after the reload.
-        ReloadWithResult(true, out result);
+        // The result text is not used after the save.
+        SaveRecord(true, out result);
         ValueConverter.HideWait();
     }
 

@@ -80,7 +80,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		_dsc = Math.Abs(_dsc);
 		gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), _qty);
 
-		ApplyColumnFocus(true);
+		SetColumnFocus(true);
 		// A negative handle is the new-item row. Re-enabling the column lets the next new line be
 		// edited after CreateNewRecord locked it.
 		if (e.RowHandle < 0)
@@ -611,7 +611,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			{
 				if (_fieldName.Equals(StringTable.ains(1114663675)))
 				{
-					ApplyColumnFocus(false);
+					SetColumnFocus(false);
 				}
 				isReady = true;
 				return;

@@ -967,7 +967,7 @@ public sealed partial class EntryEditForm : XtraForm
     private int itemCount;
     private LineItem itemsCache;
     private string lastDocument;
-    private string[] lastPartyId;
+    private string lastPartyId;
     private string lastSearch;
     private int lineCounter;
     private string ownerName;

@@ -190,7 +190,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        ClearLineTable();
+        BuildMainTable();
         if (dt != null)
         {
             for (int i = 0; i < dt.Rows.Count; i++)
@@ -282,7 +282,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private void FillDispatchRows(string code)
     {
         DataTable lines = (DataTable)itemGrid.DataSource;
-        ClearPreviousRows();
+        BuildDetailTable();
         DataTable dt;
         foreach (DataRow line in lines.Rows)
         {
@@ -323,7 +323,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private void FillReceiptRows(string code)
     {
         DataTable lines = (DataTable)itemGrid.DataSource;
-        ClearAllocationRows();
+        BuildSummaryTable();
         DataTable dt;
         foreach (DataRow line in lines.Rows)
         {
@@ -370,7 +370,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        ClearDetailRows();
+        BuildHistoryTable();
         if (dt != null)
         {
             for (int i = 0; i < dt.Rows.Count; i++)

@@ -87,7 +87,7 @@ public sealed partial class ItemEntryForm : XtraForm
   private int CountRowsByCode(string code)
   {
     int num = 0;
-    foreach (DataRow dataRow in (InternalDataCollectionBase) this.detailsTable.Rows)
+    foreach (DataRow dataRow in (InternalDataCollectionBase) this.taxDetailTable.Rows)
     {
       if (((object) ValueConverter.awcr(dataRow[StringTable.ains(1114679833)])).Equals((object) code))
         ++num;
@@ -134,7 +134,7 @@ public sealed partial class ItemEntryForm : XtraForm
     // written again, so no line is posted twice.
     if (this.isFullRefresh)
     {
-      foreach (DataRow dataRow in (InternalDataCollectionBase) this.detailsTable.Rows)
+      foreach (DataRow dataRow in (InternalDataCollectionBase) this.taxDetailTable.Rows)
       {
         lineKey = ValueConverter.awcr(dataRow[StringTable.ains(1115342924)]);
         writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114959092));
@@ -151,7 +151,7 @@ public sealed partial class ItemEntryForm : XtraForm
         this.PostTaxRows(code, ref writer);
       this.priceCalculator.uri(code, this.baseCode, StringTable.ains(1114675194), ref writer);
     }
-    foreach (DataRow dataRow in (InternalDataCollectionBase) this.detailsTable.Rows)
+    foreach (DataRow dataRow in (InternalDataCollectionBase) this.taxDetailTable.Rows)
     {
       // The code comes from the edit box for every row, not from documentNo, so a renamed entry
       // posts its new lines under the new code.
@@ -432,7 +432,7 @@ public sealed partial class ItemEntryForm : XtraForm
       this.discountAmount = ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115149258)]);
       this.akpo = ((object) this.accountEdit.EditValue).ToString();
       // Detail rows must be loaded before the items, because the line checks count rows in
-      // detailsTable.
+      // taxDetailTable.
       this.LoadDetailRows(entryNo);
       this.LoadSubItems(entryNo);
       this.LoadItems(entryNo);
@@ -592,12 +592,12 @@ public sealed partial class ItemEntryForm : XtraForm
       return;
     // The table is recreated only after a successful query. A failed query keeps the previous
     // detail rows.
-    this.CreateSummaryTable();
+    this.CreateTaxDetailTable();
     if (dataTable != null)
     {
       for (int index = 0; index < dataTable.Rows.Count; ++index)
       {
-        DataRow row = this.detailsTable.NewRow();
+        DataRow row = this.taxDetailTable.NewRow();
         row[StringTable.ains(1114679833)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114679833)]);
         row[StringTable.ains(1115346733)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115346733)]);
         row[StringTable.ains(1114638846)] = (object) StringTable.ains(1114641560);
@@ -605,7 +605,7 @@ public sealed partial class ItemEntryForm : XtraForm
         row[StringTable.ains(1115342924)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115342924)]);
         row[StringTable.ains(1115378765)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115378765)]);
         row[StringTable.ains(1114663786)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]);
-        this.detailsTable.Rows.Add(row);
+        this.taxDetailTable.Rows.Add(row);
       }
     }
     dataTable = (DataTable) null;
@@ -619,12 +619,12 @@ public sealed partial class ItemEntryForm : XtraForm
     DataTable dataTable = (DataTable) null;
     if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
-    this.CreateLineTable();
+    this.CreateSubItemsTable();
     if (dataTable != null)
     {
       for (int index = 0; index < dataTable.Rows.Count; ++index)
       {
-        DataRow row = this.akpa.NewRow();
+        DataRow row = this.subItemsTable.NewRow();
         row[StringTable.ains(1114679833)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114679833)]);
         row[StringTable.ains(1115379644)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114958503)]);
         row[StringTable.ains(1115379630)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114687429)]);
@@ -633,7 +633,7 @@ public sealed partial class ItemEntryForm : XtraForm
         row[StringTable.ains(1115342924)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115342924)]);
         row[StringTable.ains(1114663786)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114663786)]);
         row[StringTable.ains(1115378781)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114684745)]);
-        this.akpa.Rows.Add(row);
+        this.subItemsTable.Rows.Add(row);
       }
     }
     dataTable = (DataTable) null;
@@ -646,7 +646,7 @@ public sealed partial class ItemEntryForm : XtraForm
     DataTable dataTable = (DataTable) null;
     if (this.queryRunner.aocl(StringTable.ains(1114678444), ref dataTable, true) > 0)
       return;
-    this.CreatePaymentTable();
+    this.CreateBalancesTable();
     // balanceTotal is reset here so that reloading an entry does not add to an earlier total.
     this.balanceTotal = new Decimal();
     foreach (DataRow row1 in (InternalDataCollectionBase) dataTable.Rows)

@@ -146,9 +146,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             this.gridView.SelectRow(selectRow);
             
            
-            // Matching rows in detailsTable are removed by the line's sale id, keeping the detail
+            // Matching rows in taxDetailTable are removed by the line's sale id, keeping the detail
             // records in step with the grid.
-            UiHelper.RemoveRowsMatchingCode(this.detailsTable, saleInvoiceId );
+            UiHelper.RemoveRowsMatchingCode(this.taxDetailTable, saleInvoiceId );
 
             // The grid's table is passed to awcj after the delete and before the totals are
             // recalculated.
@@ -222,7 +222,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         decimal priceAmount = amountQuantity * price;
 
         DetailForm uForm = new DetailForm( stockBarcodeId, saleInvoiceId, null,
-                                  stockCode, documentNo, barcode, priceAmount, baseCode, stockAlias, this.detailsTable, this.akpa);
+                                  stockCode, documentNo, barcode, priceAmount, baseCode, stockAlias, this.taxDetailTable, this.subItemsTable);
 
         uForm.afxd( this.accountCombo.Text );
 
@@ -681,7 +681,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 decimal qty = currentQuantity * unitPrice;
 
                 DetailForm uForm = new DetailForm(skuId, lineNum, null, 
-                                     keyVatCode, documentNo, barcode, qty, baseCode, fieldUnitId, this.detailsTable, this.akpa);
+                                     keyVatCode, documentNo, barcode, qty, baseCode, fieldUnitId, this.taxDetailTable, this.subItemsTable);
 
                 uForm.afxd(this.accountCombo.Text);
 

@@ -782,7 +782,6 @@ public sealed partial class ItemEntryForm : XtraForm
         }
     }
     private System.Data.DataTable akoy;
-    private System.Data.DataTable akpa;
     private bool akpe;
     private string akpr;
     private decimal balance;
@@ -795,7 +794,6 @@ public sealed partial class ItemEntryForm : XtraForm
     private string costCenter;
     private string currencyCode;
     private int currentStep;
-    private System.Data.DataTable detailsTable;
     private decimal discountAmount;
     private string documentNo;
     private string documentTypeCode;

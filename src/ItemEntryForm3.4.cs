@@ -1855,7 +1855,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         this.detailGrid2.OptionsBehavior.AllowAddRows = DefaultBoolean.False;
         this.detailGrid2.OptionsView.ShowGroupPanel = false;
         this.detailGrid2.CustomRowCellEdit += new CustomRowCellEditEventHandler(this.ClampNegativeEntryCells);
-        this.detailGrid2.PopupMenuShowing += new PopupMenuShowingEventHandler(this.BlockPopupMenu);
+        this.detailGrid2.PopupMenuShowing += new PopupMenuShowingEventHandler(this.SuppressPriceGridPopup);
         this.detailGrid2.SelectionChanged += new SelectionChangedEventHandler(this.EntrySelectionChanged);
         this.detailGrid2.InitNewRow += new InitNewRowEventHandler(this.HandleNewRowInit);
         this.detailGrid2.CellValueChanged += new CellValueChangedEventHandler(this.EntryCellChanged);

@@ -2,32 +2,27 @@ using System;
 using System.Collections;
 
 /// <summary>
-/// Builds the text lines of a receipt for a character printer of a fixed width (ReportBuilder,
-/// ReportPrinter, ReceiptForm, ReportForm12, ReportForm21). The callers join GetLines and write
-/// them to the printer port; styled lines carry the printer's ESC/POS mode commands.
-/// The callers use several names for the same calls; those names are kept below as one-line
-/// forwards.
+/// Builds the text lines of a receipt or slip for a printer of a fixed number of characters a line:
+/// texts padded or cut to a width and aligned, rules, and the list of lines that the printing
+/// code sends. Several calls stand under more than one name; each calls the one that does the work.
 /// </summary>
-internal sealed class LinePrinter
+public class LinePrinter
 {
     public enum LineFlags
     {
-        None,
-        Left,
-        Center,
-        Right,
-        Double
+        None = 0,
+        Left = 1,
+        Center = 2,
+        Right = 3,
+        Double = 4
     }
 
     public enum LineStyle
     {
-        Normal,
-        Emphasized,
-        Large
+        Normal = 0,
+        Emphasized = 1,
+        Large = 2
     }
-
-    private const char Esc = (char)27;
-    private const char Gs = (char)29;
 
     private readonly int width;
     private readonly ArrayList lines = new ArrayList();
@@ -37,156 +32,147 @@ internal sealed class LinePrinter
         this.width = width;
     }
 
-    /// <summary>Starts a new receipt: the lines of the last one are dropped.</summary>
+    /// <summary>Starts a new document: the lines so far are dropped.</summary>
     public void Begin()
     {
-        this.lines.Clear();
+        lines.Clear();
     }
 
-    public void AddLine(string text, int fontSize)
+    public void Clear() { Begin(); }
+    public void Line() { Begin(); }
+    public void omz() { Begin(); }
+    public void popHeader() { Begin(); }
+
+    /// <summary>The text cut or padded with spaces on the right to the width.</summary>
+    public string AlignLeft(string text, int size)
     {
-        this.lines.Add(SizeCommand(fontSize) + text + SizeCommand(0));
+        text = text ?? string.Empty;
+        return text.Length >= size ? text.Substring(0, Math.Max(0, size)) : text.PadRight(size);
     }
 
-    /// <summary>Adds text aligned within the printer width, in the given style and size.</summary>
-    public void AddLine(string text, LineFlags flags, LineStyle style, int fontSize)
+    public string PadRight(string text, int size) { return AlignLeft(text, size); }
+    public string createSpace(string text, int size) { return AlignLeft(text, size); }
+    public string auzl(string text, int size) { return AlignLeft(text, size); }
+
+    /// <summary>The text cut or padded with spaces on the left to the width.</summary>
+    public string AlignRight(string text, int size)
     {
-        int room = (style == LineStyle.Large || fontSize == 2) ? this.width / 2 : this.width;
-        string line = Align(text ?? string.Empty, room, flags);
-        string on = string.Empty;
-        string off = string.Empty;
-        if (style == LineStyle.Emphasized)
+        text = text ?? string.Empty;
+        return text.Length >= size ? text.Substring(0, Math.Max(0, size)) : text.PadLeft(size);
+    }
+
+    public string PadLeft(string text, int size) { return AlignRight(text, size); }
+    public string createSpaceRight(string text, int size) { return AlignRight(text, size); }
+    public string ona(string text, int size) { return AlignRight(text, size); }
+
+    /// <summary>The text aligned right over the whole line.</summary>
+    public string createSpaceRight(string text) { return AlignRight(text, width); }
+
+    /// <summary>The text centred in the width.</summary>
+    public string Center(string text, int size)
+    {
+        text = text ?? string.Empty;
+        if (text.Length >= size)
         {
-            on = Esc + "E" + (char)1;
-            off = Esc + "E" + (char)0;
+            return text.Substring(0, Math.Max(0, size));
         }
-        else if (style == LineStyle.Large)
-        {
-            on = Gs + "!" + (char)0x11;
-            off = Gs + "!" + (char)0;
-        }
-        this.lines.Add(on + SizeCommand(fontSize) + line + SizeCommand(0) + off);
+        return AlignLeft(new string(' ', (size - text.Length) / 2) + text, size);
     }
 
-    /// <summary>Adds a rule of the given length ('=' for Double, '-' otherwise).</summary>
-    public void AddRule(int length, LineFlags flags, int fontSize)
+    /// <summary>A line of spaces of the width.</summary>
+    public string BlankLine(int size)
     {
-        string rule = new string(flags == LineFlags.Double ? '=' : '-', Math.Max(0, length));
-        this.AddLine(Align(rule, this.width, flags == LineFlags.Right ? LineFlags.Right : LineFlags.Left), fontSize);
+        return new string(' ', Math.Max(0, size));
     }
 
-    public string BlankLine(int length)
-    {
-        return new string(' ', Math.Max(0, length));
-    }
+    public string GetBlankLine(int size) { return BlankLine(size); }
+    public string popHeader(int size) { return BlankLine(size); }
+    public string Line(int size) { return BlankLine(size); }
+    public string omz(int size) { return BlankLine(size); }
 
-    /// <summary>The line the third printer type starts with: selects the printer's smaller font.</summary>
+    /// <summary>A rule over the whole line.</summary>
     public string PriceGroupLine()
     {
-        return Esc + "M" + (char)1;
+        return new string('-', width);
     }
 
-    /// <summary>Reads a numeric print setting; text that is no number gives 0.</summary>
-    public int ParseFontSize(string value)
+    public string ceateHFU() { return PriceGroupLine(); }
+
+    /// <summary>Adds the text as a line, left-aligned.</summary>
+    public void AddLine(string text, int fontSize)
     {
-        int result;
-        return int.TryParse((value ?? string.Empty).Trim(), out result) ? result : 0;
+        AddLine(text, LineFlags.Left, LineStyle.Normal, fontSize);
     }
 
-    public int ParseTimeMode(string value)
-    {
-        return this.ParseFontSize(value);
-    }
+    public void popHeader(string text, int fontSize) { AddLine(text, fontSize); }
+    public void Line(string text, int fontSize) { AddLine(text, fontSize); }
+    public void omz(string text, int fontSize) { AddLine(text, fontSize); }
 
-    /// <summary>Cuts the text to the length, or pads it with spaces on the right.</summary>
-    public string AlignLeft(string text, int length)
+    /// <summary>Adds the text as a line aligned as the flags say (None keeps it as it is).</summary>
+    public void AddLine(string text, LineFlags flags, LineStyle style, int fontSize)
     {
-        text = text ?? string.Empty;
-        if (length <= 0)
+        switch (flags)
         {
-            return string.Empty;
+            case LineFlags.Left:
+                lines.Add(AlignLeft(text, width));
+                break;
+            case LineFlags.Center:
+                lines.Add(Center(text, width));
+                break;
+            case LineFlags.Right:
+                lines.Add(AlignRight(text, width));
+                break;
+            default:
+                lines.Add(text ?? string.Empty);
+                break;
         }
-        return text.Length >= length ? text.Substring(0, length) : text.PadRight(length);
     }
 
-    /// <summary>Cuts the text to the length, or pads it with spaces on the left.</summary>
-    public string AlignRight(string text, int length)
+    public void popHeader(string text, LineFlags flags, LineStyle style, int fontSize) { AddLine(text, flags, style, fontSize); }
+
+    /// <summary>Adds a rule of the width: dashes, or equals signs with Double.</summary>
+    public void AddRule(int size, LineFlags flags, int fontSize)
     {
-        text = text ?? string.Empty;
-        if (length <= 0)
-        {
-            return string.Empty;
-        }
-        return text.Length >= length ? text.Substring(0, length) : text.PadLeft(length);
+        lines.Add(new string(flags == LineFlags.Double ? '=' : '-', Math.Max(0, size)));
     }
 
+    public void AddSeparator(int size, LineFlags flags, int fontSize) { AddRule(size, flags, fontSize); }
+    public void popHeader(int size, LineFlags flags, int fontSize) { AddRule(size, flags, fontSize); }
+    public void Line(int size, LineFlags flags, int fontSize) { AddRule(size, flags, fontSize); }
+    public void omz(int size, LineFlags flags, int fontSize) { AddRule(size, flags, fontSize); }
+
+    /// <summary>The lines so far.</summary>
     public ArrayList GetLines()
     {
-        return this.lines;
+        return lines;
     }
+
+    public ArrayList auzi() { return GetLines(); }
+    public ArrayList finalResult() { return GetLines(); }
 
     public int LineCount()
     {
-        return this.lines.Count;
+        return lines.Count;
     }
 
-    private string Align(string text, int room, LineFlags flags)
+    public int auzh() { return LineCount(); }
+
+    /// <summary>The font size that the setting's text holds; 0 when it holds no number.</summary>
+    public int ParseFontSize(string text)
     {
-        if (text.Length >= room)
-        {
-            return text;
-        }
-        if (flags == LineFlags.Center)
-        {
-            return new string(' ', (room - text.Length) / 2) + text;
-        }
-        if (flags == LineFlags.Right)
-        {
-            return text.PadLeft(room);
-        }
-        return text;
+        int size;
+        return int.TryParse(text, out size) ? size : 0;
     }
 
-    private static string SizeCommand(int fontSize)
+    /// <summary>The header type that the setting's text holds; 0 when it holds no number.</summary>
+    public int popHeader(string text)
     {
-        if (fontSize == 1)
-        {
-            return Esc + "!" + (char)0x08;
-        }
-        if (fontSize == 2)
-        {
-            return Esc + "!" + (char)0x30;
-        }
-        return string.Empty;
+        return ParseFontSize(text);
     }
 
-    // Other names the callers use for the calls above.
-    public void Clear() { this.Begin(); }
-    public void Line() { this.Begin(); }
-    public void omz() { this.Begin(); }
-    public void popHeader() { this.Begin(); }
-    public void Line(string text, int fontSize) { this.AddLine(text, fontSize); }
-    public void omz(string text, int fontSize) { this.AddLine(text, fontSize); }
-    public void popHeader(string text, int fontSize) { this.AddLine(text, fontSize); }
-    public void popHeader(string text, LineFlags flags, LineStyle style, int fontSize) { this.AddLine(text, flags, style, fontSize); }
-    public void AddSeparator(int length, LineFlags flags, int fontSize) { this.AddRule(length, flags, fontSize); }
-    public void Line(int length, LineFlags flags, int fontSize) { this.AddRule(length, flags, fontSize); }
-    public void omz(int length, LineFlags flags, int fontSize) { this.AddRule(length, flags, fontSize); }
-    public void popHeader(int length, LineFlags flags, int fontSize) { this.AddRule(length, flags, fontSize); }
-    public string GetBlankLine(int length) { return this.BlankLine(length); }
-    public string Line(int length) { return this.BlankLine(length); }
-    public string omz(int length) { return this.BlankLine(length); }
-    public string popHeader(int length) { return this.BlankLine(length); }
-    public string ceateHFU() { return this.PriceGroupLine(); }
-    public int popHeader(string value) { return this.ParseFontSize(value); }
-    public int createSpaceRight(string value) { return this.ParseTimeMode(value); }
-    public string auzl(string text, int length) { return this.AlignLeft(text, length); }
-    public string PadRight(string text, int length) { return this.AlignLeft(text, length); }
-    public string createSpace(string text, int length) { return this.AlignLeft(text, length); }
-    public string ona(string text, int length) { return this.AlignRight(text, length); }
-    public string PadLeft(string text, int length) { return this.AlignRight(text, length); }
-    public string createSpaceRight(string text, int length) { return this.AlignRight(text, length); }
-    public ArrayList auzi() { return this.GetLines(); }
-    public ArrayList finalResult() { return this.GetLines(); }
-    public int auzh() { return this.LineCount(); }
+    /// <summary>The time display of the setting: 1 when it holds 1, else 0.</summary>
+    public int ParseTimeMode(string text)
+    {
+        return ParseFontSize(text) == 1 ? 1 : 0;
+    }
 }

@@ -73,8 +73,8 @@ sealed class OperationRunner
             else
             {
                 DocumentEditorForm documentEditorForm = new DocumentEditorForm(sccode, wflowid);
-                documentEditorForm.PrepareView();
-                iRet = documentEditorForm.ProcessDocument(out pMsg);
+                documentEditorForm.ReloadAll();
+                iRet = documentEditorForm.LoadWithStatus(out pMsg);
                 documentEditorForm.Close();
                 documentEditorForm.Dispose();
             }
@@ -110,8 +110,8 @@ sealed class OperationRunner
         if (wflowid.Equals(DocumentTypes.DocumentEdit6A) || wflowid.Equals(DocumentTypes.DocumentEdit6B))
         {
             DocumentEditForm6 documentEditForm6 = new DocumentEditForm6(sccode, wflowid);
-            documentEditForm6.PrepareView();
-            iRet = documentEditForm6.ProcessDocument(out pMsg);
+            documentEditForm6.PrepareNewRecord();
+            iRet = documentEditForm6.EditRecord(out pMsg);
             documentEditForm6.Close();
             documentEditForm6.Dispose();
             return iRet;
@@ -161,19 +161,19 @@ sealed class OperationRunner
         if (wflowid.Equals(DocumentTypes.CalculationA) || wflowid.Equals(DocumentTypes.CalculationB))
         {
             CalculationForm calculationForm = new CalculationForm(sccode, wflowid);
-            calculationForm.PrepareView();
-            iRet = calculationForm.ProcessDocument(out pMsg);
+            calculationForm.LoadAllRecords();
+            iRet = calculationForm.LoadRecordsReturningCount(out pMsg);
             calculationForm.Close();
             calculationForm.Dispose();
             return iRet;
         }
-        // Uses the same form as CalculationA and CalculationB, but runs ProcessAlternate instead
-        // of ProcessDocument.
+        // Uses the same form as CalculationA and CalculationB, but runs LoadAndReleaseTables instead
+        // of LoadRecordsReturningCount.
         if (wflowid.Equals(DocumentTypes.CalculationC))
         {
             CalculationForm calculationForm = new CalculationForm(sccode, wflowid);
-            calculationForm.PrepareView();
-            iRet = calculationForm.ProcessAlternate(out pMsg);
+            calculationForm.LoadAllRecords();
+            iRet = calculationForm.LoadAndReleaseTables(out pMsg);
             calculationForm.Close();
             calculationForm.Dispose();
             return iRet;
@@ -181,8 +181,8 @@ sealed class OperationRunner
         if (wflowid.Equals(DocumentTypes.EntryEdit5))
         {
             EntryEditForm5 entryEditForm5 = new EntryEditForm5(sccode, wflowid);
-            entryEditForm5.PrepareView();
-            iRet = entryEditForm5.ProcessDocument(out pMsg);
+            entryEditForm5.PrepareNew();
+            iRet = entryEditForm5.Refresh(out pMsg);
             entryEditForm5.Close();
             entryEditForm5.Dispose();
             return iRet;

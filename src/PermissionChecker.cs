@@ -255,4 +255,9 @@ public class PermissionChecker
 
     /// <summary>The printers installed on this computer.</summary>
     public void FillPrinterCombo(ComboBoxEdit combo) { ValueConverter.FillPrinters(combo); }
+
+    /// <summary>Fills the combo with the codes the user may pick: his store.</summary>
+    public void hel(ComboBoxEdit combo) { FillAllowedItems(combo); }
+
+    public bool RequestPermission(string key, AccessLevel level, bool showMessage, out string note) { return HasAccess(key, level, showMessage, out note); }
 }

@@ -156,12 +156,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetAccountAmount(string voucher, string text2, decimal amount3, string account, string accountType, ref RecordWriter3 writer)
+    public decimal GetAccountAmount(string voucher, string text2, decimal amount3, string account, string accountType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public object GetAdjustedLineAmount(string docKey, string text2, int number3, string lineAccount, string kind, ref StreamWriter writer)
+    public decimal GetAdjustedLineAmount(string docKey, string text2, int number3, string lineAccount, string kind, ref StreamWriter writer)
     {
         throw NotInSources();
     }
@@ -171,7 +171,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetBaseUnit(string itemCode)
+    public string GetBaseUnit(string itemCode)
     {
         throw NotInSources();
     }
@@ -186,12 +186,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetCostPrice(string itemCode, string unit, string text3, decimal amount4)
+    public decimal GetCostPrice(string itemCode, string unit, string text3, decimal amount4)
     {
         throw NotInSources();
     }
 
-    public object GetDefaultUnit(string code)
+    public string GetDefaultUnit(string code)
     {
         throw NotInSources();
     }
@@ -201,12 +201,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetLineAmount(string docKey, string text2, int number3, string lineAccount, string kind, ref StreamWriter writer)
+    public decimal GetLineAmount(string docKey, string text2, int number3, string lineAccount, string kind, ref StreamWriter writer)
     {
         throw NotInSources();
     }
 
-    public object GetPresaleAmount(string number, string text2, decimal amount3, string account, string kind, ref RecordWriter3 writer)
+    public decimal GetPresaleAmount(string number, string text2, decimal amount3, string account, string kind, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -221,7 +221,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetProductType(string sproduct)
+    public string GetProductType(string sproduct)
     {
         throw NotInSources();
     }
@@ -231,7 +231,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetUnitConversion(string code, string unit, decimal amount3)
+    public decimal GetUnitConversion(string code, string unit, decimal amount3)
     {
         throw NotInSources();
     }
@@ -726,27 +726,27 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object urh(string documentNumber, string itemCode, string key, string documentType, ref RecordWriter3 writer)
+    public decimal urh(string documentNumber, string itemCode, string key, string documentType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public object urh(string ls_Key, string text2, decimal amount3, string ls_AcCode, string as_Type, ref RecordWriter3 as_Writer)
+    public decimal urh(string ls_Key, string text2, decimal amount3, string ls_AcCode, string as_Type, ref RecordWriter3 as_Writer)
     {
         throw NotInSources();
     }
 
-    public object uri(string as_CoaCode)
+    public decimal uri(string as_CoaCode)
     {
         throw NotInSources();
     }
 
-    public object uri(string key, string type, string text3, ref RecordWriter3 writer)
+    public decimal uri(string key, string type, string text3, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public object uri(string serial, string text2, string text3, string documentType, ref RecordWriter3 writer)
+    public decimal uri(string serial, string text2, string text3, string documentType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -756,7 +756,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object url(string lookupCode)
+    public string url(string lookupCode)
     {
         throw NotInSources();
     }
@@ -883,7 +883,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object ApplyDiscount(decimal price, decimal discount, string note)
+    public decimal ApplyDiscount(decimal price, decimal discount, string note)
     {
         throw NotInSources();
     }
@@ -898,17 +898,17 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object ApplyRate(decimal netAmount, decimal rate, string rateType)
+    public decimal ApplyRate(decimal netAmount, decimal rate, string rateType)
     {
         throw NotInSources();
     }
 
-    public object ApplySurcharge(decimal amount, decimal surchargeValue, string surchargeMode)
+    public decimal ApplySurcharge(decimal amount, decimal surchargeValue, string surchargeMode)
     {
         throw NotInSources();
     }
 
-    public object avga(string newCode, string number, DateTime postDate, string currentMode, string lineMode, string text6, string unit, decimal amount8, string baseUnit, decimal newCost, ref RecordWriter3 writer)
+    public decimal avga(string newCode, string number, DateTime postDate, string currentMode, string lineMode, string text6, string unit, decimal amount8, string baseUnit, decimal newCost, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -918,122 +918,122 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object avgd(string text1)
+    public decimal avgd(string text1)
     {
         throw NotInSources();
     }
 
-    public object avgl(string savedItem, string removedUnit, ref RecordWriter3 updateWriter)
+    public decimal avgl(string savedItem, string removedUnit, ref RecordWriter3 updateWriter)
     {
         throw NotInSources();
     }
 
-    public object avgm(string text1, string text2, ref RecordWriter3 writer)
+    public decimal avgm(string text1, string text2, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public object Calculate(string basePrice, decimal amount, string note)
+    public decimal Calculate(string basePrice, decimal amount, string note)
     {
         throw NotInSources();
     }
 
-    public object CalculateAccountAmount(string documentCode, string text2, decimal amount3, string account, string entryType, ref RecordWriter3 writer)
+    public decimal CalculateAccountAmount(string documentCode, string text2, decimal amount3, string account, string entryType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public object CalculateAmount(string itemCode, string text2, string rateCode, string quantity, string text5, decimal amount6)
+    public decimal CalculateAmount(string itemCode, string text2, string rateCode, string quantity, string text5, decimal amount6)
     {
         throw NotInSources();
     }
 
-    public object CalculateBaseCost(decimal price, decimal amount)
+    public decimal CalculateBaseCost(decimal price, decimal amount)
     {
         throw NotInSources();
     }
 
-    public object CalculateCommission(string text1, out string mode)
+    public decimal CalculateCommission(string text1, out string mode)
     {
         throw NotInSources();
     }
 
-    public object CalculateCommission(decimal amount, string commission, string commissionMode)
+    public decimal CalculateCommission(decimal amount, string commission, string commissionMode)
     {
         throw NotInSources();
     }
 
-    public object CalculateDiscountAmount(decimal discPer, decimal qty, string discStr)
+    public decimal CalculateDiscountAmount(decimal discPer, decimal qty, string discStr)
     {
         throw NotInSources();
     }
 
-    public object CalculateFee(decimal amount, decimal rate, string rateCode)
+    public decimal CalculateFee(decimal amount, decimal rate, string rateCode)
     {
         throw NotInSources();
     }
 
-    public object CalculateLimit(decimal num6, decimal num9)
+    public decimal CalculateLimit(decimal num6, decimal num9)
     {
         throw NotInSources();
     }
 
-    public object CalculateMargin(decimal countQty, decimal receiveQty, string strValue)
+    public decimal CalculateMargin(decimal countQty, decimal receiveQty, string strValue)
     {
         throw NotInSources();
     }
 
-    public object CalculateMarkup(string baseValue, string rate, string markupType)
+    public decimal CalculateMarkup(string baseValue, string rate, string markupType)
     {
         throw NotInSources();
     }
 
-    public object CalculatePrice(string itemCode, string unit, decimal amount3)
+    public decimal CalculatePrice(string itemCode, string unit, decimal amount3)
     {
         throw NotInSources();
     }
 
-    public object CalculatePrice(string itemCode, string secondUnit, string unit, decimal basePrice)
+    public decimal CalculatePrice(string itemCode, string secondUnit, string unit, decimal basePrice)
     {
         throw NotInSources();
     }
 
-    public object CalculatePrice(string code, string text2, string unit, decimal quantity, string text5, decimal amount6)
+    public decimal CalculatePrice(string code, string text2, string unit, decimal quantity, string text5, decimal amount6)
     {
         throw NotInSources();
     }
 
-    public object CalculatePrice(string itemCode, string text2, string unit, decimal quantity, string text5, decimal amount6, string rowKey)
+    public decimal CalculatePrice(string itemCode, string text2, string unit, decimal quantity, string text5, decimal amount6, string rowKey)
     {
         throw NotInSources();
     }
 
-    public object CalculateRatePrice(decimal num3, decimal num, string str5)
+    public decimal CalculateRatePrice(decimal num3, decimal num, string str5)
     {
         throw NotInSources();
     }
 
-    public object CalculateTax(decimal total, decimal taxRate, string taxCode)
+    public decimal CalculateTax(decimal total, decimal taxRate, string taxCode)
     {
         throw NotInSources();
     }
 
-    public object CalculateTotal(string text1)
+    public decimal CalculateTotal(string text1)
     {
         throw NotInSources();
     }
 
-    public object CalculateValue(decimal amount, decimal price, string basis)
+    public decimal CalculateValue(decimal amount, decimal price, string basis)
     {
         throw NotInSources();
     }
 
-    public object CalculateVat(decimal amount, decimal vatRate, string vatCode)
+    public decimal CalculateVat(decimal amount, decimal vatRate, string vatCode)
     {
         throw NotInSources();
     }
 
-    public object CalculateVat(string money, decimal vat, out decimal sumVat, string text4)
+    public decimal CalculateVat(string money, decimal vat, out decimal sumVat, string text4)
     {
         throw NotInSources();
     }
@@ -1058,7 +1058,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object CheckAvailability(string text1, decimal amount2, string rowUnit, string text4, string text5, string dateMode, decimal limitValue)
+    public bool CheckAvailability(string text1, decimal amount2, string rowUnit, string text4, string text5, string dateMode, decimal limitValue)
     {
         throw NotInSources();
     }
@@ -1078,7 +1078,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object CheckQuantity(string code, decimal qty, string unit, string text4, string spec, string dateMode, decimal limit)
+    public bool CheckQuantity(string code, decimal qty, string unit, string text4, string spec, string dateMode, decimal limit)
     {
         throw NotInSources();
     }
@@ -1098,87 +1098,87 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object ComputeAmount(string text1, out string amountBase)
+    public decimal ComputeAmount(string text1, out string amountBase)
     {
         throw NotInSources();
     }
 
-    public object ComputeAmount(decimal netPrice, decimal amount, string amountBase)
+    public decimal ComputeAmount(decimal netPrice, decimal amount, string amountBase)
     {
         throw NotInSources();
     }
 
-    public object ComputeDiscount(string text1, out string vsFrom)
+    public decimal ComputeDiscount(string text1, out string vsFrom)
     {
         throw NotInSources();
     }
 
-    public object ComputeDiscount(decimal vdAmtBfrDisc, decimal vdDiscRate, string vsDiscFrom)
+    public decimal ComputeDiscount(decimal vdAmtBfrDisc, decimal vdDiscRate, string vsDiscFrom)
     {
         throw NotInSources();
     }
 
-    public object ComputeDiscountAmount(decimal lineAmount, decimal rate, string discountCode)
+    public decimal ComputeDiscountAmount(decimal lineAmount, decimal rate, string discountCode)
     {
         throw NotInSources();
     }
 
-    public object ComputeLineAmount(string documentNo, string text2, decimal amount3, string targetName, string docKind, ref RecordWriter3 writer)
+    public decimal ComputeLineAmount(string documentNo, string text2, decimal amount3, string targetName, string docKind, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public object ComputeLineValue(decimal baseValue, string factorValue, string operatorText)
+    public decimal ComputeLineValue(decimal baseValue, string factorValue, string operatorText)
     {
         throw NotInSources();
     }
 
-    public object ComputePrice(string vsItemCode, string vsUnit, string text3, decimal amount4)
+    public decimal ComputePrice(string vsItemCode, string vsUnit, string text3, decimal amount4)
     {
         throw NotInSources();
     }
 
-    public object ComputePrice(string code, string text2, string unit, decimal quantity, string text5, decimal amount6)
+    public decimal ComputePrice(string code, string text2, string unit, decimal quantity, string text5, decimal amount6)
     {
         throw NotInSources();
     }
 
-    public object ComputePrice(string code, string text2, string unit, decimal quantity, string text5, decimal amount6, string group)
+    public decimal ComputePrice(string code, string text2, string unit, decimal quantity, string text5, decimal amount6, string group)
     {
         throw NotInSources();
     }
 
-    public object ComputeRate(string vsItemCode, out string vsDiscFrom)
+    public decimal ComputeRate(string vsItemCode, out string vsDiscFrom)
     {
         throw NotInSources();
     }
 
-    public object ComputeRate(string vsItemCode, string vsItemDesc, decimal amount3)
+    public decimal ComputeRate(string vsItemCode, string vsItemDesc, decimal amount3)
     {
         throw NotInSources();
     }
 
-    public object ComputeRebate(string itemCode, string itemName, decimal amount3)
+    public decimal ComputeRebate(string itemCode, string itemName, decimal amount3)
     {
         throw NotInSources();
     }
 
-    public object ComputeTax(decimal amount, decimal taxRate, string taxCode)
+    public decimal ComputeTax(decimal amount, decimal taxRate, string taxCode)
     {
         throw NotInSources();
     }
 
-    public object ComputeTotalPrice(string itemCode, string itemName, string text3, decimal amount4)
+    public decimal ComputeTotalPrice(string itemCode, string itemName, string text3, decimal amount4)
     {
         throw NotInSources();
     }
 
-    public object ConvertAmount(decimal amount, decimal rate, string currency)
+    public decimal ConvertAmount(decimal amount, decimal rate, string currency)
     {
         throw NotInSources();
     }
 
-    public object ConvertPrice(string itemCode, string itemName, string text3, decimal amount4)
+    public decimal ConvertPrice(string itemCode, string itemName, string text3, decimal amount4)
     {
         throw NotInSources();
     }
@@ -1243,7 +1243,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object ExceedsMaximumSettlement(string text1, decimal tendered, decimal settlement)
+    public bool ExceedsMaximumSettlement(string text1, decimal tendered, decimal settlement)
     {
         throw NotInSources();
     }
@@ -1253,7 +1253,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetCodeDiscount(string text1, out string codeLabel)
+    public decimal GetCodeDiscount(string text1, out string codeLabel)
     {
         throw NotInSources();
     }
@@ -1263,27 +1263,27 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetConversionFactor(string itemCode, string itemName, decimal amount3)
+    public decimal GetConversionFactor(string itemCode, string itemName, decimal amount3)
     {
         throw NotInSources();
     }
 
-    public object GetConversionRate(string itemCode, string unit, decimal amount3)
+    public decimal GetConversionRate(string itemCode, string unit, decimal amount3)
     {
         throw NotInSources();
     }
 
-    public object GetCost(string itemCode, string department, int number3)
+    public decimal GetCost(string itemCode, string department, int number3)
     {
         throw NotInSources();
     }
 
-    public object GetCostPrice(string productCode, string unitCode, decimal amount3, ref string writer)
+    public decimal GetCostPrice(string productCode, string unitCode, decimal amount3, ref string writer)
     {
         throw NotInSources();
     }
 
-    public object GetCustomerRate(string text1, out string rateCode)
+    public decimal GetCustomerRate(string text1, out string rateCode)
     {
         throw NotInSources();
     }
@@ -1293,17 +1293,17 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetDefaultRate(string itemCode, out string rateType)
+    public decimal GetDefaultRate(string itemCode, out string rateType)
     {
         throw NotInSources();
     }
 
-    public object GetDeposit(string text1)
+    public decimal GetDeposit(string text1)
     {
         throw NotInSources();
     }
 
-    public object GetDiscount(string itemCode, out string note)
+    public decimal GetDiscount(string itemCode, out string note)
     {
         throw NotInSources();
     }
@@ -1318,27 +1318,27 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetItemDiscount(string itemCode, out string discountCode)
+    public decimal GetItemDiscount(string itemCode, out string discountCode)
     {
         throw NotInSources();
     }
 
-    public object GetItemRate(string code, out string rateCode)
+    public decimal GetItemRate(string code, out string rateCode)
     {
         throw NotInSources();
     }
 
-    public object GetLimit(string code, string unit, string text3, decimal amount4)
+    public decimal GetLimit(string code, string unit, string text3, decimal amount4)
     {
         throw NotInSources();
     }
 
-    public object GetLineRate(string itemCode, string customerCode, string itemName, decimal quantity, string text5, decimal charge)
+    public decimal GetLineRate(string itemCode, string customerCode, string itemName, decimal quantity, string text5, decimal charge)
     {
         throw NotInSources();
     }
 
-    public object GetLineRate(string itemCode, string text2, string itemName, decimal quantity, string text5, decimal amount6, string discountCode)
+    public decimal GetLineRate(string itemCode, string text2, string itemName, decimal quantity, string text5, decimal amount6, string discountCode)
     {
         throw NotInSources();
     }
@@ -1348,42 +1348,42 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetLineValue(string price, decimal totalQuantity)
+    public decimal GetLineValue(string price, decimal totalQuantity)
     {
         throw NotInSources();
     }
 
-    public object GetMarkupRate(string itemCode, out string markupType)
+    public decimal GetMarkupRate(string itemCode, out string markupType)
     {
         throw NotInSources();
     }
 
-    public object GetMarkupRateByName(string text1, out string currentLabel)
+    public decimal GetMarkupRateByName(string text1, out string currentLabel)
     {
         throw NotInSources();
     }
 
-    public object GetMaxDiscount(string itemCode, string unitCode, string text3, decimal amount4)
+    public decimal GetMaxDiscount(string itemCode, string unitCode, string text3, decimal amount4)
     {
         throw NotInSources();
     }
 
-    public object GetMinimumPrice(string itemCode, string unit, string text3, decimal amount4)
+    public decimal GetMinimumPrice(string itemCode, string unit, string text3, decimal amount4)
     {
         throw NotInSources();
     }
 
-    public object GetPostedTotal(string code, string text2, decimal amount3, string text4, string text5, ref RecordWriter3 writer)
+    public decimal GetPostedTotal(string code, string text2, decimal amount3, string text4, string text5, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public object GetPrice(string itemCode, string unitCode, decimal amount3)
+    public decimal GetPrice(string itemCode, string unitCode, decimal amount3)
     {
         throw NotInSources();
     }
 
-    public object GetPrice(string itemCode, string text2, string unitCode, decimal quantity, string text5, decimal amount6, string priceLevel)
+    public decimal GetPrice(string itemCode, string text2, string unitCode, decimal quantity, string text5, decimal amount6, string priceLevel)
     {
         throw NotInSources();
     }
@@ -1398,32 +1398,32 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetRate(string text1, out string rateType)
+    public decimal GetRate(string text1, out string rateType)
     {
         throw NotInSources();
     }
 
-    public object GetRateByDescription(string text1, out string taxCode)
+    public decimal GetRateByDescription(string text1, out string taxCode)
     {
         throw NotInSources();
     }
 
-    public object GetRateByText(string text1, out string rateCurrency)
+    public decimal GetRateByText(string text1, out string rateCurrency)
     {
         throw NotInSources();
     }
 
-    public object GetRateFromText(string text1, out string taxMode)
+    public decimal GetRateFromText(string text1, out string taxMode)
     {
         throw NotInSources();
     }
 
-    public object GetRatePercentage(string itemCode, string rateCode, decimal amount3)
+    public decimal GetRatePercentage(string itemCode, string rateCode, decimal amount3)
     {
         throw NotInSources();
     }
 
-    public object GetRealPrice(string str, out string str5)
+    public decimal GetRealPrice(string str, out string str5)
     {
         throw NotInSources();
     }
@@ -1433,7 +1433,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetTaxRate(string itemCode, out string taxCode)
+    public decimal GetTaxRate(string itemCode, out string taxCode)
     {
         throw NotInSources();
     }
@@ -1443,32 +1443,32 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object GetUnitPrice(string itemId, string unitId, decimal amount3)
+    public decimal GetUnitPrice(string itemId, string unitId, decimal amount3)
     {
         throw NotInSources();
     }
 
-    public object GetUnitPrice(string code, string unit, string text3, decimal amount4)
+    public decimal GetUnitPrice(string code, string unit, string text3, decimal amount4)
     {
         throw NotInSources();
     }
 
-    public object GetUnitPrice(string itemCode, string text2, string unit, decimal quantity, string text5, decimal amount6)
+    public decimal GetUnitPrice(string itemCode, string text2, string unit, decimal quantity, string text5, decimal amount6)
     {
         throw NotInSources();
     }
 
-    public object GetUnitPrice(string itemCode, string text2, string unit, decimal quantity, string text5, decimal amount6, string rowPriceMode)
+    public decimal GetUnitPrice(string itemCode, string text2, string unit, decimal quantity, string text5, decimal amount6, string rowPriceMode)
     {
         throw NotInSources();
     }
 
-    public object GetUnitRate(string code, string unit, decimal amount3)
+    public decimal GetUnitRate(string code, string unit, decimal amount3)
     {
         throw NotInSources();
     }
 
-    public object GetUnitRatio(string code, string unit, int number3)
+    public decimal GetUnitRatio(string code, string unit, int number3)
     {
         throw NotInSources();
     }
@@ -1493,12 +1493,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object ParsePercentage(string text1, out string str2)
+    public decimal ParsePercentage(string text1, out string str2)
     {
         throw NotInSources();
     }
 
-    public object ParseRate(string text1, out string parsedType)
+    public decimal ParseRate(string text1, out string parsedType)
     {
         throw NotInSources();
     }
@@ -2013,22 +2013,22 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object urf(string oldKey, string documentNo, string text3, string text4, ref RecordWriter3 writer)
+    public decimal urf(string oldKey, string documentNo, string text3, string text4, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public object urf(string code, string text2, decimal amount3, string refNo, string sourceType, ref RecordWriter3 writer)
+    public decimal urf(string code, string text2, decimal amount3, string refNo, string sourceType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public object urf(string lineNo, string docNo, string lineNo3, string docNo4, string itemCode, object quantity, string unitCode, ref RecordWriter3 writer)
+    public decimal urf(string lineNo, string docNo, string lineNo3, string docNo4, string itemCode, object quantity, string unitCode, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public object urf(string text1, string text2, string barcode, string documentNumber, string referenceID, string branchCode, string text7, decimal qty, ref RecordWriter3 writer)
+    public decimal urf(string text1, string text2, string barcode, string documentNumber, string referenceID, string branchCode, string text7, decimal qty, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -2053,7 +2053,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object uri(string documentCode, string text2, decimal amount3, string account, string paymentType, ref RecordWriter3 writer)
+    public decimal uri(string documentCode, string text2, decimal amount3, string account, string paymentType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -2129,6 +2129,821 @@ internal class PriceCalculator3
     }
 
     public void WriteSerialHistory(string serialKey, string text2, string movementKey, string text4, string text5, string documentNo, string documentType, string text8, ref string writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal Calculate(decimal basePrice, decimal amount, string note)
+    {
+        throw NotInSources();
+    }
+
+    public decimal CalculateAmount(string itemCode, string text2, string rateCode, decimal quantity, string text5, decimal amount6)
+    {
+        throw NotInSources();
+    }
+
+    public decimal CalculateCommission(decimal amount, decimal commission, string commissionMode)
+    {
+        throw NotInSources();
+    }
+
+    public decimal CalculateMarkup(decimal baseValue, decimal rate, string markupType)
+    {
+        throw NotInSources();
+    }
+
+    public decimal CalculateVat(decimal money, decimal vat, out decimal sumVat, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public void ChangeBalance(string oldItem, string text2, string oldUnit, decimal oldQuantity, decimal oldRate, string text6, string newUnit, decimal amount8, decimal newRate, string lineTarget, bool flag11, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void ChangeCostEntry(string lineId, string documentNo, string newItem, string lineTarget, string text5, decimal oldQuantity, string oldUnit, decimal oldCost, string text9, decimal newQuantity, string newUnit, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void ChangeStockMovement(string sCode2, string sTodBarcode, string sNewCode, string sUnitA, string sourceCode, decimal dOldQty, string sOldProNo, decimal dProID, string text9, decimal dNewQty, string sNewProNo, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public bool CheckQuantity(string code, decimal qty, string unit, string text4, string spec, ValueConverter.EditMode dateMode, decimal limit)
+    {
+        throw NotInSources();
+    }
+
+    public void ClearPostings(string code, string docNo, string docType, PriceCalculator3.PostingKind value4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void ClearSerialStatus(string text1, string itemCode, string productCode, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ComputeLineValue(decimal baseValue, decimal factorValue, string operatorText)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteLine(string lineKey, string text2, string text3, string documentType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteSerialNumbers(string code, string documentType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void DeleteTaxEntries(string code, string documentType, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetAdjustedLineAmount(string docKey, string text2, int number3, string lineAccount, string kind, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetCostPrice(string productCode, string unitCode, decimal amount3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetLineAmount(string docKey, string text2, int number3, string lineAccount, string kind, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetLineValue(decimal price, decimal totalQuantity)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetUnitCost(string itemCode, string unit, decimal amount3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public decimal GetUnitFactor(string item, string unit, int number3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void LinkContractLine(string cardCode, string text2, string text3, string voucherNo, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void LinkSerial(string movementKey, string text2, string text3, string documentNo, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void MoveStock(string oldCode, string previousWarehouse, string oldUnit, decimal oldQuantity, decimal oldFactor, string text6, string newUnit, decimal amount8, decimal newFactor, string group, bool flag11, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void Post(string lineKey, string reference, string previousMethod, string oldTargetCode, decimal oldLineValue, string oldSourceCode, decimal oldNetPrice, decimal oldTaxRate, ref RecordWriter3 writer9)
+    {
+        throw NotInSources();
+    }
+
+    public void Post(string issueReference, string reference, DateTime date3, string documentName, string text5, string text6, decimal amount7, string text8, decimal netPrice, decimal taxRate, decimal fee, ref RecordWriter3 writer12)
+    {
+        throw NotInSources();
+    }
+
+    public void PostAccountEntry(string text1, string documentCode, string savedType, string channelText, string productName, decimal amount6, string unitCode, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostBalanceTransfer(string oldItemCode, string originalBranch, string oldUnit, decimal amount4, decimal oldFactor, string text6, string newUnit, decimal newQty, decimal newFactor, string rowLocation, bool flag11, ref RecordWriter3 upd)
+    {
+        throw NotInSources();
+    }
+
+    public void PostComponentItems(string itemCode, string unitCode, decimal amount3, decimal amount4, decimal amount5, decimal amount6, decimal amount7, string text8, decimal amount9, bool useAverage, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void PostInvoiceStock(string detailKey, string number, string text3, string group, string code, decimal quantity, string unit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostItemTransfer(string lineKey, string sTransNo, string newItemCode, string originalBranch, decimal oldQty, string oldUnit, decimal oldPrice, decimal oldExtra, string text9, decimal newQty, string newUnit, decimal newPrice, decimal newExtra, ref RecordWriter3 upd)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLedgerEntry(string productName, string channelText, string unitCode, decimal amount4, decimal amount, string typeCode, bool flag7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLedgerPair(string productName, string savedType, string unitCode, decimal quantity, decimal amount, string channelText, string unitCode7, decimal amount8, decimal amount9, string typeCode, bool flag11, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, string lineAccount, string documentCode, string item, object quantity, object unit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, string lineDate, string lineType, string lineWarehouse, string lineAccount, RecordWriter3 item, decimal quantity, string unit, decimal factor, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string reference, DateTime date, string docType, string lineAccount, string item, decimal quantity, string unit, decimal price, decimal firstDiscount, decimal secondDiscount, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, DateTime date, string docType, string lineType, string item, object quantity, object unit, object price, decimal netPrice, decimal listPrice, decimal factor, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostPayment(string sTodBarcode, decimal teTotalAmount, DateTime dtSave, string auditModule, int teTransferAmt, string text6, string text7, string text8, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSalesLine(string lineKey, string docNo, DateTime docTime, string documentType, string text5, string text6, decimal amount7, string text8, decimal netPrice, decimal lineDiscount, decimal extraOne, decimal extraTwo, decimal extraThree, decimal headerQuantity, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerial(string lineCode, string docNo, DateTime date, string docType, string lineType, string account, string item, decimal quantity, string unit, decimal factor, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerialCost(string serialKey, string movementKey, string documentNo, DateTime date4, string documentType, string text6, string text7, decimal amount8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerialIn(string serialNo, string itemCode, string voucherNo, string documentNo, string documentType, string warehouse, decimal quantity, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerialMovement(string text1, string text2, string movementKey, string documentNo, string documentType, string text6, decimal amount7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostSerialOut(string serialNo, string voucherNo, string documentNo, DateTime entryDate, string documentType, string warehouse, string itemCode, decimal quantity, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStock(string item, string warehouse, string unit, decimal difference, decimal factor, string group, bool flag7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStock(string code, string docNo, string warehouse, string batchNo, string item, decimal quantity, string unit, RecordWriter3 writer8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockEntry(string lineUnit, string[] lastPartyId, string text3, decimal amount4, decimal unitCost, string text6, bool flag7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockMovement(string accountFrom, string accountTo, string sourceAccount, string documentCode, DateTime date5, string documentType, string text7, string productCode, decimal quantity, string unitCode, decimal unitQuantity, decimal amount12, decimal amount13, string rowKey, decimal costPrice, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockUpdate(string stockRef, string sTransNo, DateTime dt, string locationCode, string text5, string text6, decimal amount7, string text8, decimal itemPrice, decimal itemDiscount, decimal itemTax, decimal newFactor, ref RecordWriter3 upd)
+    {
+        throw NotInSources();
+    }
+
+    public void ReleaseSerial(string itemCode, string serialKey, string rowId, string documentType, string text5, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveDetailEntry(string locationCode, string documentCode, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemoveLinkedEntry(string text1, string documentCode, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RemovePosting(string targetAccount, string documentCode, string postingType, PriceCalculator3.PostingKind value4, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void RepostLine(string lineCode, string docNo, DateTime date, string docType, string lineAccount, string item, decimal quantity, string unit, decimal price, decimal firstDiscount, decimal secondDiscount, decimal factor, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseCostEntry(string removedLineId, string documentNo, string text3, string removedItem, decimal removedQuantity, string removedUnit, decimal removedCost, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void ReverseLine(string savedLineNo, string docNo, string documentType, PriceCalculator3.PostingKind value4, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void SaveCardLine(string text1, string text2, string cardCode, string voucherNo, string documentType, string text6, decimal price, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void SaveServiceLine(string text1, string text2, string cardCode, string voucherId, string voucherNo, string documentType, string text7, decimal price, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateInvoiceStock(string key, string number, string newCode, string group, string previousWarehouse, decimal oldQuantity, string oldUnit, decimal oldPrice, string text9, decimal newQuantity, string newUnit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdatePostingDate(DateTime date1, string sourceAccount, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateSalesLine(string postingKey, string docNo, DateTime docTime, string documentType, string text5, string text6, decimal amount7, string text8, decimal netPrice, decimal lineDiscount, decimal extraOne, decimal extraTwo, decimal extraThree, decimal headerQuantity, decimal newCost, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateStock(string text1, string text2, string oldItem, decimal newQuantity, decimal oldQuantity, int newQuantity6, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(object itemCode, object unit, out decimal num)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string lineId, object documentNo, object branchCode, string accountNo, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string itemCode, object customer, object unit, object quantity, decimal measuringUnit, decimal rate, ref object writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(object lineNo, string docNo, string code, string categoryCode, string location, object itemCode, object quantity, object unitCode, decimal lineAmount, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string lineId, string entryNo, string entryDate, string branchCode, string rowBranch, string oldQty, object oldUnit, string description, object newQty, object cost, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string code, string number, string newUnit, object lineMode, decimal algy, object model, string oldBaseUnit, decimal existingCost, object newRate, object lineUser, string newBaseUnit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string stockLineId, string code, string location, DateTime postingDate, string currentUser, string text6, string text7, decimal amount8, string text9, decimal netPrice, decimal cost, decimal discountPercent, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(decimal lineKey, string entryNumber, string newItemCode, string paymentMode, decimal oldQuantity, string oldUnit, decimal oldNetPrice, decimal oldDiscount, string text9, decimal newQuantity, string newUnit, decimal newNetPrice, decimal newDiscount, ref RecordWriter3 editQuery)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string lineId, string code, string warehouse, string newItem, string[] lastPartyId, decimal oldQuantity, string oldUnit, decimal oldNetPrice, decimal oldCost, string text10, decimal newQuantity, string newUnit, decimal newNetPrice, decimal newCost, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string sBarcode, string text2, string sSubTransId, string sTransId, string locationCode, string text6, ref RecordWriter3 oDb)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string text1, string av, string doc_type, RecordWriter3 model, string trans_cd, decimal amount6, string pickup_sl, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string entryId, string text2, string lineCode, string text4, string documentCode, string branchCode, string text7, decimal amount8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string rowKey, System.Data.DataTable code, string sourceKey, string documentType, string rowType, string text6, string productCode, decimal quantity, string unitCode, decimal conversion, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string ledgerId, string entryNo, DateTime entryDate, string branchCode, string warehouse, string text6, decimal amount7, string text8, decimal netAmount, decimal totalAmount, decimal totalAmountNew, decimal newCost, ref RecordWriter3 updateQuery)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urf(string text1, string text2, string lineNo, string docNo, string documentName, string text6, decimal amount7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteCostEntry(string addedLineId, string documentNo, string text3, string addedTarget, string addedItem, decimal addedQuantity, string addedUnit, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteEntry(string vwCode, string depositAccount, DateTime vwDocTime, string auditModule, decimal depositAmount, string text6, string text7, string text8, ref RecordWriter3 vwUpdate)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteLinkedEntry(string addedLineId, string documentNo, DateTime documentDate, string text4, string addedTarget, string text6, string relinkItem, decimal relinkQuantity, string relinkUnit, decimal addedRate, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteSerialHistory(string serialKey, string text2, string movementKey, string text4, string text5, string documentNo, string documentType, string text8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, string batch, DateTime lineDate, string lineType, string lineAccount, object quantity, object unit, object price, decimal netPrice, decimal listPrice, decimal costPrice, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStock(string code, string docNo, string warehouse, string batchNo, string item, decimal quantity, string unit, bool flag8, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateStock(string text1, string text2, string oldItem, string newQuantity, decimal oldQuantity, string newQuantity6, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string documentNo, object documentNo2, object branchCode, string accountNo, string paymentType)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(object localCab, string localidx, string localidref, string text4, string text5, string text6, string text7, decimal totalppnv, string text9, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string text1, decimal amount2, decimal originalAmount, string text4, bool flag5)
+    {
+        throw NotInSources();
+    }
+
+    public void urf(string text1, string text2, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urf(string itemCode, string unitCode, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urf(string lItemCode, string lCurrency, string text3, int number4)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ure(string text1, string text2, string text3)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ure(decimal lineTotal, string rate, string rateType)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ure(decimal amount1, decimal sql02, string sql23)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string text1, string localidref, string currencyCode, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ure(string netPrice, decimal costPrice, string salesman)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ure(int num, decimal num3, string startTime)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ure(DevExpress.XtraGrid.Columns.GridColumn topuu, string vpro, string vpro3, decimal pr)
+    {
+        throw NotInSources();
+    }
+
+    public void ure(string text1, string av, string text3, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string text1, long ls1, string s5, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ure(string magiamgia, string tiengiamTongHd, out string ma_chietkhau)
+    {
+        throw NotInSources();
+    }
+
+    public decimal ure(string itemCode, string baseUnit, string unit, decimal basePrice)
+    {
+        throw NotInSources();
+    }
+
+    public int ure(string text1, string currentCode, bool flag3)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string text1, string cleanupQuery, string text3, RecordWriter3 writer4, string text5, string text6, bool flag7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, out string rateType)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string sql12, string sql15, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(decimal amount1, string text2, string text3)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string localCab, string localidx, string localidref, string text4, string text5, string text6, string text7, decimal totalppnv, string text9, ref RecordWriter3 sptj)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string documentNumber, string text2, decimal amount3, string accountCode, string chargeType, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string customer, string sizeCode, decimal quantity, string text5, decimal rate, string text7)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string customer, string sizeCode, decimal quantity, string text5, decimal rate)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, decimal quantity, string sizeCode, string text4, string measuringUnit, ValueConverter.EditMode dateMode, decimal amount7)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string customer, string sizeCode, string totalQuantity, string text5, decimal rate)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string goodsId, string modelId, out string goodsCode, out string goodsName, out string goodsSpec, out string goodsUnit)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string code, string text2, string text3, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string code, string number, string newUnit, string lineMode, string algy, decimal amount6, string oldBaseUnit, decimal existingCost, string text9, decimal amount10, string newBaseUnit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string code, string documentId, string algy, RecordWriter3 writer4, string text5, string unitId, string text7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string text1, string text2, string text3, decimal amount4, decimal amount5, decimal amount6, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string text1, decimal difference, string text3, bool flag4)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string unitName, int number3)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string text1, string text2, string text3, decimal amount4, int number5, string text6, ref RecordWriter3 strQuerySer)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string itemCode, string itemName, decimal amount3, decimal amount4, int number5, decimal amount6, ref RecordWriter3 strQuerySer)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string newItemCode, string newItemName, decimal amount3, decimal amount4, string text5, decimal amount6, ref RecordWriter3 updateQuery)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string text1, int number2)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string sStokBarang, string tempItemKode, string text3, string defaultUnit, string text5, string text6, string text7, string text8, string text9, string sKodeBarang, ref RecordWriter3 sq)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string sKodeBarang, string text2, string sStokBarang, string tempItemKode, string defaultUnit, string lMemo, ref RecordWriter3 sq)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(decimal lineAmount, decimal tientra, out decimal lineExtra, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string text1, string docNo, bool flag3)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string documentNumber, ref RecordWriter3 c1)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string text1, string text2, string text3, decimal amount4, decimal amount5, int number6, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(DevExpress.XtraGrid.Columns.GridColumn topuu, string vpro, decimal amount3)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string text1, string empNo, string text3, decimal num5)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string itemName, out string curCode)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string trans_cd, string doc_type, string pickup_sl, RecordWriter3 trans_qty, decimal sell_price, string model, string pickup_sl7, decimal amount8, decimal sell_price9, string unit_cd, bool flag11, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string s2, decimal amount2, ref RecordWriter3 ms)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string text1, string text2, string text3, decimal amount4, string text5, decimal rate, ref RecordWriter3 insertWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string lineId, string code, string text3, string currentUser, string lineUser, string text6, string text7, string text8, string text9, decimal rate, ref RecordWriter3 insertWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string text1, string lastPartyId, string text3, decimal amount4, string text5, string savedUser, bool flag7, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string oldItem, string lastPartyId, string oldUnit, decimal amount4, decimal oldRate, string text6, string newUnit, decimal newQuantity, decimal newRate, string lineUser, RecordWriter3 writer11, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string itemCode, string text2, string unit, decimal quantity, decimal rate, string lineUser, bool flag7, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string text1, string text2, string text3)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string itemCode, string unitCode, decimal amount3, ref RecordWriter3 editQuery)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string referenceId, string tableName, DateTime entryDate, string periodCode, string person, string accountNo, decimal amount, string description, decimal someThing, decimal extraOne, decimal extraTwo)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string ls_Key, string ls_SliNo, string as_GrName, string ls_Kind, string as_CoaCode, decimal amount6, string ls_Unit, ref RecordWriter3 trData)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string text1, string text2, string text3, decimal amount4, string text5, string text6, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string text1, string str, string text3, int num4)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(string price, decimal unitPrice)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(decimal akun, string kode, string[] noTransaksi, string text4, string text5, string text6, string text7, decimal nilaiBersih, string text9, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public int urd(string text1, bool flag2)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string itemCode, string text2, string text3, RecordWriter3 quantity, decimal price, string text6, bool flag7, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(decimal itemPrice, string itemDiscount, out decimal itemAdjustment, string itemCode)
+    {
+        throw NotInSources();
+    }
+
+    public int urg(string localidref, string localkodebrg, string localsn, string companyCode)
+    {
+        throw NotInSources();
+    }
+
+    public void urg(string text1, string text2, string text3, ref RecordWriter3 lp_query)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urg(string itemCode, string unit, string text3, decimal amount4)
+    {
+        throw NotInSources();
+    }
+
+    public bool CheckAvailability(string text1, decimal amount2, string text3, string text4, string text5, ValueConverter.EditMode dateMode, decimal limitValue)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string reference, string docNo, DateTime date, string docType, string batchNo, string item, decimal quantity, string unit, decimal price, int number10, int number11, decimal factor, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, string batch, DateTime lineDate, string lineType, string lineAccount, string text7, decimal amount8, string text9, decimal netPrice, decimal listPrice, decimal costPrice, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, string batch, DateTime lineDate, string lineType, string lineAccount, RecordWriter3 writer7, decimal amount8, string text9, decimal netPrice, decimal listPrice, decimal costPrice, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(object lsAccCode, string text2, string lsClassCode, decimal amount4, string text5, decimal amount6)
+    {
+        throw NotInSources();
+    }
+
+    public decimal urd(decimal amount1, decimal amount2, string text3)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string localCab, string localidx, string localidref, string text4, string text5, decimal amount6, string text7, decimal totalppnv, decimal amount9, ref RecordWriter3 sptj)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string sStokBarang, string tempItemKode, string text3, string defaultUnit, string text5, string text6, string text7, decimal amount8, string text9, string sKodeBarang, ref RecordWriter3 sq)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string lineId, string code, string text3, string currentUser, string lineUser, string text6, string text7, decimal amount8, string text9, decimal rate, ref RecordWriter3 insertWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(decimal akun, string kode, string[] noTransaksi, string text4, string text5, decimal amount6, string text7, decimal nilaiBersih, decimal amount9, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }

@@ -21,7 +21,7 @@ internal sealed class QueryRunner
         Delete,
         Merge,
         StoredProcedure,
-        NonQuery = Text,
+        NonQuery = Merge,
         insert = Insert,
         register = Insert,
         update = Update,
@@ -597,6 +597,8 @@ internal sealed class QueryRunner
     public void _AddCommandText(string sql) { SetSql(sql); }
     public void PrepareQuery(string sql) { SetSql(sql); }
     public void Begin(string sql) { SetSql(sql); }
+    public void Select(string sql) { SetSql(sql); }
+    public void DbPrepare(string sql) { SetSql(sql); }
     public void SetProcedure(string name) { Begin(CommandKind.StoredProcedure, name); }
 
     public void aocl(CommandKind commandKind, string table) { Begin(commandKind, table); }
@@ -605,6 +607,8 @@ internal sealed class QueryRunner
     public void BeginCommand(CommandKind commandKind, string table) { Begin(commandKind, table); }
     public void SetCommand(CommandKind commandKind, string table) { Begin(commandKind, table); }
     public void Set(CommandKind commandKind, string table) { Begin(commandKind, table); }
+    public void AddCommand(CommandKind commandKind, string table) { Begin(commandKind, table); }
+    public void SqlAction(CommandKind commandKind, string table) { Begin(commandKind, table); }
     public void _AddCommandText(CommandKind commandKind, string table) { Begin(commandKind, table); }
 
     public void aocl(string name, object value) { AddParameter(name, value); }
@@ -622,9 +626,13 @@ internal sealed class QueryRunner
     public void Execute(string name, object value) { AddParameter(name, value); }
     public void addArgs(string name, object value) { AddParameter(name, value); }
     public void AddWhere(string name, object value) { AddParameter(name, value); }
+    public void Where(string name, object value) { AddParameter(name, value); }
+    public void DbAddParameter(string name, object value) { AddParameter(name, value); }
     public void AddCondition(string name, object value) { AddParameter(name, value); }
     public void SetKey(string column, object value) { AddWhere(column, "=", value, string.Empty); }
     public void Set(string column, object value) { SetKey(column, value); }
+    public void AddCommand(string column, object value) { SetKey(column, value); }
+    public void SqlActionFilter(string column, object value) { SetKey(column, value); }
 
     public void aocm(string column, object value) { SetValue(column, value); }
     public void aocn(string column, object value) { SetValue(column, value); }
@@ -640,10 +648,13 @@ internal sealed class QueryRunner
     public void SetColumn(string column, object value) { SetValue(column, value); }
     public void _AddField(string column, object value) { SetValue(column, value); }
     public void AddValue(string column, object value) { SetValue(column, value); }
+    public void SqlActionPara(string column, object value) { SetValue(column, value); }
+    public void SqlActionSet(string column, object value) { SetValue(column, value); }
 
     public void aocl(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public void AddCondition(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
     public void _AddWhere(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
+    public void SqlActionFilter(string column, string op, object value, string joiner) { AddWhere(column, op, value, joiner); }
 
     public int aocl(string table, ref DataTable result, bool newTable) { return Fill(table, ref result, newTable); }
     public int aocl(string table, ref DataTable result, out string error, bool newTable) { return Fill(table, ref result, out error, newTable); }
@@ -668,6 +679,7 @@ internal sealed class QueryRunner
     public int GetDataTable(string table, ref DataTable result, bool newTable) { return Fill(table, ref result, newTable); }
     public int doGetDataTable(string table, ref DataTable result, bool newTable) { return Fill(table, ref result, newTable); }
     public int ExecuteTable(string table, ref DataTable result, bool newTable) { return Fill(table, ref result, newTable); }
+    public int DbExecuteQuery(string table, ref DataTable result, bool newTable) { return Fill(table, ref result, newTable); }
 
     public int aocm() { return Execute(); }
     public int aocn() { return Execute(); }
@@ -679,6 +691,9 @@ internal sealed class QueryRunner
     public int execSQL() { return Execute(); }
     public int ExecuteQuery() { return Execute(); }
     public int awbh() { return Execute(); }
+    public int Commit() { return Execute(); }
+    public int SqlExecuteActions() { return Execute(); }
+    public int DbExecuteNoQuery() { return Execute(); }
     public int Execute(out string error) { return ExecuteNonQuery(out error); }
     public int aocl(out string error) { return ExecuteNonQuery(out error); }
     public int Execute(bool unused, out string error) { return ExecuteNonQuery(out error); }
@@ -692,6 +707,7 @@ internal sealed class QueryRunner
     public int CountByField(string table, string column, object value) { return RecordExists(table, column, value); }
     public DataTable awbm(string table, string column, object value) { return SelectWhere(table, column, value); }
     public DataTable SelectByValue(string table, string column, object value) { return SelectWhere(table, column, value); }
+    public DataTable GetRecord(string table, string column, object value) { return SelectWhere(table, column, value); }
     public int CountRows(string table, string column, object value) { return CountWhere(table, column, value); }
     public int awbg(string table) { return TableExists(table); }
 

@@ -548,9 +548,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         }
 
         if (unitCode.Equals("PCS")) {
-            this.expiryColumn.Enabled = true;
+            this.expiryColumn.OptionsColumn.AllowEdit = true;
         } else {
-            this.expiryColumn.Enabled = false;
+            this.expiryColumn.OptionsColumn.AllowEdit = false;
         }
 
         // isChanged marks a pending recalculation; it runs once here and is then cleared.

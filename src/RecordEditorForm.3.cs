@@ -38,7 +38,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
             UnitCombo.Enabled = true;
             AmountText.Enabled = true;
             // In INISIALISASI mode the target and profile lookups stay locked even for this kind.
-            if (AppSettings.CurrentMode == AppSettings.DisplayMode.INISIALISASI) {
+            if (AppSettings.CurrentDisplayMode == AppSettings.DisplayMode.INISIALISASI) {
                 TargetLookup.Enabled = false;
                 ProfileLookup.Enabled = false;
             } else {

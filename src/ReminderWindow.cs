@@ -1,5 +1,8 @@
-using System.Windows.Forms;
-
-public partial class ReminderWindow : Form
+/// <summary>The reminder window as the alert monitor opens it (see ReminderForm).</summary>
+public class ReminderWindow : ReminderForm
 {
+    public ReminderWindow(DatabaseConnection connection)
+        : base(connection)
+    {
+    }
 }

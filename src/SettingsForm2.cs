@@ -10,6 +10,7 @@ using DevExpress.XtraTab;
 public sealed partial class SettingsForm2 : XtraForm
 {
     private QueryRunner queryRunner;
+    private QueryRunner ReportWriter = new QueryRunner(ConfigValues.Session);
     private AppDataService appDataService;
     private PriceCalculator3 priceCalculator;
     /// <summary>

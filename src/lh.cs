@@ -380,7 +380,7 @@ internal sealed class IntPtrVariant : ValueBase
 public sealed class StatusForm : DevExpress.XtraEditors.XtraForm
 {
     private DataRefresher refresher;
-    private Owner owner;
+    private System.Windows.Forms.Form owner;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.ContextMenuStrip contextMenu;
     private System.Windows.Forms.ToolStripMenuItem menuOpenPath;

@@ -735,7 +735,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
     /// rule. Each of the four amounts follows the same mode rules on its own. Modes 0 and 5 keep
     /// whatever amount the field already holds. Mode 2 works from the amount due. Mode 4 works from
     /// the gross amount less the discount value. Mode 1 sums a rate over the item rows, and mode 3
-    /// sums CalculateItemCharge over the item rows. Any other mode leaves the amount at zero.
+    /// sums LookupRate over the item rows. Any other mode leaves the amount at zero.
     /// </summary>
     private void ComputeTotals()
     {
@@ -912,23 +912,23 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     this.chargeAmount += this.chargeBase * ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]);
                 }
             }
-            // Mode 3 hands each row's two text keys and one amount to CalculateItemCharge and adds
+            // Mode 3 hands each row's two text keys and one amount to LookupRate and adds
             // up the results, whatever the percent flag is.
             if (this.discountMode == 3)
             {
-                this.discountAmount += this.CalculateItemCharge(ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToText(row[StringTable.Get(1114663403)]), ValueConverter.ToDecimal(row[StringTable.Get(1114679962)]));
+                this.discountAmount += this.LookupRate(ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToText(row[StringTable.Get(1114663403)]), ValueConverter.ToDecimal(row[StringTable.Get(1114679962)]));
             }
             if (this.taxMode == 3)
             {
-                this.taxAmount += this.CalculateItemCharge(ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToText(row[StringTable.Get(1114663403)]), ValueConverter.ToDecimal(row[StringTable.Get(1114679962)]));
+                this.taxAmount += this.LookupRate(ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToText(row[StringTable.Get(1114663403)]), ValueConverter.ToDecimal(row[StringTable.Get(1114679962)]));
             }
             if (this.feeMode == 3)
             {
-                this.feeAmount += this.CalculateItemCharge(ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToText(row[StringTable.Get(1114663403)]), ValueConverter.ToDecimal(row[StringTable.Get(1114679962)]));
+                this.feeAmount += this.LookupRate(ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToText(row[StringTable.Get(1114663403)]), ValueConverter.ToDecimal(row[StringTable.Get(1114679962)]));
             }
             if (this.chargeMode == 3)
             {
-                this.chargeAmount += this.CalculateItemCharge(ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToText(row[StringTable.Get(1114663403)]), ValueConverter.ToDecimal(row[StringTable.Get(1114679962)]));
+                this.chargeAmount += this.LookupRate(ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToText(row[StringTable.Get(1114663403)]), ValueConverter.ToDecimal(row[StringTable.Get(1114679962)]));
             }
         }
         // A rule with no code always ends at zero, whatever its mode produced. This is the final

@@ -215,7 +215,7 @@ using DevExpress.XtraEditors;
                     // -1 with nothing sent to the writer.
                     if(ValueConverter.aopc(table))
                     {
-                        string periodMsg=LedgerService.afkp(detailsTable,postDate);
+                        string periodMsg=LedgerService.afkp(taxDetailTable,postDate);
                         if(periodMsg!=string.Empty)
                         {
                             msg=periodMsg;
@@ -519,7 +519,7 @@ using DevExpress.XtraEditors;
                     postDate=new DateTime(dateEdit.DateTime.Year,dateEdit.DateTime.Month,dateEdit.DateTime.Day,dateEdit.DateTime.Hour,dateEdit.DateTime.Minute,dateEdit.DateTime.Second);
                     if(ValueConverter.aopc(table))
                     {
-                        string dateMsg=LedgerService.afkp(detailsTable,postDate);
+                        string dateMsg=LedgerService.afkp(taxDetailTable,postDate);
                         if(dateMsg!=string.Empty)
                         {
                             msg=dateMsg;

@@ -11,6 +11,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using NPOI.SS.UserModel;
@@ -90,6 +91,8 @@ namespace DevExpress.XtraGrid.Views.Base
                 foreach (PropertyDescriptor pd in properties)
                     Columns.Add(new GridColumn { FieldName = pd.Name, Name = "col" + pd.Name, VisibleIndex = index++ });
             }
+            // As in the real grid, the first shown column has the focus until another gets it.
+            if (focusedColumn == null || !focusedColumn.Visible) focusedColumn = VisibleColumns.FirstOrDefault();
             int previous = focusedRowHandle;
             focusedRowHandle = GridControl.InvalidRowHandle;
             BuildRows();
@@ -624,10 +627,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
         // ---- display text and export ----
 
-        /// <summary>The text a cell shows: the value in the column's display format.</summary>
-        internal string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        /// <summary>The text a cell shows: the value in the column's display format, else as its editor shows it.</summary>
+        internal string GetRowCellDisplayText(int rowHandle, GridColumn column) =>
+            column == null ? string.Empty : GetRowCellDisplayText(rowHandle, column, column.ColumnEdit);
+
+        internal string GetRowCellDisplayText(int rowHandle, GridColumn column, RepositoryItem editor)
         {
-            return column == null ? string.Empty : column.DisplayFormat.GetDisplayText(GetRowCellValue(rowHandle, column));
+            object value = GetRowCellValue(rowHandle, column);
+            if (editor != null && column.DisplayFormat.FormatType == DevExpress.Utils.FormatType.None)
+                return editor.GetDisplayText(value);
+            return column.DisplayFormat.GetDisplayText(value);
         }
 
         public void ExportToXlsx(string filePath) => Export(new XSSFWorkbook(), filePath);

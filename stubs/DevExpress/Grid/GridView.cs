@@ -131,9 +131,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 table.Columns.Clear();
+                table.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
                 foreach (GridColumn column in VisibleColumns)
                 {
-                    DataGridViewColumn shown = GetFieldType(column) == typeof(bool) || column.ColumnEdit is RepositoryItemCheckEdit
+                    DataGridViewColumn shown = GetFieldType(column) == typeof(bool)
                         ? (DataGridViewColumn)new DataGridViewCheckBoxColumn()
                         : new DataGridViewTextBoxColumn();
                     shown.Name = column.Name;
@@ -148,7 +149,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 table.SelectionMode = FocusRectStyle == DrawFocusRectStyle.RowFocus
                     || OptionsSelection.MultiSelect && OptionsSelection.MultiSelectMode == GridMultiSelectMode.RowSelect
                     ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.CellSelect;
-                table.ReadOnly = !OptionsBehavior.Editable || OptionsBehavior.ReadOnly;
                 table.AutoSizeColumnsMode = OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
                 table.AllowUserToOrderColumns = true;
                 table.StandardTab = !OptionsNavigation.UseTabKey;
@@ -263,7 +263,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void OnCellValueNeeded(object sender, DataGridViewCellValueEventArgs e)
         {
             if (!IsActive) return;
-            e.Value = GetRowCellValue(HandleOf(e.RowIndex), ColumnOf(e.ColumnIndex));
+            object value = GetRowCellValue(HandleOf(e.RowIndex), ColumnOf(e.ColumnIndex));
+            if (table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && !(value is bool)) value = false;
+            e.Value = value;
         }
 
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -272,9 +274,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             int handle = HandleOf(e.RowIndex);
             GridColumn column = ColumnOf(e.ColumnIndex);
             if (column == null) return;
+            RepositoryItem editor = GetCellEditor(handle, column);
             if (!(table.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
             {
-                e.Value = GetRowCellDisplayText(handle, column);
+                e.Value = GetRowCellDisplayText(handle, column, editor);
                 e.FormattingApplied = true;
             }
             if (column.AppearanceCell.Options.UseBackColor) e.CellStyle.BackColor = column.AppearanceCell.BackColor;
@@ -289,8 +292,20 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void OnCellParsing(object sender, DataGridViewCellParsingEventArgs e)
         {
             if (!IsActive) return;
-            e.Value = ConvertValue(e.Value, GetFieldType(ColumnOf(e.ColumnIndex)), false);
+            e.Value = ParseEntered(ColumnOf(e.ColumnIndex), e.Value);
             e.ParsingApplied = true;
+        }
+
+        /// <summary>The value of typed text: of the field's type; in a lookup column, the key of the row shown so.</summary>
+        private object ParseEntered(GridColumn column, object value)
+        {
+            if (column?.ColumnEdit is RepositoryItemLookUpEditBase lookUp && value is string text)
+            {
+                foreach (object row in lookUp.GetRows())
+                    if (string.Equals(Convert.ToString(lookUp.GetRowDisplayValue(row)), text, StringComparison.CurrentCultureIgnoreCase))
+                        return ConvertValue(lookUp.GetRowValue(row), GetFieldType(column), false);
+            }
+            return ConvertValue(value, GetFieldType(column), false);
         }
 
         private void OnCellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -304,23 +319,28 @@ namespace DevExpress.XtraGrid.Views.Grid
                 e.Cancel = true;
                 return;
             }
-            if (CustomRowCellEdit != null)
+            RepositoryItem editor = GetCellEditor(handle, column);
+            if (editor != null && editor.ReadOnly)
             {
-                CustomRowCellEditEventArgs edit = new CustomRowCellEditEventArgs(handle, column, GetRowCellValue(handle, column), column.ColumnEdit);
-                CustomRowCellEdit(this, edit);
-                if (edit.RepositoryItem != null && edit.RepositoryItem.ReadOnly)
-                {
-                    e.Cancel = true;
-                    return;
-                }
+                e.Cancel = true;
+                return;
             }
             if (handle == GridControl.NewItemRowHandle && !HasPendingNewRow) AddNewRow();
+        }
+
+        /// <summary>The editor of one cell: the column's, or the one a CustomRowCellEdit handler chooses.</summary>
+        private RepositoryItem GetCellEditor(int rowHandle, GridColumn column)
+        {
+            if (CustomRowCellEdit == null) return column.ColumnEdit;
+            CustomRowCellEditEventArgs e = new CustomRowCellEditEventArgs(rowHandle, column, GetRowCellValue(rowHandle, column), column.ColumnEdit);
+            CustomRowCellEdit(this, e);
+            return e.RepositoryItem;
         }
 
         private void OnCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             if (!IsActive || syncing || !table.IsCurrentCellInEditMode) return;
-            object value = ConvertValue(e.FormattedValue, GetFieldType(ColumnOf(e.ColumnIndex)), false);
+            object value = ParseEntered(ColumnOf(e.ColumnIndex), e.FormattedValue);
             DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs check = RaiseValidatingEditor(value);
             table.Rows[e.RowIndex].ErrorText = check.Valid ? string.Empty : check.ErrorText;
             if (!check.Valid)

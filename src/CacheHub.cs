@@ -1,0 +1,44 @@
+using System.Collections;
+using System.Collections.Generic;
+
+/// <summary>
+/// The shared look-up tables of codes, names and rates that the data service reads, and the calls
+/// that drop them after the users or the codes changed, so that the next load reads them again.
+/// </summary>
+internal sealed class CacheHub
+{
+    private static readonly CacheHub instance = new CacheHub();
+
+    public static Dictionary<string, string> lfe = new Dictionary<string, string>();
+    public static Dictionary<string, byte> lff = new Dictionary<string, byte>();
+    public static Dictionary<string, decimal> lfg = new Dictionary<string, decimal>();
+    public static Dictionary<string, string> lfh = new Dictionary<string, string>();
+    public static Dictionary<string, string> lfi = new Dictionary<string, string>();
+    public static Dictionary<string, string> lfj = new Dictionary<string, string>();
+    public static Dictionary<string, string> lfk = new Dictionary<string, string>();
+    public static Dictionary<string, string> lfl = new Dictionary<string, string>();
+    public static Dictionary<string, string> lfm = new Dictionary<string, string>();
+    public static Dictionary<string, string> lfn = new Dictionary<string, string>();
+    public static Dictionary<string, string> lfo = new Dictionary<string, string>();
+    public static Dictionary<string, string> lfp = new Dictionary<string, string>();
+    public static Dictionary<string, decimal> lfq = new Dictionary<string, decimal>();
+    public static Dictionary<string, string> lfr = new Dictionary<string, string>();
+    public static Dictionary<string, string> lfs = new Dictionary<string, string>();
+
+    public static CacheHub GetInstance() { return instance; }
+    public static CacheHub lgf() { return instance; }
+
+    /// <summary>Drops every cached table.</summary>
+    public void Refresh()
+    {
+        foreach (IDictionary table in new IDictionary[] { lfe, lff, lfg, lfh, lfi, lfj, lfk, lfl, lfm, lfn, lfo, lfp, lfq, lfr, lfs })
+        {
+            table.Clear();
+        }
+    }
+
+    public void RefreshUsers() { Refresh(); }
+    public void lhc() { Refresh(); }
+    public void lgs() { Refresh(); }
+    public void Reload() { Refresh(); }
+}
