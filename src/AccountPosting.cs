@@ -17,11 +17,6 @@ internal static class AccountPosting
         throw NotInSources();
     }
 
-    public static void ApplyPromotions(string itemCode, string customerCode, string unitCode, DateTime date4, decimal price, ref decimal discount1, ref RecordWriter3 discount2, ref RecordWriter3 discount3, ref RecordWriter3 discount4, string priceGroup)
-    {
-        throw NotInSources();
-    }
-
     public static void CalculateLineValues(string itemCode, string documentType, string unit, DateTime date4, decimal price, ref decimal amount1, ref decimal amount2, ref decimal amount3, ref decimal amount4, string priceGroup)
     {
         throw NotInSources();
@@ -29,40 +24,10 @@ internal static class AccountPosting
 
     public static string CheckBelowCost(decimal price, decimal cost, bool flag3)
     {
-        throw NotInSources();
-    }
-
-    public static void ConfigureLookup(string customerCodeEdit, string text2)
-    {
-        throw NotInSources();
-    }
-
-    public static void FillLookup(string warehouseLookup, string text2)
-    {
-        throw NotInSources();
-    }
-
-    public static void FillUnits(string repositoryCombo, string itemCode)
-    {
-        throw NotInSources();
-    }
-
-    public static object GetAccountType(string text1)
-    {
-        throw NotInSources();
-    }
-
-    public static void GetAccountTypePrice(string text1, ref decimal price, ref RecordWriter3 productpackage, ref RecordWriter3 vendorName, ref RecordWriter3 taxCode, ref RecordWriter3 productpackage6)
-    {
-        throw NotInSources();
+        return price < cost ? price.ToString("n" + AppSettings.PriceDecimals) + " < " + cost.ToString("n" + AppSettings.PriceDecimals) : string.Empty;
     }
 
     public static decimal GetCreditLimit(string text1)
-    {
-        throw NotInSources();
-    }
-
-    public static void GetDiscounts(string text1, string itemCode, out string discountSource, out decimal discount1, out string discount2, out string discount3, out string discount4)
     {
         throw NotInSources();
     }
@@ -109,12 +74,7 @@ internal static class AccountPosting
 
     public static string ValidateMarkup(decimal validmarkup, decimal validprice, bool flag3)
     {
-        throw NotInSources();
-    }
-
-    public static string ValidatePostingDate(string entryRowsTable, DateTime saveTime)
-    {
-        throw NotInSources();
+        return validprice < validmarkup ? validprice.ToString("n" + AppSettings.PriceDecimals) + " < " + validmarkup.ToString("n" + AppSettings.PriceDecimals) : string.Empty;
     }
 
     public static void ApplyPromotions(string itemCode, string customerCode, string unitCode, DateTime date4, decimal price, ref decimal discount1, ref decimal discount2, ref decimal discount3, ref decimal discount4, string priceGroup)
@@ -148,6 +108,11 @@ internal static class AccountPosting
     }
 
     public static string ValidatePostingDate(System.Data.DataTable entryRowsTable, DateTime saveTime)
+    {
+        throw NotInSources();
+    }
+
+    public static object GetAccountType(string text1)
     {
         throw NotInSources();
     }

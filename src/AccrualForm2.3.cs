@@ -196,7 +196,7 @@ partial class AccrualForm2
         {
             // An unmapped ledger account stops the save before the transaction is built, so the
             // voucher is never posted against a blank account. Batch mode skips this check.
-            string missingAccount = formatter.FindMissingAccount(entries, StringTable.Get(1114913686));
+            string missingAccount = formatter.ValidateRowsAlt(entries, StringTable.Get(1114913686));
             if (!string.IsNullOrEmpty(missingAccount))
             {
                 returnstr = StringTable.Get(1115474245) + missingAccount + StringTable.Get(1115474294);
@@ -482,7 +482,7 @@ partial class AccrualForm2
             // The voucher takes ten account, amount and side slots. Slots the document does not
             // use are passed empty with zero, so adding an account means filling a spare slot
             // rather than changing the signature.
-            ledgerPoster.PostVoucher(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
+            ledgerPoster.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
                 discountAccount, discountAmt, StringTable.Get(1114675130), 0,
                 vatAccount, vatAmt, StringTable.Get(1114675178), 0,
                 roundingAccount, roundingAmount, StringTable.Get(1114675130), 0,
@@ -544,7 +544,7 @@ partial class AccrualForm2
                 RefreshOpenReports();
                 if (!isBatchMode)
                 {
-                    ValueConverter.ActivateForm(UiHelper.MainForm);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 ret = 0;
             }
@@ -1019,7 +1019,7 @@ partial class AccrualForm2
 
             // The previous voucher is deleted and a fresh one posted, rather than updated in
             // place.
-            ledgerPoster.DeleteVoucher(savedDocumentNumber, ref jhctrl);
+            ledgerPoster.WriteHeader(savedDocumentNumber, ref jhctrl);
 
             if (actionCombo.Text.Equals(StringTable.Get(1115022791)) && AppSettings.RegionCode.Equals(StringTable.Get(1114669486)))
             {
@@ -1037,7 +1037,7 @@ partial class AccrualForm2
             }
             PostLedgerLines(ref jhctrl, referenceText, StringTable.Get(1114927652), StringTable.Get(1114675130), currDateTime);
 
-            ledgerPoster.PostVoucher(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
+            ledgerPoster.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
                 discountAccount, discountAmt, StringTable.Get(1114675130), 0,
                 vatAccount, vatAmt, StringTable.Get(1114675178), 0,
                 roundingAccount, roundingAmount, StringTable.Get(1114675130), 0,
@@ -1097,7 +1097,7 @@ partial class AccrualForm2
                 }
                 if (!isBatchMode)
                 {
-                    ValueConverter.ActivateForm(UiHelper.MainForm);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 if (!isBatchMode)
                 {

@@ -291,7 +291,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				{
 					// For this kind, the account comes from the company's document type instead of
 					// from the row.
-					accountCode = JournalWriter3.ajzk(DocumentTypes.agad(this.companyCode));
+					accountCode = JournalWriter3.ResolveCodeName(DocumentTypes.agad(this.companyCode));
 				}
 				// Only positive amounts are posted. Zero and negative rows are skipped and do not
 				// advance postingSequence.
@@ -306,12 +306,12 @@ public sealed partial class AccrualForm2 : XtraForm
 					}
 					if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
 					{
-						accountCode = this.ledgerPoster.ajzn(this.itemCountCombo.EditValue.ToString());
+						accountCode = this.ledgerPoster.QueryRelatedString(this.itemCountCombo.EditValue.ToString());
 					}
 					// postingSequence is a field, so numbering continues across calls within one
 					// save. Each posted line gets the next number.
 					this.postingSequence++;
-					this.ledgerPoster.ajzj(accountCode, amount, reference, this.postingSequence, documentNo, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(this.userEdit.EditValue), Convert.ToString(this.codeCombo.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.ajzc, string.Empty, ref writer);
+					this.ledgerPoster.ajzj(accountCode, amount, reference, this.postingSequence, documentNo, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(this.userEdit.EditValue), Convert.ToString(this.codeCombo.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyOne, string.Empty, ref writer);
 				}
 			}
 		}

@@ -473,7 +473,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
                 this.ResetForm();
                 ((System.Windows.Forms.Control)this.primaryButton).Text = StringTable.GetString(1114684971);
                 this.SetEditable(true);
-                ValueConverter.SetUiState(UiHelper.ReadOnlyState);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -494,14 +494,14 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         // A new writer is created on every reset, so the account codes are always reread rather
         // than kept from the previous document.
         this.ledgerPoster = new JournalWriter3();
-        this.accountCode1 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687644));
-        this.accountCode2 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687721));
-        this.accountCode3 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687698));
-        this.accountCode4 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687629));
-        this.accountCode5 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687664));
-        this.accountCode6 = this.ledgerPoster.ReadValue(StringTable.GetString(1114687685));
-        this.accountCode7 = this.ledgerPoster.ReadValue(StringTable.GetString(1114690989));
-        this.accountCode8 = this.ledgerPoster.ReadValue(StringTable.GetString(1114688346));
+        this.accountCode1 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114687644));
+        this.accountCode2 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114687721));
+        this.accountCode3 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114687698));
+        this.accountCode4 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114687629));
+        this.accountCode5 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114687664));
+        this.accountCode6 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114687685));
+        this.accountCode7 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114690989));
+        this.accountCode8 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114688346));
         ((System.Windows.Forms.Control)this.numberEdit).Text = string.Empty;
         this.userEdit.EditValue = AppSettings.CurrentUser;
         // The date source depends on the date field's current read-only state. That state is left
@@ -535,7 +535,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.logoEdit.Image = null;
         ((System.Windows.Forms.Control)this.accountLookUp).Enabled = true;
         ((System.Windows.Forms.Control)this.saveButton).Enabled = true;
-        ValueConverter.SetUiState(UiHelper.EditState);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         // FillByMode reports through isCountEnabled whether the count combo applies in the current
         // mode.
         this.dataService.FillByMode(this.itemCountCombo, this.editMode, out this.isCountEnabled);

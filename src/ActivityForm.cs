@@ -230,17 +230,17 @@ public sealed partial class ActivityForm : XtraForm
         {
             // Managers and Administrators load the lookups with false as the last argument. Every
             // other role, including any role not named here, takes the else branch with true.
-            lookupLoader.LoadLookUp(levelOneLookUp, string.Empty, true, false);
-            lookupLoader.LoadLookUp(levelTwoLookUp, string.Empty, true, false);
-            lookupLoader.LoadLookUp(levelThreeLookUp, string.Empty, true, false);
-            lookupLoader.LoadLookUp(levelFourLookUp, string.Empty, true, false);
+            lookupLoader.PopulateLookUpWithFlags(levelOneLookUp, string.Empty, true, false);
+            lookupLoader.PopulateLookUpWithFlags(levelTwoLookUp, string.Empty, true, false);
+            lookupLoader.PopulateLookUpWithFlags(levelThreeLookUp, string.Empty, true, false);
+            lookupLoader.PopulateLookUpWithFlags(levelFourLookUp, string.Empty, true, false);
         }
         else
         {
-            lookupLoader.LoadLookUp(levelOneLookUp, string.Empty, true, true);
-            lookupLoader.LoadLookUp(levelTwoLookUp, string.Empty, true, true);
-            lookupLoader.LoadLookUp(levelThreeLookUp, string.Empty, true, true);
-            lookupLoader.LoadLookUp(levelFourLookUp, string.Empty, true, true);
+            lookupLoader.PopulateLookUpWithFlags(levelOneLookUp, string.Empty, true, true);
+            lookupLoader.PopulateLookUpWithFlags(levelTwoLookUp, string.Empty, true, true);
+            lookupLoader.PopulateLookUpWithFlags(levelThreeLookUp, string.Empty, true, true);
+            lookupLoader.PopulateLookUpWithFlags(levelFourLookUp, string.Empty, true, true);
         }
         // Locking runs only after all four lookups are loaded, so it acts on the lists just
         // filled.

@@ -234,7 +234,7 @@ public sealed class AdjustmentEntryForm : XtraForm
 			this.btnPrint.Enabled = true;
 			this.btnSerial.Enabled = false;
 			this.btnRefresh.Image = Resources.refresh_16;
-			ValueConverter.SetStatus(UiHelper.SavedHint);
+			ValueConverter.SetStatus(UiHelper.LocalizedText18);
 			break;
 		}
 	}
@@ -242,20 +242,20 @@ public sealed class AdjustmentEntryForm : XtraForm
 	{
 		this.journalWriter = new JournalWriter3();
 		this.txtStoreCode.EditValue = AppSettings.DefaultStore;
-		this.lookUpWarehouse.EditValue = this.journalWriter.GetSetting(StringTable.Get(1114688506));
-		this.settingValue = this.journalWriter.GetSetting(StringTable.Get(1114688346));
+		this.lookUpWarehouse.EditValue = this.journalWriter.FindIisValue(StringTable.Get(1114688506));
+		this.settingValue = this.journalWriter.FindIisValue(StringTable.Get(1114688346));
 		this.gridControl.DataSource = null;
 		this.txtUser.EditValue = PermissionChecker.ChildSettings;
-		ValueConverter.SetStatus(UiHelper.DefaultHint);
+		ValueConverter.SetStatus(UiHelper.EmptyText);
 		// Managers and administrators get the unrestricted warehouse list; other users get a
 		// restricted list.
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Manager || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator)
 		{
-			this.journalWriter.FillWarehouseLookUp(this.lookUpWarehouse, string.Empty, true, false);
+			this.journalWriter.PopulateLookUpWithFlags(this.lookUpWarehouse, string.Empty, true, false);
 		}
 		else
 		{
-			this.journalWriter.FillWarehouseLookUp(this.lookUpWarehouse, string.Empty, true, true);
+			this.journalWriter.PopulateLookUpWithFlags(this.lookUpWarehouse, string.Empty, true, true);
 		}
 		this.appDataService.FillLfnCombo(this.cmbGroup);
 		this.cmbGroup.Properties.Items.Add(string.Empty);
@@ -1435,7 +1435,7 @@ public sealed class AdjustmentEntryForm : XtraForm
 				this.ResetForm(false);
 			}
 		}
-		ValueConverter.SetStatus(UiHelper.DefaultHint);
+		ValueConverter.SetStatus(UiHelper.EmptyText);
 	}
 	private void PrepareReportData()
 	{
@@ -1592,7 +1592,7 @@ public sealed class AdjustmentEntryForm : XtraForm
 		// Form-level shortcuts are disabled while the grid has focus; gridControl_KeyDown forwards
 		// keys itself except Delete, which deletes the selected row.
 		base.KeyPreview = false;
-		ValueConverter.SetStatus(UiHelper.GridHint);
+		ValueConverter.SetStatus(UiHelper.LocalizedText32);
 	}
 	private void gridControl_Leave(object sender, EventArgs e)
 	{
@@ -1606,15 +1606,15 @@ public sealed class AdjustmentEntryForm : XtraForm
 	private void lookUpWarehouse_Enter(object sender, EventArgs e)
 	{
 		ValueConverter.SetStatus(UiHelper.WarehouseHint);
-		this.journalWriter.FillWarehouseLookUp(this.lookUpWarehouse, string.Empty, true, false);
+		this.journalWriter.PopulateLookUpWithFlags(this.lookUpWarehouse, string.Empty, true, false);
 	}
 	private void btnDelete_Enter(object sender, EventArgs e)
 	{
-		ValueConverter.SetStatus(UiHelper.ButtonHint);
+		ValueConverter.SetStatus(UiHelper.LocalizedText50);
 	}
 	private void btnSerial_Enter(object sender, EventArgs e)
 	{
-		ValueConverter.SetStatus(UiHelper.ButtonHint);
+		ValueConverter.SetStatus(UiHelper.LocalizedText50);
 	}
 	private void btnSave_Enter(object sender, EventArgs e)
 	{

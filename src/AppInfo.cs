@@ -53,7 +53,7 @@ public static class AppInfo
     /// <summary>The first part of the version.</summary>
     public static string MajorVersion
     {
-        get { return new Version(Application.ProductVersion).Major.ToString(); }
+        get { return Application.ProductVersion.Split('.', '+', '-')[0]; }
     }
 
     /// <summary>The name of this computer.</summary>

@@ -792,7 +792,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 if (!this.skipValidation)
                 {
-                    ValueConverter.SetStatus(UiHelper.ReadyStatus);
+                    ValueConverter.SetStatus(UiHelper.LocalizedText19);
                 }
 
                 result = 0;
@@ -1421,7 +1421,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 if (!this.skipValidation)
                 {
-                    ValueConverter.SetStatus(UiHelper.ReadyStatus);
+                    ValueConverter.SetStatus(UiHelper.LocalizedText19);
                 }
 
                 result = 0;

@@ -96,13 +96,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     if ((AppSettings.UseKindAccount && entryType.Equals(StringTable.Get(1114680627))) ||
                         (companyCode.Equals(DocumentTypes.Default) && entryType.Equals(StringTable.Get(1114680627))))
                     {
-                        account = journalWriter.GetKindAccount(kindEdit.EditValue.ToString());
+                        account = journalWriter.QueryRelatedString(kindEdit.EditValue.ToString());
                     }
 
                     // lineIndex is a form-level counter shared by every WriteEntry call. Each
                     // posted entry gets the next number across all calls.
                     lineIndex++;
-                    journalWriter.WriteEntry(account, postedAmount, description, lineIndex, documentCode, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), journalNo,
+                    journalWriter.WriteDetailLinesA(account, postedAmount, description, lineIndex, documentCode, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), journalNo,
                         System.Convert.ToString(codeEdit2.EditValue), System.Convert.ToString(statusCombo.EditValue),
                         System.Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultSource, string.Empty, ref writer);
                 }
@@ -134,7 +134,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 lineIndex++;
-                journalWriter.WriteEntry(account, amount, description, lineIndex, documentCode, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), journalNo,
+                journalWriter.WriteDetailLinesA(account, amount, description, lineIndex, documentCode, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), journalNo,
                     System.Convert.ToString(codeEdit2.EditValue), System.Convert.ToString(statusCombo.EditValue),
                     System.Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultSource, string.Empty, ref writer);
             }
@@ -248,8 +248,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // Each saved entry is reversed by adding its amount times -1, to both the running
             // balance and the period balance. The two calls must stay paired so the two balances
             // agree.
-            reportService.UpdateBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
-            reportService.UpdatePeriodBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
+            reportService.WriteStatusReport(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
+            reportService.WriteBalanceReport(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
         }
 
         // The command below is sent after the loop, so it receives the account code and amount of
@@ -289,8 +289,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // before the insert and update pass below, so every saved account is settled once.
             if (ValueConverter.FindRowIndex(scheduleTable, StringTable.Get(1115326819), accountCode) == -1)
             {
-                reportService.UpdateBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
-                reportService.UpdatePeriodBalance(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
+                reportService.WriteStatusReport(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
+                reportService.WriteBalanceReport(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
                 writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.Get(1115401695));
                 writer.AddCondition(StringTable.Get(1115378521), StringTable.Get(1114673589), key, StringTable.Get(1114745452));
                 writer.AddCondition(StringTable.Get(1115326819), StringTable.Get(1114673589), accountCode, string.Empty);
@@ -308,8 +308,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // full amount is added to the balances and a new row is inserted.
             if (!TryGetPendingAmount(key, accountCode, ref previousAmount))
             {
-                reportService.UpdateBalance(accountCode, ledgerCode, amount, decimal.Zero, ref writer);
-                reportService.UpdatePeriodBalance(accountCode, ledgerCode, amount, decimal.Zero, ref writer);
+                reportService.WriteStatusReport(accountCode, ledgerCode, amount, decimal.Zero, ref writer);
+                reportService.WriteBalanceReport(accountCode, ledgerCode, amount, decimal.Zero, ref writer);
                 writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.Get(1115401695));
                 writer.AddParameter(StringTable.Get(1115378521), key);
                 writer.AddParameter(StringTable.Get(1115326819), accountCode);
@@ -322,8 +322,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // against a new 200 adds 50, and a new 120 adds -30. The stored row is then
                 // overwritten with the new full amount.
                 difference = amount - previousAmount;
-                reportService.UpdateBalance(accountCode, ledgerCode, difference, decimal.Zero, ref writer);
-                reportService.UpdatePeriodBalance(accountCode, ledgerCode, difference, decimal.Zero, ref writer);
+                reportService.WriteStatusReport(accountCode, ledgerCode, difference, decimal.Zero, ref writer);
+                reportService.WriteBalanceReport(accountCode, ledgerCode, difference, decimal.Zero, ref writer);
                 writer.Begin(RecordWriter3.BatchAction.Update, StringTable.Get(1115401695));
                 writer.AddParameter(StringTable.Get(1115378519), amount);
                 writer.AddCondition(StringTable.Get(1115378521), StringTable.Get(1114673589), key, StringTable.Get(1114745452));

@@ -25,6 +25,15 @@ internal sealed class CacheHub
     public static Dictionary<string, string> lfr = new Dictionary<string, string>();
     public static Dictionary<string, string> lfs = new Dictionary<string, string>();
 
+    private CacheHub()
+    {
+    }
+
+    /// <summary>A hub for a window that reloads the tables over its own connection.</summary>
+    public CacheHub(object connection)
+    {
+    }
+
     public static CacheHub GetInstance() { return instance; }
     public static CacheHub lgf() { return instance; }
 

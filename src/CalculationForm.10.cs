@@ -427,7 +427,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // changed, the history entries are moved to the new number inside the same batch.
                 if (!codeValue.Equals(sTodBarcode))
                 {
-                    historyLogger.RenameDocument(codeValue, sTodBarcode, ref dbExecute);
+                    historyLogger.BuildUpdateCommand(codeValue, sTodBarcode, ref dbExecute);
                 }
 
                 // A -1 here drops the whole queued batch, header included, so nothing from this
@@ -492,7 +492,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // journalLineNo is passed by reference and advanced by the callee. It is then
                 // incremented before each single line below, so line numbers within the document
                 // stay consecutive.
-                recordLoader.PostJournalLines(string.Empty, 0m, string.Empty, ref journalLineNo,
+                recordLoader.WriteEntryLinesWithTax(string.Empty, 0m, string.Empty, ref journalLineNo,
                     tePosValue, dDeliveryFees, StringTable.GetText(1114675130), 0,
                     teDiscGiftVoucherAmount, dDiscount, StringTable.GetText(1114675130), 0,
                     regimeCode, tePointAmt, StringTable.GetText(1114675178), 0,
@@ -508,11 +508,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.DefaultSource, auditModule, ref dbExecute);
                 journalLineNo++;
-                recordLoader.PostJournalLine(teCreditNo, teCreditChangeValue, StringTable.GetText(1114675178), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                recordLoader.WriteDetailLinesA(teCreditNo, teCreditChangeValue, StringTable.GetText(1114675178), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.DefaultSource, string.Empty, ref dbExecute);
                 journalLineNo++;
-                recordLoader.PostJournalLine(descriptionText, dAmount, StringTable.GetText(1114675130), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                recordLoader.WriteDetailLinesA(descriptionText, dAmount, StringTable.GetText(1114675130), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.DefaultSource, string.Empty, ref dbExecute);
 
@@ -524,39 +524,39 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     if (sDiscountCode.Equals(StringTable.GetText(1114680445)))
                     {
                         sReference = string.Empty;
-                        if (recordLoader.RequiresReference(periodCode))
+                        if (recordLoader.ContainsIiwKey(periodCode))
                         {
                             sReference = transferReference;
                         }
                         // The line number is advanced before each entry so that neither entry
                         // reuses a number.
                         journalLineNo++;
-                        recordLoader.PostJournalEntry(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                        recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref dbExecute);
                         journalLineNo++;
                         sReference = string.Empty;
-                        if (recordLoader.RequiresReference(teTotalAmount))
+                        if (recordLoader.ContainsIiwKey(teTotalAmount))
                         {
                             sReference = transferReference;
                         }
-                        recordLoader.PostJournalEntry(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                        recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             teTotalAmount, StringTable.GetText(1114675130), 0m, decDiscountRate,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref dbExecute);
                     }
                     else if (sDiscountCode.Equals(StringTable.GetText(1114674242)))
                     {
                         sReference = string.Empty;
-                        if (recordLoader.RequiresReference(periodCode))
+                        if (recordLoader.ContainsIiwKey(periodCode))
                         {
                             sReference = discountReference;
                         }
                         journalLineNo++;
-                        recordLoader.PostJournalEntry(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                        recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref dbExecute);
                         journalLineNo++;
-                        recordLoader.PostJournalEntry(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                        recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             sDiscountMode, StringTable.GetText(1114675130), 0m, decDiscountRate,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, string.Empty, ref dbExecute);
                     }
@@ -599,7 +599,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     }
                     if (!isExempt)
                     {
-                        ValueConverter.SetStatus(UiHelper.ReadyText);
+                        ValueConverter.SetStatus(UiHelper.LocalizedText19);
                     }
                     nResult = 0;
                 }
@@ -1151,7 +1151,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 }
                 if (!codeValue.Equals(sTodBarcode))
                 {
-                    historyLogger.RenameDocument(codeValue, sTodBarcode, ref _sqlDb);
+                    historyLogger.BuildUpdateCommand(codeValue, sTodBarcode, ref _sqlDb);
                 }
 
                 if (SaveDetailRows(ref _sqlDb) == -1)
@@ -1180,7 +1180,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
                 // The journal stored under the old number is deleted and then rebuilt in full
                 // below, so an edit never posts only the difference.
-                recordLoader.DeleteJournal(codeValue, ref _sqlDb);
+                recordLoader.WriteHeader(codeValue, ref _sqlDb);
 
                 if (typeCombo.Text.Equals(StringTable.GetText(1115022791)))
                 {
@@ -1205,7 +1205,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 AddJournalLine(ref _sqlDb, sJournalDesc, StringTable.GetText(1114689329), StringTable.GetText(1114675178), dtSave);
                 AddJournalLine(ref _sqlDb, sJournalDesc, StringTable.GetText(1114927639), StringTable.GetText(1114675130), dtSave);
                 AddJournalLine(ref _sqlDb, sJournalDesc, StringTable.GetText(1114927692), StringTable.GetText(1114675130), dtSave);
-                recordLoader.PostJournalLines(string.Empty, 0m, string.Empty, ref journalLineNo,
+                recordLoader.WriteEntryLinesWithTax(string.Empty, 0m, string.Empty, ref journalLineNo,
                     tePosValue, dDeliveryFees, StringTable.GetText(1114675130), 0,
                     teDiscGiftVoucherAmount, dDiscount, StringTable.GetText(1114675130), 0,
                     regimeCode, tePointAmt, StringTable.GetText(1114675178), 0,
@@ -1221,11 +1221,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.DefaultSource, auditModule, ref _sqlDb);
                 journalLineNo++;
-                recordLoader.PostJournalLine(teCreditNo, teCreditChangeValue, StringTable.GetText(1114675178), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                recordLoader.WriteDetailLinesA(teCreditNo, teCreditChangeValue, StringTable.GetText(1114675178), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.DefaultSource, string.Empty, ref _sqlDb);
                 journalLineNo++;
-                recordLoader.PostJournalLine(descriptionText, dAmount, StringTable.GetText(1114675130), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                recordLoader.WriteDetailLinesA(descriptionText, dAmount, StringTable.GetText(1114675130), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.DefaultSource, string.Empty, ref _sqlDb);
 
@@ -1234,37 +1234,37 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     if (sDiscountCode.Equals(StringTable.GetText(1114680445)))
                     {
                         sReference = string.Empty;
-                        if (recordLoader.RequiresReference(periodCode))
+                        if (recordLoader.ContainsIiwKey(periodCode))
                         {
                             sReference = transferReference;
                         }
                         journalLineNo++;
-                        recordLoader.PostJournalEntry(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                        recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref _sqlDb);
                         journalLineNo++;
                         sReference = string.Empty;
-                        if (recordLoader.RequiresReference(teTotalAmount))
+                        if (recordLoader.ContainsIiwKey(teTotalAmount))
                         {
                             sReference = transferReference;
                         }
-                        recordLoader.PostJournalEntry(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                        recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             teTotalAmount, StringTable.GetText(1114675130), 0m, decDiscountRate,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref _sqlDb);
                     }
                     else if (sDiscountCode.Equals(StringTable.GetText(1114674242)))
                     {
                         sReference = string.Empty;
-                        if (recordLoader.RequiresReference(periodCode))
+                        if (recordLoader.ContainsIiwKey(periodCode))
                         {
                             sReference = discountReference;
                         }
                         journalLineNo++;
-                        recordLoader.PostJournalEntry(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                        recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref _sqlDb);
                         journalLineNo++;
-                        recordLoader.PostJournalEntry(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                        recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             sDiscountMode, StringTable.GetText(1114675130), 0m, decDiscountRate,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, string.Empty, ref _sqlDb);
                     }
@@ -1301,7 +1301,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     }
                     if (!isExempt)
                     {
-                        ValueConverter.SetStatus(UiHelper.ReadyText);
+                        ValueConverter.SetStatus(UiHelper.LocalizedText19);
                     }
                     if (!isExempt)
                     {

@@ -130,7 +130,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        FooterProvider.ShowPanel(false);
+        FooterProvider.os_show(false);
     }
 
     private void SuppressGridMenu(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)

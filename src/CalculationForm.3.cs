@@ -232,7 +232,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             {
                 // Only the increase over previousCredit is checked against the customer. A result
                 // of 0 or more aborts without a message here.
-                if (validator.CheckCredit(customerLookup.EditValue.ToString(), creditAmount - previousCredit) >= 0)
+                if (validator.ValidateAmount(customerLookup.EditValue.ToString(), creditAmount - previousCredit) >= 0)
                 {
                     return vwResult;
                 }
@@ -567,7 +567,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // moved to the new one.
             if (!codeValue.Equals(vwCode))
             {
-                historyLogger.RenameCode(codeValue, vwCode, ref vwInsert);
+                historyLogger.BuildUpdateCommand(codeValue, vwCode, ref vwInsert);
             }
 
             // A failure here aborts before the commit, so the header and lines built so far are
@@ -634,7 +634,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // One call writes eleven account, amount and side triples, followed by header values
             // shared by all of them. The adjustment amount appears three times: against the
             // adjustment, offset and memo accounts.
-            recordLoader.WriteLedgerSet(string.Empty, decimal.Zero, string.Empty, ref lineCounter,
+            recordLoader.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref lineCounter,
                 commissionAccount, vwCommission, StringTable.Get(1114675130), 0,
                 adjustmentAccount, vwAdjustment, StringTable.Get(1114675178), 0,
                 regimeCode, regimeAmount, StringTable.Get(1114675130), 0,
@@ -654,21 +654,21 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // Every ledger line after WriteLedgerSet takes the next number from the shared
             // lineCounter, which WriteLedgerSet itself advances by reference.
             lineCounter++;
-            recordLoader.WriteLedgerLine(otherAccount, otherAmount, StringTable.Get(1114675178), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
+            recordLoader.WriteDetailLinesA(otherAccount, otherAmount, StringTable.Get(1114675178), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
                 Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwInsert);
             lineCounter++;
-            recordLoader.WriteLedgerLine(descriptionText, vwAmount3, StringTable.Get(1114675130), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
+            recordLoader.WriteDetailLinesA(descriptionText, vwAmount3, StringTable.Get(1114675130), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
                 Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwInsert);
             lineCounter++;
             // The same four-part sum is posted to the cost and stock accounts on opposite sides,
             // so these two lines cancel each other out.
-            recordLoader.WriteLedgerLine(costAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675178), lineCounter, vwCode,
+            recordLoader.WriteDetailLinesA(costAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675178), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
                 Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwInsert);
             lineCounter++;
-            recordLoader.WriteLedgerLine(stockAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675130), lineCounter, vwCode,
+            recordLoader.WriteDetailLinesA(stockAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675130), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
                 Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwInsert);
 
@@ -679,12 +679,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     vwDebit = paymentAmount;
                     vwCredit = decimal.Zero;
                     vwNote = string.Empty;
-                    if (recordLoader.IsNoteAccount(periodCode))
+                    if (recordLoader.ContainsIiwKey(periodCode))
                     {
                         vwNote = creditNote;
                     }
                     lineCounter++;
-                    recordLoader.WriteLedgerEntry(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
+                    recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         periodCode, StringTable.Get(1114675178), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwInsert);
 
@@ -692,11 +692,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     vwCredit = paymentAmount;
                     lineCounter++;
                     vwNote = string.Empty;
-                    if (recordLoader.IsNoteAccount(depositAccount))
+                    if (recordLoader.ContainsIiwKey(depositAccount))
                     {
                         vwNote = creditNote;
                     }
-                    recordLoader.WriteLedgerEntry(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
+                    recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         depositAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwInsert);
                 }
@@ -705,19 +705,19 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     vwDebit = paymentAmount;
                     vwCredit = decimal.Zero;
                     vwNote = string.Empty;
-                    if (recordLoader.IsNoteAccount(periodCode))
+                    if (recordLoader.ContainsIiwKey(periodCode))
                     {
                         vwNote = debitNote;
                     }
                     lineCounter++;
-                    recordLoader.WriteLedgerEntry(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
+                    recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         periodCode, StringTable.Get(1114675178), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwInsert);
 
                     vwDebit = decimal.Zero;
                     vwCredit = paymentAmount;
                     lineCounter++;
-                    recordLoader.WriteLedgerEntry(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
+                    recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         paymentAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.DefaultAction, string.Empty, ref vwInsert);
                 }
@@ -776,7 +776,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 CloseOpenPreviews();
                 if (!isExempt)
                 {
-                    ValueConverter.SetStatus(UiHelper.ReadyStatus);
+                    ValueConverter.SetStatus(UiHelper.LocalizedText19);
                 }
                 vwResult = 0;
             }
@@ -1396,7 +1396,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
             if (!codeValue.Equals(vwCode))
             {
-                historyLogger.RenameCode(codeValue, vwCode, ref vwUpdate);
+                historyLogger.BuildUpdateCommand(codeValue, vwCode, ref vwUpdate);
             }
 
             // The extra lines are rewritten only when some line was removed, changed, added or
@@ -1449,7 +1449,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // All ledger rows filed under the old code are deleted first and then rebuilt below
             // under the current code. This is why a rename or an amount change cannot leave stale
             // ledger lines behind.
-            recordLoader.DeleteLedger(codeValue, ref vwUpdate);
+            recordLoader.WriteHeader(codeValue, ref vwUpdate);
 
             if (typeCombo.Text.Equals(StringTable.Get(1115022791)))
             {
@@ -1480,7 +1480,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 WritePendingItems(ref vwUpdate);
             }
 
-            recordLoader.WriteLedgerSet(string.Empty, decimal.Zero, string.Empty, ref lineCounter,
+            recordLoader.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref lineCounter,
                 commissionAccount, vwCommission, StringTable.Get(1114675130), 0,
                 adjustmentAccount, vwAdjustment, StringTable.Get(1114675178), 0,
                 regimeCode, regimeAmount, StringTable.Get(1114675130), 0,
@@ -1498,19 +1498,19 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
             vwNote = string.Empty;
             lineCounter++;
-            recordLoader.WriteLedgerLine(otherAccount, otherAmount, StringTable.Get(1114675178), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
+            recordLoader.WriteDetailLinesA(otherAccount, otherAmount, StringTable.Get(1114675178), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
                 Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwUpdate);
             lineCounter++;
-            recordLoader.WriteLedgerLine(descriptionText, vwAmount3, StringTable.Get(1114675130), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
+            recordLoader.WriteDetailLinesA(descriptionText, vwAmount3, StringTable.Get(1114675130), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
                 Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwUpdate);
             lineCounter++;
-            recordLoader.WriteLedgerLine(costAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675178), lineCounter, vwCode,
+            recordLoader.WriteDetailLinesA(costAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675178), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
                 Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwUpdate);
             lineCounter++;
-            recordLoader.WriteLedgerLine(stockAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675130), lineCounter, vwCode,
+            recordLoader.WriteDetailLinesA(stockAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675130), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
                 Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwUpdate);
 
@@ -1521,24 +1521,24 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     vwDebit = paymentAmount;
                     vwCredit = decimal.Zero;
                     vwNote = string.Empty;
-                    if (recordLoader.IsNoteAccount(periodCode))
+                    if (recordLoader.ContainsIiwKey(periodCode))
                     {
                         vwNote = creditNote;
                     }
                     lineCounter++;
-                    recordLoader.WriteLedgerEntry(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
+                    recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         periodCode, StringTable.Get(1114675178), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwUpdate);
 
                     vwDebit = decimal.Zero;
                     vwCredit = paymentAmount;
                     vwNote = string.Empty;
-                    if (recordLoader.IsNoteAccount(depositAccount))
+                    if (recordLoader.ContainsIiwKey(depositAccount))
                     {
                         vwNote = creditNote;
                     }
                     lineCounter++;
-                    recordLoader.WriteLedgerEntry(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
+                    recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         depositAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwUpdate);
                 }
@@ -1547,19 +1547,19 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     vwDebit = paymentAmount;
                     vwCredit = decimal.Zero;
                     vwNote = string.Empty;
-                    if (recordLoader.IsNoteAccount(periodCode))
+                    if (recordLoader.ContainsIiwKey(periodCode))
                     {
                         vwNote = debitNote;
                     }
                     lineCounter++;
-                    recordLoader.WriteLedgerEntry(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
+                    recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         periodCode, StringTable.Get(1114675178), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwUpdate);
 
                     vwDebit = decimal.Zero;
                     vwCredit = paymentAmount;
                     lineCounter++;
-                    recordLoader.WriteLedgerEntry(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
+                    recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         paymentAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.DefaultAction, string.Empty, ref vwUpdate);
                 }
@@ -1612,7 +1612,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 if (!isExempt)
                 {
                     CloseOpenPreviews();
-                    ValueConverter.SetStatus(UiHelper.ReadyStatus);
+                    ValueConverter.SetStatus(UiHelper.LocalizedText19);
                     ValueConverter.SetProgress(100);
                 }
                 vwResult = 0;

@@ -331,11 +331,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
           // when aomf is set or under this audit module.
           if ( AppSettings.aomf && chargeType.Equals(StringTable.ains(1114680627)) || auditModule.Equals(DocumentTypes.afyo) && chargeType.Equals(StringTable.ains(1114680627)) )
           {
-            accountCode = recordLoader.ajzn(categoryCombo2.EditValue.ToString());
+            accountCode = recordLoader.QueryRelatedString(categoryCombo2.EditValue.ToString());
           }
 
           lineNumber++;
-          recordLoader.ajzj(accountCode, computedAmount, side, lineNumber, documentNumber, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), note, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.ajzd, string.Empty, ref writer);
+          recordLoader.ajzj(accountCode, computedAmount, side, lineNumber, documentNumber, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), note, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
         }
 
         // The first type's result feeds pendingAmount even when it is zero or negative.
@@ -379,7 +379,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // tax applied.
         amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
         lineNumber++;
-        recordLoader.ajzj(accountCode, amount, side, lineNumber, documentNumber, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), note, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.ajzd, string.Empty, ref writer);
+        recordLoader.ajzj(accountCode, amount, side, lineNumber, documentNumber, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), note, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
       }
     }
   }

@@ -198,7 +198,7 @@ public sealed partial class CalculationForm : XtraForm {
                         // A second notice is shown when the before-tax price is at or below the
                         // minimum, not just flagged by CheckPrice.
                         if (priceBeforeTax <= minimumPrice) {
-                            MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                 }
@@ -349,7 +349,7 @@ public sealed partial class CalculationForm : XtraForm {
                             if (result == DialogResult.OK) {
                                 permitted = accessChecker.CheckPermission(StringTable.Get(1115447175), PermissionChecker.AccessLevel.Default, true);
                                 if (permitted && price <= minimumPrice) {
-                                    result = MessageBox.Show(UiHelper.BelowCostMessage + StringTable.Get(1115447211), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                    result = MessageBox.Show(UiHelper.LocalizedText62 + StringTable.Get(1115447211), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                                     if (result == DialogResult.OK) {
                                         permitted = accessChecker.CheckPermission(StringTable.Get(1115446358), PermissionChecker.AccessLevel.Default, true);
                                     }
@@ -557,7 +557,7 @@ public sealed partial class CalculationForm : XtraForm {
                             if (result == DialogResult.OK) {
                                 permitted = accessChecker.CheckPermission(StringTable.Get(1115447175), PermissionChecker.AccessLevel.Default, true);
                                 if (permitted && price <= minimumPrice) {
-                                    result = MessageBox.Show(UiHelper.BelowCostMessage + StringTable.Get(1115447211), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                    result = MessageBox.Show(UiHelper.LocalizedText62 + StringTable.Get(1115447211), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                                     if (result == DialogResult.OK) {
                                         permitted = accessChecker.CheckPermission(StringTable.Get(1115446358), PermissionChecker.AccessLevel.Default, true);
                                     }
@@ -612,7 +612,7 @@ public sealed partial class CalculationForm : XtraForm {
                             if (result == DialogResult.OK) {
                                 permitted = accessChecker.CheckPermission(StringTable.Get(1115447175), PermissionChecker.AccessLevel.Default, true);
                                 if (permitted && price <= minimumPrice) {
-                                    result = MessageBox.Show(UiHelper.BelowCostMessage + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                    result = MessageBox.Show(UiHelper.LocalizedText62 + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                                     if (result == DialogResult.OK) {
                                         permitted = accessChecker.CheckPermission(StringTable.Get(1115446358), PermissionChecker.AccessLevel.Default, true);
                                     }
@@ -664,7 +664,7 @@ public sealed partial class CalculationForm : XtraForm {
                             if (result == DialogResult.OK) {
                                 permitted = accessChecker.CheckPermission(StringTable.Get(1115447175), PermissionChecker.AccessLevel.Default, true);
                                 if (permitted && price <= minimumPrice) {
-                                    result = MessageBox.Show(UiHelper.BelowCostMessage + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                    result = MessageBox.Show(UiHelper.LocalizedText62 + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                                     if (result == DialogResult.OK) {
                                         permitted = accessChecker.CheckPermission(StringTable.Get(1115446358), PermissionChecker.AccessLevel.Default, true);
                                     }
@@ -716,7 +716,7 @@ public sealed partial class CalculationForm : XtraForm {
                             if (result == DialogResult.OK) {
                                 permitted = accessChecker.CheckPermission(StringTable.Get(1115447175), PermissionChecker.AccessLevel.Default, true);
                                 if (permitted && price <= minimumPrice) {
-                                    result = MessageBox.Show(UiHelper.BelowCostMessage + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                    result = MessageBox.Show(UiHelper.LocalizedText62 + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                                     if (result == DialogResult.OK) {
                                         permitted = accessChecker.CheckPermission(StringTable.Get(1115446358), PermissionChecker.AccessLevel.Default, true);
                                     }
@@ -768,7 +768,7 @@ public sealed partial class CalculationForm : XtraForm {
                             if (result == DialogResult.OK) {
                                 permitted = accessChecker.CheckPermission(StringTable.Get(1115447175), PermissionChecker.AccessLevel.Default, true);
                                 if (permitted && price <= minimumPrice) {
-                                    result = MessageBox.Show(UiHelper.BelowCostMessage + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                    result = MessageBox.Show(UiHelper.LocalizedText62 + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                                     if (result == DialogResult.OK) {
                                         permitted = accessChecker.CheckPermission(StringTable.Get(1115446358), PermissionChecker.AccessLevel.Default, true);
                                     }

@@ -68,7 +68,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         if (itemCode.Equals(string.Empty)) {
             DevExpress.XtraGrid.Columns.GridColumn codeColumn = gridView.Columns[StringTable.Get(1114663675)];
             e.Valid = false;
-            gridView.SetColumnError(codeColumn, UiHelper.ItemNotFoundMessage);
+            gridView.SetColumnError(codeColumn, UiHelper.LocalizedText02);
             SendKeys.Send(StringTable.Get(1114641750));
         }
         // In bulk edit the price type is forced, and for a new row the price is recomputed using
@@ -429,7 +429,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             // An item code can only be entered on a new row. Existing rows reject the change and
             // clear the detail editor's code.
             if (!isNewRow) {
-                e.ErrorText = UiHelper.ItemLockedMessage;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 detailEditor.ClearCode();
                 return;
@@ -486,7 +486,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             } else {
                 SendKeys.Send(StringTable.Get(1114641750));
                 SendKeys.Send(StringTable.Get(1114641750));
-                e.ErrorText = UiHelper.ItemNotFoundMessage;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = (object)(null);
                 e.Valid = false;
             }

@@ -531,12 +531,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             {
                 if (amount1 != 0)
                 {
-                    FooterProvider.Refresh(false);
+                    FooterProvider.os_show(false);
                 }
             }
             else
             {
-                FooterProvider.Refresh(false);
+                FooterProvider.os_show(false);
             }
             if (printInvoice)
             {

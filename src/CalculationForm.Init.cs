@@ -23,26 +23,26 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
         recordLoader = new JournalWriter3();
 
-        priceCaption = recordLoader.GetValue(StringTable.Get(1114690814));
-        priceSource = recordLoader.GetValue(StringTable.Get(1114690762));
-        availablePrice = recordLoader.GetValue(StringTable.Get(1114690588));
-        periodCode = recordLoader.GetValue(StringTable.Get(1114690784));
-        ratePeriod = recordLoader.GetValue(StringTable.Get(1114690722));
+        priceCaption = recordLoader.FindIisValue(StringTable.Get(1114690814));
+        priceSource = recordLoader.FindIisValue(StringTable.Get(1114690762));
+        availablePrice = recordLoader.FindIisValue(StringTable.Get(1114690588));
+        periodCode = recordLoader.FindIisValue(StringTable.Get(1114690784));
+        ratePeriod = recordLoader.FindIisValue(StringTable.Get(1114690722));
         // The second rate period starts as a copy of the first.
         ratePeriod2 = ratePeriod;
-        availablePrice2 = recordLoader.GetValue(StringTable.Get(1114690708));
-        decimalSetting = recordLoader.GetValue(StringTable.Get(1114690560));
-        costDivisor = recordLoader.GetValue(StringTable.Get(1114690612));
-        priceDivisor = recordLoader.GetValue(StringTable.Get(1114690597));
-        mainPrice = recordLoader.GetValue(StringTable.Get(1114690989));
-        mainPrice2 = recordLoader.GetValue(StringTable.Get(1114690903));
-        marginSetting = recordLoader.GetValue(StringTable.Get(1114690745));
-        descriptionText = recordLoader.GetValue(StringTable.Get(1114690916));
-        operationType = recordLoader.GetValue(StringTable.Get(1114688346));
-        operationRuleType = recordLoader.GetValue(StringTable.Get(1114688130));
-        operationRuleValue = recordLoader.GetValue(StringTable.Get(1114688159));
-        defaultCustomerSetting = recordLoader.GetValue(StringTable.Get(1114690070));
-        welcomeMessage = recordLoader.GetValue(StringTable.Get(1114690268));
+        availablePrice2 = recordLoader.FindIisValue(StringTable.Get(1114690708));
+        decimalSetting = recordLoader.FindIisValue(StringTable.Get(1114690560));
+        costDivisor = recordLoader.FindIisValue(StringTable.Get(1114690612));
+        priceDivisor = recordLoader.FindIisValue(StringTable.Get(1114690597));
+        mainPrice = recordLoader.FindIisValue(StringTable.Get(1114690989));
+        mainPrice2 = recordLoader.FindIisValue(StringTable.Get(1114690903));
+        marginSetting = recordLoader.FindIisValue(StringTable.Get(1114690745));
+        descriptionText = recordLoader.FindIisValue(StringTable.Get(1114690916));
+        operationType = recordLoader.FindIisValue(StringTable.Get(1114688346));
+        operationRuleType = recordLoader.FindIisValue(StringTable.Get(1114688130));
+        operationRuleValue = recordLoader.FindIisValue(StringTable.Get(1114688159));
+        defaultCustomerSetting = recordLoader.FindIisValue(StringTable.Get(1114690070));
+        welcomeMessage = recordLoader.FindIisValue(StringTable.Get(1114690268));
 
         lookupPopulator = new LookUpPopulator();
         baseCurrency = lookupPopulator.GetTitle(StringTable.Get(1114650478));
@@ -152,7 +152,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         basisCode = string.Empty;
         basisAmount = 0;
 
-        ValueConverter.FormatPercent(UiHelper.SharedPercentEdit);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
 
         binder.FillCombo(categoryCombo);
         binder.Load(customerLookup, StringTable.Get(1114699693));
@@ -708,7 +708,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadDocumentNumber()
     {
-        ((System.Windows.Forms.Control)codeEdit).Text = historyLogger.GetNextNumber();
+        ((System.Windows.Forms.Control)codeEdit).Text = historyLogger.ReadValue();
         // codeValue must mirror the text in codeEdit. It is used as the key when the log is loaded
         // for a new record.
         codeValue = ((System.Windows.Forms.Control)codeEdit).Text;

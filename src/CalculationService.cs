@@ -22,19 +22,9 @@ internal static class CalculationService
         throw NotInSources();
     }
 
-    public static decimal CalculateTax(decimal netAmount, string taxRate, string taxMode)
-    {
-        throw NotInSources();
-    }
-
-    public static bool CheckStock(string text1, decimal amount2, string text3, string text4, string text5, string customerType, decimal reservedQuantity)
-    {
-        throw NotInSources();
-    }
-
     public static decimal ComputeLineTotal(decimal grossAmount, decimal discountValue, string condition)
     {
-        throw NotInSources();
+        return grossAmount - PriceCalculator3.RatePart(grossAmount, discountValue, condition);
     }
 
     public static void DeleteReceivable(string documentNumber, string documentType, string text3, ref RecordWriter3 writer)
@@ -78,16 +68,6 @@ internal static class CalculationService
     }
 
     public static object GetPriceModeOf(string itemCode)
-    {
-        throw NotInSources();
-    }
-
-    public static decimal GetSalePrice(string productid, string text2, string baseproductid, string productunit, string text5, decimal amount6)
-    {
-        throw NotInSources();
-    }
-
-    public static decimal GetSalePrice(string productid, string text2, string baseproductid, string productunit, string text5, decimal amount6, string productpackage)
     {
         throw NotInSources();
     }
@@ -169,7 +149,7 @@ internal static class CalculationService
 
     public static decimal CalculateTax(decimal netAmount, decimal taxRate, string taxMode)
     {
-        throw NotInSources();
+        return PriceCalculator3.TaxPart(netAmount, taxRate, taxMode);
     }
 
     public static decimal GetSalePrice(string productid, string text2, string baseproductid, decimal productunit, string text5, decimal amount6)
@@ -182,12 +162,7 @@ internal static class CalculationService
         throw NotInSources();
     }
 
-    public static decimal GetUnitFactor(string item, string unit, string text3, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
-    public static void UpdateStock(string text1, string text2, string oldItem, string newQuantity, decimal oldQuantity, string newQuantity6, ref RecordWriter3 updateWriter)
+    public static bool CheckStock(string text1, decimal amount2, string text3, string text4, string text5, ValueConverter.EditMode customerType, decimal reservedQuantity)
     {
         throw NotInSources();
     }
@@ -197,7 +172,7 @@ internal static class CalculationService
         throw NotInSources();
     }
 
-    public static bool CheckStock(string text1, decimal amount2, string text3, string text4, string text5, ValueConverter.EditMode customerType, decimal reservedQuantity)
+    public static void UpdateStock(string text1, string text2, string oldItem, string newQuantity, decimal oldQuantity, string newQuantity6, ref RecordWriter3 updateWriter)
     {
         throw NotInSources();
     }

@@ -573,7 +573,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if (RecordId.Equals(documentNo) == false)
 			{
-				ItemSource.RenameDocument(RecordId, documentNo, ref insertWriter);
+				ItemSource.BuildUpdateCommand(RecordId, documentNo, ref insertWriter);
 			}
 
 			// *** INSERT CHI SO
@@ -593,7 +593,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			// WriteJournal takes SelectedRow by ref, and the value is reset to 0 right after. Only
 			// the slots with warehouse, tax and mode values are filled; every other pair is passed
 			// empty or zero.
-			Translator.WriteJournal(
+			Translator.WriteEntryLinesWithTax(
 				String.Empty, 0, String.Empty, ref SelectedRow, String.Empty, 0, String.Empty, 0,
 				WarehouseName, taxRateAmount, StringTable.Get(1114675130), 0, ModeLabel, WarehouseCode, StringTable.Get(1114675178), 0,
 				String.Empty, 0, String.Empty, 0,
@@ -660,7 +660,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 				RefreshOpenForms();
 				if (IsExternalCall == false)
 				{
-					ValueConverter.RefreshList(UiHelper.CurrentListName);
+					ValueConverter.ShowStatus(UiHelper.LocalizedText19);
 				}
 				result = 0;
 			}
@@ -1232,7 +1232,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			if (documentNo.Equals(RecordId) == false)
 			{
 				// Renaming runs after all detail statements are queued, as in Add mode.
-				ItemSource.RenameDocument(RecordId, documentNo, ref updateWriter);
+				ItemSource.BuildUpdateCommand(RecordId, documentNo, ref updateWriter);
 			}
 
 			// INSERT CHI SO
@@ -1250,7 +1250,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			// The old journal is deleted under RecordId, the stored number, before the new one is
 			// written under documentNo. This keeps a single journal after a rename.
-			Translator.DeleteJournal(RecordId, ref updateWriter);
+			Translator.WriteHeader(RecordId, ref updateWriter);
 
 			// *** INSERT BALANCE DIEU CHINH THU CHI
 
@@ -1259,7 +1259,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			WriteJournalEntries(ref updateWriter, noteText, StringTable.Get(1114680627), StringTable.Get(1114675130), documentDate);
 			WriteJournalEntries(ref updateWriter, noteText, StringTable.Get(1115338168), StringTable.Get(1114675178), documentDate);
 
-			Translator.WriteJournal(
+			Translator.WriteEntryLinesWithTax(
 				String.Empty, 0, String.Empty, ref SelectedRow, String.Empty, 0, String.Empty, 0,
 				WarehouseName, taxRateAmount, StringTable.Get(1114675130), 0, ModeLabel, WarehouseCode, StringTable.Get(1114675178), 0,
 				String.Empty, 0, String.Empty, 0,
@@ -1325,7 +1325,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 				if (IsExternalCall == false)
 				{
-					ValueConverter.RefreshList(UiHelper.CurrentListName);
+					ValueConverter.ShowStatus(UiHelper.LocalizedText19);
 				}
 				if (IsExternalCall == false)
 				{

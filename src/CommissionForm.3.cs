@@ -306,7 +306,7 @@ public sealed partial class CommissionForm : XtraForm
                 // The first type always replaces the row's account with a fixed lookup.
                 if (transactionType.Equals(StringTable.ains(1115338168)))
                 {
-                    account = JournalWriter3.ajzl(StringTable.ains(1114681032));
+                    account = JournalWriter3.FindIisValueStatic(StringTable.ains(1114681032));
                 }
 
                 if (computed > 0)
@@ -314,7 +314,7 @@ public sealed partial class CommissionForm : XtraForm
                     // When the flag is set, the second type posts to the account mapped from the
                     // payment type instead.
                     if (AppSettings.aomf && transactionType.Equals(StringTable.ains(1114680627)))
-                        account = Translator.ajzn(PaymentCombo.EditValue.ToString());
+                        account = Translator.QueryRelatedString(PaymentCombo.EditValue.ToString());
 
                     // SelectedRow increments before each posted line, so line numbers carry on
                     // across calls until something resets them. Lines that are skipped because
@@ -325,7 +325,7 @@ public sealed partial class CommissionForm : XtraForm
                         Convert.ToString(CustomerEditor.EditValue),
                         Convert.ToString(TypeCombo.EditValue),
                         Convert.ToDecimal(rateEdit.EditValue),
-                        JournalWriter3.ajzf, string.Empty, ref writer);
+                        JournalWriter3.SettingKeyFour, string.Empty, ref writer);
                 }
             }
             else
@@ -338,7 +338,7 @@ public sealed partial class CommissionForm : XtraForm
                         Convert.ToString(CustomerEditor.EditValue),
                         Convert.ToString(TypeCombo.EditValue),
                         Convert.ToDecimal(rateEdit.EditValue),
-                        JournalWriter3.ajzf, string.Empty, ref writer);
+                        JournalWriter3.SettingKeyFour, string.Empty, ref writer);
                 }
             }
         }

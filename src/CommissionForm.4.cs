@@ -277,7 +277,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			// Existing entries are reversed before the line items are posted again. Changing this
 			// order would post the new entries while the old ones are still active.
-			this.Translator.ReverseEntries(recordId, ref writer);
+			this.Translator.WriteHeader(recordId, ref writer);
 
 			// Detail rows are reversed only under AllLinked posting, which is the same mode that
 			// makes WriteLineItems post links and movements.

@@ -150,7 +150,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                         // the limit.
                         if (basePrice <= limit)
                         {
-                            MessageBox.Show(UiHelper.LimitWarning, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                 }
@@ -330,7 +330,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                             // to the restore below.
                             if (result == DialogResult.OK && price <= limit)
                             {
-                                result = MessageBox.Show(UiHelper.LimitWarning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                result = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (result == DialogResult.Cancel || result == DialogResult.Ignore)
                             {
@@ -395,7 +395,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                             result = MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (result == DialogResult.OK && price <= limit)
                             {
-                                result = MessageBox.Show(UiHelper.LimitWarning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                result = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (result == DialogResult.Cancel || result == DialogResult.Ignore)
                             {
@@ -455,7 +455,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
                             result = MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (result == DialogResult.OK && price <= limit)
                             {
-                                result = MessageBox.Show(UiHelper.LimitWarning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                result = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (result == DialogResult.Cancel || result == DialogResult.Ignore)
                             {

@@ -307,7 +307,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 // the date, and that must not be undone after locking.
                 ResetForm();
                 SetReadOnly(true);
-                ValueConverter.ApplyDisplayStyle(UiHelper.ReadOnlyStyle);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
 				break;
 		}
 	}
@@ -321,27 +321,27 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // A new writer re-reads the account settings on each reset, so changed settings take
         // effect without reopening the form.
         journalWriter = new JournalWriter3();
-        debitAccount = journalWriter.GetSetting(StringTable.Get(1114687978));
-		creditAccount = journalWriter.GetSetting(StringTable.Get(1114687924));
-		taxAccount = journalWriter.GetSetting(StringTable.Get(1114687873));
-		discountAccount = journalWriter.GetSetting(StringTable.Get(1114690989));
+        debitAccount = journalWriter.FindIisValue(StringTable.Get(1114687978));
+		creditAccount = journalWriter.FindIisValue(StringTable.Get(1114687924));
+		taxAccount = journalWriter.FindIisValue(StringTable.Get(1114687873));
+		discountAccount = journalWriter.FindIisValue(StringTable.Get(1114690989));
 		if (AppSettings.CurrentDisplayKind == AppSettings.DisplayKind.Standard)
 		{
-			cashAccount = journalWriter.GetSetting(StringTable.Get(1114687855));
+			cashAccount = journalWriter.FindIisValue(StringTable.Get(1114687855));
 		}
 		else
 		{
-			cashAccount = journalWriter.GetSetting(StringTable.Get(1114680833));
+			cashAccount = journalWriter.FindIisValue(StringTable.Get(1114680833));
 		}
         // Supervisors and administrators get the account list with the last filter flag off. Other
         // roles get it with the flag on.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator)
         {
-            journalWriter.FillAccountLookUp(accountLookUp, string.Empty, true, false);
+            journalWriter.PopulateLookUpWithFlags(accountLookUp, string.Empty, true, false);
         }
         else
         {
-            journalWriter.FillAccountLookUp(accountLookUp, string.Empty, true, true);
+            journalWriter.PopulateLookUpWithFlags(accountLookUp, string.Empty, true, true);
         }
         numberEdit.Text = string.Empty;
 		userEdit.EditValue = AppSettings.UserName;
@@ -374,7 +374,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		statusCode = StringTable.Get(1114669486);
         rateCode = string.Empty;
         rateAmount = default(decimal);
-		ValueConverter.ApplyDisplayStyle(UiHelper.DefaultStyle);
+		ValueConverter.ShowStatus(UiHelper.EmptyText);
 		appData.FillCodeCombo(codeCombo);
 		appData.SetupLookUpFiltered(partyLookUp, StringTable.Get(1114699693));
         appData.FillByMode(typeCombo, editMode, out typeComboEnabled);

@@ -90,7 +90,7 @@ public sealed partial class DataEntryForm : XtraForm
 		appDataService.SetupLookUpFiltered(codeLookUp, StringTable.ains(1114698946));
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.robAdmin || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.robMadhe)
 		{
-			journalWriter.ajzk(partnerLookUp, AppSettings.aonz);
+			journalWriter.PopulateRepositoryLookUpFiltered(partnerLookUp, AppSettings.aonz);
 		}
 		else
 		{
@@ -480,7 +480,7 @@ public sealed partial class DataEntryForm : XtraForm
 			// A partner change fills in the unit and price for that partner from the rates loaded
 			// for the period. The same is done again in CellValueChanged, because this event does
 			// not fire for the new-item row.
-			text = journalWriter.ajzm(value.ToString());
+			text = journalWriter.QueryFirstString(value.ToString());
 			num = rateCache.GetRate(text);
 			gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114681173), text);
 			gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114680047), num);
@@ -507,7 +507,7 @@ public sealed partial class DataEntryForm : XtraForm
 		{
 			if (e.Column.FieldName.Equals(StringTable.ains(1114654508)))
 			{
-				text2 = journalWriter.ajzm(value.ToString());
+				text2 = journalWriter.QueryFirstString(value.ToString());
 				num = rateCache.GetRate(text2);
 				gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114681173), text2);
 				gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114680047), num);

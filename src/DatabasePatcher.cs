@@ -20,7 +20,7 @@ internal sealed class DatabasePatcher
     SQLiteConnection config;
     SQLiteConnection report;
     Thread TheThread;
-    ProgressForm2 frm;
+    HT1000RESLib.ProgressForm2 frm;
 
     int errCount;
     ArrayList errList;
@@ -365,7 +365,7 @@ internal sealed class DatabasePatcher
             return;
         }
 
-        frm = new ProgressForm2();
+        frm = new HT1000RESLib.ProgressForm2();
         frm.Text = "Patch Database";
         frm.StartPosition = FormStartPosition.CenterScreen;
         // The worker starts from Shown rather than before ShowDialog, because frm.Invoke needs the

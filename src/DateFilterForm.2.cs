@@ -414,7 +414,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             // batch.
             if (documentNumber.Equals(ls_old_dp) == false)
             {
-                codeTracker.RenameCode(documentNumber, ls_old_dp, ref okSave);
+                codeTracker.BuildUpdateCommand(documentNumber, ls_old_dp, ref okSave);
             }
 
             li_rtv = WriteDetailRows(ref okSave, ls_old_dp, ldt_now);
@@ -434,7 +434,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             li_rtv = WriteAmountRows(ref okSave, ls_temp,
                  StringTable.Get(1114770103), ldt_now, ref dec_avg);
 
-            journalPoster.Post(string.Empty, 0
+            journalPoster.WriteEntryLines(string.Empty, 0
                 , string.Empty, ref journalLineNo, string.Empty, 0
                 , string.Empty, 0, string.Empty, 0, string.Empty, 0, postingFlag,
                 string.Empty, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0,
@@ -508,7 +508,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
 
                 if (isBatchMode == false)
                 {
-                    ValueConverter.HideProgress(UiHelper.ProgressPanel);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
 
                 li_rtnValue = 0;
@@ -909,7 +909,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             // together with the rest of the save.
             if (documentNumber.Equals(ls_old_dp) == false)
             {
-                codeTracker.RenameCode(documentNumber, ls_old_dp, ref okQry);
+                codeTracker.BuildUpdateCommand(documentNumber, ls_old_dp, ref okQry);
             }
 
             li_rtv = WriteDetailRows(ref okQry, ls_old_dp, ldt_now);
@@ -919,7 +919,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             // The document's earlier journal postings are removed before new ones are posted, so
             // they are not counted twice. They are looked up by the stored number, which may
             // differ from the new number.
-            journalPoster.RemovePostings(documentNumber, ref okQry);
+            journalPoster.WriteHeader(documentNumber, ref okQry);
 
             ls_trnno_new = string.Empty;
             ls_trnno_new = accountEdit.Text;
@@ -935,7 +935,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
 
 
 
-            journalPoster.Post(string.Empty, 0
+            journalPoster.WriteEntryLines(string.Empty, 0
                 , string.Empty, ref journalLineNo, string.Empty, 0
               , string.Empty, 0, string.Empty, 0, string.Empty, 0, postingFlag,
              string.Empty, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0,
@@ -1006,7 +1006,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
 
                 if (isBatchMode == false)
                 {
-                    ValueConverter.HideProgress(UiHelper.ProgressPanel);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
 
                 if (isBatchMode == false)

@@ -716,13 +716,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 if (computed > 0)
                 {
                     algn++;
-                    journalPoster.ajzj(refNo, computed, account, algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(alki.EditValue), Convert.ToString(aljg.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.ajzi, String.Empty, ref writer);
+                    journalPoster.ajzj(refNo, computed, account, algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(alki.EditValue), Convert.ToString(aljg.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
                 }
             }
             else if (amount > 0)
             {
                 algn++;
-                journalPoster.ajzj(refNo, amount, account, algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(alki.EditValue), Convert.ToString(aljg.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.ajzi, String.Empty, ref writer);
+                journalPoster.ajzj(refNo, amount, account, algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(alki.EditValue), Convert.ToString(aljg.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
             }
         }
     }
@@ -786,11 +786,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // the stored one.
                 if (AppSettings.aomf && sourceType.Equals(StringTable.ains(1114684731)))
                 {
-                    refNo = journalPoster.ajzn(allg.EditValue.ToString());
+                    refNo = journalPoster.QueryRelatedString(allg.EditValue.ToString());
                 }
 
                 algn++;
-                journalPoster.ajzj(refNo, amount, StringTable.ains(1114675130), algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(alki.EditValue), Convert.ToString(aljg.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.ajzi, String.Empty, ref writer);
+                journalPoster.ajzj(refNo, amount, StringTable.ains(1114675130), algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(alki.EditValue), Convert.ToString(aljg.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
                 // total is increased only by amounts that were posted, so skipped rows of zero or
                 // less do not change it.
                 total = total + amount;

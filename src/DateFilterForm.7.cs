@@ -1033,7 +1033,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        FooterProvider.boe(false);
+        FooterProvider.os_show(false);
     }
 
     private void OnPlaceholderA(object sender, System.EventArgs e)

@@ -588,7 +588,7 @@ public sealed partial class DetailEditForm : XtraForm
             // PostJournal takes fixed groups of account, amount, side and index. The three empty
             // groups with zero amounts fill slots this document does not use. The order of the
             // groups decides which caption each amount is posted under.
-            this.rowLoader.PostJournal(this.settlementAccount, settlement, StringTable.GetString(1114675130), ref this.selectedIndex,
+            this.rowLoader.WriteEntryLinesByMode(this.settlementAccount, settlement, StringTable.GetString(1114675130), ref this.selectedIndex,
                                        this.captionTwo, nonCash, StringTable.GetString(1114675178), 0,
                                        this.captionThree, rounding, StringTable.GetString(1114675178), 0,
                                        this.paymentKind, this.captionSeven, StringTable.GetString(1114675130), 0,
@@ -649,7 +649,7 @@ public sealed partial class DetailEditForm : XtraForm
 
                 if (!this.batchMode)
                 {
-                    ValueConverter.SetStatus(UiHelper.StatusReady);
+                    ValueConverter.SetStatus(UiHelper.LocalizedText19);
                 }
 
                 result = 0;
@@ -1223,7 +1223,7 @@ public sealed partial class DetailEditForm : XtraForm
             // Earlier balance postings and journal rows of the saved document are cleared before
             // the journal is written again, so an edit does not post twice.
             BalanceService2.ReversePostings(this.savedDocNo, ref updateWriter);
-            this.rowLoader.ClearJournal(this.savedDocNo, ref updateWriter);
+            this.rowLoader.WriteHeader(this.savedDocNo, ref updateWriter);
 
             // *** journal postings ***
             netTotal = Convert.ToDecimal(this.rateEdit.EditValue);
@@ -1262,7 +1262,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             this.PostEntryLines(ref updateWriter, notes, StringTable.GetString(1114927652), StringTable.GetString(1114675178), docTime);
 
-            this.rowLoader.PostJournal(this.settlementAccount, settlement, StringTable.GetString(1114675130), ref this.selectedIndex,
+            this.rowLoader.WriteEntryLinesByMode(this.settlementAccount, settlement, StringTable.GetString(1114675130), ref this.selectedIndex,
                                        this.captionTwo, nonCash, StringTable.GetString(1114675178), 0,
                                        this.captionThree, rounding, StringTable.GetString(1114675178), 0,
                                        this.paymentKind, this.captionSeven, StringTable.GetString(1114675130), 0,
@@ -1334,7 +1334,7 @@ public sealed partial class DetailEditForm : XtraForm
 
                 if (!this.batchMode)
                 {
-                    ValueConverter.SetStatus(UiHelper.StatusReady);
+                    ValueConverter.SetStatus(UiHelper.LocalizedText19);
                 }
 
                 if (!this.batchMode)

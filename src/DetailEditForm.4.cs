@@ -171,7 +171,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             {
                 // For this document kind, the account read from the row is always replaced by the
                 // account of the current document type.
-                account = JournalWriter3.FormatAccount(DocumentTypes.GetAccount(documentType));
+                account = JournalWriter3.ResolveCodeName(DocumentTypes.GetAccount(documentType));
             }
             // Lines with a zero or negative amount are skipped and use up no sequence number.
             if (amount > 0)
@@ -192,7 +192,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 // over it.
                 if (AppSettings.UseCustomerAccount && documentKind.Equals(StringTable.Get(1114680627)))
                 {
-                    account = rowLoader.GetCustomerAccount(accountComboBox.EditValue.ToString());
+                    account = rowLoader.QueryRelatedString(accountComboBox.EditValue.ToString());
                 }
                 // Rounding here is away from zero. With 2 decimal places, 12.345 becomes 12.35 and
                 // -12.345 becomes -12.35.
@@ -200,7 +200,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 // selectedIndex is a form field raised before each posted line. Sequence numbers
                 // therefore keep counting across calls and across document kinds within one save.
                 selectedIndex++;
-                rowLoader.PostLine(account, amount, accountCode, selectedIndex, voucherNo, StringTable.Get(1114674994), postDate, StringTable.Get(1114679482), reference, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(currencyEdit.EditValue), System.Convert.ToDecimal(advanceEdit.EditValue), JournalWriter3.DefaultSource, string.Empty, ref writer);
+                rowLoader.WriteDetailLinesA(account, amount, accountCode, selectedIndex, voucherNo, StringTable.Get(1114674994), postDate, StringTable.Get(1114679482), reference, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(currencyEdit.EditValue), System.Convert.ToDecimal(advanceEdit.EditValue), JournalWriter3.DefaultSource, string.Empty, ref writer);
             }
         }
     }

@@ -199,7 +199,7 @@ public sealed partial class DetailEditForm : XtraForm
             // journal, header, detail lines, balance and posting kind are stored or rejected
             // together.
             RecordWriter3 batchTable = new RecordWriter3();
-            this.rowLoader.WriteJournal(documentNo, ref batchTable);
+            this.rowLoader.WriteHeader(documentNo, ref batchTable);
             this.amountCalculator.WriteHeaderUpdate(documentNo, this.akcr, ref batchTable);
             this.amountCalculator.WriteDetailUpdate(documentNo, this.akcr, ref batchTable);
             this.PostDetailLines(documentNo, ref batchTable);

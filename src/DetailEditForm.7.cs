@@ -241,7 +241,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             // code of an existing line is rejected with a message.
             if (isValid == false)
             {
-                e.ErrorText = UiHelper.LocalizedText6;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -334,7 +334,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 // cleared so the invalid text is not kept.
                 SendKeys.Send(StringTable.Get(1114641750));
                 SendKeys.Send(StringTable.Get(1114641750));
-                e.ErrorText = UiHelper.LocalizedText1;
+                e.ErrorText = UiHelper.LocalizedText02;
 
                 e.Value = null;
                 e.Valid = false;

@@ -1,12 +1,104 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 /// <summary>
-/// The values of one document that a window hands to another: each Set call keeps a value under its name and the Get call of that name gives it back.
+/// The dialog of a document's further values (amounts, charges, notes, dates, codes). The window
+/// that opens it hands the values over with the Set calls; the dialog shows them for editing; after
+/// OK the Get calls give back the edited values. ShowAndGetResult gives 1 when the user cancelled
+/// and 2 when he accepted the values.
 /// </summary>
-public class DocumentData
+public partial class DocumentData : XtraForm
 {
     private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+    private IWin32Window ownerWindow;
+
+    public DocumentData()
+    {
+        InitializeComponent();
+        Text = AppInfo.Title;
+    }
+
+    /// <summary>Shows the values for editing; 2 when the user accepted them, else 1.</summary>
+    public int ShowAndGetResult()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("Name", typeof(string)).ReadOnly = true;
+        table.Columns.Add("Value", typeof(string));
+        foreach (KeyValuePair<string, object> value in values)
+        {
+            if (value.Value == null || value.Value is string || value.Value is decimal || value.Value is DateTime || value.Value is int || value.Value is bool)
+            {
+                table.Rows.Add(value.Key, Convert.ToString(value.Value));
+            }
+        }
+        valuesGrid.DataSource = table;
+        if (ShowDialog(ownerWindow) != DialogResult.OK)
+        {
+            return 1;
+        }
+        valuesGrid.EndEdit();
+        foreach (DataRow row in table.Rows)
+        {
+            string name = (string)row["Name"];
+            if (Convert.ToString(values[name]) != Convert.ToString(row["Value"]))
+            {
+                values[name] = Convert.ToString(row["Value"]);
+            }
+        }
+        return 2;
+    }
+
+    public int avif() { return ShowAndGetResult(); }
+
+    /// <summary>The window the dialog is shown over.</summary>
+    public void SetOwner(object value)
+    {
+        ownerWindow = value as IWin32Window;
+    }
+
+    private DataGridView valuesGrid;
+    private SimpleButton okButton;
+    private SimpleButton cancelButton;
+
+    private void InitializeComponent()
+    {
+        this.valuesGrid = new DataGridView();
+        this.okButton = new SimpleButton();
+        this.cancelButton = new SimpleButton();
+        this.SuspendLayout();
+        // valuesGrid
+        this.valuesGrid.AllowUserToAddRows = false;
+        this.valuesGrid.AllowUserToDeleteRows = false;
+        this.valuesGrid.Location = new System.Drawing.Point(12, 12);
+        this.valuesGrid.Name = "valuesGrid";
+        this.valuesGrid.Size = new System.Drawing.Size(420, 300);
+        // okButton
+        this.okButton.DialogResult = DialogResult.OK;
+        this.okButton.Location = new System.Drawing.Point(256, 320);
+        this.okButton.Name = "okButton";
+        this.okButton.Size = new System.Drawing.Size(85, 26);
+        // cancelButton
+        this.cancelButton.DialogResult = DialogResult.Cancel;
+        this.cancelButton.Location = new System.Drawing.Point(347, 320);
+        this.cancelButton.Name = "cancelButton";
+        this.cancelButton.Size = new System.Drawing.Size(85, 26);
+        // DocumentData
+        this.AcceptButton = this.okButton;
+        this.CancelButton = this.cancelButton;
+        this.ClientSize = new System.Drawing.Size(444, 358);
+        this.Controls.Add(this.valuesGrid);
+        this.Controls.Add(this.okButton);
+        this.Controls.Add(this.cancelButton);
+        this.FormBorderStyle = FormBorderStyle.FixedDialog;
+        this.MaximizeBox = false;
+        this.MinimizeBox = false;
+        this.Name = "DocumentData";
+        this.StartPosition = FormStartPosition.CenterParent;
+        this.ResumeLayout(false);
+    }
 
     private object Get(string key)
     {
@@ -19,10 +111,6 @@ public class DocumentData
         return ValueConverter.ToText(Get("avid"));
     }
 
-    public string avif()
-    {
-        return ValueConverter.ToText(Get("avif"));
-    }
 
     public string avig()
     {
@@ -64,11 +152,7 @@ public class DocumentData
         return ValueConverter.ToText(Get("avir"));
     }
 
-    public string CustomerType
-    {
-        get { return ValueConverter.ToText(Get("CustomerType")); }
-        set { values["CustomerType"] = value; }
-    }
+    public ValueConverter.EditMode CustomerType { get; set; }
 
     public ValueConverter.EditMode DateMode { get; set; }
 
@@ -594,10 +678,6 @@ public class DocumentData
         values["OtherPayment"] = value;
     }
 
-    public void SetOwner(object value)
-    {
-        values["Owner"] = value;
-    }
 
     public void SetPeriodCode(object value)
     {
@@ -659,16 +739,8 @@ public class DocumentData
         values["VoucherAmount"] = value;
     }
 
-    public string ShowAndGetResult()
-    {
-        return ValueConverter.ToText(Get("ShowAndGetResult"));
-    }
 
-    public string wnq
-    {
-        get { return ValueConverter.ToText(Get("wnq")); }
-        set { values["wnq"] = value; }
-    }
+    public ValueConverter.EditMode wnq { get; set; }
 
     public string wnr
     {

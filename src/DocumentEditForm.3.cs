@@ -462,7 +462,7 @@ public sealed partial class DocumentEditForm : XtraForm
                 ApplyModeState();
                 CloseMatchingForms();
 
-                ValueConverter.HideProgress(UiHelper.StatusForm);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
             }
             else
             {
@@ -851,7 +851,7 @@ public sealed partial class DocumentEditForm : XtraForm
                     ApplyModeState();
                     CloseMatchingForms();
 
-                    ValueConverter.HideProgress(UiHelper.StatusForm);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 else
                 {

@@ -674,7 +674,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 			string error = string.Empty;
 			// Every delete goes into one batch, so Commit applies all of them or reports a single
 			// error.
-			configReader.WriteDeletion(documentKey, ref writer);
+			configReader.WriteHeader(documentKey, ref writer);
 
 			ValueConverter.SetProgress(20);
 

@@ -251,7 +251,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
                         {
                             MessageBox.Show(warning, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             if (netPrice <= minPrice)
-                                MessageBox.Show(UiHelper.MinimumPriceWarning, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                     hasChanges = false;
@@ -443,7 +443,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
                             // minimum needs two confirmations.
                             if ((unitAnswer == DialogResult.OK) && (price <= minPrice))
                             {
-                                unitAnswer = MessageBox.Show(UiHelper.MinimumPriceWarning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                unitAnswer = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             // Cancel on either the threshold prompt or the follow-up minimum price
                             // prompt rolls the row back to the unit, price and discount remembered
@@ -507,7 +507,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
                             priceAnswer = MessageBox.Show(priceWarning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if ((priceAnswer == DialogResult.OK) && (price <= minPrice))
                             {
-                                priceAnswer = MessageBox.Show(UiHelper.MinimumPriceWarning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                priceAnswer = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if ((priceAnswer == DialogResult.Cancel) || (priceAnswer == DialogResult.Ignore))
                             {
@@ -562,7 +562,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
                             discountAnswer = MessageBox.Show(discountWarning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if ((discountAnswer == DialogResult.OK) && (price <= minPrice))
                             {
-                                discountAnswer = MessageBox.Show(UiHelper.MinimumPriceWarning, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                discountAnswer = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if ((discountAnswer == DialogResult.Cancel) || (discountAnswer == DialogResult.Ignore))
                             {

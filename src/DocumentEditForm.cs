@@ -370,7 +370,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 				ResetForm();
 				primaryActionButton.Text = StringTable.Get(1114684971);
 				SetReadOnlyState(true);
-				ValueConverter.SetupAmount(UiHelper.ReadOnlyState);
+				ValueConverter.ShowStatus(UiHelper.LocalizedText18);
 				break;
 		}
 	}
@@ -393,10 +393,10 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 		dueDateEdit.EditValue = DateTime.Today;
 		customerLookUp.EditValue = string.Empty;
 		categoryCombo.Text = string.Empty;
-		costCenterCode = configReader.ReadSetting(StringTable.Get(1114690116));
-		branchCode = configReader.ReadSetting(StringTable.Get(1114690149));
-		customerPhone = configReader.ReadSetting(StringTable.Get(1114690989));
-		customerAddress = configReader.ReadSetting(StringTable.Get(1114691280));
+		costCenterCode = configReader.FindIisValue(StringTable.Get(1114690116));
+		branchCode = configReader.FindIisValue(StringTable.Get(1114690149));
+		customerPhone = configReader.FindIisValue(StringTable.Get(1114690989));
+		customerAddress = configReader.FindIisValue(StringTable.Get(1114691280));
 		amountEdit.EditValue = 0m;
 		manualAmountEdit.EditValue = 0m;
 		amountInput.EditValue = 0m;
@@ -417,7 +417,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 		itemsGrid.DataSource = null;
 		currencyEdit.EditValue = PermissionChecker.ChildSettings;
 		imagePicture.Image = null;
-		ValueConverter.SetupAmount(UiHelper.EditState);
+		ValueConverter.ShowStatus(UiHelper.EmptyText);
 		codeValidator.FillCodeCombo(categoryCombo);
 		codeValidator.SetupLookUpFiltered(customerLookUp, StringTable.Get(1114699693));
 		codeValidator.SetupLookUpFiltered(branchLookUp, StringTable.Get(1114840329));

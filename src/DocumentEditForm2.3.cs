@@ -176,7 +176,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // For this mode, the quantity read from the row is replaced by the value ajzk gives
             // for the branch's document type.
             if (mode.Equals(StringTable.ains(1115371640)))
-                quantity = JournalWriter3.ajzk(DocumentTypes.agad(branchCode));
+                quantity = JournalWriter3.ResolveCodeName(DocumentTypes.agad(branchCode));
 
             // Rows with a zero or negative amount are skipped entirely. They take no sequence
             // number and produce no entry.
@@ -198,7 +198,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // This override runs after the discount step and replaces any quantity set above,
                 // including the one from the special mode.
                 if (AppSettings.aomf && mode.Equals(StringTable.ains(1114680627)))
-                    quantity = configReader.ajzn(paymentCombo.EditValue.ToString());
+                    quantity = configReader.QueryRelatedString(paymentCombo.EditValue.ToString());
 
                 // Rounding here sends halves away from zero. For example, with 2 places, 1.005
                 // becomes 1.01.
@@ -210,7 +210,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 configReader.ajzj(quantity, amount, description, entrySequence, code, StringTable.ains(
                     1114674994), stockOutDate, StringTable.ains(1114679482), barc, Convert.ToString(descriptionEdit.EditValue),
                     Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue),
-                    JournalWriter3.ajzf, String.Empty, ref writer);
+                    JournalWriter3.SettingKeyFour, String.Empty, ref writer);
             }
 
         }

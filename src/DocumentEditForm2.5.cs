@@ -106,7 +106,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
                 // and Valid = false mark the cell invalid.
                 SendKeys.Send("{TAB}");
                 SendKeys.Send("{TAB}");
-                e.ErrorText = UiHelper.LocalizedText1;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
             }

@@ -476,7 +476,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			if (to_be_paid > 0)
 			{
 				int urut = 0;
-				this.textResolver.ajzj(captionA, to_be_paid, "D0", ref urut, string.Empty, decimal.Zero, string.Empty, 0, captionD, decimal.Zero, "D0", 0, AddToTotalMode, captionC, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, captionB, to_be_paid, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, billNo, "I", billDate, "POS", notesMemo.Text, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(regionComboBox.EditValue), Convert.ToDecimal(amountTextBox.EditValue), JournalWriter3.ajzd, documentType, ref insertWriter);
+				this.textResolver.ajzj(captionA, to_be_paid, "D0", ref urut, string.Empty, decimal.Zero, string.Empty, 0, captionD, decimal.Zero, "D0", 0, AddToTotalMode, captionC, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, captionB, to_be_paid, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, billNo, "I", billDate, "POS", notesMemo.Text, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(regionComboBox.EditValue), Convert.ToDecimal(amountTextBox.EditValue), JournalWriter3.SettingKeyTwo, documentType, ref insertWriter);
 			}
 			///
 
@@ -834,7 +834,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (to_be_paid > 0)
 				{
 					int urut = 0;
-					this.textResolver.ajzj(captionA, to_be_paid, "D0", ref urut, string.Empty, decimal.Zero, string.Empty, 0, captionD, decimal.Zero, "D0", 0, AddToTotalMode, captionC, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, captionB, to_be_paid, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, billNo, "I", billDate, "POS", notesMemo.Text, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(regionComboBox.EditValue), Convert.ToDecimal(amountTextBox.EditValue), JournalWriter3.ajzd, documentType, ref editWriter);
+					this.textResolver.ajzj(captionA, to_be_paid, "D0", ref urut, string.Empty, decimal.Zero, string.Empty, 0, captionD, decimal.Zero, "D0", 0, AddToTotalMode, captionC, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, captionB, to_be_paid, "DI", 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, billNo, "I", billDate, "POS", notesMemo.Text, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(regionComboBox.EditValue), Convert.ToDecimal(amountTextBox.EditValue), JournalWriter3.SettingKeyTwo, documentType, ref editWriter);
 				}
 
 				// This commits the header, the deletes, the detail changes and the journal

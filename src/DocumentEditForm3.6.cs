@@ -153,7 +153,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
                     if (itemWarning != null && itemWarning != string.Empty) {
                         System.Windows.Forms.MessageBox.Show(itemWarning, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                         if (netPrice <= costPrice) {
-                            System.Windows.Forms.MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                            System.Windows.Forms.MessageBox.Show(UiHelper.LocalizedText62, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                         }
                     }
                 }
@@ -329,7 +329,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
                             // triggers a second confirmation, and its answer replaces the first.
                             unitAnswer = System.Windows.Forms.MessageBox.Show(unitWarning, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question);
                             if (unitAnswer == DialogResult.OK && price <= costPrice) {
-                                unitAnswer = System.Windows.Forms.MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                                unitAnswer = System.Windows.Forms.MessageBox.Show(UiHelper.LocalizedText62, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk);
                             }
                             // On cancel, the unit, price and discount go back to the values
                             // remembered when the item was chosen. The flag is cleared first so
@@ -377,7 +377,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
                         if (priceWarning != null && priceWarning != string.Empty) {
                             priceAnswer = System.Windows.Forms.MessageBox.Show(priceWarning, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question);
                             if (priceAnswer == DialogResult.OK && price <= costPrice) {
-                                priceAnswer = System.Windows.Forms.MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                                priceAnswer = System.Windows.Forms.MessageBox.Show(UiHelper.LocalizedText62, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk);
                             }
                             if (priceAnswer == DialogResult.Cancel || priceAnswer == DialogResult.Ignore) {
                                 if (this.previousAmount != price) {
@@ -423,7 +423,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
                         if (discountWarning != null && discountWarning != string.Empty) {
                             discountAnswer = System.Windows.Forms.MessageBox.Show(discountWarning, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question);
                             if (discountAnswer == DialogResult.OK && price <= costPrice) {
-                                discountAnswer = System.Windows.Forms.MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                                discountAnswer = System.Windows.Forms.MessageBox.Show(UiHelper.LocalizedText62, AppInfo.AppTitle, System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Asterisk);
                             }
                             if (discountAnswer == DialogResult.Cancel || discountAnswer == DialogResult.Ignore) {
                                 if (this.previousAmount != price) {

@@ -462,7 +462,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 ResetEntry();
                 primaryButton.Text = StringTable.Get(1114684971);
                 SetReadOnly(true);
-                ValueConverter.ApplyState(UiHelper.ViewState);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -514,10 +514,10 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         customerLookUp.EditValue = string.Empty;
         codeSearchBox.EditValue = string.Empty;
         regionComboBox.Text = string.Empty;
-        captionA = textResolver.GetText(StringTable.Get(1114690116));
-        captionB = textResolver.GetText(StringTable.Get(1114690149));
-        captionC = textResolver.GetText(StringTable.Get(1114690989));
-        captionD = textResolver.GetText(StringTable.Get(1114691280));
+        captionA = textResolver.FindIisValue(StringTable.Get(1114690116));
+        captionB = textResolver.FindIisValue(StringTable.Get(1114690149));
+        captionC = textResolver.FindIisValue(StringTable.Get(1114690989));
+        captionD = textResolver.FindIisValue(StringTable.Get(1114691280));
         amountTextBox.EditValue = new decimal(0);
         DiscountPercentEdit.EditValue = new decimal(0);
         DeductionEdit.EditValue = new decimal(0);
@@ -540,7 +540,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         ItemsGrid.DataSource = null;
         currencyEdit.EditValue = PermissionChecker.ChildSettings;
         photoEdit.Image = null;
-        ValueConverter.ApplyState(UiHelper.EntryState);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         Calculator.FillCodeCombo(regionComboBox);
         Calculator.SetupLookUpFiltered(customerLookUp, StringTable.Get(1114699693));
         Calculator.SetupLookUpFiltered(clientLookup, StringTable.Get(1114840329));

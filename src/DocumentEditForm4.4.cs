@@ -173,7 +173,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                     // stays open, and the error text is shown to the user.
                     SendKeys.Send(StringTable.Get(1114641750));
                     SendKeys.Send(StringTable.Get(1114641750));
-                    e.ErrorText = UiHelper.LocalizedText1;
+                    e.ErrorText = UiHelper.LocalizedText02;
                     e.Value = null;
                     e.Valid = false;
                 }

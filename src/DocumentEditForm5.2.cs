@@ -656,12 +656,12 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 computedAmount = amountCalculator.urd(documentNo, this.statusCombo.Text, Convert.ToDecimal(quantityEdit.EditValue), accountNo, paymentType);
                 if (paymentType.Equals(StringTable.ains(1115338168)))
                 {
-                    accountNo = JournalWriter3.ajzl(StringTable.ains(1114681032));
+                    accountNo = JournalWriter3.FindIisValueStatic(StringTable.ains(1114681032));
                 }
                 if (computedAmount > decimal.Zero)
                 {
                     entryCounter++;
-                    documentWriter.ajzj(accountNo, computedAmount, accountCode, entryCounter, documentNo, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userName, Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.ajzf, string.Empty, ref writer);
+                    documentWriter.ajzj(accountNo, computedAmount, accountCode, entryCounter, documentNo, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userName, Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
                 }
             }
             else if (amount > decimal.Zero)
@@ -681,7 +681,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                     }
                 }
                 entryCounter++;
-                documentWriter.ajzj(accountNo, amount, accountCode, entryCounter, documentNo, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userName, Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.ajzf, string.Empty, ref writer);
+                documentWriter.ajzj(accountNo, amount, accountCode, entryCounter, documentNo, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userName, Convert.ToString(nameEdit.EditValue), Convert.ToString(statusCombo.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
             }
         }
     }

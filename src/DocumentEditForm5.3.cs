@@ -348,7 +348,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             // the old number are moved to the new one.
             if (!documentNumber.Equals(docNo))
             {
-                documentModel.UpdateReferences(documentNumber, docNo, ref writer);
+                documentModel.BuildUpdateCommand(documentNumber, docNo, ref writer);
             }
             ExportRows(ref writer);
             // For this action, the amount passed to the journal is freight minus deferredAmount,
@@ -365,7 +365,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             PostPayments(ref writer, barcodeText, StringTable.Get(1114927692), StringTable.Get(1114675130), voucherDate);
             // The journal receives advance minus exportValue as one amount. For example, 500 - 120
             // = 380.
-            documentWriter.PostJournal(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(((BaseEdit)nameEdit).EditValue), Convert.ToString(((BaseEdit)statusCombo).EditValue), Convert.ToDecimal(((BaseEdit)quantityEdit).EditValue), JournalWriter3.PurchaseType, defaultUnit, ref writer);
+            documentWriter.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(((BaseEdit)nameEdit).EditValue), Convert.ToString(((BaseEdit)statusCombo).EditValue), Convert.ToDecimal(((BaseEdit)quantityEdit).EditValue), JournalWriter3.PurchaseType, defaultUnit, ref writer);
             // The entry counter is reset after each journal post, so the next save starts from
             // zero.
             entryCounter = 0;
@@ -403,7 +403,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 dateMode = ValueConverter.EditMode.Xem;
                 ApplyModeState();
                 RefreshOpenForms();
-                ValueConverter.RefreshList(UiHelper.ListFormKey);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 return 0;
             }
             else
@@ -763,14 +763,14 @@ public sealed partial class DocumentEditForm5 : XtraForm
             }
             if (!documentNumber.Equals(docNo))
             {
-                documentModel.UpdateReferences(documentNumber, docNo, ref writer);
+                documentModel.BuildUpdateCommand(documentNumber, docNo, ref writer);
             }
             ExportRows(ref writer);
             // Payments and journal entries under the old number are removed before new ones are
             // posted. Without this, editing a receipt would add a second set of entries instead of
             // replacing them.
             layoutHelper.ReversePayments(documentNumber, ref writer);
-            documentWriter.DeleteJournal(documentNumber, ref writer);
+            documentWriter.WriteHeader(documentNumber, ref writer);
             if (((Control)actionCombo).Text.Equals(StringTable.Get(1115022791)))
             {
                 freight = freight - deferredAmount;
@@ -780,7 +780,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             PostPayments(ref writer, barcodeText, StringTable.Get(1114689329), StringTable.Get(1114675178), voucherDate);
             PostPayments(ref writer, barcodeText, StringTable.Get(1115338168), StringTable.Get(1114675130), voucherDate);
             PostPayments(ref writer, barcodeText, StringTable.Get(1114927692), StringTable.Get(1114675130), voucherDate);
-            documentWriter.PostJournal(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(((BaseEdit)nameEdit).EditValue), Convert.ToString(((BaseEdit)statusCombo).EditValue), Convert.ToDecimal(((BaseEdit)quantityEdit).EditValue), JournalWriter3.PurchaseType, defaultUnit, ref writer);
+            documentWriter.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(((BaseEdit)nameEdit).EditValue), Convert.ToString(((BaseEdit)statusCombo).EditValue), Convert.ToDecimal(((BaseEdit)quantityEdit).EditValue), JournalWriter3.PurchaseType, defaultUnit, ref writer);
             entryCounter = 0;
             status = writer.Commit(out error);
             writer = null;
@@ -810,7 +810,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 dateMode = ValueConverter.EditMode.Xem;
                 ApplyModeState();
                 RefreshOpenForms();
-                ValueConverter.RefreshList(UiHelper.ListFormKey);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 if (!isClosing)
                 {
                     ValueConverter.ShowProgress(100);

@@ -269,7 +269,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 // Only the increase over the previously saved change is checked. For example,
                 // change 300 with 200 saved before checks 100.
                 decimal creditUsed = change - this.previousChangeDue;
-                if (this.validationService.CheckCredit(this.partnerEdit.EditValue.ToString(), creditUsed) >= 0)
+                if (this.validationService.ValidateAmount(this.partnerEdit.EditValue.ToString(), creditUsed) >= 0)
                 {
                     return result;
                 }
@@ -692,16 +692,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             // PostJournal advances entrySequence through ref. Each PostLine and PostEntry below
             // increments it first, so every line gets a distinct number.
-            this.journalWriter.PostJournal(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, this.documentType, ref writer);
+            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, this.documentType, ref writer);
             string subAccount = string.Empty;
             this.entrySequence++;
-            this.journalWriter.PostLine(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.PostLine(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.PostLine(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.PostLine(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             // Both down payment variants debit the receivable account. The first variant credits
             // the customer account; the second credits the down payment account.
             if (this.downPayment > 0M)
@@ -714,20 +714,20 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     creditValue = 0M;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journalWriter.RequiresSubAccount(this.receivableAccount))
+                    if (this.journalWriter.ContainsIiwKey(this.receivableAccount))
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journalWriter.RequiresSubAccount(this.customerName))
+                    if (this.journalWriter.ContainsIiwKey(this.customerName))
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                 }
                 else if (this.lotNumber.Equals(StringTable.Get(1114674242)))
                 {
@@ -737,15 +737,15 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     creditValue = 0M;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journalWriter.RequiresSubAccount(this.receivableAccount))
+                    if (this.journalWriter.ContainsIiwKey(this.receivableAccount))
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
-                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, string.Empty, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, string.Empty, ref writer);
                 }
             }
             // Nothing queued above reaches the database before this call. An early return after
@@ -795,7 +795,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 this.RefreshOpenForms();
                 if (!this.isBatchMode)
                 {
-                    ValueConverter.ShowStatus(UiHelper.Ready);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 result = 0;
                 if (!this.isBatchMode)
@@ -1447,7 +1447,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             // behind under the old number.
             this.validationService.RemoveEntries(this.documentNumber, ref writer);
             this.validationService.RemoveLinks(this.documentNumber, ref writer);
-            this.journalWriter.DeleteJournal(this.documentNumber, ref writer);
+            this.journalWriter.WriteHeader(this.documentNumber, ref writer);
             if (this.actionBox.Text.Equals(StringTable.Get(1115022791)))
             {
                 taxValue = 0M;
@@ -1464,16 +1464,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             // Same journalWriter layout as the add path, so an edited document ends up with the same set
             // of lines a new one would get.
-            this.journalWriter.PostJournal(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, this.documentType, ref writer);
+            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, this.documentType, ref writer);
             string subAccount = string.Empty;
             this.entrySequence++;
-            this.journalWriter.PostLine(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.PostLine(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.PostLine(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.PostLine(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
             if (this.downPayment > 0M)
             {
                 if (this.lotNumber.Equals(StringTable.Get(1114680445)))
@@ -1484,20 +1484,20 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     creditValue = 0M;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journalWriter.RequiresSubAccount(this.receivableAccount))
+                    if (this.journalWriter.ContainsIiwKey(this.receivableAccount))
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journalWriter.RequiresSubAccount(this.customerName))
+                    if (this.journalWriter.ContainsIiwKey(this.customerName))
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                 }
                 else if (this.lotNumber.Equals(StringTable.Get(1114674242)))
                 {
@@ -1507,15 +1507,15 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     creditValue = 0M;
                     this.entrySequence++;
                     subAccount = string.Empty;
-                    if (this.journalWriter.RequiresSubAccount(this.receivableAccount))
+                    if (this.journalWriter.ContainsIiwKey(this.receivableAccount))
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
-                    this.journalWriter.PostEntry(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
                 }
             }
             // In this path the sequence is reset before Execute, because no further journalWriter lines
@@ -1566,7 +1566,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 }
                 if (!this.isBatchMode)
                 {
-                    ValueConverter.ShowStatus(UiHelper.Ready);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 if (!this.isBatchMode)
                 {

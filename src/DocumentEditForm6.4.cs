@@ -380,14 +380,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                     // In these cases the payment method's account replaces the row's account.
                     if (AppSettings.aomf && distributionType.Equals(StringTable.ains(1114680627)) || adbu.Equals(DocumentTypes.afye) && distributionType.Equals(StringTable.ains(1114680627)))
                     {
-                        account = journalWriter.ajzn(paymentMethodEdit.EditValue.ToString());
+                        account = journalWriter.QueryRelatedString(paymentMethodEdit.EditValue.ToString());
                     }
 
                     // entrySequence is raised before each write, so the first line written here
                     // gets the previous value plus one.
                     entrySequence++;
 
-                    journalWriter.ajzj(account, allocated, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.ajzd, string.Empty, ref batch);
+                    journalWriter.ajzj(account, allocated, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);
                 }
 
                 continue;
@@ -427,7 +427,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
                 entrySequence++;
 
-                journalWriter.ajzj(account, amount, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.ajzd, string.Empty, ref batch);
+                journalWriter.ajzj(account, amount, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);
                 continue;
             }
         }

@@ -240,7 +240,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                         MessageBox.Show(_message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         if (_priceBeforeTax <= _cost)
                         {
-                            MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                 }
@@ -448,7 +448,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                             _answer = MessageBox.Show(_message, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (_answer == DialogResult.OK && _price <= _cost)
                             {
-                                _answer = MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                _answer = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (_answer == DialogResult.Cancel || _answer == DialogResult.Ignore)
                             {
@@ -521,7 +521,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                             _answer = MessageBox.Show(_message, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (_answer == DialogResult.OK && _price <= _cost)
                             {
-                                _answer = MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                _answer = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (_answer == DialogResult.Cancel || _answer == DialogResult.Ignore)
                             {
@@ -580,7 +580,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                             _answer = MessageBox.Show(_message, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (_answer == DialogResult.OK && _price <= _cost)
                             {
-                                _answer = MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                _answer = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (_answer == DialogResult.Cancel || _answer == DialogResult.Ignore)
                             {
@@ -641,7 +641,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                             _answer = MessageBox.Show(_message, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (_answer == DialogResult.OK && _price <= _cost)
                             {
-                                _answer = MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                _answer = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (_answer == DialogResult.Cancel || _answer == DialogResult.Ignore)
                             {
@@ -700,7 +700,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                             _answer = MessageBox.Show(_message, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (_answer == DialogResult.OK && _price <= _cost)
                             {
-                                _answer = MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                _answer = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (_answer == DialogResult.Cancel || _answer == DialogResult.Ignore)
                             {
@@ -759,7 +759,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                             _answer = MessageBox.Show(_message, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (_answer == DialogResult.OK && _price <= _cost)
                             {
-                                _answer = MessageBox.Show(UiHelper.BelowCostMessage, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                _answer = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (_answer == DialogResult.Cancel || _answer == DialogResult.Ignore)
                             {

@@ -60,7 +60,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             DevExpress.XtraGrid.Columns.GridColumn column = this.gridView.Columns[StringTable.GetString(1114663675)];
             e.Valid = false;
-            this.gridView.SetColumnError(column, UiHelper.ItemNotFoundMessage);
+            this.gridView.SetColumnError(column, UiHelper.LocalizedText02);
             System.Windows.Forms.SendKeys.Send(StringTable.GetString(1114641750));
         }
         // A locked document forces a fixed price mode, which overrides the value read from the row
@@ -369,7 +369,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // The code of an existing row cannot be changed, only set on a new one.
             if (!this.isNewRow)
             {
-                e.ErrorText = UiHelper.CannotChangeCodeMessage;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 this.selectionState.GetCode();
                 return;
@@ -441,7 +441,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             }
             System.Windows.Forms.SendKeys.Send(StringTable.GetString(1114641750));
             System.Windows.Forms.SendKeys.Send(StringTable.GetString(1114641750));
-            e.ErrorText = UiHelper.ItemNotFoundMessage;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
             return;
@@ -619,7 +619,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // This point is reached for No, and for any mode other than Edit or New, and releases the
         // document before the status is reset.
         AccountPosting.ReleaseDocument(this.documentNumber, this.documentKind, false, string.Empty, string.Empty);
-        ValueConverter.SetStatus(UiHelper.ReadyMessage);
+        ValueConverter.SetStatus(UiHelper.EmptyText);
     }
 
     private void LoadRecord(object sender, System.EventArgs e)

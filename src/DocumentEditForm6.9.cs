@@ -211,7 +211,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         if (!licenseChecker.hel(StringTable.ains(1115435209), (PermissionChecker.AccessLevel)0, true)) {
             return;
         }
-        FooterProvider.boe(false);
+        FooterProvider.os_show(false);
     }
     private void OnActionChanged(object sender, System.EventArgs e) {
         // The permission result is worked out once and applies only to the first action branch.

@@ -681,7 +681,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                     effect = this.priceCalculator.urd(code, advi.Text, Convert.ToDecimal(amountEdit.EditValue), account, typeCode);
                     if (typeCode.Equals(StringTable.ains(1115338168)))
                     {
-                        account = JournalWriter3.ajzl(StringTable.ains(1114681032));
+                        account = JournalWriter3.FindIisValueStatic(StringTable.ains(1114681032));
                     }
                     if (effect > 0)
                     {
@@ -689,7 +689,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                         // sequence continues across calls.
                         adsa++;
                         this.journalWriter.ajzj(account, effect, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(adws.EditValue)
-                                     , Convert.ToString(advi.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, string.Empty
+                                     , Convert.ToString(advi.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty
                                      , ref writer);
                     }
                 }
@@ -712,7 +712,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                     adsa++;
                     this.journalWriter.ajzj(account, amount, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(adws.EditValue)
-                                 , Convert.ToString(advi.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, string.Empty
+                                 , Convert.ToString(advi.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty
                                  , ref writer);
                 }
             }

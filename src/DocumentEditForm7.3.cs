@@ -431,7 +431,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 0, paidAccount, paidAmount, StringTable.ains(1114675178), 0, creditAccount, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
                 string.Empty, 0, string.Empty, 0, offsetAccount, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
                 StringTable.ains(1114679482), accountText, Convert.ToString(descriptionEdit.EditValue),
-                Convert.ToString(currencyEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, documentType, ref writer);
+                Convert.ToString(currencyEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, documentType, ref writer);
             // The posting sequence is reset so the next save starts numbering again.
             postingSequence = 0;
             // Commits the whole batch. Status 0 means success, and errorText carries the failure
@@ -885,7 +885,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                     0, paidAccount, paidAmount, StringTable.ains(1114675178), 0, creditAccount, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
                     string.Empty, 0, string.Empty, 0, offsetAccount, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
                     StringTable.ains(1114679482), accountText, Convert.ToString(descriptionEdit.EditValue),
-                    Convert.ToString(currencyEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, documentType, ref writer);
+                    Convert.ToString(currencyEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, documentType, ref writer);
                 postingSequence = 0;
 
                 status = writer.ojc(out errorText);

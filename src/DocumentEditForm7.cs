@@ -556,7 +556,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 // Locks go on last, after the reload, so the defaults the reload writes are not
                 // blocked by read-only controls.
                 ApplyEditLocks(true);
-                ValueConverter.SetStatus(UiHelper.Ready);
+                ValueConverter.SetStatus(UiHelper.LocalizedText18);
                 return;
             default:
                 return;
@@ -568,18 +568,18 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // A fresh writer is created on every load, replacing the one made in the constructor, so
         // account codes are read again each time the form is reset.
         journalWriter = new JournalWriter3();
-        accountOne = journalWriter.GetAccountCode(StringTable.Get(1114687924));
-        accountTwo = journalWriter.GetAccountCode(StringTable.Get(1114687873));
-        accountThree = journalWriter.GetAccountCode(StringTable.Get(1114687978));
-        accountFive = journalWriter.GetAccountCode(StringTable.Get(1114687901));
+        accountOne = journalWriter.FindIisValue(StringTable.Get(1114687924));
+        accountTwo = journalWriter.FindIisValue(StringTable.Get(1114687873));
+        accountThree = journalWriter.FindIisValue(StringTable.Get(1114687978));
+        accountFive = journalWriter.FindIisValue(StringTable.Get(1114687901));
         // Both account fields share one lookup result, so they always hold the same code after
         // every load.
         accountSix = accountFive;
-        accountSeven = journalWriter.GetAccountCode(StringTable.Get(1114690989));
-        accountFour = journalWriter.GetAccountCode(StringTable.Get(1114691203));
-        accountEight = journalWriter.GetAccountCode(StringTable.Get(1114691448));
-        extraReference = journalWriter.GetAccountCode(StringTable.Get(1114691437));
-        accountNine = journalWriter.GetAccountCode(StringTable.Get(1114688130));
+        accountSeven = journalWriter.FindIisValue(StringTable.Get(1114690989));
+        accountFour = journalWriter.FindIisValue(StringTable.Get(1114691203));
+        accountEight = journalWriter.FindIisValue(StringTable.Get(1114691448));
+        extraReference = journalWriter.FindIisValue(StringTable.Get(1114691437));
+        accountNine = journalWriter.FindIisValue(StringTable.Get(1114688130));
         codeEdit.Text = string.Empty;
         currencyEdit.EditValue = AppSettings.DefaultCurrency;
         // An editable date starts at the local clock; a read-only date takes the server date so
@@ -592,7 +592,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         {
             dateEdit.EditValue = priceCalculator.GetServerDate();
         }
-        accountTen = journalWriter.GetAccountCode(StringTable.Get(1114688159));
+        accountTen = journalWriter.FindIisValue(StringTable.Get(1114688159));
         customerLookup.EditValue = string.Empty;
         codeCombo.Text = string.Empty;
         amountEdit.EditValue = 0m;
@@ -627,7 +627,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         fallbackAmount = default(decimal);
         // The status is set to busy before the combo and lookup fills; only the ReadOnly branch of
         // ConfigureForMode sets it back to ready in the code shown.
-        ValueConverter.SetStatus(UiHelper.Busy);
+        ValueConverter.SetStatus(UiHelper.EmptyText);
         appDataService.FillCodeCombo(codeCombo);
         appDataService.SetupLookUpFiltered(customerLookup, StringTable.Get(1114699693));
         // typeEnabled is an out value that depends on the current editMode, so editMode must be

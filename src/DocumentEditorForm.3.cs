@@ -151,7 +151,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // there is none. It runs only when the audit is not suppressed.
         if (!auditSuppressed)
         {
-            string duplicate = balanceUpdater.alvq(allocationTable, StringTable.ains(1114913686));
+            string duplicate = balanceUpdater.ValidateRowsAlt(allocationTable, StringTable.ains(1114913686));
             if (!string.IsNullOrEmpty(duplicate))
             {
                 strMsg = StringTable.ains(1115474245) + duplicate + StringTable.ains(1115474294);
@@ -444,7 +444,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 string.Empty, decimal.Zero, string.Empty, 0,
                 docNo, StringTable.ains(1114674994), saveDate, StringTable.ains(1114679482), description,
                 Convert.ToString(codeEdit.EditValue), Convert.ToString(typeCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue),
-                JournalWriter3.ajzc, categoryCode, ref writer);
+                JournalWriter3.SettingKeyOne, categoryCode, ref writer);
             // The sequence is reset so the next save starts numbering again from zero.
             postingSequence = 0;
 
@@ -987,7 +987,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 string.Empty, decimal.Zero, string.Empty, 0,
                 docNo, StringTable.ains(1114674994), saveDate, StringTable.ains(1114679482), description,
                 Convert.ToString(codeEdit.EditValue), Convert.ToString(typeCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue),
-                JournalWriter3.ajzc, categoryCode, ref writer);
+                JournalWriter3.SettingKeyOne, categoryCode, ref writer);
             postingSequence = 0;
 
             rtCd = writer.ojc(out errorText);

@@ -257,7 +257,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			// For this kind, the account comes from the document category instead of the row.
 			if (kind.Equals(StringTable.ains(1115371640)))
 			{
-				a = JournalWriter3.ajzk(DocumentTypes.agad(categoryCode));
+				a = JournalWriter3.ResolveCodeName(DocumentTypes.agad(categoryCode));
 			}
 			// Zero and negative amounts are skipped before any discount is taken off, so a row
 			// cannot become eligible only after the subtraction.
@@ -275,12 +275,12 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			}
 			if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
 			{
-				a = ledgerWriter.ajzn(accountEdit.EditValue.ToString());
+				a = ledgerWriter.QueryRelatedString(accountEdit.EditValue.ToString());
 			}
 			// The sequence is a form field and is increased before each line, so line numbers keep
 			// rising across repeated PostEntry calls within the same save.
 			postingSequence++;
-			ledgerWriter.ajzj(a, num, journalType, postingSequence, fieldName2, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), source, Convert.ToString(codeEdit.EditValue), Convert.ToString(typeCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzc, string.Empty, ref writer);
+			ledgerWriter.ajzj(a, num, journalType, postingSequence, fieldName2, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), source, Convert.ToString(codeEdit.EditValue), Convert.ToString(typeCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyOne, string.Empty, ref writer);
 		}
 	}
 

@@ -862,7 +862,7 @@ public sealed class DocumentEntryForm : XtraForm
             // chosen account.
             if (paymentMode != StringTable.ains(1114679437))
             {
-                this.journalWriter.ajzj(docNo, docDate, string.Empty, this.lkpAccount.EditValue.ToString(), this.referenceKey, Convert.ToDecimal(this.txtTotalAmount.EditValue), 0m, this.memRemark.Text, Convert.ToString(this.txtTerminal.EditValue), JournalWriter3.ajzd, StringTable.ains(1114674946), ref writer);
+                this.journalWriter.ajzj(docNo, docDate, string.Empty, this.lkpAccount.EditValue.ToString(), this.referenceKey, Convert.ToDecimal(this.txtTotalAmount.EditValue), 0m, this.memRemark.Text, Convert.ToString(this.txtTerminal.EditValue), JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), ref writer);
             }
             // If the saved number differs from the one first shown, the cache is updated so the
             // next number moves on.
@@ -1117,7 +1117,7 @@ public sealed class DocumentEntryForm : XtraForm
 
             if (paymentMode != StringTable.ains(1114679437))
             {
-                this.journalWriter.ajzj(docNo, docDate, string.Empty, this.lkpAccount.EditValue.ToString(), this.referenceKey, Convert.ToDecimal(this.txtTotalAmount.EditValue), 0m, this.memRemark.Text, Convert.ToString(this.txtTerminal.EditValue), JournalWriter3.ajzd, StringTable.ains(1114674946), ref writer);
+                this.journalWriter.ajzj(docNo, docDate, string.Empty, this.lkpAccount.EditValue.ToString(), this.referenceKey, Convert.ToDecimal(this.txtTotalAmount.EditValue), 0m, this.memRemark.Text, Convert.ToString(this.txtTerminal.EditValue), JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), ref writer);
             }
             // For the payment-mode code that skips the total entry, posting writes one journal
             // entry per line instead. This happens only when posting is checked.
@@ -1195,7 +1195,7 @@ public sealed class DocumentEntryForm : XtraForm
             amount = ValueConverter.awct(dr[StringTable.ains(1114915844)]);
             source = ValueConverter.awcr(dr[StringTable.ains(1114749296)]);
             entryDate = ValueConverter.aopc(dr[StringTable.ains(1115365459)], this.dteDocDate.DateTime);
-            this.journalWriter.ajzj(docNo, entryDate, string.Empty, account, prefix, amount, 0m, remark, source, JournalWriter3.ajzd, StringTable.ains(1114674946), ref writer);
+            this.journalWriter.ajzj(docNo, entryDate, string.Empty, account, prefix, amount, 0m, remark, source, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), ref writer);
         }
     }
     #endregion
@@ -1926,7 +1926,7 @@ public sealed class DocumentEntryForm : XtraForm
     /// </summary>
     private void lkpAccount_EditValueChanged(object sender, EventArgs e)
     {
-        this.txtCurrency.EditValue = this.journalWriter.ajzm(this.lkpAccount.EditValue.ToString());
+        this.txtCurrency.EditValue = this.journalWriter.QueryFirstString(this.lkpAccount.EditValue.ToString());
         this.txtRate.EditValue = this.appData.GetExchangeRate(this.txtCurrency.Text);
         this.UpdateRateState();
         this.CalculateTotals();

@@ -324,7 +324,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
                 ClearForm();
                 actionButton.Text = StringTable.Get(1114684971);
                 SetReadOnly(true);
-                ValueConverter.ShowStatus(UiHelper.MsgDeletedTransaction);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -340,8 +340,8 @@ public sealed class DocumentEntryForm2 : XtraForm {
 
         journalWriter = new JournalWriter3();
         //
-        termsLookUp.EditValue = journalWriter.GetSetting(StringTable.Get(1114688472));
-        salesPersonCode = journalWriter.GetSetting(StringTable.Get(1114688346));
+        termsLookUp.EditValue = journalWriter.FindIisValue(StringTable.Get(1114688472));
+        salesPersonCode = journalWriter.FindIisValue(StringTable.Get(1114688346));
         //
         entryCount = 0;
         //
@@ -365,15 +365,15 @@ public sealed class DocumentEntryForm2 : XtraForm {
         //
         itemPicture.Image = null;
         //
-        ValueConverter.ShowStatus(UiHelper.InfoHotkeys);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         //
         appDataService.FillByMode(branchCombo, mode, out branchEditable);
         branchCombo.SelectedItem = AppSettings.DefaultBranch;
         //
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.NoMore || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.MDFBasic) {
-            journalWriter.FillTermsLookUp(termsLookUp, string.Empty, true, false);
+            journalWriter.PopulateLookUpWithFlags(termsLookUp, string.Empty, true, false);
         } else {
-            journalWriter.FillTermsLookUp(termsLookUp, string.Empty, true, true);
+            journalWriter.PopulateLookUpWithFlags(termsLookUp, string.Empty, true, true);
         }
         //
         CreateItemTable();
@@ -775,7 +775,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
                 //
                 AddPaymentEntries(ref ins, reference, StringTable.Get(1114927652), StringTable.Get(1114675178), dt);
                 //
-                journalWriter.WritePayment(string.Empty, decimal.Zero, string.Empty, ref entryCount, string.Empty, decimal.Zero, string.Empty,
+                journalWriter.WriteEntryLines(string.Empty, decimal.Zero, string.Empty, ref entryCount, string.Empty, decimal.Zero, string.Empty,
                                0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty,
                                0, string.Empty, decimal.Zero, string.Empty, 0,
                                termsLookUp.EditValue.ToString(), Convert.ToDecimal(totalEdit.EditValue),
@@ -827,7 +827,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
                 ApplyMode();
                 RefreshListForms();
                 if (isSilent == false) {
-                    ValueConverter.ShowStatus(UiHelper.InfoSaveInvoice);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 //
                 entryCount = 0;
@@ -1187,7 +1187,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
             SaveServices(ref upd);
             // All journal entries for the old number are deleted and the payments rebuilt in full.
             // This keeps them matching the current total.
-            journalWriter.DeleteEntries(transNo, ref upd);
+            journalWriter.WriteHeader(transNo, ref upd);
 
             if (Convert.ToDecimal(totalEdit.EditValue) > 0) {
                 // -------------------------------------------------
@@ -1201,7 +1201,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
                 //
                 AddPaymentEntries(ref upd, reference, StringTable.Get(1114927652), StringTable.Get(1114675178), dt);
                 // -------------------------------------------------
-                journalWriter.WritePayment(string.Empty, decimal.Zero, string.Empty, ref entryCount, string.Empty, decimal.Zero, string.Empty,
+                journalWriter.WriteEntryLines(string.Empty, decimal.Zero, string.Empty, ref entryCount, string.Empty, decimal.Zero, string.Empty,
                                0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty,
                                0, string.Empty, decimal.Zero, string.Empty, 0,
                                termsLookUp.EditValue.ToString(), Convert.ToDecimal(totalEdit.EditValue),
@@ -1263,7 +1263,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
                     RefreshListForms();
                 }
                 if (isSilent == false) {
-                    ValueConverter.ShowStatus(UiHelper.InfoSaveInvoice);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 if (isSilent == false) {
                     ValueConverter.SetProgress(100);
@@ -1420,14 +1420,14 @@ public sealed class DocumentEntryForm2 : XtraForm {
             // With branch accounts enabled, this payment type is booked to the branch's account
             // instead of the stored one.
             if (AppSettings.UseBranchAccount && spaytype.Equals(StringTable.Get(1114680627))) {
-                saccount = journalWriter.GetAccountCode(branchCombo.EditValue.ToString());
+                saccount = journalWriter.QueryRelatedString(branchCombo.EditValue.ToString());
             }
 
             // The entry counter is shared across all AddPaymentEntries calls and the final
             // WritePayment. It gives each journal line in one save a unique sequence.
             entryCount = entryCount + 1;
             //
-            journalWriter.WriteEntry(saccount, iamount, sremark, entryCount, stransno,
+            journalWriter.WriteDetailLinesA(saccount, iamount, sremark, entryCount, stransno,
                            StringTable.Get(1114674994), ddate, StringTable.Get(1114679482), sreference,
                            Convert.ToString(runNoEdit.EditValue),
                            StringTable.Get(1114679479), decimal.One, JournalWriter3.PaymentSource, string.Empty, ref ins);
@@ -1722,7 +1722,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
             ValueConverter.SetProgress(30);
             // Journal entries, stock rows and item reversals are queued before the detail and
             // master deletes in one batch. Either all of them apply or none do.
-            journalWriter.DeleteEntries(srefno, ref del);
+            journalWriter.WriteHeader(srefno, ref del);
             priceCalculator.DeleteStock(srefno, locationCode, ref del);
 
             ReverseItems(srefno, ref del);
@@ -2276,7 +2276,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
             // The item code may only be entered on a new row. Editing the code of an existing line
             // is refused.
             if (isNewRow == false) {
-                e.ErrorText = UiHelper.ErrorServNotAllowEdit;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -2310,7 +2310,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
             }
             SendKeys.Send(StringTable.Get(1114641750));
             SendKeys.Send(StringTable.Get(1114641750));
-            e.ErrorText = UiHelper.InfoKeyDesc;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
         }
@@ -2355,7 +2355,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
         }
 
         appDataService.SaveHistory(transNo, masterTable, false, string.Empty, string.Empty);
-        ValueConverter.ShowStatus(UiHelper.InfoHotkeys);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     // -------------------------------------------------
@@ -2462,20 +2462,20 @@ public sealed class DocumentEntryForm2 : XtraForm {
     // -------------------------------------------------
     private void transNoEdit_Enter(Object sender, EventArgs e) {
         // -------------------------------------------------
-        ValueConverter.ShowStatus(UiHelper.InfoEditTransNo);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText20);
     }
 
     // -------------------------------------------------
     private void transDateEdit_Enter(Object sender, EventArgs e) {
         // -------------------------------------------------
-        ValueConverter.ShowStatus(UiHelper.InfoEditTransDate);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText21);
     }
 
     // -------------------------------------------------
     private void itemGrid_Enter(Object sender, EventArgs e) {
         // -------------------------------------------------
         KeyPreview = false;
-        ValueConverter.ShowStatus(UiHelper.InfoEditingListItems);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText32);
     }
 
     // -------------------------------------------------
@@ -2491,24 +2491,24 @@ public sealed class DocumentEntryForm2 : XtraForm {
     // -------------------------------------------------
     private void removeLineButton_Enter(Object sender, EventArgs e) {
         // -------------------------------------------------
-        ValueConverter.ShowStatus(UiHelper.InfoOpenAssistedWindow);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     // -------------------------------------------------
     private void openLineButton_Enter(Object sender, EventArgs e) {
         // -------------------------------------------------
-        ValueConverter.ShowStatus(UiHelper.InfoOpenAssistedWindow);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     // -------------------------------------------------
     private void termsLookUp_Enter(Object sender, EventArgs e) {
         // -------------------------------------------------
-        ValueConverter.ShowStatus(UiHelper.InfoOpenAssistedWindow);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
 
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.NoMore || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.MDFBasic) {
-            journalWriter.FillTermsLookUp(termsLookUp, string.Empty, true, false);
+            journalWriter.PopulateLookUpWithFlags(termsLookUp, string.Empty, true, false);
         } else {
-            journalWriter.FillTermsLookUp(termsLookUp, string.Empty, true, true);
+            journalWriter.PopulateLookUpWithFlags(termsLookUp, string.Empty, true, true);
         }
     }
 

@@ -14,7 +14,7 @@ internal static class EntryCalculator
 
     public static decimal CalculateDiscount(decimal amount1, decimal amount2, string text3)
     {
-        throw NotInSources();
+        return PriceCalculator3.RatePart(amount1, amount2, text3);
     }
 
     public static DateTime GetServerTime()

@@ -147,7 +147,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 // before posting.
                 if (paymentType.Equals(StringTable.ains(1115338168)))
                 {
-                    account = JournalWriter3.ajzl(StringTable.ains(1114681032));
+                    account = JournalWriter3.FindIisValueStatic(StringTable.ains(1114681032));
                 }
 
                 if (lineAmount > decimal.Zero)
@@ -156,18 +156,18 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                     // selected category instead.
                     if (AppSettings.aomf && paymentType.Equals(StringTable.ains(1114680627)))
                     {
-                        account = journalWriter.ajzn(categoryComboBox.EditValue.ToString());
+                        account = journalWriter.QueryRelatedString(categoryComboBox.EditValue.ToString());
                     }
                     // lineCounter is a form field and goes up only when a line is actually posted.
                     // This keeps line numbers consecutive across every call that shares it.
                     lineCounter++;
-                    journalWriter.ajzj(account, lineAmount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, String.Empty, ref writer);
+                    journalWriter.ajzj(account, lineAmount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, String.Empty, ref writer);
                 }
             }
             else if (amount > decimal.Zero)
             {
                 lineCounter++;
-                journalWriter.ajzj(account, amount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.ajzf, String.Empty, ref writer);
+                journalWriter.ajzj(account, amount, referenceNo, lineCounter, documentCode, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(amountEdit2.EditValue), Convert.ToString(statusEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, String.Empty, ref writer);
             }
         }
     }

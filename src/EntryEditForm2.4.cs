@@ -433,7 +433,7 @@ public sealed partial class EntryEditForm2 : XtraForm
             }
             SendKeys.Send(StringTable.GetString(1114641750));
             SendKeys.Send(StringTable.GetString(1114641750));
-            e.ErrorText = UiHelper.ItemNotFoundText;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
         }
@@ -614,7 +614,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 SaveRecord(false);
         }
         accountRepository.SaveHistory(recordKey, entryCode, false, string.Empty, string.Empty);
-        ValueConverter.RunCleanup(UiHelper.CleanupKey);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void OpenReport(object sender, EventArgs e)

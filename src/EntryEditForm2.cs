@@ -473,7 +473,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
                 btnConfirm.Text = "Làm &mới";
                 ValueConverter.ApplyStyle(this, 1, "HSB686_TD_thutien", "THU TIEN HANG ", string.Empty);
                 SetReadOnlyState(true);
-                ValueConverter.ApplyAppearance(UiHelper.ReadOnlyStyle);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
             default:
                 break;
@@ -501,10 +501,10 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
         dueDateEdit.EditValue = System.DateTime.Today;
         customerLookUp.EditValue = string.Empty;
         categoryCombo.Text = string.Empty;
-        captionOne = importer.GetParameter("AQ_LOAI_PTTT_THU");
-        batchNumber = importer.GetParameter("AQ_LOAI_PTTT_HANG");
-        captionThree = importer.GetParameter("AQ_MA_QUYET_TOAN");
-        captionFour = importer.GetParameter("AQ_MA_CTR");
+        captionOne = importer.FindIisValue("AQ_LOAI_PTTT_THU");
+        batchNumber = importer.FindIisValue("AQ_LOAI_PTTT_HANG");
+        captionThree = importer.FindIisValue("AQ_MA_QUYET_TOAN");
+        captionFour = importer.FindIisValue("AQ_MA_CTR");
         // All numeric editors are reset to decimal zero (0m), which matches the decimal columns of
         // the item table.
         amountEdit2.EditValue = 0m;
@@ -521,7 +521,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
         itemGrid.DataSource = null;
         typeEdit.EditValue = PermissionChecker.ChildSettings;
         pictureEdit.Image = null;
-        ValueConverter.ApplyAppearance(UiHelper.EditStyle);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         accountRepository.FillCodeCombo(categoryCombo); // khoản mục thu
         accountRepository.SetupLookUpFiltered(customerLookUp, "AQ_NHKH"); // nh khách hàng có hạch toán công nợ
         accountRepository.FillByRole(subCategoryEdit, true);

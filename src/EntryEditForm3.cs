@@ -580,13 +580,13 @@ public sealed class EntryEditForm3 : XtraForm {
                     string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
                     // Each row gets its own journal line and summary update in the same batch as
                     // the header, so one commit writes all of them or none.
-                    _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.ajzf, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+                    _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                     _reportService.WriteSummaryReport(reference, ownerField, rebate, amount, ref writer);
                     progress++;
                     ValueConverter.aopc(items.Rows.Count, progress, 20, 80);
                 }
             }
-            _journal.ajzj(number, entryDate, lookupAccount.EditValue.ToString(), _contraAccount, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtRebateTotal.EditValue), memoNotes.Text, Convert.ToString(txtUser.EditValue), JournalWriter3.ajzf, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+            _journal.ajzj(number, entryDate, lookupAccount.EditValue.ToString(), _contraAccount, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtRebateTotal.EditValue), memoNotes.Text, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
             // When the saved number differs from the one first shown, the number store is updated
             // inside the same batch.
             if (!_currentNumber.Equals(number))
@@ -764,7 +764,7 @@ public sealed class EntryEditForm3 : XtraForm {
                         rebate = ValueConverter.awct(row[StringTable.ains(1114914924)]);
                         string memo = ValueConverter.awcr(row[StringTable.ains(1114654508)]);
                         string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
-                        _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.ajzf, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+                        _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                     } else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196))) {
                         amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
                         rebate = ValueConverter.awct(row[StringTable.ains(1114914924)]);
@@ -790,7 +790,7 @@ public sealed class EntryEditForm3 : XtraForm {
                             _reportService.WriteSummaryReport(reference, ownerField, rebate, amount, ref writer);
                             string memo = ValueConverter.awcr(row[StringTable.ains(1114654508)]);
                             string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
-                            _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.ajzf, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+                            _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                         }
                     } else {
                         amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
@@ -798,7 +798,7 @@ public sealed class EntryEditForm3 : XtraForm {
                         reference = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
                         string memo = ValueConverter.awcr(row[StringTable.ains(1114654508)]);
                         string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + memoNotes.Text;
-                        _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.ajzf, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+                        _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                     }
                     progress++;
                     ValueConverter.aopc(items.Rows.Count, progress, 20, 80);
@@ -806,7 +806,7 @@ public sealed class EntryEditForm3 : XtraForm {
             }
             // The closing line for the whole entry carries the account, contra account and both
             // totals after all per-row lines. journalLine keeps numbering continuous.
-            _journal.ajzj(number, entryDate, lookupAccount.EditValue.ToString(), _contraAccount, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtRebateTotal.EditValue), memoNotes.Text, Convert.ToString(txtUser.EditValue), JournalWriter3.ajzf, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+            _journal.ajzj(number, entryDate, lookupAccount.EditValue.ToString(), _contraAccount, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtRebateTotal.EditValue), memoNotes.Text, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
             if (paymentType.Equals(StringTable.ains(1114679437)) && chkPosted.Checked)
                 WriteClearingJournal(number, _currentNumber, memoNotes.Text, ref writer);
             savedItems = null;
@@ -875,10 +875,10 @@ public sealed class EntryEditForm3 : XtraForm {
             entryDate = ValueConverter.aopc(row[StringTable.ains(1115365459)], dateEntry.DateTime);
             string description = StringTable.ains(1114918473) + reference + StringTable.ains(1114670877) + notes;
             if (status.Equals(StringTable.ains(1115017981)))
-                _journal.ajzj(number, entryDate, memo, decimal.Zero, amount, description, user, JournalWriter3.ajzf, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
+                _journal.ajzj(number, entryDate, memo, decimal.Zero, amount, description, user, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
         }
         if (status.Equals(StringTable.ains(1115017981)))
-            _journal.ajzj(number, entryDate, account, string.Empty, total, decimal.Zero, notes, user, JournalWriter3.ajzf, StringTable.ains(1114675082), string.Empty, ref writer, ref journalLine);
+            _journal.ajzj(number, entryDate, account, string.Empty, total, decimal.Zero, notes, user, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), string.Empty, ref writer, ref journalLine);
     }
 
     /// <summary>
@@ -1502,7 +1502,7 @@ public sealed class EntryEditForm3 : XtraForm {
     /// changed.
     /// </summary>
     private void lookupAccount_EditValueChanged(object sender, EventArgs e) {
-        txtCurrency.EditValue = _journal.ajzm(lookupAccount.EditValue.ToString());
+        txtCurrency.EditValue = _journal.QueryFirstString(lookupAccount.EditValue.ToString());
         txtRate.EditValue = _appData.GetExchangeRate(txtCurrency.Text);
         UpdateRateEnabled();
         RecalculateTotals();

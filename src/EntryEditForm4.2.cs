@@ -362,7 +362,7 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
                 int cetak_voucher = 0;
                 // One journal entry is queued for the whole document. It is built from the header
                 // totals, the discount and the three captions.
-                documentLoader.WriteJournal(captionThree, amount, StringTable.Get(1114675178), ref cetak_voucher, string.Empty, 0, string.Empty, 0, firstNote, discount, StringTable.Get(1114675178), 0, batchCode, location, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, captionOne, amount, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, number, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), descriptionEdit.Text, Convert.ToString(branchEdit.EditValue), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.DefaultJournal, branchCode, ref writer);
+                documentLoader.WriteEntryLinesByMode(captionThree, amount, StringTable.Get(1114675178), ref cetak_voucher, string.Empty, 0, string.Empty, 0, firstNote, discount, StringTable.Get(1114675178), 0, batchCode, location, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, captionOne, amount, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, number, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), descriptionEdit.Text, Convert.ToString(branchEdit.EditValue), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.DefaultJournal, branchCode, ref writer);
 
                 // A history update is queued only when the number differs from documentNumber.
                 // After a generated number this is normally the case.
@@ -404,7 +404,7 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
                     ApplyModeState();
                     CloseMatchingForms();
 
-                    ValueConverter.RefreshModule(UiHelper.CurrentModule);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 else if (result == -2)
                 {
@@ -525,11 +525,11 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
 
                     // This call takes the old number and runs before the new journal entry is
                     // queued with the new number.
-                    documentLoader.WriteJournal(documentNumber, ref writer);
+                    documentLoader.WriteHeader(documentNumber, ref writer);
 
                     int cetak_voucher_edit = 0;
 
-                    documentLoader.WriteJournal(captionThree, amount, StringTable.Get(1114675178), ref cetak_voucher_edit, string.Empty, 0, string.Empty, 0, firstNote, discount, StringTable.Get(1114675178), 0, batchCode, location, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, captionOne, amount, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, number, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), descriptionEdit.Text, Convert.ToString(branchEdit.EditValue), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.DefaultJournal, branchCode, ref writer);
+                    documentLoader.WriteEntryLinesByMode(captionThree, amount, StringTable.Get(1114675178), ref cetak_voucher_edit, string.Empty, 0, string.Empty, 0, firstNote, discount, StringTable.Get(1114675178), 0, batchCode, location, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, captionOne, amount, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, number, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), descriptionEdit.Text, Convert.ToString(branchEdit.EditValue), Convert.ToString(categoryEdit.EditValue), Convert.ToDecimal(quantityEdit.EditValue), JournalWriter3.DefaultJournal, branchCode, ref writer);
 
                     if (!documentNumber.Equals(number))
                         historyLogger.BuildUpdateCommand(documentNumber, number, ref writer);
@@ -563,7 +563,7 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
                         ApplyModeState();
                         CloseMatchingForms();
 
-                        ValueConverter.RefreshModule(UiHelper.CurrentModule);
+                        ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                         // The progress bar is set to 100 only in this branch.
                         ValueConverter.SetProgress(100);
                     }

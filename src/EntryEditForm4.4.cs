@@ -454,7 +454,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 SendKeys.Send(StringTable.Get(1114641750));
                 SendKeys.Send(StringTable.Get(1114641750));
-                e.ErrorText = UiHelper.ProductNotFoundText;
+                e.ErrorText = UiHelper.LocalizedText02;
                 // Setting e.Value to null and e.Valid to false keeps the editor open on the
                 // rejected code and shows ErrorText.
                 e.Value = null;
@@ -509,7 +509,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 }
             }
         }
-        ValueConverter.Process(UiHelper.LeavePageText);
+        ValueConverter.Process(UiHelper.EmptyText);
         return;
     }
 
@@ -780,12 +780,12 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OpenManualPage(object sender, EventArgs e)
     {
-        ValueConverter.Process(UiHelper.ManualPageText);
+        ValueConverter.Process(UiHelper.LocalizedText20);
     }
 
     private void OpenSupportPage(object sender, EventArgs e)
     {
-        ValueConverter.Process(UiHelper.SupportPageText);
+        ValueConverter.Process(UiHelper.LocalizedText21);
     }
 
     private void OpenAboutPage(object sender, EventArgs e)

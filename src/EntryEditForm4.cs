@@ -200,7 +200,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // the fields still have their earlier read-only state.
                 ValueConverter.ApplyStyle(this, 1, StringTable.Get(1115381178), StringTable.Get(1115019136), string.Empty); ResetForm(); primaryButton.Text = StringTable.Get(1114684971);
                 SetReadOnlyState(true);
-                ValueConverter.ApplyRateFormat(UiHelper.ReadOnlyState);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -213,8 +213,8 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         // A fresh JournalWriter3 replaces the instance the constructor created, and the caption
         // texts are read from it.
-        documentLoader = new JournalWriter3(); captionOne = documentLoader.GetText(StringTable.Get(1114687816));
-        approver = documentLoader.GetText(StringTable.Get(1114687868)); if (AppSettings.TaxMode == 0) { captionThree = documentLoader.GetText(StringTable.Get(1114687855)); } else { captionThree = documentLoader.GetText(StringTable.Get(1114680833)); }
+        documentLoader = new JournalWriter3(); captionOne = documentLoader.FindIisValue(StringTable.Get(1114687816));
+        approver = documentLoader.FindIisValue(StringTable.Get(1114687868)); if (AppSettings.TaxMode == 0) { captionThree = documentLoader.FindIisValue(StringTable.Get(1114687855)); } else { captionThree = documentLoader.FindIisValue(StringTable.Get(1114680833)); }
         numberEdit.Text = string.Empty; branchEdit.EditValue = AppSettings.DefaultBranch;
         // The date source depends on the read-only state already set on dateEdit. An editable date
         // takes the local clock, and a read-only date takes the server date, so a user who cannot
@@ -228,7 +228,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         // The grid is unbound here and only rebound after CreateItemsTable has made the new table.
         gridControl.DataSource = null;
         remarksEdit.EditValue = PermissionChecker.CurrentUser; priceEdit.EditValue = new decimal(0); logoEdit.Image = null;
-        ValueConverter.ApplyRateFormat(UiHelper.DefaultState);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         comboFiller.FillCodeCombo(categoryEdit); comboFiller.SetupLookUpFiltered(accountLookUp, StringTable.Get(1114698946)); comboFiller.FillByRole(paymentComboBox, true); comboFiller.FillStatusCombo(actionComboBox);
         // originalPaymentMethod is captured after FillByRole, so it holds the text the combo shows
         // after filling.

@@ -19,25 +19,25 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         journalWriter = new JournalWriter3();
 
-        companyCode = journalWriter.ReadValue(StringTable.Get(1114690814));
-        branchCode = journalWriter.ReadValue(StringTable.Get(1114690941));
-        cashierCode = journalWriter.ReadValue(StringTable.Get(1114690762));
-        terminalCode = journalWriter.ReadValue(StringTable.Get(1114690588));
-        customerName = journalWriter.ReadValue(StringTable.Get(1114690784));
-        unitCode = journalWriter.ReadValue(StringTable.Get(1114690722));
+        companyCode = journalWriter.FindIisValue(StringTable.Get(1114690814));
+        branchCode = journalWriter.FindIisValue(StringTable.Get(1114690941));
+        cashierCode = journalWriter.FindIisValue(StringTable.Get(1114690762));
+        terminalCode = journalWriter.FindIisValue(StringTable.Get(1114690588));
+        customerName = journalWriter.FindIisValue(StringTable.Get(1114690784));
+        unitCode = journalWriter.FindIisValue(StringTable.Get(1114690722));
         defaultUnitCode = unitCode;
-        batchUnitCode = journalWriter.ReadValue(StringTable.Get(1114690708));
-        warehouseCode = journalWriter.ReadValue(StringTable.Get(1114690560));
-        locationCode = journalWriter.ReadValue(StringTable.Get(1114690612));
-        lotCode = journalWriter.ReadValue(StringTable.Get(1114690597));
-        routeCode = journalWriter.ReadValue(StringTable.Get(1114690989));
-        revisionCode = journalWriter.ReadValue(StringTable.Get(1114690903));
-        currencyCode = journalWriter.ReadValue(StringTable.Get(1114690745));
-        pricingCode = journalWriter.ReadValue(StringTable.Get(1114688346));
-        discountCode = journalWriter.ReadValue(StringTable.Get(1114688130));
-        paymentCode = journalWriter.ReadValue(StringTable.Get(1114688159));
-        internalNotes = journalWriter.ReadValue(StringTable.Get(1114690070));
-        footerText = journalWriter.ReadValue(StringTable.Get(1114690268));
+        batchUnitCode = journalWriter.FindIisValue(StringTable.Get(1114690708));
+        warehouseCode = journalWriter.FindIisValue(StringTable.Get(1114690560));
+        locationCode = journalWriter.FindIisValue(StringTable.Get(1114690612));
+        lotCode = journalWriter.FindIisValue(StringTable.Get(1114690597));
+        routeCode = journalWriter.FindIisValue(StringTable.Get(1114690989));
+        revisionCode = journalWriter.FindIisValue(StringTable.Get(1114690903));
+        currencyCode = journalWriter.FindIisValue(StringTable.Get(1114690745));
+        pricingCode = journalWriter.FindIisValue(StringTable.Get(1114688346));
+        discountCode = journalWriter.FindIisValue(StringTable.Get(1114688130));
+        paymentCode = journalWriter.FindIisValue(StringTable.Get(1114688159));
+        internalNotes = journalWriter.FindIisValue(StringTable.Get(1114690070));
+        footerText = journalWriter.FindIisValue(StringTable.Get(1114690268));
         lookUpPopulator = new LookUpPopulator();
         titleText = lookUpPopulator.GetTitle(StringTable.Get(1114650478));
         subtitleText = lookUpPopulator.GetTitle(StringTable.Get(1114680075));
@@ -117,7 +117,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         minimumMargin = 0;
         maximumMargin = 0;
 
-        ValueConverter.FormatPercent(UiHelper.PercentRepository);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         dataService.FillCodeCombo(categoryCombo);
 
         dataService.SetupLookUpFiltered(customerEdit, StringTable.Get(1114699693));

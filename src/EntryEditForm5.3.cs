@@ -652,7 +652,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // entrySequence is passed by reference, so this call leaves it at the last sequence it
             // used. Each following journal line increments it first, so every line of the entry
             // gets its own number.
-            journalWriter.WriteEntries(string.Empty, decimal.Zero, string.Empty, ref entrySequence,
+            journalWriter.WriteOtherEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref entrySequence,
                 rateAccount, rate, StringTable.Get(1114675178), 0,
                 offsetAccount, offset, StringTable.Get(1114675130), 0,
                 deductionAccount, deduction, StringTable.Get(1114675178), 0,
@@ -671,14 +671,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             string linkNote = string.Empty;
             entrySequence++;
-            journalWriter.WriteEntries(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
             entrySequence++;
             // The four payout tiers are summed and posted in full to the payout account, and the
             // same total goes on the opposite side to the contra account. For example, tiers of
             // 10, 20, 0 and 5 post 35 on each side.
-            journalWriter.WriteEntries(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
             entrySequence++;
-            journalWriter.WriteEntries(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
 
             // The margin is posted as an equal debit and credit pair. The remarks value decides
             // whether the credit goes to revisionCode or internalNotes.
@@ -691,39 +691,39 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     linkNote = string.Empty;
                     // A link note is attached only when the journal writer reports the account as
                     // linked.
-                    if (journalWriter.IsLinkedAccount(customerName))
+                    if (journalWriter.ContainsIiwKey(customerName))
                     {
                         linkNote = primaryLinkNote;
                     }
                     entrySequence++;
-                    journalWriter.WriteEntries(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref NewEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref NewEntryLogger);
 
                     debit = decimal.Zero;
                     credit = minimumMargin;
                     linkNote = string.Empty;
-                    if (journalWriter.IsLinkedAccount(revisionCode))
+                    if (journalWriter.ContainsIiwKey(revisionCode))
                     {
                         linkNote = primaryLinkNote;
                     }
                     entrySequence++;
-                    journalWriter.WriteEntries(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, revisionCode, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref NewEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, revisionCode, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref NewEntryLogger);
                 }
                 else if (remarks.Equals(StringTable.Get(1114674242)))
                 {
                     decimal debit = minimumMargin;
                     decimal credit = decimal.Zero;
                     linkNote = string.Empty;
-                    if (journalWriter.IsLinkedAccount(customerName))
+                    if (journalWriter.ContainsIiwKey(customerName))
                     {
                         linkNote = secondaryLinkNote;
                     }
                     entrySequence++;
-                    journalWriter.WriteEntries(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref NewEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref NewEntryLogger);
 
                     debit = decimal.Zero;
                     credit = minimumMargin;
                     entrySequence++;
-                    journalWriter.WriteEntries(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, internalNotes, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, internalNotes, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
                 }
             }
 
@@ -781,7 +781,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 RefreshOpenWindows();
                 if (!silentMode)
                 {
-                    ValueConverter.CloseProgress(UiHelper.ProgressForm);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 inRecordsAffected = 0;
             }
@@ -1462,7 +1462,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             // The stored reference is handed to the journal writer before any new journal lines
             // are queued for this entry.
-            journalWriter.WriteEntries(accountCode, ref EditEntryLogger);
+            journalWriter.WriteHeader(accountCode, ref EditEntryLogger);
 
             if (entryTypeCombo.Text.Equals(StringTable.Get(1115022791)) && AppSettings.BusinessType.Equals(StringTable.Get(1114669486)))
             {
@@ -1496,7 +1496,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 SaveAmounts(ref EditEntryLogger);
             }
 
-            journalWriter.WriteEntries(string.Empty, decimal.Zero, string.Empty, ref entrySequence,
+            journalWriter.WriteOtherEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref entrySequence,
                 rateAccount, rate, StringTable.Get(1114675178), 0,
                 offsetAccount, offset, StringTable.Get(1114675130), 0,
                 deductionAccount, deduction, StringTable.Get(1114675178), 0,
@@ -1515,11 +1515,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             string linkNote = string.Empty;
             entrySequence++;
-            journalWriter.WriteEntries(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
             entrySequence++;
-            journalWriter.WriteEntries(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
             entrySequence++;
-            journalWriter.WriteEntries(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
 
             if (minimumMargin > decimal.Zero)
             {
@@ -1530,29 +1530,29 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     entrySequence++;
                     // On the edit path no link note is attached for this remarks value, whereas
                     // the new-entry path attaches primaryLinkNote when the account is linked.
-                    journalWriter.WriteEntries(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
 
                     debit = decimal.Zero;
                     credit = minimumMargin;
                     entrySequence++;
-                    journalWriter.WriteEntries(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, revisionCode, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, revisionCode, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
                 }
                 else if (remarks.Equals(StringTable.Get(1114674242)))
                 {
                     decimal debit = minimumMargin;
                     decimal credit = decimal.Zero;
                     linkNote = string.Empty;
-                    if (journalWriter.IsLinkedAccount(customerName))
+                    if (journalWriter.ContainsIiwKey(customerName))
                     {
                         linkNote = secondaryLinkNote;
                     }
                     entrySequence++;
-                    journalWriter.WriteEntries(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref EditEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref EditEntryLogger);
 
                     debit = decimal.Zero;
                     credit = minimumMargin;
                     entrySequence++;
-                    journalWriter.WriteEntries(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, internalNotes, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, internalNotes, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
                 }
             }
 
@@ -1608,7 +1608,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 if (!silentMode)
                 {
-                    ValueConverter.CloseProgress(UiHelper.ProgressForm);
+                    ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 inRecordsAffected = 0;
             }

@@ -439,15 +439,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				}
 				if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
 				{
-					debitAccount = journalWriter.ajzn(((object)((BaseEdit)methodEdit).EditValue).ToString());
+					debitAccount = journalWriter.QueryRelatedString(((object)((BaseEdit)methodEdit).EditValue).ToString());
 				}
 				// entrySequence is advanced before each journal line, so the debit and credit
 				// lines of one pair get consecutive numbers and later calls continue from the last
 				// one.
 				entrySequence++;
-				journalWriter.ajzj(debitAccount, debitAmount, StringTable.ains(1114675178), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.ajzd, string.Empty, ref writer);
+				journalWriter.ajzj(debitAccount, debitAmount, StringTable.ains(1114675178), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 				entrySequence++;
-				journalWriter.ajzj(creditAccount, creditAmount, StringTable.ains(1114675130), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.ajzd, string.Empty, ref writer);
+				journalWriter.ajzj(creditAccount, creditAmount, StringTable.ains(1114675130), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 		}
 		// amount returns the total of the last row read, not a sum over rows; it stays zero when
@@ -518,10 +518,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				{
 					if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
 					{
-						account = journalWriter.ajzn(((object)((BaseEdit)methodEdit).EditValue).ToString());
+						account = journalWriter.QueryRelatedString(((object)((BaseEdit)methodEdit).EditValue).ToString());
 					}
 					entrySequence++;
-					journalWriter.ajzj(account, computed, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.ajzd, string.Empty, ref writer);
+					journalWriter.ajzj(account, computed, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 				}
 				if (kind.Equals(StringTable.ains(1114689329)))
 				{
@@ -557,12 +557,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 					amount -= System.Convert.ToDecimal((object)((BaseEdit)deductionEdit).EditValue);
 				}
 				entrySequence++;
-				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.ajzd, string.Empty, ref writer);
+				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 			else if (amount > decimal.Zero)
 			{
 				entrySequence++;
-				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.ajzd, string.Empty, ref writer);
+				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 		}
 	}

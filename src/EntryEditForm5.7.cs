@@ -166,7 +166,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         if (priceBeforeTax <= minimumPrice)
                         {
-                            MessageBox.Show(UiHelper.PriceBelowLimitMessage, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                     }
                 }
@@ -318,7 +318,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                                 result = MessageBox.Show(message1, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                                 if (result == DialogResult.OK && amount <= minimumPrice)
                                 {
-                                    result = MessageBox.Show(UiHelper.PriceBelowLimitMessage, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                    result = MessageBox.Show(UiHelper.LocalizedText62, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                                 }
                                 if (result == DialogResult.Cancel || result == DialogResult.Ignore)
                                 {
@@ -437,7 +437,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                             result1 = MessageBox.Show(message2, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (result1 == DialogResult.OK && amount <= minimumPrice)
                             {
-                                result1 = MessageBox.Show(UiHelper.PriceBelowLimitMessage + StringTable.Get(1115453841), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                result1 = MessageBox.Show(UiHelper.LocalizedText62 + StringTable.Get(1115453841), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (result1 == DialogResult.Cancel || result1 == DialogResult.Ignore)
                             {
@@ -505,7 +505,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                             result2 = MessageBox.Show(message3, AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                             if (result2 == DialogResult.OK && amount <= minimumPrice)
                             {
-                                result2 = MessageBox.Show(UiHelper.PriceBelowLimitMessage + StringTable.Get(1115453841), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
+                                result2 = MessageBox.Show(UiHelper.LocalizedText62 + StringTable.Get(1115453841), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk);
                             }
                             if (result2 == DialogResult.Cancel || result2 == DialogResult.Ignore)
                             {

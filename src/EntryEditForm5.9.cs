@@ -171,13 +171,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             if (materialCost != decimal.Zero)
             {
-                FooterProvider.boe(false);
+                FooterProvider.os_show(false);
                 return Result;
             }
         }
         else
         {
-            FooterProvider.boe(false);
+            FooterProvider.os_show(false);
         }
         return Result;
     }
@@ -484,7 +484,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        FooterProvider.boe(false);
+        FooterProvider.os_show(false);
     }
 
     private void OnPopupMenuShowing(object Sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)

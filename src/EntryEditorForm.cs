@@ -222,7 +222,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 				ClearForm();
 				deleteButton.Text = StringTable.Get(1114684971);
 				SetReadOnly(true);
-				ValueConverter.ShowHint(UiHelper.HintCleared);
+				ValueConverter.ShowHint(UiHelper.LocalizedText18);
 				return;
 		}
 	}
@@ -238,9 +238,9 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 		debitTotalEdit.EditValue = new decimal(0);
 		creditTotalEdit.EditValue = new decimal(0);
 		entryStatus = StringTable.Get(1114674962);
-		ValueConverter.ShowHint(UiHelper.HintDefault);
+		ValueConverter.ShowHint(UiHelper.EmptyText);
 		accountLookUp.ShowClearButton = false;
-		journalWriter.FillAccountLookUp(accountLookUp);
+		journalWriter.SetupRepositorySearchLookUp(accountLookUp);
 		appDataService.SetupSearchLookUp(subAccountLookUp);
 		lookUpPopulator = new LookUpPopulator();
 		debitSubAccountTitle = lookUpPopulator.GetTitle(StringTable.Get(1114638754));
@@ -528,7 +528,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 				editMode = ValueConverter.EditMode.Saved;
 				ApplyMode();
 				RefreshListForms();
-				ValueConverter.ShowHint(UiHelper.HintSaved);
+				ValueConverter.ShowHint(UiHelper.LocalizedText19);
 				return;
 			}
 			if (result == -2)
@@ -697,7 +697,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 				editMode = ValueConverter.EditMode.Saved;
 				ApplyMode();
 				RefreshListForms();
-				ValueConverter.ShowHint(UiHelper.HintSaved);
+				ValueConverter.ShowHint(UiHelper.LocalizedText19);
 				ValueConverter.SetProgress(100);
 				return;
 			}
@@ -1045,10 +1045,10 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (e.Column.FieldName.Equals(StringTable.Get(1114681232)))
 		{
-			string accountName = journalWriter.GetAccountName(value.ToString());
-			string currency = journalWriter.GetAccountCurrency(value.ToString());
+			string accountName = journalWriter.FindIitValue(value.ToString());
+			string currency = journalWriter.QueryFirstString(value.ToString());
 			decimal rate = appDataService.GetExchangeRate(currency);
-			bool hasSubAccounts = journalWriter.HasSubAccounts(value.ToString());
+			bool hasSubAccounts = journalWriter.ContainsIiwKey(value.ToString());
 			lineCount = ValueConverter.CountRows(entryTable);
 			try
 			{
@@ -1129,7 +1129,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 				string account = entryView.GetRowCellValue(e.RowHandle, StringTable.Get(1114681232)).ToString();
 				string subAccount = entryView.GetRowCellValue(e.RowHandle, StringTable.Get(1114638745)).ToString();
 				bool hasSubAccounts = (bool)entryView.GetRowCellValue(e.RowHandle, StringTable.Get(1114638827));
-				string currency = journalWriter.GetAccountCurrency(account);
+				string currency = journalWriter.QueryFirstString(account);
 				string currencyName = appDataService.GetCurrencyName(currency);
 				decimal rate = appDataService.GetExchangeRate(currency);
 				decimal entered = Convert.ToDecimal(value);
@@ -1176,7 +1176,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 			try
 			{
 				string account = entryView.GetRowCellValue(e.RowHandle, StringTable.Get(1114681232)).ToString();
-				string currency = journalWriter.GetAccountCurrency(account);
+				string currency = journalWriter.QueryFirstString(account);
 				string currencyName = appDataService.GetCurrencyName(currency);
 				decimal rate = Convert.ToDecimal(value);
 				// Debit and credit are added because a valid line uses only one side, so the sum
@@ -1228,8 +1228,8 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 		if (fieldName.Equals(StringTable.Get(1114681232)))
 		{
 			account = e.Value.ToString();
-			string accountName = journalWriter.GetAccountName(account);
-			bool hasSubAccounts = journalWriter.HasSubAccounts(account);
+			string accountName = journalWriter.FindIitValue(account);
+			bool hasSubAccounts = journalWriter.ContainsIiwKey(account);
 			entryView.SetRowCellValue(e.RowHandle, StringTable.Get(1114680661), accountName);
 			entryView.SetRowCellValue(e.RowHandle, StringTable.Get(1114638827), hasSubAccounts);
 			entryView.SetRowCellValue(e.RowHandle, StringTable.Get(1114638745), null);
@@ -1296,7 +1296,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 		// A locked voucher closes without any prompt.
 		if (entryStatus.Equals(StringTable.Get(1114674994)))
 		{
-			ValueConverter.ShowHint(UiHelper.HintDefault);
+			ValueConverter.ShowHint(UiHelper.EmptyText);
 			return;
 		}
 		if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
@@ -1322,7 +1322,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 				DeleteEntry(false);
 			}
 		}
-		ValueConverter.ShowHint(UiHelper.HintDefault);
+		ValueConverter.ShowHint(UiHelper.EmptyText);
 	}
 
 	private void OnPrintClick(object sender, EventArgs e)
@@ -1418,12 +1418,12 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 
 	private void OnDateEnter(object sender, EventArgs e)
 	{
-		ValueConverter.ShowHint(UiHelper.HintDate);
+		ValueConverter.ShowHint(UiHelper.LocalizedText21);
 	}
 
 	private void OnNoteEnter(object sender, EventArgs e)
 	{
-		ValueConverter.ShowHint(UiHelper.HintNote);
+		ValueConverter.ShowHint(UiHelper.LocalizedText40);
 	}
 
 	private void OnTypeEnter(object sender, EventArgs e)
@@ -1436,8 +1436,8 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 		// KeyPreview is turned off while the grid has focus, so grid keys are not handled twice
 		// through the form. OnGridLeave turns it back on.
 		base.KeyPreview = false;
-		ValueConverter.ShowHint(UiHelper.HintGrid);
-		journalWriter.FillAccountLookUp(accountLookUp);
+		ValueConverter.ShowHint(UiHelper.LocalizedText32);
+		journalWriter.SetupRepositorySearchLookUp(accountLookUp);
 	}
 
 	private void OnGridLeave(object sender, EventArgs e)
@@ -1514,7 +1514,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 	{
 		if (e.FocusedColumn.FieldName.Equals(StringTable.Get(1114681232)))
 		{
-			journalWriter.FillAccountLookUp(accountLookUp);
+			journalWriter.SetupRepositorySearchLookUp(accountLookUp);
 		}
 	}
 

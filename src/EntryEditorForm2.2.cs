@@ -89,8 +89,8 @@ public sealed partial class EntryEditorForm2 : XtraForm
         {
             // When accounts are linked both sides must resolve to an account. The destination
             // account is kept in lastMessage, and the header and journal use it for type A.
-            defaultUnit = lookupService.GetAccount(typeComboBox.EditValue.ToString());
-            lastMessage = lookupService.GetAccount(categoryComboBox.EditValue.ToString());
+            defaultUnit = lookupService.QueryRelatedString(typeComboBox.EditValue.ToString());
+            lastMessage = lookupService.QueryRelatedString(categoryComboBox.EditValue.ToString());
             if (defaultUnit.Equals(string.Empty) || lastMessage.Equals(string.Empty))
             {
                 ShowSaveWarning(StringTable.Get(1115530991));
@@ -314,7 +314,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
         // old number in place.
         if (!currentCode.Equals(code))
         {
-            documentLock.RenameCode(currentCode, code, ref writer);
+            documentLock.BuildUpdateCommand(currentCode, code, ref writer);
         }
         SyncDetailRows(ref writer);
         if (postImmediately)
@@ -374,7 +374,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
             CloseRelatedForms();
             if (!isOpenedByCode)
             {
-                ValueConverter.NotifyChanged(UiHelper.CurrentMenu);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
             }
             printCount = 0;
             result = 0;
@@ -782,7 +782,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
         // gets both the new and the old number so earlier entries can be matched.
         if (!currentCode.Equals(code))
         {
-            documentLock.RenameCode(currentCode, code, ref writer);
+            documentLock.BuildUpdateCommand(currentCode, code, ref writer);
         }
         SyncDetailRows(ref writer);
         if (postImmediately)
@@ -793,7 +793,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
         {
             // The old journal is deleted under the stored number before a new one is written, so
             // only one journal remains for the document.
-            lookupService.DeleteJournal(currentCode, ref writer);
+            lookupService.WriteHeader(currentCode, ref writer);
         }
         WriteTransferJournal(code, transferDate, ref writer);
 
@@ -849,7 +849,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
             if (!isOpenedByCode)
             {
                 CloseRelatedForms();
-                ValueConverter.NotifyChanged(UiHelper.CurrentMenu);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 ValueConverter.SetProgress(100);
             }
             result = 0;
@@ -959,7 +959,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
         LoadReportParameters(ref writer, description, StringTable.Get(1114680627), StringTable.Get(1114675130), transferDate);
         // Only the account, the amount and the document fields are filled; every other slot is
         // passed empty or zero. printCount is passed by ref, so the call can change it.
-        lookupService.WriteJournal(
+        lookupService.WriteEntryLines(
             string.Empty, decimal.Zero, string.Empty, ref printCount,
             string.Empty, decimal.Zero, string.Empty, 0,
             string.Empty, decimal.Zero, string.Empty, 0,

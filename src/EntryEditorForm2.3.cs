@@ -674,11 +674,11 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             {
                 // Journals are always deleted for groups B, C and D, and for group A only when
                 // general ledger posting is on.
-                this.lookupService.DeleteJournal(code, ref writer);
+                this.lookupService.WriteHeader(code, ref writer);
             }
             else if (documentType.Equals(DocumentTypes.KeyGroupA) && AppSettings.PostGeneralLedger == true)
             {
-                this.lookupService.DeleteJournal(code, ref writer);
+                this.lookupService.WriteHeader(code, ref writer);
             }
             // Old serial, summary and tax records are removed before the typed postings are
             // written. Later steps rebuild these records from the database, not from the grid.

@@ -302,7 +302,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         {
             DevExpress.XtraGrid.Columns.GridColumn column = entryGridView.Columns[StringTable.Get(1114663675)];
             e.Valid = false;
-            entryGridView.SetColumnError(column, UiHelper.ItemRequiredMessage);
+            entryGridView.SetColumnError(column, UiHelper.LocalizedText02);
             SendKeys.Send(StringTable.Get(1114641750));
         }
         if (flag.Equals(StringTable.Get(1114675194)))
@@ -447,7 +447,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             value = value.Trim();
             if (this.isLoaded == false)
             {
-                e.ErrorText = UiHelper.NewRowOnlyMessage;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -490,7 +490,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
                 SendKeys.Send(StringTable.Get(1114641750));
                 SendKeys.Send(StringTable.Get(1114641750));
 
-                e.ErrorText = UiHelper.ItemRequiredMessage;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
             }
@@ -556,7 +556,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         if (statusType.Equals(DocumentTypes.KeyGroupC))
         {
             this.auditTrail.SaveHistory(this.currentCode, this.lockKey, false, string.Empty, string.Empty);
-            ValueConverter.ShowStatus(UiHelper.ReadyStatus);
+            ValueConverter.ShowStatus(UiHelper.EmptyText);
             return;
         }
 
@@ -597,7 +597,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         }
 
         this.auditTrail.SaveHistory(this.currentCode, this.lockKey, false, string.Empty, string.Empty);
-        ValueConverter.ShowStatus(UiHelper.ReadyStatus);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void ShowHistory(object sender, EventArgs e)
@@ -855,11 +855,11 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         this.RevertToEditMode();
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Manager || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator)
         {
-            lookupService.FillLookUp(accountLookUp, string.Empty, true, false);
+            lookupService.PopulateLookUpWithFlags(accountLookUp, string.Empty, true, false);
         }
         else
         {
-            lookupService.FillLookUp(accountLookUp, string.Empty, true, true);
+            lookupService.PopulateLookUpWithFlags(accountLookUp, string.Empty, true, true);
         }
     }
 
@@ -959,7 +959,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
                     targetName = defaultUnit;
                 }
                 printCount++;
-                this.lookupService.WriteEntry(targetName, amount, accountCode, printCount, documentNo, StringTable.Get(1114674994), postDate, StringTable.Get(1114679482), remark, Convert.ToString(referenceEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultKind, string.Empty, ref writer);
+                this.lookupService.WriteDetailLinesA(targetName, amount, accountCode, printCount, documentNo, StringTable.Get(1114674994), postDate, StringTable.Get(1114679482), remark, Convert.ToString(referenceEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultKind, string.Empty, ref writer);
             }
         }
     }

@@ -183,7 +183,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             if (AppSettings.aooo == AppSettings.DisplayMode.krt_jual && qwe.Equals(StringTable.ains(1114684731)))
             {
-                shift = JournalWriter3.ajzk(DocumentTypes.agad(this.currentMode));
+                shift = JournalWriter3.ResolveCodeName(DocumentTypes.agad(this.currentMode));
             }
 
             // Zero and negative amounts post nothing and do not advance lineCounter.
@@ -193,13 +193,13 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 // shift wins.
                 if (AppSettings.aomf && qwe.Equals(StringTable.ains(1114680627)))
                 {
-                    shift = this.ledgerPoster.ajzn(((object)this.categoryComboEdit.EditValue).ToString());
+                    shift = this.ledgerPoster.QueryRelatedString(((object)this.categoryComboEdit.EditValue).ToString());
                 }
 
                 // lineCounter is a field and is not reset here. Numbering continues across calls
                 // and lines, starting one past its previous value.
                 this.lineCounter++;
-                this.ledgerPoster.ajzj(shift, temp_decimal, asd, this.lineCounter, kd_obat, StringTable.ains(1114674994), dty, StringTable.ains(1114679482), pop, System.Convert.ToString(this.codeBox.EditValue), System.Convert.ToString(this.categoryCombo.EditValue), System.Convert.ToDecimal(this.factorBox.EditValue), JournalWriter3.ajzi, string.Empty, ref service);
+                this.ledgerPoster.ajzj(shift, temp_decimal, asd, this.lineCounter, kd_obat, StringTable.ains(1114674994), dty, StringTable.ains(1114679482), pop, System.Convert.ToString(this.codeBox.EditValue), System.Convert.ToString(this.categoryCombo.EditValue), System.Convert.ToDecimal(this.factorBox.EditValue), JournalWriter3.SettingKeySeven, string.Empty, ref service);
             }
         }
     }

@@ -373,7 +373,7 @@ public sealed partial class EntryEditorForm4 : XtraForm {
                 this.ResetForm();
                 this.detailsButton.Text = StringTable.Get(1114684971);
                 this.ApplyEditability(true);
-                ValueConverter.ApplyInputStyle(UiHelper.LockedMode);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -383,16 +383,16 @@ public sealed partial class EntryEditorForm4 : XtraForm {
         // A fresh JournalWriter3 is created on every reset so the settings below are read again
         // rather than kept from the previous document.
         this.ledgerPoster = new JournalWriter3();
-        this.companySettingOne = this.ledgerPoster.GetSetting(StringTable.Get(1114687585));
-        this.companySettingTwo = this.ledgerPoster.GetSetting(StringTable.Get(1114687612));
-        this.companySettingThree = this.ledgerPoster.GetSetting(StringTable.Get(1114688417));
-        this.companySettingFour = this.ledgerPoster.GetSetting(StringTable.Get(1114687508));
-        this.companySettingFive = this.ledgerPoster.GetSetting(StringTable.Get(1114687531));
-        this.companySettingSix = this.ledgerPoster.GetSetting(StringTable.Get(1114687574));
-        this.bankSettingOne = this.ledgerPoster.GetSetting(StringTable.Get(1114690989));
-        this.bankSettingTwo = this.ledgerPoster.GetSetting(StringTable.Get(1114687545));
-        this.contactSettingOne = this.ledgerPoster.GetSetting(StringTable.Get(1114688346));
-        this.contactSettingTwo = this.ledgerPoster.GetSetting(StringTable.Get(1114688362));
+        this.companySettingOne = this.ledgerPoster.FindIisValue(StringTable.Get(1114687585));
+        this.companySettingTwo = this.ledgerPoster.FindIisValue(StringTable.Get(1114687612));
+        this.companySettingThree = this.ledgerPoster.FindIisValue(StringTable.Get(1114688417));
+        this.companySettingFour = this.ledgerPoster.FindIisValue(StringTable.Get(1114687508));
+        this.companySettingFive = this.ledgerPoster.FindIisValue(StringTable.Get(1114687531));
+        this.companySettingSix = this.ledgerPoster.FindIisValue(StringTable.Get(1114687574));
+        this.bankSettingOne = this.ledgerPoster.FindIisValue(StringTable.Get(1114690989));
+        this.bankSettingTwo = this.ledgerPoster.FindIisValue(StringTable.Get(1114687545));
+        this.contactSettingOne = this.ledgerPoster.FindIisValue(StringTable.Get(1114688346));
+        this.contactSettingTwo = this.ledgerPoster.FindIisValue(StringTable.Get(1114688362));
         this.codeEdit.Text = string.Empty;
         this.codeBox.EditValue = AppSettings.DefaultLocation;
         // An editable date field gets the local clock; a read-only one takes the server date so
@@ -419,7 +419,7 @@ public sealed partial class EntryEditorForm4 : XtraForm {
         this.amountEdit.EditValue = 0M;
         this.imageEdit.Image = null;
         this.memoEdit.Text = string.Empty;
-        ValueConverter.ApplyInputStyle(UiHelper.DefaultMode);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         this.comboBinder.FillCodeCombo(this.categoryCombo);
         this.codeLabel.Text = StringTable.Get(1114699707);
         this.statusLabel.Text = StringTable.Get(1114689641);

@@ -50,7 +50,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         int type;
         double number;
         string awdz = textEditor3.Text.Trim();
-        sheet = exporter.OpenSheet(awdz);//获取第一个工作表
+        sheet = exporter.GetSheet(awdz);//获取第一个工作表
         // LastRowNum is zero-based, so number is the row count including row 0. For example,
         // LastRowNum 10 gives number 11.
         number = sheet.LastRowNum + 1;

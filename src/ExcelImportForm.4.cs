@@ -42,7 +42,7 @@ public sealed partial class ExcelImportForm : XtraForm
         #endregion
         string xTXT_Path = ((Control)iTXT_Path).Text.Trim();
 
-        worksheet = exporter.LoadSheet(xTXT_Path);
+        worksheet = exporter.GetSheet(xTXT_Path);
 
         // LastRowNum is the zero-based index of the last row, so one is added to get a count. For
         // example, rows 0 to 99 give LastRowNum 99 and rowCount 100.

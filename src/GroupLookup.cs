@@ -734,7 +734,7 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
         ValueConverter.SetProgress(30);
         // Journal, movement, price and stock reversals are queued before the detail and header
         // deletes. They run ahead of the deletes in the batch.
-        journalWriter.WriteReversal(code, ref writer);
+        journalWriter.WriteHeader(code, ref writer);
         ReverseMovements(code, ref writer);
         priceCalculator.WriteDocumentReversal(code, documentType, StringTable.Get(1114675194), ref writer);
         ReverseStockEntries(code, ref writer);
@@ -840,7 +840,7 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
 
     private void gridRecords_Enter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusHint(UiHelper.DefaultHint);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText35);
     }
 
     #endregion
@@ -899,12 +899,12 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
 
     private void txtSearch_Enter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusHint(UiHelper.DefaultHint);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText35);
     }
 
     private void cmbSortBy_Enter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusHint(UiHelper.DefaultHint);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText35);
     }
 
     private void GroupLookup_FormClosing(object sender, FormClosingEventArgs e)

@@ -80,11 +80,11 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
         // other levels get it on.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Trial || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.unknown)
         {
-            journalWriter.BindBranchLookup(lookupSource, string.Empty, true, false);
+            journalWriter.PopulateLookUpWithFlags(lookupSource, string.Empty, true, false);
         }
         else
         {
-            journalWriter.BindBranchLookup(lookupSource, string.Empty, true, true);
+            journalWriter.PopulateLookUpWithFlags(lookupSource, string.Empty, true, true);
         }
                     
         // setCombo runs twice: once from the constructor, before importType is assigned, and again
@@ -105,7 +105,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
         else if (importType.Equals("advance"))
         {
             lblTitle.Text = "預收訂金";
-            lookupSource.EditValue = journalWriter.GetDefaultCode("stsmain");
+            lookupSource.EditValue = journalWriter.FindIisValue("stsmain");
             lookupSource.Enabled = false;
             text = "";
         }

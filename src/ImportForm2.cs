@@ -713,11 +713,11 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                     // memoText, which PostOpeningBalance sets to the account name.
                     if (AppSettings.aomf && as_Type.Equals(StringTable.ains(1114680627)))
                     {
-                        ls_AcCode = journalWriter.ajzn(memoText);
+                        ls_AcCode = journalWriter.QueryRelatedString(memoText);
                     }
 
                     lineNumber++;
-                    journalWriter.ajzj(ls_AcCode, ln_Amount, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.ajze, string.Empty, ref as_Writer);
+                    journalWriter.ajzj(ls_AcCode, ln_Amount, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
                 }
                 ln_Total += ln_Amount;
             }
@@ -738,7 +738,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
             if (ln_Total > decimal.Zero)
             {
                 lineNumber++;
-                journalWriter.ajzj(balanceAccountCode, ln_Total, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.ajze, string.Empty, ref as_Writer);
+                journalWriter.ajzj(balanceAccountCode, ln_Total, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
                 return;
             }
         }
@@ -756,11 +756,11 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                     {
                         if (AppSettings.aomf && as_Type.Equals(StringTable.ains(1114680627)))
                         {
-                            ls_AcCode = journalWriter.ajzn(memoText);
+                            ls_AcCode = journalWriter.QueryRelatedString(memoText);
                         }
 
                         lineNumber++;
-                        journalWriter.ajzj(ls_AcCode, ln_Cost, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.ajze, string.Empty, ref as_Writer);
+                        journalWriter.ajzj(ls_AcCode, ln_Cost, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
                     }
                 }
                 // ln_Cost is not reset for each row. A row whose type skips the urh call adds the
@@ -780,7 +780,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
             if (ln_Total > decimal.Zero)
             {
                 lineNumber++;
-                journalWriter.ajzj(balanceAccountCode, ln_Total, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.ajze, string.Empty, ref as_Writer);
+                journalWriter.ajzj(balanceAccountCode, ln_Total, as_DrCr, lineNumber, ls_Key, StringTable.ains(1114674994), as_Date, StringTable.ains(1114679482), as_Memo, memoText, StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyThree, string.Empty, ref as_Writer);
             }
         }
     }

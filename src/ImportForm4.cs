@@ -107,11 +107,11 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm
     private void InitializeDefaults()
     {
         LoadSourceList();
-        itemDefault1 = journalWriter.GetSetting(StringTable.Get(1114688159));
-        itemDefault2 = journalWriter.GetSetting(StringTable.Get(1114688130));
-        itemDefault3 = journalWriter.GetSetting(StringTable.Get(1114688346));
-        itemDefault4 = journalWriter.GetSetting(StringTable.Get(1114688182));
-        itemDefault5 = journalWriter.GetSetting(StringTable.Get(1114688334));
+        itemDefault1 = journalWriter.FindIisValue(StringTable.Get(1114688159));
+        itemDefault2 = journalWriter.FindIisValue(StringTable.Get(1114688130));
+        itemDefault3 = journalWriter.FindIisValue(StringTable.Get(1114688346));
+        itemDefault4 = journalWriter.FindIisValue(StringTable.Get(1114688182));
+        itemDefault5 = journalWriter.FindIisValue(StringTable.Get(1114688334));
         defaultTypeCode = StringTable.Get(1114999370);
         defaultGroupCode = StringTable.Get(1114999367);
 
@@ -122,22 +122,22 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm
         // other roles get the full list, with a different last flag.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.BranchManager || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.BranchStaff)
         {
-            journalWriter.FillLookUp(lookUpPayablesTarget, AppSettings.PayablesFilter);
-            journalWriter.FillLookUp(lookUpReceivablesTarget, AppSettings.ReceivablesFilter);
+            journalWriter.PopulateLookUpByPrefix(lookUpPayablesTarget, AppSettings.PayablesFilter);
+            journalWriter.PopulateLookUpByPrefix(lookUpReceivablesTarget, AppSettings.ReceivablesFilter);
         }
         else if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Manager || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Staff)
         {
-            journalWriter.FillLookUp(lookUpPayablesTarget, string.Empty, true, false);
-            journalWriter.FillLookUp(lookUpReceivablesTarget, string.Empty, true, false);
+            journalWriter.PopulateLookUpWithFlags(lookUpPayablesTarget, string.Empty, true, false);
+            journalWriter.PopulateLookUpWithFlags(lookUpReceivablesTarget, string.Empty, true, false);
         }
         else
         {
-            journalWriter.FillLookUp(lookUpPayablesTarget, string.Empty, true, true);
-            journalWriter.FillLookUp(lookUpReceivablesTarget, string.Empty, true, true);
+            journalWriter.PopulateLookUpWithFlags(lookUpPayablesTarget, string.Empty, true, true);
+            journalWriter.PopulateLookUpWithFlags(lookUpReceivablesTarget, string.Empty, true, true);
         }
 
-        lookUpPayablesTarget.EditValue = journalWriter.GetSetting(StringTable.Get(1114687574));
-        lookUpReceivablesTarget.EditValue = journalWriter.GetSetting(StringTable.Get(1114691269));
+        lookUpPayablesTarget.EditValue = journalWriter.FindIisValue(StringTable.Get(1114687574));
+        lookUpReceivablesTarget.EditValue = journalWriter.FindIisValue(StringTable.Get(1114691269));
 
         lblDescription.Text = StringTable.Get(1114999412);
     }
@@ -1453,9 +1453,9 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm
             string text5 = string.Empty;
             // These three settings are read once for every row, so a change made during the run is
             // picked up.
-            string setting6 = journalWriter.GetSetting(StringTable.Get(1114688362));
-            string setting7 = journalWriter.GetSetting(StringTable.Get(1114688276));
-            string setting8 = journalWriter.GetSetting(StringTable.Get(1114688304));
+            string setting6 = journalWriter.FindIisValue(StringTable.Get(1114688362));
+            string setting7 = journalWriter.FindIisValue(StringTable.Get(1114688276));
+            string setting8 = journalWriter.FindIisValue(StringTable.Get(1114688304));
             bool saved = false;
             string extra1 = string.Empty;
             string extra2 = string.Empty;

@@ -100,11 +100,11 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadSettings()
     {
-        this.itemAccount1 = this.journalWriter.ReadValue(StringTable.Get(1114688159));
-        this.itemAccount2 = this.journalWriter.ReadValue(StringTable.Get(1114688130));
-        this.itemAccount3 = this.journalWriter.ReadValue(StringTable.Get(1114688346));
-        this.itemAccount4 = this.journalWriter.ReadValue(StringTable.Get(1114688182));
-        this.itemAccount5 = this.journalWriter.ReadValue(StringTable.Get(1114688334));
+        this.itemAccount1 = this.journalWriter.FindIisValue(StringTable.Get(1114688159));
+        this.itemAccount2 = this.journalWriter.FindIisValue(StringTable.Get(1114688130));
+        this.itemAccount3 = this.journalWriter.FindIisValue(StringTable.Get(1114688346));
+        this.itemAccount4 = this.journalWriter.FindIisValue(StringTable.Get(1114688182));
+        this.itemAccount5 = this.journalWriter.FindIisValue(StringTable.Get(1114688334));
         this.infoLabel.Text = StringTable.Get(1114917595);
         if (PlatformInfo.GetBitness() == 64)
         {
@@ -707,9 +707,9 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
         long detailCounter = 0L;
         // These three account settings are read again on every item import, while accounts 1 to 5
         // are read only once, when the form is built.
-        string itemAccount6 = this.journalWriter.ReadValue(StringTable.Get(1114688362));
-        string itemAccount7 = this.journalWriter.ReadValue(StringTable.Get(1114688276));
-        string itemAccount8 = this.journalWriter.ReadValue(StringTable.Get(1114688304));
+        string itemAccount6 = this.journalWriter.FindIisValue(StringTable.Get(1114688362));
+        string itemAccount7 = this.journalWriter.FindIisValue(StringTable.Get(1114688276));
+        string itemAccount8 = this.journalWriter.FindIisValue(StringTable.Get(1114688304));
         DataTable dataTable = new DataTable(StringTable.Get(1114673156));
         OleDbCommand oleDbCommand = new OleDbCommand(StringTable.Get(1114920949), this.dbfConnection);
         try
@@ -1209,7 +1209,7 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
         this.queryRunner.SetValue(StringTable.Get(1114682231), this.stockLocation);
         this.queryRunner.SetValue(StringTable.Get(1114698696), PermissionChecker.ChildSettings);
         this.queryRunner.SetValue(StringTable.Get(1114681700), DateTime.Now);
-        this.queryRunner.SetValue(StringTable.Get(1114919451), this.journalWriter.ReadValue(StringTable.Get(1114688491)));
+        this.queryRunner.SetValue(StringTable.Get(1114919451), this.journalWriter.FindIisValue(StringTable.Get(1114688491)));
         try
         {
             this.queryRunner.Execute();

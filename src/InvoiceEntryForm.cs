@@ -378,10 +378,10 @@ public sealed class InvoiceEntryForm : XtraForm
 	/// </summary>
 	private void ResetFields()
 	{
-		accountSetting = journal.ReadSetting(StringTable.Get(1114691269));
-		departmentSetting = journal.ReadSetting(StringTable.Get(1114690722));
-		defaultHandler = journal.ReadSetting(StringTable.Get(1114691383));
-		handlerCode = journal.ReadSetting(StringTable.Get(1114690867));
+		accountSetting = journal.FindIisValue(StringTable.Get(1114691269));
+		departmentSetting = journal.FindIisValue(StringTable.Get(1114690722));
+		defaultHandler = journal.FindIisValue(StringTable.Get(1114691383));
+		handlerCode = journal.FindIisValue(StringTable.Get(1114690867));
 		txtCode.Text = string.Empty;
 		txtEmpNo.EditValue = AppSettings.CurrentUserCode;
 		// A locked date field is filled with the server time so users without date rights see the
@@ -411,11 +411,11 @@ public sealed class InvoiceEntryForm : XtraForm
 		// Admin roles get the full employee list. Other roles get a filtered one.
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Admin || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SuperAdmin)
 		{
-			journal.FillEmployeeLookUp(lueHandler, string.Empty, true, false);
+			journal.PopulateLookUpWithFlags(lueHandler, string.Empty, true, false);
 		}
 		else
 		{
-			journal.FillEmployeeLookUp(lueHandler, StringTable.Get(1114677748), true, true);
+			journal.PopulateLookUpWithFlags(lueHandler, StringTable.Get(1114677748), true, true);
 		}
 		lueHandler.EditValue = string.Empty;
 		CreateDetailTable();
@@ -832,7 +832,7 @@ public sealed class InvoiceEntryForm : XtraForm
 									// The journal line counter is passed by reference and shared
 									// with the summary entry below, so line numbers continue
 									// across all rows.
-									journal.AddJournalEntry(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+									journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 									reportService.WriteStatusReport(itemCode, rowType, paidAmount, offsetAmount, ref writer);
 									// The balance report is written only when the check box is
 									// set. Later edits and deletes reverse it based on the flag
@@ -845,7 +845,7 @@ public sealed class InvoiceEntryForm : XtraForm
 									ValueConverter.ReportProgress(dataTable.Rows.Count, progress, 20, 80);
 								}
 							}
-							journal.AddSummaryEntry(code, billDate, lueHandler.EditValue.ToString(), handlerCode, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtDiscount.EditValue), txtRemark.Text, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+							journal.WriteAccrualLinesB(code, billDate, lueHandler.EditValue.ToString(), handlerCode, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtDiscount.EditValue), txtRemark.Text, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 							// When the saved code differs from the one the form started with, the
 							// code store is updated in the same batch.
 							if (!currentCode.Equals(code))
@@ -1005,7 +1005,7 @@ public sealed class InvoiceEntryForm : XtraForm
 								writer.AddCommand();
 								// The old journal for the loaded code is removed before new lines
 								// are added. Every current row is posted again below.
-								journal.RemoveJournal(currentCode, ref writer);
+								journal.WriteHeader(currentCode, ref writer);
 								ValueConverter.SetProgress(20);
 								queryRunner.SetCommandText(StringTable.Get(1115486796));
 								queryRunner.AddParameter(StringTable.Get(1114698231), currentCode);
@@ -1085,7 +1085,7 @@ public sealed class InvoiceEntryForm : XtraForm
 											rowType = ValueConverter.ToText(row[StringTable.Get(1114682231)]);
 											string account = ValueConverter.ToText(row[StringTable.Get(1114654508)]);
 											string memo = StringTable.Get(1114918473) + itemCode + StringTable.Get(1114670877) + txtRemark.Text;
-											journal.AddJournalEntry(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+											journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 											decimal oldOffset = ValueConverter.ToDecimal(oldRow[StringTable.Get(1114914846)]);
 											decimal oldPaid = ValueConverter.ToDecimal(oldRow[StringTable.Get(1114914924)]);
 											string oldItemCode = ValueConverter.ToText(oldRow[StringTable.Get(1115326810)]);
@@ -1132,7 +1132,7 @@ public sealed class InvoiceEntryForm : XtraForm
 												}
 												string account = ValueConverter.ToText(row[StringTable.Get(1114654508)]);
 												string memo = StringTable.Get(1114918473) + itemCode + StringTable.Get(1114670877) + txtRemark.Text;
-												journal.AddJournalEntry(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+												journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 											}
 										}
 										else
@@ -1157,13 +1157,13 @@ public sealed class InvoiceEntryForm : XtraForm
 											{
 												reportService.WriteBalanceReport(itemCode, rowType, paidAmount, offsetAmount, ref writer);
 											}
-											journal.AddJournalEntry(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+											journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 										}
 										progress++;
 										ValueConverter.ReportProgress(dataTable.Rows.Count, progress, 20, 80);
 									}
 								}
-								journal.AddSummaryEntry(code, billDate, lueHandler.EditValue.ToString(), handlerCode, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtDiscount.EditValue), txtRemark.Text, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+								journal.WriteAccrualLinesB(code, billDate, lueHandler.EditValue.ToString(), handlerCode, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtDiscount.EditValue), txtRemark.Text, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 								// In this split mode with the check box set, journal entries taken
 								// from the split data for the loaded code are added as well.
 								if (splitMode.Equals(StringTable.Get(1114679437)) && chkStorno.Checked)
@@ -1262,12 +1262,12 @@ public sealed class InvoiceEntryForm : XtraForm
 			string memoStr = StringTable.Get(1114918473) + itemCode + StringTable.Get(1114670877) + PINo;
 			if (splitType.Equals(StringTable.Get(1114913729)))
 			{
-				journal.AddJournalEntry(RuCode, billOpDate, account, 0.0m, payMoney, memoStr, bankNo, JournalWriter3.DefaultCategory, StringTable.Get(1114674946), employeeNo, ref mkR, ref journalLine);
+				journal.WriteAccrualLinesA(RuCode, billOpDate, account, 0.0m, payMoney, memoStr, bankNo, JournalWriter3.DefaultCategory, StringTable.Get(1114674946), employeeNo, ref mkR, ref journalLine);
 			}
 		}
 		if (splitType.Equals(StringTable.Get(1114913729)))
 		{
-			journal.AddSummaryEntry(RuCode, billOpDate, offsetAccount, string.Empty, totalMoney, 0.0m, PINo, bankNo, JournalWriter3.DefaultCategory, StringTable.Get(1114674946), string.Empty, ref mkR, ref journalLine);
+			journal.WriteAccrualLinesB(RuCode, billOpDate, offsetAccount, string.Empty, totalMoney, 0.0m, PINo, bankNo, JournalWriter3.DefaultCategory, StringTable.Get(1114674946), string.Empty, ref mkR, ref journalLine);
 		}
 	}
 
@@ -1600,7 +1600,7 @@ public sealed class InvoiceEntryForm : XtraForm
 			string err = string.Empty;
 			// Reversals are queued before the detail delete, because the reversal reads the saved
 			// rows to know what to negate.
-			journal.RemoveJournal(ruCode, ref writer);
+			journal.WriteHeader(ruCode, ref writer);
 			priceCalculator.RemoveReceivable(ruCode, docType, ref writer);
 			ReverseDetails(ruCode, ref writer);
 			ValueConverter.SetProgress(30);
@@ -2108,7 +2108,7 @@ public sealed class InvoiceEntryForm : XtraForm
 	/// </summary>
 	private void OnHandlerChanged(object sender, EventArgs e)
 	{
-		txtCurrency.EditValue = journal.GetCurrencyFor(lueHandler.EditValue.ToString());
+		txtCurrency.EditValue = journal.QueryFirstString(lueHandler.EditValue.ToString());
 		txtRate.EditValue = dataService.GetExchangeRate(txtCurrency.Text);
 		UpdateRateEnabled();
 		RecalculateTotals();
@@ -2142,11 +2142,11 @@ public sealed class InvoiceEntryForm : XtraForm
 	{
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Admin || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SuperAdmin)
 		{
-			journal.FillEmployeeLookUp(lueHandler, string.Empty, true, false);
+			journal.PopulateLookUpWithFlags(lueHandler, string.Empty, true, false);
 		}
 		else
 		{
-			journal.FillEmployeeLookUp(lueHandler, StringTable.Get(1114677748), true, true);
+			journal.PopulateLookUpWithFlags(lueHandler, StringTable.Get(1114677748), true, true);
 		}
 	}
 

@@ -99,7 +99,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         // When the flag is set or the form's branch code matches
                         // DocumentTypes.afyr, the second entry type posts to an account derived
                         // from the selected currency instead of the row's account.
-                        lineAccount = this.documentBuilder.ajzn(this.currencyCombo.EditValue.ToString());
+                        lineAccount = this.documentBuilder.QueryRelatedString(this.currencyCombo.EditValue.ToString());
                     }
 
                     // entryCounter is a form field, so journal line numbers keep counting across
@@ -107,7 +107,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     // actually written.
                     this.entryCounter++;
 
-                    this.documentBuilder.ajzj(lineAccount, postedAmount, journalCode, this.entryCounter, documentCode, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userCode, Convert.ToString(this.currencyBox.EditValue), Convert.ToString(this.taxCombo.EditValue), Convert.ToDecimal(this.netAmountEdit.EditValue), JournalWriter3.ajzd, string.Empty, ref writer);
+                    this.documentBuilder.ajzj(lineAccount, postedAmount, journalCode, this.entryCounter, documentCode, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userCode, Convert.ToString(this.currencyBox.EditValue), Convert.ToString(this.taxCombo.EditValue), Convert.ToDecimal(this.netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 
                 }
 
@@ -162,7 +162,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 lineAmount = Math.Round(lineAmount, AppSettings.aohd, MidpointRounding.AwayFromZero);
                 this.entryCounter++;
 
-                this.documentBuilder.ajzj(lineAccount, lineAmount, journalCode, this.entryCounter, documentCode, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userCode, Convert.ToString(this.currencyBox.EditValue), Convert.ToString(this.taxCombo.EditValue), Convert.ToDecimal(this.netAmountEdit.EditValue), JournalWriter3.ajzd, string.Empty, ref writer);
+                this.documentBuilder.ajzj(lineAccount, lineAmount, journalCode, this.entryCounter, documentCode, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), userCode, Convert.ToString(this.currencyBox.EditValue), Convert.ToString(this.taxCombo.EditValue), Convert.ToDecimal(this.netAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             }
         }
     }

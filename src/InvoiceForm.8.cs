@@ -52,7 +52,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
             if (msgInput.ShowInput() == 1)
             {
-                strValue = msgInput.GetValue();
+                strValue = msgInput.GetText();
                 receiveQty = msgInput.GetDecimalValue();
 
                 // The new margin is computed from the dialog's values, not the ones read from the

@@ -246,7 +246,7 @@ public sealed partial class ItemEntryForm : XtraForm
       amount = ValueConverter.awct(dataRow[StringTable.ains(1114927170)]);
       account = ValueConverter.awcr(dataRow[StringTable.ains(1114927217)]);
       if (amountKind.Equals(StringTable.ains(1115371640)))
-        account = JournalWriter3.ajzk(DocumentTypes.agad(this.baseCode));
+        account = JournalWriter3.ResolveCodeName(DocumentTypes.agad(this.baseCode));
       // Zero and negative amounts are never posted.
       if (amount > Decimal.Zero)
       {
@@ -260,7 +260,7 @@ public sealed partial class ItemEntryForm : XtraForm
             amount -= num;
         }
         if (AppSettings.aomf && amountKind.Equals(StringTable.ains(1114680627)))
-          account = this.journalWriter.ajzn(((object) this.accountCombo.EditValue).ToString());
+          account = this.journalWriter.QueryRelatedString(((object) this.accountCombo.EditValue).ToString());
         // Rounding is away from zero. With aohd = 2, an amount of 12.345 posts as 12.35.
         amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
         // currentStep grows by one for every posted line, so every line in the journal gets a
@@ -273,7 +273,7 @@ public sealed partial class ItemEntryForm : XtraForm
         int num2 = this.currentStep;
         string str3 = str2;
         DateTime dateTime = postingDate;
-        journal.ajzj(str1, num1, description, num2, str3, StringTable.ains(1114674994), dateTime, StringTable.ains(1114679482), sourceType, System.Convert.ToString(this.akse.EditValue), System.Convert.ToString(this.modeCombo.EditValue), System.Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.ajzf, string.Empty, ref writer);
+        journal.ajzj(str1, num1, description, num2, str3, StringTable.ains(1114674994), dateTime, StringTable.ains(1114679482), sourceType, System.Convert.ToString(this.akse.EditValue), System.Convert.ToString(this.modeCombo.EditValue), System.Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
       }
     }
   }

@@ -39,14 +39,14 @@ public sealed partial class ItemEntryForm3 : XtraForm
         String city = cityLookup.EditValue.ToString();
 
         // Load LookUpEdit values
-        fieldValidator.LoadLookup(categoryLookup, StringTable.GetString(1114675114), true);
-        fieldValidator.LoadLookup(unitLookup, StringTable.GetString(1114674290), true);
-        fieldValidator.LoadLookup(regionLookup, StringTable.GetString(1114680445), true);
-        fieldValidator.LoadLookup(branchLookup, StringTable.GetString(1114674290), true);
-        fieldValidator.LoadLookup(brandLookup, "", true);
-        fieldValidator.LoadLookup(provinceLookup, "", true);
-        fieldValidator.LoadLookup(departmentLookup, "", true);
-        fieldValidator.LoadLookup(cityLookup, "", true);
+        fieldValidator.PopulateLookUp(categoryLookup, StringTable.GetString(1114675114), true);
+        fieldValidator.PopulateLookUp(unitLookup, StringTable.GetString(1114674290), true);
+        fieldValidator.PopulateLookUp(regionLookup, StringTable.GetString(1114680445), true);
+        fieldValidator.PopulateLookUp(branchLookup, StringTable.GetString(1114674290), true);
+        fieldValidator.PopulateLookUp(brandLookup, "", true);
+        fieldValidator.PopulateLookUp(provinceLookup, "", true);
+        fieldValidator.PopulateLookUp(departmentLookup, "", true);
+        fieldValidator.PopulateLookUp(cityLookup, "", true);
 
         // Settings last selection
         categoryLookup.EditValue = category;

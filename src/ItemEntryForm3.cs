@@ -466,14 +466,14 @@ public sealed partial class ItemEntryForm3 : DevExpress.XtraEditors.XtraForm
         // with no language chosen whatever the setup call leaves selected.
         languageLookup.EditValue = string.Empty;
 
-        fieldValidator.BindLookUp(categoryLookup, StringTable.Get(1114675114), true);
-        fieldValidator.BindLookUp(unitLookup, StringTable.Get(1114674290), true);
-        fieldValidator.BindLookUp(regionLookup, StringTable.Get(1114680445), true);
-        fieldValidator.BindLookUp(branchLookup, StringTable.Get(1114674290), true);
-        fieldValidator.BindLookUp(brandLookup, string.Empty, true);
-        fieldValidator.BindLookUp(provinceLookup, string.Empty, true);
-        fieldValidator.BindLookUp(departmentLookup, string.Empty, true);
-        fieldValidator.BindLookUp(cityLookup, string.Empty, true);
+        fieldValidator.PopulateLookUp(categoryLookup, StringTable.Get(1114675114), true);
+        fieldValidator.PopulateLookUp(unitLookup, StringTable.Get(1114674290), true);
+        fieldValidator.PopulateLookUp(regionLookup, StringTable.Get(1114680445), true);
+        fieldValidator.PopulateLookUp(branchLookup, StringTable.Get(1114674290), true);
+        fieldValidator.PopulateLookUp(brandLookup, string.Empty, true);
+        fieldValidator.PopulateLookUp(provinceLookup, string.Empty, true);
+        fieldValidator.PopulateLookUp(departmentLookup, string.Empty, true);
+        fieldValidator.PopulateLookUp(cityLookup, string.Empty, true);
 
         lookupLoader.FillRepositoryFromList(pageComboRepo);
 
@@ -508,14 +508,14 @@ public sealed partial class ItemEntryForm3 : DevExpress.XtraEditors.XtraForm
         ValueConverter.ApplyEditorStyle(detailRemarkColumn);
 
         // The default lookup values are applied after BindLookUp has filled each lookup.
-        categoryLookup.EditValue = fieldValidator.GetDefaultValue(StringTable.Get(1114688159));
-        unitLookup.EditValue = fieldValidator.GetDefaultValue(StringTable.Get(1114688130));
-        regionLookup.EditValue = fieldValidator.GetDefaultValue(StringTable.Get(1114688346));
-        branchLookup.EditValue = fieldValidator.GetDefaultValue(StringTable.Get(1114688182));
-        brandLookup.EditValue = fieldValidator.GetDefaultValue(StringTable.Get(1114688334));
-        provinceLookup.EditValue = fieldValidator.GetDefaultValue(StringTable.Get(1114688362));
-        departmentLookup.EditValue = fieldValidator.GetDefaultValue(StringTable.Get(1114688276));
-        cityLookup.EditValue = fieldValidator.GetDefaultValue(StringTable.Get(1114688304));
+        categoryLookup.EditValue = fieldValidator.FindIisValue(StringTable.Get(1114688159));
+        unitLookup.EditValue = fieldValidator.FindIisValue(StringTable.Get(1114688130));
+        regionLookup.EditValue = fieldValidator.FindIisValue(StringTable.Get(1114688346));
+        branchLookup.EditValue = fieldValidator.FindIisValue(StringTable.Get(1114688182));
+        brandLookup.EditValue = fieldValidator.FindIisValue(StringTable.Get(1114688334));
+        provinceLookup.EditValue = fieldValidator.FindIisValue(StringTable.Get(1114688362));
+        departmentLookup.EditValue = fieldValidator.FindIisValue(StringTable.Get(1114688276));
+        cityLookup.EditValue = fieldValidator.FindIisValue(StringTable.Get(1114688304));
 
         kindCombo.EditValue = AppSettings.DefaultCode;
         // The kind is fixed to the configured default and can't be edited here. LoadRecord still

@@ -233,7 +233,7 @@ public sealed class JournalForm : XtraForm
                 simpleButton_Print.Enabled = false;
                 simpleButton_Details.Enabled = false;
                 simpleButton_New.Image = iResLib.Properties.Resources.refresh_16;
-                ValueConverter.SetStatusText(UiHelper.BrowseHint);
+                ValueConverter.SetStatusText(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -243,21 +243,21 @@ public sealed class JournalForm : XtraForm
         _journal = new JournalWriter3();
         checkEdit_for_stock_positive_fund.Checked = false;
         textEdit_station.EditValue = AppSettings.WorkstationCode;
-        lookUpEdit_account.EditValue = _journal.GetSetting(StringTable.Get(1114688506));
-        _defaultAccount = _journal.GetSetting(StringTable.Get(1114688346));
+        lookUpEdit_account.EditValue = _journal.FindIisValue(StringTable.Get(1114688506));
+        _defaultAccount = _journal.FindIisValue(StringTable.Get(1114688346));
         gridControl_STOCK.DataSource = null;
         textEdit_user.EditValue = PermissionChecker.CurrentUserName;
-        ValueConverter.SetStatusText(UiHelper.ReadyHint);
+        ValueConverter.SetStatusText(UiHelper.EmptyText);
 
         // Supervisors and administrators get the account list filled with the last flag set to
         // false, and everyone else with it set to true.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator)
         {
-            _journal.FillAccounts(lookUpEdit_account, string.Empty, true, false);
+            _journal.PopulateLookUpWithFlags(lookUpEdit_account, string.Empty, true, false);
         }
         else
         {
-            _journal.FillAccounts(lookUpEdit_account, string.Empty, true, true);
+            _journal.PopulateLookUpWithFlags(lookUpEdit_account, string.Empty, true, true);
         }
 
         _id_app.FillAndSetEnabled(comboBoxEdit_store, true);
@@ -569,9 +569,9 @@ public sealed class JournalForm : XtraForm
             string description = StringTable.Get(1115493583) + period;
             // Journal entries are keyed by the period plus a direction. Deleting by that key first
             // makes a repeated save replace the period's entries rather than add to them.
-            _journal.AddDeleteEntries(period + DirectionIn, ref writer);
+            _journal.WriteHeader(period + DirectionIn, ref writer);
             AddJournalEntries(ref writer, description, StringTable.Get(1114680627), StringTable.Get(1114675178), DirectionIn, dateEdit_date.DateTime);
-            _journal.AddDeleteEntries(period + DirectionOut, ref writer);
+            _journal.WriteHeader(period + DirectionOut, ref writer);
             AddJournalEntries(ref writer, description, StringTable.Get(1114680627), StringTable.Get(1114675130), DirectionOut, dateEdit_date.DateTime);
             result = writer.Execute(out error);
             writer = null;
@@ -679,7 +679,7 @@ public sealed class JournalForm : XtraForm
             if (amount > 0)
             {
                 _entryCounter++;
-                _journal.AddEntry(account, amount, side, _entryCounter, period + direction, StringTable.Get(1114674994), date, StringTable.Get(1114679482),
+                _journal.WriteDetailLinesA(account, amount, side, _entryCounter, period + direction, StringTable.Get(1114674994), date, StringTable.Get(1114679482),
                     description, Convert.ToString(textEdit_station.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultCurrency, string.Empty, ref writer);
             }
             total += amount;
@@ -700,7 +700,7 @@ public sealed class JournalForm : XtraForm
         if (total > 0)
         {
             _entryCounter++;
-            _journal.AddEntry(lookUpEdit_account.EditValue.ToString(), total, side, _entryCounter, period + direction, StringTable.Get(1114674994), date, StringTable.Get(1114679482),
+            _journal.WriteDetailLinesA(lookUpEdit_account.EditValue.ToString(), total, side, _entryCounter, period + direction, StringTable.Get(1114674994), date, StringTable.Get(1114679482),
                 description, Convert.ToString(textEdit_station.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultCurrency, string.Empty, ref writer);
         }
     }
@@ -1196,7 +1196,7 @@ public sealed class JournalForm : XtraForm
             // tables.
             if (checkEdit_for_stock_positive_fund.Checked)
             {
-                _journal.AddDeleteEntries(id, ref writer);
+                _journal.WriteHeader(id, ref writer);
                 // The stock update passes minus one times the saved difference, which undoes the
                 // adjustment stored when the line was saved. For example, a saved difference of 3
                 // sends -3, and a saved difference of -2 sends +2.
@@ -1230,9 +1230,9 @@ public sealed class JournalForm : XtraForm
             {
                 writer = new RecordWriter3();
                 string description = StringTable.Get(1115493583) + period;
-                _journal.AddDeleteEntries(period + DirectionIn, ref writer);
+                _journal.WriteHeader(period + DirectionIn, ref writer);
                 AddJournalEntries(ref writer, description, StringTable.Get(1114680627), StringTable.Get(1114675178), DirectionIn, dateEdit_date.DateTime);
-                _journal.AddDeleteEntries(period + DirectionOut, ref writer);
+                _journal.WriteHeader(period + DirectionOut, ref writer);
                 AddJournalEntries(ref writer, description, StringTable.Get(1114680627), StringTable.Get(1114675130), DirectionOut, dateEdit_date.DateTime);
                 result = writer.Execute(out error);
                 writer = null;
@@ -1661,7 +1661,7 @@ public sealed class JournalForm : XtraForm
             // ValidateRow clears it.
             if (!_addRow)
             {
-                e.ErrorText = UiHelper.NewRowRequiredMessage;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -1698,7 +1698,7 @@ public sealed class JournalForm : XtraForm
 
             SendKeys.Send(StringTable.Get(1114641750));
             SendKeys.Send(StringTable.Get(1114641750));
-            e.ErrorText = UiHelper.ItemNotFoundMessage;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
         }
@@ -1739,7 +1739,7 @@ public sealed class JournalForm : XtraForm
                 ResetDocument(false);
             }
         }
-        ValueConverter.SetStatusText(UiHelper.ReadyHint);
+        ValueConverter.SetStatusText(UiHelper.EmptyText);
     }
 
     private void comboBoxEdit_store_SelectedIndexChanged(object sender, EventArgs e)
@@ -1809,7 +1809,7 @@ public sealed class JournalForm : XtraForm
         // Key preview is turned off while the grid has focus, so the grid receives its own keys.
         // Unhandled keys are passed on by gridControl_STOCK_KeyDown.
         base.KeyPreview = false;
-        ValueConverter.SetStatusText(UiHelper.GridHint);
+        ValueConverter.SetStatusText(UiHelper.LocalizedText32);
     }
 
     private void gridControl_STOCK_Leave(object sender, EventArgs e)
@@ -1824,12 +1824,12 @@ public sealed class JournalForm : XtraForm
 
     private void simpleButton_Effacer_Enter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusText(UiHelper.ButtonHint);
+        ValueConverter.SetStatusText(UiHelper.LocalizedText50);
     }
 
     private void simpleButton_Details_Enter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusText(UiHelper.ButtonHint);
+        ValueConverter.SetStatusText(UiHelper.LocalizedText50);
     }
 
     private void simpleButton_Save_Enter(object sender, EventArgs e)

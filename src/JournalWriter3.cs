@@ -3982,5 +3982,71 @@ internal sealed class JournalWriter3
         return balance;
     }
 
+    /// <summary>
+    /// Lists the iit accounts whose code starts with char_left; a blank char_left lists every iit
+    /// account. Same list and columns as PopulateLookUp with UseOtherAccount set.
+    /// </summary>
+    public void PopulateLookUpByPrefix(LookUpEdit editor, string char_left)
+    {
+        PopulateLookUp(editor, char_left, true);
+    }
+
+    #endregion
+
+    #region Short names used by the callers
+
+    public string avwd(string key) { return FindIisValue(key); }
+
+    public static decimal ajzj(string acct_type, decimal dc, decimal cr, decimal amt) { return ApplyBalance(acct_type, dc, cr, amt); }
+    public static void ajzj(int month, int year, ref DateTime begin, ref DateTime end) { GetPeriodRange(month, year, ref begin, ref end); }
+    public void ajzj(LookUpEdit editor, string char_left) { PopulateLookUpByPrefix(editor, char_left); }
+    public void ajzj(LookUpEdit editor, string char_left, bool UseOtherAccount) { PopulateLookUp(editor, char_left, UseOtherAccount); }
+    public void ajzj(LookUpEdit editor, string char_left, bool UseOtherAccount, bool UseCashAccount) { PopulateLookUpWithFlags(editor, char_left, UseOtherAccount, UseCashAccount); }
+    public void ajzj(SearchLookUpEdit editor, string char_left, bool UseOtherAccount, bool UseCashAccount) { PopulateSearchLookUp(editor, char_left, UseOtherAccount, UseCashAccount); }
+    public void ajzj(SearchLookUpEdit editor) { SetupSearchLookUp(editor); }
+    public void ajzj(RepositoryItemLookUpEdit editor, string char_left) { PopulateRepositoryLookUp(editor, char_left); }
+    public decimal ajzj(DateTime accDate, string account) { return ComputeBalanceForDate(accDate, account); }
+    public void ajzj(string gen_ref_docno, ref RecordWriter3 do_string) { WriteHeader(gen_ref_docno, ref do_string); }
+
+    public void ajzj(int user, string str_acctype, string str_acc_int, DateTime acc_date, string str_doc, string str_doctype, string str_sys, string str_key, decimal db, decimal cr, string str_action, string str_data_key, decimal amount, string refDocNo, string str_data_key_cheque, ref RecordWriter3 do_string)
+    {
+        WriteRecord(user, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, str_sys, str_key, db, cr, str_action, str_data_key, amount, refDocNo, str_data_key_cheque, ref do_string);
+    }
+
+    public void ajzj(string char_left, decimal amount, string str_action, int MaxRow, string type, string doc_no, DateTime acc_date, string str_action_no1, string Str_cusaccnumber1, string str_action_no2, string Str_cusaccnumber2, decimal remain, string refdocno, string str_data_key_cheque, ref RecordWriter3 do_string)
+    {
+        WriteDetailLinesA(char_left, amount, str_action, MaxRow, type, doc_no, acc_date, str_action_no1, Str_cusaccnumber1, str_action_no2, Str_cusaccnumber2, remain, refdocno, str_data_key_cheque, ref do_string);
+    }
+
+    public void ajzj(string mainAccount, decimal mainAmount, string mainSide, ref int MaxRow, string account1, decimal amount1, string side1, int seq1, string account2, decimal amount2, string side2, int seq2, bool singleLine, string contraAccount2, string contraSide2, int contraSeq2, string account3, decimal amount3, string side3, int seq3, string account4, decimal amount4, string side4, int seq4, string account5, decimal amount5, string side5, int seq5, string account6, decimal amount6, string side6, int seq6, string account7, decimal amount7, string side7, int seq7, string account8, decimal amount8, string side8, int seq8, string account9, decimal amount9, string side9, int seq9, string str_acctype, string str_acc_int, DateTime acc_date, string str_doc, string str_doctype, string str_action, string str_data_key, decimal amount_value, string refDocNo, string type_doc, ref RecordWriter3 do_string)
+    {
+        WriteEntryLines(mainAccount, mainAmount, mainSide, ref MaxRow, account1, amount1, side1, seq1, account2, amount2, side2, seq2, singleLine, contraAccount2, contraSide2, contraSeq2, account3, amount3, side3, seq3, account4, amount4, side4, seq4, account5, amount5, side5, seq5, account6, amount6, side6, seq6, account7, amount7, side7, seq7, account8, amount8, side8, seq8, account9, amount9, side9, seq9, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, str_action, str_data_key, amount_value, refDocNo, type_doc, ref do_string);
+    }
+
+    public void ajzj(string mainAccount, decimal mainAmount, string mainSide, ref int MaxRow, string account1, decimal amount1, string side1, int seq1, string account2, decimal amount2, string side2, int seq2, string mode, string contraAccount2, string contraSide2, int contraSeq2, string account3, decimal amount3, string side3, int seq3, string account4, decimal amount4, string side4, int seq4, string account5, decimal amount5, string side5, int seq5, string account6, decimal amount6, string side6, int seq6, string account7, decimal amount7, string side7, int seq7, string account8, decimal amount8, string side8, int seq8, string account9, decimal amount9, string side9, int seq9, string str_acctype, string str_acc_int, DateTime acc_date, string str_doc, string str_doctype, string str_action, string str_data_key, decimal amount_value, string refDocNo, string type_doc, ref RecordWriter3 do_string)
+    {
+        WriteEntryLinesByMode(mainAccount, mainAmount, mainSide, ref MaxRow, account1, amount1, side1, seq1, account2, amount2, side2, seq2, mode, contraAccount2, contraSide2, contraSeq2, account3, amount3, side3, seq3, account4, amount4, side4, seq4, account5, amount5, side5, seq5, account6, amount6, side6, seq6, account7, amount7, side7, seq7, account8, amount8, side8, seq8, account9, amount9, side9, seq9, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, str_action, str_data_key, amount_value, refDocNo, type_doc, ref do_string);
+    }
+
+    public void ajzj(string mainAccount, decimal mainAmount, string mainSide, ref int MaxRow, string account1, decimal amount1, string side1, int seq1, string account2, decimal amount2, string side2, int seq2, string mode, string contraAccount2, string contraSide2, int contraSeq2, string account3, decimal amount3, string side3, int seq3, string account4, decimal amount4, string side4, int seq4, string account5, decimal amount5, string side5, int seq5, string account6, decimal amount6, string side6, int seq6, string account7, decimal amount7, string side7, int seq7, string account8, decimal amount8, string side8, int seq8, string account9, decimal amount9, string side9, int seq9, string account10, decimal amount10, string side10, int seq10, string str_acctype, string str_acc_int, DateTime acc_date, string str_doc, string str_doctype, string str_action, string str_data_key, decimal amount_value, string refDocNo, string type_doc, ref RecordWriter3 do_string)
+    {
+        WriteEntryLinesWithTax(mainAccount, mainAmount, mainSide, ref MaxRow, account1, amount1, side1, seq1, account2, amount2, side2, seq2, mode, contraAccount2, contraSide2, contraSeq2, account3, amount3, side3, seq3, account4, amount4, side4, seq4, account5, amount5, side5, seq5, account6, amount6, side6, seq6, account7, amount7, side7, seq7, account8, amount8, side8, seq8, account9, amount9, side9, seq9, account10, amount10, side10, seq10, str_acctype, str_acc_int, acc_date, str_doc, str_doctype, str_action, str_data_key, amount_value, refDocNo, type_doc, ref do_string);
+    }
+
+    public void ajzj(string str_acctype, DateTime acc_date, string account, decimal amount, decimal extraAmount, string str_doctype, string str_action, string refDocNo, string entryType, string entryMode, ref RecordWriter3 do_string, ref int MaxRow)
+    {
+        WriteAccrualLinesA(str_acctype, acc_date, account, amount, extraAmount, str_doctype, str_action, refDocNo, entryType, entryMode, ref do_string, ref MaxRow);
+    }
+
+    public void ajzj(string str_acctype, DateTime acc_date, string account, string secondAccount, decimal amount, decimal secondAmount, string str_doctype, string str_action, string refDocNo, string entryType, string entryMode, ref RecordWriter3 do_string, ref int MaxRow)
+    {
+        WriteAccrualLinesB(str_acctype, acc_date, account, secondAccount, amount, secondAmount, str_doctype, str_action, refDocNo, entryType, entryMode, ref do_string, ref MaxRow);
+    }
+
+    public void ajzj(string str_acctype, DateTime acc_date, string str_key, string creditAccount, string debitAccount, decimal amount, decimal otherAmount, string str_doctype, string str_action, string refDocNo, string entryType, ref RecordWriter3 do_string)
+    {
+        WriteTransferLines(str_acctype, acc_date, str_key, creditAccount, debitAccount, amount, otherAmount, str_doctype, str_action, refDocNo, entryType, ref do_string);
+    }
+
     #endregion
 }

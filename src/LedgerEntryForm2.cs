@@ -780,7 +780,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 								// Each stored row gets its own journal line. num2 is passed by ref
 								// and shared with the closing posting, so the line numbering
 								// continues across both.
-								journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.ajzf, StringTable.ains(1114674946), paymentType, ref writer, ref num2);
+								journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num2);
 								// Adds this row's payment and discount to the invoice's report
 								// totals. The edit and delete paths subtract these same values
 								// again.
@@ -791,7 +791,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 						}
 						// Closing posting for the whole receipt against the chosen cash account
 						// and the journal account. It is queued after all line postings.
-						journalWriter.ajzj(number, dateTime, accountLookUp.EditValue.ToString(), journalAccount, Convert.ToDecimal(totalPaidEdit.EditValue), Convert.ToDecimal(totalDiscountEdit.EditValue), notesEdit.Text, Convert.ToString(branchEdit.EditValue), JournalWriter3.ajzf, StringTable.ains(1114674946), paymentType, ref writer, ref num2);
+						journalWriter.ajzj(number, dateTime, accountLookUp.EditValue.ToString(), journalAccount, Convert.ToDecimal(totalPaidEdit.EditValue), Convert.ToDecimal(totalDiscountEdit.EditValue), notesEdit.Text, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num2);
 						// A number that differs from the one drawn or shown at load is written
 						// back to numberStore within the same batch.
 						if (!documentNumber.Equals(number))
@@ -1003,7 +1003,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 											discount = ValueConverter.awct(row3[StringTable.ains(1114914924)]);
 											string lineAccount = ValueConverter.awcr(row3[StringTable.ains(1114654508)]);
 											string text3 = StringTable.ains(1114918473) + invoiceNumber + StringTable.ains(1114670877) + notesEdit.Text;
-											journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.ajzf, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
+											journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
 											paid = ValueConverter.awct(row3[StringTable.ains(1114914846)]) - previousPaid;
 											discount = ValueConverter.awct(row3[StringTable.ains(1114914924)]) - previousDiscount;
 											reportService.WriteTotalReport(invoiceNumber, accountCode, discount, paid, ref writer);
@@ -1035,7 +1035,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 												writer.ojf();
 												string lineAccount = ValueConverter.awcr(row3[StringTable.ains(1114654508)]);
 												string text3 = StringTable.ains(1114918473) + invoiceNumber + StringTable.ains(1114670877) + notesEdit.Text;
-												journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.ajzf, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
+												journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
 												reportService.WriteTotalReport(invoiceNumber, accountCode, discount, paid, ref writer);
 											}
 										}
@@ -1046,13 +1046,13 @@ public sealed class LedgerEntryForm2 : XtraForm
 											invoiceNumber = ValueConverter.awcr(row3[StringTable.ains(1115326810)]);
 											string lineAccount = ValueConverter.awcr(row3[StringTable.ains(1114654508)]);
 											string text3 = StringTable.ains(1114918473) + invoiceNumber + StringTable.ains(1114670877) + notesEdit.Text;
-											journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.ajzf, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
+											journalWriter.ajzj(number, dateTime, lineAccount, discount, paid, text3, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
 										}
 										num++;
 										ValueConverter.aopc(dataTable.Rows.Count, num, 20, 80);
 									}
 								}
-								journalWriter.ajzj(number, dateTime, accountLookUp.EditValue.ToString(), journalAccount, Convert.ToDecimal(totalPaidEdit.EditValue), Convert.ToDecimal(totalDiscountEdit.EditValue), notesEdit.Text, Convert.ToString(branchEdit.EditValue), JournalWriter3.ajzf, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
+								journalWriter.ajzj(number, dateTime, accountLookUp.EditValue.ToString(), journalAccount, Convert.ToDecimal(totalPaidEdit.EditValue), Convert.ToDecimal(totalDiscountEdit.EditValue), notesEdit.Text, Convert.ToString(branchEdit.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), paymentType, ref writer, ref num5);
 								// For confirmed receipts of this payment type, the stored detail
 								// lines are also reposted through PostConfirmedEntries.
 								if (paymentType.Equals(StringTable.ains(1114679437)) && confirmedCheck.Checked)
@@ -1146,12 +1146,12 @@ public sealed class LedgerEntryForm2 : XtraForm
 			string description = StringTable.ains(1114918473) + entryName + StringTable.ains(1114670877) + notes;
 			if (entryType.Equals(StringTable.ains(1115017954)))
 			{
-				journalWriter.ajzj(number, entryDate, lineAccount, 0m, lineAmount, description, branch, JournalWriter3.ajzf, StringTable.ains(1114674946), lineId, ref writer, ref counter);
+				journalWriter.ajzj(number, entryDate, lineAccount, 0m, lineAmount, description, branch, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), lineId, ref writer, ref counter);
 			}
 		}
 		if (entryType.Equals(StringTable.ains(1115017954)))
 		{
-			journalWriter.ajzj(number, entryDate, contraAccount, string.Empty, total, 0m, notes, branch, JournalWriter3.ajzf, StringTable.ains(1114674946), string.Empty, ref writer, ref counter);
+			journalWriter.ajzj(number, entryDate, contraAccount, string.Empty, total, 0m, notes, branch, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), string.Empty, ref writer, ref counter);
 		}
 	}
 
@@ -1956,7 +1956,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 	/// </summary>
 	private void OnAccountChanged(object sender, EventArgs e)
 	{
-		currencyEdit.EditValue = journalWriter.ajzm(accountLookUp.EditValue.ToString());
+		currencyEdit.EditValue = journalWriter.QueryFirstString(accountLookUp.EditValue.ToString());
 		rateEdit.EditValue = appData.GetExchangeRate(currencyEdit.Text);
 		UpdateRateEnabled();
 		RecalculateTotals();

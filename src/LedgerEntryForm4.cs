@@ -801,11 +801,11 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                     debit = 0;
                     credit = Convert.ToDecimal(amountEdit.EditValue);
                     line++;
-                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, fromAccountLookUp.EditValue.ToString(), StringTable.ains(1114675130), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.ajzg, fromCenter, ref dbCmd);
+                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, fromAccountLookUp.EditValue.ToString(), StringTable.ains(1114675130), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, fromCenter, ref dbCmd);
                     debit = Convert.ToDecimal(amountEdit.EditValue);
                     credit = 0;
                     line++;
-                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, toAccountLookUp.EditValue.ToString(), StringTable.ains(1114675178), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.ajzg, toCenter, ref dbCmd);
+                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, toAccountLookUp.EditValue.ToString(), StringTable.ains(1114675178), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, toCenter, ref dbCmd);
                 }
                 
                 // Header, detail, cache and ledger commands run as one batch; 0 means all of it
@@ -998,11 +998,11 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
                     debit = 0;
                     credit = Convert.ToDecimal(amountEdit.EditValue);
                     line++;
-                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, fromAccountLookUp.EditValue.ToString(), StringTable.ains(1114675130), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.ajzg, fromCenter, ref dbCmd);
+                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, fromAccountLookUp.EditValue.ToString(), StringTable.ains(1114675130), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, fromCenter, ref dbCmd);
                     debit = Convert.ToDecimal(amountEdit.EditValue);
                     credit = 0;
                     line++;
-                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, toAccountLookUp.EditValue.ToString(), StringTable.ains(1114675178), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.ajzg, toCenter, ref dbCmd);
+                    journalWriter.ajzj(line, number, StringTable.ains(1114674994), timeNow, StringTable.ains(1114679482), note, toAccountLookUp.EditValue.ToString(), StringTable.ains(1114675178), debit, credit, Convert.ToString(branchEdit.EditValue), StringTable.ains(1114679479), 1m, JournalWriter3.SettingKeyFive, toCenter, ref dbCmd);
                 }
 
                 i = dbCmd.ojc(out errMsg);
@@ -1086,7 +1086,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void FromAccountChanged(object sender, EventArgs e)
     {
-        fromCurrencyCombo.EditValue = journalWriter.ajzm(fromAccountLookUp.EditValue.ToString());
+        fromCurrencyCombo.EditValue = journalWriter.QueryFirstString(fromAccountLookUp.EditValue.ToString());
         amountLabel.Text = StringTable.ains(1114648006) + fromCurrencyCombo.Text + StringTable.ains(1114679228);
         if (!fromAccountLookUp.EditValue.ToString().Equals(string.Empty))
         {
@@ -1128,7 +1128,7 @@ public sealed class LedgerEntryForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ToAccountChanged(object sender, EventArgs e)
     {
-        toCurrencyCombo.EditValue = journalWriter.ajzm(toAccountLookUp.EditValue.ToString());
+        toCurrencyCombo.EditValue = journalWriter.QueryFirstString(toAccountLookUp.EditValue.ToString());
         SwitchToEditMode();
     }
     private void AmountChanged(object sender, EventArgs e)

@@ -1669,7 +1669,7 @@ internal sealed class LedgerExporter
 			branchAccount = string.Empty;
 			detailResult = 0;
 			branchResult = 0;
-			journal.ClearEntries(docNo, ref writer);
+			journal.WriteHeader(docNo, ref writer);
 			details = null;
 			branches = null;
 			if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Standard)
@@ -1715,17 +1715,17 @@ internal sealed class LedgerExporter
 					date = ValueConverter.ToDate(detail[StringTable.Get(1114679850)]);
 					if (AppSettings.UseItemAccounts)
 					{
-						entryAccount = journal.GetAccountFor(branch);
+						entryAccount = journal.QueryRelatedString(branch);
 					}
 					if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Standard)
 					{
-						journal.AddEntry(1, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), StringTable.Get(1114678098), entryAccount, StringTable.Get(1114675178), amount, 0, AppSettings.DefaultBranch, AppSettings.BaseCurrency, 1, JournalWriter3.KindOpening, string.Empty, ref writer);
-						journal.AddEntry(2, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), StringTable.Get(1114678098), account, StringTable.Get(1114675130), 0, amount, AppSettings.DefaultBranch, AppSettings.BaseCurrency, 1, JournalWriter3.KindOpening, string.Empty, ref writer);
+						journal.WriteRecord(1, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), StringTable.Get(1114678098), entryAccount, StringTable.Get(1114675178), amount, 0, AppSettings.DefaultBranch, AppSettings.BaseCurrency, 1, JournalWriter3.KindOpening, string.Empty, ref writer);
+						journal.WriteRecord(2, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), StringTable.Get(1114678098), account, StringTable.Get(1114675130), 0, amount, AppSettings.DefaultBranch, AppSettings.BaseCurrency, 1, JournalWriter3.KindOpening, string.Empty, ref writer);
 					}
 					else if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Extended)
 					{
-						journal.AddEntry(1, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), StringTable.Get(1114678098), entryAccount, StringTable.Get(1114675178), amount, 0, AppSettings.DefaultBranch, AppSettings.BaseCurrency, 1, JournalWriter3.KindOpening, string.Empty, ref writer);
-						journal.AddEntry(2, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), StringTable.Get(1114678098), branchAccount, StringTable.Get(1114675130), 0, amount, AppSettings.DefaultBranch, AppSettings.BaseCurrency, 1, JournalWriter3.KindOpening, string.Empty, ref writer);
+						journal.WriteRecord(1, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), StringTable.Get(1114678098), entryAccount, StringTable.Get(1114675178), amount, 0, AppSettings.DefaultBranch, AppSettings.BaseCurrency, 1, JournalWriter3.KindOpening, string.Empty, ref writer);
+						journal.WriteRecord(2, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), StringTable.Get(1114678098), branchAccount, StringTable.Get(1114675130), 0, amount, AppSettings.DefaultBranch, AppSettings.BaseCurrency, 1, JournalWriter3.KindOpening, string.Empty, ref writer);
 					}
 				}
 			}
@@ -1850,8 +1850,8 @@ internal sealed class LedgerExporter
 				}
 			}
 			journal = new JournalWriter3();
-			journal.ClearEntries(docNo, ref writer);
-			string settingAccount = journal.GetSetting(StringTable.Get(1114688130));
+			journal.WriteHeader(docNo, ref writer);
+			string settingAccount = journal.FindIisValue(StringTable.Get(1114688130));
 			lineNo = 0;
 			reference = ValueConverter.ToText(row[StringTable.Get(1114680024)]);
 			docDate = ValueConverter.ToDate(row[StringTable.Get(1114679850)]);
@@ -1883,7 +1883,7 @@ internal sealed class LedgerExporter
 			}
 			else
 			{
-				roundingAccount = journal.GetSetting(StringTable.Get(1114691550));
+				roundingAccount = journal.FindIisValue(StringTable.Get(1114691550));
 			}
 			chequeAmount = 0;
 			try
@@ -1908,7 +1908,7 @@ internal sealed class LedgerExporter
 			}
 			catch (System.Exception)
 			{
-				chequeAccount = journal.GetSetting(StringTable.Get(1114690070));
+				chequeAccount = journal.FindIisValue(StringTable.Get(1114690070));
 			}
 			taxDebitAccount = ValueConverter.ToText(row[StringTable.Get(1115417880)]);
 			taxCreditAccount = ValueConverter.ToText(row[StringTable.Get(1115417864)]);
@@ -1950,11 +1950,11 @@ internal sealed class LedgerExporter
 				this.PostReturnTaxEntries(ref writer, docNo, reference, StringTable.Get(1114680627), StringTable.Get(1114675178), docDate, account, currency, rate, receivableAccount, ref lineNo);
 				this.PostReturnTaxEntries(ref writer, docNo, reference, StringTable.Get(1114689329), StringTable.Get(1114675130), docDate, account, currency, rate, receivableAccount, ref lineNo);
 				this.PostReturnTaxEntries(ref writer, docNo, reference, StringTable.Get(1114927692), StringTable.Get(1114675178), docDate, account, currency, rate, receivableAccount, ref lineNo);
-				journal.AddEntry(string.Empty, 0, string.Empty, ref lineNo, salesAccount, grossAmount, StringTable.Get(1114675178), 0, returnAccount, netAmount, StringTable.Get(1114675178), 0, partnerAccount, costAccount, StringTable.Get(1114675130), 0, stockAccount, otherAmount, StringTable.Get(1114675130), 0, cashAccount, paidAmount, StringTable.Get(1114675130), 0, bankAccount, bankAmount, StringTable.Get(1114675130), 0, discountAccount, discountAmount, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, docType, ref writer);
+				journal.WriteEntryLinesByMode(string.Empty, 0, string.Empty, ref lineNo, salesAccount, grossAmount, StringTable.Get(1114675178), 0, returnAccount, netAmount, StringTable.Get(1114675178), 0, partnerAccount, costAccount, StringTable.Get(1114675130), 0, stockAccount, otherAmount, StringTable.Get(1114675130), 0, cashAccount, paidAmount, StringTable.Get(1114675130), 0, bankAccount, bankAmount, StringTable.Get(1114675130), 0, discountAccount, discountAmount, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, docType, ref writer);
 				lineNo++;
-				journal.AddEntry(taxDebitAccount, tax1 + tax2 + tax3 + tax4, StringTable.Get(1114675130), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
+				journal.WriteDetailLinesA(taxDebitAccount, tax1 + tax2 + tax3 + tax4, StringTable.Get(1114675130), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
 				lineNo++;
-				journal.AddEntry(taxCreditAccount, tax1 + tax2 + tax3 + tax4, StringTable.Get(1114675178), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
+				journal.WriteDetailLinesA(taxCreditAccount, tax1 + tax2 + tax3 + tax4, StringTable.Get(1114675178), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
 			}
 			else
 			{
@@ -1967,18 +1967,18 @@ internal sealed class LedgerExporter
 				this.PostTaxEntries(ref writer, docNo, reference, StringTable.Get(1114689329), StringTable.Get(1114675178), docDate, account, currency, rate, receivableAccount, ref lineNo);
 				this.PostTaxEntries(ref writer, docNo, reference, StringTable.Get(1114927639), StringTable.Get(1114675130), docDate, account, currency, rate, receivableAccount, ref lineNo);
 				this.PostTaxEntries(ref writer, docNo, reference, StringTable.Get(1114927692), StringTable.Get(1114675130), docDate, account, currency, rate, receivableAccount, ref lineNo);
-				journal.AddEntry(taxAccount, taxAmount, StringTable.Get(1114675178), ref lineNo, salesAccount, grossAmount, StringTable.Get(1114675130), 0, returnAccount, netAmount, StringTable.Get(1114675178), 0, partnerAccount, costAccount, StringTable.Get(1114675130), 0, stockAccount, otherAmount, StringTable.Get(1114675178), 0, cashAccount, paidAmount - overpaid, StringTable.Get(1114675178), 0, bankAccount, bankAmount, StringTable.Get(1114675178), 0, freightAccount, freightAmount, StringTable.Get(1114675178), 0, serviceAccount, serviceAmount, StringTable.Get(1114675178), 0, discountAccount, discountAmount, StringTable.Get(1114675178), 0, settingAccount, netAmount, StringTable.Get(1114675130), 0, null, 0, null, 0, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, docType, ref writer);
+				journal.WriteEntryLinesWithTax(taxAccount, taxAmount, StringTable.Get(1114675178), ref lineNo, salesAccount, grossAmount, StringTable.Get(1114675130), 0, returnAccount, netAmount, StringTable.Get(1114675178), 0, partnerAccount, costAccount, StringTable.Get(1114675130), 0, stockAccount, otherAmount, StringTable.Get(1114675178), 0, cashAccount, paidAmount - overpaid, StringTable.Get(1114675178), 0, bankAccount, bankAmount, StringTable.Get(1114675178), 0, freightAccount, freightAmount, StringTable.Get(1114675178), 0, serviceAccount, serviceAmount, StringTable.Get(1114675178), 0, discountAccount, discountAmount, StringTable.Get(1114675178), 0, settingAccount, netAmount, StringTable.Get(1114675130), 0, null, 0, null, 0, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, docType, ref writer);
 				chequeTitle = LookUpPopulator.LookupTitle(StringTable.Get(1114680187));
 				string bankTitle = LookUpPopulator.LookupTitle(StringTable.Get(1114650439));
 				note = string.Empty;
 				lineNo++;
-				journal.AddEntry(roundingDebitAccount, roundingAmount, StringTable.Get(1114675178), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
+				journal.WriteDetailLinesA(roundingDebitAccount, roundingAmount, StringTable.Get(1114675178), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
 				lineNo++;
-				journal.AddEntry(roundingAccount, adjustmentAmount, StringTable.Get(1114675130), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
+				journal.WriteDetailLinesA(roundingAccount, adjustmentAmount, StringTable.Get(1114675130), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
 				lineNo++;
-				journal.AddEntry(taxDebitAccount, tax1 + tax2 + tax3 + tax4, StringTable.Get(1114675178), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
+				journal.WriteDetailLinesA(taxDebitAccount, tax1 + tax2 + tax3 + tax4, StringTable.Get(1114675178), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
 				lineNo++;
-				journal.AddEntry(taxCreditAccount, tax1 + tax2 + tax3 + tax4, StringTable.Get(1114675130), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
+				journal.WriteDetailLinesA(taxCreditAccount, tax1 + tax2 + tax3 + tax4, StringTable.Get(1114675130), lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
 				if (chequeAmount > 0)
 				{
 					if (chequeKind.Equals(StringTable.Get(1114680445)))
@@ -1988,20 +1988,20 @@ internal sealed class LedgerExporter
 						debit = chequeAmount;
 						lineNo++;
 						note = string.Empty;
-						if (journal.RequiresReference(cashAccount))
+						if (journal.ContainsIiwKey(cashAccount))
 						{
 							note = chequeTitle;
 						}
-						journal.AddEntry(lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, cashAccount, StringTable.Get(1114675178), debit, credit, account, StringTable.Get(1114679479), 1, JournalWriter3.KindStandard, note, ref writer);
+						journal.WriteRecord(lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, cashAccount, StringTable.Get(1114675178), debit, credit, account, StringTable.Get(1114679479), 1, JournalWriter3.KindStandard, note, ref writer);
 						debit = 0;
 						credit = 0;
 						lineNo++;
 						note = string.Empty;
-						if (journal.RequiresReference(discountAccount))
+						if (journal.ContainsIiwKey(discountAccount))
 						{
 							note = chequeTitle;
 						}
-						journal.AddEntry(lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, discountAccount, StringTable.Get(1114675130), debit, credit, account, StringTable.Get(1114679479), 1, JournalWriter3.KindStandard, note, ref writer);
+						journal.WriteRecord(lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, discountAccount, StringTable.Get(1114675130), debit, credit, account, StringTable.Get(1114679479), 1, JournalWriter3.KindStandard, note, ref writer);
 					}
 					else if (chequeKind.Equals(StringTable.Get(1114674242)))
 					{
@@ -2011,20 +2011,20 @@ internal sealed class LedgerExporter
 						credit = 0;
 						lineNo++;
 						note = string.Empty;
-						if (journal.RequiresReference(cashAccount))
+						if (journal.ContainsIiwKey(cashAccount))
 						{
 							note = chequeTitle;
 						}
-						journal.AddEntry(lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, cashAccount, StringTable.Get(1114675178), debit, credit, account, StringTable.Get(1114679479), 1, JournalWriter3.KindStandard, note, ref writer);
+						journal.WriteRecord(lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, cashAccount, StringTable.Get(1114675178), debit, credit, account, StringTable.Get(1114679479), 1, JournalWriter3.KindStandard, note, ref writer);
 						debit = 0;
 						credit = chequeAmount;
 						lineNo++;
 						note = string.Empty;
-						if (journal.RequiresReference(chequeAccount))
+						if (journal.ContainsIiwKey(chequeAccount))
 						{
 							note = bankTitle;
 						}
-						journal.AddEntry(lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, chequeAccount, StringTable.Get(1114675130), debit, credit, account, StringTable.Get(1114679479), 1, JournalWriter3.KindStandard, note, ref writer);
+						journal.WriteRecord(lineNo, docNo, StringTable.Get(1114674994), docDate, StringTable.Get(1114679482), reference, chequeAccount, StringTable.Get(1114675130), debit, credit, account, StringTable.Get(1114679479), 1, JournalWriter3.KindStandard, note, ref writer);
 					}
 				}
 			}
@@ -2046,11 +2046,11 @@ internal sealed class LedgerExporter
 			docNo = ValueConverter.ToText(row[StringTable.Get(1114684745)]);
 			string docType = ValueConverter.ToText(row[StringTable.Get(1114687429)]);
 			journal = new JournalWriter3();
-			journal.ClearEntries(docNo, ref writer);
+			journal.WriteHeader(docNo, ref writer);
 			System.DateTime date = ValueConverter.ToDate(row[StringTable.Get(1114679850)]);
 			amount = ValueConverter.ToDecimal(row[StringTable.Get(1115346981)]);
 			string taxAccount = ValueConverter.ToText(row[StringTable.Get(1115417643)]);
-			string settingAccount = journal.GetSetting(StringTable.Get(1114691280));
+			string settingAccount = journal.FindIisValue(StringTable.Get(1114691280));
 			partnerAccount = StringTable.Get(1114675993);
 			if (ValueConverter.ToNullableBool(row[StringTable.Get(1115417916)]).HasValue)
 			{
@@ -2060,7 +2060,7 @@ internal sealed class LedgerExporter
 			{
 				partnerAccount = ValueConverter.ToText(row[StringTable.Get(1115417890)]);
 			}
-			string partnerSetting = journal.GetSetting(StringTable.Get(1114690989));
+			string partnerSetting = journal.FindIisValue(StringTable.Get(1114690989));
 			string cashAccount = ValueConverter.ToText(row[StringTable.Get(1115417305)]);
 			string reference = ValueConverter.ToText(row[StringTable.Get(1114680024)]);
 			string account = ValueConverter.ToText(row[StringTable.Get(1114749296)]);
@@ -2069,7 +2069,7 @@ internal sealed class LedgerExporter
 			if (amount > 0)
 			{
 				int lineNo = 0;
-				journal.AddEntry(taxAccount, amount, StringTable.Get(1114675130), ref lineNo, string.Empty, 0, string.Empty, 0, settingAccount, 0, StringTable.Get(1114675130), 0, partnerAccount, partnerSetting, StringTable.Get(1114675178), 0, string.Empty, 0, string.Empty, 0, cashAccount, amount, StringTable.Get(1114675178), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, currency, rate, JournalWriter3.KindStandard, docType, ref writer);
+				journal.WriteEntryLinesByMode(taxAccount, amount, StringTable.Get(1114675130), ref lineNo, string.Empty, 0, string.Empty, 0, settingAccount, 0, StringTable.Get(1114675130), 0, partnerAccount, partnerSetting, StringTable.Get(1114675178), 0, string.Empty, 0, string.Empty, 0, cashAccount, amount, StringTable.Get(1114675178), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, currency, rate, JournalWriter3.KindStandard, docType, ref writer);
 			}
 		}
 		return result;
@@ -2126,7 +2126,7 @@ internal sealed class LedgerExporter
 				}
 			}
 			JournalWriter3 journal = new JournalWriter3();
-			journal.ClearEntries(docNo, ref writer);
+			journal.WriteHeader(docNo, ref writer);
 			int lineNo = 0;
 			reference = ValueConverter.ToText(row[StringTable.Get(1114680024)]);
 			date = ValueConverter.ToDate(row[StringTable.Get(1114679850)]);
@@ -2171,7 +2171,7 @@ internal sealed class LedgerExporter
 			this.PostTaxEntries(ref writer, docNo, reference, StringTable.Get(1114689329), StringTable.Get(1114675178), date, account, currency, rate, receivableAccount, ref lineNo);
 			this.PostTaxEntries(ref writer, docNo, reference, StringTable.Get(1114927639), StringTable.Get(1114675130), date, account, currency, rate, receivableAccount, ref lineNo);
 			this.PostTaxEntries(ref writer, docNo, reference, StringTable.Get(1114927692), StringTable.Get(1114675130), date, account, currency, rate, receivableAccount, ref lineNo);
-			journal.AddEntry(taxAccount, taxAmount, StringTable.Get(1114675178), ref lineNo, salesAccount, grossAmount, StringTable.Get(1114675130), 0, returnAccount, netAmount, StringTable.Get(1114675130), 0, partnerAccount, costAccount, StringTable.Get(1114675178), 0, stockAccount, otherAmount, StringTable.Get(1114675178), 0, cashAccount, paidAmount - overpaid, StringTable.Get(1114675178), 0, bankAccount, bankAmount, StringTable.Get(1114675178), 0, freightAccount, freightAmount, StringTable.Get(1114675178), 0, serviceAccount, serviceAmount, StringTable.Get(1114675178), 0, discountAccount, discountAmount, StringTable.Get(1114675178), 0, string.Empty, 0, string.Empty, 0, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, docType, ref writer);
+			journal.WriteEntryLinesByMode(taxAccount, taxAmount, StringTable.Get(1114675178), ref lineNo, salesAccount, grossAmount, StringTable.Get(1114675130), 0, returnAccount, netAmount, StringTable.Get(1114675130), 0, partnerAccount, costAccount, StringTable.Get(1114675178), 0, stockAccount, otherAmount, StringTable.Get(1114675178), 0, cashAccount, paidAmount - overpaid, StringTable.Get(1114675178), 0, bankAccount, bankAmount, StringTable.Get(1114675178), 0, freightAccount, freightAmount, StringTable.Get(1114675178), 0, serviceAccount, serviceAmount, StringTable.Get(1114675178), 0, discountAccount, discountAmount, StringTable.Get(1114675178), 0, string.Empty, 0, string.Empty, 0, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, docType, ref writer);
 		}
 		return result;
 	}
@@ -2275,7 +2275,7 @@ internal sealed class LedgerExporter
 							this._pricing.PostLine(lineCode, reference, date, docType, lineAccount, item, quantity, unit, price, firstDiscount, secondDiscount, ref writer);
 						}
 						JournalWriter3 journal = new JournalWriter3();
-						journal.ClearEntries(code, ref writer);
+						journal.WriteHeader(code, ref writer);
 						this.PostProvisionEntries(ref writer, code, description, account, StringTable.Get(1114680627), StringTable.Get(1114675178), direction, date, ref lineNo);
 					}
 					else if (quantity < 0)
@@ -2290,7 +2290,7 @@ internal sealed class LedgerExporter
 							this._pricing.PostLine(lineCode, reference, lineAccount, lineType, item, System.Math.Abs(quantity), unit, ref writer);
 						}
 						JournalWriter3 journal = new JournalWriter3();
-						journal.ClearEntries(code, ref writer);
+						journal.WriteHeader(code, ref writer);
 						this.PostProvisionEntries(ref writer, code, description, account, StringTable.Get(1114680627), StringTable.Get(1114675130), direction, date, ref lineNo);
 					}
 				}
@@ -2352,7 +2352,7 @@ internal sealed class LedgerExporter
 				}
 			}
 			JournalWriter3 journal = new JournalWriter3();
-			journal.ClearEntries(docNo, ref writer);
+			journal.WriteHeader(docNo, ref writer);
 			int lineNo = 0;
 			reference = ValueConverter.ToText(row[StringTable.Get(1114680024)]);
 			date = ValueConverter.ToDate(row[StringTable.Get(1114679850)]);
@@ -2391,7 +2391,7 @@ internal sealed class LedgerExporter
 			this.PostReturnTaxEntries(ref writer, docNo, reference, StringTable.Get(1114680627), StringTable.Get(1114675178), date, account, currency, rate, receivableAccount, ref lineNo);
 			this.PostReturnTaxEntries(ref writer, docNo, reference, StringTable.Get(1114689329), StringTable.Get(1114675130), date, account, currency, rate, receivableAccount, ref lineNo);
 			this.PostReturnTaxEntries(ref writer, docNo, reference, StringTable.Get(1114927692), StringTable.Get(1114675178), date, account, currency, rate, receivableAccount, ref lineNo);
-			journal.AddEntry(string.Empty, 0, string.Empty, ref lineNo, salesAccount, grossAmount, StringTable.Get(1114675178), 0, returnAccount, netAmount, StringTable.Get(1114675178), 0, partnerAccount, costAccount, StringTable.Get(1114675130), 0, stockAccount, otherAmount, StringTable.Get(1114675130), 0, cashAccount, paidAmount, StringTable.Get(1114675130), 0, bankAccount, bankAmount, StringTable.Get(1114675130), 0, discountAccount, discountAmount, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, docType, ref writer);
+			journal.WriteEntryLinesByMode(string.Empty, 0, string.Empty, ref lineNo, salesAccount, grossAmount, StringTable.Get(1114675178), 0, returnAccount, netAmount, StringTable.Get(1114675178), 0, partnerAccount, costAccount, StringTable.Get(1114675130), 0, stockAccount, otherAmount, StringTable.Get(1114675130), 0, cashAccount, paidAmount, StringTable.Get(1114675130), 0, bankAccount, bankAmount, StringTable.Get(1114675130), 0, discountAccount, discountAmount, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, docNo, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, docType, ref writer);
 		}
 		return result;
 	}
@@ -2465,7 +2465,7 @@ internal sealed class LedgerExporter
 						lineAccount = receivableAccount;
 					}
 					lineNo = lineNo + 1;
-					journal.AddEntry(lineAccount, lineAmount, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
+					journal.WriteDetailLinesA(lineAccount, lineAmount, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
 				}
 			}
 			else if (amount > 0)
@@ -2482,7 +2482,7 @@ internal sealed class LedgerExporter
 					}
 				}
 				lineNo = lineNo + 1;
-				journal.AddEntry(lineAccount, amount, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
+				journal.WriteDetailLinesA(lineAccount, amount, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
 			}
 		}
 	}
@@ -2535,7 +2535,7 @@ internal sealed class LedgerExporter
 			filter = StringTable.Get(1114927770);
 			title = LookUpPopulator.LookupTitle(StringTable.Get(1114680241));
 		}
-		if (journal.RequiresReference(account))
+		if (journal.ContainsIiwKey(account))
 		{
 			note = title;
 		}
@@ -2559,10 +2559,10 @@ internal sealed class LedgerExporter
 			{
 				if (kind.Equals(StringTable.Get(1114680627)))
 				{
-					lineAccount = journal.GetAccountFor(lineCurrency);
+					lineAccount = journal.QueryRelatedString(lineCurrency);
 				}
 				lineNo = lineNo + 1;
-				journal.AddEntry(lineAccount, amount, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, lineCurrency, StringTable.Get(1114679479), 1, JournalWriter3.KindOpening, string.Empty, ref writer);
+				journal.WriteDetailLinesA(lineAccount, amount, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, lineCurrency, StringTable.Get(1114679479), 1, JournalWriter3.KindOpening, string.Empty, ref writer);
 			}
 			total += amount;
 		}
@@ -2577,7 +2577,7 @@ internal sealed class LedgerExporter
 		if (total > 0)
 		{
 			lineNo = lineNo + 1;
-			journal.AddEntry(account, total, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, lineCurrency, StringTable.Get(1114679479), 1, JournalWriter3.KindOpening, note, ref writer);
+			journal.WriteDetailLinesA(account, total, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, lineCurrency, StringTable.Get(1114679479), 1, JournalWriter3.KindOpening, note, ref writer);
 		}
 	}
 	void PostReturnTaxEntries(ref RecordWriter3 writer, string docNo, string reference, string kind, string side, System.DateTime date, string account, string currency, decimal rate, string receivableAccount, ref int lineNo)
@@ -2650,7 +2650,7 @@ internal sealed class LedgerExporter
 						lineAccount = receivableAccount;
 					}
 					lineNo = lineNo + 1;
-					journal.AddEntry(lineAccount, lineAmount, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
+					journal.WriteDetailLinesA(lineAccount, lineAmount, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
 				}
 			}
 			else if (amount > 0)
@@ -2667,7 +2667,7 @@ internal sealed class LedgerExporter
 					}
 				}
 				lineNo = lineNo + 1;
-				journal.AddEntry(lineAccount, amount, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
+				journal.WriteDetailLinesA(lineAccount, amount, side, lineNo, docKey, StringTable.Get(1114674994), date, StringTable.Get(1114679482), reference, account, AppSettings.BaseCurrency, 1, JournalWriter3.KindStandard, string.Empty, ref writer);
 			}
 		}
 	}
@@ -2708,7 +2708,7 @@ internal sealed class LedgerExporter
 			note = ValueConverter.ToText(row[StringTable.Get(1114915965)]);
 			debit = ValueConverter.ToDecimal(row[StringTable.Get(1114915844)]);
 			credit = ValueConverter.ToDecimal(row[StringTable.Get(1114915893)]);
-			journal.ClearEntries(docNo, ref writer);
+			journal.WriteHeader(docNo, ref writer);
 			details = null;
 			sql = StringTable.Get(1115419305);
 			this._source.SetCommand(sql);
@@ -2723,10 +2723,10 @@ internal sealed class LedgerExporter
 					reportValue = reports.ReadReportValue(code, ref writer);
 					reports.WriteFooterSection(code, ref writer);
 					reports.WriteSignatureSection(code, ref writer);
-					journal.AddEntry(docNo, date, reportValue, secondAmount, firstAmount, reference, account, JournalWriter3.KindStandard, StringTable.Get(1114674946), note, ref writer, ref entryNo);
+					journal.WriteAccrualLinesA(docNo, date, reportValue, secondAmount, firstAmount, reference, account, JournalWriter3.KindStandard, StringTable.Get(1114674946), note, ref writer, ref entryNo);
 				}
 			}
-			journal.AddEntry(docNo, date, debitAccount, creditAccount, debit, credit, reference, account, JournalWriter3.KindStandard, StringTable.Get(1114674946), note, ref writer, ref entryNo);
+			journal.WriteAccrualLinesB(docNo, date, debitAccount, creditAccount, debit, credit, reference, account, JournalWriter3.KindStandard, StringTable.Get(1114674946), note, ref writer, ref entryNo);
 		}
 		return result;
 	}

@@ -304,7 +304,7 @@ public sealed class LedgerForm2 : XtraForm
                 this.printButton.Enabled = false;
                 this.batchButton.Enabled = false;
                 this.cancelButton.Image = Resources.refresh_16;
-                ValueConverter.ShowStatus(UiHelper.ReadyStatus);
+                ValueConverter.ShowStatus(UiHelper.LocalizedText18);
                 return;
             default:
                 return;
@@ -328,12 +328,12 @@ public sealed class LedgerForm2 : XtraForm
         // mode must restore the flag afterwards, as CancelEntry does.
         this.historyCheckButton.Checked = false;
         this.locationEdit.EditValue = AppSettings.DefaultLocation;
-        this.journalSetting = this.journalWriter.ReadSetting(StringTable.Get(1114688346));
+        this.journalSetting = this.journalWriter.FindIisValue(StringTable.Get(1114688346));
         // The grid is unbound while the tables are rebuilt, so it never points at a table that is
         // about to be replaced. It is bound to the new ledgerTable at the end.
         this.ledgerGrid.DataSource = null;
         this.userEdit.EditValue = PermissionChecker.CurrentUserName;
-        ValueConverter.ShowStatus(UiHelper.IdleStatus);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
         // The warehouse list is refilled on every reset. Its selection feeds LoadBatchStock just
         // below and every later balance lookup.
         this.appDataService.FillByRole(this.warehouseCombo, true);
@@ -1452,7 +1452,7 @@ public sealed class LedgerForm2 : XtraForm
             // between its key and its batches.
             if (!this.isNewRow)
             {
-                e.ErrorText = UiHelper.NewRowOnlyError;
+                e.ErrorText = UiHelper.LocalizedText07;
                 e.Valid = false;
                 return;
             }
@@ -1488,7 +1488,7 @@ public sealed class LedgerForm2 : XtraForm
             {
                 SendKeys.Send(StringTable.Get(1114641750));
                 SendKeys.Send(StringTable.Get(1114641750));
-                e.ErrorText = UiHelper.ItemNotFoundError;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
             }
@@ -1530,7 +1530,7 @@ public sealed class LedgerForm2 : XtraForm
                 this.CancelEntry(false);
             }
         }
-        ValueConverter.ShowStatus(UiHelper.IdleStatus);
+        ValueConverter.ShowStatus(UiHelper.EmptyText);
     }
 
     private void OnPrintClick(object sender, EventArgs e)
@@ -1619,7 +1619,7 @@ public sealed class LedgerForm2 : XtraForm
         // KeyPreview is turned off so the form does not handle grid keys twice. OnGridLeave turns
         // it back on.
         base.KeyPreview = false;
-        ValueConverter.ShowStatus(UiHelper.GridStatus);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText32);
     }
 
     private void OnGridLeave(object sender, EventArgs e)
@@ -1630,12 +1630,12 @@ public sealed class LedgerForm2 : XtraForm
 
     private void OnDeleteRowEnter(object sender, EventArgs e)
     {
-        ValueConverter.ShowStatus(UiHelper.DeleteRowStatus);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnBatchEnter(object sender, EventArgs e)
     {
-        ValueConverter.ShowStatus(UiHelper.DeleteRowStatus);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText50);
     }
 
     private void OnSaveEnter(object sender, EventArgs e)

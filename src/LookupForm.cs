@@ -74,20 +74,20 @@ public sealed class LookupForm : XtraForm
         this.txtDescription.Properties.ReadOnly = true;
         if (!this._FilterValue.Equals(string.Empty))
         {
-            this._Journal.FillLookup(this.lkpValue, this._FilterValue, false, false);
+            this._Journal.PopulateLookUpWithFlags(this.lkpValue, this._FilterValue, false, false);
         }
         else
         {
-            this._Journal.FillLookup(this.lkpValue, string.Empty, this._AllowEmpty);
+            this._Journal.PopulateLookUp(this.lkpValue, string.Empty, this._AllowEmpty);
         }
         this.lblMessage.Text = this._Message;
         this.lkpValue.EditValue = this._Value;
-        this.txtDescription.EditValue = this._Journal.GetDescription(this._Value);
+        this.txtDescription.EditValue = this._Journal.FindIitValue(this._Value);
     }
 
     private void lkpValue_EditValueChanged(object sender, EventArgs e)
     {
-        this.txtDescription.EditValue = this._Journal.GetDescription(this.lkpValue.EditValue.ToString());
+        this.txtDescription.EditValue = this._Journal.FindIitValue(this.lkpValue.EditValue.ToString());
     }
 
     protected override void Dispose(bool disposing)

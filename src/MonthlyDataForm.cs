@@ -720,7 +720,7 @@ public sealed class MonthlyDataForm : DevExpress.XtraEditors.XtraForm
       }
     }
 
-    ValueConverter.ActivateWindow(UiHelper.MainWindow);
+    ValueConverter.ShowStatus(UiHelper.EmptyText);
   }
 
   private void OnLeftGridValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)

@@ -113,7 +113,7 @@ public sealed class MonthlyEntryForm : XtraForm
         appData.SetupLookUpFiltered(codeLookUp, StringTable.ains(1114699693)); 
         if(AppSettings.aoor==AppSettings.UserRole.cashier||AppSettings.aoor==AppSettings.UserRole.custom) 
         { 
-        	journalWriter.ajzk(accountLookUpEdit, AppSettings.aooa); 
+        	journalWriter.PopulateRepositoryLookUpFiltered(accountLookUpEdit, AppSettings.aooa); 
         } 
         else 
         { 
@@ -534,7 +534,7 @@ public sealed class MonthlyEntryForm : XtraForm
             try
             {
 
-                se = journalWriter.ajzm(sk.ToString());
+                se = journalWriter.QueryFirstString(sk.ToString());
                 wa = rateCache.GetRate(se);
                 ((ColumnView)this.entryView).SetRowCellValue(e.RowHandle, StringTable.ains(1114681173), se);
                 ((ColumnView)this.entryView).SetRowCellValue(e.RowHandle, StringTable.ains(1114680047), wa);
@@ -562,7 +562,7 @@ public sealed class MonthlyEntryForm : XtraForm
         {
            if(e.Column.FieldName.Equals(StringTable.ains(1114654508)))
            {
-                gva=journalWriter.ajzm(hsq.ToString());
+                gva=journalWriter.QueryFirstString(hsq.ToString());
                 fd=rateCache.GetRate(gva);
                 ((ColumnView)this.entryView).SetRowCellValue(e.RowHandle, StringTable.ains(1114681173), gva);
                 ((ColumnView)this.entryView).SetRowCellValue(e.RowHandle, StringTable.ains(1114680047), fd);
@@ -891,7 +891,7 @@ public sealed class MonthlyEntryForm : XtraForm
         LockConfirmDialog execute = new LockConfirmDialog(((Control)this.codeLookUp).Text);
         if (execute.ShowAndGetResult() != 1)
             return;
-        string pwd = journalWriter.avwf(this.transferCode);
+        string pwd = journalWriter.FindIitValue(this.transferCode);
         // The confirm text shows the target code joined to the value from avwf.
         pwd = this.transferCode + StringTable.ains(1114680792) + pwd;
         if (MessageBox.Show(string.Format(StringTable.ains(1115599760) + ((Control)this.codeLookUp).Text + StringTable.ains(1115599783) + pwd + StringTable.ains(1115598955)), AppInfo.ahln,

@@ -24,7 +24,7 @@ internal sealed class PatchChecker
     /// alive until the last step returns.
     /// </summary>
     private System.Threading.Thread proses;
-    private ProgressForm2 fpch;
+    private iPos.Library.ProgressForm2 fpch;
     /// <summary>
     /// Created in fpch_Shown, so CallMethod and every step need RunPatch to have shown the dialog
     /// first. Otherwise the list is still null when they add to it.
@@ -128,7 +128,7 @@ internal sealed class PatchChecker
     /// </summary>
     public void RunPatch()
     {
-        fpch = new ProgressForm2();
+        fpch = new iPos.Library.ProgressForm2();
         fpch.Text = "Patching Database";
         fpch.StartPosition = FormStartPosition.CenterScreen;
         // Must be hooked up before ShowDialog, since Shown fires once, when the dialog first

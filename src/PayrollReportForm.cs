@@ -1713,9 +1713,9 @@ public sealed partial class PayrollReportForm : XtraForm
         message = message + status + StringTable.Get(1114675397);
         // These three item codes are read from journal settings before the summary loop. An item
         // whose code equals one of them is held back from per-item writing.
-        string firstCode = journalWriter.ReadSetting(StringTable.Get(1114691056));
-        string summaryCode = journalWriter.ReadSetting(StringTable.Get(1114691040));
-        string secondCode = journalWriter.ReadSetting(StringTable.Get(1114690964));
+        string firstCode = journalWriter.FindIisValue(StringTable.Get(1114691056));
+        string summaryCode = journalWriter.FindIisValue(StringTable.Get(1114691040));
+        string secondCode = journalWriter.FindIisValue(StringTable.Get(1114690964));
         sql = StringTable.Get(1114963910) + periodSuffix + StringTable.Get(1114652745) +
             AppSettings.CompanyCode + StringTable.Get(1114963858) + PermissionChecker.CurrentUserCode +
             StringTable.Get(1114963889);
@@ -1764,7 +1764,7 @@ public sealed partial class PayrollReportForm : XtraForm
             // The amount comes from the item's rule code, quantity and price through
             // JournalWriter3.CalculateAmount, so the rule code decides how quantity and price
             // combine.
-            amount = JournalWriter3.CalculateAmount(ruleCode, quantityValue, priceValue);
+            amount = JournalWriter3.ComputeSignedAmount(ruleCode, quantityValue, priceValue);
             if (itemCode.Equals(firstCode))
             {
                 firstTotal = firstTotal + amount;

@@ -80,43 +80,43 @@ internal sealed class ProtectionHost
     public int GetStatus()
     {
         object[] Arguments = new object[] { this };
-        return (int) AppHost.GetHandlers().InvokeResult(AppHost.GetStream(), ".`'*B_ns7'", Arguments);
+        return (int) AppHost.GetHandlers().Invoke(AppHost.GetStream(), ".`'*B_ns7'", Arguments);
     }
 
     public int Validate(string first, string second, string third)
     {
         object[] objArray = new object[] { this, first, second, third };
-        return (int) AppHost.GetHandlers().InvokeResult(AppHost.GetStream(), "5/G4V_ns5U", objArray);
+        return (int) AppHost.GetHandlers().Invoke(AppHost.GetStream(), "5/G4V_ns5U", objArray);
     }
 
     public int Verify(string subKey, string name)
     {
         object[] objArray = new object[] { this, subKey, name };
-        return (int) AppHost.GetHandlers().InvokeResult(AppHost.GetStream(), "NPWTP_ns5W", objArray);
+        return (int) AppHost.GetHandlers().Invoke(AppHost.GetStream(), "NPWTP_ns5W", objArray);
     }
 
     private bool Check(string deviceid, string filepath, string value)
     {
         object[] objArray = new object[] { this, deviceid, filepath, value };
-        return (bool) AppHost.GetHandlers().InvokeResult(AppHost.GetStream(), "6c$a[_ns5]", objArray);
+        return (bool) AppHost.GetHandlers().Invoke(AppHost.GetStream(), "6c$a[_ns5]", objArray);
     }
 
     private string OpenRegistry(string subKey)
     {
         object[] Arguments = new object[] { this, subKey };
-        return (string) AppHost.GetHandlers().InvokeResult(AppHost.GetStream(), "?,=Lu_ns5_", Arguments);
+        return (string) AppHost.GetHandlers().Invoke(AppHost.GetStream(), "?,=Lu_ns5_", Arguments);
     }
 
     public int Register(string path)
     {
         object[] objArray = new object[] { this, path };
-        return (int) AppHost.GetHandlers().InvokeResult(AppHost.GetStream(), "6,COY_ns5i", objArray);
+        return (int) AppHost.GetHandlers().Invoke(AppHost.GetStream(), "6,COY_ns5i", objArray);
     }
 
     public int GetCode()
     {
         object[] Arguments = new object[] { this };
-        return (int) AppHost.GetHandlers().InvokeResult(AppHost.GetStream(), ":;Oof_ns7(", Arguments);
+        return (int) AppHost.GetHandlers().Invoke(AppHost.GetStream(), ":;Oof_ns7(", Arguments);
     }
 }
 

@@ -106,11 +106,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void ClearPostings(string code, string docNo, string docType, PriceCalculator3.PostingKind value4, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
     public decimal ConvertToBaseQuantity(string itemCode, string unit, decimal difference)
     {
         throw NotInSources();
@@ -161,11 +156,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal GetAdjustedLineAmount(string docKey, string text2, int number3, string lineAccount, string kind, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
     public decimal GetAverageCost(string code, string unit, decimal amount3)
     {
         throw NotInSources();
@@ -197,11 +187,6 @@ internal class PriceCalculator3
     }
 
     public int GetDetailUsage(string period, string code, string id, string documentType)
-    {
-        throw NotInSources();
-    }
-
-    public decimal GetLineAmount(string docKey, string text2, int number3, string lineAccount, string kind, ref StreamWriter writer)
     {
         throw NotInSources();
     }
@@ -256,11 +241,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal GetUnitFactor(string item, string unit, int number3, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
     public decimal GetUnitPrice(string code, string unit)
     {
         throw NotInSources();
@@ -276,17 +256,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void MoveStock(string oldCode, string previousWarehouse, string oldUnit, string oldQuantity, string oldFactor, string text6, string newUnit, decimal amount8, string newFactor, string group, bool flag11, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
     public void PostBalance(string itemCode, string originalBranch, string unitCode, decimal itemQty, decimal factor, string itemLocation, bool flag7, ref RecordWriter3 upd)
-    {
-        throw NotInSources();
-    }
-
-    public void PostBalanceTransfer(string oldItemCode, string originalBranch, string oldUnit, decimal amount4, decimal oldFactor, string text6, string newUnit, decimal newQty, decimal newFactor, string rowLocation, bool flag11, ref string upd)
     {
         throw NotInSources();
     }
@@ -321,52 +291,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void PostInvoiceStock(string detailKey, string number, string text3, string group, string code, string quantity, string unit, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
     public void PostItemReversal(string lineKey, string sTransNo, string originalBranch, string stockCode, decimal stockQty, string costRef, decimal cost, decimal extra, ref RecordWriter3 upd)
     {
         throw NotInSources();
     }
 
     public void PostItemStock(string stockRef, string sTransNo, DateTime dt, string locationCode, string text5, string text6, decimal amount7, string text8, decimal itemPrice, decimal itemDiscount, decimal itemTax, ref RecordWriter3 ins)
-    {
-        throw NotInSources();
-    }
-
-    public void PostItemTransfer(string lineKey, string sTransNo, string newItemCode, string originalBranch, decimal oldQty, string oldUnit, decimal oldPrice, decimal oldExtra, string text9, decimal newQty, string newUnit, decimal newPrice, decimal newExtra, ref string upd)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLine(string lineSerial, string text2, string item, decimal quantity, string unit, decimal factor, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLine(string lineCode, string docNo, string lineAccount, string lineWarehouse, string item, decimal quantity, string unit, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLine(string lineCode, string docNo, DateTime lineSerial, string lineType, string lineWarehouse, string lineAccount, string item, decimal quantity, string unit, decimal factor, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLine(string lineCode, string reference, DateTime date, string docType, string lineAccount, string item, decimal quantity, string unit, decimal price, decimal firstDiscount, decimal secondDiscount, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLine(string lineCode, string docNo, DateTime date, string docType, string lineType, string item, object quantity, object unit, object price, decimal netPrice, decimal listPrice, decimal factor, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLine(string serial, string batch, string lineCode, string docNo, DateTime date, string docType, string batchNo, string item, decimal quantity, string unit, decimal price, int number12, int number13, string expiry, decimal factor, ref StreamWriter writer)
     {
         throw NotInSources();
     }
@@ -391,32 +321,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void PostSerial(string lineCode, string docNo, DateTime date, string docType, string lineType, string account, string item, decimal quantity, string unit, decimal factor, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostSerialIn(string serialNo, string itemCode, string voucherNo, string documentNo, string documentType, string warehouse, string quantity, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostSerialOut(string serialNo, string voucherNo, string documentNo, DateTime entryDate, string documentType, string warehouse, string itemCode, string quantity, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
     public void PostService(string text1, string text2, string sservkey, string stransno, string locationCode, string text6, decimal amount7, ref RecordWriter3 ins)
-    {
-        throw NotInSources();
-    }
-
-    public void PostStock(string item, string warehouse, string unit, decimal quantity, decimal factor, string group, bool flag7, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostStock(string code, string docNo, string warehouse, string batchNo, string item, decimal quantity, string unit, bool flag8, ref StreamWriter writer)
     {
         throw NotInSources();
     }
@@ -452,11 +357,6 @@ internal class PriceCalculator3
     }
 
     public void PostStockOutSummary(string outVoucherNo, string documentNo, string warehouse, string itemKind, string itemCode, decimal amount6, string unit, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostStockUpdate(string stockRef, string sTransNo, DateTime dt, string locationCode, string text5, string text6, decimal amount7, string text8, decimal itemPrice, decimal itemDiscount, decimal itemTax, decimal newFactor, ref string upd)
     {
         throw NotInSources();
     }
@@ -501,22 +401,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void RemoveLine(string text1, string text2, string text3, string locationCode, ref string upd)
-    {
-        throw NotInSources();
-    }
-
     public void RemoveReceivable(string currentCode, string docType, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
     public void RemoveService(string sservcode, string text2, string text3, string locationCode, ref RecordWriter3 ins)
-    {
-        throw NotInSources();
-    }
-
-    public void RepostLine(string lineCode, string docNo, DateTime date, string docType, string lineAccount, string item, decimal quantity, string unit, decimal price, decimal firstDiscount, decimal secondDiscount, decimal factor, ref StreamWriter writer)
     {
         throw NotInSources();
     }
@@ -552,11 +442,6 @@ internal class PriceCalculator3
     }
 
     public void UpdateDetailStatus(string serial, string text2, string rowId, string text4, string text5, string period, string documentType, string text8, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public void UpdateInvoiceStock(string key, string number, string newCode, string group, string previousWarehouse, string oldQuantity, string oldUnit, string oldPrice, string text9, string newQuantity, string newUnit, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -601,27 +486,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd(string code, object unit, ref object quantity)
-    {
-        throw NotInSources();
-    }
-
-    public decimal urd(object qty, object approvePercent, out object otherBase, ref bool itemTaxType)
-    {
-        throw NotInSources();
-    }
-
     public decimal urd(string key, object av, object trans_st, PriceCalculator3.PostingKind related, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
     public decimal urd(string code, string partyCode, string unit, decimal quantity, object priceCode, object rateValue)
-    {
-        throw NotInSources();
-    }
-
-    public decimal urd(string text1, string text2, string text3, string text4, string text5, decimal amount6, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -636,27 +506,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd(string akun, string kode, string[] noTransaksi, string text4, string kodeItem, int jumlah, string gudang, decimal nilaiBersih, decimal harga, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public decimal urd(string referenceId, string tableName, DateTime entryDate, string periodCode, string person, string accountNo, object amount, object description, object someThing, decimal extraOne, ref decimal extraTwo)
-    {
-        throw NotInSources();
-    }
-
     public decimal urd(string trans_cd, string doc_type, string pickup_sl, object trans_qty, object sell_price, string model, object pickup_sl7, object description, decimal sell_price9, object unit_cd, bool extraTwo, ref RecordWriter3 lp_query)
     {
         throw NotInSources();
     }
 
     public decimal urd(string key, string documentNumber, DateTime period, string documentType, string warehouse, string as_CoaCode, decimal ln_Round, string ls_Unit, decimal price, decimal discount, decimal discountAmount, decimal conversion, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public decimal urd(string key, string documentNumber, string itemCode, string oldWarehouse, decimal oldQuantity, string oldUnit, decimal oldCost, decimal oldZero, string warehouse, string quantity, string unit, decimal newCost, decimal newZero, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -671,27 +526,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int ure(string key, object av, string documentType, ref string lp_query)
-    {
-        throw NotInSources();
-    }
-
     public int ure(string itemCode, string txnNo, string text3, string text4, ref RecordWriter3 logObjDCUpd)
     {
         throw NotInSources();
     }
 
-    public int ure(string text1, string text2, string text3, string text4, string text5, decimal amount6, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
     public int ure(string text1, string av, string doc_type, string model, string trans_cd, decimal amount6, string pickup_sl, ref RecordWriter3 lp_query)
-    {
-        throw NotInSources();
-    }
-
-    public int ure(string reference, string documentNumber, DateTime period, string documentType, string warehouse, string text6, string text7, string text8, decimal price, decimal discount, decimal discountAmount, decimal conversion, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -707,21 +547,6 @@ internal class PriceCalculator3
     }
 
     public decimal urf(string documentNumber, string ownerCode, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public decimal urf(string itemCode, string unit, string text3, ref decimal writer)
-    {
-        throw NotInSources();
-    }
-
-    public int urg(string itemCode, string unit, string key, ref object lp_query)
-    {
-        throw NotInSources();
-    }
-
-    public int urg(string text1, string text2, string text3, string text4, string text5, string text6, string text7, ref RecordWriter3 logObjDCUpd)
     {
         throw NotInSources();
     }
@@ -810,11 +635,7 @@ internal class PriceCalculator3
     /// </summary>
     public decimal CalculateDiscount(decimal amount, decimal rate, string method)
     {
-        if (IsAmountMethod(method))
-        {
-            return rate;
-        }
-        return amount * rate / 100m;
+        return RatePart(amount, rate, method);
     }
 
     public decimal GetDiscount(decimal amount, decimal rate, string method)
@@ -828,18 +649,35 @@ internal class PriceCalculator3
     /// </summary>
     public decimal GetTaxAmount(decimal amount, decimal taxRate, string taxType)
     {
-        string type = (taxType ?? string.Empty).Trim().ToUpperInvariant();
-        if (type == "I" || type == "INCLUDE" || type == "INCLUSIVE")
-        {
-            return amount * taxRate / (100m + taxRate);
-        }
-        return amount * taxRate / 100m;
+        return TaxPart(amount, taxRate, taxType);
     }
 
-    private static bool IsAmountMethod(string method)
+    /// <summary>
+    /// The part of an amount that a rate gives: <paramref name="rate"/> percent of it, or the rate
+    /// itself when the mode names an amount ("A", "AMOUNT", "NOMINAL").
+    /// </summary>
+    internal static decimal RatePart(decimal amount, decimal rate, string mode)
     {
-        string text = (method ?? string.Empty).Trim().ToUpperInvariant();
-        return text == "A" || text == "AMOUNT" || text == "NOMINAL";
+        string text = (mode ?? string.Empty).Trim().ToUpperInvariant();
+        if (text == "A" || text == "AMOUNT" || text == "NOMINAL")
+        {
+            return rate;
+        }
+        return amount * rate / 100m;
+    }
+
+    /// <summary>
+    /// The tax of an amount at <paramref name="rate"/> percent. When the mode says the amount
+    /// includes the tax ("I", "INCLUDE", "INCLUSIVE"), the tax is the part of the amount that is tax.
+    /// </summary>
+    internal static decimal TaxPart(decimal amount, decimal rate, string mode)
+    {
+        string text = (mode ?? string.Empty).Trim().ToUpperInvariant();
+        if (text == "I" || text == "INCLUDE" || text == "INCLUSIVE")
+        {
+            return amount * rate / (100m + rate);
+        }
+        return amount * rate / 100m;
     }
 
     /// <summary>The date and time of this computer.</summary>
@@ -885,7 +723,7 @@ internal class PriceCalculator3
 
     public decimal ApplyDiscount(decimal price, decimal discount, string note)
     {
-        throw NotInSources();
+        return price - RatePart(price, discount, note);
     }
 
     public int ApplyExclusion(string text1, bool flag2)
@@ -900,12 +738,12 @@ internal class PriceCalculator3
 
     public decimal ApplyRate(decimal netAmount, decimal rate, string rateType)
     {
-        throw NotInSources();
+        return RatePart(netAmount, rate, rateType);
     }
 
     public decimal ApplySurcharge(decimal amount, decimal surchargeValue, string surchargeMode)
     {
-        throw NotInSources();
+        return amount + RatePart(amount, surchargeValue, surchargeMode);
     }
 
     public decimal avga(string newCode, string number, DateTime postDate, string currentMode, string lineMode, string text6, string unit, decimal amount8, string baseUnit, decimal newCost, ref RecordWriter3 writer)
@@ -933,32 +771,17 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal Calculate(string basePrice, decimal amount, string note)
-    {
-        throw NotInSources();
-    }
-
     public decimal CalculateAccountAmount(string documentCode, string text2, decimal amount3, string account, string entryType, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public decimal CalculateAmount(string itemCode, string text2, string rateCode, string quantity, string text5, decimal amount6)
     {
         throw NotInSources();
     }
 
     public decimal CalculateBaseCost(decimal price, decimal amount)
     {
-        throw NotInSources();
+        return price * amount;
     }
 
     public decimal CalculateCommission(string text1, out string mode)
-    {
-        throw NotInSources();
-    }
-
-    public decimal CalculateCommission(decimal amount, string commission, string commissionMode)
     {
         throw NotInSources();
     }
@@ -970,7 +793,7 @@ internal class PriceCalculator3
 
     public decimal CalculateFee(decimal amount, decimal rate, string rateCode)
     {
-        throw NotInSources();
+        return RatePart(amount, rate, rateCode);
     }
 
     public decimal CalculateLimit(decimal num6, decimal num9)
@@ -979,11 +802,6 @@ internal class PriceCalculator3
     }
 
     public decimal CalculateMargin(decimal countQty, decimal receiveQty, string strValue)
-    {
-        throw NotInSources();
-    }
-
-    public decimal CalculateMarkup(string baseValue, string rate, string markupType)
     {
         throw NotInSources();
     }
@@ -1015,7 +833,7 @@ internal class PriceCalculator3
 
     public decimal CalculateTax(decimal total, decimal taxRate, string taxCode)
     {
-        throw NotInSources();
+        return TaxPart(total, taxRate, taxCode);
     }
 
     public decimal CalculateTotal(string text1)
@@ -1025,42 +843,12 @@ internal class PriceCalculator3
 
     public decimal CalculateValue(decimal amount, decimal price, string basis)
     {
-        throw NotInSources();
+        return amount * price;
     }
 
     public decimal CalculateVat(decimal amount, decimal vatRate, string vatCode)
     {
-        throw NotInSources();
-    }
-
-    public decimal CalculateVat(string money, decimal vat, out decimal sumVat, string text4)
-    {
-        throw NotInSources();
-    }
-
-    public void ChangeBalance(string oldItem, string text2, string oldUnit, string oldQuantity, string oldRate, string text6, string newUnit, decimal amount8, string newRate, string lineTarget, bool flag11, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
-    public void ChangeCostEntry(string lineId, string documentNo, string newItem, string lineTarget, string text5, string oldQuantity, string oldUnit, string oldCost, string text9, string newQuantity, string newUnit, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
-    public void ChangeStockMovement(string sCode2, string sTodBarcode, string sNewCode, string sUnitA, string sourceCode, decimal dOldQty, string sOldProNo, decimal dProID, string text9, string dNewQty, string sNewProNo, ref RecordWriter3 sqlDb)
-    {
-        throw NotInSources();
-    }
-
-    public int CheckAccountLock(string text1, string documentNo, string akcr, string text4, string text5)
-    {
-        throw NotInSources();
-    }
-
-    public bool CheckAvailability(string text1, decimal amount2, string rowUnit, string text4, string text5, string dateMode, decimal limitValue)
-    {
-        throw NotInSources();
+        return TaxPart(amount, vatRate, vatCode);
     }
 
     public int CheckDetailRow(string rowId, string code, string documentType, string text4)
@@ -1078,22 +866,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public bool CheckQuantity(string code, decimal qty, string unit, string text4, string spec, string dateMode, decimal limit)
-    {
-        throw NotInSources();
-    }
-
-    public int CheckStockLock(string itemId, string documentNo, string akcr, string text4)
-    {
-        throw NotInSources();
-    }
-
     public int CheckUsage(string itemCode, string value, bool flag3)
-    {
-        throw NotInSources();
-    }
-
-    public void ClearSerialStatus(string text1, string itemCode, string productCode, ref string writer)
     {
         throw NotInSources();
     }
@@ -1115,20 +888,15 @@ internal class PriceCalculator3
 
     public decimal ComputeDiscount(decimal vdAmtBfrDisc, decimal vdDiscRate, string vsDiscFrom)
     {
-        throw NotInSources();
+        return RatePart(vdAmtBfrDisc, vdDiscRate, vsDiscFrom);
     }
 
     public decimal ComputeDiscountAmount(decimal lineAmount, decimal rate, string discountCode)
     {
-        throw NotInSources();
+        return RatePart(lineAmount, rate, discountCode);
     }
 
     public decimal ComputeLineAmount(string documentNo, string text2, decimal amount3, string targetName, string docKind, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public decimal ComputeLineValue(decimal baseValue, string factorValue, string operatorText)
     {
         throw NotInSources();
     }
@@ -1165,7 +933,7 @@ internal class PriceCalculator3
 
     public decimal ComputeTax(decimal amount, decimal taxRate, string taxCode)
     {
-        throw NotInSources();
+        return TaxPart(amount, taxRate, taxCode);
     }
 
     public decimal ComputeTotalPrice(string itemCode, string itemName, string text3, decimal amount4)
@@ -1175,7 +943,7 @@ internal class PriceCalculator3
 
     public decimal ConvertAmount(decimal amount, decimal rate, string currency)
     {
-        throw NotInSources();
+        return amount * rate;
     }
 
     public decimal ConvertPrice(string itemCode, string itemName, string text3, decimal amount4)
@@ -1189,11 +957,6 @@ internal class PriceCalculator3
     }
 
     public void DeleteEntry(string codeValue, string auditModule, string text3, ref RecordWriter3 vwUpdate)
-    {
-        throw NotInSources();
-    }
-
-    public void DeleteLine(string lineKey, string text2, string text3, string documentType, ref string writer)
     {
         throw NotInSources();
     }
@@ -1218,11 +981,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void DeleteSerialNumbers(string code, string documentType, ref string writer)
-    {
-        throw NotInSources();
-    }
-
     public void DeleteSerialReturns(string rowId, string savedCode, string item, ref RecordWriter3 writer)
     {
         throw NotInSources();
@@ -1234,11 +992,6 @@ internal class PriceCalculator3
     }
 
     public void DeleteStockCard(string sCode1, string text2, string text3, ref RecordWriter3 sqlDb)
-    {
-        throw NotInSources();
-    }
-
-    public void DeleteTaxEntries(string code, string documentType, string text3, ref string writer)
     {
         throw NotInSources();
     }
@@ -1278,11 +1031,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal GetCostPrice(string productCode, string unitCode, decimal amount3, ref string writer)
-    {
-        throw NotInSources();
-    }
-
     public decimal GetCustomerRate(string text1, out string rateCode)
     {
         throw NotInSources();
@@ -1304,11 +1052,6 @@ internal class PriceCalculator3
     }
 
     public decimal GetDiscount(string itemCode, out string note)
-    {
-        throw NotInSources();
-    }
-
-    public int GetDocumentStatus(string documentNo, string akcr)
     {
         throw NotInSources();
     }
@@ -1344,11 +1087,6 @@ internal class PriceCalculator3
     }
 
     public int GetLineStatus(string documentNo, string itemCode, string itemId, string akcr)
-    {
-        throw NotInSources();
-    }
-
-    public decimal GetLineValue(string price, decimal totalQuantity)
     {
         throw NotInSources();
     }
@@ -1473,16 +1211,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void LinkContractLine(string cardCode, string text2, string text3, string voucherNo, ref string writer)
-    {
-        throw NotInSources();
-    }
-
-    public void LinkSerial(string movementKey, string text2, string text3, string documentNo, ref string writer)
-    {
-        throw NotInSources();
-    }
-
     public int LogCategoryChange(string text1, string originalCode, bool flag3)
     {
         throw NotInSources();
@@ -1543,11 +1271,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void PostAccountEntry(string text1, string documentCode, string savedType, string channelText, string productName, decimal amount6, string unitCode, ref string writer)
-    {
-        throw NotInSources();
-    }
-
     public void PostAccrualItem(string lineKey, string documentNumber, DateTime currDateTime, string companyCode, string rowCompany, string text6, string itemCode, decimal newQty, string unitCode, decimal cost, ref RecordWriter3 jhctrl)
     {
         throw NotInSources();
@@ -1568,32 +1291,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void PostComponentItems(string itemCode, string unitCode, string text3, string text4, string text5, string text6, string text7, string text8, decimal amount9, bool useAverage, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
     public void PostDiscount(string documentNumber, string cashDiscountAccount, DateTime currDateTime, string companyCode, decimal amount5, string text6, string text7, string text8, ref RecordWriter3 jhctrl)
     {
         throw NotInSources();
     }
 
     public void PostEntry(string lineId, string docNo, string sourceKey, string defaultUnit, string unitCode, string text6, string itemCode, decimal quantity, string itemUnit, decimal lineRate, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLedgerEntry(string productName, string channelText, string unitCode, decimal amount4, decimal amount, string typeCode, bool flag7, ref string writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLedgerPair(string productName, string savedType, string unitCode, decimal quantity, decimal amount, string channelText, string unitCode7, decimal amount8, decimal amount9, string typeCode, bool flag11, ref string writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLine(string lineCode, string docNo, string lineAccount, string documentCode, string item, object quantity, object unit, ref StreamWriter writer)
     {
         throw NotInSources();
     }
@@ -1609,11 +1312,6 @@ internal class PriceCalculator3
     }
 
     public void PostMovement(string text1, string text2, string text3, decimal amount4, decimal amount5, string reference, bool flag7, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostPayment(string sTodBarcode, string teTotalAmount, DateTime dtSave, string auditModule, string teTransferAmt, string text6, string text7, string text8, ref RecordWriter3 sqlDb)
     {
         throw NotInSources();
     }
@@ -1638,22 +1336,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void PostSalesLine(string lineKey, string docNo, DateTime docTime, string documentType, string text5, string text6, string text7, string text8, decimal netPrice, decimal lineDiscount, decimal extraOne, decimal extraTwo, decimal extraThree, decimal headerQuantity, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
     public void PostSalesLine(string lineKey, string docNo, DateTime docTime, string documentType, string text5, string itemCode, decimal quantity, string unitCode, decimal netPrice, decimal lineDiscount, decimal extraOne, decimal extraTwo, decimal extraThree, decimal headerQuantity, decimal cost, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
-    public void PostSerialCost(string serialKey, string movementKey, string documentNo, DateTime date4, string documentType, string text6, string text7, decimal amount8, ref string writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostSerialMovement(string text1, string text2, string movementKey, string documentNo, string documentType, string text6, decimal amount7, ref string writer)
     {
         throw NotInSources();
     }
@@ -1673,22 +1356,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void PostStockCard(string sCode1, string sTodBarcode, DateTime dtSave, string originalCode, string sUnitA, string text6, string sCode, decimal dBaseQtyA, string sProNo, string dLineTotal, ref RecordWriter3 sqlDb)
-    {
-        throw NotInSources();
-    }
-
     public void PostStockEntry(string lineUnit, string lastPartyId, string text3, decimal amount4, decimal unitCost, string text6, bool flag7, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
     public void PostStockMovement(string itemCode, string savedType, string unitCode, decimal quantity, decimal cost, string rowType, bool flag7, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostStockMovement(string accountFrom, string accountTo, string targetAccount, string documentCode, DateTime date5, string documentType, string text7, string productCode, decimal quantity, string unitCode, decimal unitQuantity, decimal amount12, decimal amount13, string rowKey, string costPrice, ref string writer)
     {
         throw NotInSources();
     }
@@ -1723,11 +1396,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void ReleaseSerial(string itemCode, string serialKey, string rowId, string documentType, string text5, ref string writer)
-    {
-        throw NotInSources();
-    }
-
     public void RemoveAccrualItem(string rowKey, string text2, string text3, ref RecordWriter3 jhctrl)
     {
         throw NotInSources();
@@ -1739,11 +1407,6 @@ internal class PriceCalculator3
     }
 
     public void RemoveAltStock(string vwLineKey, string vwCode, string sourceCode, string vwOldItem, decimal vwOldQty, string vwOldUnit, decimal vwFactor, ref RecordWriter3 vwUpdate)
-    {
-        throw NotInSources();
-    }
-
-    public void RemoveDetailEntry(string locationCode, string documentCode, string text3, ref string writer)
     {
         throw NotInSources();
     }
@@ -1763,27 +1426,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void RemoveLinkedEntry(string text1, string documentCode, string text3, ref string writer)
-    {
-        throw NotInSources();
-    }
-
     public void RemoveMovement(string rowId, string savedCode, string documentType, PriceCalculator3.PostingKind value4, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public void RemovePosting(string targetAccount, string documentCode, string postingType, PriceCalculator3.PostingKind value4, ref string writer)
-    {
-        throw NotInSources();
-    }
-
     public void RemoveStockMovement(string sCode1, string sTodBarcode, string sourceCode, string sCode, decimal dBaseQtyA, string sProNo, decimal dProID, ref RecordWriter3 sqlDb)
-    {
-        throw NotInSources();
-    }
-
-    public void ReverseCostEntry(string removedLineId, string documentNo, string text3, string removedItem, string removedQuantity, string removedUnit, string removedCost, ref RecordWriter3 updateWriter)
     {
         throw NotInSources();
     }
@@ -1809,16 +1457,6 @@ internal class PriceCalculator3
     }
 
     public void ReverseWarehouseStock(string text1, string text2, string oldItemCode, decimal newQuantity, decimal oldQuantity, decimal newQuantity6, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
-    public void SaveCardLine(string text1, string text2, string cardCode, string voucherNo, string documentType, string text6, decimal price, ref string writer)
-    {
-        throw NotInSources();
-    }
-
-    public void SaveServiceLine(string text1, string text2, string cardCode, string voucherId, string voucherNo, string documentType, string text7, decimal price, ref string writer)
     {
         throw NotInSources();
     }
@@ -1853,21 +1491,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void UpdatePostingDate(DateTime date1, string sourceAccount, string text3, ref string writer)
-    {
-        throw NotInSources();
-    }
-
-    public void UpdatePostingKind(string text1, string documentNo, string akcr, PriceCalculator3.PostingKind value4, ref RecordWriter3 batchTable)
-    {
-        throw NotInSources();
-    }
-
-    public void UpdateSalesLine(string postingKey, string docNo, DateTime docTime, string documentType, string text5, string text6, string text7, string text8, decimal netPrice, decimal lineDiscount, decimal extraOne, decimal extraTwo, decimal extraThree, decimal headerQuantity, decimal newCost, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
     public void UpdateStatusLine(string text1, string text2, string text3, decimal amount4, decimal amount5, decimal amount6, ref RecordWriter3 batchTable)
     {
         throw NotInSources();
@@ -1898,47 +1521,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int urd(object itemCode, out decimal rateType)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(string itemCode, object unit, out decimal num)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(object code, object difference, out object otherBase, ref decimal writer)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(string lineId, object documentNo, object branchCode, string accountNo, ref string writer)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(string code, string customer, out object sizeCode, out object quantity, out string info3, out object rate)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(string itemCode, object customer, string unit, object quantity, decimal measuringUnit, decimal rate, ref object writer)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(string code, string documentId, string algy, object quantity, object rate, object unitId, bool ls_Unit, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
     public int urd(string uniqueCode, string itemCode, object itemCode3, object refKey, object currentMode, string code, object companyCode, object zero, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(string lineNo, string docNo, string code, string categoryCode, string location, decimal itemCode, object quantity, object unitCode, decimal lineAmount, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -1949,11 +1532,6 @@ internal class PriceCalculator3
     }
 
     public int urd(string code, string number, DateTime entryDate, object lineMode, object algy, object model, object oldBaseUnit, object existingCost, object netAmount, object totalAmount, object newBaseUnit, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(string stockLineId, string code, string location, DateTime postingDate, string currentUser, string text6, string text7, string text8, string text9, decimal netPrice, decimal cost, decimal discountPercent, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -1973,16 +1551,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int ure(decimal amount, object rate, out string rateType)
-    {
-        throw NotInSources();
-    }
-
-    public int ure(string topuu, object documentNo, string currentMode, ref object lp_query)
-    {
-        throw NotInSources();
-    }
-
     public int ure(string docNo, string text2, decimal amount3, string account, string kind, ref RecordWriter3 writer)
     {
         throw NotInSources();
@@ -1994,11 +1562,6 @@ internal class PriceCalculator3
     }
 
     public int ure(string unit, string algy, string baseUnit, object model, object unitCost, object serial, bool pickup_sl, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public int ure(string entryId, string text2, string lineCode, string text4, string documentCode, string branchCode, string text7, string text8, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -2098,37 +1661,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void WriteCostEntry(string addedLineId, string documentNo, string text3, string addedTarget, string addedItem, string addedQuantity, string addedUnit, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
-    public void WriteDetailUpdate(string documentNo, string akcr, ref RecordWriter3 batchTable)
-    {
-        throw NotInSources();
-    }
-
-    public void WriteEntry(string vwCode, string depositAccount, DateTime vwDocTime, string auditModule, string depositAmount, string text6, string text7, string text8, ref RecordWriter3 vwUpdate)
-    {
-        throw NotInSources();
-    }
-
-    public void WriteHeaderUpdate(string documentNo, string akcr, ref RecordWriter3 batchTable)
-    {
-        throw NotInSources();
-    }
-
-    public void WriteLinkedEntry(string addedLineId, string documentNo, DateTime documentDate, string text4, string lineTarget, string text6, string relinkItem, decimal relinkQuantity, string relinkUnit, string newRate, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
     public void WriteMovement(string vwNewLineKey, string vwCode, DateTime vwDocTime, string auditModule, string vwUser, string text6, string vwItem, decimal vwQty, string vwUnit, decimal vwLineAmount, ref RecordWriter3 vwUpdate)
-    {
-        throw NotInSources();
-    }
-
-    public void WriteSerialHistory(string serialKey, string text2, string movementKey, string text4, string text5, string documentNo, string documentType, string text8, ref string writer)
     {
         throw NotInSources();
     }
@@ -2145,12 +1678,12 @@ internal class PriceCalculator3
 
     public decimal CalculateCommission(decimal amount, decimal commission, string commissionMode)
     {
-        throw NotInSources();
+        return RatePart(amount, commission, commissionMode);
     }
 
     public decimal CalculateMarkup(decimal baseValue, decimal rate, string markupType)
     {
-        throw NotInSources();
+        return RatePart(baseValue, rate, markupType);
     }
 
     public decimal CalculateVat(decimal money, decimal vat, out decimal sumVat, string text4)
@@ -2190,7 +1723,7 @@ internal class PriceCalculator3
 
     public decimal ComputeLineValue(decimal baseValue, decimal factorValue, string operatorText)
     {
-        throw NotInSources();
+        return (operatorText ?? string.Empty).Trim() == "/" ? (factorValue == 0m ? 0m : baseValue / factorValue) : baseValue * factorValue;
     }
 
     public void DeleteLine(string lineKey, string text2, string text3, string documentType, ref RecordWriter3 writer)
@@ -2303,11 +1836,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void PostLine(string lineCode, string docNo, string lineDate, string lineType, string lineWarehouse, string lineAccount, RecordWriter3 item, decimal quantity, string unit, decimal factor, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
     public void PostLine(string lineCode, string reference, DateTime date, string docType, string lineAccount, string item, decimal quantity, string unit, decimal price, decimal firstDiscount, decimal secondDiscount, ref RecordWriter3 writer)
     {
         throw NotInSources();
@@ -2354,16 +1882,6 @@ internal class PriceCalculator3
     }
 
     public void PostStock(string item, string warehouse, string unit, decimal difference, decimal factor, string group, bool flag7, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostStock(string code, string docNo, string warehouse, string batchNo, string item, decimal quantity, string unit, RecordWriter3 writer8, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostStockEntry(string lineUnit, string[] lastPartyId, string text3, decimal amount4, decimal unitCost, string text6, bool flag7, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -2443,17 +1961,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int urd(object itemCode, object unit, out decimal num)
-    {
-        throw NotInSources();
-    }
-
     public int urd(string lineId, object documentNo, object branchCode, string accountNo, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(string itemCode, object customer, object unit, object quantity, decimal measuringUnit, decimal rate, ref object writer)
     {
         throw NotInSources();
     }
@@ -2463,27 +1971,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int urd(string lineId, string entryNo, string entryDate, string branchCode, string rowBranch, string oldQty, object oldUnit, string description, object newQty, object cost, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(string code, string number, string newUnit, object lineMode, decimal algy, object model, string oldBaseUnit, decimal existingCost, object newRate, object lineUser, string newBaseUnit, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
     public int urd(string stockLineId, string code, string location, DateTime postingDate, string currentUser, string text6, string text7, decimal amount8, string text9, decimal netPrice, decimal cost, decimal discountPercent, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(decimal lineKey, string entryNumber, string newItemCode, string paymentMode, decimal oldQuantity, string oldUnit, decimal oldNetPrice, decimal oldDiscount, string text9, decimal newQuantity, string newUnit, decimal newNetPrice, decimal newDiscount, ref RecordWriter3 editQuery)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(string lineId, string code, string warehouse, string newItem, string[] lastPartyId, decimal oldQuantity, string oldUnit, decimal oldNetPrice, decimal oldCost, string text10, decimal newQuantity, string newUnit, decimal newNetPrice, decimal newCost, ref RecordWriter3 updateWriter)
     {
         throw NotInSources();
     }
@@ -2493,17 +1981,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int ure(string text1, string av, string doc_type, RecordWriter3 model, string trans_cd, decimal amount6, string pickup_sl, ref RecordWriter3 lp_query)
-    {
-        throw NotInSources();
-    }
-
     public int ure(string entryId, string text2, string lineCode, string text4, string documentCode, string branchCode, string text7, decimal amount8, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public int ure(string rowKey, System.Data.DataTable code, string sourceKey, string documentType, string rowType, string text6, string productCode, decimal quantity, string unitCode, decimal conversion, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -2538,27 +2016,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void PostLine(string lineCode, string docNo, string batch, DateTime lineDate, string lineType, string lineAccount, object quantity, object unit, object price, decimal netPrice, decimal listPrice, decimal costPrice, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
     public void PostStock(string code, string docNo, string warehouse, string batchNo, string item, decimal quantity, string unit, bool flag8, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
 
-    public void UpdateStock(string text1, string text2, string oldItem, string newQuantity, decimal oldQuantity, string newQuantity6, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
     public int urd(string documentNo, object documentNo2, object branchCode, string accountNo, string paymentType)
-    {
-        throw NotInSources();
-    }
-
-    public int urd(object localCab, string localidx, string localidref, string text4, string text5, string text6, string text7, decimal totalppnv, string text9, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -2583,16 +2046,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal ure(string text1, string text2, string text3)
-    {
-        throw NotInSources();
-    }
-
-    public decimal ure(decimal lineTotal, string rate, string rateType)
-    {
-        throw NotInSources();
-    }
-
     public decimal ure(decimal amount1, decimal sql02, string sql23)
     {
         throw NotInSources();
@@ -2603,27 +2056,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal ure(string netPrice, decimal costPrice, string salesman)
-    {
-        throw NotInSources();
-    }
-
-    public decimal ure(int num, decimal num3, string startTime)
-    {
-        throw NotInSources();
-    }
-
-    public decimal ure(DevExpress.XtraGrid.Columns.GridColumn topuu, string vpro, string vpro3, decimal pr)
-    {
-        throw NotInSources();
-    }
-
     public void ure(string text1, string av, string text3, ref RecordWriter3 lp_query)
-    {
-        throw NotInSources();
-    }
-
-    public int ure(string text1, long ls1, string s5, string text4)
     {
         throw NotInSources();
     }
@@ -2643,27 +2076,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void urd(string text1, string cleanupQuery, string text3, RecordWriter3 writer4, string text5, string text6, bool flag7, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
     public decimal urd(string itemCode, out string rateType)
     {
         throw NotInSources();
     }
 
     public decimal urd(string sql12, string sql15, decimal amount3)
-    {
-        throw NotInSources();
-    }
-
-    public decimal urd(decimal amount1, string text2, string text3)
-    {
-        throw NotInSources();
-    }
-
-    public void urd(string localCab, string localidx, string localidref, string text4, string text5, string text6, string text7, decimal totalppnv, string text9, ref RecordWriter3 sptj)
     {
         throw NotInSources();
     }
@@ -2688,11 +2106,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd(string itemCode, string customer, string sizeCode, string totalQuantity, string text5, decimal rate)
-    {
-        throw NotInSources();
-    }
-
     public void urd(string goodsId, string modelId, out string goodsCode, out string goodsName, out string goodsSpec, out string goodsUnit)
     {
         throw NotInSources();
@@ -2704,11 +2117,6 @@ internal class PriceCalculator3
     }
 
     public void urd(string code, string number, string newUnit, string lineMode, string algy, decimal amount6, string oldBaseUnit, decimal existingCost, string text9, decimal amount10, string newBaseUnit, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public void urd(string code, string documentId, string algy, RecordWriter3 writer4, string text5, string unitId, string text7, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }
@@ -2728,27 +2136,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void urd(string text1, string text2, string text3, decimal amount4, int number5, string text6, ref RecordWriter3 strQuerySer)
-    {
-        throw NotInSources();
-    }
-
-    public void urd(string itemCode, string itemName, decimal amount3, decimal amount4, int number5, decimal amount6, ref RecordWriter3 strQuerySer)
-    {
-        throw NotInSources();
-    }
-
     public void urd(string newItemCode, string newItemName, decimal amount3, decimal amount4, string text5, decimal amount6, ref RecordWriter3 updateQuery)
     {
         throw NotInSources();
     }
 
     public int urd(string text1, int number2)
-    {
-        throw NotInSources();
-    }
-
-    public void urd(string sStokBarang, string tempItemKode, string text3, string defaultUnit, string text5, string text6, string text7, string text8, string text9, string sKodeBarang, ref RecordWriter3 sq)
     {
         throw NotInSources();
     }
@@ -2778,22 +2171,12 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd(DevExpress.XtraGrid.Columns.GridColumn topuu, string vpro, decimal amount3)
-    {
-        throw NotInSources();
-    }
-
     public decimal urd(string text1, string empNo, string text3, decimal num5)
     {
         throw NotInSources();
     }
 
     public decimal urd(string itemCode, string itemName, out string curCode)
-    {
-        throw NotInSources();
-    }
-
-    public void urd(string trans_cd, string doc_type, string pickup_sl, RecordWriter3 trans_qty, decimal sell_price, string model, string pickup_sl7, decimal amount8, decimal sell_price9, string unit_cd, bool flag11, ref RecordWriter3 lp_query)
     {
         throw NotInSources();
     }
@@ -2808,27 +2191,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void urd(string lineId, string code, string text3, string currentUser, string lineUser, string text6, string text7, string text8, string text9, decimal rate, ref RecordWriter3 insertWriter)
-    {
-        throw NotInSources();
-    }
-
-    public void urd(string text1, string lastPartyId, string text3, decimal amount4, string text5, string savedUser, bool flag7, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
-    public void urd(string oldItem, string lastPartyId, string oldUnit, decimal amount4, decimal oldRate, string text6, string newUnit, decimal newQuantity, decimal newRate, string lineUser, RecordWriter3 writer11, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
     public void urd(string itemCode, string text2, string unit, decimal quantity, decimal rate, string lineUser, bool flag7, ref RecordWriter3 updateWriter)
-    {
-        throw NotInSources();
-    }
-
-    public decimal urd(string text1, string text2, string text3)
     {
         throw NotInSources();
     }
@@ -2848,37 +2211,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void urd(string text1, string text2, string text3, decimal amount4, string text5, string text6, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public decimal urd(string text1, string str, string text3, int num4)
-    {
-        throw NotInSources();
-    }
-
-    public decimal urd(string price, decimal unitPrice)
-    {
-        throw NotInSources();
-    }
-
-    public void urd(decimal akun, string kode, string[] noTransaksi, string text4, string text5, string text6, string text7, decimal nilaiBersih, string text9, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
     public int urd(string text1, bool flag2)
-    {
-        throw NotInSources();
-    }
-
-    public void urd(string itemCode, string text2, string text3, RecordWriter3 quantity, decimal price, string text6, bool flag7, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public void urd(decimal itemPrice, string itemDiscount, out decimal itemAdjustment, string itemCode)
     {
         throw NotInSources();
     }
@@ -2903,26 +2236,6 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void PostLine(string reference, string docNo, DateTime date, string docType, string batchNo, string item, decimal quantity, string unit, decimal price, int number10, int number11, decimal factor, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLine(string lineCode, string docNo, string batch, DateTime lineDate, string lineType, string lineAccount, string text7, decimal amount8, string text9, decimal netPrice, decimal listPrice, decimal costPrice, ref StreamWriter writer)
-    {
-        throw NotInSources();
-    }
-
-    public void PostLine(string lineCode, string docNo, string batch, DateTime lineDate, string lineType, string lineAccount, RecordWriter3 writer7, decimal amount8, string text9, decimal netPrice, decimal listPrice, decimal costPrice, ref RecordWriter3 writer)
-    {
-        throw NotInSources();
-    }
-
-    public decimal urd(object lsAccCode, string text2, string lsClassCode, decimal amount4, string text5, decimal amount6)
-    {
-        throw NotInSources();
-    }
-
     public decimal urd(decimal amount1, decimal amount2, string text3)
     {
         throw NotInSources();
@@ -2943,7 +2256,107 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void urd(decimal akun, string kode, string[] noTransaksi, string text4, string text5, decimal amount6, string text7, decimal nilaiBersih, decimal amount9, ref RecordWriter3 writer)
+    public int CheckAccountLock(string text1, string documentNo, string akcr, string text4, string text5)
+    {
+        throw NotInSources();
+    }
+
+    public int CheckStockLock(string itemId, string documentNo, string akcr, string text4)
+    {
+        throw NotInSources();
+    }
+
+    public int GetDocumentStatus(string documentNo, string akcr)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdatePostingKind(string text1, string documentNo, string akcr, PriceCalculator3.PostingKind value4, ref RecordWriter3 batchTable)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteDetailUpdate(string documentNo, string akcr, ref RecordWriter3 batchTable)
+    {
+        throw NotInSources();
+    }
+
+    public void WriteHeaderUpdate(string documentNo, string akcr, ref RecordWriter3 batchTable)
+    {
+        throw NotInSources();
+    }
+
+    public void PostStockCard(string text1, string sTodBarcode, DateTime dtSave, string originalCode, string sUnitA, string text6, string text7, decimal amount8, string text9, decimal dNewTotal, ref RecordWriter3 sqlDb)
+    {
+        throw NotInSources();
+    }
+
+    public void UpdateStock(string text1, string text2, string oldItem, decimal newQuantity, decimal oldQuantity, decimal newQuantity6, ref RecordWriter3 updateWriter)
+    {
+        throw NotInSources();
+    }
+
+    public void ure(string rowKey, System.Data.DataTable code, string sourceKey, string documentType, string rowType, string text6, string productCode, decimal quantity, string unitCode, decimal conversion, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void urd(string ls_Key, string ls_SliNo, DateTime as_GrName, string ls_Kind, string as_CoaCode, decimal amount6, string ls_Unit, ref decimal trData)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string reference, string docNo, DateTime date, string docType, string batchNo, string item, decimal quantity, string unit, decimal price, int number10, int number11, decimal factor, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, DateTime lineDate, string lineType, string lineWarehouse, string lineAccount, string item, decimal quantity, string unit, decimal factor, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, string batch, DateTime lineDate, string lineType, string lineAccount, string text7, decimal amount8, string text9, decimal netPrice, decimal listPrice, decimal costPrice, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, string lineAccount, string warehouse, string item, decimal quantity, string unit, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineSerial, string text2, string item, decimal quantity, string unit, decimal factor, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string reference, string docNo, DateTime date, string docType, string batchNo, string item, decimal quantity, string unit, decimal price, int number10, int number11, decimal factor, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineCode, string docNo, string lineDate, string lineType, string lineWarehouse, string lineAccount, string item, decimal quantity, string unit, decimal factor, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string lineSerial, string text2, string item, decimal quantity, string unit, decimal factor, ref StreamWriter writer)
+    {
+        throw NotInSources();
+    }
+
+    public void Reverse(string lineCode, string itemCode, string lineNo, string documentName, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void Reverse(string reference, string documentName, string kind, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
+    public void PostLine(string serial, string batch, string lineCode, string docNo, DateTime date, string docType, string batchNo, string item, decimal quantity, string unit, decimal price, int firstDiscount, int secondDiscount, string expiry, decimal factor, ref RecordWriter3 writer)
     {
         throw NotInSources();
     }

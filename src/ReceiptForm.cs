@@ -968,7 +968,7 @@ public sealed class ReceiptForm : DevExpress.XtraEditors.XtraForm
         if (!permission.HasAccess(StringTable.Get(1115435209), PermissionChecker.AccessLevel.Read, true))
             return;
 
-        FooterProvider.Execute(false);
+        FooterProvider.os_show(false);
     }
 
     /// <summary>

@@ -717,7 +717,7 @@ public sealed class RecordBrowserForm5 : XtraForm
         // Journal and notice entries are queued before the deletes. WriteNotices reads the
         // disapprove table straight away, so it sees the rows that the later queued delete will
         // remove on commit.
-        this.journalWriter.WriteJournal(id, ref writer);
+        this.journalWriter.WriteHeader(id, ref writer);
         this.WriteNotices(id, ref writer);
         ValueConverter.ShowProgress(30);
         writer.Begin(RecordWriter3.BatchAction.Delete, this.disapproveTable);
@@ -839,7 +839,7 @@ public sealed class RecordBrowserForm5 : XtraForm
     }
     private void OnGridEnter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusHint(UiHelper.NavigationHint);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText35);
     }
     /// <summary>
     /// Keyboard shortcuts. F9, F11 and F12 act only while their button is enabled, and Ctrl+End
@@ -914,11 +914,11 @@ public sealed class RecordBrowserForm5 : XtraForm
     }
     private void OnKeywordEnter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusHint(UiHelper.NavigationHint);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText35);
     }
     private void OnSortColumnEnter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusHint(UiHelper.NavigationHint);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText35);
     }
     /// <summary>
     /// Clears the status hint that the grid, keyword and sort controls set on Enter.

@@ -503,27 +503,27 @@ public sealed partial class RecordEditForm : XtraForm {
 	}
 
 	private void UpdateFirstCaption(object sender, EventArgs e) {
-		this.regionLabel.Text = this.editChecker.avwf(this.regionLookup.EditValue.ToString());
+		this.regionLabel.Text = this.editChecker.FindIitValue(this.regionLookup.EditValue.ToString());
 		this.RefreshModeState();
 	}
 
 	private void UpdateSecondCaption(object sender, EventArgs e) {
-		this.cityLabel.Text = this.editChecker.avwf(this.cityLookup.EditValue.ToString());
+		this.cityLabel.Text = this.editChecker.FindIitValue(this.cityLookup.EditValue.ToString());
 		this.RefreshModeState();
 	}
 
 	private void UpdateThirdCaption(object sender, EventArgs e) {
-		this.typeLabel.Text = this.editChecker.avwf(this.districtLookup.EditValue.ToString());
+		this.typeLabel.Text = this.editChecker.FindIitValue(this.districtLookup.EditValue.ToString());
 		this.RefreshModeState();
 	}
 
 	private void UpdateFourthCaption(object sender, EventArgs e) {
-		this.managerLabel.Text = this.editChecker.avwf(this.areaLookup.EditValue.ToString());
+		this.managerLabel.Text = this.editChecker.FindIitValue(this.areaLookup.EditValue.ToString());
 		this.RefreshModeState();
 	}
 
 	private void UpdateFifthCaption(object sender, EventArgs e) {
-		this.departmentLabel.Text = this.editChecker.avwf(this.departmentLookUp.EditValue.ToString());
+		this.departmentLabel.Text = this.editChecker.FindIitValue(this.departmentLookUp.EditValue.ToString());
 		this.RefreshModeState();
 	}
 

@@ -553,7 +553,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
   /// <param name="e">觸發事件</param>
   void UpdateCodeLabel(object sender, System.EventArgs e)
   {
-    codeLabel.Text = editChecker.avwf(regionLookup.EditValue.ToString());
+    codeLabel.Text = editChecker.FindIitValue(regionLookup.EditValue.ToString());
 
     RefreshModeState();
   }
@@ -564,7 +564,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
   /// <param name="e">觸發事件</param>
   void UpdateGroupLabel(object sender, System.EventArgs e)
   {
-    groupLabel.Text = editChecker.avwf(ajin.EditValue.ToString());
+    groupLabel.Text = editChecker.FindIitValue(ajin.EditValue.ToString());
 
     RefreshModeState();
   }
@@ -575,7 +575,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
   /// <param name="e">觸發事件</param>
   void UpdateCategoryLabel(object sender, System.EventArgs e)
   {
-    categoryLabel2.Text = editChecker.avwf(branchLookup.EditValue.ToString());
+    categoryLabel2.Text = editChecker.FindIitValue(branchLookup.EditValue.ToString());
 
     RefreshModeState();
   }

@@ -436,24 +436,24 @@ public sealed partial class RecordEditForm : XtraForm {
 
         // Lookups are bound with their filters first and then given stored default values. Four of
         // them bind with an empty filter.
-        editChecker.BindLookUp(groupLookup, StringTable.GetString(1114675114), true);
-        editChecker.BindLookUp(cityLookup, StringTable.GetString(1114674290), true);
-        editChecker.BindLookUp(districtLookup, StringTable.GetString(1114680445), true);
-        editChecker.BindLookUp(areaLookup, StringTable.GetString(1114674290), true);
-        editChecker.BindLookUp(departmentLookUp, string.Empty, true);
-        editChecker.BindLookUp(regionLookup, string.Empty, true);
-        editChecker.BindLookUp(supplierLookup, string.Empty, true);
-        editChecker.BindLookUp(branchLookup, string.Empty, true);
+        editChecker.PopulateLookUp(groupLookup, StringTable.GetString(1114675114), true);
+        editChecker.PopulateLookUp(cityLookup, StringTable.GetString(1114674290), true);
+        editChecker.PopulateLookUp(districtLookup, StringTable.GetString(1114680445), true);
+        editChecker.PopulateLookUp(areaLookup, StringTable.GetString(1114674290), true);
+        editChecker.PopulateLookUp(departmentLookUp, string.Empty, true);
+        editChecker.PopulateLookUp(regionLookup, string.Empty, true);
+        editChecker.PopulateLookUp(supplierLookup, string.Empty, true);
+        editChecker.PopulateLookUp(branchLookup, string.Empty, true);
         comboLoader.FillRepositoryFromList(unitRepositoryCombo);
 
-        groupLookup.EditValue = editChecker.GetDefaultValue(StringTable.GetString(1114688159));
-        cityLookup.EditValue = editChecker.GetDefaultValue(StringTable.GetString(1114688130));
-        districtLookup.EditValue = editChecker.GetDefaultValue(StringTable.GetString(1114688346));
-        areaLookup.EditValue = editChecker.GetDefaultValue(StringTable.GetString(1114688182));
-        departmentLookUp.EditValue = editChecker.GetDefaultValue(StringTable.GetString(1114688334));
-        regionLookup.EditValue = editChecker.GetDefaultValue(StringTable.GetString(1114688362));
-        supplierLookup.EditValue = editChecker.GetDefaultValue(StringTable.GetString(1114688276));
-        branchLookup.EditValue = editChecker.GetDefaultValue(StringTable.GetString(1114688304));
+        groupLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688159));
+        cityLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688130));
+        districtLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688346));
+        areaLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688182));
+        departmentLookUp.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688334));
+        regionLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688362));
+        supplierLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688276));
+        branchLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688304));
         // Currency is fixed to the configured default and disabled, so a new record cannot pick
         // another currency here. LoadRecord can still set its text from a stored record.
         currencyCombo.EditValue = AppSettings.DefaultCurrency;

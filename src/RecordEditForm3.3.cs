@@ -379,7 +379,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             string txtError = string.Empty;
             // The journal, the detail table, the header and the detail batch are queued on one
             // writer. Nothing reaches the database until Execute runs.
-            this.journalWriter.WriteJournal(invoiceKey, ref writer);
+            this.journalWriter.WriteHeader(invoiceKey, ref writer);
             ValueConverter.ShowProgress(20);
             this.WriteBatchRequest(invoiceKey, ref writer);
             ValueConverter.ShowProgress(30);

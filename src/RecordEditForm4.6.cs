@@ -750,31 +750,31 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     #region Lookups
     private void OnFilterLookup5Changed(object sender, EventArgs e)
     {
-        summaryLabelOne.Text = editHelper.avwf(filterLookup5.EditValue.ToString());
+        summaryLabelOne.Text = editHelper.FindIitValue(filterLookup5.EditValue.ToString());
         RefreshEditState();
     }
 
     private void OnFilterLookup8Changed(object sender, EventArgs e)
     {
-        summaryLabelTwo.Text = editHelper.avwf(filterLookup8.EditValue.ToString());
+        summaryLabelTwo.Text = editHelper.FindIitValue(filterLookup8.EditValue.ToString());
         RefreshEditState();
     }
 
     private void OnFilterLookup7Changed(object sender, EventArgs e)
     {
-        summaryLabelThree.Text = editHelper.avwf(filterLookup7.EditValue.ToString());
+        summaryLabelThree.Text = editHelper.FindIitValue(filterLookup7.EditValue.ToString());
         RefreshEditState();
     }
 
     private void OnCityLookupChanged(object sender, EventArgs e)
     {
-        summaryLabelFour.Text = editHelper.avwf(cityLookup.EditValue.ToString());
+        summaryLabelFour.Text = editHelper.FindIitValue(cityLookup.EditValue.ToString());
         RefreshEditState();
     }
 
     private void OnFilterLookup4Changed(object sender, EventArgs e)
     {
-        summaryLabelFive.Text = editHelper.avwf(filterLookup4.EditValue.ToString());
+        summaryLabelFive.Text = editHelper.FindIitValue(filterLookup4.EditValue.ToString());
         RefreshEditState();
     }
     #endregion

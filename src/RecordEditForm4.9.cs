@@ -325,7 +325,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         } else {
             SendKeys.Send(StringTable.GetString(RetryKeysId));
             SendKeys.Send(StringTable.GetString(RetryKeysId));
-            e.ErrorText = UiHelper.ItemNotFoundText;
+            e.ErrorText = UiHelper.LocalizedText02;
             e.Value = null;
             e.Valid = false;
         }
@@ -348,7 +348,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         // Any existing row in the table with the same code rejects the entry; the count covers the
         // whole table, not just the rows shown in this view.
         if (ValueConverter.CountRows(itemsTable, StringTable.GetString(CodeFieldId), enteredCode) > 0) {
-            e.ErrorText = UiHelper.DuplicateItemText;
+            e.ErrorText = UiHelper.LocalizedText06;
             e.Valid = false;
         }
     }
@@ -476,17 +476,17 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
 
     private void UpdateTotalLabel(object sender, EventArgs e) {
         // The caption follows the selected value; a null EditValue makes ToString throw here.
-        totalLabel.Text = editHelper.GetCaption(filterLookup2.EditValue.ToString());
+        totalLabel.Text = editHelper.FindIitValue(filterLookup2.EditValue.ToString());
         RecalculateTotals();
     }
 
     private void UpdateAverageLabel(object sender, EventArgs e) {
-        averageLabel.Text = editHelper.GetCaption(countryLookup.EditValue.ToString());
+        averageLabel.Text = editHelper.FindIitValue(countryLookup.EditValue.ToString());
         RecalculateTotals();
     }
 
     private void UpdateThirdInfoLabel(object sender, EventArgs e) {
-        thirdInfoLabel.Text = editHelper.GetCaption(categoryLookup.EditValue.ToString());
+        thirdInfoLabel.Text = editHelper.FindIitValue(categoryLookup.EditValue.ToString());
         RecalculateTotals();
     }
 

@@ -845,7 +845,7 @@ public sealed class RecordEditForm5 : XtraForm
                             , this.sourceAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675178), debit, credit
                             , System.Convert.ToString(this.branchEdit.EditValue)
-                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg
+                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive
                             , this.journalNote1
                             , ref insertWriter);
 
@@ -857,7 +857,7 @@ public sealed class RecordEditForm5 : XtraForm
                             , this.targetAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675130), debit, credit
                             , System.Convert.ToString(this.branchEdit.EditValue)
-                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg, string.Empty
+                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive, string.Empty
                             , ref insertWriter);
                     }
                 }
@@ -873,7 +873,7 @@ public sealed class RecordEditForm5 : XtraForm
                             , this.sourceAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675130), debit, credit
                             , System.Convert.ToString(this.branchEdit.EditValue)
-                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg
+                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive
                             , this.journalNote2,
                             ref insertWriter);
 
@@ -885,7 +885,7 @@ public sealed class RecordEditForm5 : XtraForm
                             , this.targetAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675178), debit, credit
                             , System.Convert.ToString(this.branchEdit.EditValue)
-                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg, string.Empty
+                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive, string.Empty
                             , ref insertWriter);
                     }
                 }
@@ -905,7 +905,7 @@ public sealed class RecordEditForm5 : XtraForm
                             , this.sourceAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675130), debit, credit
                             , System.Convert.ToString(this.branchEdit.EditValue)
-                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg
+                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive
                             , this.journalNote3
                             , ref insertWriter);
 
@@ -917,7 +917,7 @@ public sealed class RecordEditForm5 : XtraForm
                             , this.targetAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675178), debit, credit
                             , System.Convert.ToString(this.branchEdit.EditValue)
-                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg, string.Empty
+                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive, string.Empty
                             , ref insertWriter);
                     }
                 }
@@ -933,7 +933,7 @@ public sealed class RecordEditForm5 : XtraForm
                             , this.sourceAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675178), debit, credit
                             , System.Convert.ToString(this.branchEdit.EditValue)
-                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg
+                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive
                             , this.journalNote4
                             , ref insertWriter);
 
@@ -945,7 +945,7 @@ public sealed class RecordEditForm5 : XtraForm
                             , this.targetAccountEdit.EditValue.ToString()
                             , StringTable.ains(1114675130), debit, credit
                             , System.Convert.ToString(this.branchEdit.EditValue)
-                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg, string.Empty
+                            , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive, string.Empty
                             , ref insertWriter);
                     }
                 }
@@ -1184,7 +1184,7 @@ public sealed class RecordEditForm5 : XtraForm
                                 , this.sourceAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675178), debit, credit
                                 , System.Convert.ToString(this.branchEdit.EditValue)
-                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg
+                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive
                                 , this.journalNote1, ref updateWriter);
 
                             debit = 0;
@@ -1196,7 +1196,7 @@ public sealed class RecordEditForm5 : XtraForm
                                 , StringTable.ains(1114675130), debit, credit
                                 , System.Convert.ToString(this.branchEdit.EditValue)
                                 , StringTable.ains(1114679479), decimal.One
-                                , JournalWriter3.ajzg, string.Empty, ref updateWriter);
+                                , JournalWriter3.SettingKeyFive, string.Empty, ref updateWriter);
                         }
                     }
                     else
@@ -1211,7 +1211,7 @@ public sealed class RecordEditForm5 : XtraForm
                                 , this.sourceAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675130), debit, credit
                                 , System.Convert.ToString(this.branchEdit.EditValue)
-                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg
+                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive
                                 , this.journalNote2,
                                 ref updateWriter);
 
@@ -1223,7 +1223,7 @@ public sealed class RecordEditForm5 : XtraForm
                                 , this.targetAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675178), debit, credit
                                 , System.Convert.ToString(this.branchEdit.EditValue)
-                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg
+                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive
                                 , string.Empty, ref updateWriter);
                         }
                     }
@@ -1243,7 +1243,7 @@ public sealed class RecordEditForm5 : XtraForm
                                 , this.sourceAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675130), debit, credit
                                 , System.Convert.ToString(this.branchEdit.EditValue)
-                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg
+                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive
                                 , this.journalNote3
                                 , ref updateWriter);
 
@@ -1255,7 +1255,7 @@ public sealed class RecordEditForm5 : XtraForm
                                 , this.targetAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675178), debit, credit
                                 , System.Convert.ToString(this.branchEdit.EditValue)
-                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg, string.Empty
+                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive, string.Empty
                                 , ref updateWriter);
                         }
                     }
@@ -1271,7 +1271,7 @@ public sealed class RecordEditForm5 : XtraForm
                                 , this.sourceAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675178), debit, credit
                                 , System.Convert.ToString(this.branchEdit.EditValue)
-                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg
+                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive
                                 , this.journalNote4
                                 , ref updateWriter);
 
@@ -1283,7 +1283,7 @@ public sealed class RecordEditForm5 : XtraForm
                                 , this.targetAccountEdit.EditValue.ToString()
                                 , StringTable.ains(1114675130), debit, credit
                                 , System.Convert.ToString(this.branchEdit.EditValue)
-                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.ajzg, string.Empty
+                                , StringTable.ains(1114679479), decimal.One, JournalWriter3.SettingKeyFive, string.Empty
                                 , ref updateWriter);
                         }
                     }
@@ -1692,7 +1692,7 @@ public sealed class RecordEditForm5 : XtraForm
     {
         // Choosing a source account sets its currency and shows its balance as of now. An empty
         // account shows a balance of 0 and leaves sourceAccount unchanged.
-        this.currencyCombo.EditValue = this.journalWriter.ajzm(this.sourceAccountEdit.EditValue.ToString());
+        this.currencyCombo.EditValue = this.journalWriter.QueryFirstString(this.sourceAccountEdit.EditValue.ToString());
         this.balanceEdit.EditValue = 0m;
         if (!this.sourceAccountEdit.EditValue.ToString().Equals(string.Empty))
         {
@@ -1896,7 +1896,7 @@ public sealed class RecordEditForm5 : XtraForm
     {
         // The target currency follows the target account. An empty account keeps the previous
         // targetAccount for the search dialog.
-        this.targetCurrencyCombo.EditValue = this.journalWriter.ajzm(this.targetAccountEdit.EditValue.ToString());
+        this.targetCurrencyCombo.EditValue = this.journalWriter.QueryFirstString(this.targetAccountEdit.EditValue.ToString());
         if (!this.targetAccountEdit.EditValue.ToString().Equals(string.Empty))
         {
             this.targetAccount = this.targetAccountEdit.EditValue.ToString();

@@ -333,31 +333,31 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void UpdateCountryLabel(object sender, EventArgs e)
     {
-        countryLabel.Text = textFormatter.avwf(ProfileLookup.EditValue.ToString());
+        countryLabel.Text = journalWriter.FindIitValue(ProfileLookup.EditValue.ToString());
         pyf();
     }
 
     private void UpdateStateLabel(object sender, EventArgs e)
     {
-        stateLabel.Text = textFormatter.avwf(ChannelLookup.EditValue.ToString());
+        stateLabel.Text = journalWriter.FindIitValue(ChannelLookup.EditValue.ToString());
         pyf();
     }
 
     private void UpdateCityLabel(object sender, EventArgs e)
     {
-        cityLabel.Text = textFormatter.avwf(TargetLookup.EditValue.ToString());
+        cityLabel.Text = journalWriter.FindIitValue(TargetLookup.EditValue.ToString());
         pyf();
     }
 
     private void UpdateRegionLabel(object sender, EventArgs e)
     {
-        regionLabel.Text = textFormatter.avwf(ExtraLookup.EditValue.ToString());
+        regionLabel.Text = journalWriter.FindIitValue(ExtraLookup.EditValue.ToString());
         pyf();
     }
 
     private void UpdateZoneLabel(object sender, EventArgs e)
     {
-        zoneLabel.Text = textFormatter.avwf(FilterLookup.EditValue.ToString());
+        zoneLabel.Text = journalWriter.FindIitValue(FilterLookup.EditValue.ToString());
         pyf();
     }
 

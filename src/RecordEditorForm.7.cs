@@ -353,7 +353,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
                 // Queues keystrokes to the focused control after a failed lookup.
                 System.Windows.Forms.SendKeys.Send(StringTable.Get(1114641750));
                 System.Windows.Forms.SendKeys.Send(StringTable.Get(1114641750));
-                e.ErrorText = UiHelper.ItemNotFoundText;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
             }
@@ -374,7 +374,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             if (isRowValidating == false) return;
             if (ValueConverter.CountMatchingRows(itemRows, StringTable.Get(1114773296), newValue) > 0)
             {
-                e.ErrorText = UiHelper.DuplicateItemText;
+                e.ErrorText = UiHelper.LocalizedText06;
                 e.Valid = false;
                 return;
             }
@@ -830,7 +830,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void ShowStatusMessage(Object sender, EventArgs e)
     {
-        ValueConverter.ShowStatus(UiHelper.StatusText);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText59);
     }
 
     private void CopyEditValueToTarget(Object sender, EventArgs e)
@@ -911,14 +911,14 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         string categoryValue = CategoryLookup.EditValue.ToString();
         string typeValue = TypeLookup.EditValue.ToString();
         string regionValue = RegionLookup.EditValue.ToString();
-        textFormatter.ApplyFormat(ProfileLookup, StringTable.Get(1114675114), true);
-        textFormatter.ApplyFormat(ChannelLookup, StringTable.Get(1114674290), true);
-        textFormatter.ApplyFormat(TargetLookup, StringTable.Get(1114680445), true);
-        textFormatter.ApplyFormat(ExtraLookup, StringTable.Get(1114674290), true);
-        textFormatter.ApplyFormat(FilterLookup, string.Empty, true);
-        textFormatter.ApplyFormat(CategoryLookup, StringTable.Get(1114680445), true);
-        textFormatter.ApplyFormat(TypeLookup, StringTable.Get(1114675106), true);
-        textFormatter.ApplyFormat(RegionLookup, StringTable.Get(1114675106), true);
+        journalWriter.PopulateLookUp(ProfileLookup, StringTable.Get(1114675114), true);
+        journalWriter.PopulateLookUp(ChannelLookup, StringTable.Get(1114674290), true);
+        journalWriter.PopulateLookUp(TargetLookup, StringTable.Get(1114680445), true);
+        journalWriter.PopulateLookUp(ExtraLookup, StringTable.Get(1114674290), true);
+        journalWriter.PopulateLookUp(FilterLookup, string.Empty, true);
+        journalWriter.PopulateLookUp(CategoryLookup, StringTable.Get(1114680445), true);
+        journalWriter.PopulateLookUp(TypeLookup, StringTable.Get(1114675106), true);
+        journalWriter.PopulateLookUp(RegionLookup, StringTable.Get(1114675106), true);
         ProfileLookup.EditValue = profileValue;
         ChannelLookup.EditValue = channelValue;
         TargetLookup.EditValue = targetValue;

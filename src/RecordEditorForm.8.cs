@@ -125,7 +125,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
                 // grid while the error is being shown.
                 WinForms.SendKeys.Send(StringTable.GetString(1114641750));
                 WinForms.SendKeys.Send(StringTable.GetString(1114641750));
-                e.ErrorText = UiHelper.NotFoundMessage;
+                e.ErrorText = UiHelper.LocalizedText02;
                 // Clearing the value makes the re-read below yield an empty code, which sends one
                 // more keystroke and returns before the duplicate check.
                 e.Value = null;
@@ -150,7 +150,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             // The match is counted in itemTable; a count above zero rejects the code as a
             // duplicate.
             if (ValueConverter.CountMatches(itemTable, StringTable.GetString(1114773296), enteredCode) > 0) {
-                e.ErrorText = UiHelper.DuplicateMessage;
+                e.ErrorText = UiHelper.LocalizedText06;
                 e.Valid = false;
             }
         }
@@ -527,7 +527,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 WinForms.SendKeys.Send(StringTable.GetString(1114641750));
                 WinForms.SendKeys.Send(StringTable.GetString(1114641750));
-                e.ErrorText = UiHelper.NotFoundMessage;
+                e.ErrorText = UiHelper.LocalizedText02;
                 e.Value = null;
                 e.Valid = false;
             }
@@ -549,7 +549,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             // not treated as a duplicate here.
             if (ValueConverter.CountMatches(componentTable, StringTable.GetString(1114773296), enteredCode) > 0)
             {
-                e.ErrorText = UiHelper.DuplicateMessage;
+                e.ErrorText = UiHelper.LocalizedText06;
                 e.Valid = false;
             }
         }
@@ -769,17 +769,17 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     {
         // Each lookup's display text goes to a label whose name does not match its order; a null
         // EditValue throws here before the price is recalculated.
-        secondCaptionLabel.Text = textFormatter.GetDisplayText(CategoryLookup.EditValue.ToString());
+        secondCaptionLabel.Text = journalWriter.FindIitValue(CategoryLookup.EditValue.ToString());
         RecalculatePrice();
     }
     private void UpdateSecondLookupCaption(object sender, System.EventArgs e)
     {
-        thirdCaptionLabel.Text = textFormatter.GetDisplayText(TypeLookup.EditValue.ToString());
+        thirdCaptionLabel.Text = journalWriter.FindIitValue(TypeLookup.EditValue.ToString());
         RecalculatePrice();
     }
     private void UpdateThirdLookupCaption(object sender, System.EventArgs e)
     {
-        firstCaptionLabel.Text = textFormatter.GetDisplayText(RegionLookup.EditValue.ToString());
+        firstCaptionLabel.Text = journalWriter.FindIitValue(RegionLookup.EditValue.ToString());
         RecalculatePrice();
     }
     private void HandleEmptyEditChange(object sender, System.EventArgs e)

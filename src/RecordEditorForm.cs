@@ -1055,7 +1055,6 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private bool suppressMarkupSync;
 	private bool suppressPriceSync;
 	private DevExpress.XtraEditors.CheckEdit taxCheck;
-	private RecordRepository textFormatter;
 	private DevExpress.XtraEditors.LabelControl thirdCaptionLabel;
 	private DevExpress.XtraEditors.TextEdit titleEdit;
 	private DevExpress.XtraEditors.ComboBoxEdit typeCombo;

@@ -272,11 +272,11 @@ public sealed class RecordListForm6 :
                 uraian = StringTable.ains(1114918473) + nomor + StringTable.ains(1114670877) + keteranganDetail;
                 if (_jenisTransaksi.Equals(StringTable.ains(1115017981)))
                 {
-                    _modDasar.ajzj(kodeTransaksi, tanggal, kodePerkiraan, decimal.Zero, nilai, uraian, keterangan, JournalWriter3.ajzf, StringTable.ains(1114675082), jenis, ref writer, ref urutan);
+                    _modDasar.ajzj(kodeTransaksi, tanggal, kodePerkiraan, decimal.Zero, nilai, uraian, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), jenis, ref writer, ref urutan);
                 }
                 else if (_jenisTransaksi.Equals(StringTable.ains(1115017954)))
                 {
-                    _modDasar.ajzj(kodeTransaksi, tanggal, kodePerkiraan, decimal.Zero, nilai, uraian, keterangan, JournalWriter3.ajzf, StringTable.ains(1114674946), jenis, ref writer, ref urutan);
+                    _modDasar.ajzj(kodeTransaksi, tanggal, kodePerkiraan, decimal.Zero, nilai, uraian, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), jenis, ref writer, ref urutan);
                 }
             }
             writer.ojc(RecordWriter3.BatchAction.Tambah, _transaksi);
@@ -295,11 +295,11 @@ public sealed class RecordListForm6 :
             {
                 if (_jenisTransaksi.Equals(StringTable.ains(1115017981)))
                 {
-                    _modDasar.ajzj(kodeTransaksi, tanggal, _notaReferensi, string.Empty, jumlah, decimal.Zero, catatan, keterangan, JournalWriter3.ajzf, StringTable.ains(1114675082), string.Empty, ref writer, ref urutan);
+                    _modDasar.ajzj(kodeTransaksi, tanggal, _notaReferensi, string.Empty, jumlah, decimal.Zero, catatan, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), string.Empty, ref writer, ref urutan);
                 }
                 else if (_jenisTransaksi.Equals(StringTable.ains(1115017954)))
                 {
-                    _modDasar.ajzj(kodeTransaksi, tanggal, _notaReferensi, string.Empty, jumlah, decimal.Zero, catatan, keterangan, JournalWriter3.ajzf, StringTable.ains(1114674946), string.Empty, ref writer, ref urutan);
+                    _modDasar.ajzj(kodeTransaksi, tanggal, _notaReferensi, string.Empty, jumlah, decimal.Zero, catatan, keterangan, JournalWriter3.SettingKeyFour, StringTable.ains(1114674946), string.Empty, ref writer, ref urutan);
                 }
             }
         }

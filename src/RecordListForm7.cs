@@ -739,7 +739,7 @@ public sealed class RecordListForm7 : XtraForm
         // Journal, price and report reversals are queued first on the same writer as the deletes.
         // All of it runs as one batch at Execute, so the reversals read the detail rows before
         // they are removed.
-        journalWriter.AppendDeleteEntries(number, ref writer);
+        journalWriter.WriteHeader(number, ref writer);
         priceCalculator.AppendReversal(number, type, ref writer);
         ReverseReportEntries(number, ref writer);
 
@@ -880,17 +880,17 @@ public sealed class RecordListForm7 : XtraForm
 
     void OnGridEnter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusText(UiHelper.FocusHint);
+        ValueConverter.SetStatusText(UiHelper.LocalizedText35);
     }
 
     void OnKeywordEnter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusText(UiHelper.FocusHint);
+        ValueConverter.SetStatusText(UiHelper.LocalizedText35);
     }
 
     void OnSortFieldEnter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusText(UiHelper.FocusHint);
+        ValueConverter.SetStatusText(UiHelper.LocalizedText35);
     }
 
     void OnFormClosing(object sender, FormClosingEventArgs e)

@@ -744,7 +744,7 @@ public sealed class RecordPickerForm : XtraForm
 		
 		// The reversal entries are queued into the same writer before the delete commands, so they
 		// are executed together with the deletes in the one Execute call.
-		journalWriter.WriteReversal(code, ref writer);
+		journalWriter.WriteHeader(code, ref writer);
 		ReverseCounters(code, ref writer);
 
 		ValueConverter.ShowProgress(30);
@@ -864,7 +864,7 @@ public sealed class RecordPickerForm : XtraForm
 	
 	private void GridControl_Enter(object sender, EventArgs e)
 	{
-		ValueConverter.SetHelpText(UiHelper.ShortcutHint);
+		ValueConverter.SetHelpText(UiHelper.LocalizedText35);
 	}
 
 	/// <summary>
@@ -935,12 +935,12 @@ public sealed class RecordPickerForm : XtraForm
 	
 	private void SearchTextEdit_Enter(object sender, EventArgs e)
 	{
-		ValueConverter.SetHelpText(UiHelper.ShortcutHint);
+		ValueConverter.SetHelpText(UiHelper.LocalizedText35);
 	}
 	
 	private void SortComboBox_Enter(object sender, EventArgs e)
 	{
-		ValueConverter.SetHelpText(UiHelper.ShortcutHint);
+		ValueConverter.SetHelpText(UiHelper.LocalizedText35);
 	}
 	
 	private void RecordPickerForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)

@@ -382,21 +382,21 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                     {
                         line.Add(headerFields[i]);
                     }
-                    writer.ley(line);
+                    writer.WriteRow(line);
 
                     line = new TextFileTools.StringList();
                     for (int i = 0; i < summaryFields.Length; i++)
                     {
                         line.Add(summaryFields[i]);
                     }
-                    writer.ley(line);
+                    writer.WriteRow(line);
 
                     line = new TextFileTools.StringList();
                     for (int i = 0; i < detailFields.Length; i++)
                     {
                         line.Add(detailFields[i]);
                     }
-                    writer.ley(line);
+                    writer.WriteRow(line);
                 }
 
                 string querFormat = string.Empty;
@@ -478,7 +478,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                         {
                             line.Add(headerFields[i]);
                         }
-                        writer.ley(line);
+                        writer.WriteRow(line);
 
                         summaryFields = KeywordEscaper.EscapeKeywordList(StringTable.ains(1115149304), companyTaxId, companyName, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, false, true);
                         line = new TextFileTools.StringList();
@@ -486,7 +486,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                         {
                             line.Add(summaryFields[i]);
                         }
-                        writer.ley(line);
+                        writer.WriteRow(line);
 
                         querFormat = getTypeReport();
                         classObj.aocl(querFormat);
@@ -560,7 +560,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                                 {
                                     line.Add(detailFields[i]);
                                 }
-                                writer.ley(line);
+                                writer.WriteRow(line);
                             }
                         }
                     }

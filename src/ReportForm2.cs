@@ -58,7 +58,7 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm {
         this.dateFromEdit.EditValue = this.dateFrom;
         this.dateToEdit.EditValue = this.dateTo;
         this.periodStart = new System.DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
-        this.journalWriter.FillLookup(this.filterLookup, StringTable.Get(1114677748), true, false);
+        this.journalWriter.PopulateLookUpWithFlags(this.filterLookup, StringTable.Get(1114677748), true, false);
         this.filterLookup.EditValue = string.Empty;
         this.reportTypeCombo.Properties.Items.Clear();
         this.reportTypeCombo.Properties.Items.Add(StringTable.Get(1115092967));

@@ -38,7 +38,7 @@ public sealed class ReportForm22 : XtraForm {
 
     private void InitializeForm() {
         reportName = StringTable.GetString(1115081572);
-        journalWriter.FillLookup(lueCustomer);
+        journalWriter.SetupLookUp(lueCustomer);
         // Either check alone disables the design button, so it stays enabled only for an
         // administrator on a non-networking license.
         if (!AppSettings.IsAdministrator) {

@@ -68,8 +68,8 @@ public sealed class ReportForm6 : XtraForm
 
             moduleName = StringTable.Get(1115604073);
 
-            accountCode = journalWriter.GetAccountCode(StringTable.Get(1114687574));
-            counterAccountCode = journalWriter.GetAccountCode(StringTable.Get(1114687508));
+            accountCode = journalWriter.FindIisValue(StringTable.Get(1114687574));
+            counterAccountCode = journalWriter.FindIisValue(StringTable.Get(1114687508));
         }
         else if (documentType.Equals(StringTable.Get(1114913729)))
         {
@@ -84,8 +84,8 @@ public sealed class ReportForm6 : XtraForm
 
             moduleName = StringTable.Get(1115390424);
 
-            accountCode = journalWriter.GetAccountCode(StringTable.Get(1114691269));
-            counterAccountCode = journalWriter.GetAccountCode(StringTable.Get(1114691203));
+            accountCode = journalWriter.FindIisValue(StringTable.Get(1114691269));
+            counterAccountCode = journalWriter.FindIisValue(StringTable.Get(1114691203));
         }
         else if (documentType.Equals(StringTable.Get(1115017960)))
         {
@@ -100,8 +100,8 @@ public sealed class ReportForm6 : XtraForm
 
             moduleName = StringTable.Get(1115604221);
 
-            accountCode = journalWriter.GetAccountCode(StringTable.Get(1114691422));
-            counterAccountCode = journalWriter.GetAccountCode(StringTable.Get(1114691203));
+            accountCode = journalWriter.FindIisValue(StringTable.Get(1114691422));
+            counterAccountCode = journalWriter.FindIisValue(StringTable.Get(1114691203));
         }
 
         // Setting this raises EditValueChanged, which already triggers a list load before the Load
@@ -322,12 +322,12 @@ public sealed class ReportForm6 : XtraForm
                     {
                         if (documentType.Equals(StringTable.Get(1114913686))) ////fatura ise
                         {
-                            journalWriter.WriteEntry(documentNo, date, stockCode, decimal.Zero, quantity, description, accountNo, JournalWriter3.PurchaseEntryType, StringTable.Get(1114675082), unit, ref writer, ref lineNo);
+                            journalWriter.WriteAccrualLinesA(documentNo, date, stockCode, decimal.Zero, quantity, description, accountNo, JournalWriter3.PurchaseEntryType, StringTable.Get(1114675082), unit, ref writer, ref lineNo);
                         }
                         else if (documentType.Equals(StringTable.Get(1114913729))) ////satış faturası ise
                         {
                             string warehouse = ValueConverter.ToText(line[StringTable.Get(1114700244)]);
-                            journalWriter.WriteEntry(documentNo, date, stockCode, decimal.Zero, quantity, description, accountNo, JournalWriter3.SalesEntryType, StringTable.Get(1114674946), unit, ref writer, ref lineNo);
+                            journalWriter.WriteAccrualLinesA(documentNo, date, stockCode, decimal.Zero, quantity, description, accountNo, JournalWriter3.SalesEntryType, StringTable.Get(1114674946), unit, ref writer, ref lineNo);
                             // Sales lines also get a balance record per line, using the line's
                             // warehouse, unit price and quantity, queued on the same writer so it
                             // commits with the rest.
@@ -359,15 +359,15 @@ public sealed class ReportForm6 : XtraForm
             {
                 if (documentType.Equals(StringTable.Get(1114913686)))
                 {
-                    journalWriter.WriteEntry(documentNo, date, counterAccountCode, string.Empty, amount, decimal.Zero, reference, accountNo, JournalWriter3.PurchaseEntryType, StringTable.Get(1114675082), string.Empty, ref writer, ref lineNo);
+                    journalWriter.WriteAccrualLinesB(documentNo, date, counterAccountCode, string.Empty, amount, decimal.Zero, reference, accountNo, JournalWriter3.PurchaseEntryType, StringTable.Get(1114675082), string.Empty, ref writer, ref lineNo);
                 }
                 else if (documentType.Equals(StringTable.Get(1114913729)))
                 {
-                    journalWriter.WriteEntry(documentNo, date, counterAccountCode, string.Empty, amount, decimal.Zero, reference, accountNo, JournalWriter3.SalesEntryType, StringTable.Get(1114674946), string.Empty, ref writer, ref lineNo);
+                    journalWriter.WriteAccrualLinesB(documentNo, date, counterAccountCode, string.Empty, amount, decimal.Zero, reference, accountNo, JournalWriter3.SalesEntryType, StringTable.Get(1114674946), string.Empty, ref writer, ref lineNo);
                 }
                 else if (documentType.Equals(StringTable.Get(1115017960)))
                 {
-                    journalWriter.WriteEntry(documentNo, date, string.Empty, counterAccountCode, accountCode, amount, decimal.Zero, reference, accountNo, JournalWriter3.SalesEntryType, StringTable.Get(1114674946), ref writer);
+                    journalWriter.WriteTransferLines(documentNo, date, string.Empty, counterAccountCode, accountCode, amount, decimal.Zero, reference, accountNo, JournalWriter3.SalesEntryType, StringTable.Get(1114674946), ref writer);
                 }
             }
         }

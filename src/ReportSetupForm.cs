@@ -431,9 +431,9 @@ public sealed partial class ReportSetupForm : XtraForm {
         string query = string.Empty;
 		query = StringTable.Get(1114855420) + AppSettingsCache.EscapeQuotes(storeName ?? string.Empty) + StringTable.Get(1114670149);
 		foreach (DataRow row in database.Query(query).Rows){
-            FooterProvider.HeaderName = ValueConverter.ToText(row[StringTable.Get(1114855305)]);
-            FooterProvider.HeaderAddress = ValueConverter.ToText(row[StringTable.Get(1114855354)]);
-            FooterProvider.HeaderPhone = ValueConverter.ToText(row[StringTable.Get(1114855336)]);
+            FooterProvider.App_Name = ValueConverter.ToText(row[StringTable.Get(1114855305)]);
+            FooterProvider.App_Pass = ValueConverter.ToText(row[StringTable.Get(1114855354)]);
+            FooterProvider.App_Active = ValueConverter.ToText(row[StringTable.Get(1114855336)]);
         }
     }
     /// <summary>
@@ -601,7 +601,7 @@ public sealed partial class ReportSetupForm : XtraForm {
 			if (comboBoxShowLogo.Text.Equals(StringTable.Get(1114855088))) {
 				if (comboBoxScreenInfoPage.Text.Equals(StringTable.Get(1114854647))) {
 					if (comboBoxScreenInfo.Text.Equals(StringTable.Get(1114854629))) {
-						command = FooterProvider.BuildTestText();
+						command = FooterProvider.dize_ac();
 						FileWriter.Write(path, command);
 					}
 					else {

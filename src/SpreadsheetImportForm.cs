@@ -866,11 +866,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                     string description = StringTable.ains(1114918473) + itemId;
                     if (m_usage.Equals("PH"))
                     {
-                        m_journal.ajzj(docId, docDate, account, amountA, amountB, description, AppSettings.aogx, JournalWriter3.ajzd, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
+                        m_journal.ajzj(docId, docDate, account, amountA, amountB, description, AppSettings.aogx, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
                     }
                     else if (m_usage.Equals("PR"))
                     {
-                        m_journal.ajzj(docId, docDate, account, amountA, amountB, description, AppSettings.aogx, JournalWriter3.ajzc, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
+                        m_journal.ajzj(docId, docDate, account, amountA, amountB, description, AppSettings.aogx, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
                     }
 
                     try
@@ -909,11 +909,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
 
                 if (m_usage.Equals("PH"))
                 {
-                    m_journal.ajzj(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.aogx, JournalWriter3.ajzd, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
+                    m_journal.ajzj(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.aogx, JournalWriter3.SettingKeyTwo, StringTable.ains(1114674946), StringTable.ains(1114915949), ref writer, ref journalCount);
                 }
                 else if (m_usage.Equals("PR"))
                 {
-                    m_journal.ajzj(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.aogx, JournalWriter3.ajzc, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
+                    m_journal.ajzj(docId, docDate, ledtBranch.EditValue.ToString(), accountCode, Convert.ToDecimal(totalB), Convert.ToDecimal(totalA), "", AppSettings.aogx, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), StringTable.ains(1114915949), ref writer, ref journalCount);
                 }
             }
         }

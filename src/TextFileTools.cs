@@ -37,6 +37,27 @@ internal sealed class TextFileTools
 		public TextFileWriter(string path) :
 			base(path)
 		{ }
+
+		/// <summary>
+		/// Writes one row as a line of comma-separated values. A value holding a comma, a quote or a
+		/// line break is put in quotes, with its quotes doubled.
+		/// </summary>
+		/// <param name="row">The values of the row, in column order.</param>
+		public void WriteRow(StringList row)
+		{
+			System.Text.StringBuilder line = new System.Text.StringBuilder();
+			for (int i = 0; i < row.Count; i++)
+			{
+				if (i > 0)
+					line.Append(',');
+				string value = row[i] ?? string.Empty;
+				if (value.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+					line.Append('"').Append(value.Replace("\"", "\"\"")).Append('"');
+				else
+					line.Append(value);
+			}
+			WriteLine(line.ToString());
+		}
 	}
 
 	/// <summary>

@@ -325,7 +325,7 @@ public sealed class TransactionEntryForm : XtraForm {
 				deleteButton.Text = StringTable.Get(1114684971);
 
 				SetReadOnly(true);
-				ValueConverter.ShowHint(UiHelper.DeletedHint);
+				ValueConverter.ShowHint(UiHelper.LocalizedText18);
 				break;
 		}
 	}
@@ -336,8 +336,8 @@ public sealed class TransactionEntryForm : XtraForm {
 		}
 
 		journalWriter = new JournalWriter3();
-		salesLookUp.EditValue = journalWriter.ReadSetting(StringTable.Get(1114688457));
-		defaultAccount = journalWriter.ReadSetting(StringTable.Get(1114688346));
+		salesLookUp.EditValue = journalWriter.FindIisValue(StringTable.Get(1114688457));
+		defaultAccount = journalWriter.FindIisValue(StringTable.Get(1114688346));
 		journalLineNumber = 0;
 
 		numberEdit.Text = string.Empty;
@@ -359,15 +359,15 @@ public sealed class TransactionEntryForm : XtraForm {
 
 		totalQuantity = 0;
 
-		ValueConverter.ShowHint(UiHelper.ReadyHint);
+		ValueConverter.ShowHint(UiHelper.EmptyText);
 
 		appData.FillByMode(warehouseCombo, editMode, out warehouseEditable);
 		warehouseCombo.SelectedItem = AppSettings.BranchCode;
 
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator) {
-			journalWriter.FillSalesLookup(salesLookUp, string.Empty, true, false);
+			journalWriter.PopulateLookUpWithFlags(salesLookUp, string.Empty, true, false);
 		} else {
-			journalWriter.FillSalesLookup(salesLookUp, string.Empty, true, true);
+			journalWriter.PopulateLookUpWithFlags(salesLookUp, string.Empty, true, true);
 		}
 
 		CreateDetailTable();
@@ -775,7 +775,7 @@ public sealed class TransactionEntryForm : XtraForm {
 			if (presale > 0) {
 				description = descriptionEdit.Text;
 				WritePresaleJournal(ref writer, description, StringTable.Get(1114680627), StringTable.Get(1114675130), date);
-				journalWriter.WriteJournalEntry(string.Empty, decimal.Zero, string.Empty, ref journalLineNumber, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, Convert.ToString(salesLookUp.EditValue), presale, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, number, StringTable.Get(1114674994), date, StringTable.Get(1114679482), description, Convert.ToString(branchEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultJournalType, transactionType, ref writer);
+				journalWriter.WriteEntryLines(string.Empty, decimal.Zero, string.Empty, ref journalLineNumber, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, Convert.ToString(salesLookUp.EditValue), presale, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, number, StringTable.Get(1114674994), date, StringTable.Get(1114679482), description, Convert.ToString(branchEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultJournalType, transactionType, ref writer);
 			}
 
 			// Nothing reaches the database until Execute. A status of 0 means the whole batch
@@ -816,7 +816,7 @@ public sealed class TransactionEntryForm : XtraForm {
 				RefreshListForms();
 
 				if (!isSilent) {
-					ValueConverter.ShowHint(UiHelper.SavedHint);
+					ValueConverter.ShowHint(UiHelper.LocalizedText19);
 				}
 
 				result = 0;
@@ -1169,14 +1169,14 @@ public sealed class TransactionEntryForm : XtraForm {
 			// The old journal is deleted and then rebuilt from the new presale amount. A
 			// renumbering therefore removes entries under the old number and writes them under the
 			// new one.
-			journalWriter.DeleteJournal(currentNumber, ref writer);
+			journalWriter.WriteHeader(currentNumber, ref writer);
 			presale = priceCalculator.GetPresaleAmount(number, StringTable.Get(1114679479), decimal.One, string.Empty, string.Empty, ref writer);
 
 			journalLineNumber = 0;
 			if (presale > 0) {
 				description = descriptionEdit.Text;
 				WritePresaleJournal(ref writer, description, StringTable.Get(1114680627), StringTable.Get(1114675130), date);
-				journalWriter.WriteJournalEntry(string.Empty, decimal.Zero, string.Empty, ref journalLineNumber, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, Convert.ToString(salesLookUp.EditValue), presale, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, number, StringTable.Get(1114674994), date, StringTable.Get(1114679482), description, Convert.ToString(branchEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultJournalType, transactionType, ref writer);
+				journalWriter.WriteEntryLines(string.Empty, decimal.Zero, string.Empty, ref journalLineNumber, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, false, string.Empty, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, string.Empty, decimal.Zero, string.Empty, 0, Convert.ToString(salesLookUp.EditValue), presale, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, number, StringTable.Get(1114674994), date, StringTable.Get(1114679482), description, Convert.ToString(branchEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultJournalType, transactionType, ref writer);
 			}
 
 			if (!isSilent) {
@@ -1222,7 +1222,7 @@ public sealed class TransactionEntryForm : XtraForm {
 				}
 
 				if (!isSilent) {
-					ValueConverter.ShowHint(UiHelper.SavedHint);
+					ValueConverter.ShowHint(UiHelper.LocalizedText19);
 				}
 
 				if (!isSilent) {
@@ -1482,14 +1482,14 @@ public sealed class TransactionEntryForm : XtraForm {
 				presale = priceCalculator.GetPresaleAmount(number, StringTable.Get(1114679479), decimal.One, account, kind, ref writer);
 				if (presale > 0) {
 					if (AppSettings.UseWarehouseAccount && kind.Equals(StringTable.Get(1114680627))) {
-						account = journalWriter.GetWarehouseAccount(warehouseCombo.EditValue.ToString());
+						account = journalWriter.QueryRelatedString(warehouseCombo.EditValue.ToString());
 					}
 					journalLineNumber = journalLineNumber + 1;
-					journalWriter.WriteJournalLine(account, presale, memo, journalLineNumber, number, StringTable.Get(1114674994), date, StringTable.Get(1114679482), description, Convert.ToString(branchEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultJournalType, string.Empty, ref writer);
+					journalWriter.WriteDetailLinesA(account, presale, memo, journalLineNumber, number, StringTable.Get(1114674994), date, StringTable.Get(1114679482), description, Convert.ToString(branchEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultJournalType, string.Empty, ref writer);
 				}
 			} else if (amount > 0) {
 				journalLineNumber = journalLineNumber + 1;
-				journalWriter.WriteJournalLine(account, amount, memo, journalLineNumber, number, StringTable.Get(1114674994), date, StringTable.Get(1114679482), description, Convert.ToString(branchEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultJournalType, string.Empty, ref writer);
+				journalWriter.WriteDetailLinesA(account, amount, memo, journalLineNumber, number, StringTable.Get(1114674994), date, StringTable.Get(1114679482), description, Convert.ToString(branchEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultJournalType, string.Empty, ref writer);
 			}
 		}
 	}
@@ -1716,7 +1716,7 @@ public sealed class TransactionEntryForm : XtraForm {
 			var saveError = string.Empty;
 
 			ValueConverter.SetProgress(30);
-			journalWriter.DeleteJournal(oldNumber, ref writer);
+			journalWriter.WriteHeader(oldNumber, ref writer);
 			if (AppSettings.PostingMethod == AppSettings.PostingMode.Order) {
 				ReverseImportCosts(oldNumber, ref writer);
 			}
@@ -2134,7 +2134,7 @@ public sealed class TransactionEntryForm : XtraForm {
 		if (code.Equals(string.Empty)) {
 			var column = detailView.Columns[StringTable.Get(1114663675)];
 			e.Valid = false;
-			detailView.SetColumnError(column, UiHelper.ItemRequiredMessage);
+			detailView.SetColumnError(column, UiHelper.LocalizedText02);
 
 			SendKeys.Send(StringTable.Get(1114641750));
 		}
@@ -2249,7 +2249,7 @@ public sealed class TransactionEntryForm : XtraForm {
 
 			// An item code can be entered only on the new-item row. Existing rows keep their item.
 			if (!isNewRow) {
-				e.ErrorText = UiHelper.NewRowRequiredMessage;
+				e.ErrorText = UiHelper.LocalizedText07;
 				e.Valid = false;
 				return;
 			}
@@ -2296,7 +2296,7 @@ public sealed class TransactionEntryForm : XtraForm {
 			} else {
 				SendKeys.Send(StringTable.Get(1114641750));
 				SendKeys.Send(StringTable.Get(1114641750));
-				e.ErrorText = UiHelper.ItemRequiredMessage;
+				e.ErrorText = UiHelper.LocalizedText02;
 				e.Value = null;
 				e.Valid = false;
 			}
@@ -2362,7 +2362,7 @@ public sealed class TransactionEntryForm : XtraForm {
 
 		appData.SaveHistory(currentNumber, headerTable, false, string.Empty, string.Empty);
 
-		ValueConverter.ShowHint(UiHelper.ReadyHint);
+		ValueConverter.ShowHint(UiHelper.EmptyText);
 	}
 
 	private void PrintButtonClick(object sender, System.EventArgs e) {
@@ -2467,11 +2467,11 @@ public sealed class TransactionEntryForm : XtraForm {
 	}
 
 	private void NumberEditEnter(object sender, System.EventArgs e) {
-		ValueConverter.ShowHint(UiHelper.NameFieldHint);
+		ValueConverter.ShowHint(UiHelper.LocalizedText20);
 	}
 
 	private void DateEditEnter(object sender, System.EventArgs e) {
-		ValueConverter.ShowHint(UiHelper.DateFieldHint);
+		ValueConverter.ShowHint(UiHelper.LocalizedText21);
 	}
 
 	/// <summary>
@@ -2480,38 +2480,38 @@ public sealed class TransactionEntryForm : XtraForm {
 	/// </summary>
 	private void DetailGridEnter(object sender, System.EventArgs e) {
 		KeyPreview = false;
-		ValueConverter.ShowHint(UiHelper.GridHint);
+		ValueConverter.ShowHint(UiHelper.LocalizedText32);
 	}
 
 	private void InputEnter(object sender, System.EventArgs e) {
-		ValueConverter.ShowHint(UiHelper.InputHint);
+		ValueConverter.ShowHint(UiHelper.LocalizedText40);
 	}
 
 	private void SelectEnter(object sender, System.EventArgs e) {
-		ValueConverter.ShowHint(UiHelper.SelectHint);
+		ValueConverter.ShowHint(UiHelper.LocalizedText50);
 	}
 
 	private void RemoveRowButtonEnter(object sender, System.EventArgs e) {
-		ValueConverter.ShowHint(UiHelper.SelectHint);
+		ValueConverter.ShowHint(UiHelper.LocalizedText50);
 	}
 
 	private void DetailButtonEnter(object sender, System.EventArgs e) {
-		ValueConverter.ShowHint(UiHelper.SelectHint);
+		ValueConverter.ShowHint(UiHelper.LocalizedText50);
 	}
 
 	private void OtherEnter(object sender, System.EventArgs e) {
-		ValueConverter.ShowHint(UiHelper.SelectHint);
+		ValueConverter.ShowHint(UiHelper.LocalizedText50);
 	}
 
 	private void SalesLookUpEnter(object sender, System.EventArgs e) {
-		ValueConverter.ShowHint(UiHelper.SelectHint);
+		ValueConverter.ShowHint(UiHelper.LocalizedText50);
 
 		if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator) {
-			journalWriter.FillSalesLookup(salesLookUp, string.Empty, true, false);
+			journalWriter.PopulateLookUpWithFlags(salesLookUp, string.Empty, true, false);
 			return;
 		}
 
-		journalWriter.FillSalesLookup(salesLookUp, string.Empty, true, true);
+		journalWriter.PopulateLookUpWithFlags(salesLookUp, string.Empty, true, true);
 	}
 
 	private void NewButtonEnter(object sender, System.EventArgs e) {
@@ -2535,7 +2535,7 @@ public sealed class TransactionEntryForm : XtraForm {
 	}
 
 	private void DescriptionEditEnter(object sender, System.EventArgs e) {
-		ValueConverter.ShowHint(UiHelper.InputHint);
+		ValueConverter.ShowHint(UiHelper.LocalizedText40);
 	}
 
 	private void DetailViewRowUpdated(object sender, RowObjectEventArgs e) {

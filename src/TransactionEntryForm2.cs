@@ -795,7 +795,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                         decMontoTotal,
                         strComentario,
                         Convert.ToString(this.txtDocC.EditValue),
-                        JournalWriter3.ajzc,
+                        JournalWriter3.SettingKeyOne,
                         StringTable.ains(1114675082),
                         strCondicion,
                         ref ojd,
@@ -826,7 +826,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                 Convert.ToDecimal(this.txtMontoAplicado.EditValue),
                 this.txtNotas.Text,
                 Convert.ToString(this.txtDocC.EditValue),
-                JournalWriter3.ajzc,
+                JournalWriter3.SettingKeyOne,
                 StringTable.ains(1114675082),
                 strCondicion,
                 ref ojd,
@@ -1134,7 +1134,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                             decMontoTotal,
                             strComentario,
                             Convert.ToString(this.txtDocC.EditValue),
-                            JournalWriter3.ajzc,
+                            JournalWriter3.SettingKeyOne,
                             StringTable.ains(1114675082),
                             strCondicion,
                             ref ojc,
@@ -1185,7 +1185,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                                 decMontoTotal,
                                 strComentario,
                                 Convert.ToString(this.txtDocC.EditValue),
-                                JournalWriter3.ajzc,
+                                JournalWriter3.SettingKeyOne,
                                 StringTable.ains(1114675082),
                                 strCondicion,
                                 ref ojc,
@@ -1208,7 +1208,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                             decMontoTotal,
                             strComentario,
                             Convert.ToString(this.txtDocC.EditValue),
-                            JournalWriter3.ajzc,
+                            JournalWriter3.SettingKeyOne,
                             StringTable.ains(1114675082),
                             strCondicion,
                             ref ojc,
@@ -1228,7 +1228,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
                Convert.ToDecimal(this.txtMontoAplicado.EditValue),
                this.txtNotas.Text,
                Convert.ToString(this.txtDocC.EditValue),
-               JournalWriter3.ajzc,
+               JournalWriter3.SettingKeyOne,
                StringTable.ains(1114675082),
                strCondicion,
                ref ojc,
@@ -1346,13 +1346,13 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
             if (strTipo.Equals(StringTable.ains(1114913686)))
             {
-                this.objDiario.ajzj(strNroDoc, dtpFecha, strCuenta, 0m, decMonto, strComentario, strReferencia, JournalWriter3.ajzc, StringTable.ains(1114675082), strCondicionDoc, ref objRegistro, ref intContador);
+                this.objDiario.ajzj(strNroDoc, dtpFecha, strCuenta, 0m, decMonto, strComentario, strReferencia, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), strCondicionDoc, ref objRegistro, ref intContador);
             }
         }
 
         if (strTipo.Equals(StringTable.ains(1114913686)))
         {
-            this.objDiario.ajzj(strNroDoc, dtpFecha, strEntidad, string.Empty, decTotal, 0m, strNotas, strReferencia, JournalWriter3.ajzc, StringTable.ains(1114675082), string.Empty, ref objRegistro, ref intContador);
+            this.objDiario.ajzj(strNroDoc, dtpFecha, strEntidad, string.Empty, decTotal, 0m, strNotas, strReferencia, JournalWriter3.SettingKeyOne, StringTable.ains(1114675082), string.Empty, ref objRegistro, ref intContador);
         }
     }
 
@@ -2229,7 +2229,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
     {
         // Changing the entity takes its currency and that currency's rate, and marks the receipt
         // as edited.
-        this.txtMoneda.EditValue = objDiario.ajzm(this.lueEntidad.EditValue.ToString());
+        this.txtMoneda.EditValue = objDiario.QueryFirstString(this.lueEntidad.EditValue.ToString());
         this.txtCambio.EditValue = objDatosApp.GetExchangeRate(this.txtMoneda.Text);
         HabilitarCambio();
         CalcularTotales();

@@ -181,7 +181,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
             case ValueConverter.EditMode.View:
 
                 btnSerial.Enabled = false;
-                ValueConverter.ShowHelp(UiHelper.ViewModeHelp);
+                ValueConverter.ShowHelp(UiHelper.LocalizedText18);
 
                 break;
         }
@@ -198,8 +198,8 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
         lookUpPopulator = new LookUpPopulator();
 
         txtUser.EditValue = AppSettings.UserId;
-        lookUpAccount.EditValue = journal.GetDefault(StringTable.Get(1114688506));
-        defaultSales = journal.GetDefault(StringTable.Get(1114688346));
+        lookUpAccount.EditValue = journal.FindIisValue(StringTable.Get(1114688506));
+        defaultSales = journal.FindIisValue(StringTable.Get(1114688346));
 
 
         inTitle = lookUpPopulator.GetTitle(StringTable.Get(1114680214));
@@ -207,18 +207,18 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
 
         txtGroup.EditValue = PermissionChecker.ChildSettings;
 
-        ValueConverter.ShowHelp(UiHelper.DefaultHelp);
+        ValueConverter.ShowHelp(UiHelper.EmptyText);
 
 
         // Managers and super users get the account list with the last flag off. Everyone else gets
         // it with the flag on.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Manager || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.SuperUser)
         {
-            journal.FillAccountLookUp(lookUpAccount, string.Empty, true, false);
+            journal.PopulateLookUpWithFlags(lookUpAccount, string.Empty, true, false);
         }
         else
         {
-            journal.FillAccountLookUp(lookUpAccount, string.Empty, true, true);
+            journal.PopulateLookUpWithFlags(lookUpAccount, string.Empty, true, true);
         }
 
         appData.FillByRole(cboWarehouse, true);
@@ -705,7 +705,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
         costCenter = string.Empty;
         // The cost center is filled in only when the contra account requires one. It is taken from
         // the in or out title, depending on direction.
-        if (journal.RequiresCostCenter(contraAccount))
+        if (journal.ContainsIiwKey(contraAccount))
         {
             costCenter = titleValue;
         }
@@ -741,12 +741,12 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
                     // to the warehouse's account instead of the account from the query.
                     if (AppSettings.UseWarehouseAccount && accountType.Equals(StringTable.Get(1114680627)))
                     {
-                        account = journal.GetAccountFor(warehouse);
+                        account = journal.QueryRelatedString(warehouse);
                     }
                     // The shared counter is incremented before each line, so the first line of a
                     // voucher gets number 1 after a reset.
                     journalLineNo++;
-                    journal.AddJournalLine(account, amount, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, string.Empty, ref writer);
+                    journal.WriteDetailLinesA(account, amount, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, string.Empty, ref writer);
                 }
                 total += amount;
             }
@@ -766,7 +766,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
             if (total > decimal.Zero)
             {
                 journalLineNo++;
-                journal.AddJournalLine(contraAccount, total, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, costCenter, ref writer);
+                journal.WriteDetailLinesA(contraAccount, total, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, costCenter, ref writer);
                 return;
             }
         }
@@ -788,10 +788,10 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
                     {
                         if (AppSettings.UseWarehouseAccount && accountType.Equals(StringTable.Get(1114680627)))
                         {
-                            account = journal.GetAccountFor(warehouse);
+                            account = journal.QueryRelatedString(warehouse);
                         }
                         journalLineNo++;
-                        journal.AddJournalLine(account, lineAmount, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, string.Empty, ref writer);
+                        journal.WriteDetailLinesA(account, lineAmount, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, string.Empty, ref writer);
                     }
                 }
                 total += lineAmount;
@@ -811,7 +811,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
             if (total > decimal.Zero)
             {
                 journalLineNo++;
-                journal.AddJournalLine(contraAccount, total, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, costCenter, ref writer);
+                journal.WriteDetailLinesA(contraAccount, total, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, costCenter, ref writer);
             }
         }
     }
@@ -875,7 +875,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
         }
 
         costCenter = string.Empty;
-        if (journal.RequiresCostCenter(contraAccount))
+        if (journal.ContainsIiwKey(contraAccount))
         {
             costCenter = titleValue;
         }
@@ -912,7 +912,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
                         account = overrideAccount;
                     }
                     journalLineNo++;
-                    journal.AddJournalLine(account, amount, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, string.Empty, ref writer);
+                    journal.WriteDetailLinesA(account, amount, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, string.Empty, ref writer);
                 }
                 total += amount;
             }
@@ -929,7 +929,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
             if (total > decimal.Zero)
             {
                 journalLineNo++;
-                journal.AddJournalLine(contraAccount, total, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, costCenter, ref writer);
+                journal.WriteDetailLinesA(contraAccount, total, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, costCenter, ref writer);
                 return;
             }
         }
@@ -953,7 +953,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
                             account = overrideAccount;
                         }
                         journalLineNo++;
-                        journal.AddJournalLine(account, lineAmount, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, string.Empty, ref writer);
+                        journal.WriteDetailLinesA(account, lineAmount, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, string.Empty, ref writer);
                     }
                 }
                 total += lineAmount;
@@ -971,7 +971,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
             if (total > decimal.Zero)
             {
                 journalLineNo++;
-                journal.AddJournalLine(contraAccount, total, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, costCenter, ref writer);
+                journal.WriteDetailLinesA(contraAccount, total, side, journalLineNo, voucher, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), reference, warehouse, StringTable.Get(1114679479), decimal.One, JournalWriter3.BaseCurrency, costCenter, ref writer);
             }
         }
     }
@@ -1517,7 +1517,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        ValueConverter.ShowHelp(UiHelper.DefaultHelp);
+        ValueConverter.ShowHelp(UiHelper.EmptyText);
     }
 
     private void cboWarehouse_SelectedIndexChanged(object sender, EventArgs e)
@@ -1895,7 +1895,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
             itemType = ValueConverter.ToText(row[StringTable.Get(1114796805)]);
             // The warehouse's own account is looked up for every row. It becomes the replacement
             // account when the rules in AddJournalEntriesWithAccount call for it.
-            warehouseAccount = journal.GetAccountFor(warehouse);
+            warehouseAccount = journal.QueryRelatedString(warehouse);
             note = ValueConverter.ToText(row[StringTable.Get(1114680024)]);
             postedFlag = ValueConverter.ToDecimal(row[StringTable.Get(1114959212)]);
 
@@ -1907,7 +1907,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
                 // Any journal already written for this voucher is removed before new lines are
                 // added. Posting the same row again therefore replaces its journal instead of
                 // adding a second copy.
-                journal.DeleteJournal(voucherNo, ref writer);
+                journal.WriteHeader(voucherNo, ref writer);
 
                 // The posted flag is only raised when it is still zero or below. A row already
                 // saved from this screen carries 1 and gets no update statement.

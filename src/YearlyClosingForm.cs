@@ -250,9 +250,9 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             }
             TampilKetProses = StringTable.Get(1114975156);
             TampilProses(TampilKetProses);
-            string letaks = this.xrfTaxing.GetLevelCode(StringTable.Get(1114691056));
-            string kedepan = this.xrfTaxing.GetLevelCode(StringTable.Get(1114691040));
-            string kebelakang = this.xrfTaxing.GetLevelCode(StringTable.Get(1114690964));
+            string letaks = this.xrfTaxing.FindIisValue(StringTable.Get(1114691056));
+            string kedepan = this.xrfTaxing.FindIisValue(StringTable.Get(1114691040));
+            string kebelakang = this.xrfTaxing.FindIisValue(StringTable.Get(1114690964));
             perintah = StringTable.Get(1114963910) + periDepan + StringTable.Get(1114652745) + AppSettings.StoreCode + StringTable.Get(1114963858) + PermissionChecker.GeneralCustomer + StringTable.Get(1114963889);
             dbku.tambahParamWhere(perintah);
             dbku.tambahParamWhere(StringTable.Get(1114748287), PermissionChecker.GeneralCustomer);
@@ -277,7 +277,7 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
                 XTaxOutput = ValueConverter.ToDecimal(rowx[StringTable.Get(1114963420)]);
                 // Each row's tax comes from its sales code and its input and output tax values. It
                 // is then added to the total of the level it matches.
-                JualDetX = JournalWriter3.CalculateTax(kdSales, XTaxInput, XTaxOutput);
+                JualDetX = JournalWriter3.ComputeSignedAmount(kdSales, XTaxInput, XTaxOutput);
                 if (LevelHarga.Equals(letaks))
                 {
                     valLetak = valLetak + JualDetX;

@@ -204,6 +204,11 @@ internal sealed class AppSettingsCache
     public static Dictionary<string, string> Entries = new Dictionary<string, string>();
     public static Image PrimaryImage = null;
     public static Image SecondaryImage = null;
+    /// <summary>
+    /// The logo the setup forms show and save. SetupForm stores it under the key that ReadEntries
+    /// loads into PrimaryImage, so both names hold the same image.
+    /// </summary>
+    public static Image Logo { get { return PrimaryImage; } set { PrimaryImage = value; } }
     public static AppSettingsCache GetInstance()
     {
         return instance;

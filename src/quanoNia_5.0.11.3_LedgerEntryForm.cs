@@ -266,7 +266,7 @@ public sealed class LedgerEntryForm : XtraForm {
                 ClearForm();
                 deleteButton.Text = StringTable.Get(1114684971);
                 SetReadOnly(true);
-                ValueConverter.SetStatusHint(UiHelper.HintCleared);
+                ValueConverter.SetStatusHint(UiHelper.LocalizedText18);
                 break;
         }
     }
@@ -276,15 +276,15 @@ public sealed class LedgerEntryForm : XtraForm {
         // Owners and administrators see all accounts. Everyone else sees only the account filter
         // for receipts or for payments.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Owner || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator) {
-            journalWriter.FillAccounts(accountRepositoryLookUp);
+            journalWriter.SetupRepositorySearchLookUp(accountRepositoryLookUp);
             return;
         }
         if (documentType.Equals(DocumentTypes.CashReceipt) || documentType.Equals(DocumentTypes.BankReceipt)) {
-            journalWriter.FillAccounts(accountRepositoryLookUp, StringTable.Get(1114674290));
+            journalWriter.PopulateRepositorySearchLookUp(accountRepositoryLookUp, StringTable.Get(1114674290));
             return;
         }
         if (documentType.Equals(DocumentTypes.CashPayment) || documentType.Equals(DocumentTypes.BankPayment)) {
-            journalWriter.FillAccounts(accountRepositoryLookUp, StringTable.Get(1114675106));
+            journalWriter.PopulateRepositorySearchLookUp(accountRepositoryLookUp, StringTable.Get(1114675106));
         }
     }
 
@@ -313,16 +313,16 @@ public sealed class LedgerEntryForm : XtraForm {
         userEdit.EditValue = PermissionChecker.ChildSettings;
         detailTotalEdit.EditValue = new decimal(0);
         amountEdit.EditValue = new decimal(0);
-        ValueConverter.SetStatusHint(UiHelper.HintDefault);
+        ValueConverter.SetStatusHint(UiHelper.EmptyText);
         dataService.FillCodeCombo(currencyCombo);
         dataService.SetupSearchLookUp(departmentRepositoryLookUp);
         FillAccountRepository();
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Owner) {
-            journalWriter.FillAccountLookUp(accountLookUp, StringTable.Get(1114677748), true, false);
-            journalWriter.FillDepartmentLookUp(departmentLookUp);
+            journalWriter.PopulateSearchLookUp(accountLookUp, StringTable.Get(1114677748), true, false);
+            journalWriter.SetupSearchLookUp(departmentLookUp);
         } else {
-            journalWriter.FillAccountLookUp(accountLookUp, StringTable.Get(1114677748), true, true);
-            journalWriter.FillDepartmentLookUp(departmentLookUp);
+            journalWriter.PopulateSearchLookUp(accountLookUp, StringTable.Get(1114677748), true, true);
+            journalWriter.SetupSearchLookUp(departmentLookUp);
         }
         lookUpPopulator = new LookUpPopulator();
         receiptHeaderDepartment = lookUpPopulator.GetTitle(StringTable.Get(1114646518));
@@ -581,7 +581,7 @@ public sealed class LedgerEntryForm : XtraForm {
             if (documentType.Equals(DocumentTypes.CashPayment) || documentType.Equals(DocumentTypes.BankPayment)) {
                 // A new payment must be covered by the account's current balance. Receipts skip
                 // this check.
-                balance = journalWriter.GetAccountBalance(DateTime.Now, Convert.ToString(accountLookUp.EditValue));
+                balance = journalWriter.ComputeBalanceForDate(DateTime.Now, Convert.ToString(accountLookUp.EditValue));
                 if (balance < amount) {
                     message = StringTable.Get(1114698479);
                     MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -652,7 +652,7 @@ public sealed class LedgerEntryForm : XtraForm {
                     debit = Convert.ToDecimal(amountEdit.EditValue);
                     credit = 0;
                     lineNo++;
-                    journalWriter.AddJournalLine(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
+                    journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
                         accountLookUp.EditValue.ToString(),
                         StringTable.Get(1114675178), debit, credit, Convert.ToString(officeEdit.EditValue),
                         StringTable.Get(1114679479),
@@ -663,7 +663,7 @@ public sealed class LedgerEntryForm : XtraForm {
                     debit = 0;
                     credit = Convert.ToDecimal(amountEdit.EditValue);
                     lineNo++;
-                    journalWriter.AddJournalLine(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
+                    journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
                         accountLookUp.EditValue.ToString(),
                         StringTable.Get(1114675130), debit, credit, Convert.ToString(officeEdit.EditValue),
                         StringTable.Get(1114679479),
@@ -701,7 +701,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         debit = 0;
                         credit = ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]);
                         lineNo++;
-                        journalWriter.AddJournalLine(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
+                        journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
                             ValueConverter.ToText(row[StringTable.Get(1114681232)]),
                             StringTable.Get(1114675130), debit, credit, Convert.ToString(officeEdit.EditValue),
                             StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultPosting, rowDepartment, ref writer);
@@ -711,7 +711,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         debit = ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]);
                         credit = 0;
                         lineNo++;
-                        journalWriter.AddJournalLine(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
+                        journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
                             ValueConverter.ToText(row[StringTable.Get(1114681232)]),
                             StringTable.Get(1114675178), debit, credit, Convert.ToString(officeEdit.EditValue),
                             StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultPosting, rowDepartment, ref writer);
@@ -755,7 +755,7 @@ public sealed class LedgerEntryForm : XtraForm {
                 editMode = ValueConverter.EditMode.View;
                 ApplyMode();
                 RefreshListForms();
-                ValueConverter.SetStatusHint(UiHelper.HintSaved);
+                ValueConverter.SetStatusHint(UiHelper.LocalizedText19);
                 return;
             }
             // A commit result of -2 puts the form back in Edit mode, so the next save takes the
@@ -803,7 +803,7 @@ public sealed class LedgerEntryForm : XtraForm {
                 }
             }
             if (documentType.Equals(DocumentTypes.CashPayment) || documentType.Equals(DocumentTypes.BankPayment)) {
-                balance = journalWriter.GetAccountBalance(DateTime.Now, Convert.ToString(accountLookUp.EditValue));
+                balance = journalWriter.ComputeBalanceForDate(DateTime.Now, Convert.ToString(accountLookUp.EditValue));
                 // On edit, only the increase over the loaded amount has to be covered. Example:
                 // originalAmount 100, new amount 150, balance 40. The increase of 50 is more than
                 // 40, so the save is refused.
@@ -855,7 +855,7 @@ public sealed class LedgerEntryForm : XtraForm {
             // The whole journal under the old number is deleted and rebuilt in the same batch.
             // That is why every detail row, including unchanged ones, gets a new journal line
             // below.
-            journalWriter.DeleteJournal(currentNumber, ref writer);
+            journalWriter.WriteHeader(currentNumber, ref writer);
             decimal debit = 0;
             decimal credit = 0;
             int lineNo = 0;
@@ -865,7 +865,7 @@ public sealed class LedgerEntryForm : XtraForm {
                     debit = Convert.ToDecimal(amountEdit.EditValue);
                     credit = 0;
                     lineNo++;
-                    journalWriter.AddJournalLine(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
+                    journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
                         accountLookUp.EditValue.ToString(),
                         StringTable.Get(1114675178), debit, credit,
                         Convert.ToString(officeEdit.EditValue),
@@ -876,7 +876,7 @@ public sealed class LedgerEntryForm : XtraForm {
                     debit = 0;
                     credit = Convert.ToDecimal(amountEdit.EditValue);
                     lineNo++;
-                    journalWriter.AddJournalLine(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
+                    journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
                         accountLookUp.EditValue.ToString(),
                         StringTable.Get(1114675130), debit, credit,
                         Convert.ToString(officeEdit.EditValue),
@@ -967,7 +967,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         debit = 0;
                         credit = ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]);
                         lineNo += 1;
-                        journalWriter.AddJournalLine(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482),
+                        journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482),
                             description,
                             ValueConverter.ToText(row[StringTable.Get(1114681232)]), StringTable.Get(1114675130), debit, credit,
                             Convert.ToString(officeEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultPosting,
@@ -979,7 +979,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         debit = ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]);
                         credit = 0;
                         lineNo += 1;
-                        journalWriter.AddJournalLine(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482),
+                        journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482),
                             description,
                             ValueConverter.ToText(row[StringTable.Get(1114681232)]), StringTable.Get(1114675178), debit, credit,
                             Convert.ToString(officeEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultPosting,
@@ -1024,7 +1024,7 @@ public sealed class LedgerEntryForm : XtraForm {
                 editMode = ValueConverter.EditMode.View;
                 ApplyMode();
                 RefreshListForms();
-                ValueConverter.SetStatusHint(UiHelper.HintSaved);
+                ValueConverter.SetStatusHint(UiHelper.LocalizedText19);
                 ValueConverter.ShowProgress(100);
                 return;
             }
@@ -1157,7 +1157,7 @@ public sealed class LedgerEntryForm : XtraForm {
             ValueConverter.ShowProgress(30);
             // The journal, the detail rows and the header are deleted in one commit, so a failure
             // leaves all three in place.
-            journalWriter.DeleteJournal(number, ref writer);
+            journalWriter.WriteHeader(number, ref writer);
             writer.BeginCommand(RecordWriter3.BatchAction.Delete, detailTableName);
             writer.AddCondition(StringTable.Get(1114679816), StringTable.Get(1114673589), number, string.Empty);
             writer.EndCommand();
@@ -1293,10 +1293,10 @@ public sealed class LedgerEntryForm : XtraForm {
             status = Convert.ToString(detailView.GetRowCellValue(e.RowHandle, StringTable.Get(1114638846)));
         } catch (Exception) { }
         if (e.Column.FieldName.Equals(StringTable.Get(1114681232))) {
-            string accountName = journalWriter.GetAccountName(value.ToString());
-            string currency = journalWriter.GetAccountCurrency(value.ToString());
+            string accountName = journalWriter.FindIitValue(value.ToString());
+            string currency = journalWriter.QueryFirstString(value.ToString());
             decimal rate = dataService.GetExchangeRate(currency);
-            bool requiresDepartment = journalWriter.RequiresDepartment(value.ToString());
+            bool requiresDepartment = journalWriter.ContainsIiwKey(value.ToString());
             lineNo = ValueConverter.CountRows(detailTable);
             try {
                 existingLineNo = Convert.ToInt32(detailView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698683)));
@@ -1380,9 +1380,9 @@ public sealed class LedgerEntryForm : XtraForm {
             account = e.Value.ToString();
             string currency;
             bool requiresDepartment;
-            string accountName = journalWriter.GetAccountName(account);
-            currency = journalWriter.GetAccountCurrency(account);
-            requiresDepartment = journalWriter.RequiresDepartment(account);
+            string accountName = journalWriter.FindIitValue(account);
+            currency = journalWriter.QueryFirstString(account);
+            requiresDepartment = journalWriter.ContainsIiwKey(account);
             decimal rate = dataService.GetExchangeRate(currency);
             detailView.SetRowCellValue(e.RowHandle, StringTable.Get(1114680661), accountName);
             detailView.SetRowCellValue(e.RowHandle, StringTable.Get(1114681173), currency);
@@ -1465,7 +1465,7 @@ public sealed class LedgerEntryForm : XtraForm {
                 DeleteEntry(false);
             }
         }
-        ValueConverter.SetStatusHint(UiHelper.HintDefault);
+        ValueConverter.SetStatusHint(UiHelper.EmptyText);
     }
 
     private void OnPrintClick(object sender, EventArgs e) {
@@ -1512,11 +1512,11 @@ public sealed class LedgerEntryForm : XtraForm {
     private void OnAccountChanged(object sender, EventArgs e) {
         // Choosing a cash account sets the header currency to that account's currency and
         // refreshes the balance shown.
-        currencyCombo.EditValue = journalWriter.GetAccountCurrency(accountLookUp.EditValue.ToString());
+        currencyCombo.EditValue = journalWriter.QueryFirstString(accountLookUp.EditValue.ToString());
         detailTotalLabel.Text = StringTable.Get(1114645299) + currencyCombo.Text + StringTable.Get(1114645281);
         balanceEdit.EditValue = new decimal(0);
         if (!accountLookUp.EditValue.ToString().Equals(string.Empty)) {
-            decimal balance = journalWriter.GetAccountBalance(DateTime.Now, accountLookUp.EditValue.ToString());
+            decimal balance = journalWriter.ComputeBalanceForDate(DateTime.Now, accountLookUp.EditValue.ToString());
             balanceEdit.EditValue = balance;
         }
         MarkEdited();
@@ -1584,11 +1584,11 @@ public sealed class LedgerEntryForm : XtraForm {
     }
 
     private void OnNumberEnter(object sender, EventArgs e) {
-        ValueConverter.SetStatusHint(UiHelper.HintNumber);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText20);
     }
 
     private void OnDateEnter(object sender, EventArgs e) {
-        ValueConverter.SetStatusHint(UiHelper.HintDate);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText21);
     }
 
     private void OnCurrencyEnter(object sender, EventArgs e) {
@@ -1596,28 +1596,28 @@ public sealed class LedgerEntryForm : XtraForm {
     }
 
     private void OnRateEnter(object sender, EventArgs e) {
-        ValueConverter.SetStatusHint(UiHelper.HintRate);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText25);
     }
 
     private void OnGridEnter(object sender, EventArgs e) {
         // Key preview is turned off while the grid has focus so the grid gets Delete and Enter
         // itself. OnGridLeave turns it back on.
         KeyPreview = false;
-        ValueConverter.SetStatusHint(UiHelper.HintGrid);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText32);
         FillAccountRepository();
     }
 
     private void OnAccountEnter(object sender, EventArgs e) {
-        ValueConverter.SetStatusHint(UiHelper.HintAccount);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText30);
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Owner) {
-            journalWriter.FillAccountLookUp(accountLookUp, StringTable.Get(1114677748), true, false);
+            journalWriter.PopulateSearchLookUp(accountLookUp, StringTable.Get(1114677748), true, false);
             return;
         }
-        journalWriter.FillAccountLookUp(accountLookUp, StringTable.Get(1114677748), true, true);
+        journalWriter.PopulateSearchLookUp(accountLookUp, StringTable.Get(1114677748), true, true);
     }
 
     private void OnAmountEnter(object sender, EventArgs e) {
-        ValueConverter.SetStatusHint(UiHelper.HintAmount);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText31);
     }
 
     private void OnGridLeave(object sender, EventArgs e) {
@@ -1629,11 +1629,11 @@ public sealed class LedgerEntryForm : XtraForm {
     }
 
     private void OnNotesEnter(object sender, EventArgs e) {
-        ValueConverter.SetStatusHint(UiHelper.HintNotes);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText40);
     }
 
     private void OnDeleteRowEnter(object sender, EventArgs e) {
-        ValueConverter.SetStatusHint(UiHelper.HintDeleteRow);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText50);
     }
 
     private void OnNewEnter(object sender, EventArgs e) {

@@ -50,6 +50,9 @@ public class SharedClassesTests
         Assert.Equal(15m, calculator.CalculateDiscount(200m, 15m, "A"));
         Assert.Equal(10m, calculator.GetTaxAmount(100m, 10m, "E"));
         Assert.Equal(10m, calculator.GetTaxAmount(110m, 10m, "I"));
+        Assert.Equal(180m, CalculationService.ComputeLineTotal(200m, 10m, "P"));
+        Assert.Equal(190m, CalculationService.ComputeLineTotal(200m, 10m, "A"));
+        Assert.Equal(5m, CalculationService.CalculateTax(50m, 10m, "E"));
     }
 
     [Fact]

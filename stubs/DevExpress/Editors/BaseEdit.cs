@@ -13,7 +13,7 @@ namespace DevExpress.XtraEditors
     /// EditValue and settings in Properties. A change of the value, by the user or by code, raises
     /// EditValueChanging (which can cancel it or replace the new value), then EditValueChanged, then TextChanged.
     /// </summary>
-    public class BaseEdit : Control
+    public class BaseEdit : Control, ISupportInitialize
     {
         private RepositoryItem properties;
         private object editValue;
@@ -244,6 +244,9 @@ namespace DevExpress.XtraEditors
         }
 
         protected override Size DefaultSize => new Size(100, 20);
+
+        public void BeginInit() { }
+        public void EndInit() { }
 
         private void OnPropertiesChanged(object sender, EventArgs e)
         {

@@ -188,8 +188,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with a border style and an appearance (its back colour).</summary>
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         private BorderStyles borderStyle;
 
         public PanelControl()
@@ -213,7 +216,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with a caption (Text).</summary>
-    public class GroupControl : GroupBox { }
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 
     /// <summary>Two panels with a splitter; Horizontal puts them side by side.</summary>
     public class SplitContainerControl : SplitContainer
@@ -278,8 +285,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ListBoxControl : ListBox, BaseStyleControl
+    public class ListBoxControl : ListBox, BaseStyleControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public ListBoxControl()
         {
             Appearance = new AppearanceObject();
@@ -299,8 +309,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box of CheckedListBoxItem (value, text, check state).</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public CheckedListBoxControl()
         {
             CheckOnClick = true;
@@ -344,8 +357,11 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box of ImageListBoxItem (value and image index); the images come from ImageList.</summary>
-    public class ImageListBoxControl : ListBox
+    public class ImageListBoxControl : ListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
+
         public ImageListBoxControl()
         {
             Items = new ImageListBoxItemCollection(this);

@@ -34,7 +34,6 @@ namespace DevExpress.XtraGrid.Views.Base
         private GridColumn focusedColumn;
         private object newRow;
         private object modifiedRow;
-        private int modifiedRowHandle;
         private int listLock;
 
         protected ColumnView()
@@ -259,7 +258,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (modifiedRow != row)
                 {
                     modifiedRow = row;
-                    modifiedRowHandle = rowHandle;
                     originalValues.Clear();
                 }
                 if (!originalValues.ContainsKey(fieldName)) originalValues[fieldName] = GetValue(row, fieldName);
@@ -391,7 +389,7 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             object row = newRow ?? modifiedRow;
             if (row == null) return true;
-            int handle = newRow != null ? GridControl.NewItemRowHandle : modifiedRowHandle;
+            int handle = newRow != null ? GridControl.NewItemRowHandle : GetRowHandleOf(row);
             ValidateRowEventArgs validate = new ValidateRowEventArgs(handle, row);
             ValidateRow?.Invoke(this, validate);
             if (!validate.Valid)
@@ -421,10 +419,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 int posted = GetRowHandleOf(row);
                 if (posted >= 0) focusedRowHandle = posted;
                 OnFocusChanged();
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(focusedRowHandle));
                 handle = posted;
             }
             modifiedRow = null;
             originalValues.Clear();
+            columnErrors.Clear();
             RowUpdated?.Invoke(this, new RowObjectEventArgs(handle, row));
             return true;
         }
@@ -432,6 +432,7 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>Drops the not posted new row, or gives the changed row its former values.</summary>
         public void CancelUpdateCurrentRow()
         {
+            columnErrors.Clear();
             if (newRow != null)
             {
                 object row = newRow;
@@ -449,6 +450,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 focusedRowHandle = GridControl.InvalidRowHandle;
                 BuildRows();
                 OnFocusChanged();
+                FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(focusedRowHandle));
             }
             else if (modifiedRow != null)
             {

@@ -41,12 +41,22 @@ namespace DevExpress.XtraTab
         private XtraTabPage reportedPage;
         private bool syncing;
         private bool pendingSync;
+        private XtraTabPage pendingSelection;
         private TabHeaderLocation headerLocation;
 
         public XtraTabPage SelectedTabPage
         {
             get { return SelectedTab as XtraTabPage; }
-            set { SelectedTab = value; }
+            set
+            {
+                // A designer selects a page before it adds the pages; it is selected once added.
+                if (value != null && !pages.Contains(value))
+                {
+                    pendingSelection = value;
+                    return;
+                }
+                SelectedTab = value;
+            }
         }
 
         public int SelectedTabPageIndex
@@ -95,15 +105,16 @@ namespace DevExpress.XtraTab
             {
                 pages.Add(page);
                 page.Owner = this;
-                if (reportedPage == null)
-                {
-                    // The first page is the selected one.
-                    reportedPage = page;
-                }
                 if (!page.PageVisible)
                 {
                     BeginInvokeSync();
                 }
+                else if (page == pendingSelection)
+                {
+                    pendingSelection = null;
+                    SelectedTab = page;
+                }
+                reportedPage = SelectedTabPage;
             }
         }
 
