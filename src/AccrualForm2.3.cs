@@ -495,7 +495,7 @@ partial class AccrualForm2
                 string.Empty, decimal.Zero, string.Empty, 0,
                 documentNumber, StringTable.Get(1114674994), currDateTime, StringTable.Get(1114679482), referenceText,
                 Convert.ToString(noteEdit.EditValue), Convert.ToString(accountEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue),
-                JournalWriter3.VoucherType, companyCode, ref jh);
+                JournalWriter3.SettingKeyOne, companyCode, ref jh);
             // The sequence is advanced by reference during the posts above and reset here, so the
             // next save starts from zero whether or not Execute succeeds.
             postingSequence = 0;
@@ -1050,7 +1050,7 @@ partial class AccrualForm2
                 string.Empty, decimal.Zero, string.Empty, 0,
                 documentNumber, StringTable.Get(1114674994), currDateTime, StringTable.Get(1114679482), referenceText,
                 Convert.ToString(noteEdit.EditValue), Convert.ToString(accountEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue),
-                JournalWriter3.VoucherType, companyCode, ref jhctrl);
+                JournalWriter3.SettingKeyOne, companyCode, ref jhctrl);
             postingSequence = 0;
 
             R = jhctrl.Execute(out errorDetail);

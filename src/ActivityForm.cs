@@ -193,11 +193,11 @@ public sealed partial class ActivityForm : XtraForm
     private void ReloadLookups()
     {
         editorRefresher.RefreshEditor(this.codeComboBox);
-        // BuildTables must run before LoadData and before ApplyPageVisibility. It replaces both
+        // BuildTables must run before PopulateTables and before ApplyPageVisibility. It replaces both
         // tables, and AddNoteRow writes into notesTable, which is null until BuildTables has run
         // once.
         this.BuildTables();
-        this.LoadData();
+        this.PopulateTables();
         // The items are cleared first so a repeated reload does not list each mode twice.
         this.modeCombo.Properties.Items.Clear();
         modeCombo.Properties.Items.Add(StringTable.Get(1115619115));

@@ -633,7 +633,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // false.
         if (!isInitialized)
         {
-            appDataService.RegisterAccess(documentId, batchKeyA, true, ValueConverter.GetCurrentUser(), PermissionChecker.ChildSettings);
+            appDataService.SaveHistory(documentId, batchKeyA, true, ValueConverter.GetCurrentUser(), PermissionChecker.ChildSettings);
         }
 
         if (header != null && header.Rows.Count > 0)

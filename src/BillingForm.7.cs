@@ -176,7 +176,7 @@ public sealed partial class BillingForm : XtraForm
                 NoOpHelper.aayf(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441690), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
                     DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ReportPath);
 
-                appDataService.avrd(strCfg);
+                appDataService.UpdateRecord(strCfg);
             }
             else if (AppSettings.aokt == StringTable.ains(1114853426))
             {
@@ -185,7 +185,7 @@ public sealed partial class BillingForm : XtraForm
                 NoOpHelper.aayf(NoOpHelper.LogLevel.Print, codeEdit.Text, StringTable.ains(1115441727), NoOpHelper.AuditSource.None, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx,
                   DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ReportPath);
 
-                appDataService.avrd(strCfg);
+                appDataService.UpdateRecord(strCfg);
             }
             else
             {

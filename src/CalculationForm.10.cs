@@ -506,15 +506,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     offsetAccount, dDiscount, string.Empty, 0,
                     sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
-                    JournalWriter3.DefaultSource, auditModule, ref dbExecute);
+                    JournalWriter3.SettingKeyTwo, auditModule, ref dbExecute);
                 journalLineNo++;
                 recordLoader.WriteDetailLinesA(teCreditNo, teCreditChangeValue, StringTable.GetText(1114675178), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
-                    JournalWriter3.DefaultSource, string.Empty, ref dbExecute);
+                    JournalWriter3.SettingKeyTwo, string.Empty, ref dbExecute);
                 journalLineNo++;
                 recordLoader.WriteDetailLinesA(descriptionText, dAmount, StringTable.GetText(1114675130), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
-                    JournalWriter3.DefaultSource, string.Empty, ref dbExecute);
+                    JournalWriter3.SettingKeyTwo, string.Empty, ref dbExecute);
 
                 // Each discount code posts a balanced pair of entries: the discount on one side
                 // and the same amount on the opposite side. A reference is attached only when the
@@ -533,7 +533,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
-                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref dbExecute);
+                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref dbExecute);
                         journalLineNo++;
                         sReference = string.Empty;
                         if (recordLoader.ContainsIiwKey(teTotalAmount))
@@ -542,7 +542,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         }
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             teTotalAmount, StringTable.GetText(1114675130), 0m, decDiscountRate,
-                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref dbExecute);
+                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref dbExecute);
                     }
                     else if (sDiscountCode.Equals(StringTable.GetText(1114674242)))
                     {
@@ -554,11 +554,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
-                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref dbExecute);
+                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref dbExecute);
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             sDiscountMode, StringTable.GetText(1114675130), 0m, decDiscountRate,
-                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, string.Empty, ref dbExecute);
+                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, string.Empty, ref dbExecute);
                     }
                 }
 
@@ -1219,15 +1219,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     offsetAccount, dDiscount, string.Empty, 0,
                     sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
-                    JournalWriter3.DefaultSource, auditModule, ref _sqlDb);
+                    JournalWriter3.SettingKeyTwo, auditModule, ref _sqlDb);
                 journalLineNo++;
                 recordLoader.WriteDetailLinesA(teCreditNo, teCreditChangeValue, StringTable.GetText(1114675178), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
-                    JournalWriter3.DefaultSource, string.Empty, ref _sqlDb);
+                    JournalWriter3.SettingKeyTwo, string.Empty, ref _sqlDb);
                 journalLineNo++;
                 recordLoader.WriteDetailLinesA(descriptionText, dAmount, StringTable.GetText(1114675130), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
-                    JournalWriter3.DefaultSource, string.Empty, ref _sqlDb);
+                    JournalWriter3.SettingKeyTwo, string.Empty, ref _sqlDb);
 
                 if (decDiscountRate > 0)
                 {
@@ -1241,7 +1241,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
-                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref _sqlDb);
+                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref _sqlDb);
                         journalLineNo++;
                         sReference = string.Empty;
                         if (recordLoader.ContainsIiwKey(teTotalAmount))
@@ -1250,7 +1250,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         }
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             teTotalAmount, StringTable.GetText(1114675130), 0m, decDiscountRate,
-                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref _sqlDb);
+                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref _sqlDb);
                     }
                     else if (sDiscountCode.Equals(StringTable.GetText(1114674242)))
                     {
@@ -1262,11 +1262,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
-                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, sReference, ref _sqlDb);
+                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref _sqlDb);
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                             sDiscountMode, StringTable.GetText(1114675130), 0m, decDiscountRate,
-                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.DefaultSource, string.Empty, ref _sqlDb);
+                            Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, string.Empty, ref _sqlDb);
                     }
                 }
 

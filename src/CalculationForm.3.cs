@@ -113,7 +113,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             {
                 if (sourceCode != string.Empty && categoryCombo2.EditValue.ToString() != sourceCode)
                 {
-                    if (!binder.IsCategoryActive(categoryCombo2.EditValue.ToString()))
+                    if (!binder.IsStatusPositiveAlt(categoryCombo2.EditValue.ToString()))
                     {
                         vwMsg = StringTable.Get(1115372171) + categoryCombo2.EditValue.ToString() + StringTable.Get(1115372361);
                         MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -122,25 +122,25 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 }
                 // In Edit mode, a referenced code is rechecked only if it differs from the one
                 // looked up, so inactive codes already stored stay saveable.
-                if (savedKey != string.Empty && lookupKey != savedKey && !binder.IsCodeActive(savedKey))
+                if (savedKey != string.Empty && lookupKey != savedKey && !binder.IsStatusPositive(savedKey))
                 {
                     vwMsg = StringTable.Get(1115386492) + savedKey + StringTable.Get(1115372361);
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return vwResult;
                 }
-                if (savedName != string.Empty && lookupName != savedName && !binder.IsCodeActive(savedName))
+                if (savedName != string.Empty && lookupName != savedName && !binder.IsStatusPositive(savedName))
                 {
                     vwMsg = StringTable.Get(1115386492) + savedName + StringTable.Get(1115372361);
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return vwResult;
                 }
-                if (savedGroup != string.Empty && lookupGroup != savedGroup && !binder.IsCodeActive(savedGroup))
+                if (savedGroup != string.Empty && lookupGroup != savedGroup && !binder.IsStatusPositive(savedGroup))
                 {
                     vwMsg = StringTable.Get(1115386492) + savedGroup + StringTable.Get(1115372361);
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return vwResult;
                 }
-                if (savedRegion != string.Empty && lookupRegion != savedRegion && !binder.IsCodeActive(savedRegion))
+                if (savedRegion != string.Empty && lookupRegion != savedRegion && !binder.IsStatusPositive(savedRegion))
                 {
                     vwMsg = StringTable.Get(1115386492) + savedRegion + StringTable.Get(1115372361);
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -149,31 +149,31 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                if (!binder.IsCategoryActive(categoryCombo2.EditValue.ToString()))
+                if (!binder.IsStatusPositiveAlt(categoryCombo2.EditValue.ToString()))
                 {
                     vwMsg = StringTable.Get(1115372171) + categoryCombo2.EditValue.ToString() + StringTable.Get(1115372361);
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return vwResult;
                 }
-                if (savedKey != string.Empty && !binder.IsCodeActive(savedKey))
+                if (savedKey != string.Empty && !binder.IsStatusPositive(savedKey))
                 {
                     vwMsg = StringTable.Get(1115386492) + savedKey + StringTable.Get(1115372361);
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return vwResult;
                 }
-                if (savedName != string.Empty && !binder.IsCodeActive(savedName))
+                if (savedName != string.Empty && !binder.IsStatusPositive(savedName))
                 {
                     vwMsg = StringTable.Get(1115386492) + savedName + StringTable.Get(1115372361);
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return vwResult;
                 }
-                if (savedGroup != string.Empty && !binder.IsCodeActive(savedGroup))
+                if (savedGroup != string.Empty && !binder.IsStatusPositive(savedGroup))
                 {
                     vwMsg = StringTable.Get(1115386492) + savedGroup + StringTable.Get(1115372361);
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return vwResult;
                 }
-                if (savedRegion != string.Empty && !binder.IsCodeActive(savedRegion))
+                if (savedRegion != string.Empty && !binder.IsStatusPositive(savedRegion))
                 {
                     vwMsg = StringTable.Get(1115386492) + savedRegion + StringTable.Get(1115372361);
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -220,7 +220,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
         if (!isExempt)
         {
-            decimal vwCreditLimit = binder.GetCreditLimit(customerLookup.EditValue.ToString());
+            decimal vwCreditLimit = binder.GetAmountByCode(customerLookup.EditValue.ToString());
             // A credit limit of zero means no limit.
             if (creditAmount > vwCreditLimit && vwCreditLimit != decimal.Zero)
             {
@@ -334,7 +334,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // records can be dated into a closed period.
             if (ValueConverter.HasPostedRows(vwItems))
             {
-                string vwClosedMsg = binder.CheckClosedPeriod(detailTable, vwDocTime);
+                string vwClosedMsg = binder.FindEarlierAmount(detailTable, vwDocTime);
                 if (vwClosedMsg != string.Empty)
                 {
                     vwMsg = vwClosedMsg;
@@ -445,7 +445,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             vwInsert.AddValue(StringTable.Get(1115417890), regimeCode);
             vwInsert.AddValue(StringTable.Get(1114698692), AppSettings.CurrentUser);
             vwInsert.AddValue(StringTable.Get(1114928486), ValueConverter.GetMachineName());
-            vwInsert.AddValue(StringTable.Get(1114858985), taxCalculator.CalculateFee(vwDocTime, customerLookup.EditValue.ToString(),
+            vwInsert.AddValue(StringTable.Get(1114858985), accessRights.CalculateFee(vwDocTime, customerLookup.EditValue.ToString(),
                 Convert.ToDecimal(percentEdit.EditValue), vwRates));
             vwInsert.AddValue(StringTable.Get(1115149258), commissionPercentEdit.EditValue);
             vwInsert.AddValue(StringTable.Get(1114887335), typeCombo.EditValue);
@@ -648,7 +648,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 memoAccount, vwAdjustment, string.Empty, 0,
                 vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                 Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
-                JournalWriter3.DefaultAction, auditModule, ref vwInsert);
+                JournalWriter3.SettingKeyTwo, auditModule, ref vwInsert);
 
             vwNote = string.Empty;
             // Every ledger line after WriteLedgerSet takes the next number from the shared
@@ -656,21 +656,21 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             lineCounter++;
             recordLoader.WriteDetailLinesA(otherAccount, otherAmount, StringTable.Get(1114675178), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
-                Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwInsert);
+                Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwInsert);
             lineCounter++;
             recordLoader.WriteDetailLinesA(descriptionText, vwAmount3, StringTable.Get(1114675130), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
-                Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwInsert);
+                Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwInsert);
             lineCounter++;
             // The same four-part sum is posted to the cost and stock accounts on opposite sides,
             // so these two lines cancel each other out.
             recordLoader.WriteDetailLinesA(costAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675178), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
-                Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwInsert);
+                Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwInsert);
             lineCounter++;
             recordLoader.WriteDetailLinesA(stockAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675130), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
-                Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwInsert);
+                Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwInsert);
 
             if (paymentAmount > decimal.Zero)
             {
@@ -686,7 +686,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     lineCounter++;
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         periodCode, StringTable.Get(1114675178), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
-                        decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwInsert);
+                        decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwInsert);
 
                     vwDebit = decimal.Zero;
                     vwCredit = paymentAmount;
@@ -698,7 +698,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     }
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         depositAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
-                        decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwInsert);
+                        decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwInsert);
                 }
                 else if (paymentMethod.Equals(StringTable.Get(1114674242)))
                 {
@@ -712,14 +712,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     lineCounter++;
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         periodCode, StringTable.Get(1114675178), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
-                        decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwInsert);
+                        decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwInsert);
 
                     vwDebit = decimal.Zero;
                     vwCredit = paymentAmount;
                     lineCounter++;
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         paymentAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
-                        decimal.One, JournalWriter3.DefaultAction, string.Empty, ref vwInsert);
+                        decimal.One, JournalWriter3.SettingKeyTwo, string.Empty, ref vwInsert);
                 }
             }
 
@@ -753,7 +753,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
                 if (pvShowErrors && !isExempt)
                 {
-                    string vwNotice = binder.GetPeriodNotice(vwDocTime);
+                    string vwNotice = binder.BuildYearWarning(vwDocTime);
                     if (vwNotice != string.Empty)
                     {
                         vwMsg += vwNotice;
@@ -894,7 +894,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
             if (ValueConverter.HasPostedRows(vwItems))
             {
-                string vwClosedMsg = binder.CheckClosedPeriod(detailTable, vwDocTime);
+                string vwClosedMsg = binder.FindEarlierAmount(detailTable, vwDocTime);
                 if (vwClosedMsg != string.Empty)
                 {
                     vwMsg = vwClosedMsg;
@@ -1043,7 +1043,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // those records the stored fee is left unchanged.
             if (!isPreferred && !isExempt)
             {
-                vwUpdate.AddValue(StringTable.Get(1114858985), taxCalculator.CalculateFee(vwDocTime, customerLookup.EditValue.ToString(),
+                vwUpdate.AddValue(StringTable.Get(1114858985), accessRights.CalculateFee(vwDocTime, customerLookup.EditValue.ToString(),
                     Convert.ToDecimal(percentEdit.EditValue), vwRates));
             }
             vwUpdate.AddValue(StringTable.Get(1115149258), commissionPercentEdit.EditValue);
@@ -1494,25 +1494,25 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 memoAccount, vwAdjustment, string.Empty, 0,
                 vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                 Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
-                JournalWriter3.DefaultAction, auditModule, ref vwUpdate);
+                JournalWriter3.SettingKeyTwo, auditModule, ref vwUpdate);
 
             vwNote = string.Empty;
             lineCounter++;
             recordLoader.WriteDetailLinesA(otherAccount, otherAmount, StringTable.Get(1114675178), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
-                Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwUpdate);
+                Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwUpdate);
             lineCounter++;
             recordLoader.WriteDetailLinesA(descriptionText, vwAmount3, StringTable.Get(1114675130), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
-                Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwUpdate);
+                Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwUpdate);
             lineCounter++;
             recordLoader.WriteDetailLinesA(costAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675178), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
-                Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwUpdate);
+                Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwUpdate);
             lineCounter++;
             recordLoader.WriteDetailLinesA(stockAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675130), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
-                Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.DefaultAction, string.Empty, ref vwUpdate);
+                Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwUpdate);
 
             if (paymentAmount > decimal.Zero)
             {
@@ -1528,7 +1528,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     lineCounter++;
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         periodCode, StringTable.Get(1114675178), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
-                        decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwUpdate);
+                        decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwUpdate);
 
                     vwDebit = decimal.Zero;
                     vwCredit = paymentAmount;
@@ -1540,7 +1540,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     lineCounter++;
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         depositAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
-                        decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwUpdate);
+                        decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwUpdate);
                 }
                 else if (paymentMethod.Equals(StringTable.Get(1114674242)))
                 {
@@ -1554,14 +1554,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     lineCounter++;
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         periodCode, StringTable.Get(1114675178), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
-                        decimal.One, JournalWriter3.DefaultAction, vwNote, ref vwUpdate);
+                        decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwUpdate);
 
                     vwDebit = decimal.Zero;
                     vwCredit = paymentAmount;
                     lineCounter++;
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
                         paymentAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
-                        decimal.One, JournalWriter3.DefaultAction, string.Empty, ref vwUpdate);
+                        decimal.One, JournalWriter3.SettingKeyTwo, string.Empty, ref vwUpdate);
                 }
             }
 
@@ -1592,7 +1592,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
                 if (pvShowErrors && !isExempt)
                 {
-                    string vwNotice = binder.GetPeriodNotice(vwDocTime);
+                    string vwNotice = binder.BuildYearWarning(vwDocTime);
                     if (vwNotice != string.Empty)
                     {
                         vwMsg += vwNotice;

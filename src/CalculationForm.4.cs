@@ -479,7 +479,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     // recordKey. The detail insert below then uses that key.
     if ( recordKey.Trim().Equals(string.Empty) )
     {
-      recordKey = binder.afkp(StringTable.ains(1114742951), StringTable.ains(1114655535));
+      recordKey = binder.GetNextNumber(StringTable.ains(1114742951), StringTable.ains(1114655535));
       writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
       writer.ojd(StringTable.ains(1114655535), recordKey);
       writer.ojd(StringTable.ains(1115433076), customerLookup.EditValue);
@@ -592,7 +592,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
     // The detail row is inserted whenever binder reports no existing key, or whenever the form is
     // in Add mode.
-    if ( !binder.avrn(detailKey) || dateMode == ValueConverter.EditMode.Add )
+    if ( !binder.HasRecordsFor(detailKey) || dateMode == ValueConverter.EditMode.Add )
     {
       writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
       writer.ojd(StringTable.ains(1114743482), detailKey);
@@ -706,7 +706,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     InitializeNewRecord();
     if ( !skipAuditLog )
     {
-      binder.afko(code, createLogTitle, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+      binder.SaveHistory(code, createLogTitle, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
     }
 
     if ( table != null && table.Rows.Count > 0 )

@@ -161,7 +161,7 @@ public sealed partial class CalculationForm : XtraForm {
             // uses quantity or price must come after this call.
             barcodeParser.Apply(unit, ref price, ref quantity);
             rateAmount = priceCalculator.ApplyRate(price, rate, rateType);
-            binder.LoadDiscounts(customerLookup.EditValue.ToString(), itemCode, out taxMode, out discount1, out discount2, out discount3, out discount4);
+            binder.GetFeeDetails(customerLookup.EditValue.ToString(), itemCode, out taxMode, out discount1, out discount2, out discount3, out discount4);
             // In this tax mode the first loaded discount is moved into amountEdit and cleared, so
             // it is not also applied as a line discount.
             if (taxMode.Equals(StringTable.Get(1114840527))) {
@@ -170,15 +170,15 @@ public sealed partial class CalculationForm : XtraForm {
             }
             // Customer discounts are applied to the already rounded, barcode-adjusted price, and
             // they may overwrite the values loaded just above.
-            binder.ApplyCustomerDiscounts(itemCode, accountCode, unit, GetEntryDate(), price, ref discount1, ref discount2, ref discount3, ref discount4, branchCode);
-            binder.LoadAllocations(itemCode, unit, GetEntryDate(), quantity, ref allocationValue, ref allocationCode, ref allocationName, ref isPercentAllocation, ref allocationLimit, ref allocationMode, ref allocationTable);
+            binder.ApplyRateRules(itemCode, accountCode, unit, GetEntryDate(), price, ref discount1, ref discount2, ref discount3, ref discount4, branchCode);
+            binder.BuildRateTable(itemCode, unit, GetEntryDate(), quantity, ref allocationValue, ref allocationCode, ref allocationName, ref isPercentAllocation, ref allocationLimit, ref allocationMode, ref allocationTable);
             // When the allocation table holds exactly one entry, that entry replaces the values
             // LoadAllocations returned. With zero or several entries, the returned values stand.
             if (allocationMode == StringTable.Get(1114674242) && allocationTable != null) {
                 allocationSet = new AllocationSet(allocationTable);
                 if (allocationSet.GetCount() == 1) {
                     allocationCode = allocationSet.GetCode();
-                    allocationValue = allocationSet.GetValue();
+                    allocationValue = allocationSet.GetAmount();
                     allocationName = allocationSet.GetName();
                     isPercentAllocation = allocationSet.IsPercent();
                     allocationLimit = allocationSet.GetLimit();
@@ -192,7 +192,7 @@ public sealed partial class CalculationForm : XtraForm {
                 if (AppSettings.PriceCheckMode.Equals(StringTable.Get(1114680445))) {
                     priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, price, discount1, discount2, discount3, discount4);
                     minimumPrice = priceCalculator.GetMinimumPrice(itemCode, unit, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
-                    warning = binder.CheckPrice(priceBeforeTax, minimumPrice, false);
+                    warning = binder.GetThresholdMessage(priceBeforeTax, minimumPrice, false);
                     if (!string.IsNullOrEmpty(warning)) {
                         MessageBox.Show(warning, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         // A second notice is shown when the before-tax price is at or below the
@@ -281,7 +281,7 @@ public sealed partial class CalculationForm : XtraForm {
             }
             // The unit dropdown is refilled for this item, so the units offered match the newly
             // chosen code.
-            binder.FillUnits(repositoryCombo, itemCode);
+            binder.FillRepositoryByQuery(repositoryCombo, itemCode);
             // Allocation lines are added only once validation has been flagged. The flag is then
             // cleared so the next edit does not add them again.
             if (isValidated) {
@@ -339,7 +339,7 @@ public sealed partial class CalculationForm : XtraForm {
                         // with the minimum.
                         price = UiHelper.CalculatePriceBeforeTax(quantity, price, discount1, discount2, discount3, discount4);
                         minimumPrice = priceCalculator.GetMinimumPrice(itemCode, unit, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
-                        warning = binder.CheckPrice(price, minimumPrice, true);
+                        warning = binder.GetThresholdMessage(price, minimumPrice, true);
                         if (!string.IsNullOrEmpty(warning)) {
                             permitted = false;
                             // The user confirms first, and then a permission check runs. Below the
@@ -398,7 +398,7 @@ public sealed partial class CalculationForm : XtraForm {
                 currentAllocationName = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1115444557)).ToString();
                 currentIsPercent = Convert.ToBoolean(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114882231)));
                 rateType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)));
-                binder.LoadAllocations(itemCode, unit, GetEntryDate(), quantity, ref allocationValue, ref allocationCode, ref allocationName, ref isPercentAllocation, ref allocationLimit, ref allocationMode, ref allocationTable);
+                binder.BuildRateTable(itemCode, unit, GetEntryDate(), quantity, ref allocationValue, ref allocationCode, ref allocationName, ref isPercentAllocation, ref allocationLimit, ref allocationMode, ref allocationTable);
                 // The extra Rows.Count guard avoids building a set from an empty table. Only a
                 // single-entry set is considered.
                 if (allocationMode == StringTable.Get(1114674242) && allocationTable != null && allocationTable.Rows.Count > 0) {
@@ -419,7 +419,7 @@ public sealed partial class CalculationForm : XtraForm {
                                 // triggers removal or resync of the old allocation line further
                                 // down.
                                 allocationCode = allocation.GetCode();
-                                allocationValue = allocation.GetValue();
+                                allocationValue = allocation.GetAmount();
                                 allocationName = allocation.GetName();
                                 isPercentAllocation = allocation.IsPercent();
                                 allocationLimit = allocation.GetLimit();
@@ -443,7 +443,7 @@ public sealed partial class CalculationForm : XtraForm {
                             }
                         } else {
                             allocationCode = allocation.GetCode();
-                            allocationValue = allocation.GetValue();
+                            allocationValue = allocation.GetAmount();
                             allocationName = allocation.GetName();
                             isPercentAllocation = allocation.IsPercent();
                             allocationLimit = allocation.GetLimit();
@@ -550,7 +550,7 @@ public sealed partial class CalculationForm : XtraForm {
                         // lastAmount below therefore uses that value.
                         price = UiHelper.CalculatePriceBeforeTax(quantity, price, discount1, discount2, discount3, discount4);
                         minimumPrice = priceCalculator.GetMinimumPrice(itemCode, unit, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
-                        warning = binder.CheckPrice(price, minimumPrice, true);
+                        warning = binder.GetThresholdMessage(price, minimumPrice, true);
                         if (!string.IsNullOrEmpty(warning)) {
                             permitted = false;
                             result = MessageBox.Show(warning + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -605,7 +605,7 @@ public sealed partial class CalculationForm : XtraForm {
                         }
                         price = UiHelper.CalculatePriceBeforeTax(quantity, price, discount1, discount2, discount3, discount4);
                         minimumPrice = priceCalculator.GetMinimumPrice(itemCode, unit, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
-                        warning = binder.CheckPrice(price, minimumPrice, true);
+                        warning = binder.GetThresholdMessage(price, minimumPrice, true);
                         if (!string.IsNullOrEmpty(warning)) {
                             permitted = false;
                             result = MessageBox.Show(warning + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -657,7 +657,7 @@ public sealed partial class CalculationForm : XtraForm {
                         }
                         price = UiHelper.CalculatePriceBeforeTax(quantity, price, discount1, discount2, discount3, discount4);
                         minimumPrice = priceCalculator.GetMinimumPrice(itemCode, unit, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
-                        warning = binder.CheckPrice(price, minimumPrice, true);
+                        warning = binder.GetThresholdMessage(price, minimumPrice, true);
                         if (!string.IsNullOrEmpty(warning)) {
                             permitted = false;
                             result = MessageBox.Show(warning + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -709,7 +709,7 @@ public sealed partial class CalculationForm : XtraForm {
                         }
                         price = UiHelper.CalculatePriceBeforeTax(quantity, price, discount1, discount2, discount3, discount4);
                         minimumPrice = priceCalculator.GetMinimumPrice(itemCode, unit, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
-                        warning = binder.CheckPrice(price, minimumPrice, true);
+                        warning = binder.GetThresholdMessage(price, minimumPrice, true);
                         if (!string.IsNullOrEmpty(warning)) {
                             permitted = false;
                             result = MessageBox.Show(warning + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -761,7 +761,7 @@ public sealed partial class CalculationForm : XtraForm {
                         }
                         price = UiHelper.CalculatePriceBeforeTax(quantity, price, discount1, discount2, discount3, discount4);
                         minimumPrice = priceCalculator.GetMinimumPrice(itemCode, unit, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
-                        warning = binder.CheckPrice(price, minimumPrice, true);
+                        warning = binder.GetThresholdMessage(price, minimumPrice, true);
                         if (!string.IsNullOrEmpty(warning)) {
                             permitted = false;
                             result = MessageBox.Show(warning + StringTable.Get(1115447196), AppInfo.Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);

@@ -578,7 +578,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         string documentKey = codeValue.Trim();
         string reason = string.Empty;
         if (AppSettings.aokt == "sales" || AppSettings.aokt == "order") {
-            if (binder.avrc(codeEdit.Text) > 0 && AppSettings.aolb) {
+            if (binder.GetRecordCount(codeEdit.Text) > 0 && AppSettings.aolb) {
                 // For an invoice that already exists, Yes returns without printing. No requires
                 // authorisation before the bill is reprinted or exported.
                 if (System.Windows.Forms.MessageBox.Show("Invoice " + codeEdit.Text + " allready Exists" + "\n" + "Edit?", AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Hand) == System.Windows.Forms.DialogResult.Yes) {
@@ -594,14 +594,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             printJob.PrintReport();
             printJob.StartPrinting();
             NoOpHelper.aayf(NoOpHelper.LogLevel.bd, codeEdit.Text, "TRANSACTION", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, reason);
-            binder.avrd(documentKey);
+            binder.UpdateRecord(documentKey);
             return;
         }
         else if (AppSettings.aokt == "order") {
             ReportExporter4 exporter = new ReportExporter4();
             exporter.ExportReport(documentKey);
             NoOpHelper.aayf(NoOpHelper.LogLevel.bd, codeEdit.Text, "CUSTOMERORDER", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, reason);
-            binder.avrd(documentKey);
+            binder.UpdateRecord(documentKey);
             return;
         }
         ReportDialog dialog = new ReportDialog(documentKey, "DELETE");

@@ -309,7 +309,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             // The binder edit is set before EditValue changes, so the change handler sees the
             // binder state already in place.
-            binder.SetEditValue(ownerLookup, StringTable.Get(1114840329));
+            binder.SetupLookUpFiltered(ownerLookup, StringTable.Get(1114840329));
             ownerLookup.EditValue = dialog.GetSelectedValue();
             ResetDraftMode();
         }
@@ -708,7 +708,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         programCode = string.Empty;
         // Rate info is read with an empty item code, so this first call gets the customer-level
         // rate type and discounts. The rate type decides which of the two loops runs.
-        binder.GetRateInfo(customerLookup.EditValue.ToString(), itemCode, out rateType, out discount1, out discount2, out discount3, out discount4);
+        binder.GetFeeDetails(customerLookup.EditValue.ToString(), itemCode, out rateType, out discount1, out discount2, out discount3, out discount4);
         programCode = programEdit.EditValue.ToString().Trim().ToUpper();
 
         // In this branch the customer's first discount is shown in amountEdit, and every row's
@@ -777,7 +777,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 if (priceType == StringTable.Get(1114674954))
                 {
                     price = Math.Round(price, AppSettings.amountDecimal);
-                    binder.ApplyDiscounts(itemCode, accountCode, unitCode, GetEntryDate(), price, ref discount1, ref discount2, ref discount3, ref discount4, programCode);
+                    binder.ApplyRateRules(itemCode, accountCode, unitCode, GetEntryDate(), price, ref discount1, ref discount2, ref discount3, ref discount4, programCode);
                 }
                 else if (priceType == StringTable.Get(1114675194))
                 {
@@ -793,7 +793,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 {
                     priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, price, discount1, discount2, discount3, discount4);
                     maxDiscount = priceCalculator.GetMaxDiscount(itemCode, unitCode, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
-                    checkMessage = binder.CheckDiscountLimit(priceBeforeTax, maxDiscount, false);
+                    checkMessage = binder.GetThresholdMessage(priceBeforeTax, maxDiscount, false);
                     // Any non-empty message marks the row as failing. Only the last message is
                     // kept for display, while the item codes of all failing rows are appended.
                     if (checkMessage != null && checkMessage != string.Empty)
@@ -898,8 +898,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 {
                     // GetRateInfo is called again per item and overwrites rateType. The branch was
                     // already chosen, so only the discounts taken from it matter here.
-                    binder.GetRateInfo(customerLookup.EditValue.ToString(), itemCode, out rateType, out discount1, out discount2, out discount3, out discount4);
-                    binder.ApplyDiscounts(itemCode, accountCode, unitCode, GetEntryDate(), price, ref discount1, ref discount2, ref discount3, ref discount4, programCode);
+                    binder.GetFeeDetails(customerLookup.EditValue.ToString(), itemCode, out rateType, out discount1, out discount2, out discount3, out discount4);
+                    binder.ApplyRateRules(itemCode, accountCode, unitCode, GetEntryDate(), price, ref discount1, ref discount2, ref discount3, ref discount4, programCode);
                 }
                 else if (priceType == StringTable.Get(1114675194))
                 {
@@ -913,7 +913,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 {
                     priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, price, discount1, discount2, discount3, discount4);
                     maxDiscount = priceCalculator.GetMaxDiscount(itemCode, unitCode, categoryCombo.Text, Convert.ToDecimal(rateEdit.EditValue));
-                    checkMessage = binder.CheckDiscountLimit(priceBeforeTax, maxDiscount, false);
+                    checkMessage = binder.GetThresholdMessage(priceBeforeTax, maxDiscount, false);
                     if (checkMessage != null && checkMessage != string.Empty)
                     {
                         hasError = true;

@@ -16,7 +16,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // The log load is skipped when suppressLog is set.
         if (!suppressLog)
         {
-            binder.Load(codeValue, createLogTitle, false, string.Empty, string.Empty);
+            binder.SaveHistory(codeValue, createLogTitle, false, string.Empty, string.Empty);
         }
 
         ClearState();
@@ -155,12 +155,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.ShowStatus(UiHelper.EmptyText);
 
         binder.FillCombo(categoryCombo);
-        binder.Load(customerLookup, StringTable.Get(1114699693));
-        binder.Load(ownerLookup, StringTable.Get(1114840329));
-        binder.Load(categoryCombo2, dateMode, out isCompact);
+        binder.SetupLookUpFiltered(customerLookup, StringTable.Get(1114699693));
+        binder.SetupLookUpFiltered(ownerLookup, StringTable.Get(1114840329));
+        binder.FillByMode(categoryCombo2, dateMode, out isCompact);
 
-        binder.FillTypes(typeCombo);
-        binder.FillStatuses(statusComboBox);
+        binder.FillTypeCombo(typeCombo);
+        binder.FillStatusCombo(statusComboBox);
 
         remarks = string.Empty;
 
@@ -728,7 +728,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     {
         // The ref arguments are filled from the four saved keys before the computation runs. The
         // amounts therefore always reflect the rates just loaded.
-        binder.Load(savedKey, savedName, savedGroup, savedRegion, ref costRate, ref priceRate, ref markupRate, ref taxRate, ref costMethod, ref priceMethod, ref markupMethod, ref taxMethod, ref costBasis, ref priceBasis, ref markupBasis, ref taxBasis);
+        binder.LoadAmountsByType(savedKey, savedName, savedGroup, savedRegion, ref costRate, ref priceRate, ref markupRate, ref taxRate, ref costMethod, ref priceMethod, ref markupMethod, ref taxMethod, ref costBasis, ref priceBasis, ref markupBasis, ref taxBasis);
         ComputeAdjustments();
     }
 

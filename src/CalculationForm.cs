@@ -876,7 +876,6 @@ public sealed partial class CalculationForm : XtraForm
 	private string stockAccount;
 	private bool suppressLog;
 	private int taxBasis;
-	private string taxCalculator;
 	private int taxMethod;
 	private int taxMode;
 	private decimal teCashDiscAmt;

@@ -121,7 +121,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			// payment value is required at this point.
 			if (PaymentType != String.Empty && PaymentCombo.EditValue.ToString() != PaymentType)
 			{
-				var accountValid = Binder.IsAccountActive(PaymentCombo.EditValue.ToString());
+				var accountValid = Binder.IsStatusPositiveAlt(PaymentCombo.EditValue.ToString());
 				message = String.Empty;
 				if (accountValid == false)
 				{
@@ -133,7 +133,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if (Unit != String.Empty && Grade != Unit)
 			{
-				var codeValid = Binder.IsCodeActive(Unit);
+				var codeValid = Binder.IsStatusPositive(Unit);
 				message = String.Empty;
 				if (codeValid == false)
 				{
@@ -145,7 +145,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if (Color != String.Empty && Expiry != Color)
 			{
-				var codeValid = Binder.IsCodeActive(Color);
+				var codeValid = Binder.IsStatusPositive(Color);
 				message = String.Empty;
 				if (codeValid == false)
 				{
@@ -157,7 +157,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if (Size != String.Empty && Batch != Size)
 			{
-				var codeValid = Binder.IsCodeActive(Size);
+				var codeValid = Binder.IsStatusPositive(Size);
 				message = String.Empty;
 				if (codeValid == false)
 				{
@@ -169,7 +169,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if (Lot != String.Empty && Location != Lot)
 			{
-				var codeValid = Binder.IsCodeActive(Lot);
+				var codeValid = Binder.IsStatusPositive(Lot);
 				message = String.Empty;
 				if (codeValid == false)
 				{
@@ -181,7 +181,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		}
 		else
 		{
-			var accountValid = Binder.IsAccountActive(PaymentCombo.EditValue.ToString());
+			var accountValid = Binder.IsStatusPositiveAlt(PaymentCombo.EditValue.ToString());
 			message = String.Empty;
 			if (accountValid == false)
 			{
@@ -192,7 +192,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if (Unit != String.Empty)
 			{
-				var codeValid = Binder.IsCodeActive(Unit);
+				var codeValid = Binder.IsStatusPositive(Unit);
 				message = String.Empty;
 				if (codeValid == false)
 				{
@@ -204,7 +204,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if (Color != String.Empty)
 			{
-				var codeValid = Binder.IsCodeActive(Color);
+				var codeValid = Binder.IsStatusPositive(Color);
 				message = String.Empty;
 				if (codeValid == false)
 				{
@@ -216,7 +216,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if (Size != String.Empty)
 			{
-				var codeValid = Binder.IsCodeActive(Size);
+				var codeValid = Binder.IsStatusPositive(Size);
 				message = String.Empty;
 				if (codeValid == false)
 				{
@@ -228,7 +228,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			if (Lot != String.Empty)
 			{
-				var codeValid = Binder.IsCodeActive(Lot);
+				var codeValid = Binder.IsStatusPositive(Lot);
 				message = String.Empty;
 				if (codeValid == false)
 				{
@@ -359,7 +359,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			// final documentDate computed above, so it must stay after the date block.
 			if (ValueConverter.HasPostedRows(detailTable))
 			{
-				var periodError = Binder.CheckLockedPeriod(DetailTable, documentDate);
+				var periodError = Binder.FindEarlierAmount(DetailTable, documentDate);
 
 				if (periodError != String.Empty)
 				{
@@ -608,7 +608,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 				System.Convert.ToString(CustomerEditor.EditValue),
 				System.Convert.ToString(TypeCombo.EditValue),
 				System.Convert.ToDecimal(rateEdit.EditValue),
-				JournalWriter3.DefaultLockMode,
+				JournalWriter3.SettingKeyFour,
 				TargetCode,
 				ref insertWriter);
 
@@ -645,7 +645,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 					{
 						// The period notice is added only to the message box. resultMessage keeps
 						// the plain success text.
-						var periodWarning = Binder.GetPeriodNotice(documentDate);
+						var periodWarning = Binder.BuildYearWarning(documentDate);
 						if (periodWarning != String.Empty)
 						{
 							message += periodWarning;
@@ -765,7 +765,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			documentDate = new DateTime(year_, month_, day_, hour_, minute_, dateValue.Second);
 			if (ValueConverter.HasPostedRows(detailTable))
 			{
-				var periodError = Binder.CheckLockedPeriod(DetailTable, documentDate);
+				var periodError = Binder.FindEarlierAmount(DetailTable, documentDate);
 
 				if (periodError != String.Empty)
 				{
@@ -1274,7 +1274,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 				System.Convert.ToString(CustomerEditor.EditValue),
 				System.Convert.ToString(TypeCombo.EditValue),
 				System.Convert.ToDecimal(rateEdit.EditValue),
-				JournalWriter3.DefaultLockMode,
+				JournalWriter3.SettingKeyFour,
 				TargetCode,
 				ref updateWriter);
 
@@ -1306,7 +1306,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 				{
 					if (IsExternalCall == false)
 					{
-						var periodWarning = Binder.GetPeriodNotice(documentDate);
+						var periodWarning = Binder.BuildYearWarning(documentDate);
 						if (periodWarning != String.Empty)
 						{
 							message += periodWarning;

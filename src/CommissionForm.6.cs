@@ -493,7 +493,7 @@ public sealed partial class CommissionForm : XtraForm
             }
         }
 
-        Binder.afko(RecordId, SaveKey, false, string.Empty, string.Empty);
+        Binder.SaveHistory(RecordId, SaveKey, false, string.Empty, string.Empty);
 
         ValueConverter.aope(UiHelper.arsr);
     }
@@ -503,9 +503,9 @@ public sealed partial class CommissionForm : XtraForm
         LookupDialog dialog; dialog= new LookupDialog();
         if (dialog.aurc() == 1)
         {
-            Binder.afko(SupplierLookup, StringTable.ains(1114699693));
+            Binder.SetupLookUpFiltered(SupplierLookup, StringTable.ains(1114699693));
             SupplierLookup.EditValue = dialog.hpf();
-            TypeCombo.EditValue = Binder.afkt(dialog.hpf());
+            TypeCombo.EditValue = Binder.GetFirstDisplayName(dialog.hpf());
             RecalculateAllRows();
             ResetModeIfNeeded();
         }
@@ -597,7 +597,7 @@ public sealed partial class CommissionForm : XtraForm
 
         decimal rate = 0;
         string text = string.Empty;            
-        Binder.afko(TypeCombo.Text, ref rate, ref text, ref ShipMode, ref text, ref text);            
+        Binder.GetInvoiceInfo(TypeCombo.Text, ref rate, ref text, ref ShipMode, ref text, ref text);            
 
         rateEdit.EditValue = rate;
         RecalculateRows();
@@ -622,7 +622,7 @@ public sealed partial class CommissionForm : XtraForm
         decimal limit;
 
         // Loads the supplier's defaults; the out arguments also fill form fields directly.
-        Binder.afko(SupplierLookup.EditValue.ToString(), out code, out remark, out type, out category, out other, out days, out limit, out DefaultText, out Balance, out Remark, out Reference, out Tag);
+        Binder.ReadRecordDetails(SupplierLookup.EditValue.ToString(), out code, out remark, out type, out category, out other, out days, out limit, out DefaultText, out Balance, out Remark, out Reference, out Tag);
 
         TypeCombo.EditValue = type;
         MemoEditor.Text = remark;

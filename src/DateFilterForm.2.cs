@@ -443,7 +443,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                 , labelRemarkText, dec_avg, StringTable.Get(1114675178), 0
                 , ls_old_dp, StringTable.Get(1114674994), ldt_now, StringTable.Get(1114679482), ls_temp
                 , Convert.ToString(sourceEdit.EditValue), Convert.ToString(targetEdit.EditValue)
-                , Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.DefaultKind, currentMode, ref okSave);
+                , Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, currentMode, ref okSave);
 
             // The journal line counter is reset after each post so the next save starts numbering
             // again from zero.
@@ -944,7 +944,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
               , labelRemarkText, ldec_avg, StringTable.Get(1114675178), 0
               , ls_old_dp, StringTable.Get(1114674994), ldt_now, StringTable.Get(1114679482), ls_trnno_new
               , Convert.ToString(sourceEdit.EditValue), Convert.ToString(targetEdit.EditValue)
-              , Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.DefaultKind, currentMode, ref okQry);
+              , Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, currentMode, ref okQry);
 
 
             journalLineNo = 0;

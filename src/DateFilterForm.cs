@@ -957,6 +957,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     private bool alio;
     private bool alip;
     private bool aliq;
+    private bool alir;
     private bool alit;
     private bool alkk;
     private bool alll;

@@ -140,7 +140,7 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 if (this.savedAccount != string.Empty && this.accountComboBox.EditValue.ToString() != this.savedAccount)
                 {
-                    bool accountValid = this.comboLookup.IsValidAccount(this.accountComboBox.EditValue.ToString());
+                    bool accountValid = this.comboLookup.IsStatusPositiveAlt(this.accountComboBox.EditValue.ToString());
                     msg = string.Empty;
                     if (!accountValid)
                     {
@@ -155,7 +155,7 @@ public sealed partial class DetailEditForm : XtraForm
             else
             {
                 // A new document always has its account checked, whatever was chosen before.
-                bool accountValid = this.comboLookup.IsValidAccount(this.accountComboBox.EditValue.ToString());
+                bool accountValid = this.comboLookup.IsStatusPositiveAlt(this.accountComboBox.EditValue.ToString());
                 msg = string.Empty;
                 if (!accountValid)
                 {
@@ -632,7 +632,7 @@ public sealed partial class DetailEditForm : XtraForm
                 {
                     if (!this.batchMode)
                     {
-                        string periodWarning = this.comboLookup.GetPeriodWarning(docTime);
+                        string periodWarning = this.comboLookup.BuildYearWarning(docTime);
                         if (periodWarning != string.Empty)
                         {
                             msg += periodWarning;
@@ -764,7 +764,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             // A non-empty result means the saved document is locked for this date and type. The
             // save stops before anything is queued.
-            msg = this.comboLookup.CheckDocumentLocked(this.savedDocNo, docTime, this.documentType);
+            msg = this.comboLookup.FindEarlierRecord(this.savedDocNo, docTime, this.documentType);
             if (msg != string.Empty)
             {
                 message = msg;
@@ -1306,7 +1306,7 @@ public sealed partial class DetailEditForm : XtraForm
                 {
                     if (!this.batchMode)
                     {
-                        string periodWarning = this.comboLookup.GetPeriodWarning(docTime);
+                        string periodWarning = this.comboLookup.BuildYearWarning(docTime);
                         if (periodWarning != string.Empty)
                         {
                             msg += periodWarning;

@@ -313,7 +313,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         ReloadRecord();
         if (!skipLinks)
         {
-            comboLookup.LoadLinks(voucherKey, linkKey, true, ValueConverter.DefaultValue(), PermissionChecker.ChildSettings);
+            comboLookup.SaveHistory(voucherKey, linkKey, true, ValueConverter.DefaultValue(), PermissionChecker.ChildSettings);
         }
         if (header != null && header.Rows.Count > 0)
         {

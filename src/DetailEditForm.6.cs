@@ -208,7 +208,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
             // The item is recorded against the payment repository on both paths, new row or
             // existing row.
-            comboLookup.RecordItem(paymentRepository,itemCode);
+            comboLookup.FillRepositoryByQuery(paymentRepository,itemCode);
 
 		}else if(e.Column.FieldName.Equals("Remark")) {
 			try {
@@ -279,7 +279,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                         // Even after the user confirms, a non-empty message from CheckProfitChange
                         // rejects the change and resets the flag to "0". An empty message means
                         // the change is accepted and the flag becomes "EDIT".
-                        totalPriceMessage = comboLookup.CheckProfitChange(detailGridView.GetRowCellValue(e.RowHandle, "ItemCode").ToString());
+                        totalPriceMessage = comboLookup.GetWarningIfNegative(detailGridView.GetRowCellValue(e.RowHandle, "ItemCode").ToString());
 						if (totalPriceMessage != string.Empty) {
 							System.Windows.Forms.MessageBox.Show(totalPriceMessage, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             detailGridView.SetRowCellValue(e.RowHandle, "TDWJFlag","0");
@@ -321,7 +321,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
 				if (!suppressProfitPrompt) {
                     if (System.Windows.Forms.MessageBox.Show("您已修改了业主提成，确认要更改毛利润吗？", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
-                        ftProfitMessage = comboLookup.CheckProfitChange(detailGridView.GetRowCellValue(e.RowHandle, "ItemCode").ToString());
+                        ftProfitMessage = comboLookup.GetWarningIfNegative(detailGridView.GetRowCellValue(e.RowHandle, "ItemCode").ToString());
 						if (ftProfitMessage != string.Empty) {
 							System.Windows.Forms.MessageBox.Show(ftProfitMessage, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             detailGridView.SetRowCellValue(e.RowHandle, "TDWJFlag","0");
@@ -364,7 +364,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
 				if (!suppressProfitPrompt) {
                     if (System.Windows.Forms.MessageBox.Show("您已修改了业主提成，确认要更改毛利润吗？", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
-                        tdProfitMessage = comboLookup.CheckProfitChange(detailGridView.GetRowCellValue(e.RowHandle, "ItemCode").ToString());
+                        tdProfitMessage = comboLookup.GetWarningIfNegative(detailGridView.GetRowCellValue(e.RowHandle, "ItemCode").ToString());
 						if (tdProfitMessage != string.Empty) {
 							System.Windows.Forms.MessageBox.Show(tdProfitMessage, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             detailGridView.SetRowCellValue(e.RowHandle, "TDWJFlag","0");
@@ -404,7 +404,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
 				if (!suppressProfitPrompt) {
                     if (System.Windows.Forms.MessageBox.Show("您已修改了业主提成，确认要更改毛利润吗？", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
-                        cateProfitMessage = comboLookup.CheckProfitChange(detailGridView.GetRowCellValue(e.RowHandle, "ItemCode").ToString());
+                        cateProfitMessage = comboLookup.GetWarningIfNegative(detailGridView.GetRowCellValue(e.RowHandle, "ItemCode").ToString());
 						if (cateProfitMessage != string.Empty) {
 							System.Windows.Forms.MessageBox.Show(cateProfitMessage, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             detailGridView.SetRowCellValue(e.RowHandle, "TDWJFlag","0");
@@ -445,7 +445,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
 				if (!suppressProfitPrompt) {
                     if (System.Windows.Forms.MessageBox.Show("您已修改了业主提成，确认要更改毛利润吗？", AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes) {
-                        rateProfitMessage = comboLookup.CheckProfitChange(detailGridView.GetRowCellValue(e.RowHandle, "ItemCode").ToString());
+                        rateProfitMessage = comboLookup.GetWarningIfNegative(detailGridView.GetRowCellValue(e.RowHandle, "ItemCode").ToString());
 						if (rateProfitMessage != string.Empty) {
 							System.Windows.Forms.MessageBox.Show(rateProfitMessage, AppInfo.Title, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                             detailGridView.SetRowCellValue(e.RowHandle, "TDWJFlag","0");

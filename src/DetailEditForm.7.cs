@@ -446,7 +446,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 DiscardRecord(false);
             }
         }
-        comboLookup.WriteLog(documentId, userId, false, string.Empty, string.Empty);
+        comboLookup.SaveHistory(documentId, userId, false, string.Empty, string.Empty);
         ValueConverter.SetStatusText(UiHelper.LocalizedText16);
     }
 
@@ -465,7 +465,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             {
                 comboLookup.FillEdit(partnerCodeEdit, StringTable.Get(1114698946));
                 partnerCodeEdit.EditValue = picker.GetSelectedValue();
-                partnerNameEdit.EditValue = comboLookup.GetPartnerName(picker.GetSelectedValue());
+                partnerNameEdit.EditValue = comboLookup.GetDisplayName(picker.GetSelectedValue());
             }
             else
             {
@@ -479,7 +479,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             {
                 comboLookup.FillEdit(partnerCodeEdit, StringTable.Get(1114699693));
                 partnerCodeEdit.EditValue = dialog.GetSelectedValue();
-                partnerNameEdit.EditValue = comboLookup.GetPartnerName(dialog.GetSelectedValue());
+                partnerNameEdit.EditValue = comboLookup.GetDisplayName(dialog.GetSelectedValue());
             }
             else
             {
@@ -601,7 +601,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         }
         decimal advance = 0;
         string unused = string.Empty;
-        comboLookup.ReadPartnerDefaults(partnerNameEdit.Text, ref advance, ref captionSix, ref unused,
+        comboLookup.GetInvoiceInfo(partnerNameEdit.Text, ref advance, ref captionSix, ref unused,
             ref captionFour, ref unused);
         advanceEdit.EditValue = advance;
         RecalculateAmounts();
@@ -627,7 +627,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         string extra = string.Empty;
         int days = 0;
         decimal limit = 0;
-        comboLookup.ReadPartnerDetails(partnerCodeEdit.EditValue.ToString(), out filter, out memo, out partnerName, out priceLevel, out extra, out days, out limit, out groupCode, out balanceAmount, out salesCode, out areaCode);
+        comboLookup.ReadRecordDetails(partnerCodeEdit.EditValue.ToString(), out filter, out memo, out partnerName, out priceLevel, out extra, out days, out limit, out groupCode, out balanceAmount, out salesCode, out areaCode);
         partnerNameEdit.EditValue = partnerName;
         memoEdit.Text = memo;
         priceLevelEdit.EditValue = priceLevel;

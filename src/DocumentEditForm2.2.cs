@@ -118,7 +118,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // paymentCombo.EditValue must not be null here, since ToString is called on it.
                 if ((discountTypeText != string.Empty) && (paymentCombo.EditValue.ToString() != discountTypeText))
                 {
-                    bool valid = catalogService.avrl(paymentCombo.EditValue.ToString());
+                    bool valid = catalogService.IsStatusPositiveAlt(paymentCombo.EditValue.ToString());
 
                     message = string.Empty;
 
@@ -132,7 +132,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                bool valid = catalogService.avrl(paymentCombo.EditValue.ToString());
+                bool valid = catalogService.IsStatusPositiveAlt(paymentCombo.EditValue.ToString());
 
                 message = string.Empty;
 
@@ -460,7 +460,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isReloadPending)
                     {
-                        invoiceNo = catalogService.afko(entryDate);
+                        invoiceNo = catalogService.BuildYearWarning(entryDate);
                         if (invoiceNo != string.Empty)
                         {
                             message = message + invoiceNo;
@@ -575,7 +575,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             // is set.
             if (ValueConverter.aopc(entryRows))
             {
-                string changedInfo = catalogService.afkq(detailTable, entryDate);
+                string changedInfo = catalogService.FindEarlierAmount(detailTable, entryDate);
                 if (changedInfo != string.Empty)
                 {
                     message = changedInfo;
@@ -590,7 +590,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            message = catalogService.afko(documentNumber, entryDate, branchCode);
+            message = catalogService.FindEarlierRecord(documentNumber, entryDate, branchCode);
 
             if (message != string.Empty)
             {
@@ -1015,7 +1015,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isReloadPending)
                     {
-                        invoiceNo = catalogService.afko(entryDate);
+                        invoiceNo = catalogService.BuildYearWarning(entryDate);
 
                         if (invoiceNo != string.Empty)
                         {

@@ -146,7 +146,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			// value. An unchanged code is assumed to be already registered.
 			if (termsValue != string.Empty && termsCombo.EditValue.ToString() != termsValue) //bila kode cust diganti
 			{
-				bool registered = Calculator.avrl(termsCombo.EditValue.ToString());
+				bool registered = Calculator.IsStatusPositiveAlt(termsCombo.EditValue.ToString());
 				args = string.Empty;
 				if (!registered)
 				{
@@ -161,7 +161,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			// loaded with the bill.
 			if (FirstFilter != string.Empty && currencyText != FirstFilter)
 			{
-				bool registered = Calculator.avrj(FirstFilter);
+				bool registered = Calculator.IsStatusPositive(FirstFilter);
 				args = string.Empty;
 				if (!registered)
 				{
@@ -174,7 +174,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			if (SecondFilter != string.Empty && typeText != SecondFilter)
 			{
-				bool registered = Calculator.avrj(SecondFilter);
+				bool registered = Calculator.IsStatusPositive(SecondFilter);
 				args = string.Empty;
 				if (!registered)
 				{
@@ -187,7 +187,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			if (ThirdFilter != string.Empty && notesText != ThirdFilter)
 			{
-				bool registered = Calculator.avrj(ThirdFilter);
+				bool registered = Calculator.IsStatusPositive(ThirdFilter);
 				args = string.Empty;
 				if (!registered)
 				{
@@ -200,7 +200,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			if (FourthFilter != string.Empty && termsText != FourthFilter)
 			{
-				bool registered = Calculator.avrj(FourthFilter);
+				bool registered = Calculator.IsStatusPositive(FourthFilter);
 				args = string.Empty;
 				if (!registered)
 				{
@@ -225,7 +225,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		{
 			// A new bill always checks the customer code, and coupon codes only when they are
 			// filled.
-			bool customerRegistered = Calculator.avrl(termsCombo.EditValue.ToString());
+			bool customerRegistered = Calculator.IsStatusPositiveAlt(termsCombo.EditValue.ToString());
 			args = string.Empty;
 			if (!customerRegistered)
 			{
@@ -237,7 +237,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			if (FirstFilter != string.Empty)
 			{
-				bool firstRegistered = Calculator.avrj(FirstFilter);
+				bool firstRegistered = Calculator.IsStatusPositive(FirstFilter);
 				args = string.Empty;
 				if (!firstRegistered)
 				{
@@ -250,7 +250,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			if (SecondFilter != string.Empty)
 			{
-				bool secondRegistered = Calculator.avrj(SecondFilter);
+				bool secondRegistered = Calculator.IsStatusPositive(SecondFilter);
 				args = string.Empty;
 				if (!secondRegistered)
 				{
@@ -263,7 +263,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			if (ThirdFilter != string.Empty)
 			{
-				bool thirdRegistered = Calculator.avrj(ThirdFilter);
+				bool thirdRegistered = Calculator.IsStatusPositive(ThirdFilter);
 				args = string.Empty;
 				if (!thirdRegistered)
 				{
@@ -276,7 +276,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			}
 			if (FourthFilter != string.Empty)
 			{
-				bool fourthRegistered = Calculator.avrj(FourthFilter);
+				bool fourthRegistered = Calculator.IsStatusPositive(FourthFilter);
 				args = string.Empty;
 				if (!fourthRegistered)
 				{
@@ -501,7 +501,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
 				// afko may add an extra note for the bill date. It is appended only when
 				// non-empty.
-				string h = Calculator.afko(billDate);
+				string h = Calculator.BuildYearWarning(billDate);
 				if (h != string.Empty)
 				{
 					args = args + h;
@@ -856,7 +856,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 					NameText = billNo;
 					this.LoadDocument(billNo);
 					args = String.Format("BillNo : {0} Telah Sukses Disimpan ! ", billNo);
-					string h = Calculator.afko(billDate);
+					string h = Calculator.BuildYearWarning(billDate);
 					if (h != string.Empty)
 					{
 						args = args + h;

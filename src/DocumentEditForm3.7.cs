@@ -523,7 +523,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         }
 
         // These two calls run on every close that is not cancelled, whatever the mode or answer.
-        Calculator.afko(NameText, bindingKey, false, string.Empty, string.Empty);
+        Calculator.SaveHistory(NameText, bindingKey, false, string.Empty, string.Empty);
         ValueConverter.aope(UiHelper.arsr);
     }
 
@@ -540,7 +540,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void UpdateRateFromText(object sender, System.EventArgs e)
     {
-        amountTextBox.EditValue = Calculator.avrb(regionComboBox.Text);
+        amountTextBox.EditValue = Calculator.GetExchangeRate(regionComboBox.Text);
         RecalculateAmounts();
     }
 
@@ -565,7 +565,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         decimal amount;
         // Loading the customer fills region, notes, surcharge mode and branch, along with several
         // form fields passed by out.
-        Calculator.afko(customerLookUp.EditValue.ToString(), out branch, out notes, out region, out surchargeMode, out client, out count, out amount, out currentCaption, out basePrice, out pendingKey, out RoundingMode);
+        Calculator.ReadRecordDetails(customerLookUp.EditValue.ToString(), out branch, out notes, out region, out surchargeMode, out client, out count, out amount, out currentCaption, out basePrice, out pendingKey, out RoundingMode);
         regionComboBox.EditValue = region;
         notesMemo2.Text = notes;
         SurchargeModeCombo.EditValue = surchargeMode;
@@ -720,9 +720,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         LookupDialog dialog = new LookupDialog();
         if (dialog.aurc() == 1)
         {
-            Calculator.afko(customerLookUp, StringTable.ains(1114699693));
+            Calculator.SetupLookUpFiltered(customerLookUp, StringTable.ains(1114699693));
             customerLookUp.EditValue = dialog.hpf();
-            regionComboBox.EditValue = Calculator.afkt(dialog.hpf());
+            regionComboBox.EditValue = Calculator.GetFirstDisplayName(dialog.hpf());
             RevertFromSaved();
         }
         else

@@ -133,7 +133,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 	{
 		if (documentNumber.Trim().Equals(string.Empty))
 		{
-			documentNumber = Calculator.afkp(StringTable.ains(1114742951), StringTable.ains(1114655535));
+			documentNumber = Calculator.GetNextNumber(StringTable.ains(1114742951), StringTable.ains(1114655535));
 			that.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
 			that.ojd(StringTable.ains(1114655535), documentNumber);
 			that.ojd(StringTable.ains(1115433076), customerLookUp.EditValue);
@@ -231,7 +231,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		// The line is inserted, not updated, when the check on pub_no fails or the form is in new
 		// mode. Every field is then written, including three fixed values that the update branch
 		// leaves untouched.
-		if (!Calculator.avrn(pub_no) || loadMode == ValueConverter.EditMode.New)
+		if (!Calculator.HasRecordsFor(pub_no) || loadMode == ValueConverter.EditMode.New)
 		{
 			that.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
 			that.ojd(StringTable.ains(1114743482), pub_no);

@@ -317,7 +317,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 return;
             }
-            discountEdit2.EditValue = appData.GetDefaultDiscount(documentTypeCombo.Text);
+            discountEdit2.EditValue = appData.GetExchangeRate(documentTypeCombo.Text);
             ApplyDiscountToRows();
         }
         void RefreshSummary(object sender, EventArgs e)
@@ -340,7 +340,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // Loads the account picked in the customer box. It also refreshes the form fields
             // lastSearch, defaultPrice, barcode and attachmentName, which later pricing and
             // discount code depends on.
-            appData.Load(customerLookup.EditValue.ToString(), out vsCode, out vsMemo, out vsType, out vsChannel, out vsExtra,
+            appData.ReadRecordDetails(customerLookup.EditValue.ToString(), out vsCode, out vsMemo, out vsType, out vsChannel, out vsExtra,
                 out vnCount, out vdValue, out lastSearch, out defaultPrice, out barcode, out attachmentName);
             documentTypeCombo.EditValue = vsType;
             memoEdit.Text = vsMemo;
@@ -466,9 +466,9 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ItemPicker vfrm = new ItemPicker();
             if (vfrm.Run() == 1)
             {
-                appData.Load(customerLookup, StringTable.Get(1114698946));
+                appData.SetupLookUpFiltered(customerLookup, StringTable.Get(1114698946));
                 customerLookup.EditValue = vfrm.SelectedCode();
-                documentTypeCombo.EditValue = appData.GetTypeFor(vfrm.SelectedCode());
+                documentTypeCombo.EditValue = appData.GetFirstDisplayName(vfrm.SelectedCode());
                 return;
             }
             customerLookup.EditValue = string.Empty;

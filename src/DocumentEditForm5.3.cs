@@ -87,7 +87,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         }
         // The chosen type must be one the binder accepts. Its text is shown in the refusal
         // message.
-        bool typeValid = comboBinder.IsValidType(((object)((BaseEdit)typeCombo).EditValue).ToString());
+        bool typeValid = comboBinder.IsStatusPositiveAlt(((object)((BaseEdit)typeCombo).EditValue).ToString());
         text = string.Empty;
         if (!typeValid)
         {
@@ -365,7 +365,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             PostPayments(ref writer, barcodeText, StringTable.Get(1114927692), StringTable.Get(1114675130), voucherDate);
             // The journal receives advance minus exportValue as one amount. For example, 500 - 120
             // = 380.
-            documentWriter.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(((BaseEdit)nameEdit).EditValue), Convert.ToString(((BaseEdit)statusCombo).EditValue), Convert.ToDecimal(((BaseEdit)quantityEdit).EditValue), JournalWriter3.PurchaseType, defaultUnit, ref writer);
+            documentWriter.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(((BaseEdit)nameEdit).EditValue), Convert.ToString(((BaseEdit)statusCombo).EditValue), Convert.ToDecimal(((BaseEdit)quantityEdit).EditValue), JournalWriter3.SettingKeyFour, defaultUnit, ref writer);
             // The entry counter is reset after each journal post, so the next save starts from
             // zero.
             entryCounter = 0;
@@ -390,7 +390,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     {
                         // A date warning is appended to the success message only when the form is
                         // not closing.
-                        string notice = comboBinder.GetDateWarning(voucherDate);
+                        string notice = comboBinder.BuildYearWarning(voucherDate);
                         if (notice != string.Empty)
                         {
                             text = text + notice;
@@ -780,7 +780,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             PostPayments(ref writer, barcodeText, StringTable.Get(1114689329), StringTable.Get(1114675178), voucherDate);
             PostPayments(ref writer, barcodeText, StringTable.Get(1115338168), StringTable.Get(1114675130), voucherDate);
             PostPayments(ref writer, barcodeText, StringTable.Get(1114927692), StringTable.Get(1114675130), voucherDate);
-            documentWriter.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(((BaseEdit)nameEdit).EditValue), Convert.ToString(((BaseEdit)statusCombo).EditValue), Convert.ToDecimal(((BaseEdit)quantityEdit).EditValue), JournalWriter3.PurchaseType, defaultUnit, ref writer);
+            documentWriter.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref entryCounter, customText1, freight, StringTable.Get(1114675130), 0, customText2, cost, StringTable.Get(1114675178), 0, filterText, contactName, StringTable.Get(1114675130), 0, string.Empty, decimal.Zero, string.Empty, 0, customText3, advance - exportValue, StringTable.Get(1114675178), 0, customText4, balance, StringTable.Get(1114675178), 0, contactPhone, extraCharge, StringTable.Get(1114675178), 0, contactEmail, otherCharge, StringTable.Get(1114675178), 0, string.Empty, decimal.Zero, string.Empty, 0, deliveryAddress, cost, StringTable.Get(1114675130), 0, null, decimal.Zero, null, 0, docNo, StringTable.Get(1114674994), voucherDate, StringTable.Get(1114679482), barcodeText, Convert.ToString(((BaseEdit)nameEdit).EditValue), Convert.ToString(((BaseEdit)statusCombo).EditValue), Convert.ToDecimal(((BaseEdit)quantityEdit).EditValue), JournalWriter3.SettingKeyFour, defaultUnit, ref writer);
             entryCounter = 0;
             status = writer.Commit(out error);
             writer = null;
@@ -799,7 +799,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 {
                     if (!isClosing)
                     {
-                        string notice = comboBinder.GetDateWarning(voucherDate);
+                        string notice = comboBinder.BuildYearWarning(voucherDate);
                         if (notice != string.Empty)
                         {
                             text = text + notice;

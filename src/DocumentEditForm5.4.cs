@@ -669,7 +669,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
                 string lKunci = ValueConverter.awcr(DT.Rows[I][StringTable.ains(1115342924)]);
                 // Only rows the binder accepts for their key and code pair are added to the
                 // balance table.
-                if (comboBinder.avrf(lKunci, lKode))
+                if (comboBinder.HasDuplicateCode(lKunci, lKode))
                 {
                     DR = balanceTable.NewRow();
 

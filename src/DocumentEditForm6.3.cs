@@ -491,7 +491,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1114928486), ValueConverter.GetComputerName());
             // The fee is computed from the save time, partner, amount due and the rate tiers
             // collected above.
-            writer.AddValue(StringTable.Get(1114858985), this.feeCalculator.CalculateFee(saveTime, this.partnerEdit.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
+            writer.AddValue(StringTable.Get(1114858985), this.sessionState.CalculateFee(saveTime, this.partnerEdit.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
             writer.AddValue(StringTable.Get(1115149258), this.discountPercent.EditValue);
             writer.AddValue(StringTable.Get(1115149279), this.taxTypeEdit.EditValue);
             writer.AddValue(StringTable.Get(1114887335), this.actionBox.EditValue);
@@ -692,16 +692,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             // PostJournal advances entrySequence through ref. Each PostLine and PostEntry below
             // increments it first, so every line gets a distinct number.
-            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, this.documentType, ref writer);
+            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, this.documentType, ref writer);
             string subAccount = string.Empty;
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             // Both down payment variants debit the receivable account. The first variant credits
             // the customer account; the second credits the down payment account.
             if (this.downPayment > 0M)
@@ -718,7 +718,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
@@ -727,7 +727,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                 }
                 else if (this.lotNumber.Equals(StringTable.Get(1114674242)))
                 {
@@ -741,11 +741,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, string.Empty, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
                 }
             }
             // Nothing queued above reaches the database before this call. An early return after
@@ -1032,7 +1032,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1115417890), this.roundingAccount);
             if (!this.isAmending && !this.isBatchMode)
             {
-                writer.AddValue(StringTable.Get(1114858985), this.feeCalculator.CalculateFee(saveTime, this.partnerEdit.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
+                writer.AddValue(StringTable.Get(1114858985), this.sessionState.CalculateFee(saveTime, this.partnerEdit.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
             }
             writer.AddValue(StringTable.Get(1115149258), this.discountPercent.EditValue);
             writer.AddValue(StringTable.Get(1115149279), this.taxTypeEdit.EditValue);
@@ -1464,16 +1464,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             // Same journalWriter layout as the add path, so an edited document ends up with the same set
             // of lines a new one would get.
-            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, this.documentType, ref writer);
+            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, this.documentType, ref writer);
             string subAccount = string.Empty;
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.Source, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             if (this.downPayment > 0M)
             {
                 if (this.lotNumber.Equals(StringTable.Get(1114680445)))
@@ -1488,7 +1488,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
@@ -1497,7 +1497,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                 }
                 else if (this.lotNumber.Equals(StringTable.Get(1114674242)))
                 {
@@ -1511,11 +1511,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.Source, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                 }
             }
             // In this path the sequence is reset before Execute, because no further journalWriter lines

@@ -527,7 +527,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // inserted. Otherwise the row with that key is updated.
         if (aden.Trim().Equals(string.Empty))
         {
-            aden = appDataService.afkp(StringTable.ains(1114742951), StringTable.ains(1114655535));
+            aden = appDataService.GetNextNumber(StringTable.ains(1114742951), StringTable.ains(1114655535));
             batch.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
             batch.ojd(StringTable.ains(1114655535), aden);
             batch.ojd(StringTable.ains(1115433076), adja.EditValue);

@@ -891,7 +891,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private decimal extraValue2;
     private decimal extraValue3;
     private string feeAccount;
-    private string feeCalculator;
     private string feeCode;
     private int feeMode;
     private string groupCode;

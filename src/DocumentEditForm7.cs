@@ -768,7 +768,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private bool adyo;
     private bool adyt;
     private string amountAccount;
-    private string authorizationNote;
+    public string authorizationNote;
     private string authorizedUser;
     private string costAccount;
     private string creditAccount;

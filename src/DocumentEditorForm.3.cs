@@ -112,7 +112,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // loaded (defaultCode not empty) and the user changed it, so re-saving an unchanged
             // account never fails here.
             bool needsCheck = accessLevel != ValueConverter.EditMode.Edit || (defaultCode != string.Empty && accountCode != defaultCode);
-            if (needsCheck && !allocator.avrl(accountCode))
+            if (needsCheck && !allocator.IsStatusPositiveAlt(accountCode))
             {
                 strMsg = StringTable.ains(1115372171) + accountCode + StringTable.ains(1115372361);
                 MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -210,7 +210,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // and the save stops.
             if (ValueConverter.aopc(dtDetail))
             {
-                strMsg = allocator.afkp(changesTable, saveDate);
+                strMsg = allocator.FindLaterRecord(changesTable, saveDate);
                 if (strMsg != string.Empty)
                 {
                     resultMessage = strMsg;
@@ -224,7 +224,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
             // Every detail row is checked against the save date, and any message blocks the save.
             // This happens before the batch is built, so nothing is queued on failure.
-            strMsg = allocator.afkp(dtDetail, saveDate, StringTable.ains(1114680292));
+            strMsg = allocator.BuildRateMessageByType(dtDetail, saveDate, StringTable.ains(1114680292));
             if (strMsg != string.Empty)
             {
                 resultMessage = strMsg;
@@ -477,7 +477,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     {
                         // The period notice for the save date is appended to the success message
                         // only when it is shown and the audit is not suppressed.
-                        string notice = allocator.afko(saveDate);
+                        string notice = allocator.BuildYearWarning(saveDate);
                         if (notice != string.Empty)
                         {
                             strMsg += notice;
@@ -575,7 +575,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
             if (ValueConverter.aopc(dtDetail))
             {
-                strMsg = allocator.afkp(changesTable, saveDate);
+                strMsg = allocator.FindLaterRecord(changesTable, saveDate);
                 if (strMsg != string.Empty)
                 {
                     resultMessage = strMsg;
@@ -587,7 +587,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            strMsg = allocator.afkp(dtDetail, saveDate, StringTable.ains(1114680292));
+            strMsg = allocator.BuildRateMessageByType(dtDetail, saveDate, StringTable.ains(1114680292));
             if (strMsg != string.Empty)
             {
                 resultMessage = strMsg;
@@ -1013,7 +1013,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!auditSuppressed)
                     {
-                        string notice = allocator.afko(saveDate);
+                        string notice = allocator.BuildYearWarning(saveDate);
                         if (notice != string.Empty)
                         {
                             strMsg += notice;

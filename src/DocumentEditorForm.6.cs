@@ -184,7 +184,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 this.entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1115379596), num17);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnHargaBeliAverage", num18);
             }
-            this.allocator.afko(this.lookupCombo, str15);
+            this.allocator.FillRepositoryByQuery(this.lookupCombo, str15);
         }
         else if (e.Column.FieldName.Equals("gridColumnSn"))
         {
@@ -465,7 +465,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
             }
             // Reached after No, or directly in modes other than Edit and New.
-            this.allocator.afko(this.documentId, this.finalizeKey, false, string.Empty, string.Empty);
+            this.allocator.SaveHistory(this.documentId, this.finalizeKey, false, string.Empty, string.Empty);
             ValueConverter.aope(UiHelper.arsr);
         }
     }
@@ -485,9 +485,9 @@ public sealed partial class DocumentEditorForm : XtraForm
                 ItemPicker picker = new ItemPicker();
                 if (picker.awdn() == 1)
                 {
-                    this.allocator.afko(this.accountLookUp, "isi");
+                    this.allocator.SetupLookUpFiltered(this.accountLookUp, "isi");
                     this.accountLookUp.EditValue = picker.apau();
-                    this.typeCombo.EditValue = this.allocator.afkt(picker.apau());
+                    this.typeCombo.EditValue = this.allocator.GetFirstDisplayName(picker.apau());
                 }
                 else
                 {
@@ -558,7 +558,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             string warehouseCodep = this.typeCombo.Text;
             decimal estimatedStockp = 0M;
             string avelucodep = string.Empty;
-            this.allocator.afko(warehouseCodep, ref estimatedStockp, ref this.memoSix, ref avelucodep, ref this.departmentFilter, ref avelucodep);
+            this.allocator.GetInvoiceInfo(warehouseCodep, ref estimatedStockp, ref this.memoSix, ref avelucodep, ref this.departmentFilter, ref avelucodep);
             this.amountEdit.EditValue = estimatedStockp;
             this.RecalculateAmounts();
         }
@@ -584,7 +584,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         int num5 = 0;
         decimal num6 = 0M;
         // EditValue.ToString() throws if the lookup holds null.
-        this.allocator.afko(this.accountLookUp.EditValue.ToString(), out str2, out customerCodep, out warehouseCodep, out employeeidp, out str5, out num5, out num6, out this.pricingMode, out this.defaultPrice, out this.customerGroup, out this.currencyCode);
+        this.allocator.ReadRecordDetails(this.accountLookUp.EditValue.ToString(), out str2, out customerCodep, out warehouseCodep, out employeeidp, out str5, out num5, out num6, out this.pricingMode, out this.defaultPrice, out this.customerGroup, out this.currencyCode);
         this.typeCombo.EditValue = warehouseCodep;
         this.customerText.Text = customerCodep;
         this.directionEdit.EditValue = employeeidp;

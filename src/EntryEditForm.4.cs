@@ -235,7 +235,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			}
 		}
 		// Runs on every close that gets past the prompts above.
-		appData.afko(documentNo, saveScript, false, string.Empty, string.Empty);
+		appData.SaveHistory(documentNo, saveScript, false, string.Empty, string.Empty);
 		ValueConverter.aope(UiHelper.arsr);
 	}
 	/// <summary>
@@ -254,9 +254,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		LookupDialog _lookupDialog = new LookupDialog();
 		if (_lookupDialog.aurc() == 1)
 		{
-			appData.afko(customerLookup, StringTable.ains(1114699693));
+			appData.SetupLookUpFiltered(customerLookup, StringTable.ains(1114699693));
 			customerLookup.EditValue = _lookupDialog.hpf();
-			statusEdit.EditValue = appData.afkt(_lookupDialog.hpf());
+			statusEdit.EditValue = appData.GetFirstDisplayName(_lookupDialog.hpf());
 			return;
 		}
 		// When the dialog does not return 1, the selection is cleared instead of keeping the old
@@ -285,7 +285,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		if (!AppSettings.aoly) { return; }
 		decimal _amount = 0;
 		string _text = string.Empty;
-		appData.afko(statusEdit.Text, ref _amount, ref branchCode, ref _text, ref _text, ref _text);
+		appData.GetInvoiceInfo(statusEdit.Text, ref _amount, ref branchCode, ref _text, ref _text, ref _text);
 		amountEdit.EditValue = _amount;
 		RecalculateAmounts();
 	}
@@ -310,7 +310,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		string _extra = string.Empty;
 		int _count = 0;
 		decimal _amount = 0;
-		appData.afko(((object)customerLookup.EditValue).ToString(), out _name, out _note, out _status, out _discountType, out _extra, out _count, out _amount, out adjustmentMode, out baseAmount, out lastDocument, out batchNumber);
+		appData.ReadRecordDetails(((object)customerLookup.EditValue).ToString(), out _name, out _note, out _status, out _discountType, out _extra, out _count, out _amount, out adjustmentMode, out baseAmount, out lastDocument, out batchNumber);
 		statusEdit.EditValue = _status;
 		notesMemo.Text = _note;
 		discountTypeEdit.EditValue = _discountType;

@@ -106,7 +106,7 @@ public sealed partial class EntryEditForm : XtraForm
                 // check fires on every later edit.
                 if ((this.lastPartyId != string.Empty) && (this.categoryComboBox.EditValue.ToString() != this.lastPartyId))
                 {
-                    bool partyActive = this.appData.avrl(this.categoryComboBox.EditValue.ToString());
+                    bool partyActive = this.appData.IsStatusPositiveAlt(this.categoryComboBox.EditValue.ToString());
                     message = string.Empty;
                     if (!partyActive)
                     {
@@ -118,7 +118,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             else
             {
-                bool partyActive = this.appData.avrl(this.categoryComboBox.EditValue.ToString());
+                bool partyActive = this.appData.IsStatusPositiveAlt(this.categoryComboBox.EditValue.ToString());
                 message = string.Empty;
                 if (!partyActive)
                 {
@@ -201,7 +201,7 @@ public sealed partial class EntryEditForm : XtraForm
             // non-empty message stops the save.
             if (ValueConverter.aopc(table))
             {
-                string periodMessage = this.appData.afko(this.detailTable, postingDate);
+                string periodMessage = this.appData.FindLaterDate(this.detailTable, postingDate);
                 if (periodMessage != string.Empty)
                 {
                     message = periodMessage;
@@ -215,7 +215,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             // A non-empty message from this table check stops the save. On the closing path that
             // message is returned only through resultMessage.
-            message = this.appData.afkp(table, postingDate, StringTable.ains(1114680248));
+            message = this.appData.BuildRateMessageByType(table, postingDate, StringTable.ains(1114680248));
             if (message != string.Empty)
             {
                 resultMessage = message;
@@ -424,7 +424,7 @@ public sealed partial class EntryEditForm : XtraForm
                 {
                     if (!this.isClosing)
                     {
-                        string warning = this.appData.afko(postingDate);
+                        string warning = this.appData.BuildYearWarning(postingDate);
                         if (warning != string.Empty)
                         {
                             message = message + warning;
@@ -519,7 +519,7 @@ public sealed partial class EntryEditForm : XtraForm
             postingDate = new DateTime(this.dateEdit.DateTime.Year, this.dateEdit.DateTime.Month, this.dateEdit.DateTime.Day, this.dateEdit.DateTime.Hour, this.dateEdit.DateTime.Minute, this.dateEdit.DateTime.Second);
             if (ValueConverter.aopc(table))
             {
-                string periodMessage = this.appData.afko(this.detailTable, postingDate);
+                string periodMessage = this.appData.FindLaterDate(this.detailTable, postingDate);
                 if (periodMessage != string.Empty)
                 {
                     message = periodMessage;
@@ -531,7 +531,7 @@ public sealed partial class EntryEditForm : XtraForm
                     return result;
                 }
             }
-            message = this.appData.afkp(table, postingDate, StringTable.ains(1114680248));
+            message = this.appData.BuildRateMessageByType(table, postingDate, StringTable.ains(1114680248));
             if (message != string.Empty)
             {
                 resultMessage = message;
@@ -911,7 +911,7 @@ public sealed partial class EntryEditForm : XtraForm
                 {
                     if (!this.isClosing)
                     {
-                        string warning = this.appData.afko(postingDate);
+                        string warning = this.appData.BuildYearWarning(postingDate);
                         if (warning != string.Empty)
                         {
                             message = message + warning;

@@ -118,7 +118,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // unchanged method is not looked up.
                 if (previousMethod != string.Empty && methodEdit.EditValue.ToString() != previousMethod)
                 {
-                    bool isValid = dataService.IsMethodValid(methodEdit.EditValue.ToString());
+                    bool isValid = dataService.IsStatusPositiveAlt(methodEdit.EditValue.ToString());
                     st = string.Empty;
                     if (!isValid)
                     {
@@ -131,7 +131,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // The linked reference is looked up again only when it changed since it was saved.
                 if (linkedReference != string.Empty && savedLinkedReference != linkedReference)
                 {
-                    bool isValid = dataService.IsLinkValid(linkedReference);
+                    bool isValid = dataService.IsStatusPositive(linkedReference);
                     st = string.Empty;
                     if (!isValid)
                     {
@@ -145,7 +145,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // A new entry always has its method checked, and its linked reference is checked
                 // whenever one is set.
-                bool isValid = dataService.IsMethodValid(methodEdit.EditValue.ToString());
+                bool isValid = dataService.IsStatusPositiveAlt(methodEdit.EditValue.ToString());
                 st = string.Empty;
                 if (!isValid)
                 {
@@ -156,7 +156,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
                 if (linkedReference != string.Empty)
                 {
-                    bool isLinkValid = dataService.IsLinkValid(linkedReference);
+                    bool isLinkValid = dataService.IsStatusPositive(linkedReference);
                     st = string.Empty;
                     if (!isLinkValid)
                     {
@@ -245,7 +245,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // Validate the limits of the account.
         if (!silentMode)
         {
-            decimal dcMaxAmount = dataService.GetLimit(accountEdit.EditValue.ToString());
+            decimal dcMaxAmount = dataService.GetAmountByCode(accountEdit.EditValue.ToString());
 
             // A limit of zero means no limit is set for the account, so only a non-zero limit can
             // block the save.
@@ -340,7 +340,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // Allocation dates are checked only when the grid has posted rows.
             if (ValueConverter.HasPostedRows(dtItems))
             {
-                st = dataService.CheckAllocations(allocationTable, entryDate);
+                st = dataService.FindGreaterDateRecord(allocationTable, entryDate);
                 if (st != string.Empty)
                 {
                     ErrorMessage = st;
@@ -667,18 +667,18 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 deductionContraAccount, deduction, string.Empty, 0,
                 reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter,
                 Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue),
-                JournalWriter3.DefaultBook, ref NewEntryLogger);
+                JournalWriter3.SettingKeyTwo, ref NewEntryLogger);
 
             string linkNote = string.Empty;
             entrySequence++;
-            journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
             entrySequence++;
             // The four payout tiers are summed and posted in full to the payout account, and the
             // same total goes on the opposite side to the contra account. For example, tiers of
             // 10, 20, 0 and 5 post 35 on each side.
-            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
             entrySequence++;
-            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
 
             // The margin is posted as an equal debit and credit pair. The remarks value decides
             // whether the credit goes to revisionCode or internalNotes.
@@ -696,7 +696,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         linkNote = primaryLinkNote;
                     }
                     entrySequence++;
-                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref NewEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, linkNote, ref NewEntryLogger);
 
                     debit = decimal.Zero;
                     credit = minimumMargin;
@@ -706,7 +706,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         linkNote = primaryLinkNote;
                     }
                     entrySequence++;
-                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, revisionCode, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref NewEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, revisionCode, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, linkNote, ref NewEntryLogger);
                 }
                 else if (remarks.Equals(StringTable.Get(1114674242)))
                 {
@@ -718,12 +718,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         linkNote = secondaryLinkNote;
                     }
                     entrySequence++;
-                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref NewEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, linkNote, ref NewEntryLogger);
 
                     debit = decimal.Zero;
                     credit = minimumMargin;
                     entrySequence++;
-                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, internalNotes, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref NewEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, internalNotes, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
                 }
             }
 
@@ -765,7 +765,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     {
                         // The period note is appended to the success message only for interactive
                         // saves that show it.
-                        string periodNote = dataService.CheckPeriod(entryDate);
+                        string periodNote = dataService.BuildYearWarning(entryDate);
                         if (periodNote != string.Empty)
                         {
                             st += periodNote;
@@ -855,7 +855,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // With posted rows, an edited date must pass both the earlier-rows check and the
                 // allocation check.
-                st = dataService.CheckPreviousRows(previousRows, entryDate);
+                st = dataService.FindEarlierAmount(previousRows, entryDate);
                 if (st != string.Empty)
                 {
                     ErrorMessage = st;
@@ -866,7 +866,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     return inRecordsAffected;
                 }
 
-                st = dataService.CheckAllocations(allocationTable, entryDate);
+                st = dataService.FindGreaterDateRecord(allocationTable, entryDate);
                 if (st != string.Empty)
                 {
                     ErrorMessage = st;
@@ -880,7 +880,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             // The period check runs against the stored reference and the new date, and a non-empty
             // message blocks the edit.
-            st = dataService.CheckPeriod(accountCode, entryDate, documentName);
+            st = dataService.FindEarlierRecord(accountCode, entryDate, documentName);
             if (st != string.Empty)
             {
                 ErrorMessage = st;
@@ -1511,15 +1511,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 deductionContraAccount, deduction, string.Empty, 0,
                 reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter,
                 Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue),
-                JournalWriter3.DefaultBook, ref EditEntryLogger);
+                JournalWriter3.SettingKeyTwo, ref EditEntryLogger);
 
             string linkNote = string.Empty;
             entrySequence++;
-            journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
             entrySequence++;
-            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
             entrySequence++;
-            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
 
             if (minimumMargin > decimal.Zero)
             {
@@ -1530,12 +1530,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     entrySequence++;
                     // On the edit path no link note is attached for this remarks value, whereas
                     // the new-entry path attaches primaryLinkNote when the account is linked.
-                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
 
                     debit = decimal.Zero;
                     credit = minimumMargin;
                     entrySequence++;
-                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, revisionCode, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, revisionCode, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
                 }
                 else if (remarks.Equals(StringTable.Get(1114674242)))
                 {
@@ -1547,12 +1547,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         linkNote = secondaryLinkNote;
                     }
                     entrySequence++;
-                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, linkNote, ref EditEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, linkNote, ref EditEntryLogger);
 
                     debit = decimal.Zero;
                     credit = minimumMargin;
                     entrySequence++;
-                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, internalNotes, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultBook, string.Empty, ref EditEntryLogger);
+                    journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, internalNotes, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
                 }
             }
 
@@ -1590,7 +1590,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!silentMode)
                     {
-                        string periodNote = dataService.CheckPeriod(entryDate);
+                        string periodNote = dataService.BuildYearWarning(entryDate);
                         if (periodNote != string.Empty)
                         {
                             st += periodNote;

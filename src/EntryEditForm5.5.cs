@@ -31,7 +31,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // document code and the child permission settings.
         if (!isEmbedded)
         {
-            dataService.afko(code, documentCode, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            dataService.SaveHistory(code, documentCode, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
         }
 
         // When the header query returns no rows, the form stays at the defaults set above and

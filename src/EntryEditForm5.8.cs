@@ -160,7 +160,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 aeky.ybh(unit, ref price, ref quantity);
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    dataService.afko(aenc.EditValue.ToString(), itemCode, out discountType, out discountRate, out discount, out surcharge, out adjustment);
+                    dataService.GetFeeDetails(aenc.EditValue.ToString(), itemCode, out discountType, out discountRate, out discount, out surcharge, out adjustment);
                     // For this discount type the looked-up rate goes to the fee editor and is then
                     // zeroed, so it is not also applied as a line discount.
                     if (discountType.Equals(StringTable.ains(1114840527)))
@@ -220,7 +220,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     // This second discount lookup runs after the price is final, because it takes
                     // the price as input and can overwrite the discount values found above.
-                    dataService.afko(itemCode, operatorName, unit, ComposeOrderDate(), price, ref discountRate, ref discount, ref surcharge, ref adjustment, string.Empty);
+                    dataService.ApplyRateRules(itemCode, operatorName, unit, ComposeOrderDate(), price, ref discountRate, ref discount, ref surcharge, ref adjustment, string.Empty);
                 }
                 // Row number is one past the value taken from the table; it is also used below to
                 // select the new row in the grid.
@@ -250,7 +250,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                             // price is at or below cost. The line is still added either way.
                             priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, price, discountRate, discount, surcharge, adjustment);
                             costPrice = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
-                            priceWarning = dataService.afko(priceBeforeTax, costPrice, false);
+                            priceWarning = dataService.GetThresholdMessage(priceBeforeTax, costPrice, false);
                             if (priceWarning != null && priceWarning != string.Empty)
                             {
                                 MessageBox.Show(priceWarning, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -429,7 +429,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // the reprint permission before printing goes ahead.
         if (AppSettings.aokt == StringTable.ains(1114853376) || AppSettings.aokt == StringTable.ains(1114853426))
         {
-            if (dataService.avrc(referenceEdit.Text) > 0 && AppSettings.aolb)
+            if (dataService.GetRecordCount(referenceEdit.Text) > 0 && AppSettings.aolb)
             {
                 if (MessageBox.Show(StringTable.ains(1115474245) + referenceEdit.Text + StringTable.ains(1115446432), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Hand) == DialogResult.Yes)
                 {
@@ -449,7 +449,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             builder.aufp();
             builder.Start();
             NoOpHelper.aayf(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446773), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, reason);
-            dataService.avrd(documentCode);
+            dataService.UpdateRecord(documentCode);
         }
         else
         {
@@ -458,7 +458,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 ReportExporter3 exporter = new ReportExporter3();
                 exporter.ExportReport(documentCode);
                 NoOpHelper.aayf(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446665), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, reason);
-                dataService.avrd(documentCode);
+                dataService.UpdateRecord(documentCode);
             }
             else
             {
@@ -486,7 +486,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         string info;
         rate = default(decimal);
         info = string.Empty;
-        dataService.afko(categoryCombo.Text, ref rate, ref unitCode, ref info, ref customerName, ref info);
+        dataService.GetInvoiceInfo(categoryCombo.Text, ref rate, ref unitCode, ref info, ref customerName, ref info);
         aems.EditValue = rate;
         RecalculateLines();
     }
@@ -514,7 +514,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         decimal limit;
         limit = default(decimal);
         note = string.Empty;
-        dataService.afko(aenc.EditValue.ToString(), out accountId, out accountName, out category, out pricingType, out contact, out termDays, out limit, out rateMode, out rateValue, out note, out operatorName, out currencyCode, out aekz);
+        dataService.ReadRecordDetails(aenc.EditValue.ToString(), out accountId, out accountName, out category, out pricingType, out contact, out termDays, out limit, out rateMode, out rateValue, out note, out operatorName, out currencyCode, out aekz);
         categoryCombo.EditValue = category;
         aepe.EditValue = pricingType;
         // The pricing-type handler is called directly when the editor already holds the new value,
@@ -527,7 +527,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             aeoa.EditValue = contact;
         }
-        leadDays = dataService.avri(aenc.EditValue.ToString());
+        leadDays = dataService.GetCountByCode(aenc.EditValue.ToString());
         // A lead time of 0 means none is set, so the default number of days from settings is used
         // instead.
         if (leadDays.Equals(0))

@@ -499,7 +499,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 					insertWriter.SetValue(StringTable.Get(1114679984), null);
 				}
 				insertWriter.SetValue(StringTable.Get(1114679959), branchEdit.EditValue);
-				insertWriter.SetValue(StringTable.Get(1114679940), JournalWriter3.CurrentUser);
+				insertWriter.SetValue(StringTable.Get(1114679940), JournalWriter3.SettingKeyFive);
 				// Only the command is queued here. Nothing reaches the database until Execute runs
 				// after the loop.
 				insertWriter.AddCommand();
@@ -512,7 +512,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 			insertWriter = null;
 			if (result == 0)
 			{
-				NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Voucher, JournalWriter3.CurrentUser, StringTable.Get(1114642111), code, code, code, NoOpHelper.AuditSource.Insert, PermissionChecker.UserName, AppSettings.CompanyCode, ValueConverter.GetMachineName(), AppSettings.BranchCode, DateTime.Now, AppInfo.AppName, Application.ProductVersion, authorizationNote);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Voucher, JournalWriter3.SettingKeyFive, StringTable.Get(1114642111), code, code, code, NoOpHelper.AuditSource.Insert, PermissionChecker.UserName, AppSettings.CompanyCode, ValueConverter.GetMachineName(), AppSettings.BranchCode, DateTime.Now, AppInfo.AppName, Application.ProductVersion, authorizationNote);
 				currentCode = code;
 				// Reloads from the database so the grid shows the stored ids and every row state
 				// is reset. Because LoadEntry calls UpdateTotals, editMode is set to Saved only
@@ -639,7 +639,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 						{
 							writer.SetValue(StringTable.Get(1114679984), null);
 						}
-						writer.SetValue(StringTable.Get(1114679940), JournalWriter3.CurrentUser);
+						writer.SetValue(StringTable.Get(1114679940), JournalWriter3.SettingKeyFive);
 						writer.AddCondition(StringTable.Get(1114679833), StringTable.Get(1114673589), rowId, string.Empty);
 						writer.AddCommand();
 					}
@@ -672,7 +672,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 							writer.SetValue(StringTable.Get(1114679984), null);
 						}
 						writer.SetValue(StringTable.Get(1114679959), branchEdit.EditValue);
-						writer.SetValue(StringTable.Get(1114679940), JournalWriter3.CurrentUser);
+						writer.SetValue(StringTable.Get(1114679940), JournalWriter3.SettingKeyFive);
 						writer.AddCommand();
 					}
 					progress++;
@@ -911,7 +911,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 			ValueConverter.SetProgress(60);
 			if (writer.Execute(out error) == 0)
 			{
-				NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Voucher, JournalWriter3.CurrentUser, StringTable.Get(1114641557), string.Empty, code, string.Empty, NoOpHelper.AuditSource.Delete, PermissionChecker.UserName, AppSettings.CompanyCode, ValueConverter.GetMachineName(), AppSettings.BranchCode, DateTime.Now, AppInfo.AppName, Application.ProductVersion, authorizationNote);
+				NoOpHelper.WriteAudit(NoOpHelper.AuditAction3.Voucher, JournalWriter3.SettingKeyFive, StringTable.Get(1114641557), string.Empty, code, string.Empty, NoOpHelper.AuditSource.Delete, PermissionChecker.UserName, AppSettings.CompanyCode, ValueConverter.GetMachineName(), AppSettings.BranchCode, DateTime.Now, AppInfo.AppName, Application.ProductVersion, authorizationNote);
 				RefreshListForms();
 				if (codeEdit.Text.Trim().ToUpper() != StringTable.Get(1114698587))
 				{

@@ -224,7 +224,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
         // save, and message carries it for code-driven callers.
         if (ValueConverter.HasStockItems(entries))
         {
-            text = auditTrail.CheckStock(detailTable, transferDate);
+            text = auditTrail.FindEarlierAmount(detailTable, transferDate);
             if (text != string.Empty)
             {
                 message = text;
@@ -360,7 +360,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
             {
                 if (!isOpenedByCode)
                 {
-                    string periodWarning = auditTrail.GetPeriodWarning(transferDate);
+                    string periodWarning = auditTrail.BuildYearWarning(transferDate);
                     if (periodWarning != string.Empty)
                     {
                         text += periodWarning;
@@ -467,10 +467,10 @@ public sealed partial class EntryEditorForm2 : XtraForm
         // existing transfer can affect later movements.
         if (ValueConverter.HasStockItems(entries))
         {
-            text = auditTrail.CheckStock(detailTable, transferDate);
+            text = auditTrail.FindEarlierAmount(detailTable, transferDate);
             if (text == string.Empty)
             {
-                text = auditTrail.CheckStockAfter(detailTable, transferDate);
+                text = auditTrail.FindGreaterDateRecord(detailTable, transferDate);
             }
             if (text != string.Empty)
             {
@@ -485,7 +485,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
 
         // A locked period blocks the save. The period warning further down only informs the user
         // and does not stop it.
-        text = auditTrail.CheckLockedPeriod(currentCode, transferDate, documentType);
+        text = auditTrail.FindEarlierRecord(currentCode, transferDate, documentType);
         if (text != string.Empty)
         {
             message = text;
@@ -498,7 +498,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
 
         if (!isOpenedByCode)
         {
-            string periodWarning = auditTrail.GetPeriodWarning(transferDate);
+            string periodWarning = auditTrail.BuildYearWarning(transferDate);
             if (periodWarning != string.Empty)
             {
                 ShowSaveWarning(periodWarning);
@@ -835,7 +835,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
             {
                 if (!isOpenedByCode)
                 {
-                    string periodWarning = auditTrail.GetPeriodWarning(transferDate);
+                    string periodWarning = auditTrail.BuildYearWarning(transferDate);
                     if (periodWarning != string.Empty)
                     {
                         text += periodWarning;

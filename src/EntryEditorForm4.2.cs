@@ -126,7 +126,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             {
                 if (paymentMode != string.Empty && categoryComboEdit.EditValue.ToString() != paymentMode)
                 {
-                    bool allowed = comboBinder.avrl(categoryComboEdit.EditValue.ToString());
+                    bool allowed = comboBinder.IsStatusPositiveAlt(categoryComboEdit.EditValue.ToString());
                     mSg = string.Empty;
                     if (!allowed)
                     {
@@ -138,7 +138,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                bool allowed = comboBinder.avrl(categoryComboEdit.EditValue.ToString());
+                bool allowed = comboBinder.IsStatusPositiveAlt(categoryComboEdit.EditValue.ToString());
                 mSg = string.Empty;
                 if (!allowed)
                 {
@@ -369,7 +369,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isSilent)
                     {
-                        string periodNote = comboBinder.afko(entryDate);
+                        string periodNote = comboBinder.BuildYearWarning(entryDate);
                         if (periodNote != string.Empty)
                         {
                             mSg += periodNote;
@@ -470,7 +470,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
             // A non-empty text here stops the save. It is shown only when showMessage is true but
             // is always returned through message.
-            mSg = comboBinder.afko(documentNumber, entryDate, currentMode);
+            mSg = comboBinder.FindEarlierRecord(documentNumber, entryDate, currentMode);
             if (mSg != string.Empty)
             {
                 message = mSg;
@@ -830,7 +830,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isSilent)
                     {
-                        string periodNote = comboBinder.afko(entryDate);
+                        string periodNote = comboBinder.BuildYearWarning(entryDate);
                         if (periodNote != string.Empty)
                         {
                             mSg += periodNote;

@@ -466,7 +466,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     dataWriter.SetValue(StringTable.Get(1114866471), rates[0, 0]);
                     // The stored value is derived from the base price and the tier-1 base-unit
                     // rate, matching what the tier-1 base-unit price record receives below.
-                    dataWriter.SetValue(StringTable.Get(1114920108), amountValidator.ApplyRate(prices[0], rates[0, 0]));
+                    dataWriter.SetValue(StringTable.Get(1114920108), amountValidator.CalculatePercentChange(prices[0], rates[0, 0]));
                     dataWriter.SetValue(StringTable.Get(1114878667), StringTable.Get(1114675194));
                     dataWriter.SetValue(StringTable.Get(1114769756), shopCode);
                     dataWriter.SetValue(StringTable.Get(1114920287), customFieldOne);
@@ -573,7 +573,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         dataWriter.SetValue(StringTable.Get(1114775133), priceType + 1);
                                         dataWriter.SetValue(StringTable.Get(1114663403), SaveDescription(units[level]));
                                         dataWriter.SetValue(StringTable.Get(1114737381), rates[priceType, level]);
-                                        dataWriter.SetValue(StringTable.Get(1114785724), amountValidator.ApplyRate(prices[level], rates[priceType, level]));
+                                        dataWriter.SetValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(prices[level], rates[priceType, level]));
                                         dataWriter.SetValue(StringTable.Get(1114785709), DateTime.Now);
                                         try
                                         {

@@ -671,7 +671,7 @@ public sealed partial class ExcelImportForm : XtraForm
                     dataWriter.AddValue(StringTable.Get(1114866471), b1Amt1);
                     // This derived value is always computed from price1 and the first tier amount
                     // of barcode 1. The same pair is written again on the first tier row.
-                    dataWriter.AddValue(StringTable.Get(1114920108), amountValidator.Calculate(price1, b1Amt1));
+                    dataWriter.AddValue(StringTable.Get(1114920108), amountValidator.CalculatePercentChange(price1, b1Amt1));
                     dataWriter.AddValue(StringTable.Get(1114878667), StringTable.Get(1114675194));
                     dataWriter.AddValue(StringTable.Get(1114769756), unitid);
                     dataWriter.AddValue(StringTable.Get(1114920287), customFieldOne);
@@ -915,7 +915,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     // The derived amount pairs the barcode's own price
                                                     // with the tier amount. For barcode 1, tier 1, that
                                                     // is Calculate(price1, b1Amt1).
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price1, b1Amt1));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price1, b1Amt1));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -948,7 +948,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b1Qty2);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode1));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b1Amt2);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price1, b1Amt2));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price1, b1Amt2));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -979,7 +979,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b1Qty3);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode1));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b1Amt3);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price1, b1Amt3));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price1, b1Amt3));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1010,7 +1010,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b1Qty4);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode1));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b1Amt4);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price1, b1Amt4));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price1, b1Amt4));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1053,7 +1053,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b2Qty1);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode2));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b2Amt1);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price2, b2Amt1));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price2, b2Amt1));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1084,7 +1084,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b2Qty2);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode2));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b2Amt2);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price2, b2Amt2));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price2, b2Amt2));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1115,7 +1115,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b2Qty3);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode2));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b2Amt3);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price2, b2Amt3));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price2, b2Amt3));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1146,7 +1146,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b2Qty4);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode2));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b2Amt4);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price2, b2Amt4));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price2, b2Amt4));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1188,7 +1188,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b3Qty1);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode3));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b3Amt1);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price3, b3Amt1));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price3, b3Amt1));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1219,7 +1219,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b3Qty2);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode3));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b3Amt2);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price3, b3Amt2));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price3, b3Amt2));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1250,7 +1250,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b3Qty3);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode3));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b3Amt3);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price3, b3Amt3));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price3, b3Amt3));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1281,7 +1281,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b3Qty4);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode3));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b3Amt4);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price3, b3Amt4));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price3, b3Amt4));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1323,7 +1323,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b4Qty1);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode4));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b4Amt1);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price4, b4Amt1));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price4, b4Amt1));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1354,7 +1354,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b4Qty2);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode4));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b4Amt2);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price4, b4Amt2));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price4, b4Amt2));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1385,7 +1385,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b4Qty3);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode4));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b4Amt3);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price4, b4Amt3));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price4, b4Amt3));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try
@@ -1416,7 +1416,7 @@ public sealed partial class ExcelImportForm : XtraForm
                                                     dataWriter.AddValue(StringTable.Get(1114775113), b4Qty4);
                                                     dataWriter.AddValue(StringTable.Get(1114663403), SaveDescription(barcode4));
                                                     dataWriter.AddValue(StringTable.Get(1114737381), b4Amt4);
-                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.Calculate(price4, b4Amt4));
+                                                    dataWriter.AddValue(StringTable.Get(1114785724), amountValidator.CalculatePercentChange(price4, b4Amt4));
                                                     dataWriter.AddValue(StringTable.Get(1114785709), DateTime.Now);
 
                                                     try

@@ -626,7 +626,7 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
         if (kind.Equals(StringTable.Get(1114674242)))
         {
             alternateForm = new DocumentEditForm7(code, type);
-            alternateForm.AuthorizationNote = note;
+            alternateForm.authorizationNote = note;
             if (ValueConverter.IsFormOpen(alternateForm, base.MdiParent, false, true, code))
             {
                 alternateForm = null;

@@ -106,7 +106,7 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
         this.itemAccount4 = this.journalWriter.FindIisValue(StringTable.Get(1114688182));
         this.itemAccount5 = this.journalWriter.FindIisValue(StringTable.Get(1114688334));
         this.infoLabel.Text = StringTable.Get(1114917595);
-        if (PlatformInfo.GetBitness() == 64)
+        if (PlatformInfo.GetOSType() == 64)
         {
             this.warningLabel.Visible = true;
         }

@@ -832,7 +832,7 @@ public sealed class InvoiceEntryForm : XtraForm
 									// The journal line counter is passed by reference and shared
 									// with the summary entry below, so line numbers continue
 									// across all rows.
-									journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+									journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.SettingKeyFour, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 									reportService.WriteStatusReport(itemCode, rowType, paidAmount, offsetAmount, ref writer);
 									// The balance report is written only when the check box is
 									// set. Later edits and deletes reverse it based on the flag
@@ -845,7 +845,7 @@ public sealed class InvoiceEntryForm : XtraForm
 									ValueConverter.ReportProgress(dataTable.Rows.Count, progress, 20, 80);
 								}
 							}
-							journal.WriteAccrualLinesB(code, billDate, lueHandler.EditValue.ToString(), handlerCode, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtDiscount.EditValue), txtRemark.Text, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+							journal.WriteAccrualLinesB(code, billDate, lueHandler.EditValue.ToString(), handlerCode, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtDiscount.EditValue), txtRemark.Text, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.SettingKeyFour, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 							// When the saved code differs from the one the form started with, the
 							// code store is updated in the same batch.
 							if (!currentCode.Equals(code))
@@ -1085,7 +1085,7 @@ public sealed class InvoiceEntryForm : XtraForm
 											rowType = ValueConverter.ToText(row[StringTable.Get(1114682231)]);
 											string account = ValueConverter.ToText(row[StringTable.Get(1114654508)]);
 											string memo = StringTable.Get(1114918473) + itemCode + StringTable.Get(1114670877) + txtRemark.Text;
-											journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+											journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.SettingKeyFour, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 											decimal oldOffset = ValueConverter.ToDecimal(oldRow[StringTable.Get(1114914846)]);
 											decimal oldPaid = ValueConverter.ToDecimal(oldRow[StringTable.Get(1114914924)]);
 											string oldItemCode = ValueConverter.ToText(oldRow[StringTable.Get(1115326810)]);
@@ -1132,7 +1132,7 @@ public sealed class InvoiceEntryForm : XtraForm
 												}
 												string account = ValueConverter.ToText(row[StringTable.Get(1114654508)]);
 												string memo = StringTable.Get(1114918473) + itemCode + StringTable.Get(1114670877) + txtRemark.Text;
-												journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+												journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.SettingKeyFour, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 											}
 										}
 										else
@@ -1157,13 +1157,13 @@ public sealed class InvoiceEntryForm : XtraForm
 											{
 												reportService.WriteBalanceReport(itemCode, rowType, paidAmount, offsetAmount, ref writer);
 											}
-											journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+											journal.WriteAccrualLinesA(code, billDate, account, paidAmount, offsetAmount, memo, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.SettingKeyFour, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 										}
 										progress++;
 										ValueConverter.ReportProgress(dataTable.Rows.Count, progress, 20, 80);
 									}
 								}
-								journal.WriteAccrualLinesB(code, billDate, lueHandler.EditValue.ToString(), handlerCode, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtDiscount.EditValue), txtRemark.Text, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.DefaultCategory, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
+								journal.WriteAccrualLinesB(code, billDate, lueHandler.EditValue.ToString(), handlerCode, Convert.ToDecimal(txtTotal.EditValue), Convert.ToDecimal(txtDiscount.EditValue), txtRemark.Text, Convert.ToString(txtEmpNo.EditValue), JournalWriter3.SettingKeyFour, StringTable.Get(1114674946), splitMode, ref writer, ref journalLine);
 								// In this split mode with the check box set, journal entries taken
 								// from the split data for the loaded code are added as well.
 								if (splitMode.Equals(StringTable.Get(1114679437)) && chkStorno.Checked)
@@ -1262,12 +1262,12 @@ public sealed class InvoiceEntryForm : XtraForm
 			string memoStr = StringTable.Get(1114918473) + itemCode + StringTable.Get(1114670877) + PINo;
 			if (splitType.Equals(StringTable.Get(1114913729)))
 			{
-				journal.WriteAccrualLinesA(RuCode, billOpDate, account, 0.0m, payMoney, memoStr, bankNo, JournalWriter3.DefaultCategory, StringTable.Get(1114674946), employeeNo, ref mkR, ref journalLine);
+				journal.WriteAccrualLinesA(RuCode, billOpDate, account, 0.0m, payMoney, memoStr, bankNo, JournalWriter3.SettingKeyFour, StringTable.Get(1114674946), employeeNo, ref mkR, ref journalLine);
 			}
 		}
 		if (splitType.Equals(StringTable.Get(1114913729)))
 		{
-			journal.WriteAccrualLinesB(RuCode, billOpDate, offsetAccount, string.Empty, totalMoney, 0.0m, PINo, bankNo, JournalWriter3.DefaultCategory, StringTable.Get(1114674946), string.Empty, ref mkR, ref journalLine);
+			journal.WriteAccrualLinesB(RuCode, billOpDate, offsetAccount, string.Empty, totalMoney, 0.0m, PINo, bankNo, JournalWriter3.SettingKeyFour, StringTable.Get(1114674946), string.Empty, ref mkR, ref journalLine);
 		}
 	}
 

@@ -104,7 +104,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     // session without it skips the currency check.
                     if (!((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString().Equals(lastCode))
                     {
-                        if (!allocationService.avrl(((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString()))
+                        if (!allocationService.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString()))
                         {
                             message = StringTable.ains(1115471605);
                             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -118,7 +118,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!customerCode.Equals(pendingCode))
                     {
-                        if (!allocationService.avrj(pendingCode))
+                        if (!allocationService.IsStatusPositive(pendingCode))
                         {
                             message = StringTable.ains(1115386492) + pendingCode + StringTable.ains(1115372361);
                             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -130,7 +130,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!customerName.Equals(pendingName))
                     {
-                        if (!allocationService.avrj(pendingName))
+                        if (!allocationService.IsStatusPositive(pendingName))
                         {
                             message = StringTable.ains(1115386492) + pendingName + StringTable.ains(1115372361);
                             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -144,7 +144,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!pendingVendor.Equals(pendingType))
                     {
-                        if (!allocationService.avrj(pendingType))
+                        if (!allocationService.IsStatusPositive(pendingType))
                         {
                             message = StringTable.ains(1115386492) + pendingType + StringTable.ains(1115372361);
                             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -156,7 +156,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!pendingBatch.Equals(pendingNote))
                     {
-                        if (!allocationService.avrj(pendingNote))
+                        if (!allocationService.IsStatusPositive(pendingNote))
                         {
                             message = StringTable.ains(1115386492) + pendingNote + StringTable.ains(1115372361);
                             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -169,7 +169,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 // In Add mode the currency is always checked, because there is no earlier saved
                 // value to compare with.
-                if (!allocationService.avrl(((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString()))
+                if (!allocationService.IsStatusPositiveAlt(((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString()))
                 {
                     message = StringTable.ains(1115471605);
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -182,7 +182,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!customerCode.Equals(pendingCode))
                     {
-                        if (!allocationService.avrj(pendingCode))
+                        if (!allocationService.IsStatusPositive(pendingCode))
                         {
                             message = StringTable.ains(1115386492) + pendingCode + StringTable.ains(1115372361);
                             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -194,7 +194,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!customerName.Equals(pendingName))
                     {
-                        if (!allocationService.avrj(pendingName))
+                        if (!allocationService.IsStatusPositive(pendingName))
                         {
                             message = StringTable.ains(1115386492) + pendingName + StringTable.ains(1115372361);
                             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -206,7 +206,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // no comparison to an earlier value.
                 if (!pendingType.Equals(String.Empty))
                 {
-                    if (!allocationService.avrj(pendingType))
+                    if (!allocationService.IsStatusPositive(pendingType))
                     {
                         message = StringTable.ains(1115386492) + pendingType + StringTable.ains(1115372361);
                         MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -215,7 +215,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 }
                 if (!pendingNote.Equals(String.Empty))
                 {
-                    if (!allocationService.avrj(pendingNote))
+                    if (!allocationService.IsStatusPositive(pendingNote))
                     {
                         message = StringTable.ains(1115386492) + pendingNote + StringTable.ains(1115372361);
                         MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -378,7 +378,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // showMessages is set, but errorMessage is always filled.
             if (ValueConverter.aopc(lines))
             {
-                string periodMessage = allocationService.afko(entryTable, saveTime);
+                string periodMessage = allocationService.FindLaterDate(entryTable, saveTime);
                 if (!periodMessage.Equals(String.Empty))
                 {
                     message = periodMessage;
@@ -392,7 +392,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
             // Every line is checked against saveTime. Any text returned stops the save before the
             // writer is created, so nothing is queued yet.
-            message = allocationService.afkp(lines, saveTime, StringTable.ains(1114680248));
+            message = allocationService.BuildRateMessageByType(lines, saveTime, StringTable.ains(1114680248));
             if (!message.Equals(String.Empty))
             {
                 errorMessage = message;
@@ -667,7 +667,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     {
                         // A period notice is appended to the success text only for interactive
                         // saves that show messages.
-                        string periodNotice = allocationService.afko(saveTime);
+                        string periodNotice = allocationService.BuildYearWarning(saveTime);
                         if (!periodNotice.Equals(String.Empty))
                         {
                             message += periodNotice;
@@ -771,7 +771,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             saveTime = new DateTime(documentDate.DateTime.Year, documentDate.DateTime.Month, documentDate.DateTime.Day, documentDate.DateTime.Hour, documentDate.DateTime.Minute, documentDate.DateTime.Second);
             if (ValueConverter.aopc(lines))
             {
-                string periodMessage = allocationService.afko(entryTable, saveTime);
+                string periodMessage = allocationService.FindLaterDate(entryTable, saveTime);
                 if (!periodMessage.Equals(String.Empty))
                 {
                     message = periodMessage;
@@ -783,7 +783,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     return result;
                 }
             }
-            message = allocationService.afkp(lines, saveTime, StringTable.ains(1114680248));
+            message = allocationService.BuildRateMessageByType(lines, saveTime, StringTable.ains(1114680248));
             if (!message.Equals(String.Empty))
             {
                 errorMessage = message;
@@ -1247,7 +1247,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!isBrowsing)
                     {
-                        string periodNotice = allocationService.afko(saveTime);
+                        string periodNotice = allocationService.BuildYearWarning(saveTime);
                         if (!periodNotice.Equals(String.Empty))
                         {
                             message += periodNotice;

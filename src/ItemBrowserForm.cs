@@ -536,7 +536,7 @@ public sealed class ItemBrowserForm : XtraForm
         }
         // When this check returns true the entry is still in use and deletion is refused before
         // any confirmation is asked.
-        if (journalWriter.avwi(code))
+        if (journalWriter.QueryFirstFlag(code))
         {
             MessageBox.Show(StringTable.ains(1114685943), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;

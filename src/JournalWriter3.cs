@@ -54,6 +54,21 @@ internal sealed class JournalWriter3
     public static readonly string SettingKeySix = StringTable.ains(1114677742);
     public static readonly string SettingKeySeven = StringTable.ains(1114677656);
 
+    /// <summary>
+    /// Further source marks the windows pass as refDocNo. Each is its own name, so no two are
+    /// equal and none equals a SettingKey entry.
+    /// </summary>
+    public static readonly string KindStandard = "KindStandard";
+    public static readonly string KindOpening = "KindOpening";
+    public static readonly string DefaultJournal = "DefaultJournal";
+    public static readonly string DefaultSource = "DefaultSource";
+    public static readonly string DefaultJournalType = "DefaultJournalType";
+    public static readonly string DefaultCurrency = "DefaultCurrency";
+    public static readonly string DefaultKind = "DefaultKind";
+    public static readonly string BaseCurrency = "BaseCurrency";
+    public static readonly string PaymentSource = "PaymentSource";
+    public static readonly string TransferJournal = "TransferJournal";
+
     #endregion
 
     #region Methods
@@ -3999,7 +4014,6 @@ internal sealed class JournalWriter3
 
     public static decimal ajzj(string acct_type, decimal dc, decimal cr, decimal amt) { return ApplyBalance(acct_type, dc, cr, amt); }
     public static void ajzj(int month, int year, ref DateTime begin, ref DateTime end) { GetPeriodRange(month, year, ref begin, ref end); }
-    public void ajzj(LookUpEdit editor, string char_left) { PopulateLookUpByPrefix(editor, char_left); }
     public void ajzj(LookUpEdit editor, string char_left, bool UseOtherAccount) { PopulateLookUp(editor, char_left, UseOtherAccount); }
     public void ajzj(LookUpEdit editor, string char_left, bool UseOtherAccount, bool UseCashAccount) { PopulateLookUpWithFlags(editor, char_left, UseOtherAccount, UseCashAccount); }
     public void ajzj(SearchLookUpEdit editor, string char_left, bool UseOtherAccount, bool UseCashAccount) { PopulateSearchLookUp(editor, char_left, UseOtherAccount, UseCashAccount); }

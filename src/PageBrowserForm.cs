@@ -482,7 +482,7 @@ public sealed partial class PageBrowserForm : XtraForm
         }
 
         // A code that IsCodeUsed reports as in use is refused before the user is asked to confirm.
-        if (journalWriter.IsCodeUsed(code))
+        if (journalWriter.QueryFirstFlag(code))
         {
             MessageBox.Show(StringTable.Get(1114685943), AppInfo.AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
@@ -540,12 +540,12 @@ public sealed partial class PageBrowserForm : XtraForm
 
     private void OnTabControlEnter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusHint(UiHelper.NavigationHint);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText36);
     }
 
     private void OnTreeEnter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusHint(UiHelper.NavigationHint);
+        ValueConverter.SetStatusHint(UiHelper.LocalizedText36);
     }
 
     private void OnFormClosing(object sender, FormClosingEventArgs e)

@@ -751,7 +751,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public object avgc(string text1)
+    public decimal avgc(string text1)
     {
         throw NotInSources();
     }

@@ -193,7 +193,7 @@ public sealed partial class RecordEditForm : XtraForm {
 		if (this.authorizer.hel(StringTable.ains(1114775210), PermissionChecker.AccessLevel.View, true)) {
 			CategoryEditForm categoryForm = new CategoryEditForm();
 			categoryForm.ShowDialog();
-			this.comboLoader.aflb(this.secondComboEdit);
+			this.comboLoader.FillLfnCombo(this.secondComboEdit);
 			this.RefreshModeState();
 		}
 	}
@@ -202,7 +202,7 @@ public sealed partial class RecordEditForm : XtraForm {
 		if (this.authorizer.hel(StringTable.ains(1114775207), PermissionChecker.AccessLevel.View, true)) {
 			DetailDialog2 detailDialog = new DetailDialog2();
 			detailDialog.ShowDialog();
-			this.comboLoader.afla(this.categoryCombo2);
+			this.comboLoader.FillLfrCombo(this.categoryCombo2);
 			this.RefreshModeState();
 		}
 	}
@@ -369,7 +369,7 @@ public sealed partial class RecordEditForm : XtraForm {
 				this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), d2);
 				this.detailsGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), d);
 			}
-			this.comboLoader.afko(this.firstRepositoryCombo, text4);
+			this.comboLoader.FillRepositoryByQuery(this.firstRepositoryCombo, text4);
 		}
 		else if (e.Column.FieldName.Equals(StringTable.ains(1114698715))) {
 			try {

@@ -282,7 +282,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         CategoryEditForm form = new CategoryEditForm();
         form.ShowDialog();
-        comboLoader.aflb(secondaryComboEdit);
+        comboLoader.FillLfnCombo(secondaryComboEdit);
         RefreshEditState();
     }
 
@@ -293,7 +293,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         DetailDialog2 form = new DetailDialog2();
         form.ShowDialog();
-        comboLoader.afla(secondaryCombo);
+        comboLoader.FillLfrCombo(secondaryCombo);
         RefreshEditState();
     }
 
@@ -558,7 +558,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), qty);
             detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
 
-            comboLoader.afko(lookupRepositoryCombo, code);
+            comboLoader.FillRepositoryByQuery(lookupRepositoryCombo, code);
         }
         else if (e.Column.FieldName.Equals(StringTable.ains(1114698715)))
         {

@@ -655,22 +655,22 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private void OnBrowseImageClicked( object sender , EventArgs e )
 	{
 		// เติม
-		pow.FileName			= string.Empty ;
-		pow.Title				= StringTable.ains(1114775380) ;
-		pow.Multiselect			= false ;
-		pow.Filter				= StringTable.ains(1114775423) ;
-		pow.ShowDialog() ;
+		openFileDialog.FileName			= string.Empty ;
+		openFileDialog.Title				= StringTable.ains(1114775380) ;
+		openFileDialog.Multiselect			= false ;
+		openFileDialog.Filter				= StringTable.ains(1114775423) ;
+		openFileDialog.ShowDialog() ;
 
 		// Cancelling the file dialog leaves FileName empty, because it was cleared before the
 		// dialog opened, and the current image is then kept.
-		if( pow.FileName.Trim().Equals( string.Empty ) == false )
+		if( openFileDialog.FileName.Trim().Equals( string.Empty ) == false )
 		{
 			ImageResizer resizer = new ImageResizer() ;
 			string message = string.Empty ;
 
 			// The picked file is resized with the value 300 before it is shown. The message from
 			// the resizer is not used.
-			photoEdit.Image				= resizer.ResizeFile( pow.FileName , 300 , out message ) ;
+			photoEdit.Image				= resizer.ResizeFile( openFileDialog.FileName , 300 , out message ) ;
 		}
 
 		pyf() ;

@@ -242,7 +242,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         if (partName.Equals(string.Empty))
         {
             e.Valid = false;
-            costGrid.SetColumnError(colName, UiHelper.NameRequiredText);
+            costGrid.SetColumnError(colName, UiHelper.LocalizedText04);
         }
 
         if (partNumbers.Equals(string.Empty))
@@ -274,7 +274,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         if (partName.Equals(string.Empty))
         {
             e.Valid = false;
-            mainView.SetColumnError(colName, UiHelper.NameRequiredText);
+            mainView.SetColumnError(colName, UiHelper.LocalizedText04);
         }
     }
 
@@ -416,7 +416,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         {
             isRowValidating = false;
         }
-        appDataService.SelectValue(serviceComboEditor, code);
+        appDataService.FillRepositoryByQuery(serviceComboEditor, code);
         if (refreshPending)
         {
             RecalculateTotals();

@@ -1030,7 +1030,6 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private DevExpress.XtraGrid.Views.Grid.GridView pendingGridView;
 	private DevExpress.XtraEditors.TextEdit photoEdit;
 	private int png;
-	private bool pow;
 	private string priceComboEditor;
 	private string put;
 	private DevExpress.XtraEditors.TextEdit quantityEdit;

@@ -193,7 +193,7 @@ public sealed class ReportDialog : DevExpress.XtraEditors.XtraForm
         }
         else if (strSource == StringTable.ains(1114913686))
         {
-            abq loader = new abq(criteria);
+            WorkTimeReportDataSet loader = new WorkTimeReportDataSet(criteria);
             this.reportData = loader.BuildDataSet();
         }
         else if (strSource == StringTable.ains(1115017981))
@@ -254,8 +254,8 @@ public sealed class ReportDialog : DevExpress.XtraEditors.XtraForm
         }
         else if (strSource == StringTable.ains(1114638807))
         {
-            vz vzReader = new vz(criteria);
-            this.reportData = vzReader.zrg();
+            ReportDataSource vzReader = new ReportDataSource(criteria);
+            this.reportData = vzReader.BuildDataSet();
         }
         else if (strSource == StringTable.ains(1114680292))
         {

@@ -227,7 +227,7 @@ public sealed class ReportExportForm3 : XtraForm
 		{
 			row.Add(value);
 		}
-		writer.WriteLine(row);
+		writer.WriteRow(row);
 	}
 
 	private void ExportToExcel(string query)

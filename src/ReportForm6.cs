@@ -322,12 +322,12 @@ public sealed class ReportForm6 : XtraForm
                     {
                         if (documentType.Equals(StringTable.Get(1114913686))) ////fatura ise
                         {
-                            journalWriter.WriteAccrualLinesA(documentNo, date, stockCode, decimal.Zero, quantity, description, accountNo, JournalWriter3.PurchaseEntryType, StringTable.Get(1114675082), unit, ref writer, ref lineNo);
+                            journalWriter.WriteAccrualLinesA(documentNo, date, stockCode, decimal.Zero, quantity, description, accountNo, JournalWriter3.SettingKeyOne, StringTable.Get(1114675082), unit, ref writer, ref lineNo);
                         }
                         else if (documentType.Equals(StringTable.Get(1114913729))) ////satış faturası ise
                         {
                             string warehouse = ValueConverter.ToText(line[StringTable.Get(1114700244)]);
-                            journalWriter.WriteAccrualLinesA(documentNo, date, stockCode, decimal.Zero, quantity, description, accountNo, JournalWriter3.SalesEntryType, StringTable.Get(1114674946), unit, ref writer, ref lineNo);
+                            journalWriter.WriteAccrualLinesA(documentNo, date, stockCode, decimal.Zero, quantity, description, accountNo, JournalWriter3.SettingKeyTwo, StringTable.Get(1114674946), unit, ref writer, ref lineNo);
                             // Sales lines also get a balance record per line, using the line's
                             // warehouse, unit price and quantity, queued on the same writer so it
                             // commits with the rest.
@@ -359,15 +359,15 @@ public sealed class ReportForm6 : XtraForm
             {
                 if (documentType.Equals(StringTable.Get(1114913686)))
                 {
-                    journalWriter.WriteAccrualLinesB(documentNo, date, counterAccountCode, string.Empty, amount, decimal.Zero, reference, accountNo, JournalWriter3.PurchaseEntryType, StringTable.Get(1114675082), string.Empty, ref writer, ref lineNo);
+                    journalWriter.WriteAccrualLinesB(documentNo, date, counterAccountCode, string.Empty, amount, decimal.Zero, reference, accountNo, JournalWriter3.SettingKeyOne, StringTable.Get(1114675082), string.Empty, ref writer, ref lineNo);
                 }
                 else if (documentType.Equals(StringTable.Get(1114913729)))
                 {
-                    journalWriter.WriteAccrualLinesB(documentNo, date, counterAccountCode, string.Empty, amount, decimal.Zero, reference, accountNo, JournalWriter3.SalesEntryType, StringTable.Get(1114674946), string.Empty, ref writer, ref lineNo);
+                    journalWriter.WriteAccrualLinesB(documentNo, date, counterAccountCode, string.Empty, amount, decimal.Zero, reference, accountNo, JournalWriter3.SettingKeyTwo, StringTable.Get(1114674946), string.Empty, ref writer, ref lineNo);
                 }
                 else if (documentType.Equals(StringTable.Get(1115017960)))
                 {
-                    journalWriter.WriteTransferLines(documentNo, date, string.Empty, counterAccountCode, accountCode, amount, decimal.Zero, reference, accountNo, JournalWriter3.SalesEntryType, StringTable.Get(1114674946), ref writer);
+                    journalWriter.WriteTransferLines(documentNo, date, string.Empty, counterAccountCode, accountCode, amount, decimal.Zero, reference, accountNo, JournalWriter3.SettingKeyTwo, StringTable.Get(1114674946), ref writer);
                 }
             }
         }

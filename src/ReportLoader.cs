@@ -533,7 +533,7 @@ internal sealed class ReportLoader {
       // rows carry the same ccda value.
       values.Add(StringTable.ains(1114769756), ccda);
 
-      if (!this.scriptRunner.auqo(tab)) {
+      if (!this.scriptRunner.auqq(tableName, StringTable.ains(1114663214), tab)) {
         this.scriptRunner.hed(tableName);
         this.scriptRunner.hed(values);
         this.scriptRunner.hed(ref writer, row);

@@ -49,7 +49,7 @@ public sealed partial class SelectionDialog : XtraForm
 
     private void btnOK_Click(object sender, EventArgs e)
     {
-        ImportDialog2 lImportDialog = new ImportDialog2(AppSettings.ServerName, AppSettings.UserPassword);
+        ImportDialog2 lImportDialog = new ImportDialog2(AppSettings.ServerName, AppSettings.ServerPort);
         lImportDialog.SetRunning(false);
         // The selection is taken only when the import dialog holds exactly one entry and that
         // entry is at index 0; otherwise the form stays open with nothing recorded.

@@ -761,20 +761,20 @@ public sealed partial class SettingsForm2 : DevExpress.XtraEditors.XtraForm
 
     private void HandleBrowseClick(object sender, EventArgs e)
     {
-        openImageDialog.FileName = string.Empty;
-        openImageDialog.Title = StringTable.Get(1114775380);
-        openImageDialog.Multiselect = false;
-        openImageDialog.Filter = StringTable.Get(1115024814);
-        openImageDialog.ShowDialog();
+        openFileDialog1.FileName = string.Empty;
+        openFileDialog1.Title = StringTable.Get(1114775380);
+        openFileDialog1.Multiselect = false;
+        openFileDialog1.Filter = StringTable.Get(1115024814);
+        openFileDialog1.ShowDialog();
 
         // A cancelled dialog leaves FileName empty because it was reset before ShowDialog, so the
         // current image stays.
-        if (!openImageDialog.FileName.Trim().Equals(string.Empty))
+        if (!openFileDialog1.FileName.Trim().Equals(string.Empty))
         {
             // Image.FromFile keeps the file locked while the image is in use and throws on a file
             // that is not a valid image.
-            footerImagePicture.Image = Image.FromFile(openImageDialog.FileName);
-            footerImagePathEdit.Text = openImageDialog.FileName;
+            footerImagePicture.Image = Image.FromFile(openFileDialog1.FileName);
+            footerImagePathEdit.Text = openFileDialog1.FileName;
         }
     }
 

@@ -413,7 +413,6 @@ public sealed partial class SettingsForm2 : XtraForm
     private DevExpress.XtraEditors.TextEdit labelSpeedEdit;
     private DevExpress.XtraTab.XtraTabControl mainTabControl;
     private DevExpress.XtraEditors.CheckEdit mobileBarcodeRemindCheck;
-    private bool openImageDialog;
     private string originalValue;
     private DevExpress.XtraEditors.CheckEdit overEarnCheck;
     private DevExpress.XtraEditors.CheckEdit overSellingCheck;

@@ -40,16 +40,28 @@ public class UserSettings2
     public void Open() { Load(); }
     public void avec() { Load(); }
 
-    /// <summary>Writes the values to the file.</summary>
-    public void Save()
+    /// <summary>Writes the values to the file; 0 when it was written, 1 when not.</summary>
+    public int Save()
     {
-        Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
-        List<string> lines = new List<string>();
-        foreach (KeyValuePair<string, string> value in values)
+        try
         {
-            lines.Add(value.Key + "=" + Escape(value.Value));
+            Directory.CreateDirectory(Path.GetDirectoryName(SettingsFile));
+            List<string> lines = new List<string>();
+            foreach (KeyValuePair<string, string> value in values)
+            {
+                lines.Add(value.Key + "=" + Escape(value.Value));
+            }
+            File.WriteAllLines(SettingsFile, lines.ToArray());
+            return 0;
         }
-        File.WriteAllLines(SettingsFile, lines.ToArray());
+        catch (IOException)
+        {
+            return 1;
+        }
+        catch (UnauthorizedAccessException)
+        {
+            return 1;
+        }
     }
 
     public void toj() { Save(); }
@@ -72,19 +84,8 @@ public class UserSettings2
     /// <summary>Keeps the value under the key and writes the file; 0 when it was written, 1 when not.</summary>
     public int avee(string key, string value)
     {
-        try
-        {
-            Save(key, value);
-            return 0;
-        }
-        catch (IOException)
-        {
-            return 1;
-        }
-        catch (UnauthorizedAccessException)
-        {
-            return 1;
-        }
+        Set(key, value);
+        return Save();
     }
 
     /// <summary>The value kept under the key, or the empty text.</summary>

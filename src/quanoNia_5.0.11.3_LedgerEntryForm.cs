@@ -656,7 +656,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         accountLookUp.EditValue.ToString(),
                         StringTable.Get(1114675178), debit, credit, Convert.ToString(officeEdit.EditValue),
                         StringTable.Get(1114679479),
-                        decimal.One, JournalWriter3.DefaultPosting, department, ref writer);
+                        decimal.One, JournalWriter3.SettingKeyFive, department, ref writer);
                 }
             } else if (documentType.Equals(DocumentTypes.CashPayment) || documentType.Equals(DocumentTypes.BankPayment)) {
                 if (Convert.ToDecimal(amountEdit.EditValue) > decimal.Zero) {
@@ -667,7 +667,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         accountLookUp.EditValue.ToString(),
                         StringTable.Get(1114675130), debit, credit, Convert.ToString(officeEdit.EditValue),
                         StringTable.Get(1114679479),
-                        decimal.One, JournalWriter3.DefaultPosting, department, ref writer);
+                        decimal.One, JournalWriter3.SettingKeyFive, department, ref writer);
                 }
             }
             ValueConverter.ShowProgress(20);
@@ -704,7 +704,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
                             ValueConverter.ToText(row[StringTable.Get(1114681232)]),
                             StringTable.Get(1114675130), debit, credit, Convert.ToString(officeEdit.EditValue),
-                            StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultPosting, rowDepartment, ref writer);
+                            StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyFive, rowDepartment, ref writer);
                     }
                 } else if (documentType.Equals(DocumentTypes.CashPayment) || documentType.Equals(DocumentTypes.BankPayment)) {
                     if (ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]) > decimal.Zero) {
@@ -714,7 +714,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), description,
                             ValueConverter.ToText(row[StringTable.Get(1114681232)]),
                             StringTable.Get(1114675178), debit, credit, Convert.ToString(officeEdit.EditValue),
-                            StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultPosting, rowDepartment, ref writer);
+                            StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyFive, rowDepartment, ref writer);
                     }
                 }
                 progress += 1;
@@ -869,7 +869,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         accountLookUp.EditValue.ToString(),
                         StringTable.Get(1114675178), debit, credit,
                         Convert.ToString(officeEdit.EditValue),
-                        StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultPosting, department, ref writer);
+                        StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyFive, department, ref writer);
                 }
             } else if (documentType.Equals(DocumentTypes.CashPayment) || documentType.Equals(DocumentTypes.BankPayment)) {
                 if (Convert.ToDecimal(amountEdit.EditValue) > decimal.Zero) {
@@ -880,7 +880,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         accountLookUp.EditValue.ToString(),
                         StringTable.Get(1114675130), debit, credit,
                         Convert.ToString(officeEdit.EditValue),
-                        StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultPosting, department, ref writer);
+                        StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyFive, department, ref writer);
                 }
             }
             ValueConverter.ShowProgress(20);
@@ -970,7 +970,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482),
                             description,
                             ValueConverter.ToText(row[StringTable.Get(1114681232)]), StringTable.Get(1114675130), debit, credit,
-                            Convert.ToString(officeEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultPosting,
+                            Convert.ToString(officeEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyFive,
                             rowDepartment,
                             ref writer);
                     }
@@ -982,7 +982,7 @@ public sealed class LedgerEntryForm : XtraForm {
                         journalWriter.WriteRecord(lineNo, number, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482),
                             description,
                             ValueConverter.ToText(row[StringTable.Get(1114681232)]), StringTable.Get(1114675178), debit, credit,
-                            Convert.ToString(officeEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.DefaultPosting,
+                            Convert.ToString(officeEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyFive,
                             rowDepartment,
                             ref writer);
                     }

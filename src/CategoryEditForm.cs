@@ -1,0 +1,24 @@
+using System.Data;
+using System.Windows.Forms;
+
+/// <summary>
+/// A window of the program that the forms open: it keeps the values its caller hands in, shows
+/// them for the user to check and change, and hands back what the caller reads.
+/// </summary>
+public sealed class CategoryEditForm : ValueDialogBase
+{
+    public CategoryEditForm()
+    {
+        this.InitializeComponent();
+    }
+
+    private void InitializeComponent()
+    {
+        this.SuspendLayout();
+        this.Name = "CategoryEditForm";
+        this.Text = "CategoryEditForm";
+        this.ResumeLayout(false);
+    }
+
+    public void RefreshList() { }
+}

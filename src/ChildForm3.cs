@@ -1,0 +1,24 @@
+using System.Data;
+using System.Windows.Forms;
+
+/// <summary>
+/// A window of the program that the forms open: it keeps the values its caller hands in, shows
+/// them for the user to check and change, and hands back what the caller reads.
+/// </summary>
+public sealed class ChildForm3 : ValueDialogBase
+{
+    public ChildForm3()
+    {
+        this.InitializeComponent();
+    }
+
+    private void InitializeComponent()
+    {
+        this.SuspendLayout();
+        this.Name = "ChildForm3";
+        this.Text = "ChildForm3";
+        this.ResumeLayout(false);
+    }
+
+    public void RefreshList() { }
+}

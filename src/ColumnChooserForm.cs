@@ -1,0 +1,28 @@
+using System.Data;
+using System.Windows.Forms;
+
+/// <summary>
+/// A window of the program that the forms open: it keeps the values its caller hands in, shows
+/// them for the user to check and change, and hands back what the caller reads.
+/// </summary>
+public sealed class ColumnChooserForm : ValueDialogBase
+{
+    private void InitializeComponent()
+    {
+        this.SuspendLayout();
+        this.Name = "ColumnChooserForm";
+        this.Text = "ColumnChooserForm";
+        this.ResumeLayout(false);
+    }
+
+    public ColumnChooserForm(object arg1)
+    {
+        this.InitializeComponent();
+        this.Put("Arg1", arg1);
+    }
+
+    public object GetColumnList() { return this.StoredValue("ColumnList"); }
+    public bool IsConfirmed() { return this.Accepted; }
+    public object asps() { return this.StoredValue("asps"); }
+    public bool awie() { return this.Accepted; }
+}

@@ -1,0 +1,108 @@
+using System.Data;
+using System.Windows.Forms;
+
+/// <summary>
+/// A window of the program that the forms open: it keeps the values its caller hands in, shows
+/// them for the user to check and change, and hands back what the caller reads.
+/// </summary>
+public sealed class ContactEditorForm : ValueDialogBase
+{
+    public ContactEditorForm()
+    {
+        this.InitializeComponent();
+    }
+
+    private void InitializeComponent()
+    {
+        this.SuspendLayout();
+        this.Name = "ContactEditorForm";
+        this.Text = "ContactEditorForm";
+        this.ResumeLayout(false);
+    }
+
+    public string GetCode() { return this.StoredText("Code"); }
+    public string GetContactId() { return this.StoredText("ContactId"); }
+    public decimal GetFirstAmount() { return this.StoredNumber("FirstAmount"); }
+    public string GetFirstCode() { return this.StoredText("FirstCode"); }
+    public decimal GetFirstDiscount() { return this.StoredNumber("FirstDiscount"); }
+    public object GetFirstFilter() { return this.StoredValue("FirstFilter"); }
+    public decimal GetFourthAmount() { return this.StoredNumber("FourthAmount"); }
+    public string GetFourthCode() { return this.StoredText("FourthCode"); }
+    public decimal GetFourthDiscount() { return this.StoredNumber("FourthDiscount"); }
+    public string GetFourthFilter() { return this.StoredText("FourthFilter"); }
+    public decimal GetGrossAmount() { return this.StoredNumber("GrossAmount"); }
+    public string GetGroup() { return this.StoredText("Group"); }
+    public object GetKey() { return this.StoredValue("Key"); }
+    public string GetKind() { return this.StoredText("Kind"); }
+    public decimal GetMarkup() { return this.StoredNumber("Markup"); }
+    public string GetMemberCode() { return this.StoredText("MemberCode"); }
+    public string GetName() { return this.StoredText("Name"); }
+    public string GetNote() { return this.StoredText("Note"); }
+    public string GetPrice() { return this.StoredText("Price"); }
+    public string GetRegion() { return this.StoredText("Region"); }
+    public decimal GetSecondAmount() { return this.StoredNumber("SecondAmount"); }
+    public string GetSecondCode() { return this.StoredText("SecondCode"); }
+    public decimal GetSecondDiscount() { return this.StoredNumber("SecondDiscount"); }
+    public string GetSecondFilter() { return this.StoredText("SecondFilter"); }
+    public decimal GetTax() { return this.StoredNumber("Tax"); }
+    public decimal GetThirdAmount() { return this.StoredNumber("ThirdAmount"); }
+    public string GetThirdCode() { return this.StoredText("ThirdCode"); }
+    public string GetThirdFilter() { return this.StoredText("ThirdFilter"); }
+    public object GetUnitCost() { return this.StoredValue("UnitCost"); }
+    public decimal GetUnitPrice() { return this.StoredNumber("UnitPrice"); }
+    public void SetCode(string value) { this.Put("Code", value); }
+    public void SetContactId(string value) { this.Put("ContactId", value); }
+    public void SetFirstAmount(decimal value) { this.Put("FirstAmount", value); }
+    public void SetFirstDiscount(decimal value) { this.Put("FirstDiscount", value); }
+    public void SetFirstFilter(object value) { this.Put("FirstFilter", value); }
+    public void SetFirstValue(decimal value) { this.Put("FirstValue", value); }
+    public void SetFirstValue(string value) { this.Put("FirstValue", value); }
+    public void SetFourthAmount(decimal value) { this.Put("FourthAmount", value); }
+    public void SetFourthDiscount(decimal value) { this.Put("FourthDiscount", value); }
+    public void SetFourthFilter(string value) { this.Put("FourthFilter", value); }
+    public void SetFourthValue(decimal value) { this.Put("FourthValue", value); }
+    public void SetFourthValue(string value) { this.Put("FourthValue", value); }
+    public void SetGrossAmount(decimal value) { this.Put("GrossAmount", value); }
+    public void SetGroup(string value) { this.Put("Group", value); }
+    public void SetKey(object value) { this.Put("Key", value); }
+    public void SetKind(string value) { this.Put("Kind", value); }
+    public void SetMarkup(decimal value) { this.Put("Markup", value); }
+    public void SetMemberCode(string value) { this.Put("MemberCode", value); }
+    public void SetName(string value) { this.Put("Name", value); }
+    public void SetNote(string value) { this.Put("Note", value); }
+    public void SetPrice(string value) { this.Put("Price", value); }
+    public void SetReadOnly(bool value) { this.Put("ReadOnly", value); }
+    public void SetRegion(string value) { this.Put("Region", value); }
+    public void SetSecondAmount(decimal value) { this.Put("SecondAmount", value); }
+    public void SetSecondDiscount(decimal value) { this.Put("SecondDiscount", value); }
+    public void SetSecondFilter(string value) { this.Put("SecondFilter", value); }
+    public void SetSecondValue(decimal value) { this.Put("SecondValue", value); }
+    public void SetSecondValue(string value) { this.Put("SecondValue", value); }
+    public void SetTax(decimal value) { this.Put("Tax", value); }
+    public void SetThirdAmount(decimal value) { this.Put("ThirdAmount", value); }
+    public void SetThirdFilter(string value) { this.Put("ThirdFilter", value); }
+    public void SetThirdValue(decimal value) { this.Put("ThirdValue", value); }
+    public void SetThirdValue(string value) { this.Put("ThirdValue", value); }
+    public void SetUnitCost(object value) { this.Put("UnitCost", value); }
+    public void SetUnitPrice(decimal value) { this.Put("UnitPrice", value); }
+    public int ShowAndGetResult() { return this.ShowValues(); }
+    public void akoj(bool value) { this.Put("akoj", value); }
+    public void akoj(decimal value) { this.Put("akoj", value); }
+    public void akok(decimal value) { this.Put("akok", value); }
+    public void akok(string value) { this.Put("akok", value); }
+    public string akok() { return this.StoredText("akok"); }
+    public void akol(decimal value) { this.Put("akol", value); }
+    public void akol(string value) { this.Put("akol", value); }
+    public string akol() { return this.StoredText("akol"); }
+    public void akom(decimal value) { this.Put("akom", value); }
+    public void akom(string value) { this.Put("akom", value); }
+    public string akom() { return this.StoredText("akom"); }
+    public void akon(string value) { this.Put("akon", value); }
+    public string akon() { return this.StoredText("akon"); }
+    public object avwp() { return this.StoredValue("avwp"); }
+    public decimal avwq() { return this.StoredNumber("avwq"); }
+    public int avwr() { return this.ShowValues(); }
+    public decimal avwt() { return this.StoredNumber("avwt"); }
+    public decimal avwv() { return this.StoredNumber("avwv"); }
+    public decimal avww() { return this.StoredNumber("avww"); }
+}

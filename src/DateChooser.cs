@@ -1,0 +1,26 @@
+using System.Data;
+using System.Windows.Forms;
+
+/// <summary>
+/// A window of the program that the forms open: it keeps the values its caller hands in, shows
+/// them for the user to check and change, and hands back what the caller reads.
+/// </summary>
+public sealed class DateChooser : ValueDialogBase
+{
+    private void InitializeComponent()
+    {
+        this.SuspendLayout();
+        this.Name = "DateChooser";
+        this.Text = "DateChooser";
+        this.ResumeLayout(false);
+    }
+
+    public DateChooser(object arg1)
+    {
+        this.InitializeComponent();
+        this.Put("Arg1", arg1);
+    }
+
+    public string PickValue() { return this.StoredText("PickValue"); }
+    public string auqz() { return this.StoredText("auqz"); }
+}

@@ -1,0 +1,23 @@
+using System.Data;
+using System.Windows.Forms;
+
+/// <summary>
+/// A window of the program that the forms open: it keeps the values its caller hands in, shows
+/// them for the user to check and change, and hands back what the caller reads.
+/// </summary>
+public sealed class ReportViewer : ValueDialogBase
+{
+    private void InitializeComponent()
+    {
+        this.SuspendLayout();
+        this.Name = "ReportViewer";
+        this.Text = "ReportViewer";
+        this.ResumeLayout(false);
+    }
+
+    public ReportViewer(string arg1, DataSet arg2)
+    {
+        this.InitializeComponent();
+        this.Put("Arg1", arg1); this.Put("Arg2", arg2);
+    }
+}
