@@ -63,6 +63,7 @@ internal sealed class AccessChecker4
     public bool IsAllowed(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
     public bool IsEditable(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
     public bool TryLock(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
+    public bool CanEdit(string pTable, string pCodeColumn, string pStatusColumn, string pCode) { return arqd(pTable, pCodeColumn, pStatusColumn, pCode); }
 
     /// <summary>True when pColumn of pTable can be read; a refusal is not shown.</summary>
     public bool HasAccess(string pTable, string pColumn)

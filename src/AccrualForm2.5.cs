@@ -92,7 +92,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 }
                 else if (accountCode8.Equals(StringTable.ains(1114674242)))
                 {
-                    rate = acoq;
+                    rate = creditLimit;
                     accrual = amountCalculator.ure(lineTotal, rate, rateType);
                 }
                 else if (accountCode8.Equals(StringTable.ains(1114674298)))

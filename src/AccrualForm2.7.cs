@@ -682,14 +682,14 @@ public sealed partial class AccrualForm2 : XtraForm
             this.extraColumn.Visible = false;
             this.balanceBox.Enabled = true;
             // The balance is either computed by amountCalculator, which also fills selectedAccount, or
-            // restored from acoq.
+            // restored from creditLimit.
             if (this.accountCode8.Equals(StringTable.ains(1114674298)))
             {
                 this.balanceBox.EditValue = this.amountCalculator.ure(this.userEdit.Text, out this.selectedAccount);
             }
             else
             {
-                this.balanceBox.EditValue = this.acoq;
+                this.balanceBox.EditValue = this.creditLimit;
             }
         }
         else

@@ -796,9 +796,12 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
     private decimal accountRate;
     private string accountType;
     private string acoa;
+    private string acoc;
     private decimal acod;
     private System.DateTime acoe;
+    private string acof;
     private string acoi;
+    private string acom;
     private decimal acoo;
     private int acop;
     private string advanceAccount;

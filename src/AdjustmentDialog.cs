@@ -10,15 +10,16 @@ public sealed class AdjustmentDialog : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("Result", 0);
         this.Name = "AdjustmentDialog";
         this.Text = "AdjustmentDialog";
         this.ResumeLayout(false);
     }
 
-    public AdjustmentDialog(string arg1, decimal arg2, decimal arg3, decimal arg4)
+    public AdjustmentDialog(string value1, decimal gtotal, decimal gcharges, decimal gpaid)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3); this.Put("Arg4", arg4);
+        this.Put("Value1", value1); this.Put("Gtotal", gtotal); this.Put("Gcharges", gcharges); this.Put("Gpaid", gpaid);
     }
 
     public int GetResult() { return this.StoredInt("Result"); }

@@ -15,6 +15,9 @@ public sealed class AllocationDialog : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("Amount", 0m);
+        this.Put("ShowChoice", 0);
+        this.Put("avbs", 0m);
         this.Name = "AllocationDialog";
         this.Text = "AllocationDialog";
         this.ResumeLayout(false);

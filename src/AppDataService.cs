@@ -2663,10 +2663,9 @@ internal sealed class AppDataService
         if (AppSettings.aonf == StringTable.ains(1114669486)) {
             return _message;
         }
-        ConfigReader _reader = new ConfigReader();
-        string _flag = _reader.atpb(StringTable.ains(1115301225));
-        string _user = _reader.atpb(StringTable.ains(1115301136));
-        string _time = _reader.atpb(StringTable.ains(1115301177));
+        string _flag = AppSettingsCache.GetValue2(StringTable.ains(1115301225));
+        string _user = AppSettingsCache.GetValue2(StringTable.ains(1115301136));
+        string _time = AppSettingsCache.GetValue2(StringTable.ains(1115301177));
         if (this.IsLocked()) {
             _message = StringTable.ains(1115301863);
         }
@@ -2682,10 +2681,9 @@ internal sealed class AppDataService
         if (AppSettings.aonf == StringTable.ains(1114669486)) {
             return _message;
         }
-        ConfigReader _reader = new ConfigReader();
-        string _flag = _reader.atpb(StringTable.ains(1115301258));
-        string _user = _reader.atpb(StringTable.ains(1115301298));
-        string _time = _reader.atpb(StringTable.ains(1115300444));
+        string _flag = AppSettingsCache.GetValue2(StringTable.ains(1115301258));
+        string _user = AppSettingsCache.GetValue2(StringTable.ains(1115301298));
+        string _time = AppSettingsCache.GetValue2(StringTable.ains(1115300444));
         if (_flag.Equals(StringTable.ains(1114680445))) {
             _message = StringTable.ains(1115300418) + _user + StringTable.ains(1115301242) + _time + StringTable.ains(1115294856);
         }

@@ -15,10 +15,11 @@ public sealed class ArchiveForm : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "ArchiveForm";
+        this.Name = StringTable.ains(1115459480);
         this.Text = "ArchiveForm";
         this.ResumeLayout(false);
     }
 
-    public object avxd() { return this.StoredValue("avxd"); }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void avxd() { this.Refresh(); }
 }

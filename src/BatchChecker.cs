@@ -82,7 +82,7 @@ internal sealed partial class BatchChecker
         Collect(lState, iResult, ref iErrorCount, ref sMessages);
         lState.Message = lInputCategory.ExecuteResetScript(out iResult);
         Collect(lState, iResult, ref iErrorCount, ref sMessages);
-        lState.Message = lInputCategory.ExecuteFinalScript(out iResult);
+        lState.Message = lInputCategory.ExecuteFinalizeScript(out iResult);
         Collect(lState, iResult, ref iErrorCount, ref sMessages);
         // sMessages collects every non-empty step message, so an empty result means all six global
         // scripts returned no text.

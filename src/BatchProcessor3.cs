@@ -121,7 +121,7 @@ internal sealed class BatchProcessor3
         if (!detail.Equals(string.Empty)) { errStr = errStr + StringTable.ains(1114674021) + detail; }
 
         //配石颜色检查
-        detail = exporter.alzl(out count);
+        detail = exporter.ExecuteFinalizeScript(out count);
         if (count > 0) { failedChecks++; }
         if (!detail.Equals(string.Empty)) { errStr = errStr + StringTable.ains(1114674021) + detail; }
 

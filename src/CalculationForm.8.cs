@@ -590,9 +590,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             }
         }
         if (AppSettings.aokt == "sales") {
-            ReceiptPrintJob printJob = new ReceiptPrintJob(documentKey);
-            printJob.PrintReport();
-            printJob.StartPrinting();
+            ReportBuilder printJob = new ReportBuilder(documentKey);
+            printJob.Dispatch();
+            printJob.Start();
             NoOpHelper.aayf(NoOpHelper.LogLevel.bd, codeEdit.Text, "TRANSACTION", NoOpHelper.AuditSource.ba, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, System.Windows.Forms.Application.ProductVersion, reason);
             binder.UpdateRecord(documentKey);
             return;

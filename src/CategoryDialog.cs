@@ -2,23 +2,33 @@ using System.Data;
 using System.Windows.Forms;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// Picks the two codes of a posting (branch and cost centre, account and cost code, ...) that the
+/// caller hands in, and hands them back when the user confirms with OK (1).
 /// </summary>
 public sealed class CategoryDialog : ValueDialogBase
 {
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("AccountCode", string.Empty);
+        this.Put("CostCode", string.Empty);
+        this.Put("FirstValue", string.Empty);
+        this.Put("SecondValue", string.Empty);
+        this.Put("SelectedBranch", string.Empty);
+        this.Put("SelectedCode", string.Empty);
+        this.Put("SelectedCostCenter", string.Empty);
+        this.Put("SelectedName", string.Empty);
+        this.Put("avah", string.Empty);
+        this.Put("qdk", string.Empty);
         this.Name = "CategoryDialog";
         this.Text = "CategoryDialog";
         this.ResumeLayout(false);
     }
 
-    public CategoryDialog(string arg1, string arg2, string arg3, string arg4)
+    public CategoryDialog(string value1, string branchCode, string value3, string costCenterCode)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3); this.Put("Arg4", arg4);
+        this.Put("Value1", value1); this.Put("BranchCode", branchCode); this.Put("Value3", value3); this.Put("CostCenterCode", costCenterCode);
     }
 
     public string GetAccountCode() { return this.StoredText("AccountCode"); }

@@ -15,10 +15,11 @@ public sealed class CategoryEditForm : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "CategoryEditForm";
+        this.Name = StringTable.Get(1114896716);
         this.Text = "CategoryEditForm";
         this.ResumeLayout(false);
     }
 
-    public void RefreshList() { }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void RefreshList() { this.Refresh(); }
 }

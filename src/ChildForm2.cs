@@ -10,25 +10,28 @@ public sealed class ChildForm2 : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "ChildForm2";
+        this.Put("auzo", string.Empty);
+        this.Put("auzm", string.Empty);
+        this.Name = StringTable.ains(1115525694);
         this.Text = "ChildForm2";
         this.ResumeLayout(false);
     }
 
-    public ChildForm2(string arg1, object arg2)
+    public ChildForm2(string value1, object value2)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2);
+        this.Put("Value1", value1); this.Put("Value2", value2);
     }
 
-    public ChildForm2(string arg1)
+    public ChildForm2(string value1)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1);
+        this.Put("Value1", value1);
     }
 
     public string auzm() { return this.StoredText("auzm"); }
-    public object auzn() { return this.StoredValue("auzn"); }
+    public int auzn() { return this.ShowValues(); }
     public object auzo() { return this.StoredValue("auzo"); }
-    public object auzt() { return this.StoredValue("auzt"); }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void auzt() { this.Refresh(); }
 }

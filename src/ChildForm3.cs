@@ -15,10 +15,11 @@ public sealed class ChildForm3 : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "ChildForm3";
+        this.Name = StringTable.Get(1114882148);
         this.Text = "ChildForm3";
         this.ResumeLayout(false);
     }
 
-    public void RefreshList() { }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void RefreshList() { this.Refresh(); }
 }

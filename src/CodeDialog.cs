@@ -2,23 +2,25 @@ using System.Data;
 using System.Windows.Forms;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// Asks for a code: the caller hands in a caption, the current code and two texts, and reads the
+/// code back when the result is 1.
 /// </summary>
 public sealed class CodeDialog : ValueDialogBase
 {
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("Value", string.Empty);
+        this.Put("auri", string.Empty);
         this.Name = "CodeDialog";
         this.Text = "CodeDialog";
         this.ResumeLayout(false);
     }
 
-    public CodeDialog(string arg1, string arg2, string arg3, string arg4)
+    public CodeDialog(string value1, string accountCode1, string value3, string value4)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3); this.Put("Arg4", arg4);
+        this.Put("Value1", value1); this.Put("AccountCode1", accountCode1); this.Put("Value3", value3); this.Put("Value4", value4);
     }
 
     public string GetValue() { return this.StoredText("Value"); }

@@ -10,21 +10,26 @@ public sealed class CodeSearchDialog : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "CodeSearchDialog";
+        this.Put("auqi", string.Empty);
+        this.Put("SelectedCode", string.Empty);
+        this.Put("ShowAndGetCode", string.Empty);
+        this.Name = StringTable.ains(1115472370);
         this.Text = "CodeSearchDialog";
         this.ResumeLayout(false);
     }
 
-    public CodeSearchDialog(string arg1, string arg2)
+    public CodeSearchDialog(string value1, string documentType)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2);
+        this.Put("Value1", value1); this.Put("DocumentType", documentType);
     }
 
     public string GetSelectedCode() { return this.StoredText("SelectedCode"); }
-    public void RefreshData() { }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void RefreshData() { this.Refresh(); }
     public string ShowAndGetCode() { return this.StoredText("ShowAndGetCode"); }
-    public object auqh() { return this.StoredValue("auqh"); }
+    public int auqh() { return this.ShowValues(); }
     public object auqi() { return this.StoredValue("auqi"); }
-    public object hby() { return this.StoredValue("hby"); }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void hby() { this.Refresh(); }
 }

@@ -10,15 +10,17 @@ public sealed class ColumnChooserForm : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("ColumnList", string.Empty);
+        this.Put("asps", string.Empty);
         this.Name = "ColumnChooserForm";
         this.Text = "ColumnChooserForm";
         this.ResumeLayout(false);
     }
 
-    public ColumnChooserForm(object arg1)
+    public ColumnChooserForm(object value1)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1);
+        this.Put("Value1", value1);
     }
 
     public object GetColumnList() { return this.StoredValue("ColumnList"); }

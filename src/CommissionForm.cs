@@ -383,9 +383,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         WarehouseName = Translator.avwd("sysprov");
         SupplierName = Translator.avwd("syscity");
         WarehouseCode = Translator.avwd("sysphone");
-        // The setting compared against the default of ajm.aps decides which key the ship mode is
+        // The setting compared against the default of AppSettings.DisplayMode decides which key the ship mode is
         // read from, so the same form serves both configurations.
-        if (AppSettings.aooo == default(ajm.aps))
+        if (AppSettings.aooo == default(AppSettings.DisplayMode))
         {
             ShipMode = Translator.avwd("syskdfk");
         }
@@ -454,12 +454,12 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
         // only after this call.
         Binder.FillByMode(PaymentCombo, formMode, out IsAutoSelected);
         Binder.FillStatusCombo(StatusCombo);
-        // The three tables must exist before LoadEntries runs and before the grid is bound to
+        // The three tables must exist before LoadEntryRows runs and before the grid is bound to
         // EntryTable further down.
         BuildEntryTable();
         BuildDetailTable();
         BuildSummaryTable();
-        LoadEntries(null);
+        LoadEntryRows(null);
 
         PaymentType = PaymentCombo.Text;
         // EntryDate is taken after DateEditor has been set above, so it matches the date shown on

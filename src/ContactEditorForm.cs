@@ -2,8 +2,8 @@ using System.Data;
 using System.Windows.Forms;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// Edits the contact and amount details of a document (codes, names, filters, amounts and
+/// discounts) that the caller hands in, and hands them back when the user confirms with OK (1).
 /// </summary>
 public sealed class ContactEditorForm : ValueDialogBase
 {
@@ -15,6 +15,42 @@ public sealed class ContactEditorForm : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("avwp", string.Empty);
+        this.Put("Code", string.Empty);
+        this.Put("ContactId", string.Empty);
+        this.Put("FirstAmount", 0m);
+        this.Put("FirstCode", string.Empty);
+        this.Put("FirstDiscount", 0m);
+        this.Put("FourthAmount", 0m);
+        this.Put("FourthCode", string.Empty);
+        this.Put("FourthDiscount", 0m);
+        this.Put("FourthFilter", string.Empty);
+        this.Put("GrossAmount", 0m);
+        this.Put("Group", string.Empty);
+        this.Put("Kind", string.Empty);
+        this.Put("Markup", 0m);
+        this.Put("MemberCode", string.Empty);
+        this.Put("Name", string.Empty);
+        this.Put("Note", string.Empty);
+        this.Put("Price", string.Empty);
+        this.Put("Region", string.Empty);
+        this.Put("SecondAmount", 0m);
+        this.Put("SecondCode", string.Empty);
+        this.Put("SecondDiscount", 0m);
+        this.Put("SecondFilter", string.Empty);
+        this.Put("Tax", 0m);
+        this.Put("ThirdAmount", 0m);
+        this.Put("ThirdCode", string.Empty);
+        this.Put("ThirdFilter", string.Empty);
+        this.Put("UnitPrice", 0m);
+        this.Put("akok", string.Empty);
+        this.Put("akol", string.Empty);
+        this.Put("akom", string.Empty);
+        this.Put("akon", string.Empty);
+        this.Put("avwq", 0m);
+        this.Put("avwt", 0m);
+        this.Put("avwv", 0m);
+        this.Put("avww", 0m);
         this.Name = "ContactEditorForm";
         this.Text = "ContactEditorForm";
         this.ResumeLayout(false);

@@ -10,15 +10,19 @@ public sealed class CustomerEditorDialog : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("Account", string.Empty);
+        this.Put("Code", string.Empty);
+        this.Put("ymz", string.Empty);
+        this.Put("yna", string.Empty);
         this.Name = "CustomerEditorDialog";
         this.Text = "CustomerEditorDialog";
         this.ResumeLayout(false);
     }
 
-    public CustomerEditorDialog(string arg1, string arg2)
+    public CustomerEditorDialog(string value1, string companyCode)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2);
+        this.Put("Value1", value1); this.Put("CompanyCode", companyCode);
     }
 
     public object GetAccount() { return this.StoredValue("Account"); }

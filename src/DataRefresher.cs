@@ -35,10 +35,10 @@ internal sealed class DataRefresher
         string rs = string.Empty;
 
         values["versionNo"] = AppInfo.ahlr;
-        pw h = new pw();
-        if (h.taz(AppSettings.aoot + "/new_bls/update_ipos5_pva", values, 10000, out rs))
+        ServiceClient h = new ServiceClient();
+        if (h.SendViaURI(AppSettings.aoot + "/new_bls/update_ipos5_pva", values, 10000, out rs))
         {
-            str = h.tba();
+            str = h.GetClientResponse_();
         }
 
         return str;

@@ -10,15 +10,17 @@ public sealed class DateChooser : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("PickValue", string.Empty);
+        this.Put("auqz", string.Empty);
         this.Name = "DateChooser";
         this.Text = "DateChooser";
         this.ResumeLayout(false);
     }
 
-    public DateChooser(object arg1)
+    public DateChooser(object value1)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1);
+        this.Put("Value1", value1);
     }
 
     public string PickValue() { return this.StoredText("PickValue"); }

@@ -15,10 +15,10 @@ public sealed class DetailDialog : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public DetailDialog(string arg1, string arg2, string arg3, object arg4, string arg5, decimal arg6, string arg7, string arg8, DataTable arg9, DataTable arg10)
+    public DetailDialog(string text2, string idservice, string text4, object value4, string documentNumber, decimal num5, string defaultUnit, string text3, DataTable extrasTable, DataTable balanceTable)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3); this.Put("Arg4", arg4); this.Put("Arg5", arg5); this.Put("Arg6", arg6); this.Put("Arg7", arg7); this.Put("Arg8", arg8); this.Put("Arg9", arg9); this.Put("Arg10", arg10);
+        this.Put("Text2", text2); this.Put("Idservice", idservice); this.Put("Text4", text4); this.Put("Value4", value4); this.Put("DocumentNumber", documentNumber); this.Put("Num5", num5); this.Put("DefaultUnit", defaultUnit); this.Put("Text3", text3); this.Put("ExtrasTable", extrasTable); this.Put("BalanceTable", balanceTable);
     }
 
     public bool IsSaved() { return this.Accepted; }

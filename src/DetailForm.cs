@@ -2,8 +2,9 @@ using System.Data;
 using System.Windows.Forms;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// The serial/batch window of a document line: the entry windows hand in the item, the line,
+/// the document, the quantity and the line and stock tables; the window shows them with the
+/// line's details for the user to check and change, and reports whether they were saved.
 /// </summary>
 public sealed class DetailForm : ValueDialogBase
 {
@@ -15,16 +16,16 @@ public sealed class DetailForm : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public DetailForm(string arg1, string arg2, string arg3, string arg4, decimal arg5, string arg6, string arg7, DataTable arg8, DataTable arg9)
+    public DetailForm(string itemCode, string rowId, string value3, string value4, decimal baseQuantity, string moduleCode, string status, DataTable outSerialTable, DataTable serialStockTable)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3); this.Put("Arg4", arg4); this.Put("Arg5", arg5); this.Put("Arg6", arg6); this.Put("Arg7", arg7); this.Put("Arg8", arg8); this.Put("Arg9", arg9);
+        this.Put("ItemCode", itemCode); this.Put("RowId", rowId); this.Put("Value3", value3); this.Put("Value4", value4); this.Put("BaseQuantity", baseQuantity); this.Put("ModuleCode", moduleCode); this.Put("Status", status); this.Put("OutSerialTable", outSerialTable); this.Put("SerialStockTable", serialStockTable);
     }
 
-    public DetailForm(string arg1, string arg2, object arg3, string arg4, string arg5, string arg6, decimal arg7, string arg8, string arg9, DataTable arg10, DataTable arg11)
+    public DetailForm(string itemCode, string lineId, object value3, string rateType, string acoa, string sourceCode, decimal totalAmount, string companyCode, string rowState, DataTable allocationTable, DataTable detailTable)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3); this.Put("Arg4", arg4); this.Put("Arg5", arg5); this.Put("Arg6", arg6); this.Put("Arg7", arg7); this.Put("Arg8", arg8); this.Put("Arg9", arg9); this.Put("Arg10", arg10); this.Put("Arg11", arg11);
+        this.Put("ItemCode", itemCode); this.Put("LineId", lineId); this.Put("Value3", value3); this.Put("RateType", rateType); this.Put("Acoa", acoa); this.Put("SourceCode", sourceCode); this.Put("TotalAmount", totalAmount); this.Put("CompanyCode", companyCode); this.Put("RowState", rowState); this.Put("AllocationTable", allocationTable); this.Put("DetailTable", detailTable);
     }
 
     public void AllowEdit() { this.SetValuesReadOnly(false); }
@@ -35,7 +36,7 @@ public sealed class DetailForm : ValueDialogBase
     public bool IsChanged() { return this.Accepted; }
     public bool IsSaved() { return this.Accepted; }
     public void LockEditing() { this.SetValuesReadOnly(true); }
-    public object MarkComplete() { return this.StoredValue("MarkComplete"); }
+    public void MarkComplete() { this.Put("MarkComplete", true); }
     public void SetCategory(string value) { this.Put("Category", value); }
     public void SetLocation(string value) { this.Put("Location", value); }
     public void SetPaymentMethod(string value) { this.Put("PaymentMethod", value); }

@@ -15,9 +15,9 @@ public sealed class DetailForm2 : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public DetailForm2(string arg1)
+    public DetailForm2(string strCode)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1);
+        this.Put("StrCode", strCode);
     }
 }

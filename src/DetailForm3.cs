@@ -15,10 +15,10 @@ public sealed class DetailForm3 : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public DetailForm3(string arg1, string arg2, System.Windows.Forms.Form arg3)
+    public DetailForm3(string documentKind, string selectedNumber, System.Windows.Forms.Form value3)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3);
+        this.Put("DocumentKind", documentKind); this.Put("SelectedNumber", selectedNumber); this.Put("Value3", value3);
     }
 
     public void Open() { this.ShowValues(); }

@@ -106,50 +106,50 @@ public partial class DocumentData : XtraForm
         return values.TryGetValue(key, out value) ? value : null;
     }
 
-    public string avid()
+    public DateTime avid()
     {
-        return ValueConverter.ToText(Get("avid"));
+        return ValueConverter.ToDateTime(Get("avid"));
     }
 
 
-    public string avig()
+    public decimal avig()
     {
-        return ValueConverter.ToText(Get("avig"));
+        return ValueConverter.ToDecimal(Get("avig"));
     }
 
-    public string avii()
+    public decimal avii()
     {
-        return ValueConverter.ToText(Get("avii"));
+        return ValueConverter.ToDecimal(Get("avii"));
     }
 
-    public string avik()
+    public decimal avik()
     {
-        return ValueConverter.ToText(Get("avik"));
+        return ValueConverter.ToDecimal(Get("avik"));
     }
 
-    public string avim()
+    public decimal avim()
     {
-        return ValueConverter.ToText(Get("avim"));
+        return ValueConverter.ToDecimal(Get("avim"));
     }
 
-    public string avio()
+    public decimal avio()
     {
-        return ValueConverter.ToText(Get("avio"));
+        return ValueConverter.ToDecimal(Get("avio"));
     }
 
-    public string avip()
+    public decimal avip()
     {
-        return ValueConverter.ToText(Get("avip"));
+        return ValueConverter.ToDecimal(Get("avip"));
     }
 
-    public string aviq()
+    public int aviq()
     {
-        return ValueConverter.ToText(Get("aviq"));
+        return ValueConverter.ToInt(Get("aviq"));
     }
 
-    public string avir()
+    public decimal avir()
     {
-        return ValueConverter.ToText(Get("avir"));
+        return ValueConverter.ToDecimal(Get("avir"));
     }
 
     public ValueConverter.EditMode CustomerType { get; set; }
@@ -166,34 +166,34 @@ public partial class DocumentData : XtraForm
         return ValueConverter.ToText(Get("AdvancePaid"));
     }
 
-    public string GetAmount1()
+    public int GetAmount1()
     {
-        return ValueConverter.ToText(Get("Amount1"));
+        return ValueConverter.ToInt(Get("Amount1"));
     }
 
-    public string GetAmount2()
+    public decimal GetAmount2()
     {
-        return ValueConverter.ToText(Get("Amount2"));
+        return ValueConverter.ToDecimal(Get("Amount2"));
     }
 
-    public string GetAmount3()
+    public decimal GetAmount3()
     {
-        return ValueConverter.ToText(Get("Amount3"));
+        return ValueConverter.ToDecimal(Get("Amount3"));
     }
 
-    public string GetAmount4()
+    public decimal GetAmount4()
     {
-        return ValueConverter.ToText(Get("Amount4"));
+        return ValueConverter.ToDecimal(Get("Amount4"));
     }
 
-    public string GetAmount5()
+    public decimal GetAmount5()
     {
-        return ValueConverter.ToText(Get("Amount5"));
+        return ValueConverter.ToDecimal(Get("Amount5"));
     }
 
-    public string GetAmount6()
+    public decimal GetAmount6()
     {
-        return ValueConverter.ToText(Get("Amount6"));
+        return ValueConverter.ToDecimal(Get("Amount6"));
     }
 
     public string GetBalanceDue()
@@ -206,34 +206,34 @@ public partial class DocumentData : XtraForm
         return ValueConverter.ToText(Get("ChangeDue"));
     }
 
-    public string GetChargeBase1()
+    public decimal GetChargeBase1()
     {
-        return ValueConverter.ToText(Get("ChargeBase1"));
+        return ValueConverter.ToDecimal(Get("ChargeBase1"));
     }
 
-    public string GetChargeBase2()
+    public decimal GetChargeBase2()
     {
-        return ValueConverter.ToText(Get("ChargeBase2"));
+        return ValueConverter.ToDecimal(Get("ChargeBase2"));
     }
 
-    public string GetChargeBase3()
+    public decimal GetChargeBase3()
     {
-        return ValueConverter.ToText(Get("ChargeBase3"));
+        return ValueConverter.ToDecimal(Get("ChargeBase3"));
     }
 
-    public string GetChargeValue1()
+    public decimal GetChargeValue1()
     {
-        return ValueConverter.ToText(Get("ChargeValue1"));
+        return ValueConverter.ToDecimal(Get("ChargeValue1"));
     }
 
-    public string GetChargeValue2()
+    public decimal GetChargeValue2()
     {
-        return ValueConverter.ToText(Get("ChargeValue2"));
+        return ValueConverter.ToDecimal(Get("ChargeValue2"));
     }
 
-    public string GetChargeValue3()
+    public decimal GetChargeValue3()
     {
-        return ValueConverter.ToText(Get("ChargeValue3"));
+        return ValueConverter.ToDecimal(Get("ChargeValue3"));
     }
 
     public string GetCode()
@@ -291,19 +291,19 @@ public partial class DocumentData : XtraForm
         return ValueConverter.ToText(Get("DepositAmount"));
     }
 
-    public string GetDiscountTotal()
+    public decimal GetDiscountTotal()
     {
-        return ValueConverter.ToText(Get("DiscountTotal"));
+        return ValueConverter.ToDecimal(Get("DiscountTotal"));
     }
 
-    public string GetDueDate()
+    public DateTime GetDueDate()
     {
-        return ValueConverter.ToText(Get("DueDate"));
+        return ValueConverter.ToDateTime(Get("DueDate"));
     }
 
-    public string GetExtraCharge()
+    public decimal GetExtraCharge()
     {
-        return ValueConverter.ToText(Get("ExtraCharge"));
+        return ValueConverter.ToDecimal(Get("ExtraCharge"));
     }
 
     public string GetExtraCode1()
@@ -326,19 +326,19 @@ public partial class DocumentData : XtraForm
         return ValueConverter.ToText(Get("ExtraCode4"));
     }
 
-    public string GetExtraValue1()
+    public decimal GetExtraValue1()
     {
-        return ValueConverter.ToText(Get("ExtraValue1"));
+        return ValueConverter.ToDecimal(Get("ExtraValue1"));
     }
 
-    public string GetExtraValue2()
+    public decimal GetExtraValue2()
     {
-        return ValueConverter.ToText(Get("ExtraValue2"));
+        return ValueConverter.ToDecimal(Get("ExtraValue2"));
     }
 
-    public string GetExtraValue3()
+    public decimal GetExtraValue3()
     {
-        return ValueConverter.ToText(Get("ExtraValue3"));
+        return ValueConverter.ToDecimal(Get("ExtraValue3"));
     }
 
     public string GetLotDescription()
@@ -396,9 +396,9 @@ public partial class DocumentData : XtraForm
         return ValueConverter.ToText(Get("NoteTwo"));
     }
 
-    public string GetOtherCharge()
+    public decimal GetOtherCharge()
     {
-        return ValueConverter.ToText(Get("OtherCharge"));
+        return ValueConverter.ToDecimal(Get("OtherCharge"));
     }
 
     public string GetOtherPayment()
@@ -426,9 +426,9 @@ public partial class DocumentData : XtraForm
         return ValueConverter.ToText(Get("TaxCode"));
     }
 
-    public string GetValueDate()
+    public DateTime GetValueDate()
     {
-        return ValueConverter.ToText(Get("ValueDate"));
+        return ValueConverter.ToDateTime(Get("ValueDate"));
     }
 
     public string GetVendorName()
@@ -436,9 +436,9 @@ public partial class DocumentData : XtraForm
         return ValueConverter.ToText(Get("VendorName"));
     }
 
-    public string GetVoucherAmount()
+    public decimal GetVoucherAmount()
     {
-        return ValueConverter.ToText(Get("VoucherAmount"));
+        return ValueConverter.ToDecimal(Get("VoucherAmount"));
     }
 
     public string PartnerType

@@ -242,7 +242,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
 
             if (thisForm.Name.Equals(StringTable.ains(1115462211)))
             {
-                ((GroupLookup)thisForm).aqif();
+                ((GroupLookup)thisForm).RefreshList();
             }
 
             if (Application.OpenForms[i].Name.Equals(StringTable.ains(1115459480)))

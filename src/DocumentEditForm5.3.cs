@@ -130,7 +130,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             return result;
         }
         // The amount already paid against this number may not exceed the balance entered.
-        if (layoutHelper.GetPaidAmount(docNo) > balance)
+        if (layoutHelper.GetThreshold(docNo) > balance)
         {
             text = StringTable.Get(1115380276);
             MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -769,7 +769,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             // Payments and journal entries under the old number are removed before new ones are
             // posted. Without this, editing a receipt would add a second set of entries instead of
             // replacing them.
-            layoutHelper.ReversePayments(documentNumber, ref writer);
+            layoutHelper.WriteDetailSection(documentNumber, ref writer);
             documentWriter.WriteHeader(documentNumber, ref writer);
             if (((Control)actionCombo).Text.Equals(StringTable.Get(1115022791)))
             {

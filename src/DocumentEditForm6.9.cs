@@ -469,7 +469,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         }
         request.aleh(adja.EditValue.ToString());
         request.alef(FeeCalculator.altb);
-        request.aleg(FeeCalculator.altc);
+        request.SetOption(FeeCalculator.altc);
         // The same balance is passed to the request twice, through two setters.
         decimal balance = priceCalculator.avgd(adja.EditValue.ToString());
         request.alef(allowed);

@@ -458,7 +458,7 @@ public sealed class DocumentEntryForm : XtraForm
         this.periodEnd = this.periodStart.AddMonths(1).AddMilliseconds(-1d);
         this.dteFrom.DateTime = this.periodStart;
         this.dteTo.DateTime = this.periodEnd;
-        CacheHub cacheHub = new CacheHub(ConfigValues.Session.avoq());
+        CacheHub cacheHub = new CacheHub(ConfigValues.Session.BuildConnectionString());
         cacheHub.lgs();
     }
 

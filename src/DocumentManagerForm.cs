@@ -672,7 +672,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 		if (((string)sbeAccCode.EditValue).ToString().Equals(StringTable.ains(1114663675)))
 		{
 			lsCode = teAccCode.Text;
-			liIndicator = globalFunc.arqk(lsCode, ref lsAccCode, ref lsAccName, ref lsKlasifikasi, ref lsClassCode, ref ldValue, ref lsCashType, ref lsClassName, ref lsOption, ref lsInfo1, ref lsInfo2, ref lsInfo3, ref lsInfo4);
+			liIndicator = globalFunc.LookupItemFullSummary(lsCode, ref lsAccCode, ref lsAccName, ref lsKlasifikasi, ref lsClassCode, ref ldValue, ref lsCashType, ref lsClassName, ref lsOption, ref lsInfo1, ref lsInfo2, ref lsInfo3, ref lsInfo4);
 		}
 		else
 		{
@@ -1277,7 +1277,7 @@ public sealed class DocumentManagerForm : DevExpress.XtraEditors.XtraForm
 		ChildForm4 locall = new ChildForm4();
 
 		// Cari apakah form anak ini sudah terbuka di dalam parent-nya.
-		if (ValueConverter.aopc(locall, ParentForm))
+		if (ValueConverter.IsFormOpen(locall, ParentForm))
 			return;
 
 		// Buka form jika belum ada yang sama.

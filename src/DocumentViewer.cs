@@ -15,9 +15,9 @@ public sealed class DocumentViewer : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public DocumentViewer(string arg1, DataSet arg2)
+    public DocumentViewer(string _layout, DataSet _data)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2);
+        this.Put("_layout", _layout); this.Put("_data", _data);
     }
 }

@@ -301,7 +301,7 @@ public sealed class EntryEditForm3 : XtraForm {
         } else {
             ValueConverter.aopc(dateEntry);
         }
-        CacheHub cache = new CacheHub(ConfigValues.Session.avoq());
+        CacheHub cache = new CacheHub(ConfigValues.Session.BuildConnectionString());
         cache.lgs();
         // Reset marks the grid as clean so that leaving it does not trigger a redundant total
         // recalculation.

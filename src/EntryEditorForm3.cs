@@ -422,8 +422,7 @@ public sealed class EntryEditorForm3 : XtraForm
         this.ClearWorkData();
 
         configValue = String.Empty;
-        var reader = new ConfigReader();
-        configValue = reader.atpb("ความลับ_เวลา");
+        configValue = AppSettingsCache.GetValue2("ความลับ_เวลา");
 
         if (mode.Equals("รวม"))
         {

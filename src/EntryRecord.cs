@@ -11,6 +11,7 @@ public sealed class EntryRecord : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("aunc", string.Empty);
         this.Name = "EntryRecord";
         this.Text = "EntryRecord";
         this.ResumeLayout(false);

@@ -15,10 +15,10 @@ public sealed class FileSelectorDialog : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public FileSelectorDialog(object arg1)
+    public FileSelectorDialog(object listFolder)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1);
+        this.Put("ListFolder", listFolder);
     }
 
     public int auon() { return this.ShowValues(); }

@@ -15,6 +15,11 @@ public sealed class GridLayoutDialog : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("lpt", string.Empty);
+        this.Put("lpu", string.Empty);
+        this.Put("lpv", string.Empty);
+        this.Put("lpw", string.Empty);
+        this.Put("lpx", string.Empty);
         this.Name = "GridLayoutDialog";
         this.Text = "GridLayoutDialog";
         this.ResumeLayout(false);

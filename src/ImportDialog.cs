@@ -15,6 +15,8 @@ public sealed class ImportDialog : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("Rows", string.Empty);
+        this.Put("SelectedTable", string.Empty);
         this.Name = "ImportDialog";
         this.Text = "ImportDialog";
         this.ResumeLayout(false);

@@ -15,10 +15,10 @@ public sealed class ImportDialog3 : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public ImportDialog3(bool arg1, bool arg2, bool arg3, bool arg4, bool arg5, object arg6, string arg7)
+    public ImportDialog3(bool value1, bool value2, bool value3, bool value4, bool value5, object value6, string value7)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3); this.Put("Arg4", arg4); this.Put("Arg5", arg5); this.Put("Arg6", arg6); this.Put("Arg7", arg7);
+        this.Put("Value1", value1); this.Put("Value2", value2); this.Put("Value3", value3); this.Put("Value4", value4); this.Put("Value5", value5); this.Put("Value6", value6); this.Put("Value7", value7);
     }
 
     public DataTable GetSelectedTable() { return this.StoredTable("SelectedTable"); }

@@ -740,7 +740,7 @@ public sealed class InvoiceEntryForm : XtraForm
 					}
 					if (!permissions.IsRestricted(StringTable.Get(1115487639), PermissionChecker.AccessLevel.Visible, false))
 					{
-						message = dataService.FindNameForRecord(dataTable, billDate, StringTable.Get(1115295066));
+						message = dataService.BuildRateMessage(dataTable, billDate, StringTable.Get(1115295066));
 						if (message != string.Empty)
 						{
 							MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -918,7 +918,7 @@ public sealed class InvoiceEntryForm : XtraForm
 					billDate = new DateTime(deOpDate.DateTime.Year, deOpDate.DateTime.Month, deOpDate.DateTime.Day, deOpDate.DateTime.Hour, deOpDate.DateTime.Minute, deOpDate.DateTime.Second);
 					if (!permissions.IsRestricted(StringTable.Get(1115487639), PermissionChecker.AccessLevel.Visible, false))
 					{
-						message = dataService.FindNameForRecord(dataTable, billDate, StringTable.Get(1115295066));
+						message = dataService.BuildRateMessage(dataTable, billDate, StringTable.Get(1115295066));
 						if (message != string.Empty)
 						{
 							MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

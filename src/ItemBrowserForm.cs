@@ -75,7 +75,7 @@ public sealed class ItemBrowserForm : XtraForm
         treeContextMenu.BuildMenu(true, true, true);
         // Context menu choices are routed through OnMenuAction into the same handlers as the
         // buttons, so permission checks run for both paths.
-        treeContextMenu.yfb(new TreeContextMenu.ActionHandler(OnMenuAction));
+        treeContextMenu.AddActionHandler(new TreeContextMenu.ActionHandler(OnMenuAction));
 
         RefreshTree();
 

@@ -15,9 +15,9 @@ public sealed class ItemDetailForm : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public ItemDetailForm(string arg1)
+    public ItemDetailForm(string code)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1);
+        this.Put("Code", code);
     }
 }

@@ -15,10 +15,10 @@ public sealed class ItemEditForm : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public ItemEditForm(string arg1)
+    public ItemEditForm(string selectedCode)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1);
+        this.Put("SelectedCode", selectedCode);
     }
 
     public string AuthorizedBy { get { return this.StoredText("AuthorizedBy"); } set { this.Put("AuthorizedBy", value); } }

@@ -1313,7 +1313,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         this.Name = "ItemEntryForm";
         this.Text = "Blank";
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
-        this.Load += new System.EventHandler(this.OnLoad);
+        this.Load += new System.EventHandler(this.OnFormLoad);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleGridKeys);
         this.Resize += new System.EventHandler(this.NoAction);
         ((System.ComponentModel.ISupportInitialize)(this.progressiveEdit.Properties)).EndInit();

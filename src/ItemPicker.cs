@@ -2,8 +2,8 @@ using System.Data;
 using System.Windows.Forms;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// Picks an item code for a field: the user enters or corrects the code, which the caller reads
+/// when the result is 1.
 /// </summary>
 public sealed class ItemPicker : ValueDialogBase
 {
@@ -15,6 +15,9 @@ public sealed class ItemPicker : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("SelectedCode", string.Empty);
+        this.Put("SelectedValue", string.Empty);
+        this.Put("apau", string.Empty);
         this.Name = "ItemPicker";
         this.Text = "ItemPicker";
         this.ResumeLayout(false);

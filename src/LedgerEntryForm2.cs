@@ -529,7 +529,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 			Form form = Application.OpenForms[i];
 			if (form.Name.Equals(StringTable.ains(1115370548)))
 			{
-				((TransactionListForm)form).rfd();
+				((TransactionListForm)form).LoadList();
 			}
 		}
 	}

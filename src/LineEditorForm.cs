@@ -2,8 +2,9 @@ using System.Data;
 using System.Windows.Forms;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// The detail window of an incoming document line (quantity, unit, price and its table): it
+/// shows what the entry window hands in for the user to check and change, and reports whether
+/// the line was saved.
 /// </summary>
 public sealed class LineEditorForm : ValueDialogBase
 {
@@ -15,10 +16,10 @@ public sealed class LineEditorForm : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public LineEditorForm(string arg1, string arg2, object arg3, decimal arg4, string arg5, string arg6, decimal arg7, DataTable arg8)
+    public LineEditorForm(string itemCode, string rowId, object value3, decimal baseQuantity, string moduleCode, string status, decimal unitPrice, DataTable inSerialTable)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3); this.Put("Arg4", arg4); this.Put("Arg5", arg5); this.Put("Arg6", arg6); this.Put("Arg7", arg7); this.Put("Arg8", arg8);
+        this.Put("ItemCode", itemCode); this.Put("RowId", rowId); this.Put("Value3", value3); this.Put("BaseQuantity", baseQuantity); this.Put("ModuleCode", moduleCode); this.Put("Status", status); this.Put("UnitPrice", unitPrice); this.Put("InSerialTable", inSerialTable);
     }
 
     public void AllowEdit() { this.SetValuesReadOnly(false); }
@@ -28,7 +29,7 @@ public sealed class LineEditorForm : ValueDialogBase
     public bool IsChanged() { return this.Accepted; }
     public bool IsSaved() { return this.Accepted; }
     public void LockEditing() { this.SetValuesReadOnly(true); }
-    public object MarkComplete() { return this.StoredValue("MarkComplete"); }
+    public void MarkComplete() { this.Put("MarkComplete", true); }
     public void SetReadOnly() { this.SetValuesReadOnly(true); }
     public void SetViewOnly() { this.SetValuesReadOnly(true); }
     public void ShowEditor() { this.ShowValues(); }

@@ -19,59 +19,59 @@ public class LineItem
         return ValueConverter.ToText(Get("aumi"));
     }
 
-    public string aumj()
+    public decimal aumj()
     {
-        return ValueConverter.ToText(Get("aumj"));
+        return ValueConverter.ToDecimal(Get("aumj"));
     }
 
-    public string aumk()
+    public DateTime aumk()
     {
-        return ValueConverter.ToText(Get("aumk"));
+        return ValueConverter.ToDateTime(Get("aumk"));
     }
 
-    public string auml()
+    public decimal auml()
     {
-        return ValueConverter.ToText(Get("auml"));
+        return ValueConverter.ToDecimal(Get("auml"));
     }
 
-    public string aumm()
+    public decimal aumm()
     {
-        return ValueConverter.ToText(Get("aumm"));
+        return ValueConverter.ToDecimal(Get("aumm"));
     }
 
-    public string aump()
+    public decimal aump()
     {
-        return ValueConverter.ToText(Get("aump"));
+        return ValueConverter.ToDecimal(Get("aump"));
     }
 
-    public string aumq()
+    public decimal aumq()
     {
-        return ValueConverter.ToText(Get("aumq"));
+        return ValueConverter.ToDecimal(Get("aumq"));
     }
 
-    public string aumr()
+    public decimal aumr()
     {
-        return ValueConverter.ToText(Get("aumr"));
+        return ValueConverter.ToDecimal(Get("aumr"));
     }
 
-    public string aums()
+    public decimal aums()
     {
-        return ValueConverter.ToText(Get("aums"));
+        return ValueConverter.ToDecimal(Get("aums"));
     }
 
-    public string aumu()
+    public decimal aumu()
     {
-        return ValueConverter.ToText(Get("aumu"));
+        return ValueConverter.ToDecimal(Get("aumu"));
     }
 
-    public string aumv()
+    public decimal aumv()
     {
-        return ValueConverter.ToText(Get("aumv"));
+        return ValueConverter.ToDecimal(Get("aumv"));
     }
 
-    public string aumw()
+    public decimal aumw()
     {
-        return ValueConverter.ToText(Get("aumw"));
+        return ValueConverter.ToDecimal(Get("aumw"));
     }
 
     public string Category()
@@ -279,9 +279,9 @@ public class LineItem
         return ValueConverter.ToText(Get("AccountCode"));
     }
 
-    public string GetAmount()
+    public decimal GetAmount()
     {
-        return ValueConverter.ToText(Get("Amount"));
+        return ValueConverter.ToDecimal(Get("Amount"));
     }
 
     public string GetAmountBase()
@@ -294,9 +294,9 @@ public class LineItem
         return ValueConverter.ToText(Get("Barcode"));
     }
 
-    public string GetBasePrice()
+    public decimal GetBasePrice()
     {
-        return ValueConverter.ToText(Get("BasePrice"));
+        return ValueConverter.ToDecimal(Get("BasePrice"));
     }
 
     public string GetBatchCode()
@@ -304,9 +304,9 @@ public class LineItem
         return ValueConverter.ToText(Get("BatchCode"));
     }
 
-    public string GetBigPrice()
+    public decimal GetBigPrice()
     {
-        return ValueConverter.ToText(Get("BigPrice"));
+        return ValueConverter.ToDecimal(Get("BigPrice"));
     }
 
     public string GetBinCode()
@@ -339,9 +339,9 @@ public class LineItem
         return ValueConverter.ToText(Get("Code"));
     }
 
-    public string GetCommission()
+    public decimal GetCommission()
     {
-        return ValueConverter.ToText(Get("Commission"));
+        return ValueConverter.ToDecimal(Get("Commission"));
     }
 
     public string GetCommissionMode()
@@ -349,14 +349,14 @@ public class LineItem
         return ValueConverter.ToText(Get("CommissionMode"));
     }
 
-    public string GetCost()
+    public decimal GetCost()
     {
-        return ValueConverter.ToText(Get("Cost"));
+        return ValueConverter.ToDecimal(Get("Cost"));
     }
 
-    public string GetCostPrice()
+    public decimal GetCostPrice()
     {
-        return ValueConverter.ToText(Get("CostPrice"));
+        return ValueConverter.ToDecimal(Get("CostPrice"));
     }
 
     public string GetCurrency()
@@ -364,9 +364,9 @@ public class LineItem
         return ValueConverter.ToText(Get("Currency"));
     }
 
-    public string GetDefaultRate()
+    public decimal GetDefaultRate()
     {
-        return ValueConverter.ToText(Get("DefaultRate"));
+        return ValueConverter.ToDecimal(Get("DefaultRate"));
     }
 
     public string GetDepartment()
@@ -379,9 +379,9 @@ public class LineItem
         return ValueConverter.ToText(Get("Description"));
     }
 
-    public string GetDiscountRate()
+    public decimal GetDiscountRate()
     {
-        return ValueConverter.ToText(Get("DiscountRate"));
+        return ValueConverter.ToDecimal(Get("DiscountRate"));
     }
 
     public string GetExtraA()
@@ -429,9 +429,9 @@ public class LineItem
         return ValueConverter.ToText(Get("ItemName"));
     }
 
-    public string GetItemRate()
+    public decimal GetItemRate()
     {
-        return ValueConverter.ToText(Get("ItemRate"));
+        return ValueConverter.ToDecimal(Get("ItemRate"));
     }
 
     public string GetItemType()
@@ -479,14 +479,14 @@ public class LineItem
         return ValueConverter.ToText(Get("Package"));
     }
 
-    public string GetPrice()
+    public decimal GetPrice()
     {
-        return ValueConverter.ToText(Get("Price"));
+        return ValueConverter.ToDecimal(Get("Price"));
     }
 
-    public string GetRate()
+    public decimal GetRate()
     {
-        return ValueConverter.ToText(Get("Rate"));
+        return ValueConverter.ToDecimal(Get("Rate"));
     }
 
     public string GetRateCode()
@@ -504,9 +504,9 @@ public class LineItem
         return ValueConverter.ToText(Get("Remark"));
     }
 
-    public string GetSalePrice()
+    public decimal GetSalePrice()
     {
-        return ValueConverter.ToText(Get("SalePrice"));
+        return ValueConverter.ToDecimal(Get("SalePrice"));
     }
 
     public string GetShelf()
@@ -559,9 +559,9 @@ public class LineItem
         return ValueConverter.ToText(Get("TaxMode"));
     }
 
-    public string GetTaxRate()
+    public decimal GetTaxRate()
     {
-        return ValueConverter.ToText(Get("TaxRate"));
+        return ValueConverter.ToDecimal(Get("TaxRate"));
     }
 
     public string GetTaxType()
@@ -569,9 +569,9 @@ public class LineItem
         return ValueConverter.ToText(Get("TaxType"));
     }
 
-    public string GetTotalPrice()
+    public decimal GetTotalPrice()
     {
-        return ValueConverter.ToText(Get("TotalPrice"));
+        return ValueConverter.ToDecimal(Get("TotalPrice"));
     }
 
     public string GetUnit()
@@ -594,9 +594,9 @@ public class LineItem
         return ValueConverter.ToText(Get("UnitName"));
     }
 
-    public string GetUnitRate()
+    public decimal GetUnitRate()
     {
-        return ValueConverter.ToText(Get("UnitRate"));
+        return ValueConverter.ToDecimal(Get("UnitRate"));
     }
 
     public string GetUnitType()
@@ -609,9 +609,9 @@ public class LineItem
         return ValueConverter.ToText(Get("VatCode"));
     }
 
-    public string GetVatRate()
+    public decimal GetVatRate()
     {
-        return ValueConverter.ToText(Get("VatRate"));
+        return ValueConverter.ToDecimal(Get("VatRate"));
     }
 
     public string GetWarehouse()

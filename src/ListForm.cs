@@ -15,10 +15,11 @@ public sealed class ListForm : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "ListForm";
+        this.Name = StringTable.Get(1115616231);
         this.Text = "ListForm";
         this.ResumeLayout(false);
     }
 
-    public void RefreshList() { }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void RefreshList() { this.Refresh(); }
 }

@@ -10,19 +10,22 @@ public sealed class LookupForm3 : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("auji", string.Empty);
+        this.Put("ShowData", string.Empty);
         this.Name = "LookupForm3";
         this.Text = "LookupForm3";
         this.ResumeLayout(false);
     }
 
-    public LookupForm3(string arg1, object arg2)
+    public LookupForm3(string value1, object branchCode)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2);
+        this.Put("Value1", value1); this.Put("BranchCode", branchCode);
     }
 
     public string ShowData() { return this.StoredText("ShowData"); }
-    public object aujh() { return this.StoredValue("aujh"); }
+    public int aujh() { return this.ShowValues(); }
     public object auji() { return this.StoredValue("auji"); }
-    public object axb() { return this.StoredValue("axb"); }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void axb() { this.Refresh(); }
 }

@@ -10,19 +10,22 @@ public sealed class LookupForm4 : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "LookupForm4";
+        this.Put("avfy", string.Empty);
+        this.Put("SelectDocument", string.Empty);
+        this.Name = StringTable.ains(1115435444);
         this.Text = "LookupForm4";
         this.ResumeLayout(false);
     }
 
-    public LookupForm4(string arg1, string arg2)
+    public LookupForm4(string value1, string storeCode)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2);
+        this.Put("Value1", value1); this.Put("StoreCode", storeCode);
     }
 
     public string SelectDocument() { return this.StoredText("SelectDocument"); }
-    public object avfx() { return this.StoredValue("avfx"); }
+    public int avfx() { return this.ShowValues(); }
     public object avfy() { return this.StoredValue("avfy"); }
-    public object uqa() { return this.StoredValue("uqa"); }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void uqa() { this.Refresh(); }
 }

@@ -1,12 +1,13 @@
-using System.Data;
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// The window of the database check (BatchChecker): the user enters the code of the database to
+/// check, which the checker reads from txtCode while it runs.
 /// </summary>
 public sealed class LookupForm5 : ValueDialogBase
 {
+    public TextEdit txtCode;
+
     public LookupForm5()
     {
         this.InitializeComponent();
@@ -14,11 +15,13 @@ public sealed class LookupForm5 : ValueDialogBase
 
     private void InitializeComponent()
     {
+        this.txtCode = new TextEdit();
         this.SuspendLayout();
+        this.txtCode.Name = "txtCode";
+        this.txtCode.EditValue = string.Empty;
+        this.AddRow("Code", this.txtCode);
         this.Name = "LookupForm5";
         this.Text = "LookupForm5";
         this.ResumeLayout(false);
     }
-
-
 }

@@ -15,6 +15,8 @@ public sealed class MonthPicker : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("Period", System.DateTime.Today);
+        this.Put("ajov", System.DateTime.Today);
         this.Name = "MonthPicker";
         this.Text = "MonthPicker";
         this.ResumeLayout(false);

@@ -1,12 +1,13 @@
-using System.Data;
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// Asks for a new value (ActivityForm adds it to its list): the caller's variable comes in as the
+/// start text and goes back with what the user typed when the result is 1.
 /// </summary>
 public sealed class NewValueDialog : ValueDialogBase
 {
+    private TextEdit txtValue;
+
     public NewValueDialog()
     {
         this.InitializeComponent();
@@ -14,11 +15,29 @@ public sealed class NewValueDialog : ValueDialogBase
 
     private void InitializeComponent()
     {
+        this.txtValue = new TextEdit();
         this.SuspendLayout();
+        this.txtValue.Name = "txtValue";
+        this.AddRow("Value", this.txtValue);
         this.Name = "NewValueDialog";
-        this.Text = "NewValueDialog";
+        this.Text = "New value";
         this.ResumeLayout(false);
     }
 
+    /// <summary>An empty value is not accepted.</summary>
+    protected override bool ValidateValues()
+    {
+        return this.txtValue.Text.Trim().Length > 0;
+    }
 
+    public int amlo(ref string value)
+    {
+        this.txtValue.Text = value ?? string.Empty;
+        if (this.RunDialog() != 1)
+        {
+            return 0;
+        }
+        value = this.txtValue.Text.Trim();
+        return 1;
+    }
 }

@@ -31,7 +31,7 @@ public sealed partial class PageBrowserForm : XtraForm
     {
         contextMenu = new TreeContextMenu(this, treeList);
         contextMenu.BuildMenu(true, true, true);
-        contextMenu.SetActionHandler(new TreeContextMenu.ActionHandler(this.OnMenuAction));
+        contextMenu.AddActionHandler(new TreeContextMenu.ActionHandler(this.OnMenuAction));
 
         RefreshTree();
 

@@ -15,6 +15,8 @@ public sealed class PeriodPickerForm : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("EndDate", System.DateTime.Today);
+        this.Put("StartDate", System.DateTime.Today);
         this.Name = "PeriodPickerForm";
         this.Text = "PeriodPickerForm";
         this.ResumeLayout(false);

@@ -196,7 +196,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int GetPrice(string sitemcode, string sunitcode, string text3, decimal amount4)
+    public decimal GetPrice(string sitemcode, string sunitcode, string text3, decimal amount4)
     {
         throw NotInSources();
     }
@@ -476,7 +476,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd()
+    public DateTime urd()
     {
         throw NotInSources();
     }
@@ -2026,7 +2026,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int urd(string text1, decimal amount2, decimal originalAmount, string text4, bool flag5)
+    public bool urd(string text1, decimal amount2, decimal originalAmount, string text4, bool flag5)
     {
         throw NotInSources();
     }
@@ -2126,7 +2126,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd(string text1, decimal difference, string text3, bool flag4)
+    public bool urd(string text1, decimal difference, string text3, bool flag4)
     {
         throw NotInSources();
     }

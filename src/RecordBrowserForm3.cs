@@ -1049,7 +1049,7 @@ public sealed class RecordBrowserForm3 : XtraForm
         }
 
         // The list is refreshed after the import dialog closes, so imported records are shown.
-        new SpreadsheetImportForm(StringTable.ains(1114698946)) { athh = reason }.ShowDialog();
+        new SpreadsheetImportForm(StringTable.ains(1114698946)) { msg = reason }.ShowDialog();
         this.RefreshData();
     }
 

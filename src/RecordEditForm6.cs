@@ -155,7 +155,7 @@ public sealed class RecordEditForm6 : DevExpress.XtraEditors.XtraForm
                 // successful update and audit entry.
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.subposterpadu)
                 {
-                    nAuthUser.aauc(StringTable.ains(1115422984), dataState, kodePajak, kodePajak);
+                    nAuthUser.RecordChange(StringTable.ains(1115422984), dataState, kodePajak, kodePajak);
                 }
                 RefreshListForm();
                 MessageBox.Show(String.Format(@"Tax item {0} (Telah disimpan)",

@@ -1228,7 +1228,7 @@ public sealed partial class RecordListForm2 : XtraForm
             return;
         }
 
-        var te = new yc(code, categoryCombo.EditValue.ToString());
+        var te = new LedgerForm3(code, categoryCombo.EditValue.ToString());
 
         if (ValueConverter.aopc(te, this) == true)
         {

@@ -15,9 +15,9 @@ public sealed class RecordListForm3 : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public RecordListForm3(string arg1)
+    public RecordListForm3(string tmpOrder)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1);
+        this.Put("TmpOrder", tmpOrder);
     }
 }

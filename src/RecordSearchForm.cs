@@ -2,29 +2,62 @@ using System.Data;
 using System.Windows.Forms;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// Finds a record for the item windows (ItemLookup2): it keeps the options its caller hands in
+/// and shows the fields of the record (id, name, title, category, amounts and the others) for the
+/// user to fill in or correct, and hands them back when the user confirms with OK (1).
 /// </summary>
 public sealed class RecordSearchForm : ValueDialogBase
 {
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("Balance", 0m);
+        this.Put("CommissionAmount", 0m);
+        this.Put("DepositAmount", 0m);
+        this.Put("Discount", 0m);
+        this.Put("EntryDate", System.DateTime.Today);
+        this.Put("ExtraCharge", 0m);
+        this.Put("ExtraFee", 0m);
+        this.Put("GrossAmount", 0m);
+        this.Put("NetTotal", 0m);
+        this.Put("Quantity", 0m);
+        this.Put("SelectedCategory", string.Empty);
+        this.Put("SelectedCurrency", string.Empty);
+        this.Put("SelectedCustomer", string.Empty);
+        this.Put("SelectedDescription", string.Empty);
+        this.Put("SelectedId", string.Empty);
+        this.Put("SelectedKind", string.Empty);
+        this.Put("SelectedLabel", string.Empty);
+        this.Put("SelectedMemo", string.Empty);
+        this.Put("SelectedName", string.Empty);
+        this.Put("SelectedNote", string.Empty);
+        this.Put("SelectedOwner", string.Empty);
+        this.Put("SelectedPeriod", string.Empty);
+        this.Put("SelectedReference", string.Empty);
+        this.Put("SelectedRegion", string.Empty);
+        this.Put("SelectedSource", string.Empty);
+        this.Put("SelectedStatus", string.Empty);
+        this.Put("SelectedTag", string.Empty);
+        this.Put("SelectedTitle", string.Empty);
+        this.Put("ServiceFee", 0m);
+        this.Put("SummaryText", string.Empty);
+        this.Put("TaxAmount", 0m);
+        this.Put("UnitPrice", 0m);
         this.Name = "RecordSearchForm";
         this.Text = "RecordSearchForm";
         this.ResumeLayout(false);
     }
 
-    public RecordSearchForm(bool arg1, bool arg2, bool arg3, bool arg4, bool arg5, bool arg6, object arg7, string arg8)
+    public RecordSearchForm(bool value1, bool value2, bool value3, bool value4, bool value5, bool value6, object value7, string value8)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3); this.Put("Arg4", arg4); this.Put("Arg5", arg5); this.Put("Arg6", arg6); this.Put("Arg7", arg7); this.Put("Arg8", arg8);
+        this.Put("Value1", value1); this.Put("Value2", value2); this.Put("Value3", value3); this.Put("Value4", value4); this.Put("Value5", value5); this.Put("Value6", value6); this.Put("Value7", value7); this.Put("Value8", value8);
     }
 
-    public RecordSearchForm(bool arg1, bool arg2, bool arg3, bool arg4, bool arg5, bool arg6, ValueConverter.SearchScope arg7, string arg8, string arg9, ValueConverter.CalcOption arg10, string arg11, string arg12, string arg13, string arg14, System.DateTime arg15)
+    public RecordSearchForm(bool value1, bool value2, bool value3, bool value4, bool value5, bool value6, ValueConverter.SearchScope value7, string value8, string value9, ValueConverter.CalcOption value10, string value11, string value12, string value13, string value14, System.DateTime value15)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2); this.Put("Arg3", arg3); this.Put("Arg4", arg4); this.Put("Arg5", arg5); this.Put("Arg6", arg6); this.Put("Arg7", arg7); this.Put("Arg8", arg8); this.Put("Arg9", arg9); this.Put("Arg10", arg10); this.Put("Arg11", arg11); this.Put("Arg12", arg12); this.Put("Arg13", arg13); this.Put("Arg14", arg14); this.Put("Arg15", arg15);
+        this.Put("Value1", value1); this.Put("Value2", value2); this.Put("Value3", value3); this.Put("Value4", value4); this.Put("Value5", value5); this.Put("Value6", value6); this.Put("Value7", value7); this.Put("Value8", value8); this.Put("Value9", value9); this.Put("Value10", value10); this.Put("Value11", value11); this.Put("Value12", value12); this.Put("Value13", value13); this.Put("Value14", value14); this.Put("Value15", value15);
     }
 
     public decimal GetBalance() { return this.StoredNumber("Balance"); }

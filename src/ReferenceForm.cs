@@ -15,10 +15,11 @@ public sealed class ReferenceForm : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "ReferenceForm";
+        this.Name = StringTable.Get(1114767560);
         this.Text = "ReferenceForm";
         this.ResumeLayout(false);
     }
 
-    public void RefreshList() { }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void RefreshList() { this.Refresh(); }
 }

@@ -10,18 +10,20 @@ public sealed class RefreshableForm : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "RefreshableForm";
+        this.Put("avgq", string.Empty);
+        this.Name = StringTable.ains(1115387278);
         this.Text = "RefreshableForm";
         this.ResumeLayout(false);
     }
 
-    public RefreshableForm(string arg1)
+    public RefreshableForm(string value1)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1);
+        this.Put("Value1", value1);
     }
 
-    public object avgp() { return this.StoredValue("avgp"); }
+    public int avgp() { return this.ShowValues(); }
     public object avgq() { return this.StoredValue("avgq"); }
-    public object avgv() { return this.StoredValue("avgv"); }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void avgv() { this.Refresh(); }
 }

@@ -15,10 +15,11 @@ public sealed class RefreshableForm2 : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "RefreshableForm2";
+        this.Name = StringTable.Get(1114642023);
         this.Text = "RefreshableForm2";
         this.ResumeLayout(false);
     }
 
-    public void RefreshData() { }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void RefreshData() { this.Refresh(); }
 }

@@ -77,21 +77,21 @@ internal sealed class ReportDataLoader3
         dataSet.Relations.Add(relation);
         table = null;
         entries = new EntryTable();
-        // Store and merchant fields come from ajg when its flags are set, otherwise from cached
+        // Store and merchant fields come from AppSettings when its flags are set, otherwise from cached
         // settings; "商户类型" is only filled in the settings branch.
-        if (ajg.aome)
+        if (AppSettings.aome)
         {
-            entries.UpdateField("门店名", ajg.aooi);
+            entries.UpdateField("门店名", AppSettings.aooi);
         }
         else
         {
             entries.UpdateField("门店名", AppSettingsCache.GetValue2("门店名"));
         }
-        if (ajg.aomd)
+        if (AppSettings.aomd)
         {
-            entries.UpdateField("商户名", ajg.aoof);
-            entries.UpdateField("商户代码", ajg.aoog);
-            entries.UpdateField("经营方名称", ajg.aooh);
+            entries.UpdateField("商户名", AppSettings.aoof);
+            entries.UpdateField("商户代码", AppSettings.aoog);
+            entries.UpdateField("经营方名称", AppSettings.aooh);
         }
         else
         {

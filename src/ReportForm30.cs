@@ -15,10 +15,11 @@ public sealed class ReportForm30 : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Name = "ReportForm30";
+        this.Name = "aeu";
         this.Text = "ReportForm30";
         this.ResumeLayout(false);
     }
 
-    public object avvd() { return this.StoredValue("avvd"); }
+    /// <summary>Redraws the window; the program calls it on the open ones after a save.</summary>
+    public void avvd() { this.Refresh(); }
 }

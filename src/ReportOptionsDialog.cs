@@ -15,6 +15,8 @@ public sealed class ReportOptionsDialog : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("amlf", string.Empty);
+        this.Put("amlg", 0);
         this.Name = "ReportOptionsDialog";
         this.Text = "ReportOptionsDialog";
         this.ResumeLayout(false);

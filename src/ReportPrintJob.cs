@@ -38,7 +38,7 @@ internal sealed class ReportPrintJob
         beginDate = begindate;
         endDate = enddate;
         oldCode = t1;
-        ReportEngine.shp(ajg.aoiq, ajg.aoio, ajg.aoin, ajg.aogl + ajg.aoip, ajg.aoim);
+        ReportEngine.shp(AppSettings.aoiq, AppSettings.aoio, AppSettings.aoin, AppSettings.aogl + AppSettings.aoip, AppSettings.aoim);
         // Any non-zero result from this call stops the print before a template is chosen.
         if (ReportEngine.shp() != 0)
         {
@@ -47,15 +47,15 @@ internal sealed class ReportPrintJob
         string reportPath = string.Empty;
         // aokl picks the template: "是", "否" or "自定义". Any other value leaves the path empty, so
         // the file check fails and the missing-report message is shown.
-        if (ajg.aokl.Equals("是"))
+        if (AppSettings.aokl.Equals("是"))
         {
             reportPath = Application.StartupPath + "\\Report\\Left_BzxL.repx";
         }
-        else if (ajg.aokl.Equals("否"))
+        else if (AppSettings.aokl.Equals("否"))
         {
             reportPath = Application.StartupPath + "\\Report\\Left_BqBzx.repx";
         }
-        else if (ajg.aokl.Equals("自定义"))
+        else if (AppSettings.aokl.Equals("自定义"))
         {
             reportPath = Application.StartupPath + "\\Report\\Left_Bfb.repx";
         }
@@ -65,7 +65,7 @@ internal sealed class ReportPrintJob
             return;
         }
         ReportEngine.shp(reportPath);
-        ReportEngine.avbf(ajg.aokb);
+        ReportEngine.avbf(AppSettings.aokb);
         // The code given as t1 is passed to the engine before any field values are set.
         ReportEngine.shq(oldCode);
 
@@ -73,25 +73,25 @@ internal sealed class ReportPrintJob
         ReportEngine.shp("共打印:", false);
         // Store and merchant text goes through EscapeQuotes, while the contact and date arguments
         // below are passed unescaped.
-        if (ajg.aome)
+        if (AppSettings.aome)
         {
-            ReportEngine.shq("门店名", AppSettingsCache.EscapeQuotes(ajg.aooi));
+            ReportEngine.shq("门店名", AppSettingsCache.EscapeQuotes(AppSettings.aooi));
         }
         else
         {
             ReportEngine.shq("门店名", AppSettingsCache.EscapeQuotes(AppSettingsCache.GetValue2("门店名")));
         }
 
-        if (ajg.aomd)
+        if (AppSettings.aomd)
         {
-            ReportEngine.shq("商户名", AppSettingsCache.EscapeQuotes(ajg.aoof));
-            // When the ajg merchant fields are used, the merchant type is left blank instead of
+            ReportEngine.shq("商户名", AppSettingsCache.EscapeQuotes(AppSettings.aoof));
+            // When the AppSettings merchant fields are used, the merchant type is left blank instead of
             // being taken from settings.
             ReportEngine.shq("商户类型", string.Empty);
-            ReportEngine.shq("商户代码", AppSettingsCache.EscapeQuotes(ajg.aoog));
-            ReportEngine.shq("经营方名称", AppSettingsCache.EscapeQuotes(ajg.aooh));
-            ReportEngine.shq("经营方类型", AppSettingsCache.EscapeQuotes(ajg.aooj));
-            ReportEngine.shq("经营方代码", AppSettingsCache.EscapeQuotes(ajg.aook));
+            ReportEngine.shq("商户代码", AppSettingsCache.EscapeQuotes(AppSettings.aoog));
+            ReportEngine.shq("经营方名称", AppSettingsCache.EscapeQuotes(AppSettings.aooh));
+            ReportEngine.shq("经营方类型", AppSettingsCache.EscapeQuotes(AppSettings.aooj));
+            ReportEngine.shq("经营方代码", AppSettingsCache.EscapeQuotes(AppSettings.aook));
         }
         else
         {

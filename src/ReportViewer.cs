@@ -1,23 +1,50 @@
 using System.Data;
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// Shows a report: the layout file the caller names, filled with the caller's data set.
 /// </summary>
-public sealed class ReportViewer : ValueDialogBase
+public sealed class ReportViewer : XtraForm
 {
+    private readonly XtraReport report = new XtraReport();
+    private readonly string layoutFile;
+    private readonly DataSet data;
+
+    public ReportViewer(string layoutFile, DataSet data)
+    {
+        this.layoutFile = layoutFile;
+        this.data = data;
+        this.InitializeComponent();
+    }
+
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.ClientSize = new System.Drawing.Size(800, 600);
         this.Name = "ReportViewer";
-        this.Text = "ReportViewer";
+        this.Shown += new System.EventHandler(this.ReportViewer_Shown);
         this.ResumeLayout(false);
     }
 
-    public ReportViewer(string arg1, DataSet arg2)
+    private void LoadReport()
     {
-        this.InitializeComponent();
-        this.Put("Arg1", arg1); this.Put("Arg2", arg2);
+        this.report.LoadLayout(this.layoutFile);
+        this.report.DataSource = this.data;
+        this.Text = System.IO.Path.GetFileNameWithoutExtension(this.layoutFile);
+    }
+
+    private void ReportViewer_Shown(object sender, System.EventArgs e)
+    {
+        this.LoadReport();
+        this.report.ShowPreviewDialog();
+        this.Close();
+    }
+
+    /// <summary>Shows the filled report's preview and waits until the user closes it.</summary>
+    public void arpy()
+    {
+        this.LoadReport();
+        this.report.ShowPreviewDialog();
     }
 }

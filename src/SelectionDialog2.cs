@@ -2,8 +2,8 @@ using System.Data;
 using System.Windows.Forms;
 
 /// <summary>
-/// A window of the program that the forms open: it keeps the values its caller hands in, shows
-/// them for the user to check and change, and hands back what the caller reads.
+/// Picks a value for a field: the user enters or corrects it, and the caller reads it when the
+/// result is 1.
 /// </summary>
 public sealed class SelectionDialog2 : ValueDialogBase
 {
@@ -15,6 +15,9 @@ public sealed class SelectionDialog2 : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
+        this.Put("SelectedCode", string.Empty);
+        this.Put("SelectedValue", string.Empty);
+        this.Put("vfi", string.Empty);
         this.Name = "SelectionDialog2";
         this.Text = "SelectionDialog2";
         this.ResumeLayout(false);

@@ -55,6 +55,11 @@ partial class ServiceClient
 
         }
 
+        public void SetTimeout(int timeout)
+        {
+            _iTimeout = timeout;
+        }
+
         protected override WebRequest GetWebRequest(Uri oAddress)
         {
 
@@ -102,7 +107,7 @@ partial class ServiceClient
         return bReturnValue;
     }
 
-    private bool SendViaURI(string sUrl, NameValueCollection oData, int timeout, out string sClientException)
+    internal bool SendViaURI(string sUrl, NameValueCollection oData, int timeout, out string sClientException)
     {
         bool bReturnValue = false;
         string lsClientException = string.Empty;
@@ -139,7 +144,7 @@ partial class ServiceClient
         return bReturnValue;
     }
 
-    private string GetClientResponse_()
+    internal string GetClientResponse_()
     {
         return msClientResponse_;
     }

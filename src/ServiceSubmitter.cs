@@ -29,7 +29,7 @@ internal sealed class ServiceSubmitter
 	    int result = client.RequestAuthorization(builder.auxc(), StringTable.ains(1114744177), out response);
 	    if (result == 0)
 	    {
-	        wo.zxd(response, out result, out message);
+	        ResponseParser.zxd(response, out result, out message);
 	    }
 	    else
 	    {
@@ -51,7 +51,7 @@ internal sealed class ServiceSubmitter
 	    int result = client.RequestAuthorization(builder.auxc(), StringTable.ains(1114744177), out response);
 	    if (result == 0)
 	    {
-	        wo.zxd(response, out result, out message);
+	        ResponseParser.zxd(response, out result, out message);
 	    }
 	    else
 	    {
@@ -74,7 +74,7 @@ internal sealed class ServiceSubmitter
 	    int result = client.RequestAuthorization(builder.auxc(), StringTable.ains(1114743440), out response);
 	    if (result == 0)
 	    {
-	        wo.zxd(response, out result, out message);
+	        ResponseParser.zxd(response, out result, out message);
 	    }
 	    else
 	    {

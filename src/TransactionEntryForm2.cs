@@ -344,7 +344,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         else
             ValueConverter.aopc(dtpClave);
 
-        CacheHub sd = new CacheHub(ConfigValues.Session.avoq());
+        CacheHub sd = new CacheHub(ConfigValues.Session.BuildConnectionString());
         sd.lgs();
 
         modificar = false;

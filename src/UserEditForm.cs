@@ -129,7 +129,7 @@ public sealed class UserEditForm : XtraForm
 			SymmetricCipher cipher = new SymmetricCipher();
 			cipher.SetKeySizeValue(256);
 			cipher.SetInputText(StringTable.Get(1114744978));
-			cipher.SetPaddingMode(StartupHelper.SettingThree);
+			cipher.SetKeyText(StartupHelper.SettingThree);
 			DataRow dataRow = dataTable.Rows[0];
 			this.userIdEdit.Text = ValueConverter.ToText(dataRow[StringTable.Get(1114748267)]);
 			this.userNameEdit.Text = ValueConverter.ToText(dataRow[StringTable.Get(1114646133)]);
@@ -200,7 +200,7 @@ public sealed class UserEditForm : XtraForm
 		SymmetricCipher cipher = new SymmetricCipher();
 		cipher.SetKeySizeValue(256);
 		cipher.SetInputText(StringTable.Get(1114744978));
-		cipher.SetPaddingMode(StartupHelper.SettingThree);
+		cipher.SetKeyText(StartupHelper.SettingThree);
 		if (this.editMode == ValueConverter.EditMode.Edit)
 		{
 			auditSource = NoOpHelper.AuditSource.Edit;

@@ -20,6 +20,7 @@ public class ValueDialogBase : XtraForm
     private readonly List<string> order = new List<string>();
     private DataTable valueTable;
     private GridView valueView;
+    private readonly Dictionary<string, DataTable> tableCopies = new Dictionary<string, DataTable>();
     private bool readOnly;
     private bool accepted;
 
@@ -188,8 +189,8 @@ public class ValueDialogBase : XtraForm
     }
 
     /// <summary>
-    /// Shows the window with the kept values (texts, numbers, dates and flags; tables are listed
-    /// by their row count) for the user to check and change. Returns 1 for OK and 0 otherwise.
+    /// Shows the window with the kept values (texts, numbers, dates and flags in one list, each
+    /// table in its own grid) for the user to check and change. Returns 1 for OK and 0 otherwise.
     /// </summary>
     protected int ShowValues()
     {
@@ -205,7 +206,7 @@ public class ValueDialogBase : XtraForm
                 this.valueTable = new DataTable("values");
                 this.valueTable.Columns.Add("Name", typeof(string));
                 this.valueTable.Columns.Add("Value", typeof(string));
-                this.valueView = this.AddGrid(this.Name, this.valueTable, false);
+                this.valueView = this.AddGrid(string.Empty, this.valueTable, false);
             }
             this.valueView.OptionsBehavior.Editable = !this.readOnly;
             this.valueTable.Rows.Clear();
@@ -213,7 +214,18 @@ public class ValueDialogBase : XtraForm
             {
                 object value = this.values[name];
                 DataTable table = value as DataTable;
-                this.valueTable.Rows.Add(name, table != null ? table.Rows.Count.ToString() : (value == null ? string.Empty : value.ToString()));
+                if (table == null)
+                {
+                    this.valueTable.Rows.Add(name, value == null ? string.Empty : value.ToString());
+                }
+                else if (!this.tableCopies.ContainsKey(name))
+                {
+                    // A table is shown in its own grid, on a copy that replaces the rows of the
+                    // caller's table only when the user confirms with OK.
+                    DataTable copy = table.Copy();
+                    this.tableCopies[name] = copy;
+                    this.AddGrid(name, copy, false).OptionsBehavior.Editable = !this.readOnly;
+                }
             }
         }
         base.OnLoad(e);
@@ -232,10 +244,6 @@ public class ValueDialogBase : XtraForm
                 object old = this.values[name];
                 System.DateTime date;
                 bool flag;
-                if (old is DataTable)
-                {
-                    continue;
-                }
                 if (old is decimal)
                 {
                     this.values[name] = ToDecimal(text);
@@ -255,6 +263,18 @@ public class ValueDialogBase : XtraForm
                 else
                 {
                     this.values[name] = text;
+                }
+            }
+        }
+        if (this.accepted && !this.readOnly)
+        {
+            foreach (KeyValuePair<string, DataTable> pair in this.tableCopies)
+            {
+                DataTable table = (DataTable)this.values[pair.Key];
+                table.Rows.Clear();
+                foreach (DataRow row in pair.Value.Rows)
+                {
+                    table.ImportRow(row);
                 }
             }
         }

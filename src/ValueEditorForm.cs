@@ -15,10 +15,10 @@ public sealed class ValueEditorForm : ValueDialogBase
         this.ResumeLayout(false);
     }
 
-    public ValueEditorForm(string arg1)
+    public ValueEditorForm(string value1)
     {
         this.InitializeComponent();
-        this.Put("Arg1", arg1);
+        this.Put("Value1", value1);
     }
 
     public string Value { get { return this.StoredText("Value"); } set { this.Put("Value", value); } }

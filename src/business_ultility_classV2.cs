@@ -131,7 +131,7 @@ internal sealed class DataSetExporter
         // The cipher settings must match what the receiving service uses to decrypt. Changing
         // padding, input text or the 256 key size breaks the exchange.
         SymmetricCipher cipher = new SymmetricCipher();
-        cipher.SetPaddingMode(StartupHelper.SettingNine);
+        cipher.SetKeyText(StartupHelper.SettingNine);
         cipher.SetInputText(StringTable.Get(1114744978));
         cipher.SetKeySizeValue(256);
 

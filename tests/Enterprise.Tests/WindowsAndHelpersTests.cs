@@ -1,0 +1,160 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+public class WindowsAndHelpersTests
+{
+    /// <summary>Makes the user's part: once the window shows, runs the edit and presses OK.</summary>
+    private static void ConfirmWhenShown(Form window, Action<Form> edit = null)
+    {
+        window.Shown += (sender, e) =>
+        {
+            edit?.Invoke(window);
+            ((Button)window.AcceptButton).PerformClick();
+        };
+    }
+
+    [Fact]
+    public void AmountDialogHandsBackTheCodeAndAmountOnOkAndNothingOnCancel()
+    {
+        using (AmountDialog dialog = new AmountDialog())
+        {
+            dialog.lwy("PCT");
+            dialog.lwy(12.5m);
+            ConfirmWhenShown(dialog);
+            Assert.Equal(1, dialog.autq());
+            Assert.Equal("PCT", dialog.lwy());
+            Assert.Equal(12.5m, dialog.auto());
+        }
+        using (AmountDialog dialog = new AmountDialog())
+        {
+            dialog.SetAmount(3m);
+            dialog.Shown += (sender, e) => ((Button)dialog.CancelButton).PerformClick();
+            Assert.Equal(0, dialog.ShowAndGetResult());
+        }
+    }
+
+    [Fact]
+    public void ValueWindowShowsTheCallersValuesAndHandsBackTheUsersChange()
+    {
+        using (ContactEditorForm form = new ContactEditorForm())
+        {
+            form.SetName("Old name");
+            form.SetFirstAmount(5m);
+            ConfirmWhenShown(form, window =>
+            {
+                GridView view = (GridView)window.Controls.OfType<GridControl>().Single().MainView;
+                int row = Enumerable.Range(0, view.RowCount).Single(h => "Name".Equals(view.GetRowCellValue(h, "Name")));
+                Assert.Equal("Old name", view.GetRowCellValue(row, "Value"));
+                view.SetRowCellValue(row, "Value", "New name");
+            });
+            Assert.Equal(1, form.ShowAndGetResult());
+            Assert.Equal("New name", form.GetName());
+            Assert.Equal(5m, form.GetFirstAmount());
+        }
+    }
+
+    [Fact]
+    public void SerialWindowChangesTheLinesTableOnlyWhenTheUserConfirms()
+    {
+        DataTable lines = new DataTable();
+        lines.Columns.Add("Serial");
+        lines.Rows.Add("SN1");
+        DataTable stock = lines.Clone();
+        Action<Form> changeSerial = window =>
+        {
+            GridView view = window.Controls.OfType<GridControl>()
+                .Select(grid => (GridView)grid.MainView)
+                .Single(v => v.RowCount == 1 && "SN1".Equals(v.GetRowCellValue(0, "Serial")));
+            view.SetRowCellValue(0, "Serial", "SN2");
+        };
+
+        using (DetailForm form = new DetailForm("ITEM", "1", null, "DOC", 1m, "OUT", "N", lines, stock))
+        {
+            form.Shown += (sender, e) => { changeSerial(form); ((Button)form.CancelButton).PerformClick(); };
+            form.ShowDialog();
+            Assert.False(form.IsChanged());
+            Assert.Equal("SN1", lines.Rows[0]["Serial"]);
+        }
+        using (DetailForm form = new DetailForm("ITEM", "1", null, "DOC", 1m, "OUT", "N", lines, stock))
+        {
+            ConfirmWhenShown(form, changeSerial);
+            form.ShowDialog();
+            Assert.True(form.IsChanged());
+            Assert.Equal("SN2", lines.Rows[0]["Serial"]);
+        }
+    }
+
+    [Fact]
+    public void PriceCodeWindowReturnsOkWithTheConfirmedCode()
+    {
+        using (FieldValidator2 validator = new FieldValidator2("ITEM-1"))
+        {
+            validator.SetCode(" P1 ");
+            ConfirmWhenShown(validator);
+            Assert.Equal(DialogStatus.Ok, validator.aujp());
+            Assert.Equal("P1", validator.GetCode());
+        }
+    }
+
+    [Fact]
+    public void DocumentHeldByOneWindowIsRefusedToAnotherUntilReleasedOrRenumbered()
+    {
+        Form first = new Form();
+        using (Form second = new Form())
+        {
+            SessionStateHolder holder = new SessionStateHolder(null);
+            Assert.Equal(SessionStateHolder.ApprovalResult.Approved, holder.RequestApproval(first, "INV", ValueConverter.EditMode.Edit, "A1"));
+            Assert.Equal(SessionStateHolder.ApprovalResult.Rejected, new SessionStateHolder(null).aauc(second, "INV", ValueConverter.EditMode.Edit, "A1"));
+            // Another document type with the same number is not held.
+            Assert.Equal(SessionStateHolder.ApprovalResult.Approved, new SessionStateHolder(null).aauc(second, "ORD", ValueConverter.EditMode.Edit, "A1"));
+
+            // Saved under a new number: the hold moves with the document.
+            holder.RecordChange("INV", ValueConverter.EditMode.Edit, "A1", "A2");
+            Assert.Equal(SessionStateHolder.ApprovalResult.Rejected, new SessionStateHolder(null).CheckApproval(second, "INV", ValueConverter.EditMode.Edit, "A2"));
+
+            first.Dispose();
+            Assert.Equal(SessionStateHolder.ApprovalResult.Approved, new SessionStateHolder(null).CheckApproval(second, "INV", ValueConverter.EditMode.Edit, "A2"));
+        }
+    }
+
+    [Fact]
+    public void ReceiptLinesAreLaidOutInColumnsAndReachThePrinterByteForByte()
+    {
+        LinePrinter printer = new LinePrinter(20);
+        printer.Begin();
+        printer.AddLine("SHOP", LinePrinter.LineFlags.Center, LinePrinter.LineStyle.Normal, 0);
+        printer.AddLine(printer.AlignLeft("Item long name", 8) + printer.AlignRight("1.50", 12), 0);
+        printer.AddRule(20, LinePrinter.LineFlags.Double, 0);
+        printer.AddLine("\u001bE\u0001TOTAL", LinePrinter.LineFlags.None, LinePrinter.LineStyle.Normal, 0);
+
+        ArrayList lines = printer.GetLines();
+        Assert.Equal(4, printer.LineCount());
+        Assert.Equal("        SHOP        ", lines[0]);
+        Assert.Equal("Item lon        1.50", lines[1]);
+        Assert.Equal(new string('=', 20), lines[2]);
+        Assert.Equal("\u001bE\u0001TOTAL", lines[3]);
+
+        string path = Path.GetTempFileName();
+        try
+        {
+            File.Delete(path);
+            FileWriter.Write(path, string.Join("\n", lines.Cast<string>()) + "\n");
+            FileWriter.Write(path, "\u001dV\u0001");
+            byte[] written = File.ReadAllBytes(path);
+            byte[] tail = { 27, (byte)'E', 1, (byte)'T', (byte)'O', (byte)'T', (byte)'A', (byte)'L', (byte)'\n', 29, (byte)'V', 1 };
+            Assert.Equal("        SHOP        \n", System.Text.Encoding.ASCII.GetString(written, 0, 21));
+            Assert.Equal(tail, written.Skip(written.Length - tail.Length).ToArray());
+        }
+        finally
+        {
+            File.Delete(path);
+        }
+    }
+}
