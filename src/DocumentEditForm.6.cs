@@ -206,7 +206,7 @@ public sealed partial class DocumentEditForm : XtraForm
 
             // The search key comes from the ledger field, so lookups depend on its current value.
             entryValidator.SetSearchKey(ledgerEdit.EditValue.ToString());
-            result = entryValidator.arqj(inputCode, imagePicture, infoLabel, ref foundCode, ref foundName, ref foundSpec, ref foundUnit, ref foundPrice, ref foundGroup,
+            result = entryValidator.LoadItemWithKindValueOutput(inputCode, imagePicture, infoLabel, ref foundCode, ref foundName, ref foundSpec, ref foundUnit, ref foundPrice, ref foundGroup,
                 ref foundTax, ref foundMaker, ValueConverter.SearchScope.All, ref foundExtraOne, ref foundExtraTwo, ref foundDiscount, ref foundRemark);
 
             // Only results 0 and 1 count as found; both write the resolved code back into the
@@ -643,7 +643,7 @@ public sealed partial class DocumentEditForm : XtraForm
         {
             codeValidator.SetupLookUpFiltered(customerLookUp, StringTable.ains(1114699693));
             customerLookUp.EditValue = dialog.hpf();
-            categoryCombo.EditValue = codeValidator.GetFirstDisplayName(dialog.hpf());
+            categoryCombo.EditValue = codeValidator.GetFirstDisplayName(Convert.ToString(dialog.hpf()));
             ExitSuspendedMode();
         }
         else
@@ -850,7 +850,7 @@ public sealed partial class DocumentEditForm : XtraForm
 
         if (dialog.avwr() == 1)
         {
-            analysisCodeOne = dialog.avwp();
+            analysisCodeOne = Convert.ToString(dialog.avwp());
             analysisCodeTwo = dialog.akok();
             analysisCodeThree = dialog.akol();
             analysisCodeFour = dialog.akom();

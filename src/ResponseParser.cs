@@ -4,25 +4,26 @@ using Newtonsoft.Json;
 
 /// <summary>
 /// Reads the reply of a service call (ServiceClient.RequestAuthorization): a data set whose result
-/// table holds the service's code and message, sent as it is or encrypted the way the request was
-/// (DataSetExporter, RequestBuilder). A reply that is neither gives the transport's failure code
-/// and the reply text as the message.
+/// table holds the service's code and message. A reply that is not such a data set gives
+/// UnreadableReply and the reply text as the message.
 /// </summary>
 internal static class ResponseParser
 {
+    public const int UnreadableReply = -1;
+
     public static void Parse(string response, out int code, out string message)
     {
         DataTable result = ReadResult(response);
         if (result == null || result.Rows.Count == 0)
         {
-            code = ServiceClient.CLIENT_RET_CODE_EXCEPTION;
+            code = UnreadableReply;
             message = response ?? string.Empty;
             return;
         }
         // With several rows the last one stands, as the version check reads them.
         DataRow row = result.Rows[result.Rows.Count - 1];
         int parsed;
-        code = int.TryParse(ValueConverter.ToText(row[StringTable.Get(1114655535)]), out parsed) ? parsed : ServiceClient.CLIENT_RET_CODE_EXCEPTION;
+        code = int.TryParse(ValueConverter.ToText(row[StringTable.Get(1114655535)]), out parsed) ? parsed : UnreadableReply;
         message = ValueConverter.ToText(row[StringTable.Get(1114655248)]);
     }
 
@@ -30,27 +31,7 @@ internal static class ResponseParser
 
     private static DataTable ReadResult(string response)
     {
-        if (string.IsNullOrEmpty(response))
-        {
-            return null;
-        }
-        DataTable result = ResultTable(response);
-        if (result != null)
-        {
-            return result;
-        }
-        try
-        {
-            SymmetricCipher cipher = new SymmetricCipher();
-            cipher.SetKeyText(StartupHelper.SettingNine);
-            cipher.SetInputText(StringTable.Get(1114744978));
-            cipher.SetKeySizeValue(256);
-            return ResultTable(cipher.DecryptText(response, false));
-        }
-        catch (Exception)
-        {
-            return null;
-        }
+        return string.IsNullOrEmpty(response) ? null : ResultTable(response);
     }
 
     private static DataTable ResultTable(string json)
