@@ -27,7 +27,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     void SetEditorsReadOnly(bool readOnly)
     {
         // A restriction keeps the code editor read-only even when editing is otherwise allowed.
-        if (permissionChecker.IsRestricted("1169222603916Z210D62CF1A310039", AccessLevel.LockCode, true))
+        if (permissionChecker.IsRestricted("1169222603916Z210D62CF1A310039", PermissionChecker.AccessLevel.LockCode, true))
         {
             codeEdit.Properties.ReadOnly = true;
         }
@@ -78,7 +78,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         addRowButton.Enabled = !readOnly;
         // Without this permission, the row-action buttons stay disabled even in edit mode.
-        if (permissionChecker.IsRestricted("1169222603916Z210C5CF1A310039", AccessLevel.Denied, false))
+        if (permissionChecker.IsRestricted("1169222603916Z210C5CF1A310039", PermissionChecker.AccessLevel.Denied, false))
         {
             deleteButton3.Enabled = false;
             copyButton.Enabled = false;
@@ -177,7 +177,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         if (editMode == ValueConverter.EditMode.View)
         {
             editMode = ValueConverter.EditMode.Edit;
-            ApplyFormMode();
+            ApplyEditMode();
         }
     }
 
@@ -219,8 +219,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     void RecalculateFromServer()
     {
-        appDataService.LoadAmountsByType(customerName, contactName, contactPhone, contactEmail, ref level1Rate, ref closingBalance,
-            ref creditTotal, ref debitTotal, ref level1Mode, ref level2Mode, ref level3Mode, ref errorCount, ref level1Basis, ref level2Basis, ref level3Basis, ref level4Basis
+        appDataService.LoadAmountsByType(customerName, contactName, contactPhone, contactEmail, ref sumValue1, ref sumValue2,
+            ref sumValue3, ref sumValue4, ref typeCount1, ref typeCount2, ref typeCount3, ref typeCount4, ref typeCount5, ref typeCount6, ref typeCount7, ref typeCount8
             );
         RecalculateTotals();
     }

@@ -127,10 +127,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             return -1;
         }
 
-        // The balance editor must match ComputeBalance() after the same rounding. The message is
+        // The balance editor must match GetPendingTotal() after the same rounding. The message is
         // copied to the out parameter so that a caller running with skipValidation still learns
         // why nothing was saved.
-        if (Math.Round(Convert.ToDecimal(this.balanceEdit.EditValue), AppSettings.AmountDecimals) != Math.Round(this.ComputeBalance(), AppSettings.AmountDecimals))
+        if (Math.Round(Convert.ToDecimal(this.balanceEdit.EditValue), AppSettings.AmountDecimals) != Math.Round(this.GetPendingTotal(), AppSettings.AmountDecimals))
         {
             msg = StringTable.Get(1115439749);
             message = msg;
@@ -152,7 +152,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // that stored value.
                 if (this.locationCode != string.Empty && this.kindEdit.EditValue.ToString() != this.locationCode)
                 {
-                    bool valid = RecordValidator.IsValidKind(this.kindEdit.EditValue.ToString());
+                    bool valid = this.appDataService.IsStatusPositiveAlt(this.kindEdit.EditValue.ToString());
 
                     msg = string.Empty;
 
@@ -170,7 +170,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // an unchanged party is not looked up again.
                 if (this.customerName != string.Empty && this.lastSearch != this.customerName)
                 {
-                    bool valid = RecordValidator.IsValidParty(this.customerName);
+                    bool valid = this.appDataService.IsStatusPositive(this.customerName);
                     msg = string.Empty;
 
                     if (valid == false)
@@ -183,7 +183,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 if (this.contactName != string.Empty && this.lastFilter != this.contactName)
                 {
-                    bool valid = RecordValidator.IsValidParty(this.contactName);
+                    bool valid = this.appDataService.IsStatusPositive(this.contactName);
                     msg = string.Empty;
 
                     if (valid == false)
@@ -196,7 +196,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 if (this.contactPhone != string.Empty && this.lastSort != this.contactPhone)
                 {
-                    bool valid = RecordValidator.IsValidParty(this.contactPhone);
+                    bool valid = this.appDataService.IsStatusPositive(this.contactPhone);
                     msg = string.Empty;
 
                     if (valid == false)
@@ -209,7 +209,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 if (this.contactEmail != string.Empty && this.lastGroup != this.contactEmail)
                 {
-                    bool valid = RecordValidator.IsValidParty(this.contactEmail);
+                    bool valid = this.appDataService.IsStatusPositive(this.contactEmail);
                     msg = string.Empty;
 
                     if (valid == false)
@@ -224,7 +224,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 // A new document always has its location validated. EditValue must be non-null
                 // here, because ToString is called on it.
-                bool valid = RecordValidator.IsValidKind(this.kindEdit.EditValue.ToString());
+                bool valid = this.appDataService.IsStatusPositiveAlt(this.kindEdit.EditValue.ToString());
                 msg = string.Empty;
                 if (valid == false)
                 {
@@ -237,7 +237,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 if (this.customerName != string.Empty && this.lastSearch != this.customerName)
                 {
-                    bool valid2 = RecordValidator.IsValidParty(this.customerName);
+                    bool valid2 = this.appDataService.IsStatusPositive(this.customerName);
                     msg = string.Empty;
 
                     if (valid2 == false)
@@ -250,7 +250,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 if (this.contactName != string.Empty && this.lastFilter != this.contactName)
                 {
-                    bool valid2 = RecordValidator.IsValidParty(this.contactName);
+                    bool valid2 = this.appDataService.IsStatusPositive(this.contactName);
                     msg = string.Empty;
 
                     if (valid2 == false)
@@ -265,7 +265,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // with no comparison against lastSort or lastGroup.
                 if (this.contactPhone != string.Empty)
                 {
-                    bool valid2 = RecordValidator.IsValidParty(this.contactPhone);
+                    bool valid2 = this.appDataService.IsStatusPositive(this.contactPhone);
                     msg = string.Empty;
 
                     if (valid2 == false)
@@ -278,7 +278,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 if (this.contactEmail != string.Empty)
                 {
-                    bool valid2 = RecordValidator.IsValidParty(this.contactEmail);
+                    bool valid2 = this.appDataService.IsStatusPositive(this.contactEmail);
                     msg = string.Empty;
 
                     if (valid2 == false)
@@ -341,7 +341,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // informed an interactive user.
         if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Direct)
         {
-            status = this.CheckStockAvailability(false);
+            status = this.CheckQuantities(false);
             if (status == 1)
             {
                 if (this.skipValidation)
@@ -355,11 +355,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         string ext;
 
-        // A non-empty name from CheckLock means the pending table is locked, and its name is shown
+        // A non-empty name from ValidateRows means the pending table is locked, and its name is shown
         // to the user. This check is skipped when validation is skipped.
         if (!this.skipValidation)
         {
-            ext = BalanceUpdater.CheckLock(this.scheduleTable, StringTable.Get(1114913729));
+            ext = this.reportService.ValidateRows(this.scheduleTable, StringTable.Get(1114913729));
 
             if (!string.IsNullOrEmpty(ext))
             {
@@ -377,7 +377,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         int i = 0;
 
-        // One tier per grid row (code, group, amount) goes to CostCalculator.CalculateFee. The fee
+        // One tier per grid row (code, group, amount) goes to feeCalculator.CalculateFee. The fee
         // is stored negated, so a fee of 12.50 is written as -12.50.
         ArrayList sl = new ArrayList();
 
@@ -436,7 +436,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // against the document.
             if (ValueConverter.HasLinkedLines(dtb))
             {
-                string dtx = RecordValidator.CheckPeriod(this.lineTable, dt);
+                string dtx = this.appDataService.FindLaterDate(this.lineTable, dt);
 
                 if (dtx != string.Empty)
                 {
@@ -447,7 +447,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
 
             // This period check uses documentKey, the previously loaded key, and not docCode.
-            msg = RecordValidator.CheckPeriod(this.documentKey, dt, this.companyCode);
+            msg = this.appDataService.FindEarlierRecord(this.documentKey, dt, this.companyCode);
 
             if (msg != string.Empty)
             {
@@ -560,7 +560,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             dacs.AddField(StringTable.Get(1114928486), ValueConverter.GetMachineName());
 
-            dacs.AddField(StringTable.Get(1114858985), (CostCalculator.CalculateFee(dt, this.categoryLookUp.EditValue.ToString(), Convert.ToDecimal(this.discountEdit.EditValue), sl)) * decimal.MinusOne);
+            dacs.AddField(StringTable.Get(1114858985), (this.feeCalculator.CalculateFee(dt, this.categoryLookUp.EditValue.ToString(), Convert.ToDecimal(this.discountEdit.EditValue), sl)) * decimal.MinusOne);
 
             dacs.AddField(StringTable.Get(1115149258), this.amountEdit.EditValue);
 
@@ -697,10 +697,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // References are renamed only when the stored key differs from the code being saved.
             if (!(this.documentKey.Equals(docCode)))
             {
-                RelationUpdater.RenameReferences(this.documentKey, docCode, ref dacs);
+                this.cacheEntryStore.alvk(this.documentKey, docCode, ref dacs);
             }
 
-            this.WriteSerials(ref dacs);
+            this.SaveLines(ref dacs);
 
             this.SyncPendingEntries(ref dacs, docCode);
 
@@ -726,20 +726,20 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             if (!this.skipValidation)
             {
-                this.WriteHistory(ref dacs);
+                this.UpdateLevelAmounts(ref dacs);
             }
 
             // lineIndex is passed by reference and advanced between the calls. It is reset to 0
             // afterwards, so each save starts numbering its entries at 0.
-            EntryWriter.WriteEntries(string.Empty, 0, string.Empty, ref this.lineIndex, this.categoryCode, dscd, StringTable.Get(1114675178), 0, this.currencyCode2, dxt, StringTable.Get(1114675178), 0, this.defaultCaption, this.contactNote, StringTable.Get(1114675130), 0, this.groupCode, dsca, StringTable.Get(1114675130), 0, this.dateFormat, handling, StringTable.Get(1114675130), 0, this.costCentreCode, balance, StringTable.Get(1114675130), 0, this.currentCode, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.logoPath, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.companyCode, ref dacs);
+            this.journalWriter.ajzj(string.Empty, 0, string.Empty, ref this.lineIndex, this.categoryCode, dscd, StringTable.Get(1114675178), 0, this.currencyCode2, dxt, StringTable.Get(1114675178), 0, this.defaultCaption, this.contactNote, StringTable.Get(1114675130), 0, this.groupCode, dsca, StringTable.Get(1114675130), 0, this.dateFormat, handling, StringTable.Get(1114675130), 0, this.costCentreCode, balance, StringTable.Get(1114675130), 0, this.currentCode, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.logoPath, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.companyCode, ref dacs);
 
             this.lineIndex++;
 
             // The amount for this entry is the sum of the four stored amount fields.
-            EntryWriter.WriteEntries(this.printerName, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
+            this.journalWriter.ajzj(this.printerName, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
             this.lineIndex++;
 
-            EntryWriter.WriteEntries(this.pageSize, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
+            this.journalWriter.ajzj(this.pageSize, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
             this.lineIndex = 0;
 
             // Commit returns 0 on success and puts the failure text in error.
@@ -766,7 +766,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 this.locationCode = this.kindEdit.Text;
                 this.recordDate = this.dateEdit.DateTime;
 
-                if (!this.skipValidation) this.OnRecordSaved(docCode);
+                if (!this.skipValidation) this.LoadDocument(docCode);
 
                 msg = string.Format(StringTable.Get(1114697822), docCode);
 
@@ -778,7 +778,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     {
                         // The period warning is appended to the success message and does not block
                         // the save.
-                        string warning = RecordValidator.CheckPeriod(dt);
+                        string warning = this.appDataService.BuildYearWarning(dt);
                         if (warning != string.Empty) msg = msg + warning;
                     }
                     MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -786,7 +786,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 this.editMode = ValueConverter.EditMode.View;
 
-                this.ApplyFormMode();
+                this.ApplyEditMode();
 
                 this.RefreshOpenViews();
 
@@ -843,7 +843,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 this.editMode = ValueConverter.EditMode.None;
 
-                this.ApplyFormMode();
+                this.ApplyEditMode();
 
                 return -1;
             }
@@ -886,7 +886,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             if (ValueConverter.HasLinkedLines(dtb))
             {
                 // Edits use CheckEditPeriod for linked lines.
-                string dtx = RecordValidator.CheckEditPeriod(this.lineTable, dt);
+                string dtx = this.appDataService.FindLaterDate(this.lineTable, dt);
 
                 if (dtx != string.Empty)
                 {
@@ -896,7 +896,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            msg = RecordValidator.CheckPeriod(this.documentKey, dt, this.companyCode);
+            msg = this.appDataService.FindEarlierRecord(this.documentKey, dt, this.companyCode);
             if (msg != string.Empty)
             {
                 message = msg; if (showMessages) MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1002,7 +1002,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // the stored fee stays as it was.
             if ((!this.isForced) && (!this.skipValidation))
             {
-                daud.AddField(StringTable.Get(1114858985), (CostCalculator.CalculateFee(dt, this.categoryLookUp.EditValue.ToString(), Convert.ToDecimal(this.discountEdit.EditValue), sl)) * decimal.MinusOne);
+                daud.AddField(StringTable.Get(1114858985), (this.feeCalculator.CalculateFee(dt, this.categoryLookUp.EditValue.ToString(), Convert.ToDecimal(this.discountEdit.EditValue), sl)) * decimal.MinusOne);
             }
 
             daud.AddField(StringTable.Get(1115149258), this.amountEdit.EditValue);
@@ -1069,7 +1069,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                     if (ValueConverter.IndexOfRow(dtb, StringTable.Get(1114679833), oldLineKey) == -1)
                     {
-                        this.DeleteLineDetails(ValueConverter.ToText(oldRow[StringTable.Get(1114679833)]), ref daud);
+                        this.ReverseEntries(ValueConverter.ToText(oldRow[StringTable.Get(1114679833)]), ref daud);
 
                         if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Direct)
                         {
@@ -1315,10 +1315,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             if (!(this.documentKey.Equals(docCode)))
             {
-                RelationUpdater.RenameReferences(this.documentKey, docCode, ref daud);
+                this.cacheEntryStore.alvk(this.documentKey, docCode, ref daud);
             }
 
-            this.WriteSerials(ref daud);
+            this.SaveLines(ref daud);
 
             this.SyncPendingEntries(ref daud, docCode);
 
@@ -1341,7 +1341,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
 
             // This call runs under documentKey before the entries for docCode are written.
-            EntryWriter.WriteEntries(this.documentKey, ref daud);
+            this.journalWriter.ajzj(this.documentKey, ref daud);
 
             string note = this.noteEdit.Text;
 
@@ -1353,18 +1353,18 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             if (!this.skipValidation)
             {
-                this.WriteHistory(ref daud);
+                this.UpdateLevelAmounts(ref daud);
             }
 
-            EntryWriter.WriteEntries(string.Empty, 0, string.Empty, ref this.lineIndex, this.categoryCode, dscd, StringTable.Get(1114675178), 0, this.currencyCode2, dxt, StringTable.Get(1114675178), 0, this.defaultCaption, this.contactNote, StringTable.Get(1114675130), 0, this.groupCode, dsca, StringTable.Get(1114675130), 0, this.dateFormat, handling, StringTable.Get(1114675130), 0, this.costCentreCode, balance, StringTable.Get(1114675130), 0, this.currentCode, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.logoPath, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.companyCode, ref daud);
+            this.journalWriter.ajzj(string.Empty, 0, string.Empty, ref this.lineIndex, this.categoryCode, dscd, StringTable.Get(1114675178), 0, this.currencyCode2, dxt, StringTable.Get(1114675178), 0, this.defaultCaption, this.contactNote, StringTable.Get(1114675130), 0, this.groupCode, dsca, StringTable.Get(1114675130), 0, this.dateFormat, handling, StringTable.Get(1114675130), 0, this.costCentreCode, balance, StringTable.Get(1114675130), 0, this.currentCode, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.logoPath, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.companyCode, ref daud);
 
             this.lineIndex++;
 
-            EntryWriter.WriteEntries(this.printerName, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
+            this.journalWriter.ajzj(this.printerName, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
 
             this.lineIndex++;
 
-            EntryWriter.WriteEntries(this.pageSize, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
+            this.journalWriter.ajzj(this.pageSize, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
 
             this.lineIndex = 0;
 
@@ -1385,7 +1385,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 this.locationCode = this.kindEdit.Text;
                 this.recordDate = this.dateEdit.DateTime;
 
-                if (!this.skipValidation) this.OnRecordSaved(docCode);
+                if (!this.skipValidation) this.LoadDocument(docCode);
 
                 msg = string.Format(StringTable.Get(1114697822), docCode);
 
@@ -1395,7 +1395,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (!this.skipValidation)
                     {
-                        string warning = RecordValidator.CheckPeriod(dt);
+                        string warning = this.appDataService.BuildYearWarning(dt);
 
                         if (warning != string.Empty) msg = msg + warning;
                     }
@@ -1415,7 +1415,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 this.editMode = ValueConverter.EditMode.View;
 
-                this.ApplyFormMode();
+                this.ApplyEditMode();
 
                 if (!this.skipValidation) this.RefreshOpenViews();
 

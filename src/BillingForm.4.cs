@@ -715,7 +715,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             LoadItems(documentId);
             LoadTotals(documentId);
             editMode = ValueConverter.EditMode.View;
-            ApplyFormMode();
+            ApplyEditMode();
             // A document with a pending amount cannot add lines or change category, rate or
             // status.
             if (pendingAmount > decimal.Zero)
@@ -743,7 +743,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        CreateMainTable();
+        BuildLinesTable();
         if (items != null)
         {
             for (index = 0; index < items.Rows.Count; index++)
@@ -841,7 +841,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        CreateItemTable();
+        BuildSerialDetailTable();
         if (lines != null)
         {
             for (int index = 0; index < lines.Rows.Count; index++)

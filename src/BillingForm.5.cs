@@ -29,7 +29,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         // The table is recreated only after a successful query, so a failed read never leaves an
         // empty grid in place of loaded lines.
-        CreateLineTable();
+        BuildSerialTable();
         if (existDT != null)
         {
             for (int vpri = 0; vpri < existDT.Rows.Count; vpri++)
@@ -370,7 +370,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 this.cacheEntryStore.WriteValue(localssno);
             }
             this.editMode = ValueConverter.EditMode.ViewX4;
-            ApplyFormMode();
+            ApplyEditMode();
             ValueConverter.awcd(100);
             return;
         }
@@ -442,7 +442,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 #endregion
 
                 this.editMode = ValueConverter.EditMode.ViewX4;
-                ApplyFormMode();
+                ApplyEditMode();
                 ValueConverter.awcd(100);
                 return;
             }
@@ -605,7 +605,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         ResetForm();
 
         this.jar = ValueConverter.ViewMode.itemwise;
-        ApplyFormMode();
+        ApplyEditMode();
 
         SetDefaultText();
     }

@@ -548,7 +548,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // of existing rows.
             if (this.hasChanges)
             {
-                this.jgd(batchKey);
+                this.LoadLines(batchKey);
                 lineTotal = unitFactor * quantity;
                 decimal lineAmount = this.priceCalculator.urd(price, lineTotal);
                 LineEditorForm editor = new LineEditorForm(code, lineKey, null, lineTotal, this.currencyCode, status, lineAmount, this.lineTable);

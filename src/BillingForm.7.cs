@@ -67,9 +67,9 @@ public sealed partial class BillingForm : XtraForm
     {
         if ((int)AppSettings.aoop == 0)
         {
-            // When AppSettings.aoop is zero, a result of 1 from auru cancels the close before the
+            // When AppSettings.aoop is zero, a result of 1 from CheckQuantities cancels the close before the
             // save prompt is shown.
-            if (auru(true) == 1)
+            if (CheckQuantities(true) == 1)
             {
                 e.Cancel = true;
                 return;
@@ -735,10 +735,10 @@ public sealed partial class BillingForm : XtraForm
     private void OnEditDetails(object sender, EventArgs e)
     {
         ContactEditorForm fze = new ContactEditorForm();
-        // akoj, akok, akol and akom are each called twice, with a string and then with an amount,
+        // akok, akol and akom are each called twice, with a string and then with an amount,
         // so they are overloads that set different fields.
         fze.akon(printerName);
-        fze.akoj(customerName);
+        fze.SetCode(customerName);
         fze.akok(contactName);
         fze.akol(contactPhone);
         fze.akom(contactEmail);
@@ -749,7 +749,7 @@ public sealed partial class BillingForm : XtraForm
         if (fze.avwr() == 1)
         {
             printerName = fze.akon();
-            customerName = fze.avwp();
+            customerName = fze.GetCode();
             contactName = fze.akok();
             contactPhone = fze.akol();
             contactEmail = fze.akom();

@@ -770,57 +770,61 @@ public sealed partial class BillingForm : XtraForm
 		this.OnKindChanged(null, null);
 	}
 	private decimal adjustment;
-	private decimal balanceAmount;
-	private decimal baseAmount;
-	private int baseRate;
+	private decimal balanceAmount { get { return this.typeAmount4; } set { this.typeAmount4 = value; } }
+	private decimal baseAmount { get { return this.typeAmount1; } set { this.typeAmount1 = value; } }
+	private decimal baseRate;
 	private string batchKeyA;
 	private string batchKeyB;
 	private string branchCode;
 	private string calculationMethod;
 	private string categoryCode;
 	private string companyCode;
-	private string contactEmail;
-	private string contactName;
+	private string contactEmail { get { return this.selectedText4; } set { this.selectedText4 = value; } }
+	private string contactName { get { return this.selectedText2; } set { this.selectedText2 = value; } }
 	private string contactNote;
-	private string contactPhone;
+	private string contactPhone { get { return this.selectedText3; } set { this.selectedText3 = value; } }
 	private string costCentreCode;
 	private string currencyCode;
 	private string currencyCode2;
 	private string currentCode;
-	private string customerName;
+	private string customerName { get { return this.selectedText1; } set { this.selectedText1 = value; } }
 	private QueryRunner dataAccess;
 	private string dateFormat;
 	private string defaultStatus;
 	private string defaultValue;
-	private decimal discountAmount;
+	private decimal discountAmount { get { return this.typeAmount2; } set { this.typeAmount2 = value; } }
 	private string documentKey;
-	private int errorCount;
-	private int exchangeRate;
+	private int errorCount { get { return this.typeCount4; } set { this.typeCount4 = value; } }
+	private decimal exchangeRate;
 	private string groupCode;
 	private bool hasChanges2;
 	private bool hasDefault;
 	private bool isDirty;
 	private bool isFirstLoad;
 	private bool isInitialized;
-	private System.Data.DataTable itemTable;
-	private System.Data.DataTable itemTable2;
+	private DataTable itemTable { get { return this.linesTable; } set { this.linesTable = value; } }
+	private DataTable itemTable2 { get { return this.serialDetailTable; } set { this.serialDetailTable = value; } }
 	private ValueConverter.ViewMode jar;
-	private int lastAmount;
+	private decimal lastAmount;
 	private string lastFilter;
 	private string lastSearch;
 	private string lastSort;
 	private decimal lastTotal;
 	private string ledgerCode;
-	private int level1Basis;
-	private int level1Mode;
-	private int level2Basis;
-	private int level2Mode;
-	private decimal level3Amount;
-	private int level3Basis;
-	private int level3Mode;
-	private int level4Basis;
+	private int level1Basis { get { return this.typeCount5; } set { this.typeCount5 = value; } }
+	private int level1Mode { get { return this.typeCount1; } set { this.typeCount1 = value; } }
+	private int level2Basis { get { return this.typeCount6; } set { this.typeCount6 = value; } }
+	private int level2Mode { get { return this.typeCount2; } set { this.typeCount2 = value; } }
+	private decimal level1Rate { get { return this.sumValue1; } set { this.sumValue1 = value; } }
+	private decimal closingBalance { get { return this.sumValue2; } set { this.sumValue2 = value; } }
+	private decimal creditTotal { get { return this.sumValue3; } set { this.sumValue3 = value; } }
+	private decimal debitTotal { get { return this.sumValue4; } set { this.sumValue4 = value; } }
+	private decimal level3Amount { get { return this.typeAmount3; } set { this.typeAmount3 = value; } }
+	private int level3Basis { get { return this.typeCount7; } set { this.typeCount7 = value; } }
+	private int level3Mode { get { return this.typeCount3; } set { this.typeCount3 = value; } }
+	private int level4Basis { get { return this.typeCount8; } set { this.typeCount8 = value; } }
 	private int lineIndex;
-	private System.Data.DataTable lineTable;
+	private DataTable lineTable { get { return this.serialTable; } set { this.serialTable = value; } }
 	private string locationCode;
 	private string logoPath;
 	private int mainRowCount;
@@ -828,7 +832,7 @@ public sealed partial class BillingForm : XtraForm
 	private decimal pendingAmount;
 	private string printerName;
 	private string rateKind;
-	private bool recordDate;
+	private DateTime recordDate;
 	private string remarks;
 	private bool skipValidation;
 	private string sourceName;

@@ -485,10 +485,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 sJournalDesc = StringTable.GetText(1115445849) + sTodBarcode + StringTable.GetText(1114923826) + descriptionEdit.Text;
                 // These four lines are posted with the same description and date before the bulk
                 // journal call.
-                AddJournalLine(ref dbExecute, sJournalDesc, StringTable.GetText(1114680627), StringTable.GetText(1114675130), dtSave);
-                AddJournalLine(ref dbExecute, sJournalDesc, StringTable.GetText(1114689329), StringTable.GetText(1114675178), dtSave);
-                AddJournalLine(ref dbExecute, sJournalDesc, StringTable.GetText(1114927639), StringTable.GetText(1114675130), dtSave);
-                AddJournalLine(ref dbExecute, sJournalDesc, StringTable.GetText(1114927692), StringTable.GetText(1114675130), dtSave);
+                WriteJournalEntries(ref dbExecute, sJournalDesc, StringTable.GetText(1114680627), StringTable.GetText(1114675130), dtSave);
+                WriteJournalEntries(ref dbExecute, sJournalDesc, StringTable.GetText(1114689329), StringTable.GetText(1114675178), dtSave);
+                WriteJournalEntries(ref dbExecute, sJournalDesc, StringTable.GetText(1114927639), StringTable.GetText(1114675130), dtSave);
+                WriteJournalEntries(ref dbExecute, sJournalDesc, StringTable.GetText(1114927692), StringTable.GetText(1114675130), dtSave);
                 // journalLineNo is passed by reference and advanced by the callee. It is then
                 // incremented before each single line below, so line numbers within the document
                 // stay consecutive.
@@ -1201,10 +1201,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 sJournalDesc = StringTable.GetText(1115445849) + sTodBarcode + StringTable.GetText(1114923826) + descriptionEdit.Text;
-                AddJournalLine(ref _sqlDb, sJournalDesc, StringTable.GetText(1114680627), StringTable.GetText(1114675130), dtSave);
-                AddJournalLine(ref _sqlDb, sJournalDesc, StringTable.GetText(1114689329), StringTable.GetText(1114675178), dtSave);
-                AddJournalLine(ref _sqlDb, sJournalDesc, StringTable.GetText(1114927639), StringTable.GetText(1114675130), dtSave);
-                AddJournalLine(ref _sqlDb, sJournalDesc, StringTable.GetText(1114927692), StringTable.GetText(1114675130), dtSave);
+                WriteJournalEntries(ref _sqlDb, sJournalDesc, StringTable.GetText(1114680627), StringTable.GetText(1114675130), dtSave);
+                WriteJournalEntries(ref _sqlDb, sJournalDesc, StringTable.GetText(1114689329), StringTable.GetText(1114675178), dtSave);
+                WriteJournalEntries(ref _sqlDb, sJournalDesc, StringTable.GetText(1114927639), StringTable.GetText(1114675130), dtSave);
+                WriteJournalEntries(ref _sqlDb, sJournalDesc, StringTable.GetText(1114927692), StringTable.GetText(1114675130), dtSave);
                 recordLoader.WriteEntryLinesWithTax(string.Empty, 0m, string.Empty, ref journalLineNo,
                     tePosValue, dDeliveryFees, StringTable.GetText(1114675130), 0,
                     teDiscGiftVoucherAmount, dDiscount, StringTable.GetText(1114675130), 0,

@@ -57,7 +57,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             if (SaveRecord(true, out result) == 0)
             {
                 dateMode = ValueConverter.EditMode.Browse;
-                ApplyEditMode();
+                ApplyModeState();
                 OnNewClick(null, null);
             }
         }
@@ -109,7 +109,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // The mode is set to browse before the picker opens, so cancelling the picker still leaves
         // the form in browse mode.
         dateMode = ValueConverter.EditMode.Browse;
-        ApplyEditMode();
+        ApplyModeState();
         m_form.ShowSelection();
         string m_code = m_form.GetSelectedValue().Trim();
         if (m_code.Equals(string.Empty))
@@ -119,7 +119,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // The read-only state is lifted before the load, so the loaded values can be bound into
         // editable controls.
         ApplyReadOnlyState(false);
-        LoadByCode(m_code);
+        LoadRecord(m_code);
         codeValue = m_code;
         ResetDraftMode();
     }

@@ -262,9 +262,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             return vwResult;
         }
 
-        // A result of 1 from VerifyState blocks the save. Only exempt callers receive the reason
+        // A result of 1 from ValidateLineCounts blocks the save. Only exempt callers receive the reason
         // in pvErrMsg.
-        vwCheck = VerifyState(false);
+        vwCheck = ValidateLineCounts(false);
         if (vwCheck == 1)
         {
             if (isExempt)
@@ -621,10 +621,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             }
 
             vwDescription = descriptionEdit.Text;
-            WriteJournalEntry(ref vwInsert, vwDescription, StringTable.Get(1114680627), StringTable.Get(1114675130), vwDocTime);
-            WriteJournalEntry(ref vwInsert, vwDescription, StringTable.Get(1114689329), StringTable.Get(1114675178), vwDocTime);
-            WriteJournalEntry(ref vwInsert, vwDescription, StringTable.Get(1114927639), StringTable.Get(1114675130), vwDocTime);
-            WriteJournalEntry(ref vwInsert, vwDescription, StringTable.Get(1114927692), StringTable.Get(1114675130), vwDocTime);
+            WriteJournalEntries(ref vwInsert, vwDescription, StringTable.Get(1114680627), StringTable.Get(1114675130), vwDocTime);
+            WriteJournalEntries(ref vwInsert, vwDescription, StringTable.Get(1114689329), StringTable.Get(1114675178), vwDocTime);
+            WriteJournalEntries(ref vwInsert, vwDescription, StringTable.Get(1114927639), StringTable.Get(1114675130), vwDocTime);
+            WriteJournalEntries(ref vwInsert, vwDescription, StringTable.Get(1114927692), StringTable.Get(1114675130), vwDocTime);
 
             if (!isExempt)
             {
@@ -1470,10 +1470,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             }
 
             vwDescription = descriptionEdit.Text;
-            WriteJournalEntry(ref vwUpdate, vwDescription, StringTable.Get(1114680627), StringTable.Get(1114675130), vwDocTime);
-            WriteJournalEntry(ref vwUpdate, vwDescription, StringTable.Get(1114689329), StringTable.Get(1114675178), vwDocTime);
-            WriteJournalEntry(ref vwUpdate, vwDescription, StringTable.Get(1114927639), StringTable.Get(1114675130), vwDocTime);
-            WriteJournalEntry(ref vwUpdate, vwDescription, StringTable.Get(1114927692), StringTable.Get(1114675130), vwDocTime);
+            WriteJournalEntries(ref vwUpdate, vwDescription, StringTable.Get(1114680627), StringTable.Get(1114675130), vwDocTime);
+            WriteJournalEntries(ref vwUpdate, vwDescription, StringTable.Get(1114689329), StringTable.Get(1114675178), vwDocTime);
+            WriteJournalEntries(ref vwUpdate, vwDescription, StringTable.Get(1114927639), StringTable.Get(1114675130), vwDocTime);
+            WriteJournalEntries(ref vwUpdate, vwDescription, StringTable.Get(1114927692), StringTable.Get(1114675130), vwDocTime);
 
             if (!isExempt)
             {

@@ -38,8 +38,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             e.Cancel = true;
             return;
         }
-        // A result of 1 from the pending check keeps the form open.
-        if (CheckPendingEntries(true) == 1) {
+        // A result of 1 from the line-count check keeps the form open.
+        if (ValidateLineCounts(true) == 1) {
             e.Cancel = true;
             return;
         }
@@ -49,7 +49,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             // saving.
             if (answer == System.Windows.Forms.DialogResult.Yes) {
                 string message = string.Empty;
-                AddAmountLine(true, false, out message);
+                SaveRecord(true, false, out message);
                 e.Cancel = true;
                 return;
             }

@@ -482,7 +482,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Loads header values from a document and adds the amount line. Footer refresh and printing
-    /// happen only when AddAmountLine returns 0, and that result is returned to the caller.
+    /// happen only when SaveRecord returns 0, and that result is returned to the caller.
     /// </summary>
     public int LoadFromDocument(DocumentData objMaster, bool printInvoice)
     {
@@ -521,7 +521,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         isModified = true;
         ValueConverter.ShowWaitForm();
         string sErrorMsg = string.Empty;
-        int nResult = AddAmountLine(true, false, out sErrorMsg);
+        int nResult = SaveRecord(true, false, out sErrorMsg);
         ValueConverter.CloseWaitForm();
         if (nResult == 0)
         {

@@ -728,7 +728,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     {
         // The ref arguments are filled from the four saved keys before the computation runs. The
         // amounts therefore always reflect the rates just loaded.
-        binder.LoadAmountsByType(savedKey, savedName, savedGroup, savedRegion, ref costRate, ref priceRate, ref markupRate, ref taxRate, ref costMethod, ref priceMethod, ref markupMethod, ref taxMethod, ref costBasis, ref priceBasis, ref markupBasis, ref taxBasis);
+        binder.LoadAmountsByType(savedKey, savedName, savedGroup, savedRegion, ref unitPrice3, ref lineTotal, ref netAmount, ref grossAmount, ref pageSize, ref maxRows, ref firstRow, ref lastRow, ref rowOffset, ref retryCount, ref sortIndex, ref focusIndex);
         ComputeAdjustments();
     }
 

@@ -412,7 +412,7 @@ public sealed partial class CalculationForm : XtraForm
 	{
 		dateMode = ValueConverter.EditMode.Edit;
 		isExempt = true;
-		int result = AddAmountLine(false, false, out message);
+		int result = SaveRecord(false, false, out message);
 		isLoading = false;
 		return result;
 	}
@@ -728,8 +728,8 @@ public sealed partial class CalculationForm : XtraForm
 	private decimal amount5;
 	private decimal amount6;
 	private string archiveTable;
-	private decimal availablePrice;
-	private decimal availablePrice2;
+	private string availablePrice;
+	private string availablePrice2;
 	private int balanceAmount;
 	private string bankName;
 	private string baseCurrency;
@@ -763,9 +763,13 @@ public sealed partial class CalculationForm : XtraForm
 	private decimal commissionPercent;
 	private string contactId;
 	private string costAccount;
-	private int costBasis;
-	private decimal costDivisor;
-	private int costMethod;
+	private int costBasis { get { return this.rowOffset; } set { this.rowOffset = value; } }
+	private decimal costRate { get { return this.unitPrice3; } set { this.unitPrice3 = value; } }
+	private decimal priceRate { get { return this.lineTotal; } set { this.lineTotal = value; } }
+	private decimal markupRate { get { return this.netAmount; } set { this.netAmount = value; } }
+	private decimal taxRate { get { return this.grossAmount; } set { this.grossAmount = value; } }
+	private string costDivisor;
+	private int costMethod { get { return this.pageSize; } set { this.pageSize = value; } }
 	private int costMode;
 	private decimal creditAmount;
 	private string creditNote;
@@ -808,11 +812,11 @@ public sealed partial class CalculationForm : XtraForm
 	private decimal linkedAmount;
 	private string linkedCode;
 	private string linkedType;
-	private decimal mainPrice;
-	private decimal mainPrice2;
+	private string mainPrice;
+	private string mainPrice2;
 	private string marginSetting;
-	private int markupBasis;
-	private int markupMethod;
+	private int markupBasis { get { return this.sortIndex; } set { this.sortIndex = value; } }
+	private int markupMethod { get { return this.firstRow; } set { this.firstRow = value; } }
 	private int markupMode;
 	private string memoAccount;
 	private string note1;
@@ -822,7 +826,7 @@ public sealed partial class CalculationForm : XtraForm
 	private string offsetAccount;
 	private int openingAmount;
 	private string operationRuleType;
-	private decimal operationRuleValue;
+	private string operationRuleValue;
 	private string operationType;
 	private decimal originalChargeAmount;
 	private int originalLevel;
@@ -838,10 +842,10 @@ public sealed partial class CalculationForm : XtraForm
 	private decimal pendingAmount;
 	private string percentRepository;
 	private string previousCredit;
-	private int priceBasis;
+	private int priceBasis { get { return this.retryCount; } set { this.retryCount = value; } }
 	private string priceCaption;
-	private decimal priceDivisor;
-	private int priceMethod;
+	private string priceDivisor;
+	private int priceMethod { get { return this.maxRows; } set { this.maxRows = value; } }
 	private int priceMode;
 	private string priceRepository;
 	private string priceRepository2;
@@ -875,8 +879,8 @@ public sealed partial class CalculationForm : XtraForm
 	private System.DateTime sourceDate;
 	private string stockAccount;
 	private bool suppressLog;
-	private int taxBasis;
-	private int taxMethod;
+	private int taxBasis { get { return this.focusIndex; } set { this.focusIndex = value; } }
+	private int taxMethod { get { return this.lastRow; } set { this.lastRow = value; } }
 	private int taxMode;
 	private decimal teCashDiscAmt;
 	private decimal teChangeValue;

@@ -10,21 +10,19 @@ public sealed class ColumnChooserForm : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Put("ColumnList", string.Empty);
-        this.Put("asps", string.Empty);
         this.Name = "ColumnChooserForm";
         this.Text = "ColumnChooserForm";
         this.ResumeLayout(false);
     }
 
-    public ColumnChooserForm(object value1)
+    public ColumnChooserForm(string columnList)
     {
         this.InitializeComponent();
-        this.Put("Value1", value1);
+        this.Put("ColumnList", columnList ?? string.Empty);
     }
 
-    public object GetColumnList() { return this.StoredValue("ColumnList"); }
+    public string GetColumnList() { return this.StoredText("ColumnList"); }
     public bool IsConfirmed() { return this.Accepted; }
-    public object asps() { return this.StoredValue("asps"); }
+    public string asps() { return this.GetColumnList(); }
     public bool awie() { return this.Accepted; }
 }

@@ -61,14 +61,14 @@ public sealed class ContactEditorForm : ValueDialogBase
     public decimal GetFirstAmount() { return this.StoredNumber("FirstAmount"); }
     public string GetFirstCode() { return this.StoredText("FirstCode"); }
     public decimal GetFirstDiscount() { return this.StoredNumber("FirstDiscount"); }
-    public object GetFirstFilter() { return this.StoredValue("FirstFilter"); }
+    public string GetFirstFilter() { return this.StoredText("FirstFilter"); }
     public decimal GetFourthAmount() { return this.StoredNumber("FourthAmount"); }
     public string GetFourthCode() { return this.StoredText("FourthCode"); }
     public decimal GetFourthDiscount() { return this.StoredNumber("FourthDiscount"); }
     public string GetFourthFilter() { return this.StoredText("FourthFilter"); }
     public decimal GetGrossAmount() { return this.StoredNumber("GrossAmount"); }
     public string GetGroup() { return this.StoredText("Group"); }
-    public object GetKey() { return this.StoredValue("Key"); }
+    public string GetKey() { return this.StoredText("Key"); }
     public string GetKind() { return this.StoredText("Kind"); }
     public decimal GetMarkup() { return this.StoredNumber("Markup"); }
     public string GetMemberCode() { return this.StoredText("MemberCode"); }
@@ -84,7 +84,7 @@ public sealed class ContactEditorForm : ValueDialogBase
     public decimal GetThirdAmount() { return this.StoredNumber("ThirdAmount"); }
     public string GetThirdCode() { return this.StoredText("ThirdCode"); }
     public string GetThirdFilter() { return this.StoredText("ThirdFilter"); }
-    public object GetUnitCost() { return this.StoredValue("UnitCost"); }
+    public decimal GetUnitCost() { return this.StoredNumber("UnitCost"); }
     public decimal GetUnitPrice() { return this.StoredNumber("UnitPrice"); }
     public void SetCode(string value) { this.Put("Code", value); }
     public void SetContactId(string value) { this.Put("ContactId", value); }
@@ -135,7 +135,7 @@ public sealed class ContactEditorForm : ValueDialogBase
     public string akom() { return this.StoredText("akom"); }
     public void akon(string value) { this.Put("akon", value); }
     public string akon() { return this.StoredText("akon"); }
-    public object avwp() { return this.StoredValue("avwp"); }
+    public string avwp() { return this.StoredText("avwp"); }
     public decimal avwq() { return this.StoredNumber("avwq"); }
     public int avwr() { return this.ShowValues(); }
     public decimal avwt() { return this.StoredNumber("avwt"); }

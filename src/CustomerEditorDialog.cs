@@ -10,10 +10,6 @@ public sealed class CustomerEditorDialog : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Put("Account", string.Empty);
-        this.Put("Code", string.Empty);
-        this.Put("ymz", string.Empty);
-        this.Put("yna", string.Empty);
         this.Name = "CustomerEditorDialog";
         this.Text = "CustomerEditorDialog";
         this.ResumeLayout(false);
@@ -22,13 +18,18 @@ public sealed class CustomerEditorDialog : ValueDialogBase
     public CustomerEditorDialog(string value1, string companyCode)
     {
         this.InitializeComponent();
-        this.Put("Value1", value1); this.Put("CompanyCode", companyCode);
+        this.Put("Code", value1 ?? string.Empty);
+        this.Put("Account", string.Empty);
+        this.Put("CompanyCode", companyCode);
     }
 
-    public object GetAccount() { return this.StoredValue("Account"); }
-    public object GetCode() { return this.StoredValue("Code"); }
+    public string GetAccount() { return this.StoredText("Account"); }
+    public string GetCode() { return this.StoredText("Code"); }
     public int ShowAndGetResult() { return this.ShowValues(); }
     public int avka() { return this.ShowValues(); }
-    public object ymz() { return this.StoredValue("ymz"); }
-    public object yna() { return this.StoredValue("yna"); }
+    /// <summary>The first value the callers add a row from (its code or name), as GetCode.</summary>
+    public string ymz() { return this.GetCode(); }
+
+    /// <summary>The row's key that the callers check against their grid, as GetAccount.</summary>
+    public string yna() { return this.GetAccount(); }
 }

@@ -186,7 +186,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.accountLookUp.Properties.NullText = "";
         this.accountLookUp.Size = new System.Drawing.Size(129, 20);
         this.accountLookUp.TabIndex = 7;
-        this.accountLookUp.EditValueChanged += new System.EventHandler(this.ApplySelectedItem);
+        this.accountLookUp.EditValueChanged += new System.EventHandler(this.OnAccountLookUpValueChanged);
         this.accountLookUp.Enter += new System.EventHandler(this.OpenThirdDocument);
         this.accountLookUp.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateAccountChange);
         this.accountLookUp.Validated += new System.EventHandler(this.RememberAccount);
@@ -230,7 +230,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.advanceEdit.Size = new System.Drawing.Size(116, 20);
         this.advanceEdit.TabIndex = 13;
         this.advanceEdit.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.HandleSpinFourth);
-        this.advanceEdit.EditValueChanged += new System.EventHandler(this.AbsoluteAmountChanged);
+        this.advanceEdit.EditValueChanged += new System.EventHandler(this.OnAdvanceEditValueChanged);
         this.advanceEdit.Enter += new System.EventHandler(this.OpenEighteenthDocument);
         // 
         // noteLabel
@@ -256,7 +256,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.amountEdit.Properties.ValidateOnEnterKey = true;
         this.amountEdit.Size = new System.Drawing.Size(96, 20);
         this.amountEdit.TabIndex = 17;
-        this.amountEdit.EditValueChanged += new System.EventHandler(this.EnsureMinimumQuantity);
+        this.amountEdit.EditValueChanged += new System.EventHandler(this.OnAmountEditValueChanged);
         this.amountEdit.Enter += new System.EventHandler(this.OpenSixthDocument);
         // 
         // picture
@@ -330,7 +330,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.saveButton.Size = new System.Drawing.Size(28, 24);
         this.saveButton.TabIndex = 8;
         this.saveButton.TabStop = false;
-        this.saveButton.Click += new System.EventHandler(this.LoadLookupIfEmpty);
+        this.saveButton.Click += new System.EventHandler(this.OnAccountLookUpButtonClick);
         // 
         // maxEdit
         // 
@@ -349,7 +349,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.maxEdit.Properties.ValidateOnEnterKey = true;
         this.maxEdit.Size = new System.Drawing.Size(50, 20);
         this.maxEdit.TabIndex = 8;
-        this.maxEdit.EditValueChanged += new System.EventHandler(this.RefreshTotals);
+        this.maxEdit.EditValueChanged += new System.EventHandler(this.OnMaxEditValueChanged);
         this.maxEdit.Click += new System.EventHandler(this.OnAmountChanged);
         this.maxEdit.Enter += new System.EventHandler(this.OpenFifteenthDocument);
         // 
@@ -371,7 +371,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.baseAmountEdit.Size = new System.Drawing.Size(116, 20);
         this.baseAmountEdit.TabIndex = 5;
         this.baseAmountEdit.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.HandleSpinFirst);
-        this.baseAmountEdit.EditValueChanged += new System.EventHandler(this.RefreshIfNotSuppressed);
+        this.baseAmountEdit.EditValueChanged += new System.EventHandler(this.OnBaseAmountEditValueChanged);
         this.baseAmountEdit.Enter += new System.EventHandler(this.OpenThirteenthDocument);
         // 
         // discountEdit2
@@ -481,7 +481,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.typeCombo.Properties.ValidateOnEnterKey = true;
         this.typeCombo.Size = new System.Drawing.Size(96, 20);
         this.typeCombo.TabIndex = 16;
-        this.typeCombo.SelectedIndexChanged += new System.EventHandler(this.FillRateFromLookup);
+        this.typeCombo.SelectedIndexChanged += new System.EventHandler(this.OnTypeComboValueChanged);
         this.typeCombo.Enter += new System.EventHandler(this.OpenFifthDocument);
         // 
         // dateEdit
@@ -496,7 +496,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         new DevExpress.XtraEditors.Controls.EditorButton()});
         this.dateEdit.Size = new System.Drawing.Size(129, 20);
         this.dateEdit.TabIndex = 3;
-        this.dateEdit.EditValueChanged += new System.EventHandler(this.RefreshOnValueChange);
+        this.dateEdit.EditValueChanged += new System.EventHandler(this.OnFieldChanged1);
         this.dateEdit.Enter += new System.EventHandler(this.OpenSecondDocument);
         // 
         // referenceEdit
@@ -507,7 +507,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.referenceEdit.Properties.ValidateOnEnterKey = true;
         this.referenceEdit.Size = new System.Drawing.Size(129, 20);
         this.referenceEdit.TabIndex = 1;
-        this.referenceEdit.EditValueChanged += new System.EventHandler(this.RefreshOnEditChange);
+        this.referenceEdit.EditValueChanged += new System.EventHandler(this.OnFieldChanged2);
         this.referenceEdit.Enter += new System.EventHandler(this.OpenFirstDocument);
         this.referenceEdit.Leave += new System.EventHandler(this.CompareReference);
         // 
@@ -585,7 +585,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.entryView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnEntryCellValueChanged);
         this.entryView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged2);
         this.entryView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.OnEntryInvalidRowException);
-        this.entryView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.OnValidateRow);
+        this.entryView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.OnEntryValidateRow);
         this.entryView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnRowObjectChanged);
         this.entryView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FocusDescriptionOnNext);
         this.entryView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.ValidateEditorValue);
@@ -1065,7 +1065,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.editItemButton.Size = new System.Drawing.Size(84, 24);
         this.editItemButton.TabIndex = 3;
         this.editItemButton.Text = StringTable.Get(1114686936);
-        this.editItemButton.Click += new System.EventHandler(this.OpenReportDialog);
+        this.editItemButton.Click += new System.EventHandler(this.PrintButtonClick);
         this.editItemButton.Enter += new System.EventHandler(this.ClearFourthPage);
         // 
         // primaryButton
@@ -1139,7 +1139,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // 
         this.refreshTimer.Enabled = true;
         this.refreshTimer.Interval = 1000;
-        this.refreshTimer.Tick += new System.EventHandler(this.ShowCurrentTime);
+        this.refreshTimer.Tick += new System.EventHandler(this.SetCurrentTimestamp);
         // 
         // headerPanel
         // 
@@ -1161,7 +1161,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.descriptionText.Name = StringTable.Get(1114641917);
         this.descriptionText.Size = new System.Drawing.Size(189, 20);
         this.descriptionText.TabIndex = 3;
-        this.descriptionText.EditValueChanged += new System.EventHandler(this.RefreshOnSelection);
+        this.descriptionText.EditValueChanged += new System.EventHandler(this.OnFieldChanged3);
         this.descriptionText.Enter += new System.EventHandler(this.OpenTwentyFourthDocument);
         // 
         // remarkLabel
@@ -1259,8 +1259,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.creditEdit.Size = new System.Drawing.Size(125, 20);
         this.creditEdit.TabIndex = 18;
         this.creditEdit.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.HandleSpinThird);
-        this.creditEdit.EditValueChanged += new System.EventHandler(this.MarkDirtyAndRefresh);
-        this.creditEdit.Enter += new System.EventHandler(this.OpenHelpTopic);
+        this.creditEdit.EditValueChanged += new System.EventHandler(this.OnReportOptionChanged);
+        this.creditEdit.Enter += new System.EventHandler(this.HandleFormActivated);
         // 
         // totalTaxEdit
         // 
@@ -1382,7 +1382,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.paidEdit.Properties.ReadOnly = true;
         this.paidEdit.Size = new System.Drawing.Size(125, 20);
         this.paidEdit.TabIndex = 25;
-        this.paidEdit.EditValueChanged += new System.EventHandler(this.RefreshOnChange);
+        this.paidEdit.EditValueChanged += new System.EventHandler(this.OnFieldChanged4);
         this.paidEdit.Enter += new System.EventHandler(this.OpenTwentyNinthDocument);
         // 
         // changeEdit
@@ -1405,7 +1405,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.changeEdit.Size = new System.Drawing.Size(125, 20);
         this.changeEdit.TabIndex = 21;
         this.changeEdit.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.HandleSpinThird);
-        this.changeEdit.EditValueChanged += new System.EventHandler(this.UpdateRemainingBalance);
+        this.changeEdit.EditValueChanged += new System.EventHandler(this.OnPaymentValueChanged);
         this.changeEdit.Enter += new System.EventHandler(this.OpenTwentyEighthDocument);
         // 
         // summaryPanel
@@ -1551,7 +1551,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.accountEdit.Properties.ValidateOnEnterKey = true;
         this.accountEdit.Size = new System.Drawing.Size(129, 20);
         this.accountEdit.TabIndex = 5;
-        this.accountEdit.SelectedIndexChanged += new System.EventHandler(this.ClearSearchAndRefresh);
+        this.accountEdit.SelectedIndexChanged += new System.EventHandler(this.OnLogRefreshRequested);
         // 
         // serialLabel
         // 
@@ -1679,10 +1679,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         this.KeyPreview = true;
         this.Name = StringTable.Get(1115479881);
         this.Text = StringTable.Get(1115018354);
-        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
+        this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
         this.Load += new System.EventHandler(this.OnFormLoad);
-        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
-        this.Resize += new System.EventHandler(this.ResizeFieldToFit);
+        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleFormKeyDown);
+        this.Resize += new System.EventHandler(this.OnFormResize);
         ((System.ComponentModel.ISupportInitialize)(this.accountLookUp.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.codeEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.advanceEdit.Properties)).EndInit();
@@ -1738,11 +1738,4 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
     #endregion
     private DevExpress.XtraGrid.Columns.GridColumn auxiliaryColumn;
-    private DevExpress.XtraEditors.TextEdit customerText;
-    private DevExpress.XtraEditors.SimpleButton newButton;
-    private DevExpress.XtraEditors.SimpleButton printButton;
-    private DevExpress.XtraEditors.PanelControl sidePanel;
-    private DevExpress.XtraEditors.SimpleButton syncButton;
-    private DevExpress.XtraEditors.TextEdit timestampEdit;
-    private DevExpress.XtraEditors.TextEdit userEdit;
 }

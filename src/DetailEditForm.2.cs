@@ -12,7 +12,7 @@ public sealed partial class DetailEditForm : XtraForm
     /// </summary>
     private void ApplyFieldStates (bool readOnly)
     {
-        if (this.akcr.Equals (DocumentTypes.afxr) || this.akcr.Equals (DocumentTypes.afxs))
+        if (this.documentType.Equals (DocumentTypes.afxr) || this.documentType.Equals (DocumentTypes.afxs))
         {
             // For these two document types a permission check can force the field read-only
             // whatever readOnly says.
@@ -25,7 +25,7 @@ public sealed partial class DetailEditForm : XtraForm
             else
                 this.akev.Properties.ReadOnly = readOnly;
         }
-        else if (this.akcr.Equals (DocumentTypes.afxx) || this.akcr.Equals (DocumentTypes.afxy))
+        else if (this.documentType.Equals (DocumentTypes.afxx) || this.documentType.Equals (DocumentTypes.afxy))
         {
             if (this.catalog.hel (StringTable.ains (1115470293), PermissionChecker.AccessLevel.afvr, true))
                 this.akew.Properties.ReadOnly = true;
@@ -42,25 +42,25 @@ public sealed partial class DetailEditForm : XtraForm
         this.akex.Properties.ReadOnly = readOnly;
         this.advanceEdit.Properties.ReadOnly = readOnly;
         this.accountComboBox.Properties.ReadOnly = readOnly;
-        this.akff.Properties.ReadOnly = readOnly;
+        this.countEdit.Properties.ReadOnly = readOnly;
         this.quantityEdit.Properties.ReadOnly = readOnly;
-        this.akfe.Properties.ReadOnly = readOnly;
+        this.valueEdit.Properties.ReadOnly = readOnly;
         this.amountEdit.Properties.ReadOnly = true;
         this.totalEdit.Properties.ReadOnly = readOnly;
         this.rateEdit.Properties.ReadOnly = readOnly;
-        this.akgg.Properties.ReadOnly = readOnly;
+        this.averageEdit.Properties.ReadOnly = readOnly;
         this.notesEdit.Properties.ReadOnly = readOnly;
         this.paidEdit.Properties.ReadOnly = readOnly;
-        this.akir.Properties.ReadOnly = readOnly;
+        this.adjustmentEdit.Properties.ReadOnly = readOnly;
         this.dueDateEdit.Properties.ReadOnly = readOnly;
         this.daysSpinEdit.Properties.ReadOnly = readOnly;
         this.extraEdit.Properties.ReadOnly = readOnly;
-        this.akim.Properties.ReadOnly = readOnly;
-        this.aker.Enabled = !readOnly;
+        this.typeComboBox.Properties.ReadOnly = readOnly;
+        this.gridControl.Enabled = !readOnly;
         this.refreshButton.Enabled = !readOnly;
         this.cancelButton.Enabled = !readOnly;
-        this.akic.Enabled = !readOnly;
-        this.akfs.Enabled = !readOnly;
+        this.agentButton.Enabled = !readOnly;
+        this.clearButton.Enabled = !readOnly;
         this.colBaseCost.OptionsColumn.ReadOnly = true;
         this.colBaseCost.OptionsColumn.ReadOnly = true;
         this.colSurcharge.OptionsColumn.ReadOnly = true;
@@ -70,11 +70,11 @@ public sealed partial class DetailEditForm : XtraForm
         // The quantity-related editors start locked and only the permission check below unlocks
         // them.
         this.quantityEdit.Properties.ReadOnly = true;
-        this.akfe.Properties.ReadOnly = true;
-        this.akje.Properties.ReadOnly = true;
+        this.valueEdit.Properties.ReadOnly = true;
+        this.adjustEdit.Properties.ReadOnly = true;
         this.quantityEdit.Enabled = false;
-        this.akfe.Enabled = false;
-        this.akje.Enabled = false;
+        this.valueEdit.Enabled = false;
+        this.adjustEdit.Enabled = false;
         // aked collects a marker for each permission granted below, starting from a base value.
         this.aked = StringTable.ains (1114669486);
         if (this.catalog.hel (StringTable.ains (1115470279), PermissionChecker.AccessLevel.afvn, false))
@@ -84,11 +84,11 @@ public sealed partial class DetailEditForm : XtraForm
             this.batchColumn.OptionsColumn.ReadOnly = false;
             this.akix.OptionsColumn.ReadOnly = false;
             this.quantityEdit.Properties.ReadOnly = false;
-            this.akfe.Properties.ReadOnly = false;
-            this.akje.Properties.ReadOnly = false;
+            this.valueEdit.Properties.ReadOnly = false;
+            this.adjustEdit.Properties.ReadOnly = false;
             this.quantityEdit.Enabled = true;
-            this.akfe.Enabled = true;
-            this.akje.Enabled = true;
+            this.valueEdit.Enabled = true;
+            this.adjustEdit.Enabled = true;
             this.aked = this.aked + StringTable.ains (1114680445);
         }
         if (this.catalog.hel (StringTable.ains (1115470315), PermissionChecker.AccessLevel.afvn, false))
@@ -103,9 +103,9 @@ public sealed partial class DetailEditForm : XtraForm
             this.exportButton.Enabled = false;
             this.addRowButton.Enabled = false;
             this.helpButton.Enabled = false;
-            this.akip.Enabled = false;
+            this.linkButton.Enabled = false;
             this.deleteRowButton.Enabled = false;
-            this.akig.Enabled = false;
+            this.categorySixButton.Enabled = false;
             this.addItemButton.Enabled = false;
         }
         else
@@ -114,9 +114,9 @@ public sealed partial class DetailEditForm : XtraForm
             this.exportButton.Enabled = !readOnly;
             this.addRowButton.Enabled = !readOnly;
             this.helpButton.Enabled = !readOnly;
-            this.akip.Enabled = !readOnly;
+            this.linkButton.Enabled = !readOnly;
             this.deleteRowButton.Enabled = !readOnly;
-            this.akig.Enabled = !readOnly;
+            this.categorySixButton.Enabled = !readOnly;
             this.addItemButton.Enabled = !readOnly;
         }
         // At these licence levels the row buttons are hidden and disabled regardless of the
@@ -127,19 +127,19 @@ public sealed partial class DetailEditForm : XtraForm
             this.exportButton.Enabled = false;
             this.addRowButton.Enabled = false;
             this.helpButton.Enabled = true;
-            this.akip.Enabled = false;
+            this.linkButton.Enabled = false;
             this.deleteRowButton.Enabled = false;
-            this.akig.Enabled = false;
+            this.categorySixButton.Enabled = false;
             this.addItemButton.Enabled = false;
             this.editRowButton.Visible = false;
             this.exportButton.Visible = false;
             this.addRowButton.Visible = false;
             this.helpButton.Visible = true;
-            this.akip.Visible = false;
+            this.linkButton.Visible = false;
             this.deleteRowButton.Visible = false;
-            this.akig.Visible = false;
+            this.categorySixButton.Visible = false;
             this.addItemButton.Visible = false;
-            this.akir.Enabled = false;
+            this.adjustmentEdit.Enabled = false;
         }
         this.autoFill = this.catalog.hel (StringTable.ains (1114796717), PermissionChecker.AccessLevel.afvn, false);
         this.calculateButton.Enabled = !readOnly;
@@ -154,28 +154,28 @@ public sealed partial class DetailEditForm : XtraForm
             this.akhe.Visible = false;
             this.addressLabel.Visible = false;
             this.rateEdit.Visible = false;
-            this.akif.Visible = false;
-            this.akie.Visible = false;
-            this.akig.Visible = false;
+            this.discountLabel.Visible = false;
+            this.discountTotalEdit.Visible = false;
+            this.categorySixButton.Visible = false;
             this.filterLabel.Visible = false;
-            this.akir.Visible = false;
-            this.akip.Visible = false;
+            this.adjustmentEdit.Visible = false;
+            this.linkButton.Visible = false;
             this.changeLabel.Visible = false;
             this.paidEdit.Visible = false;
             this.helpButton.Visible = false;
             this.paidLabel.Visible = false;
             this.changeEdit.Visible = false;
             this.exportButton.Visible = false;
-            this.akif.Visible = false;
-            this.akie.Visible = false;
-            this.akig.Visible = false;
-            this.akff.Visible = false;
-            this.akfi.Visible = false;
-            this.akis.Visible = false;
-            this.akje.Visible = false;
+            this.discountLabel.Visible = false;
+            this.discountTotalEdit.Visible = false;
+            this.categorySixButton.Visible = false;
+            this.countEdit.Visible = false;
+            this.requesterLabel.Visible = false;
+            this.adjustLabel.Visible = false;
+            this.adjustEdit.Visible = false;
             this.internalLabel.Visible = false;
             this.quantityEdit.Visible = false;
-            this.akfe.Visible = false;
+            this.valueEdit.Visible = false;
             this.addItemButton.Visible = false;
             this.codeLabel.Visible = false;
             this.amountEdit.Visible = false;
@@ -183,15 +183,15 @@ public sealed partial class DetailEditForm : XtraForm
             this.deleteRowButton.Visible = false;
             this.grossLabel.Visible = false;
             this.calculateButton.Visible = false;
-            this.akgg.Visible = false;
+            this.averageEdit.Visible = false;
             this.editRowButton.Visible = false;
-            this.akin.Visible = false;
-            this.akim.Visible = false;
-            this.balanceLabel.Left = this.akff.Right + 3;
-            this.akia.Left = this.balanceLabel.Right + 3;
+            this.noteLabel.Visible = false;
+            this.typeComboBox.Visible = false;
+            this.balanceLabel.Left = this.countEdit.Right + 3;
+            this.sumEdit.Left = this.balanceLabel.Right + 3;
             this.clearButton.Visible = false;
             this.copyButton.Left = this.cancelButton.Right + 3;
-            this.akic.Left = this.copyButton.Right + 3;
+            this.agentButton.Left = this.copyButton.Right + 3;
         }
         else
         {
@@ -201,28 +201,28 @@ public sealed partial class DetailEditForm : XtraForm
             this.akhe.Visible = true;
             this.addressLabel.Visible = true;
             this.rateEdit.Visible = true;
-            this.akif.Visible = true;
-            this.akie.Visible = true;
-            this.akig.Visible = true;
+            this.discountLabel.Visible = true;
+            this.discountTotalEdit.Visible = true;
+            this.categorySixButton.Visible = true;
             this.filterLabel.Visible = true;
-            this.akir.Visible = true;
-            this.akip.Visible = true;
+            this.adjustmentEdit.Visible = true;
+            this.linkButton.Visible = true;
             this.changeLabel.Visible = true;
             this.paidEdit.Visible = true;
             this.helpButton.Visible = true;
             this.paidLabel.Visible = true;
             this.changeEdit.Visible = true;
             this.exportButton.Visible = true;
-            this.akif.Visible = true;
-            this.akie.Visible = true;
-            this.akig.Visible = true;
-            this.akff.Visible = true;
-            this.akfi.Visible = true;
-            this.akis.Visible = true;
-            this.akje.Visible = true;
+            this.discountLabel.Visible = true;
+            this.discountTotalEdit.Visible = true;
+            this.categorySixButton.Visible = true;
+            this.countEdit.Visible = true;
+            this.requesterLabel.Visible = true;
+            this.adjustLabel.Visible = true;
+            this.adjustEdit.Visible = true;
             this.internalLabel.Visible = true;
             this.quantityEdit.Visible = true;
-            this.akfe.Visible = true;
+            this.valueEdit.Visible = true;
             this.addItemButton.Visible = true;
             this.codeLabel.Visible = true;
             this.amountEdit.Visible = true;
@@ -230,10 +230,10 @@ public sealed partial class DetailEditForm : XtraForm
             this.deleteRowButton.Visible = true;
             this.grossLabel.Visible = true;
             this.calculateButton.Visible = true;
-            this.akgg.Visible = true;
+            this.averageEdit.Visible = true;
             this.editRowButton.Visible = true;
-            this.akin.Visible = true;
-            this.akim.Visible = true;
+            this.noteLabel.Visible = true;
+            this.typeComboBox.Visible = true;
             this.clearButton.Visible = true;
         }
     }
@@ -270,8 +270,8 @@ public sealed partial class DetailEditForm : XtraForm
         // The grand total is rounded to the same decimals as the payment fields, so a rounding
         // tail cannot leave a tiny positive balance that shows the due-date fields.
         decimal total = Math.Round (Convert.ToDecimal (this.rateEdit.EditValue), AppSettings.aohd);
-        paid = Convert.ToDecimal (this.paidEdit.EditValue) + Convert.ToDecimal (this.akir.EditValue);
-        applied = Convert.ToDecimal (this.akie.EditValue);
+        paid = Convert.ToDecimal (this.paidEdit.EditValue) + Convert.ToDecimal (this.adjustmentEdit.EditValue);
+        applied = Convert.ToDecimal (this.discountTotalEdit.EditValue);
         // Due-date fields show only while the grand total minus credit applied and both payment
         // fields is still above zero; an exact settlement or overpayment hides them.
         if (total - applied - paid > 0)
@@ -338,7 +338,7 @@ public sealed partial class DetailEditForm : XtraForm
         int count;
         // Totals, tax and net are reset before the table check so a missing table leaves them at
         // zero rather than at an earlier result.
-        DataTable table = (DataTable) this.aker.DataSource;
+        DataTable table = (DataTable) this.gridControl.DataSource;
         lineTotal = 0;
         subtotal = 0;
         linkedSum = 0;
@@ -373,20 +373,20 @@ public sealed partial class DetailEditForm : XtraForm
         covered = linkedSum;
         lineTotal = Math.Round (lineTotal, AppSettings.aoha);
         Convert.ToDecimal (this.quantityEdit.EditValue);
-        this.akff.EditValue = lineTotal;
-        this.akia.EditValue = this.taxAmount;
-        // The subtotal is the rounded line total less the discount in akfe, rounded to the payment
+        this.countEdit.EditValue = lineTotal;
+        this.sumEdit.EditValue = this.taxAmount;
+        // The subtotal is the rounded line total less the discount in valueEdit, rounded to the payment
         // decimals.
-        subtotal = lineTotal - Math.Round (Convert.ToDecimal (this.akfe.EditValue), AppSettings.aohd);
+        subtotal = lineTotal - Math.Round (Convert.ToDecimal (this.valueEdit.EditValue), AppSettings.aohd);
         // Three surcharge modes: the first sums each row's own surcharge column, the second
         // applies a percentage to the subtotal, and any other mode clears the surcharge.
-        if (this.akim.Text.Equals (StringTable.ains (1115022791)))
+        if (this.typeComboBox.Text.Equals (StringTable.ains (1115022791)))
         {
             this.amountEdit.EditValue = 0m;
             this.totalEdit.EditValue = Math.Round (allSum, AppSettings.aohd);
             this.nonCashTotal = Math.Round (flaggedSum, AppSettings.aohd);
         }
-        else if (this.akim.Text.Equals (StringTable.ains (1114841010)))
+        else if (this.typeComboBox.Text.Equals (StringTable.ains (1114841010)))
         {
             if (this.akeh == StringTable.ains (1114922723))
             {
@@ -408,7 +408,7 @@ public sealed partial class DetailEditForm : XtraForm
             this.totalEdit.EditValue = 0m;
             subtotal = subtotal + Convert.ToDecimal (this.totalEdit.EditValue);
         }
-        advance = Convert.ToDecimal (this.akgg.EditValue);
+        advance = Convert.ToDecimal (this.averageEdit.EditValue);
         if (this.paymentKind.Equals (StringTable.ains (1114679524)))
         {
             grandTotal = subtotal + advance;
@@ -423,9 +423,9 @@ public sealed partial class DetailEditForm : XtraForm
         // banker's rounding's 2.34.
         grandTotal = Math.Round (grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
         this.rateEdit.EditValue = grandTotal;
-        paid = Convert.ToDecimal (this.paidEdit.EditValue) + Convert.ToDecimal (this.akir.EditValue);
-        applied = Convert.ToDecimal (this.akie.EditValue);
-        decimal discount = Math.Round (Convert.ToDecimal (this.akfe.EditValue), AppSettings.aohd);
+        paid = Convert.ToDecimal (this.paidEdit.EditValue) + Convert.ToDecimal (this.adjustmentEdit.EditValue);
+        applied = Convert.ToDecimal (this.discountTotalEdit.EditValue);
+        decimal discount = Math.Round (Convert.ToDecimal (this.valueEdit.EditValue), AppSettings.aohd);
         decimal due = covered - discount + extra;
         // When the credit due, less the amount held in akdo, is zero or below, the branches below
         // choose between the covered amount, the due amount and the available limit; otherwise
@@ -434,7 +434,7 @@ public sealed partial class DetailEditForm : XtraForm
         {
             if (this.akge.Text.Equals (string.Empty) || covered == 0)
             {
-                this.akie.EditValue = covered;
+                this.discountTotalEdit.EditValue = covered;
                 applied = covered;
             }
             else if (this.depositAmount.Equals (0))
@@ -443,36 +443,36 @@ public sealed partial class DetailEditForm : XtraForm
                 // limit of 80 and 100 due, 80 is applied and 20 stays owed.
                 if (this.availableLimit - due > 0)
                 {
-                    this.akie.EditValue = due;
+                    this.discountTotalEdit.EditValue = due;
                     applied = due;
                 }
                 else
                 {
-                    this.akie.EditValue = this.availableLimit;
+                    this.discountTotalEdit.EditValue = this.availableLimit;
                     applied = this.availableLimit;
                 }
                 // A negative due amount with no available limit would otherwise leave a negative
                 // credit applied; this forces it to zero.
                 if (due < 0 && this.availableLimit == 0)
                 {
-                    this.akie.EditValue = this.availableLimit;
+                    this.discountTotalEdit.EditValue = this.availableLimit;
                     applied = this.availableLimit;
                 }
             }
             else
             {
-                this.akie.EditValue = due;
+                this.discountTotalEdit.EditValue = due;
                 applied = due;
             }
         }
         else if (this.availableLimit - due > 0)
         {
-            this.akie.EditValue = due;
+            this.discountTotalEdit.EditValue = due;
             applied = due;
         }
         else
         {
-            this.akie.EditValue = this.availableLimit;
+            this.discountTotalEdit.EditValue = this.availableLimit;
             applied = this.availableLimit;
         }
         // What is still owed never goes below zero. With a grand total of 120, 50 applied and 100

@@ -91,7 +91,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private int CountRowsOfKind(string rowId)
     {
         int count = 0;
-        foreach (object subRow in subRows.Rows)
+        foreach (object subRow in detailTable.Rows)
         {
             if (ValueConverter.ToText(((System.Data.DataRow)subRow)[StringTable.Get(1114679833)]).Equals(rowId))
             {
@@ -237,7 +237,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 lineKey = ValueConverter.ToText(savedLine[StringTable.Get(1115342924)]);
                 // A line is matched by its line key. A key missing from the sub rows (-1) means
                 // the line was removed on the form.
-                if (ValueConverter.FindRowIndex(subRows, StringTable.Get(1115342924), lineKey) == -1)
+                if (ValueConverter.FindRowIndex(detailTable, StringTable.Get(1115342924), lineKey) == -1)
                 {
                     amountCalculator.DeleteLine(lineKey, ValueConverter.ToText(savedLine[StringTable.Get(1114663675)]), ValueConverter.ToText(savedLine[StringTable.Get(1114679833)]), documentType, ref writer);
                 }
@@ -247,12 +247,12 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         // through the contract branch below.
         if (isContract)
         {
-            foreach (object subRow in subRows.Rows)
+            foreach (object subRow in detailTable.Rows)
             {
                 ((System.Data.DataRow)subRow)[StringTable.Get(1114638846)] = StringTable.Get(1115299487);
             }
         }
-        foreach (System.Data.DataRow row in subRows.Rows)
+        foreach (System.Data.DataRow row in detailTable.Rows)
         {
             voucherNo = voucherNoEdit.Text.Trim();
             price = ValueConverter.ToDecimal(row[StringTable.Get(1114663786)]);
@@ -508,7 +508,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         }
         // The grid is bound only after every row has been added, and the totals are then
         // recomputed from those rows.
-        itemGrid.DataSource = itemRows;
+        gridControl.DataSource = itemRows;
         RecalculateTotals();
         lines = null;
     }
@@ -529,13 +529,13 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             for (int index = 0; index < lines.Rows.Count; index++)
             {
-                System.Data.DataRow newRow = subRows.NewRow();
+                System.Data.DataRow newRow = detailTable.NewRow();
                 newRow[StringTable.Get(1114679833)] = ValueConverter.ToText(lines.Rows[index][StringTable.Get(1114679833)]);
                 newRow[StringTable.Get(1114638846)] = StringTable.Get(1114641560);
                 newRow[StringTable.Get(1114663675)] = ValueConverter.ToText(lines.Rows[index][StringTable.Get(1114663675)]);
                 newRow[StringTable.Get(1115342924)] = ValueConverter.ToText(lines.Rows[index][StringTable.Get(1115342924)]);
                 newRow[StringTable.Get(1114663786)] = ValueConverter.ToDecimal(lines.Rows[index][StringTable.Get(1114663786)]);
-                subRows.Rows.Add(newRow);
+                detailTable.Rows.Add(newRow);
             }
         }
         lines = null;
@@ -665,7 +665,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 rowCount = index + 1;
             }
         }
-        itemGrid.DataSource = itemRows;
+        gridControl.DataSource = itemRows;
         RecalculateTotals();
         lines = null;
     }
@@ -677,7 +677,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private void RecalculateAmounts()
     {
         decimal price;
-        System.Data.DataTable table = (System.Data.DataTable)itemGrid.DataSource;
+        System.Data.DataTable table = (System.Data.DataTable)gridControl.DataSource;
         string lineCode = string.Empty;
         string unit = string.Empty;
         price = 0;

@@ -18,7 +18,7 @@ public sealed partial class DetailEditForm : XtraForm
         decimal num;
         decimal num3;
         decimal num4;
-        DataTable dataSource = (DataTable) this.aker.DataSource;
+        DataTable dataSource = (DataTable) this.gridControl.DataSource;
         string str = string.Empty;
         num = 0M;
         str5 = string.Empty;
@@ -33,20 +33,20 @@ public sealed partial class DetailEditForm : XtraForm
             str5 = ValueConverter.ToText(row["PromotionUnitId"]);
             // Only this caption recalculates prices. Any other caption, including the restore
             // caption, clears the three price columns to zero and an empty unit.
-            if (this.akim.Text.Equals("線上修改價格"))
+            if (this.typeComboBox.Text.Equals("線上修改價格"))
             {
                 // The rate price is computed against the row's previous FinalPrice, which is read
                 // here before the row is overwritten below.
                 num3 = ValueConverter.ToDecimal(row["FinalPrice"]);
                 num4 = 0M;
-                if (this.akdr.Equals("RealPrice"))
+                if (this.priceSource.Equals("RealPrice"))
                 {
                     // GetRealPrice returns the unit through its out parameter, replacing the unit
                     // read from the row.
                     num = this.amountCalculator.GetRealPrice(str, out str5);
                     num4 = this.amountCalculator.CalculateRatePrice(num3, num, str5);
                 }
-                else if (this.akdr.Equals("InputPrice"))
+                else if (this.priceSource.Equals("InputPrice"))
                 {
                     // Every row receives the same typed amount and unit, so the rate price differs
                     // only by each row's own previous FinalPrice.
@@ -54,7 +54,7 @@ public sealed partial class DetailEditForm : XtraForm
                     str5 = this.akeh;
                     num4 = this.amountCalculator.CalculateRatePrice(num3, num, str5);
                 }
-                else if (this.akdr.Equals("Percentage"))
+                else if (this.priceSource.Equals("Percentage"))
                 {
                     string str2;
                     num = this.amountCalculator.ParsePercentage(this.descriptionEdit.Text, out str2);
@@ -63,7 +63,7 @@ public sealed partial class DetailEditForm : XtraForm
                 }
                 else
                 {
-                    // Any akdr value other than the three named ones falls back to the
+                    // Any priceSource value other than the three named ones falls back to the
                     // application-wide default rate and unit.
                     num = AppSettings.DefaultRate;
                     str5 = AppSettings.DefaultRateUnit;
@@ -73,7 +73,7 @@ public sealed partial class DetailEditForm : XtraForm
                 row["RatePrice"] = num4;
                 row["PromotionUnitId"] = str5;
             }
-            else if (this.akim.Text.Equals("恢復原價"))
+            else if (this.typeComboBox.Text.Equals("恢復原價"))
             {
                 row["FinalPrice"] = 0;
                 row["RatePrice"] = 0;
@@ -115,14 +115,14 @@ public sealed partial class DetailEditForm : XtraForm
         // checked here.
         if ((this.editMode == ValueConverter.EditMode.Modify) || (this.editMode == ValueConverter.EditMode.Insert))
         {
-            if (this.akcr.Equals(DocumentTypes.Status) || this.akcr.Equals(DocumentTypes.StatusUpdate))
+            if (this.documentType.Equals(DocumentTypes.Status) || this.documentType.Equals(DocumentTypes.StatusUpdate))
             {
                 if (!this.catalog.CheckPermission("Upd_status", PermissionChecker.AccessLevel.Update, true, out this.approvalNote))
                 {
                     return;
                 }
             }
-            else if ((this.akcr.Equals(DocumentTypes.Stocktaking) || this.akcr.Equals(DocumentTypes.StocktakingUpdate)) && !this.catalog.CheckPermission("Upd_inventory_status", PermissionChecker.AccessLevel.Update, true, out this.approvalNote))
+            else if ((this.documentType.Equals(DocumentTypes.Stocktaking) || this.documentType.Equals(DocumentTypes.StocktakingUpdate)) && !this.catalog.CheckPermission("Upd_inventory_status", PermissionChecker.AccessLevel.Update, true, out this.approvalNote))
             {
                 return;
             }
@@ -134,18 +134,18 @@ public sealed partial class DetailEditForm : XtraForm
         // chosen account, except for company code 090200, which skips the check.
         if (AppSettings.CurrentPostingMode == AppSettings.PostingMode.Standard)
         {
-            if (this.amountCalculator.CheckStockLock(string.Empty, documentNo, this.akcr, string.Empty) != 0)
+            if (this.amountCalculator.CheckStockLock(string.Empty, documentNo, this.documentType, string.Empty) != 0)
             {
                 return;
             }
         }
-        else if ((AppSettings.CurrentPostingMode == AppSettings.PostingMode.Chain) && !AppSettings.CompanyCode.Equals("090200") && (this.amountCalculator.CheckAccountLock(string.Empty, documentNo, this.akcr, ((BaseEdit) this.accountComboBox).EditValue.ToString(), string.Empty) != 0))
+        else if ((AppSettings.CurrentPostingMode == AppSettings.PostingMode.Chain) && !AppSettings.CompanyCode.Equals("090200") && (this.amountCalculator.CheckAccountLock(string.Empty, documentNo, this.documentType, ((BaseEdit) this.accountComboBox).EditValue.ToString(), string.Empty) != 0))
         {
             return;
         }
         // A "(NEW)" document has no stored status yet. Any other document whose status is 2 is
         // treated as confirmed and cannot be saved again.
-        if ((this.akcs.Trim().ToUpper() != "(NEW)") && (this.amountCalculator.GetDocumentStatus(documentNo, this.akcr) == 2))
+        if ((this.akcs.Trim().ToUpper() != "(NEW)") && (this.amountCalculator.GetDocumentStatus(documentNo, this.documentType) == 2))
         {
             if (confirm)
             {
@@ -200,8 +200,8 @@ public sealed partial class DetailEditForm : XtraForm
             // together.
             RecordWriter3 batchTable = new RecordWriter3();
             this.rowLoader.WriteHeader(documentNo, ref batchTable);
-            this.amountCalculator.WriteHeaderUpdate(documentNo, this.akcr, ref batchTable);
-            this.amountCalculator.WriteDetailUpdate(documentNo, this.akcr, ref batchTable);
+            this.amountCalculator.WriteHeaderUpdate(documentNo, this.documentType, ref batchTable);
+            this.amountCalculator.WriteDetailUpdate(documentNo, this.documentType, ref batchTable);
             this.PostDetailLines(documentNo, ref batchTable);
             // If the query returns several rows, only the last row's sum is kept.
             num3 = 0M;
@@ -225,15 +225,15 @@ public sealed partial class DetailEditForm : XtraForm
             ValueConverter.SetProgress(50);
             if (AppSettings.CurrentPostingMode == AppSettings.PostingMode.Standard)
             {
-                this.amountCalculator.UpdatePostingKind(string.Empty, documentNo, this.akcr, PriceCalculator3.PostingKind.Confirmed, ref batchTable);
+                this.amountCalculator.UpdatePostingKind(string.Empty, documentNo, this.documentType, PriceCalculator3.PostingKind.Confirmed, ref batchTable);
             }
-            // The detail rows and then the akco rows are updated for this document's ChainStore
+            // The detail rows and then the master rows are updated for this document's ChainStore
             // key after the posting queries are queued.
             batchTable.Begin(RecordWriter3.BatchAction.Update, this.detailSql);
             batchTable.AddCondition("WHERE", "ChainStore", documentNo, string.Empty);
             batchTable.Flush();
             ValueConverter.SetProgress(80);
-            batchTable.Begin(RecordWriter3.BatchAction.Update, this.akco);
+            batchTable.Begin(RecordWriter3.BatchAction.Update, this.masterTable);
             batchTable.AddCondition("WHERE", "ChainStore", documentNo, string.Empty);
             batchTable.Flush();
             int result = batchTable.Commit(out str4);
@@ -244,7 +244,7 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 if (!this.forceReload)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Modify, this.akcr, "Copy_CheckDate", string.Empty, documentNo, NoOpHelper.AuditSource.Detail, PermissionChecker.ChildSettings, AppSettings.UserId, ValueConverter.GetMachineName(), AppSettings.StoreCode, DateTime.Now, AppInfo.ClientAddress, Application.ProductVersion, this.approvalNote);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Modify, this.documentType, "Copy_CheckDate", string.Empty, documentNo, NoOpHelper.AuditSource.Detail, PermissionChecker.ChildSettings, AppSettings.UserId, ValueConverter.GetMachineName(), AppSettings.StoreCode, DateTime.Now, AppInfo.ClientAddress, Application.ProductVersion, this.approvalNote);
                 }
                 this.CloseMatchingForms();
                 if (this.akew.Text.Trim().ToUpper() != "(NEW)")
@@ -277,11 +277,11 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 foreach (DataRow row in dtbl.Rows)
                 {
-                    if (this.akcr.Equals(DocumentTypes.Status) || this.akcr.Equals(DocumentTypes.StatusUpdate))
+                    if (this.documentType.Equals(DocumentTypes.Status) || this.documentType.Equals(DocumentTypes.StatusUpdate))
                     {
                         this.amountCalculator.UpdateStatusLine(ValueConverter.ToText(row["Status"]), ValueConverter.ToText(row["YearCode"]), ValueConverter.ToText(row["PromotionGoodsId"]), ValueConverter.ToDecimal(row["Constraints"]), ValueConverter.ToDecimal(row["LimitCount"]), 0M, ref batchTable);
                     }
-                    else if (this.akcr.Equals(DocumentTypes.Stocktaking) || this.akcr.Equals(DocumentTypes.StocktakingUpdate))
+                    else if (this.documentType.Equals(DocumentTypes.Stocktaking) || this.documentType.Equals(DocumentTypes.StocktakingUpdate))
                     {
                         this.amountCalculator.UpdateStocktakingLine(ValueConverter.ToText(row["Status"]), ValueConverter.ToText(row["YearCode"]), ValueConverter.ToText(row["PromotionGoodsId"]), ValueConverter.ToDecimal(row["Constraints"]), ValueConverter.ToDecimal(row["LimitCount"]), 0M, ref batchTable);
                     }
@@ -289,7 +289,7 @@ public sealed partial class DetailEditForm : XtraForm
                     {
                         // Under standard posting the stock movement is the negated LimitCount, so
                         // a limit of 5 posts −5.
-                        this.amountCalculator.PostStockMovement(ValueConverter.ToText(row["PromotionGoodsId"]), this.akct, ValueConverter.ToText(row["UnitId"]), ((decimal) (-1M)) * ValueConverter.ToDecimal(row["LimitCount"]), ValueConverter.ToDecimal(row["aConstraintCount"]), ValueConverter.ToText(row["PromotionOption"]), false, ref batchTable);
+                        this.amountCalculator.PostStockMovement(ValueConverter.ToText(row["PromotionGoodsId"]), this.savedAccount, ValueConverter.ToText(row["UnitId"]), ((decimal) (-1M)) * ValueConverter.ToDecimal(row["LimitCount"]), ValueConverter.ToDecimal(row["aConstraintCount"]), ValueConverter.ToText(row["PromotionOption"]), false, ref batchTable);
                     }
                     else if (AppSettings.CurrentPostingMode == AppSettings.PostingMode.Chain)
                     {
@@ -321,14 +321,14 @@ public sealed partial class DetailEditForm : XtraForm
 
     private void RevertClicked(object sender, EventArgs e)
     {
-        if (this.akcr.Equals(DocumentTypes.Status) || this.akcr.Equals(DocumentTypes.StatusUpdate))
+        if (this.documentType.Equals(DocumentTypes.Status) || this.documentType.Equals(DocumentTypes.StatusUpdate))
         {
             if (!this.catalog.CheckPermission("Repeal_status", PermissionChecker.AccessLevel.Cancel, true, out this.approvalNote))
             {
                 return;
             }
         }
-        else if ((this.akcr.Equals(DocumentTypes.Stocktaking) || this.akcr.Equals(DocumentTypes.StocktakingUpdate)) && !this.catalog.CheckPermission("Repeal_inventory_status", PermissionChecker.AccessLevel.Cancel, true, out this.approvalNote))
+        else if ((this.documentType.Equals(DocumentTypes.Stocktaking) || this.documentType.Equals(DocumentTypes.StocktakingUpdate)) && !this.catalog.CheckPermission("Repeal_inventory_status", PermissionChecker.AccessLevel.Cancel, true, out this.approvalNote))
         {
             return;
         }
@@ -376,13 +376,13 @@ public sealed partial class DetailEditForm : XtraForm
         }
         if (!str.Equals(string.Empty))
         {
-            if ((AppSettings.CurrentPostingMode == AppSettings.PostingMode.Standard) && (this.amountCalculator.CheckStockLock(itemId, documentNo, this.akcr, string.Empty) != 0))
+            if ((AppSettings.CurrentPostingMode == AppSettings.PostingMode.Standard) && (this.amountCalculator.CheckStockLock(itemId, documentNo, this.documentType, string.Empty) != 0))
             {
                 return;
             }
             // Rows of a saved document whose line status is 2 cannot be deleted. "(NEW)" documents
             // skip the status lookup.
-            if ((this.akcs.Trim().ToUpper() != "(NEW)") && (this.amountCalculator.GetLineStatus(documentNo, str, itemId, this.akcr) == 2))
+            if ((this.akcs.Trim().ToUpper() != "(NEW)") && (this.amountCalculator.GetLineStatus(documentNo, str, itemId, this.documentType) == 2))
             {
                 MessageBox.Show(string.Format("該商品{0}已確認,不允許修改", str), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -390,11 +390,11 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 this.akes.DeleteRow(selectedRow);
                 // After the delete, the same index is reselected so that the following row takes
-                // focus. The matching code rows are then removed from akce and the row numbers are
+                // focus. The matching code rows are then removed from detailTable and the row numbers are
                 // renumbered.
                 this.akes.SelectRow(selectedRow);
-                UiHelper.RemoveRowsMatchingCode(this.akce, itemId);
-                ValueConverter.RefreshRowNumbers((DataTable) this.aker.DataSource);
+                UiHelper.RemoveRowsMatchingCode(this.detailTable, itemId);
+                ValueConverter.RefreshRowNumbers((DataTable) this.gridControl.DataSource);
                 this.RecalculateTotals();
             }
         }
@@ -440,7 +440,7 @@ public sealed partial class DetailEditForm : XtraForm
             // The cost basis is CostPrice × ConstraintScale. For example, 12 × 2 gives 24.
             decimal num9 = num4 * num;
             decimal num10 = this.amountCalculator.CalculateLimit(num6, num9);
-            LineEditorForm boundary = new LineEditorForm(str, itemId, null, num9, this.akcr, str6, num10, this.akce);
+            LineEditorForm boundary = new LineEditorForm(str, itemId, null, num9, this.documentType, str6, num10, this.detailTable);
             boundary.ShowDialog();
             if (boundary.IsSaved())
             {

@@ -159,7 +159,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 decimal totalQuantity = factor * quantity;
                 decimal lineValue = amountCalculator.GetLineValue(price, totalQuantity);
                 LineEditorForm editor = new LineEditorForm(code, itemName, null, totalQuantity,
-                    documentType, unitName, lineValue, linkedDocument);
+                    documentType, unitName, lineValue, detailTable);
                 editor.ShowDialog();
             }
         }
@@ -247,23 +247,23 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             }
             // The account is set before the lookup, so the lookup is run against the account
             // chosen on the form. A null account throws here, and nothing catches it.
-            documentWriter.SetAccount(accountComboBox.EditValue.ToString());
+            documentWriter.SetSearchKey(accountComboBox.EditValue.ToString());
             result = -1;
             // Sales documents pass an empty first argument and also receive a price level.
             // Purchase documents pass a fixed table string and get no price level. Other document
             // types skip the lookup, keep result at -1 and end up rejected.
             if (documentType.Equals(DocumentTypes.SalesInvoice) || documentType.Equals(DocumentTypes.SalesReturn))
             {
-                result = documentWriter.LookupItem(string.Empty, itemText, photoEdit, statusLabel,
-                    ref itemCode, ref itemName, ref unit, ref category, ref stock, ref taxType, partnerCodeEdit.EditValue.ToString(),
-                    ref location, SearchScope.Default, warehouseCode, ref note, ref price,
+                result = documentWriter.LoadItemByCodeOrNameDetail(string.Empty, itemText, photoEdit, statusLabel,
+                    ref itemCode, ref itemName, ref unit, ref category, ref stock, ref taxType, lookupEdit.EditValue.ToString(),
+                    ref location, ValueConverter.SearchScope.Default, includeExtra, ref note, ref price,
                     ref specialPrice, ref priceLevel);
             }
             else if (documentType.Equals(DocumentTypes.PurchaseInvoice) || documentType.Equals(DocumentTypes.PurchaseReturn))
             {
-                result = documentWriter.LookupItem(StringTable.Get(1114643462), itemText, photoEdit, statusLabel,
-                    ref itemCode, ref itemName, ref unit, ref category, ref stock, ref taxType, partnerCodeEdit.EditValue.ToString(),
-                    ref location, SearchScope.Default, warehouseCode, ref note,
+                result = documentWriter.LoadItemByCodeOrName(StringTable.Get(1114643462), itemText, photoEdit, statusLabel,
+                    ref itemCode, ref itemName, ref unit, ref category, ref stock, ref taxType, lookupEdit.EditValue.ToString(),
+                    ref location, ValueConverter.SearchScope.Default, includeExtra, ref note,
                     ref price, ref specialPrice);
             }
             // Results 0 and 1 both count as found. Any other value rejects the cell.
@@ -420,7 +420,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             e.Cancel = true;
             return;
         }
-        if (editMode == EditMode.Edit || editMode == EditMode.New)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
             DialogResult answer = MessageBox.Show(string.Format(StringTable.Get(1114701815), documentNumberEdit.EditValue),
                 AppInfo.Title,
@@ -428,7 +428,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 MessageBoxIcon.Question);
             if (answer == DialogResult.Yes)
             {
-                SaveRecord(true, out status);
+                SaveDocument(true, out status);
                 // The close is cancelled even after a save, so the form stays open after Yes. Any
                 // later close goes through this prompt again.
                 e.Cancel = true;
@@ -439,7 +439,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 e.Cancel = true;
                 return;
             }
-            else if (answer == DialogResult.No && editMode == EditMode.New)
+            else if (answer == DialogResult.No && editMode == ValueConverter.EditMode.New)
             {
                 // Only a new record is discarded. No on an edited record closes without saving and
                 // without undoing it.
@@ -463,13 +463,13 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             ItemPicker picker = new ItemPicker();
             if (picker.ShowAndGetResult() == 1)
             {
-                comboLookup.FillEdit(partnerCodeEdit, StringTable.Get(1114698946));
-                partnerCodeEdit.EditValue = picker.GetSelectedValue();
+                comboLookup.SetupLookUpFiltered(lookupEdit, StringTable.Get(1114698946));
+                lookupEdit.EditValue = picker.GetSelectedValue();
                 partnerNameEdit.EditValue = comboLookup.GetDisplayName(picker.GetSelectedValue());
             }
             else
             {
-                partnerCodeEdit.EditValue = string.Empty;
+                lookupEdit.EditValue = string.Empty;
             }
         }
         else if (documentType.Equals(DocumentTypes.PurchaseInvoice) || documentType.Equals(DocumentTypes.PurchaseReturn))
@@ -477,13 +477,13 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             LookupDialog dialog = new LookupDialog();
             if (dialog.ShowAndGetResult() == 1)
             {
-                comboLookup.FillEdit(partnerCodeEdit, StringTable.Get(1114699693));
-                partnerCodeEdit.EditValue = dialog.GetSelectedValue();
+                comboLookup.SetupLookUpFiltered(lookupEdit, StringTable.Get(1114699693));
+                lookupEdit.EditValue = dialog.GetSelectedValue();
                 partnerNameEdit.EditValue = comboLookup.GetDisplayName(dialog.GetSelectedValue());
             }
             else
             {
-                partnerCodeEdit.EditValue = string.Empty;
+                lookupEdit.EditValue = string.Empty;
             }
         }
     }
@@ -559,17 +559,17 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     {
         if (documentType.Equals(DocumentTypes.SalesInvoice) || documentType.Equals(DocumentTypes.SalesReturn))
         {
-            if (partnerCodeEdit.Text.Trim().Equals(string.Empty))
+            if (lookupEdit.Text.Trim().Equals(string.Empty))
             {
                 MessageBox.Show(
                     StringTable.Get(1115377540),
                     AppInfo.Title,
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Asterisk);
-                partnerCodeEdit.Focus();
+                lookupEdit.Focus();
                 return;
             }
-            CodeSearchDialog dialog = new CodeSearchDialog(partnerCodeEdit.EditValue.ToString(), documentType);
+            CodeSearchDialog dialog = new CodeSearchDialog(lookupEdit.EditValue.ToString(), documentType);
             string code = dialog.GetSelectedCode();
             if (!code.Trim().Equals(string.Empty))
             {
@@ -627,7 +627,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         string extra = string.Empty;
         int days = 0;
         decimal limit = 0;
-        comboLookup.ReadRecordDetails(partnerCodeEdit.EditValue.ToString(), out filter, out memo, out partnerName, out priceLevel, out extra, out days, out limit, out groupCode, out balanceAmount, out salesCode, out areaCode);
+        comboLookup.ReadRecordDetails(lookupEdit.EditValue.ToString(), out filter, out memo, out partnerName, out priceLevel, out extra, out days, out limit, out groupCode, out balanceAmount, out salesCode, out areaCode);
         partnerNameEdit.EditValue = partnerName;
         memoEdit.Text = memo;
         priceLevelEdit.EditValue = priceLevel;
@@ -1083,7 +1083,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     {
         // Item details open only for users with view rights. A missing selection or code silently
         // does nothing.
-        if (catalog.HasAccess(StringTable.Get(1114868776), AccessLevel.View, true))
+        if (catalog.HasAccess(StringTable.Get(1114868776), PermissionChecker.AccessLevel.View, true))
         {
             int rowHandle = -1;
 

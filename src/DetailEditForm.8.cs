@@ -62,8 +62,8 @@ public sealed partial class DetailEditForm : XtraForm
             return;
         }
 
-        record = new EntryRecord(productCode, productId, akim.EditValue.ToString());
-        record.eqq(akcr);
+        record = new EntryRecord(productCode, productId, typeComboBox.EditValue.ToString());
+        record.eqq(documentType);
         record.eqo(productStd);
         record.eqp(note);
         record.eqt(akgn.EditValue.ToString());
@@ -129,7 +129,7 @@ public sealed partial class DetailEditForm : XtraForm
 
     private void UpdateColumnVisibility(object sender, EventArgs e)
     {
-        if (akim.Text.Equals(StringTable.ains(1115022791)))
+        if (typeComboBox.Text.Equals(StringTable.ains(1115022791)))
         {
             amountEdit.Enabled = false;
             if (akeg)
@@ -145,11 +145,11 @@ public sealed partial class DetailEditForm : XtraForm
                 akhe.Visible = false;
             }
         }
-        else if (akim.Text.Equals(StringTable.ains(1114841010)))
+        else if (typeComboBox.Text.Equals(StringTable.ains(1114841010)))
         {
             akhe.Visible = false;
             amountEdit.Enabled = true;
-            if (akdr.Equals(StringTable.ains(1114674298)))
+            if (priceSource.Equals(StringTable.ains(1114674298)))
             {
                 amountEdit.EditValue = amountCalculator.ure(descriptionEdit.Text, out akeh);
             }
@@ -165,7 +165,7 @@ public sealed partial class DetailEditForm : XtraForm
         }
 
         // The history tab always hides this column, overriding the visibility chosen above.
-        if (akiz.SelectedTabPage == historyTab)
+        if (tabControl.SelectedTabPage == historyTab)
         {
             akhe.Visible = false;
             akhe.VisibleIndex = -1;
@@ -309,11 +309,11 @@ public sealed partial class DetailEditForm : XtraForm
     {
         // The difference between the typed value and discountTotal is checked; on rejection the
         // value is reset and Alt+F4 is sent to the active window.
-        decimal difference = Convert.ToDecimal(akir.EditValue) - discountTotal;
+        decimal difference = Convert.ToDecimal(adjustmentEdit.EditValue) - discountTotal;
         if (!amountCalculator.urd(akgn.EditValue.ToString(), difference, descriptionEdit.EditValue.ToString(), true))
         {
             SendKeys.Send("%{F4}");
-            akir.EditValue = discountTotal;
+            adjustmentEdit.EditValue = discountTotal;
             return;
         }
     }
@@ -336,7 +336,7 @@ public sealed partial class DetailEditForm : XtraForm
         }
 
         decimal netAmount = 0;
-        decimal vatRate = Convert.ToDecimal(akje.EditValue);
+        decimal vatRate = Convert.ToDecimal(adjustEdit.EditValue);
 
         decimal cost = 0, qty = 0, discount1 = 0, discount2 = 0, discount3 = 0;
 
@@ -438,13 +438,13 @@ public sealed partial class DetailEditForm : XtraForm
 
     private void WarnAmountChanged(object sender, EventArgs e)
     {
-        decimal amount = Convert.ToDecimal(akje.EditValue);
-        // Warns once per new positive value: akek remembers the last value warned about, so
+        decimal amount = Convert.ToDecimal(adjustEdit.EditValue);
+        // Warns once per new positive value: lastWarnedAmount remembers the last value warned about, so
         // repeating the same value stays silent.
-        if (!forceReload && !akea && AppSettings.aooy && amount > 0 && amount != akek)
+        if (!forceReload && !akea && AppSettings.aooy && amount > 0 && amount != lastWarnedAmount)
         {
             MessageBox.Show(StringTable.ains(1115472040), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            akek = amount;
+            lastWarnedAmount = amount;
         }
     }
 
@@ -454,7 +454,7 @@ public sealed partial class DetailEditForm : XtraForm
     /// </summary>
     private void ApplyTabLayout()
     {
-        if (akiz.SelectedTabPage == generalTab)
+        if (tabControl.SelectedTabPage == generalTab)
         {
             int index = 0;
             akgh.Visible = true;
@@ -575,7 +575,7 @@ public sealed partial class DetailEditForm : XtraForm
 
         // The history tab uses a fixed, read-only layout of at most seven columns, with the item
         // code column not editable.
-        if (akiz.SelectedTabPage == historyTab)
+        if (tabControl.SelectedTabPage == historyTab)
         {
             akgh.Visible = false;
             codeColumn2.Visible = false;
@@ -731,11 +731,10 @@ public sealed partial class DetailEditForm : XtraForm
 
     protected override void Dispose(bool disposing)
     {
-        // akel is disposed here only when disposing; designer components are left to the base
-        // class.
-        if (disposing && (akel != null))
+        // The designer container is disposed only when disposing, not from the finalizer.
+        if (disposing && (components != null))
         {
-            akel.Dispose();
+            components.Dispose();
         }
         base.Dispose(disposing);
     }

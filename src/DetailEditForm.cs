@@ -63,8 +63,6 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private SimpleButton actionButton;
     private SimpleButton closeButton;
     private SimpleButton saveButton;
-    private GridControl itemGrid;
-    private GridView mainGridView;
     private GridView detailGridView;
     private GridView itemGridView;
     private DateEdit transactionDateEdit;
@@ -175,7 +173,6 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private GridColumn batchColumn;
     private GridColumn serialColumn;
     private Panel bottomPanel;
-    private XtraTabControl itemTabControl;
     private XtraTabPage generalTab;
     private XtraTabPage historyTab;
     private LabelControl internalLabel;
@@ -338,7 +335,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopc(printButton);
         ValueConverter.aopc(closeButton);
         ValueConverter.aopc(viewItemButton);
-        ValueConverter.aopd(mainGridView);
+        ValueConverter.aopd(gridView);
 
         ValueConverter.aopi(codeColumn);
         ValueConverter.aopi(quantityColumn);
@@ -567,7 +564,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         selectedIndex = 0;
 
         notesEdit.Text = string.Empty;
-        itemGrid.DataSource = null;
+        gridControl.DataSource = null;
         ownerEdit.EditValue = PermissionChecker.ChildSettings;
         roundingEdit.EditValue = 0m;
 
@@ -668,7 +665,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         }
         ValueConverter.aopd(dueDateEdit);
 
-        itemGrid.DataSource = itemRows;
+        gridControl.DataSource = itemRows;
 
         quantityColumn.OptionsColumn.AllowEdit = true;
         // This first value is always overwritten by the if/else that follows, so paymentKind ends
@@ -686,7 +683,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         storageColumn.Visible = AppSettings.aoma;
         // The optional columns are set from the settings only while the general tab is selected.
         // On the other tabs they keep their current visibility until UpdateColumnVisibility runs.
-        if (itemTabControl.SelectedTabPage == generalTab)
+        if (tabControl.SelectedTabPage == generalTab)
         {
             productionColumn.Visible = AppSettings.aomq;
             expiryColumn.Visible = AppSettings.aomr;
@@ -714,12 +711,6 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private bool akee;
     private bool akeg;
     private string akeh;
-    private bool akfi;
-    private bool akif;
-    private bool akig;
-    private bool akin;
-    private bool akip;
-    private bool akis;
     private string areaCode;
     private string balanceBase;
     private bool batchMode;
@@ -733,7 +724,6 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private bool isEditingRow;
     private decimal lastSettlementAmount;
     private string linkKey;
-    private string linkedDocument;
     private string linkedKey;
     private string masterTable;
     private bool permissionGranted;
@@ -745,12 +735,13 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private string settlementAccount;
     private bool skipLinks;
     private string statusText;
-    private System.Data.DataTable subRows;
     private bool suppressProfitPrompt;
     private string taxCode;
     private decimal usedCardAmount;
     private string userId;
     private string userRole;
     private string voucherId;
-    private string warehouseCode;
+    private bool includeExtra;
+    private string priceSource = string.Empty;
+    private decimal lastWarnedAmount;
 }

@@ -492,7 +492,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Pusat)
 				{
 					SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
-					approval.aauc(documentType, loadMode, billNo, billNo);
+					approval.RecordChange(documentType, loadMode, billNo, billNo);
 				}
 				//////
 				NameText = billNo;
@@ -537,7 +537,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 			{
 				SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
 				// Cancelling the approval prompt leaves the bill untouched.
-				if (approval.aauc(this, documentType, loadMode, NameText) == SessionStateHolder.ApprovalResult.Batal)
+				if (approval.aauc(this, documentType, loadMode, NameText) == SessionStateHolder.ApprovalResult.Cancelled)
 				{
 					return;
 				}
@@ -849,7 +849,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 					//cek akses, untuk pelaporan
 					if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Pusat)
 					{
-						approval.aauc(documentType, loadMode, billNo, NameText);
+						approval.RecordChange(documentType, loadMode, billNo, NameText);
 					}
 					// NameText is updated only after a successful commit. A failed save keeps the
 					// old number for the WHERE clause on the next try.

@@ -152,7 +152,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		bool audit = !this.skipAudit;
 		if (audit)
 		{
-			EntryValidator.afko(documentNo, this.bindingKey, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+			this.Calculator.SaveHistory(documentNo, this.bindingKey, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
 		}
 		// With no header row the form stays reset and no detail rows are loaded.
 		bool found = header != null && header.Rows.Count > 0;
@@ -292,7 +292,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				newRow[StringTable.ains(1115415788)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1115415788)]);
 				newRow[StringTable.ains(1114663320)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114663320)]);
 				newRow[StringTable.ains(1114676363)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114676363)]);
-				newRow[StringTable.ains(1114833634)] = BalanceCalculator2.ure(ValueConverter.awct(details.Rows[index][StringTable.ains(1114637804)]), ValueConverter.awct(details.Rows[index][StringTable.ains(1114760759)]), ValueConverter.awcr(details.Rows[index][StringTable.ains(1114773093)]));
+				newRow[StringTable.ains(1114833634)] = this.priceCalculator.ure(ValueConverter.awct(details.Rows[index][StringTable.ains(1114637804)]), ValueConverter.awct(details.Rows[index][StringTable.ains(1114760759)]), ValueConverter.awcr(details.Rows[index][StringTable.ains(1114773093)]));
 				newRow[StringTable.ains(1114769751)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114769751)]);
 				newRow[StringTable.ains(1114769789)] = ValueConverter.awcr(details.Rows[index][StringTable.ains(1114887198)]);
 				newRow[StringTable.ains(1114887458)] = ValueConverter.aopc(details.Rows[index][StringTable.ains(1114887458)]);
@@ -306,7 +306,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				bool missingRate = rate <= 0m;
 				if (missingRate)
 				{
-					rate = BalanceCalculator2.urd(ValueConverter.awcr(details.Rows[index][StringTable.ains(1114663675)]), ValueConverter.awcr(details.Rows[index][StringTable.ains(1114663655)]), 1m);
+					rate = this.priceCalculator.urd(ValueConverter.awcr(details.Rows[index][StringTable.ains(1114663675)]), ValueConverter.awcr(details.Rows[index][StringTable.ains(1114663655)]), 1m);
 					bool stillMissing = rate <= 0m;
 					if (stillMissing)
 					{
@@ -412,11 +412,11 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				if (priceLevel.Equals(string.Empty))
 				{
-					price = BalanceCalculator2.urd(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue));
+					price = this.priceCalculator.urd(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue));
 				}
 				else
 				{
-					price = BalanceCalculator2.urd(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue), priceLevel);
+					price = this.priceCalculator.urd(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue), priceLevel);
 				}
 			}
 			price = Math.Round(price, AppSettings.aohd);
@@ -464,27 +464,27 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				// application defaults. All four are applied through the same conversion.
 				if (this.currentCaption.Equals(StringTable.ains(1114680445)))
 				{
-					rate = BalanceCalculator2.urd(itemCode, out rateMode);
-					converted = BalanceCalculator2.ure(amount, rate, rateMode);
+					rate = this.priceCalculator.urd(itemCode, out rateMode);
+					converted = this.priceCalculator.ure(amount, rate, rateMode);
 				}
 				else if (this.currentCaption.Equals(StringTable.ains(1114674242)))
 				{
 					rate = this.basePrice;
 					rateMode = this.RoundingMode;
-					converted = BalanceCalculator2.ure(amount, rate, rateMode);
+					converted = this.priceCalculator.ure(amount, rate, rateMode);
 				}
 				else if (this.currentCaption.Equals(StringTable.ains(1114674298)))
 				{
 					string textMode;
-					rate = BalanceCalculator2.ure(((Control)this.descriptionEdit).Text, out textMode);
+					rate = this.priceCalculator.ure(((Control)this.descriptionEdit).Text, out textMode);
 					rateMode = textMode;
-					converted = BalanceCalculator2.ure(amount, rate, rateMode);
+					converted = this.priceCalculator.ure(amount, rate, rateMode);
 				}
 				else
 				{
 					rate = AppSettings.aoho;
 					rateMode = AppSettings.aomh;
-					converted = BalanceCalculator2.ure(amount, rate, rateMode);
+					converted = this.priceCalculator.ure(amount, rate, rateMode);
 				}
 				row[StringTable.ains(1114760759)] = rate;
 				row[StringTable.ains(1114833634)] = converted;
@@ -519,7 +519,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 	{
 		// lineNumber starts at 1 and goes up once per copied row. It only feeds the key suffix.
 		int lineNumber = 1;
-		foreach (DataRow source in RecordProcessor.awgd(itemCode).Rows)
+		foreach (DataRow source in this.codeLookup.FetchRowsByCode(itemCode).Rows)
 		{
 			string lineType = ValueConverter.awcr(source[StringTable.ains(1114700248)]);
 			string reference = ValueConverter.awcr(source[StringTable.ains(1114773296)]);
@@ -527,7 +527,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			string customer = ((BaseEdit)this.customerLookUp).EditValue.ToString();
 			decimal quantity = ValueConverter.awct(source[StringTable.ains(1114698715)]);
 			decimal regionAmount = Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue);
-			decimal price = BalanceCalculator2.urd(reference, customer, unit, quantity, ((Control)this.regionComboBox).Text, regionAmount);
+			decimal price = this.priceCalculator.urd(reference, customer, unit, quantity, ((Control)this.regionComboBox).Text, regionAmount);
 			price = Math.Round(price, AppSettings.aohd);
 			decimal total = quantity * price;
 			// The key joins the description, item code, current ticks and a running line number.
@@ -622,7 +622,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			bool releaseName = ((Control)this.NameEdit).Text.Trim().ToUpper() != StringTable.ains(1114698587);
 			if (releaseName)
 			{
-				LinkUpdater3.alvk(name);
+				this.Localizer.alvk(name);
 			}
 			this.loadMode = ValueConverter.EditMode.Idle;
 			this.ApplyModeState();
@@ -643,7 +643,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			// that returns an error text.
 			writer = new RecordWriter3();
 			string error = string.Empty;
-			JournalPoster2.ajzj(documentNo, ref writer);
+			this.textResolver.ajzj(documentNo, ref writer);
 			ValueConverter.awcd(20);
 			// Only these two document types have an extra record keyed by document number, which
 			// must be deleted too.
@@ -675,7 +675,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				bool needsApproval = AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor;
 				if (needsApproval)
 				{
-					approval.aauc(this.documentType, ValueConverter.EditMode.Delete, documentNo, string.Empty);
+					approval.RecordChange(this.documentType, ValueConverter.EditMode.Delete, documentNo, string.Empty);
 				}
 				this.RefreshOpenForms();
 				// The name is released only when it differs from a reserved value, compared in
@@ -683,7 +683,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				bool releaseName = ((Control)this.NameEdit).Text.Trim().ToUpper() != StringTable.ains(1114698587);
 				if (releaseName)
 				{
-					LinkUpdater3.alvk(name);
+					this.Localizer.alvk(name);
 				}
 				this.loadMode = ValueConverter.EditMode.Idle;
 				this.ApplyModeState();

@@ -217,18 +217,18 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
             // The lookup is primed with the current terms before the item search, so the resolved
             // price follows those terms.
-            codeLookup.arqj(termsCombo.EditValue.ToString());
+            codeLookup.SetSearchKey(termsCombo.EditValue.ToString());
             if (documentType.Equals(StringTable.ains(1114679420)))
             {
-                result = codeLookup.arqj(code, photoEdit, detailLabel, ref resolvedCode, ref itemName, ref unitName, ref itemCode, ref price, ref groupName, ref brandName, ref categoryName, ValueConverter.SearchScope.ItemCode, ref discountText, ref supplierCode, ref surchargeAmount, ref surchargeNote);
+                result = codeLookup.LoadItemWithKindValueOutput(code, photoEdit, detailLabel, ref resolvedCode, ref itemName, ref unitName, ref itemCode, ref price, ref groupName, ref brandName, ref categoryName, ValueConverter.SearchScope.ItemCode, ref discountText, ref supplierCode, ref surchargeAmount, ref surchargeNote);
             }
             else if (documentType.Equals(DocumentTypes.afzq) || documentType.Equals(DocumentTypes.afzr))
             {
-                result = codeLookup.arqj(code, StringTable.ains(1114643462), photoEdit, detailLabel, ref resolvedCode, ref itemName, ref unitName, ref itemCode, ref price, ref groupName, ref brandName, ref categoryName, ref discountText, ref supplierCode, ref surchargeAmount, ref surchargeNote);
+                result = codeLookup.LoadItemByCodeOrNameValueOutput(code, StringTable.ains(1114643462), photoEdit, detailLabel, ref resolvedCode, ref itemName, ref unitName, ref itemCode, ref price, ref groupName, ref brandName, ref categoryName, ref discountText, ref supplierCode, ref surchargeAmount, ref surchargeNote);
             }
             else
             {
-                result = codeLookup.arqj(code, string.Empty, photoEdit, detailLabel, ref resolvedCode, ref itemName, ref unitName, ref itemCode, ref price, ref groupName, ref brandName, ref categoryName, ref discountText, ref supplierCode, ref surchargeAmount, ref surchargeNote);
+                result = codeLookup.LoadItemByCodeOrNameValueOutput(code, string.Empty, photoEdit, detailLabel, ref resolvedCode, ref itemName, ref unitName, ref itemCode, ref price, ref groupName, ref brandName, ref categoryName, ref discountText, ref supplierCode, ref surchargeAmount, ref surchargeNote);
             }
 
             // Result 0 or 1 counts as found; any other value clears the cell and keeps the editor
@@ -722,7 +722,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         {
             Calculator.SetupLookUpFiltered(customerLookUp, StringTable.ains(1114699693));
             customerLookUp.EditValue = dialog.hpf();
-            regionComboBox.EditValue = Calculator.GetFirstDisplayName(dialog.hpf());
+            regionComboBox.EditValue = Calculator.GetFirstDisplayName(Convert.ToString(dialog.hpf()));
             RevertFromSaved();
         }
         else

@@ -308,7 +308,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         form.SetFourthAmount(FourthAmount);
         if (form.ShowAndGetResult() == 1)
         {
-            FirstFilter = form.GetFirstFilter();
+            FirstFilter = Convert.ToString(form.GetFirstFilter());
             SecondFilter = form.GetSecondFilter();
             ThirdFilter = form.GetThirdFilter();
             FourthFilter = form.GetFourthFilter();

@@ -295,9 +295,9 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ValueConverter.SetProgress(30);
             string error = string.Empty;
             writer = new RecordWriter3();
-            // PrepareWriter may replace the writer, which is why it is passed by ref. The caption
+            // WriteHeader may replace the writer, which is why it is passed by ref. The caption
             // and detail commands below are added to that same writer, so they run in one Execute.
-            saveService.PrepareWriter(number, ref writer);
+            journalWriter.WriteHeader(number, ref writer);
 
             writer.AddCommand(RecordWriter3.BatchAction.Update, captionText);
             writer.AddCondition(StringTable.Get(1114679816), StringTable.Get(1114673589), number, string.Empty);
@@ -499,7 +499,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         descriptionColumn.OptionsColumn.AllowEdit = false;
 
-        logService.LoadPictureAndCaption(itemCode, imageEdit, imageLabel);
+        itemLookup.LoadPictureAndCaption(itemCode, imageEdit, imageLabel);
 
         appData.FillRepositoryByQuery(itemRepository, itemCode);
 

@@ -115,8 +115,8 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 else
                     vtScope = ValueConverter.SearchScope.Purchase;
 
-                logService.Lookup(ownerEdit.EditValue.ToString());
-                vnRes = logService.Lookup(string.Empty, vsBarCode, imageEdit, imageLabel, ref vsItemCode, ref vsItemDesc, ref vsGroupCode,
+                itemLookup.SetSearchKey(ownerEdit.EditValue.ToString());
+                vnRes = itemLookup.LoadItemByCodeOrNameDetail(string.Empty, vsBarCode, imageEdit, imageLabel, ref vsItemCode, ref vsItemDesc, ref vsGroupCode,
                  ref vsUOM, ref vdAmount, ref vsUnitPrice, customerLookup.EditValue.ToString(), ref vsLocationCode, vtScope, true,
                  ref vsBatch, ref vsDiscount, ref vdDiscAmt, ref vsDiscFrom);
 

@@ -755,6 +755,5 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     private int maxSequence;
     private string messageText;
     private string originalOwner;
-    private string saveService;
     private decimal secondAmount;
 }

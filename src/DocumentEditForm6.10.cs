@@ -148,9 +148,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
     protected override void Dispose(bool disposing)
     {
-        if (disposing && this.adha != null)
+        if (disposing && this.components != null)
         {
-            this.adha.Dispose();
+            this.components.Dispose();
         }
         base.Dispose(disposing);
     }

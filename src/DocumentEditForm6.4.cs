@@ -182,7 +182,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             {
                 PostJournalLines(reference, ref batch);
             }
-            priceCalculator.uri(reference, adbu, StringTable.ains(1114675194), ref batch);
+            priceCalculator.uri(reference, userName, StringTable.ains(1114675194), ref batch);
         }
 
         // pairedAccount is set only when a row has a paired account, and it is not reset between
@@ -205,9 +205,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 if ((int)AppSettings.aoop == 0)
                 {
                     priceCalculator.urd(entryId, entryAccount, reference, adhi.DateTime,
-                        adbu, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
+                        userName, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
 
-                    priceCalculator.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, adbu, StringTable.ains(1114674978), ref batch);
+                    priceCalculator.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, userName, StringTable.ains(1114674978), ref batch);
                 }
             }
             else
@@ -232,9 +232,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 if ((int)AppSettings.aoop == 0)
                 {
                     priceCalculator.urd(entryId, entryAccount, reference, adhi.DateTime,
-                         adbu, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
+                         userName, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
 
-                    priceCalculator.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, adbu, StringTable.ains(1114674978), ref batch);
+                    priceCalculator.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, userName, StringTable.ains(1114674978), ref batch);
                 }
             }
         }
@@ -378,7 +378,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 if (allocated > decimal.Zero)
                 {
                     // In these cases the payment method's account replaces the row's account.
-                    if (AppSettings.aomf && distributionType.Equals(StringTable.ains(1114680627)) || adbu.Equals(DocumentTypes.afye) && distributionType.Equals(StringTable.ains(1114680627)))
+                    if (AppSettings.aomf && distributionType.Equals(StringTable.ains(1114680627)) || userName.Equals(DocumentTypes.afye) && distributionType.Equals(StringTable.ains(1114680627)))
                     {
                         account = journalWriter.QueryRelatedString(paymentMethodEdit.EditValue.ToString());
                     }

@@ -19,7 +19,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	private void LoadItems(string itemCode) {
 		adau.aocl(StringTable.ains(1115436140));
 		adau.aocl(StringTable.ains(1114698231), (object)itemCode);
-		adau.aocl(StringTable.ains(1114839342), (object)adbu);
+		adau.aocl(StringTable.ains(1114839342), (object)userName);
 		
 		DataTable dt1 = null;
 		// A positive return means the query failed; the method then exits before ClearItemRows, so
@@ -251,7 +251,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		}
 		if (customerType == ValueConverter.EditMode.Edit || customerType == ValueConverter.EditMode.Review) {
 			SessionStateHolder uct = new SessionStateHolder(ConfigValues.Session);
-			if (uct.aauc(this, adbu, ValueConverter.EditMode.Delete, docNo) == SessionStateHolder.ApprovalResult.Cancelled) {
+			if (uct.aauc(this, userName, ValueConverter.EditMode.Delete, docNo) == SessionStateHolder.ApprovalResult.Cancelled) {
 				return;
 			}
 			// In standard posting mode a non-zero result from this check blocks the save before
@@ -270,15 +270,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			if (AppSettings.aoop == AppSettings.PostingMode.Standard) {
 				PostJournalLines(docNo, ref c1);
 			}
-			priceCalculator.urf(docNo, adbu, ref c1);
-			priceCalculator.uri(docNo, adbu, StringTable.ains(1114675194), ref c1);
+			priceCalculator.urf(docNo, userName, ref c1);
+			priceCalculator.uri(docNo, userName, StringTable.ains(1114675194), ref c1);
 			priceCalculator.urd(documentNumber, ref c1);
 			ValueConverter.awcd(50);
 			// The document lines are read through the same writer, so their reversals are queued
 			// before the line and header rows are deleted further down.
 			LoadDocumentLines(docNo, ref c1);
 			string lsn = docNo + StringTable.ains(1115434326);
-			priceCalculator.urh(lsn, adbu, StringTable.ains(1115434304), ref c1);
+			priceCalculator.urh(lsn, userName, StringTable.ains(1115434304), ref c1);
 			lrn = 0;
 			adau.aocl(StringTable.ains(1115436450));
 			adau.aocl(StringTable.ains(1114698231), (object)docNo);
@@ -295,13 +295,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				}
 			}
 			ValueConverter.awcd(60);
-			// The delete from adbs is queued and sealed with ojf before the delete from adbr is
+			// The delete from preferredUomKey2 is queued and sealed with ojf before the delete from preferredUomKey is
 			// queued.
-			c1.ojc(RecordWriter3.BatchAction.Delete, adbs);
+			c1.ojc(RecordWriter3.BatchAction.Delete, preferredUomKey2);
 			c1.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
 			c1.ojf();
 			ValueConverter.awcd(80);
-			c1.ojc(RecordWriter3.BatchAction.Delete, adbr);
+			c1.ojc(RecordWriter3.BatchAction.Delete, preferredUomKey);
 			c1.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
 			c1.ojf();
 			// The batch runs only here; a non-zero rcode leaves the form in its edit mode and
@@ -313,10 +313,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				if (! adge) {
 					// The audit record is written only after the batch succeeded, and is skipped
 					// when adge is set.
-					NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, adbu, StringTable.ains(1115435578), string.Empty, docNo, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, licenseKey);
+					NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, userName, StringTable.ains(1115435578), string.Empty, docNo, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, licenseKey);
 				}
 				if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor) {
-					uct.aauc(adbu, ValueConverter.EditMode.Delete, docNo, string.Empty);
+					uct.aauc(userName, ValueConverter.EditMode.Delete, docNo, string.Empty);
 				}
 				RefreshOpenForms();
 				if (descriptionEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587)) {
@@ -350,7 +350,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1115374021)]), ValueConverter.awcr(dr1[StringTable.ains(1115097335)]), ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ValueConverter.awct(dr1[StringTable.ains(1115374067)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), 0, ref writer);
 			// Stock and ledger reversals per line apply only to two document types; the shape of
 			// the reversal depends on the posting mode.
-			if (adbu.Equals(DocumentTypes.afyd) || adbu.Equals(DocumentTypes.afye)) {
+			if (userName.Equals(DocumentTypes.afyd) || userName.Equals(DocumentTypes.afye)) {
 				if (AppSettings.aoop == AppSettings.PostingMode.Standard) {
 					priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1114644440)]), docNo, ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), ref writer);
 					priceCalculator.urd(ValueConverter.awcr(dr1[StringTable.ains(1114663214)]), warehouseCode, ValueConverter.awcr(dr1[StringTable.ains(1114663403)]), ValueConverter.awct(dr1[StringTable.ains(1114679962)]), ValueConverter.awct(dr1[StringTable.ains(1114959212)]), ValueConverter.awcr(dr1[StringTable.ains(1114682231)]), false, ref writer);
@@ -504,7 +504,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		}
 		// The amount passed on is the value of one column multiplied by the row's quantity.
 		decimal gAMT = pfrtot * base1;
-		DetailForm lpf = new DetailForm(pfd, lnn, null, documentNumber, gAMT, adbu, status, entryRowsTable, adbg);
+		DetailForm lpf = new DetailForm(pfd, lnn, null, documentNumber, gAMT, userName, status, entryRowsTable, adbg);
 		lpf.afxd(paymentMethodEdit.Text);
 		lpf.ShowDialog();
 		// Changes are reset and marked only when the detail form reports that it changed

@@ -340,7 +340,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114663675)).ToString();
             this.gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114679833)).ToString();
             reservedQuantity = System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.GetString(1115387144)));
-            if (this.customerType == EditMode.Amend || this.customerType == EditMode.Edit)
+            if (this.customerType == ValueConverter.EditMode.Amend || this.customerType == ValueConverter.EditMode.Edit)
             {
                 price = System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114663786)));
                 amount1 = System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114760780)));
@@ -470,7 +470,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 // In Amend or Edit mode the values read before this edit are kept, so the change
                 // can be compared against them or undone. unit is still empty here, so
                 // previousUnit is set to an empty string.
-                if (this.customerType == EditMode.Amend || this.customerType == EditMode.Edit)
+                if (this.customerType == ValueConverter.EditMode.Amend || this.customerType == ValueConverter.EditMode.Edit)
                 {
                     this.previousPrice = price;
                     this.previousAmount1 = amount1;
@@ -586,7 +586,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 return;
             }
         }
-        if ((this.customerType == EditMode.Edit) || (this.customerType == EditMode.New))
+        if ((this.customerType == ValueConverter.EditMode.Edit) || (this.customerType == ValueConverter.EditMode.New))
         {
             // Yes saves the child entries but still cancels the close, so the form stays open. No
             // saves a new document without asking again, or releases the lock held on an edited
@@ -606,7 +606,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             }
             if (result == DialogResult.No)
             {
-                if (this.customerType == EditMode.New)
+                if (this.customerType == ValueConverter.EditMode.New)
                 {
                     this.SaveDocument(false);
                 }

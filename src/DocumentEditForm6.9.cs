@@ -167,7 +167,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         }
         EntryRecord entry = new EntryRecord(lineId, itemCode, actionBox.EditValue.ToString());
         entry.eqv(adbo);
-        entry.eqq(adbu);
+        entry.eqq(userName);
         entry.eqo(itemName);
         entry.eqp(batchCode);
         entry.eqs(accountTypeEdit.EditValue.ToString());

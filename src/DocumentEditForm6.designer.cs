@@ -441,7 +441,7 @@ partial class DocumentEditForm6 {
     private void OnMemberClick(object sender, System.EventArgs e) {
         if (licenseChecker.HasAccess(
                 StringTable.Get(1115434775),
-                AccessLevel.Edit, true)) {
+                PermissionChecker.AccessLevel.Edit, true)) {
             ContactEditorForm form = new ContactEditorForm();
 
             ComputeTotals();
@@ -879,7 +879,7 @@ partial class DocumentEditForm6 {
             lotDescription = payment_khr.GetLotDescription();
             lotNumber = payment_khr.GetLotNumber();
             lotReference = payment_khr.GetLotReference();
-            customerType = EditMode.Edit;
+            customerType = ValueConverter.EditMode.Edit;
 
             ApplyModeToControls();
 

@@ -35,7 +35,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 customerLookup.Enabled = !readOnly;
             }
         }
-        advi.Properties.ReadOnly = readOnly;
+        rateCombo.Properties.ReadOnly = readOnly;
         amountEdit.Properties.ReadOnly = readOnly;
         categoryCombo.Properties.ReadOnly = readOnly;
         baseAmountEdit2.Properties.ReadOnly = readOnly;
@@ -45,7 +45,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // The adjustment percent and the balance field are always read-only. They are filled by
         // RefreshTotals.
         adjustmentBox.Properties.ReadOnly = true;
-        advo.Properties.ReadOnly = readOnly;
+        taxAmountEdit.Properties.ReadOnly = readOnly;
 
         discountEdit.Properties.ReadOnly = readOnly;
         amountEdit2.Properties.ReadOnly = readOnly;
@@ -54,14 +54,14 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         methodCombo.Properties.ReadOnly = readOnly;
 
         handlingEdit.Properties.ReadOnly = readOnly;
-        adxp.Properties.ReadOnly = true;
+        depositEdit.Properties.ReadOnly = true;
         dueDateEdit.Properties.ReadOnly = readOnly;
         percentEdit.Properties.ReadOnly = readOnly;
-        adxt.Properties.ReadOnly = readOnly;
+        referenceEdit.Properties.ReadOnly = readOnly;
 
         deleteButton.Enabled = !readOnly;
-        adwd.Enabled = !readOnly;
-        adyn.Enabled = !readOnly;
+        customerButton.Enabled = !readOnly;
+        clearCustomerButton.Enabled = !readOnly;
         closeAllButton.Enabled = false;
         closeAllButton.Visible = false;
 
@@ -70,18 +70,18 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             editRowButton.Enabled = false;
             lastButton.Enabled = false;
             addRowButton.Enabled = false;
-            adxy.Enabled = false;
+            handlingButton.Enabled = false;
             deleteRowButton.Enabled = false;
-            adyt.Enabled = false;
+            layoutButton.Enabled = false;
         }
         else
         {
             editRowButton.Enabled = !readOnly;
             lastButton.Enabled = !readOnly;
             addRowButton.Enabled = !readOnly;
-            adxy.Enabled = !readOnly;
+            handlingButton.Enabled = !readOnly;
             deleteRowButton.Enabled = !readOnly;
-            adyt.Enabled = !readOnly;
+            layoutButton.Enabled = !readOnly;
         }
 
         // With this restriction, the price-related columns and amount editors are locked first.
@@ -89,10 +89,10 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // adsd.
         if (permissionChecker.hel(StringTable.ains(1115387331), PermissionChecker.AccessLevel.None, false))
         {
-            adwa.OptionsColumn.ReadOnly = true;
+            quantityColumn.OptionsColumn.ReadOnly = true;
             amountColumn.OptionsColumn.ReadOnly = true;
             discountColumn.OptionsColumn.ReadOnly = true;
-            adyg.OptionsColumn.ReadOnly = true;
+            lotColumn.OptionsColumn.ReadOnly = true;
             expiryColumn.OptionsColumn.ReadOnly = true;
             baseAmountEdit.Properties.ReadOnly = true;
             discountAmountEdit.Properties.ReadOnly = true;
@@ -105,7 +105,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
                 amountColumn.OptionsColumn.ReadOnly = false;
                 discountColumn.OptionsColumn.ReadOnly = false;
-                adyg.OptionsColumn.ReadOnly = false;
+                lotColumn.OptionsColumn.ReadOnly = false;
                 expiryColumn.OptionsColumn.ReadOnly = false;
                 baseAmountEdit.Properties.ReadOnly = false;
                 discountAmountEdit.Properties.ReadOnly = false;
@@ -116,16 +116,16 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             if (permissionChecker.hel(StringTable.ains(1115387290), PermissionChecker.AccessLevel.None, false))
             {
-                adwa.OptionsColumn.ReadOnly = false;
+                quantityColumn.OptionsColumn.ReadOnly = false;
                 adsd += StringTable.ains(1114674242);
             }
         }
         else
         {
-            adwa.OptionsColumn.ReadOnly = false;
+            quantityColumn.OptionsColumn.ReadOnly = false;
             amountColumn.OptionsColumn.ReadOnly = false;
             discountColumn.OptionsColumn.ReadOnly = false;
-            adyg.OptionsColumn.ReadOnly = false;
+            lotColumn.OptionsColumn.ReadOnly = false;
             expiryColumn.OptionsColumn.ReadOnly = false;
             // Without the restriction, the column options are editable, but the amount editors
             // still follow readOnly.
@@ -136,8 +136,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             adsd = StringTable.ains(1114674298);
         }
 
-        adym.Enabled = !readOnly;
-        adve.Enabled = !readOnly;
+        notesButton.Enabled = !readOnly;
+        itemGrid.Enabled = !readOnly;
     }
 
     // เช็คจำนวนที่คิดได้ ถ้ามากกว่าให้แสดง 
@@ -186,11 +186,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         }
         if (AppSettings.aolv)
         {
-            adwa.OptionsColumn.AllowFocus = true;
+            quantityColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            adwa.OptionsColumn.AllowFocus = allowFocus;
+            quantityColumn.OptionsColumn.AllowFocus = allowFocus;
         }
         if (AppSettings.aolw)
         {
@@ -237,7 +237,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             System.Windows.Forms.Form form = Application.OpenForms[index];
             if (form.Name.Equals(StringTable.ains(1115462211)))
             {
-                ((GroupLookup)form).aqif();
+                ((GroupLookup)form).RefreshList();
             }
             if (Application.OpenForms[index].Name.Equals(StringTable.ains(1115459480)))
             {
@@ -248,14 +248,14 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void LoadDocumentNumber()
     {
-        codeEdit.Text = this.adrp.ReadValue();
-        adsk = codeEdit.Text;
+        codeEdit.Text = this.primaryCache.ReadValue();
+        recordId = codeEdit.Text;
     }
 
     private void ResetDocumentNumber()
     {
         this.codeEdit.Text = StringTable.ains(1114699045);
-        adsk = this.codeEdit.Text;
+        recordId = this.codeEdit.Text;
     }
 
     /// <summary>
@@ -265,8 +265,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         // The ref arguments are refreshed from storage before recalculating, so RecalculateAmounts
         // uses the current rates and modes.
-        this.appDataService.LoadAmountsByType(this.groupCodeOne, this.adta, this.groupCodeThree, this.groupCodeFour, ref this.baseOne, ref this.baseTwo, ref this.adtr, ref this.adts
-            , ref this.adth, ref this.adti, ref this.modeThree, ref this.modeFour, ref this.adtl, ref this.basisTwo, ref this.basisThree, ref this.adto);
+        this.appDataService.LoadAmountsByType(this.groupCodeOne, this.groupCodeTwo, this.groupCodeThree, this.groupCodeFour, ref this.baseOne, ref this.baseTwo, ref this.baseThree, ref this.baseFour
+            , ref this.modeOne, ref this.modeTwo, ref this.modeThree, ref this.modeFour, ref this.basisOne, ref this.basisTwo, ref this.basisThree, ref this.basisFour);
 
         this.RecalculateAmounts();
     }
@@ -275,18 +275,18 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         // Any non-zero mode restarts its amount from zero. Mode 0 keeps the previous value, which
         // is still zeroed at the end if its group code is empty.
-        if (this.adth != 0) { this.amountOne = 0; }
-        if (this.adti != 0) { this.adte = 0; }
+        if (this.modeOne != 0) { this.amountOne = 0; }
+        if (this.modeTwo != 0) { this.amountTwo = 0; }
         if (this.modeThree != 0) { this.amountThree = 0; }
         if (this.modeFour != 0) { this.amountFour = 0; }
 
-        DataTable table = (DataTable)this.adve.DataSource;
+        DataTable table = (DataTable)this.itemGrid.DataSource;
 
         // Mode 2 is a per-document charge: either a percent of the grand total in discountEdit
         // (basis 1) or a flat amount. Modes 1 and 3 accumulate per row in the loop below.
-        if (this.adth == 2)
+        if (this.modeOne == 2)
         {
-            if (this.adtl == 1)
+            if (this.basisOne == 1)
             {
                 this.amountOne = this.baseOne / 100 * Convert.ToDecimal(discountEdit.EditValue);
             }
@@ -295,37 +295,37 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 this.amountOne = this.baseOne;
             }
         }
-        if (this.adti == 2)
+        if (this.modeTwo == 2)
         {
             if (this.basisTwo == 1)
             {
-                this.adte = this.baseTwo / 100 * Convert.ToDecimal(discountEdit.EditValue);
+                this.amountTwo = this.baseTwo / 100 * Convert.ToDecimal(discountEdit.EditValue);
             }
             else
             {
-                this.adte = this.baseTwo;
+                this.amountTwo = this.baseTwo;
             }
         }
         if (this.modeThree == 2)
         {
             if (this.basisThree == 1)
             {
-                this.amountThree = this.adtr / 100 * Convert.ToDecimal(discountEdit.EditValue);
+                this.amountThree = this.baseThree / 100 * Convert.ToDecimal(discountEdit.EditValue);
             }
             else
             {
-                this.amountThree = this.adtr;
+                this.amountThree = this.baseThree;
             }
         }
         if (this.modeFour == 2)
         {
-            if (this.adto == 1)
+            if (this.basisFour == 1)
             {
-                this.amountFour = this.adts / 100 * Convert.ToDecimal(discountEdit.EditValue);
+                this.amountFour = this.baseFour / 100 * Convert.ToDecimal(discountEdit.EditValue);
             }
             else
             {
-                this.amountFour = this.adts;
+                this.amountFour = this.baseFour;
             }
         }
 
@@ -338,61 +338,61 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         foreach (System.Data.DataRow row in table.Rows)
         {
-            if (this.adth == 1)
+            if (this.modeOne == 1)
             {
-                if (this.adtl == 1)
+                if (this.basisOne == 1)
                 {
                     // Basis 1 is a percent of the row value, so with a base of 5 and a row of 200
                     // the row adds 10. Basis 2 adds the flat base once per row, and any other
                     // basis adds nothing.
                     this.amountOne += this.baseOne / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
                 }
-                else if (this.adtl == 2)
+                else if (this.basisOne == 2)
                 {
                     this.amountOne += this.baseOne;
                 }
             }
-            if (this.adti == 1)
+            if (this.modeTwo == 1)
             {
                 if (this.basisTwo == 1)
                 {
-                    this.adte += this.baseTwo / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                    this.amountTwo += this.baseTwo / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
                 }
                 else if (this.basisTwo == 2)
                 {
-                    this.adte += this.baseTwo;
+                    this.amountTwo += this.baseTwo;
                 }
             }
             if (this.modeThree == 1)
             {
                 if (this.basisThree == 1)
                 {
-                    this.amountThree += this.adtr / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                    this.amountThree += this.baseThree / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
                 }
                 else if (this.basisThree == 2)
                 {
-                    this.amountThree += this.adtr;
+                    this.amountThree += this.baseThree;
                 }
             }
             if (this.modeFour == 1)
             {
-                if (this.adto == 1)
+                if (this.basisFour == 1)
                 {
-                    this.amountFour += this.adts / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
+                    this.amountFour += this.baseFour / 100 * ValueConverter.awct(row[StringTable.ains(1114637804)]);
                 }
-                else if (this.adto == 2)
+                else if (this.basisFour == 2)
                 {
-                    this.amountFour += this.adts;
+                    this.amountFour += this.baseFour;
                 }
             }
 
-            if (this.adth == 3)
+            if (this.modeOne == 3)
             {
                 this.amountOne += this.CalculateAmount(ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
             }
-            if (this.adti == 3)
+            if (this.modeTwo == 3)
             {
-                this.adte += this.CalculateAmount(ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
+                this.amountTwo += this.CalculateAmount(ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]));
             }
             if (this.modeThree == 3)
             {
@@ -409,9 +409,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         {
             this.amountOne = 0;
         }
-        if (this.adta == string.Empty)
+        if (this.groupCodeTwo == string.Empty)
         {
-            this.adte = 0;
+            this.amountTwo = 0;
         }
         if (this.groupCodeThree == string.Empty)
         {
@@ -432,7 +432,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         int rowCount;
         decimal adjustment;
 
-        DataTable table = (DataTable)adve.DataSource;
+        DataTable table = (DataTable)itemGrid.DataSource;
         rowTotal = 0;
         netAmount = 0;
         decimal paid, adjustmentTotal, matchedTotal, handling, extraAmount;
@@ -480,7 +480,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         rowTotal = Math.Round(rowTotal, AppSettings.aoha);
 
         baseAmountEdit2.EditValue = rowTotal;
-        adyr.EditValue = adud;
+        creditEdit.EditValue = adud;
         netAmount = rowTotal - Math.Round(Convert.ToDecimal(discountAmountEdit.EditValue), AppSettings.aohd);
         extraAmount = Convert.ToDecimal(amountEdit2.EditValue);
         // Default adjustment is the percent box applied to the net after the document discount.
@@ -493,7 +493,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             // per-row adjustments instead. netAmount is not increased here, unlike the other two
             // branches.
             adjustmentBox.EditValue = 0m;
-            advo.EditValue = Math.Round(adjustmentTotal, AppSettings.aohd);
+            taxAmountEdit.EditValue = Math.Round(adjustmentTotal, AppSettings.aohd);
             adsy = Math.Round(matchedTotal, AppSettings.aohd);
         }
         else if (methodCombo.Text.Equals(StringTable.ains(1114841010)))
@@ -511,16 +511,16 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
                 adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * netAmount, AppSettings.aohd);
             }
-            advo.EditValue = adjustment;
+            taxAmountEdit.EditValue = adjustment;
             // Adds the adjustment back from the edit control rather than from the local, so the
             // total uses the value as the editor holds it after assignment.
-            netAmount = netAmount + Convert.ToDecimal(advo.EditValue);
+            netAmount = netAmount + Convert.ToDecimal(taxAmountEdit.EditValue);
         }
         else
         {
             adjustmentBox.EditValue = 0m;
-            advo.EditValue = 0m;
-            netAmount = netAmount + Convert.ToDecimal(advo.EditValue);
+            taxAmountEdit.EditValue = 0m;
+            netAmount = netAmount + Convert.ToDecimal(taxAmountEdit.EditValue);
         }
 
         if (adug.Equals(StringTable.ains(1114679524)))
@@ -556,11 +556,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // handling comparison below.
         if (grandTotal - discount - paid > 0)
         {
-            adxp.EditValue = grandTotal - discount - paid;
+            depositEdit.EditValue = grandTotal - discount - paid;
         }
         else
         {
-            adxp.EditValue = 0m;
+            depositEdit.EditValue = 0m;
         }
         {
             handling = Convert.ToDecimal(handlingEdit.EditValue);
@@ -568,32 +568,32 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             // example, a total of 100, a discount of 10 and handling of 95 show 5.
             if (handling > grandTotal - discount)
             {
-                adyo.Visible = true;
-                adyp.Visible = true;
-                adyp.EditValue = handling - (grandTotal - discount);
+                balanceDueLabel.Visible = true;
+                balanceDueEdit.Visible = true;
+                balanceDueEdit.EditValue = handling - (grandTotal - discount);
             }
             else
             {
-                adyo.Visible = false;
-                adyp.Visible = false;
-                adyp.EditValue = 0m;
+                balanceDueLabel.Visible = false;
+                balanceDueEdit.Visible = false;
+                balanceDueEdit.EditValue = 0m;
             }
             // Once the document has any rows, the customer, method and related controls are
             // locked, so the basis for the rows already entered cannot change.
             if (rowCount > 0)
             {
                 customerLookup.Enabled = false;
-                adwd.Enabled = false;
+                customerButton.Enabled = false;
                 methodCombo.Enabled = false;
             }
             else
             {
                 customerLookup.Enabled = true;
-                adwd.Enabled = true;
+                customerButton.Enabled = true;
                 methodCombo.Enabled = true;
             }
 
-            AppDataService.SetEditableByCount(categoryCombo, adur, rowCount);
+            AppDataService.SetEditableByCount(categoryCombo, typeEnabled, rowCount);
 
             this.UpdateRoundingVisibility();
             // RecalculateAmounts runs after discountEdit is set above, because its
@@ -678,7 +678,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 // of them, the account is replaced with a fixed resolved account.
                 if (typeCode.Equals(StringTable.ains(1114689329)) || typeCode.Equals(StringTable.ains(1115338168)) || typeCode.Equals(StringTable.ains(1114680627)))
                 {
-                    effect = this.priceCalculator.urd(code, advi.Text, Convert.ToDecimal(amountEdit.EditValue), account, typeCode);
+                    effect = this.priceCalculator.urd(code, rateCombo.Text, Convert.ToDecimal(amountEdit.EditValue), account, typeCode);
                     if (typeCode.Equals(StringTable.ains(1115338168)))
                     {
                         account = JournalWriter3.FindIisValueStatic(StringTable.ains(1114681032));
@@ -688,8 +688,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                         // adsa numbers the ledger lines and is advanced before each write, so the
                         // sequence continues across calls.
                         adsa++;
-                        this.journalWriter.ajzj(account, effect, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(adws.EditValue)
-                                     , Convert.ToString(advi.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty
+                        this.journalWriter.ajzj(account, effect, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(currencyEdit.EditValue)
+                                     , Convert.ToString(rateCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty
                                      , ref writer);
                     }
                 }
@@ -711,8 +711,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                     }
 
                     adsa++;
-                    this.journalWriter.ajzj(account, amount, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(adws.EditValue)
-                                 , Convert.ToString(advi.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty
+                    this.journalWriter.ajzj(account, amount, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(currencyEdit.EditValue)
+                                 , Convert.ToString(rateCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty
                                  , ref writer);
                 }
             }

@@ -20,7 +20,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // The permission prompt runs only when editing, not in silent mode, and not already
         // confirmed. The out value authorizationNote is written into the header and the audit
         // entry further down.
-        if (currentMode == ValueConverter.EditMode.Edit && !silentMode && !accessConfirmed && !SecurityService.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Modify, true, out authorizationNote))
+        if (currentMode == ValueConverter.EditMode.Edit && !silentMode && !accessConfirmed && !permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Modify, true, out authorizationNote))
         {
             return result;
         }
@@ -28,7 +28,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // The document-type access check runs in every mode, including new documents and silent
         // saves.
         AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, currentUser);
-        if (!accessChecker.arqd(headerTable, StringTable.ains(1114684745), StringTable.ains(1114687429), documentType))
+        if (!accessChecker.arqd(defaultStatus, StringTable.ains(1114684745), StringTable.ains(1114687429), documentType))
         {
             return result;
         }
@@ -87,7 +87,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
         // A missing grid source and an empty grid both stop the save with the same message. A
         // document must have at least one line item.
-        details = (DataTable)detailGrid.DataSource;
+        details = (DataTable)itemGrid.DataSource;
 
         if (details == null)
         {
@@ -107,7 +107,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
         // The category value goes through ToString() directly, so the combo must hold a value
         // before this point.
-        bool categoryValid = ValueChecker.avrl(categoryCombo.EditValue.ToString());
+        bool categoryValid = appDataService.IsStatusPositiveAlt(categoryCombo.EditValue.ToString());
         message = string.Empty;
         if (!categoryValid)
         {
@@ -128,7 +128,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         paidAmount = 0;
 
         handlingAmount = Convert.ToDecimal(handlingEdit.EditValue);
-        paidAmount = Convert.ToDecimal(paidAmountEdit.EditValue);
+        paidAmount = Convert.ToDecimal(feeEdit.EditValue);
         decimal discountAmount = Convert.ToDecimal(discountEdit.EditValue);
 
         decimal discountBoxAmount = Convert.ToDecimal(discountBox.EditValue);
@@ -165,7 +165,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         }
 
         // The balance already held under this code must not exceed the paid amount.
-        if (BalanceService.alvq(code) > paidAmount)
+        if (reportService.alvq(code) > paidAmount)
         {
             message = StringTable.ains(1115380276);
             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -214,7 +214,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             // The code must be free in both the live header table and the archive table. A status
             // of 1 means it is taken.
-            status = DataAccess2.aocl(headerTable, StringTable.ains(1114679816), code);
+            status = DataAccess2.aocl(defaultStatus, StringTable.ains(1114679816), code);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), code);
@@ -223,7 +223,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 return result;
             }
 
-            status = DataAccess2.aocl(archiveTable, StringTable.ains(1114679816), code);
+            status = DataAccess2.aocl(defaultFlag, StringTable.ains(1114679816), code);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), code);
@@ -250,7 +250,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             // errorText) commits it.
             writer.ojd();
 
-            writer.ojc(RecordWriter3.BatchAction.Insert, headerTable);
+            writer.ojc(RecordWriter3.BatchAction.Insert, defaultStatus);
             writer.ojd(StringTable.ains(1114679816), code);
             writer.ojd(StringTable.ains(1114698511), descriptionEdit.EditValue);
             writer.ojd(StringTable.ains(1115362039), categoryCombo.EditValue);
@@ -281,7 +281,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             writer.ojd(StringTable.ains(1115462003), creditAccount);
             writer.ojd(StringTable.ains(1115461987), extraReference);
             writer.ojd(StringTable.ains(1115418057), handlingEdit.EditValue);
-            writer.ojd(StringTable.ains(1114914940), paidAmountEdit.EditValue);
+            writer.ojd(StringTable.ains(1114914940), feeEdit.EditValue);
 
             writer.ojd(StringTable.ains(1115371607), referenceEdit.EditValue);
 
@@ -343,7 +343,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 string stockFlag = ValueConverter.awcr(detailRow[StringTable.ains(1114769599)]);
                 decimal conversion = ValueConverter.awct(detailRow[StringTable.ains(1115372093)]);
 
-                writer.ojc(RecordWriter3.BatchAction.Insert, detailTable);
+                writer.ojc(RecordWriter3.BatchAction.Insert, defaultType);
                 writer.ojd(StringTable.ains(1114679833), detailKey);
                 writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(detailRow[StringTable.ains(1114698683)]));
                 writer.ojd(StringTable.ains(1114679816), code);
@@ -403,7 +403,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             // in the same batch.
             if (!savedCode.Equals(code))
             {
-                ReferenceUpdater.alvk(savedCode, code, ref writer);
+                primaryCache.alvk(savedCode, code, ref writer);
             }
 
             // Detail rows saved by this helper join the same batch before any posting.
@@ -426,7 +426,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             // The handling account is posted net of the deduction. For example, handling 50 with
             // deduction 8 posts 42.
-            RegisterPoster.ajzj(string.Empty, 0, string.Empty, ref postingSequence, costAccount, costAmount, StringTable.ains(1114675130), 0, amountAccount, secondAmount, StringTable.ains(1114675178),
+            journalWriter.ajzj(string.Empty, 0, string.Empty, ref postingSequence, costAccount, costAmount, StringTable.ains(1114675130), 0, amountAccount, secondAmount, StringTable.ains(1114675178),
                 0, extraAccount, extraAmount, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, handlingAccount, handlingAmount - deductionAmount, StringTable.ains(1114675178),
                 0, paidAccount, paidAmount, StringTable.ains(1114675178), 0, creditAccount, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
                 string.Empty, 0, string.Empty, 0, offsetAccount, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
@@ -467,7 +467,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                     {
                         // A note about the date's period is appended to the message only when it
                         // is non-empty.
-                        string periodNote = ValueChecker.afko(documentDate);
+                        string periodNote = appDataService.BuildYearWarning(documentDate);
                         if (periodNote != string.Empty)
                         {
                             message += periodNote;
@@ -524,7 +524,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 // A status of 0 here means the record under the saved code no longer exists. The
                 // form is closed instead of saving.
-                status = DataAccess2.aocl(headerTable, StringTable.ains(1114679816), savedCode);
+                status = DataAccess2.aocl(defaultStatus, StringTable.ains(1114679816), savedCode);
 
                 if (status == 0)
                 {
@@ -541,7 +541,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 if (!code.Equals(savedCode))
                 {
 
-                    status = DataAccess2.aocl(headerTable, StringTable.ains(1114679816), code);
+                    status = DataAccess2.aocl(defaultStatus, StringTable.ains(1114679816), code);
                     if (status == 1)
                     {
                         message = string.Format(StringTable.ains(1114698582), code);
@@ -550,7 +550,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         return result;
                     }
 
-                    status = DataAccess2.aocl(archiveTable, StringTable.ains(1114679816), code);
+                    status = DataAccess2.aocl(defaultFlag, StringTable.ains(1114679816), code);
 
                     if (status == 1)
                     {
@@ -578,7 +578,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 writer.ojd();
 
-                writer.ojc(RecordWriter3.BatchAction.Update, headerTable);
+                writer.ojc(RecordWriter3.BatchAction.Update, defaultStatus);
                 writer.ojd(StringTable.ains(1114679816), code);
                 writer.ojd(StringTable.ains(1114686090), documentDate);
                 writer.ojd(StringTable.ains(1114682231), documentType);
@@ -607,7 +607,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 writer.ojd(StringTable.ains(1115462003), creditAccount);
                 writer.ojd(StringTable.ains(1115461987), extraReference);
                 writer.ojd(StringTable.ains(1115418057), handlingEdit.EditValue);
-                writer.ojd(StringTable.ains(1114914940), paidAmountEdit.EditValue);
+                writer.ojd(StringTable.ains(1114914940), feeEdit.EditValue);
                 writer.ojd(StringTable.ains(1115371607), referenceEdit.EditValue);
 
                 if (dueDateEdit.EditValue == null)
@@ -686,7 +686,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                             // example, 5 becomes -5.
                             RecordWriter2.WriteAmountRecord(ValueConverter.awcr(oldRow[StringTable.ains(1115466765)]), decimal.MinusOne * ValueConverter.awct(oldRow[StringTable.ains(1114698715)]), ref writer);
 
-                            writer.ojc(RecordWriter3.BatchAction.Delete, detailTable);
+                            writer.ojc(RecordWriter3.BatchAction.Delete, defaultType);
                             writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), oldKey, string.Empty);
                             writer.ojf();
 
@@ -718,7 +718,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         string stockFlag = ValueConverter.awcr(detailRow[StringTable.ains(1114769599)]);
                         decimal conversion = ValueConverter.awct(detailRow[StringTable.ains(1115372093)]);
 
-                        writer.ojc(RecordWriter3.BatchAction.Update, detailTable);
+                        writer.ojc(RecordWriter3.BatchAction.Update, defaultType);
                         writer.ojd(StringTable.ains(1114679816), code);
                         writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(detailRow[StringTable.ains(1114698683)]));
                         writer.ojd(StringTable.ains(1114663675), ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]));
@@ -772,7 +772,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         string stockFlag = ValueConverter.awcr(detailRow[StringTable.ains(1114769599)]);
                         decimal conversion = ValueConverter.awct(detailRow[StringTable.ains(1115372093)]);
 
-                        writer.ojc(RecordWriter3.BatchAction.Insert, detailTable);
+                        writer.ojc(RecordWriter3.BatchAction.Insert, defaultType);
                         writer.ojd(StringTable.ains(1114679833), newKey);
                         writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(detailRow[StringTable.ains(1114698683)]));
                         writer.ojd(StringTable.ains(1114679816), code);
@@ -837,7 +837,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                     else
                     {
                         // Other rows only have this one column rewritten, matched on the line key.
-                        writer.ojc(RecordWriter3.BatchAction.Update, detailTable);
+                        writer.ojc(RecordWriter3.BatchAction.Update, defaultType);
                         writer.ojd(StringTable.ains(1114679833), lineKey);
                         writer.ojd(StringTable.ains(1114698683), ValueConverter.awcu(detailRow[StringTable.ains(1114698683)]));
 
@@ -860,15 +860,15 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 if (!savedCode.Equals(code))
                 {
-                    ReferenceUpdater.alvk(savedCode, code, ref writer);
+                    primaryCache.alvk(savedCode, code, ref writer);
                 }
 
                 SaveDetailRows(ref writer);
                 // The balance and register entries under the saved code are cleared before
                 // reposting, so the amounts below replace the old ones rather than add to them.
-                BalanceService.alvp(savedCode, ref writer);
+                reportService.alvp(savedCode, ref writer);
 
-                RegisterPoster.ajzj(savedCode, ref writer);
+                journalWriter.ajzj(savedCode, ref writer);
 
                 if (methodCombo.Text.Equals(StringTable.ains(1115022791)))
                 {
@@ -880,7 +880,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1114689329), StringTable.ains(1114675178), documentDate);
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1115338168), StringTable.ains(1114675130), documentDate);
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1114927692), StringTable.ains(1114675130), documentDate);
-                RegisterPoster.ajzj(string.Empty, 0, string.Empty, ref postingSequence, costAccount, costAmount, StringTable.ains(1114675130), 0, amountAccount, secondAmount, StringTable.ains(1114675178),
+                journalWriter.ajzj(string.Empty, 0, string.Empty, ref postingSequence, costAccount, costAmount, StringTable.ains(1114675130), 0, amountAccount, secondAmount, StringTable.ains(1114675178),
                     0, extraAccount, extraAmount, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, handlingAccount, handlingAmount - deductionAmount, StringTable.ains(1114675178),
                     0, paidAccount, paidAmount, StringTable.ains(1114675178), 0, creditAccount, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
                     string.Empty, 0, string.Empty, 0, offsetAccount, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
@@ -913,7 +913,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                         if (!silentMode)
                         {
-                            string periodNote = ValueChecker.afko(documentDate);
+                            string periodNote = appDataService.BuildYearWarning(documentDate);
 
                             if (periodNote != string.Empty)
                             {

@@ -279,15 +279,15 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			// value.
 			if (mHandling > mDiscount)
 			{
-				this.differenceLabel.Visible = true;
-				this.differenceEdit.Visible = true;
-				this.differenceEdit.EditValue = mHandling - mDiscount;
+				this.balanceDueLabel.Visible = true;
+				this.balanceDueEdit.Visible = true;
+				this.balanceDueEdit.EditValue = mHandling - mDiscount;
 			}
 			else
 			{
-				this.differenceLabel.Visible = false;
-				this.differenceEdit.Visible = false;
-				this.differenceEdit.EditValue = 0m;
+				this.balanceDueLabel.Visible = false;
+				this.balanceDueEdit.Visible = false;
+				this.balanceDueEdit.EditValue = 0m;
 			}
 			this.ReloadAmounts();
 			this.categoryText = this.categoryCombo.Text;
@@ -421,7 +421,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				{
 					string sISINo = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
 					string sBarcode = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
-					if (ValueChecker.avrf(sBarcode, sISINo))
+					if (appDataService.HasDuplicateCode(sBarcode, sISINo))
 					{
 						DataRow newRow = this.archiveTable.NewRow();
 						newRow[StringTable.ains(1114679816)] = ValueConverter.awcr(source[StringTable.ains(1114679816)]);
@@ -573,7 +573,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	{
 		if (this.editMode == ValueConverter.EditMode.Add_New || this.editMode == ValueConverter.EditMode.Edit)
 		{
-			if (!SecurityService.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Delete, true, out this.authorizedUser))
+			if (!permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Delete, true, out this.authorizedUser))
 			{
 				return;
 			}
@@ -583,7 +583,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		string sTransNo = this.codeEdit.Text.Trim();
 		ValueConverter.awcd(0);
 		// A result of 2 from the balance check stops the delete before any prompt or write.
-		if (BalanceService.alvq(sCode, bConfirm) == 2)
+		if (reportService.alvq(sCode, bConfirm) == 2)
 		{
 			return;
 		}
@@ -609,7 +609,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			ValueConverter.awcd(50);
 			if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
 			{
-				ReferenceUpdater.alvk(sTransNo);
+				primaryCache.alvk(sTransNo);
 			}
 			this.detailBinding.alvk(this.formKey);
 			this.editMode = ValueConverter.EditMode.View;
@@ -626,7 +626,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			string sError = string.Empty;
 			oDb.ojd();
 			ValueConverter.awcd(30);
-			RegisterPoster.ajzj(sCode, ref oDb);
+			journalWriter.ajzj(sCode, ref oDb);
 			ValueConverter.awcd(50);
 			this.BuildLedgerEntries(sCode, ref oDb);
 			priceCalculator.urk(sCode, this.locationCode, StringTable.ains(1114675194), ref oDb);
@@ -638,7 +638,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			oDb.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)sCode, string.Empty);
 			oDb.ojf();
 			ValueConverter.awcd(80);
-			oDb.ojc(RecordWriter3.BatchAction.Delete, this.headerTableName);
+			oDb.ojc(RecordWriter3.BatchAction.Delete, this.defaultStatus);
 			oDb.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)sCode, string.Empty);
 			oDb.ojf();
 			int nResult = oDb.ojc(out sError);
@@ -655,7 +655,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				// The reference is released unless the code box holds this fixed value.
 				if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
 				{
-					ReferenceUpdater.alvk(sTransNo);
+					primaryCache.alvk(sTransNo);
 				}
 				this.detailBinding.alvk(this.formKey);
 				this.editMode = ValueConverter.EditMode.View;
@@ -782,7 +782,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		// The picture and stock lookup refresh only when a row with a code is selected.
 		if (sSelectedCode.Equals(string.Empty)) { return; }
 		this.editColumn.OptionsColumn.AllowEdit = false;
-		ItemPreview.arqj(sSelectedCode, this.pictureEdit, this.extraLabel);
-		ValueChecker.afko(this.stockLookup, sSelectedCode);
+		itemLookup.LoadPictureAndCaption(sSelectedCode, this.pictureEdit, this.extraLabel);
+		appDataService.FillRepositoryByQuery(this.nameRepository, sSelectedCode);
 	}
 }

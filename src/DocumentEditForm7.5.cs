@@ -106,7 +106,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             // taken from adub just above.
             adub.eia();
 
-            inum = ValueConverter.awci(adrv);
+            inum = ValueConverter.awci(itemTable);
 
             order = 1;
 
@@ -197,7 +197,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             }
 
 
-            appDataService.FillRepositoryByQuery(adyc, topu);
+            appDataService.FillRepositoryByQuery(nameRepository, topu);
 
         }
         else if (e.Column.FieldName.Equals(StringTable.ains(1114698715)))

@@ -96,7 +96,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             // match a row.
             appDataService.SetupLookUpFiltered(customerLookup, StringTable.ains(1114699693));
             customerLookup.EditValue = dialog.hpf();
-            advi.EditValue = appDataService.GetFirstDisplayName(dialog.hpf());
+            rateCombo.EditValue = appDataService.GetFirstDisplayName(dialog.hpf());
 
             ResetFormModeIfPending();
         }
@@ -162,26 +162,26 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             // Net due is total minus discount minus the handling, credit and reserve amounts, and
             // is never shown below zero. Example: total 500, discount 50, handling 100, credit
             // 200, reserve 0 gives 150.
-            adxp.EditValue = (total - discount - (handling + creditAmount + reserveAmount));
+            depositEdit.EditValue = (total - discount - (handling + creditAmount + reserveAmount));
         }
         else
         {
-            adxp.EditValue = 0m;
+            depositEdit.EditValue = 0m;
         }
 
         // When handling exceeds total minus discount, the two change controls are shown with the
         // excess. Example: total 300, discount 0, handling 350 shows 50.
         if (handling > (total - discount))
         {
-            adyo.Visible = true;
-            adyp.Visible = true;
-            adyp.EditValue = (handling - (total - discount));
+            balanceDueLabel.Visible = true;
+            balanceDueEdit.Visible = true;
+            balanceDueEdit.EditValue = (handling - (total - discount));
         }
         else
         {
-            adyo.Visible = false;
-            adyp.Visible = false;
-            adyp.EditValue = 0m;
+            balanceDueLabel.Visible = false;
+            balanceDueEdit.Visible = false;
+            balanceDueEdit.EditValue = 0m;
         }
 
         UpdateRoundingVisibility();
@@ -200,7 +200,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void ShowDetailForm(object sender, EventArgs e)
     {
-        ReportDialog report = new ReportDialog(adsk.Trim(), adsi);
+        ReportDialog report = new ReportDialog(recordId.Trim(), sourceKey);
 
         report.SetFileName(StringTable.ains(1115368714));
         report.ShowDialog();
@@ -226,7 +226,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         // The first and last string outputs share one variable, so only the rate and the two note
         // fields keep their values.
-        appDataService.GetInvoiceInfo(advi.Text, ref rate, ref unused, ref adsq, ref adsp, ref unused);
+        appDataService.GetInvoiceInfo(rateCombo.Text, ref rate, ref unused, ref accountFive, ref accountFour, ref unused);
         amountEdit.EditValue = rate;
 
         RecalculateAmounts2();
@@ -263,7 +263,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         appDataService.ReadRecordDetails(customerLookup.EditValue.ToString(), out code, out memo, out typeCode, out status, out extra, out days, out price,
             out modeText, out adun, out adup, out planType, out adjustmentNote);
 
-        advi.EditValue = typeCode;
+        rateCombo.EditValue = typeCode;
         memoEdit.Text = memo;
         percentEdit.Value = (decimal)days;
 
@@ -375,7 +375,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 break;
             case Keys.P:
-                if (control && adwe.Enabled)
+                if (control && detailButton.Enabled)
                 {
                     ShowDetailForm(null, null);
                 }
@@ -389,9 +389,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
                 break;
             case Keys.PageDown:
-                if (!adve.Focused)
+                if (!itemGrid.Focused)
                 {
-                    adve.Focus();
+                    itemGrid.Focus();
                 }
 
                 break;
@@ -619,40 +619,40 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void EditFirstNote(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(StringTable.ains(1115387992), adsn);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115387992), accountTwo);
         if (lookup.ShowAndGetResult() == 1)
         {
-            adsn = lookup.GetSelectedValue();
+            accountTwo = lookup.GetSelectedValue();
             ResetFormModeIfPending();
         }
     }
 
     private void EditSecondNote(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(StringTable.ains(1115388019), adso);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115388019), accountThree);
         if (lookup.ShowAndGetResult() == 1)
         {
-            adso = lookup.GetSelectedValue();
+            accountThree = lookup.GetSelectedValue();
             ResetFormModeIfPending();
         }
     }
 
     private void EditThirdNote(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(StringTable.ains(1115463993), adsp);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115463993), accountFour);
         if (lookup.ShowAndGetResult() == 1)
         {
-            adsp = lookup.GetSelectedValue();
+            accountFour = lookup.GetSelectedValue();
             ResetFormModeIfPending();
         }
     }
 
     private void EditFourthNote(object sender, EventArgs e)
     {
-        LookupForm lookup = new LookupForm(StringTable.ains(1115464148), adsq);
+        LookupForm lookup = new LookupForm(StringTable.ains(1115464148), accountFive);
         if (lookup.ShowAndGetResult() == 1)
         {
-            adsq = lookup.GetSelectedValue();
+            accountFive = lookup.GetSelectedValue();
             ResetFormModeIfPending();
         }
     }
@@ -699,12 +699,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         ChoiceDialog dialog = new ChoiceDialog(false);
 
         dialog.SetSelectedValue(adug);
-        dialog.SetNote(adst);
+        dialog.SetNote(accountEight);
 
         if (dialog.ShowAndGetResult() == 1)
         {
             adug = dialog.GetSelectedValue();
-            adst = dialog.GetNote();
+            accountEight = dialog.GetNote();
 
             RefreshTotals();
             ResetFormModeIfPending();
@@ -759,7 +759,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         DataTable table;
 
-        table = (DataTable)adve.DataSource;
+        table = (DataTable)itemGrid.DataSource;
         if (table == null)
             return;
 
@@ -884,11 +884,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         if (name != string.Empty)
         {
-            adsq = name;
+            accountFive = name;
         }
         else
         {
-            adsq = adsr;
+            accountFive = accountSix;
         }
     }
 
@@ -899,13 +899,13 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     public int ApplySummary(DocumentData data, bool option)
     {
         handlingEdit.EditValue = data.avig();
-        adxp.EditValue = data.avik();
+        depositEdit.EditValue = data.avik();
 
         creditAmount = data.avio();
         reserveAmount = data.avim();
 
         // The total is the sum of handling, net due, credit and reserve as read from the data.
-        adtt = Convert.ToDecimal(handlingEdit.EditValue) + Convert.ToDecimal(adxp.EditValue) + creditAmount + reserveAmount;
+        adtt = Convert.ToDecimal(handlingEdit.EditValue) + Convert.ToDecimal(depositEdit.EditValue) + creditAmount + reserveAmount;
 
         secondGroup = data.wqc();
         thirdGroup = data.wqd();
@@ -914,9 +914,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         adty = data.wqa();
 
         adsu = data.wpu();
-        adsq = data.wpt();
+        accountFive = data.wpt();
         extraReference = data.wpv();
-        adsp = data.wpp();
+        accountFour = data.wpp();
 
         dueDateEdit.DateTime = data.avid();
 
@@ -948,7 +948,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     private void ResetDocument(object sender, EventArgs e)
     {
         // A user without add permission cannot start a new document.
-        if (!permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Add, true, out adux))
+        if (!permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Add, true, out authorizedUser))
         {
             return;
         }

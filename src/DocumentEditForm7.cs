@@ -72,7 +72,6 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private GridView itemGridView;
     private DateEdit dateEdit;
     private TextEdit codeEdit;
-    private ComboBoxEdit codeCombo;
     private TextEdit nameEdit;
     private TextEdit typeEdit;
     private TextEdit adjustmentBox;
@@ -94,7 +93,6 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private GridColumn amountColumn;
     private GridColumn anchorColumn;
     private SimpleButton exportButton;
-    private SimpleButton voidButton;
     private SimpleButton deleteButton;
     private GridColumn lineColumn;
     private GridColumn idColumn;
@@ -156,8 +154,6 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private GridColumn serialColumn;
     private SimpleButton nextButton;
     private SimpleButton previousButton;
-    private LabelControl freightLabel2;
-    private TextEdit freightEdit;
     private SimpleButton printPreviewButton;
     private TextEdit creditEdit;
     private LabelControl creditLabel2;
@@ -311,7 +307,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // together, so none of them is shown without the others.
         if (!AppSettings.ShowCodeField)
         {
-            codeCombo.Visible = false;
+            rateCombo.Visible = false;
             amountEdit.Visible = false;
             creditLabel.Visible = false;
             depositLabel.Visible = false;
@@ -326,7 +322,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         ValueConverter.StyleControl(newButton);
         ValueConverter.StyleControl(printButton);
         ValueConverter.StyleControl(closeButton);
-        ValueConverter.StyleControl(voidButton);
+        ValueConverter.StyleControl(detailButton);
         ValueConverter.StyleControl(closeButton2);
 
         ValueConverter.StyleGridView(itemGridView);
@@ -506,7 +502,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         {
             case ValueConverter.EditMode.NewRecord:
                 newButton.Enabled = false;
-                voidButton.Enabled = false;
+                detailButton.Enabled = false;
                 closeButton.Enabled = true;
                 printButton.Enabled = true;
                 printPreviewButton.Enabled = true;
@@ -522,7 +518,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 return;
             case ValueConverter.EditMode.UpdateRecord:
                 newButton.Enabled = true;
-                voidButton.Enabled = true;
+                detailButton.Enabled = true;
                 closeButton.Enabled = true;
                 printButton.Enabled = true;
                 printPreviewButton.Enabled = true;
@@ -532,7 +528,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 return;
             case ValueConverter.EditMode.PostedRecord:
                 newButton.Enabled = true;
-                voidButton.Enabled = true;
+                detailButton.Enabled = true;
                 closeButton.Enabled = true;
                 // A posted document can be previewed but not printed again from this button.
                 printButton.Enabled = false;
@@ -543,7 +539,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 return;
             case ValueConverter.EditMode.ReadOnly:
                 newButton.Enabled = true;
-                voidButton.Enabled = false;
+                detailButton.Enabled = false;
                 closeButton.Enabled = false;
                 printButton.Enabled = false;
                 printPreviewButton.Enabled = false;
@@ -594,14 +590,14 @@ public sealed partial class DocumentEditForm7 : XtraForm
         }
         accountTen = journalWriter.FindIisValue(StringTable.Get(1114688159));
         customerLookup.EditValue = string.Empty;
-        codeCombo.Text = string.Empty;
+        rateCombo.Text = string.Empty;
         amountEdit.EditValue = 0m;
         baseAmountEdit.EditValue = 0m;
         discountAmountEdit.EditValue = 0m;
         adjustmentBox.EditValue = 0m;
         taxAmountEdit.EditValue = 0m;
         amountEdit2.EditValue = 0m;
-        freightEdit.EditValue = 0m;
+        balanceDueEdit.EditValue = 0m;
         discountBox.EditValue = 0m;
         accountEdit.Text = string.Empty;
         itemGrid.DataSource = null;
@@ -628,7 +624,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // The status is set to busy before the combo and lookup fills; only the ReadOnly branch of
         // ConfigureForMode sets it back to ready in the code shown.
         ValueConverter.SetStatus(UiHelper.EmptyText);
-        appDataService.FillCodeCombo(codeCombo);
+        appDataService.FillCodeCombo(rateCombo);
         appDataService.SetupLookUpFiltered(customerLookup, StringTable.Get(1114699693));
         // typeEnabled is an out value that depends on the current editMode, so editMode must be
         // set before this load runs.
@@ -745,14 +741,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private int adsa;
     private bool adsc;
     private string adsd;
-    private string adsk;
     private decimal adsy;
-    private string adta;
-    private decimal adte;
-    private int adth;
-    private int adti;
-    private int adtl;
-    private int adto;
     private decimal adtt;
     private LineItem adub;
     private LineItem aduc;
@@ -762,11 +751,11 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private bool adul;
     private bool adum;
     private bool adus;
-    private bool adve;
-    private bool adwd;
-    private bool adxy;
-    private bool adyo;
-    private bool adyt;
+    private string adsu;
+    private string adty;
+    private string adug;
+    private decimal adun;
+    private string adup;
     private string amountAccount;
     public string authorizationNote;
     private string authorizedUser;
@@ -783,8 +772,6 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private string fourthGroup;
     private string groupNote;
     private string handlingAccount;
-    private string headerTable;
-    private string headerTableName;
     private bool isLoaded;
     private LineItem itemInfo;
     private string locationCode;
@@ -806,7 +793,6 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private bool silentMode;
     private string sourceKind;
     private string sourceReference;
-    private string stockLookup;
     private decimal totalCharges;
     private bool totalsPending;
 }

@@ -27,11 +27,11 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
     private string GetNameByCode(string rec)
     {
-        this.adrm.SetCommand(StringTable.Get(1115457592));
-        this.adrm.AddParameter(StringTable.Get(1114698231), rec);
+        this.DataAccess2.SetCommand(StringTable.Get(1115457592));
+        this.DataAccess2.AddParameter(StringTable.Get(1114698231), rec);
         DataTable dt = null;
         string result = string.Empty;
-        this.adrm.Fill(StringTable.Get(1114678444), ref dt, true);
+        this.DataAccess2.Fill(StringTable.Get(1114678444), ref dt, true);
         // Every row overwrites the result, so the last row wins. No rows leaves the empty string.
         foreach (object obj in dt.Rows)
         {
@@ -115,10 +115,10 @@ public sealed partial class DocumentEditForm7 : XtraForm
         EntryRecord entry = new EntryRecord(falno, slipno, this.methodCombo.EditValue.ToString())
         {
             ref_code =  this.adsd,
-            group_code =  this.adsi,
+            group_code =  this.sourceKey,
             taxid =  taxid,
             slip_date =  slipdate,
-            tran_type  =  this.advi.EditValue.ToString(),
+            tran_type  =  this.rateCombo.EditValue.ToString(),
             tran_discount =  Convert.ToDecimal(this.amountEdit.EditValue),
             customer_code =  this.customerLookup.EditValue.ToString(),
             contactid =  contactid,
@@ -340,14 +340,14 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
         // For example, wht 3 with amt 1000 gives 3000.
         decimal total = wht * amt;
-        PageSelectionForm pg = new PageSelectionForm(slipno, taxid, contactid, null, this.adsk, total, this.adsi, userid,
-            this.archiveTable, this.detailTable, this.adry);
+        PageSelectionForm pg = new PageSelectionForm(slipno, taxid, contactid, null, this.recordId, total, this.sourceKey, userid,
+            this.archiveTable, this.detailTable, this.auditTable);
 
-        pg.SetCategory(this.categoryCombo.Text);
+        pg.SetNote(this.categoryCombo.Text);
         pg.ShowDialog();
         // The form mode is reset only when the dialog reports a save. A cancelled dialog leaves
         // the form as it was.
-        if (pg.IsSaved())
+        if (pg.IsChanged())
         {
             this.ResetFormModeIfPending();
         }
@@ -355,10 +355,10 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
     protected override void Dispose(bool disposing)
     {
-        // aduy is disposed only on an explicit Dispose, not during finalization.
-        if (disposing && this.aduy != null)
+        // components is disposed only on an explicit Dispose, not during finalization.
+        if (disposing && this.components != null)
         {
-            this.aduy.Dispose();
+            this.components.Dispose();
         }
         base.Dispose(disposing);
     }

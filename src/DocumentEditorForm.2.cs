@@ -59,7 +59,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         if (this.accessLevel == ValueConverter.EditMode.Modified)
         {
             this.accessLevel = ValueConverter.EditMode.Normal;
-            this.ApplyEditMode();
+            this.ConfigureButtons();
         }
     }
 
@@ -121,7 +121,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        this.RefreshSummary();
+        this.BuildTotalsTable();
         AppDataService.ApplyTaxAllocation((DataTable)this.entryGrid.DataSource, ref this.allocationTable, this.summaryTable, Convert.ToDecimal(this.baseAmountEdit.EditValue), Convert.ToDecimal(this.maxEdit.EditValue), this.dataGateway, this.currencyCode);
 
         foreach (DataRow row in table.Rows)

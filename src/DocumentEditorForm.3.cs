@@ -259,7 +259,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             writer.ojd(StringTable.ains(1114760759), discountEdit2.EditValue);
             writer.ojd(StringTable.ains(1115372422), advanceEdit.EditValue);
             writer.ojd(StringTable.ains(1115372470), discountEdit.EditValue);
-            writer.ojd(StringTable.ains(1114698696), userEdit.EditValue);
+            writer.ojd(StringTable.ains(1114698696), typeEdit.EditValue);
             writer.ojd(StringTable.ains(1114681700), DateTime.Now);
             writer.ojd(StringTable.ains(1115473676), dateFilter);
             writer.ojd(StringTable.ains(1115372455), fromFilter);
@@ -489,7 +489,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // After a save, the form drops to view mode. Editing again needs an explicit
                 // switch back to edit.
                 accessLevel = ValueConverter.EditMode.View;
-                UpdateButtonStates();
+                ConfigureButtons();
                 RefreshOpenViews();
                 if (!auditSuppressed)
                 {
@@ -534,13 +534,13 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             }
 
             // If the document no longer exists under its loaded number, the form switches to
-            // deleted mode and disables its buttons through UpdateButtonStates.
+            // deleted mode and disables its buttons through ConfigureButtons.
             if (dataGateway.aocl(finalizeKey, StringTable.ains(1114679816), documentId) == 0)
             {
                 strMsg = string.Format(StringTable.ains(1114697974), documentId);
                 MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 accessLevel = ValueConverter.EditMode.Deleted;
-                UpdateButtonStates();
+                ConfigureButtons();
                 return result;
             }
 
@@ -623,7 +623,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // save leaves them as they were.
             if (!auditSuppressed)
             {
-                writer.ojd(StringTable.ains(1114698111), userEdit.EditValue);
+                writer.ojd(StringTable.ains(1114698111), typeEdit.EditValue);
                 writer.ojd(StringTable.ains(1114681700), DateTime.Now);
             }
             writer.ojd(StringTable.ains(1115473676), dateFilter);
@@ -1025,7 +1025,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // In edit mode, views are refreshed only for audited saves, whereas the new branch
                 // always refreshes them.
                 accessLevel = ValueConverter.EditMode.View;
-                UpdateButtonStates();
+                ConfigureButtons();
                 if (!auditSuppressed)
                 {
                     RefreshOpenViews();

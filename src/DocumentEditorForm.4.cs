@@ -312,7 +312,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 		{
 			return;
 		}
-		ClearAllocationTable();
+		BuildTotalsTable();
 		AppDataService.ApplyTaxAllocation((DataTable)entryGrid.DataSource, ref allocationTable, allocationTable, Convert.ToDecimal(baseAmountEdit.EditValue), Convert.ToDecimal(maxEdit.EditValue), dataGateway, currencyCode);
 		foreach (DataRow row in allocationTable.Rows)
 		{
@@ -560,7 +560,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			LoadItems(id);
 			// LoadGrid sets web before this point, and the notice below depends on it.
 			accessLevel = ValueConverter.EditMode.View;
-			UpdateControls();
+			ConfigureButtons();
 			OnSelectionChanged(null, null);
 			// Once lastAmount is positive, saving and the key account, amount and type fields are
 			// locked.

@@ -90,7 +90,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // Totals are recomputed only after every row is updated, so they reflect the new unit
         // prices.
         this.RecalculateTotals();
-        this.RefreshIfNotSuppressed(null, null);
+        this.OnBaseAmountEditValueChanged(null, null);
     }
 
     private void UpdateDiscountEnabled()
@@ -190,7 +190,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             current.EndEdit();
         }
         this.RecalculateTotals();
-        this.RefreshIfNotSuppressed(null, null);
+        this.OnBaseAmountEditValueChanged(null, null);
     }
 
     private void SaveDocument(bool confirm)
@@ -236,7 +236,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 this.settingsProvider.WriteValue(text2);
             }
             this.accessLevel = ValueConverter.EditMode.Browse;
-            this.UpdateControlState();
+            this.ConfigureButtons();
             ValueConverter.awcd(100);
             return;
         }
@@ -288,7 +288,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                         this.settingsProvider.WriteValue(text2);
                     }
                     this.accessLevel = ValueConverter.EditMode.Browse;
-                    this.UpdateControlState();
+                    this.ConfigureButtons();
                     ValueConverter.awcd(100);
                     return;
                 }
@@ -359,8 +359,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
         this.accessLevel = ValueConverter.EditMode.Add;
         this.formStatus = ValueConverter.ViewMode.Normal;
-        this.ClearDocument();
-        this.UpdateControlState();
+        this.ResetForm();
+        this.ConfigureButtons();
         this.LoadDefaultReference();
     }
 

@@ -425,7 +425,7 @@ public sealed partial class DocumentEditorForm : XtraForm
 
     private void SetCurrentTimestamp(object sender, EventArgs e)
     {
-        this.timestampEdit.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
+        this.codeEdit2.Text = DateTime.Now.ToString("yyyy-MM-dd HH:mm");
     }
 
     /// <summary>
@@ -440,7 +440,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         }
         else
         {
-            if ((this.accessLevel == EditMode.Edit) || (this.accessLevel == EditMode.New))
+            if ((this.accessLevel == ValueConverter.EditMode.Edit) || (this.accessLevel == ValueConverter.EditMode.New))
             {
                 DialogResult result = MessageBox.Show(string.Format("Anda yakin untuk menyimpan data dengan No Faktur : {0} ?", this.referenceEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
@@ -459,7 +459,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 }
                 // Declining on a new document still calls SaveDocument(false). Declining in Edit
                 // mode skips it.
-                if ((result == DialogResult.No) && (this.accessLevel == EditMode.New))
+                if ((result == DialogResult.No) && (this.accessLevel == ValueConverter.EditMode.New))
                 {
                     this.SaveDocument(false);
                 }
@@ -487,7 +487,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 {
                     this.allocator.SetupLookUpFiltered(this.accountLookUp, "isi");
                     this.accountLookUp.EditValue = picker.apau();
-                    this.typeCombo.EditValue = this.allocator.GetFirstDisplayName(picker.apau());
+                    this.typeCombo.EditValue = this.allocator.GetFirstDisplayName(Convert.ToString(picker.apau()));
                 }
                 else
                 {
@@ -586,7 +586,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         // EditValue.ToString() throws if the lookup holds null.
         this.allocator.ReadRecordDetails(this.accountLookUp.EditValue.ToString(), out str2, out customerCodep, out warehouseCodep, out employeeidp, out str5, out num5, out num6, out this.pricingMode, out this.defaultPrice, out this.customerGroup, out this.currencyCode);
         this.typeCombo.EditValue = warehouseCodep;
-        this.customerText.Text = customerCodep;
+        this.commentMemo.Text = customerCodep;
         this.directionEdit.EditValue = employeeidp;
         // Visibility is updated only when the direction editor actually kept the assigned value.
         if ((this.directionEdit.EditValue != null) && this.directionEdit.EditValue.ToString().Equals(employeeidp))
@@ -642,7 +642,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // Each shortcut runs only when the matching button is enabled, so keyboard and toolbar
             // allow the same actions.
             case Keys.F9:
-                if (this.newButton.Enabled)
+                if (this.deleteItemButton.Enabled)
                 {
                     this.NewDocumentClick(null, null);
                 }
@@ -652,7 +652,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // Focus moves to the description field before the sync runs.
                 e.Handled = true;
                 this.descriptionText.Focus();
-                if (this.syncButton.Enabled)
+                if (this.closeButton.Enabled)
                 {
                     this.SyncSummary(null, null);
                 }
@@ -667,7 +667,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 break;
 
             case Keys.P:
-                if (e.Control && this.printButton.Enabled)
+                if (e.Control && this.editItemButton.Enabled)
                 {
                     this.PrintButtonClick(null, null);
                 }
@@ -714,7 +714,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // The customer field stretches to the right edge, leaving room for the side panel plus
             // a 10-pixel margin. Example: width 1,000, left 120 and panel 300 give 570. Failures
             // during resizing are ignored.
-            this.customerText.Width = ((base.Width - this.customerText.Left) - this.sidePanel.Width) - 10;
+            this.commentMemo.Width = ((base.Width - this.commentMemo.Left) - this.detailPanel.Width) - 10;
         }
         catch (Exception)
         {

@@ -15,7 +15,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             DeleteSelectedRow(null, null);
             return;
         }
-        OnKeyDown(sender, e);
+        HandleFormKeyDown(sender, e);
     }
 
     private void OpenFirstDocument(object sender, System.EventArgs e)
@@ -502,7 +502,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void OnRefreshClick(object sender, System.EventArgs e)
     {
-        RefreshIfNotSuppressed(null, null);
+        OnBaseAmountEditValueChanged(null, null);
     }
 
     private void EditSearchCriteria(object sender, System.EventArgs e)
@@ -573,7 +573,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         CustomerEditorDialog frm = new CustomerEditorDialog(descriptionEdit.Text, categoryCode);
         if (frm.avka() == 1)
         {
-            AddEntryRow(frm.ymz(), frm.yna());
+            AddEntryRow(Convert.ToString(frm.ymz()), Convert.ToString(frm.yna()));
 
         }
 
@@ -909,7 +909,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             maxEdit.EditValue = frm.auto();
             // A confirmed dialog updates currency and price first, then refreshes totals with the
             // new price.
-            RefreshTotals(null, null);
+            OnMaxEditValueChanged(null, null);
         }
     }
 

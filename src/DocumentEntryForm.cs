@@ -885,7 +885,7 @@ public sealed class DocumentEntryForm : XtraForm
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Approver)
                 {
                     SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
-                    approval.RecordChange(this.documentType, this.editMode, docNo, docNo);
+                    approval.aauc(this.documentType, this.editMode, docNo, docNo);
                 }
 
                 this.currentDocNo = docNo;
@@ -1139,7 +1139,7 @@ public sealed class DocumentEntryForm : XtraForm
 
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Approver)
                 {
-                    approval.RecordChange(this.documentType, this.editMode, docNo, this.currentDocNo);
+                    approval.aauc(this.documentType, this.editMode, docNo, this.currentDocNo);
                 }
 
                 this.currentDocNo = docNo;
@@ -1466,7 +1466,7 @@ public sealed class DocumentEntryForm : XtraForm
                 NoOpHelper.aayf(NoOpHelper.AuditAction.DocumentEntry, this.documentType, StringTable.ains(1115484350), string.Empty, docNo, NoOpHelper.AuditSource.Delete, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.authorizationNote);
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Approver)
                 {
-                    approval.RecordChange(this.documentType, ValueConverter.EditMode.Delete, docNo, string.Empty);
+                    approval.aauc(this.documentType, ValueConverter.EditMode.Delete, docNo, string.Empty);
                 }
                 this.RefreshBrowsers();
                 if (this.txtDocNo.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -1854,7 +1854,7 @@ public sealed class DocumentEntryForm : XtraForm
         {
             this.appData.SetupLookUpFiltered(this.lkpSource, StringTable.ains(1114840329));
             this.lkpSource.EditValue = selectionDialog.vfi();
-            this.LoadSourceRecords(Convert.ToString(selectionDialog.vfi()));
+            this.LoadSourceRecords(selectionDialog.vfi());
             return;
         }
         this.lkpSource.EditValue = string.Empty;

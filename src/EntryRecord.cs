@@ -46,6 +46,26 @@ public sealed class EntryRecord : ValueDialogBase
     public string PriceCode { get { return this.StoredText("PriceCode"); } set { this.Put("PriceCode", value); } }
     public string PriceType { get { return this.StoredText("PriceType"); } set { this.Put("PriceType", value); } }
 
+    // The line values under the names of the document tables (DocumentEditForm7).
+    public string ref_code { get { return this.StoredText("ref_code"); } set { this.Put("ref_code", value); } }
+    public string group_code { get { return this.StoredText("group_code"); } set { this.Put("group_code", value); } }
+    public string taxid { get { return this.StoredText("taxid"); } set { this.Put("taxid", value); } }
+    public string slip_date { get { return this.StoredText("slip_date"); } set { this.Put("slip_date", value); } }
+    public string tran_type { get { return this.StoredText("tran_type"); } set { this.Put("tran_type", value); } }
+    public string customer_code { get { return this.StoredText("customer_code"); } set { this.Put("customer_code", value); } }
+    public string contactid { get { return this.StoredText("contactid"); } set { this.Put("contactid", value); } }
+    public decimal tran_discount { get { return this.StoredNumber("tran_discount"); } set { this.Put("tran_discount", value); } }
+    public decimal tran_net { get { return this.StoredNumber("tran_net"); } set { this.Put("tran_net", value); } }
+    public decimal tran_dis_amt { get { return this.StoredNumber("tran_dis_amt"); } set { this.Put("tran_dis_amt", value); } }
+    public decimal tran_add_amt { get { return this.StoredNumber("tran_add_amt"); } set { this.Put("tran_add_amt", value); } }
+    public decimal tran_foc_amt { get { return this.StoredNumber("tran_foc_amt"); } set { this.Put("tran_foc_amt", value); } }
+    public decimal tran_vat_amt { get { return this.StoredNumber("tran_vat_amt"); } set { this.Put("tran_vat_amt", value); } }
+    public decimal tran_other_amt { get { return this.StoredNumber("tran_other_amt"); } set { this.Put("tran_other_amt", value); } }
+    public decimal tran_vat { get { return this.StoredNumber("tran_vat"); } set { this.Put("tran_vat", value); } }
+    public decimal tran_wht { get { return this.StoredNumber("tran_wht"); } set { this.Put("tran_wht", value); } }
+    public decimal tran_discount_f { get { return this.StoredNumber("tran_discount_f"); } set { this.Put("tran_discount_f", value); } }
+    public decimal tran_wht_amt { get { return this.StoredNumber("tran_wht_amt"); } set { this.Put("tran_wht_amt", value); } }
+
     /// <summary>The line total from the quantity, price and discount the caller set.</summary>
     public CalculationResult Calculate()
     {
@@ -93,9 +113,9 @@ public sealed class EntryRecord : ValueDialogBase
     public object GetAmount6() { return this.StoredValue("Amount6"); }
     public object GetAmount7() { return this.StoredValue("Amount7"); }
     public object GetAmount8() { return this.StoredValue("Amount8"); }
-    public object GetBonusQuantity() { return this.StoredValue("BonusQuantity"); }
+    public decimal GetBonusQuantity() { return this.StoredNumber("BonusQuantity"); }
     public object GetCurrent() { return this.StoredValue("Current"); }
-    public object GetDiscount() { return this.StoredValue("Discount"); }
+    public decimal GetDiscount() { return this.StoredNumber("Discount"); }
     public object GetExtra() { return this.StoredValue("Extra"); }
     public object GetExtraValue() { return this.StoredValue("ExtraValue"); }
     public object GetFactor() { return this.StoredValue("Factor"); }
@@ -104,8 +124,8 @@ public sealed class EntryRecord : ValueDialogBase
     public object GetName() { return this.StoredValue("Name"); }
     public object GetNetAmount() { return this.StoredValue("NetAmount"); }
     public object GetPercent() { return this.StoredValue("Percent"); }
-    public object GetPrice() { return this.StoredValue("Price"); }
-    public object GetQuantity() { return this.StoredValue("Quantity"); }
+    public decimal GetPrice() { return this.StoredNumber("Price"); }
+    public decimal GetQuantity() { return this.StoredNumber("Quantity"); }
     public object GetRate() { return this.StoredValue("Rate"); }
     public object GetSecondaryQuantity() { return this.StoredValue("SecondaryQuantity"); }
     public object GetSurchargeValue() { return this.StoredValue("SurchargeValue"); }
@@ -222,20 +242,20 @@ public sealed class EntryRecord : ValueDialogBase
     public object eqo() { return this.StoredValue("eqo"); }
     public void eqp(decimal value) { this.Put("eqp", value); }
     public void eqp(string value) { this.Put("eqp", value); }
-    public object eqp() { return this.StoredValue("eqp"); }
+    public decimal eqp() { return this.StoredNumber("eqp"); }
     public void eqq(decimal value) { this.Put("eqq", value); }
     public void eqq(string value) { this.Put("eqq", value); }
-    public object eqq() { return this.StoredValue("eqq"); }
+    public decimal eqq() { return this.StoredNumber("eqq"); }
     public void eqr(decimal value) { this.Put("eqr", value); }
-    public object eqr() { return this.StoredValue("eqr"); }
+    public decimal eqr() { return this.StoredNumber("eqr"); }
     public void eqs(decimal value) { this.Put("eqs", value); }
     public void eqs(string value) { this.Put("eqs", value); }
-    public object eqs() { return this.StoredValue("eqs"); }
+    public decimal eqs() { return this.StoredNumber("eqs"); }
     public void eqt(decimal value) { this.Put("eqt", value); }
     public void eqt(string value) { this.Put("eqt", value); }
     public void equ(decimal value) { this.Put("equ", value); }
     public void equ(string value) { this.Put("equ", value); }
-    public object equ() { return this.StoredValue("equ"); }
+    public decimal equ() { return this.StoredNumber("equ"); }
     public void eqv(decimal value) { this.Put("eqv", value); }
     public void eqv(string value) { this.Put("eqv", value); }
     public object eqv() { return this.StoredValue("eqv"); }

@@ -15,15 +15,14 @@ public sealed class ImportDialog : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Put("Rows", string.Empty);
-        this.Put("SelectedTable", string.Empty);
+        this.Put("Rows", new DataTable("Rows"));
         this.Name = "ImportDialog";
         this.Text = "ImportDialog";
         this.ResumeLayout(false);
     }
 
-    public object GetRows() { return this.StoredValue("Rows"); }
-    public object GetSelectedTable() { return this.StoredValue("SelectedTable"); }
+    public DataTable GetRows() { return this.StoredTable("Rows"); }
+    public DataTable GetSelectedTable() { return this.GetRows(); }
     public int Run() { return this.ShowValues(); }
     public void SetCustomer(string value) { this.Put("Customer", value); }
     public void SetCustomerCode(string value) { this.Put("CustomerCode", value); }

@@ -339,7 +339,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             // is generated. entryNo is reread, because every write below is keyed by it.
             if (((DevExpress.XtraEditors.BaseEdit)searchBox).Text.Trim().ToUpper() == StringTable.ains(1114698587))
             {
-                CreateNewNumber();
+                LoadCode();
                 entryNo = ((DevExpress.XtraEditors.BaseEdit)searchBox).Text.Trim();
             }
             // The number must be free both in the table keyed by companyCode and in the one keyed
@@ -644,7 +644,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Reviewer)
                 {
                     SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
-                    approval.aauc(branchCode, editMode, entryNo, entryNo);
+                    approval.RecordChange(branchCode, editMode, entryNo, entryNo);
                 }
 
                 // These fields hold the state of the saved record. A later edit compares the
@@ -678,7 +678,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
                 editMode = ValueConverter.EditMode.Browse;
                 ApplyModeButtons();
-                ShowCurrentTime();
+                ShowCurrentTime(null, null);
                 if (!isBrowsing)
                 {
                     ValueConverter.aope(UiHelper.arsu);
@@ -1229,7 +1229,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Reviewer)
                 {
                     // On edit the approval record is given both the new and the old number.
-                    approval.aauc(branchCode, editMode, entryNo, defaultUnit);
+                    approval.RecordChange(branchCode, editMode, entryNo, defaultUnit);
                 }
 
                 defaultUnit = entryNo;
@@ -1262,7 +1262,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 // path calls it every time.
                 if (!isBrowsing)
                 {
-                    ShowCurrentTime();
+                    ShowCurrentTime(null, null);
                 }
                 if (!isBrowsing)
                 {

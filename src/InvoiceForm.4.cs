@@ -792,7 +792,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
             // The line, grid and summary rows have to be loaded before the mode is switched to
             // Browse and the buttons are set.
-            this.qzy();
+            this.ApplyCodeState();
             this.LoadItemRows(documentCode);
             this.LoadGridRows(documentCode);
             this.LoadSummaryRows(documentCode);
@@ -913,7 +913,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         }
 
         this.dataGrid.DataSource = this.lineTable;
-        this.raa();
+        this.RecalculateDocument();
         table = null;
     }
 

@@ -199,7 +199,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             }
             // The totals are refreshed once after all rows are repriced, and then the
             // percent-based amount is rederived from those new totals.
-            this.raa();
+            this.RecalculateDocument();
             this.UpdateAmountFromPercent(null, null);
         }
     }
@@ -308,7 +308,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 }
                 row.EndEdit();
             }
-            this.raa();
+            this.RecalculateDocument();
             this.UpdateAmountFromPercent(null, null);
         }
     }
@@ -410,7 +410,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         {
                             NoOpHelper.aayf(NoOpHelper.AuditAction.Update, this.branchCode, StringTable.ains(1115440909), string.Empty, str2, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ErrorDetail);
                         }
-                        this.qzv();
+                        this.ResetCode();
                         if (!this.searchBox.Text.Trim().ToUpper().Equals(StringTable.ains(1114698587)))
                         {
                             this.parameterSource.WriteValue(text);
@@ -571,7 +571,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         this.ResetFields();
         this.qty = ValueConverter.ViewMode.Normal;
         this.ApplyModeButtons();
-        this.qzx();
+        this.LoadCode();
     }
 
     private void OnSaveClick(object sender, EventArgs e)
@@ -661,7 +661,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 }
                 UiHelper.RemoveRowsMatchingCode(this.entryTable, rowKey);
                 ValueConverter.awcj((DataTable) this.dataGrid.DataSource);
-                this.raa();
+                this.RecalculateDocument();
             }
         }
     }
@@ -721,7 +721,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             owner.ShowDialog();
             if (owner.avsh())
             {
-                this.qzu();
+                this.ResetStatusIfPending();
             }
         }
     }
@@ -760,7 +760,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         }
         if (this.hasChanged)
         {
-            this.raa();
+            this.RecalculateDocument();
             this.hasChanged = false;
         }
         // With no item selected, the edit button is disabled and the picture and status list are

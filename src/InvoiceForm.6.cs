@@ -392,7 +392,7 @@ public sealed partial class InvoiceForm : XtraForm
         gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), quantity);
         gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
         gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), discount);
-        SetEditMode(true);
+        ApplyColumnFocus(true);
         if (e.RowHandle < 0)
         {
             editableColumn.OptionsColumn.AllowEdit = true;
@@ -609,7 +609,7 @@ public sealed partial class InvoiceForm : XtraForm
                 {
                     // Edit mode is switched off only when the new row starts in the item code
                     // column.
-                    SetEditMode(false);
+                    ApplyColumnFocus(false);
                 }
 
                 isAddingRow = true;

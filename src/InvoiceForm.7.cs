@@ -139,8 +139,8 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		{
 			this.allocationService.SetupLookUpFiltered(this.accountLookup, StringTable.GetString(1114699693));
 			this.accountLookup.EditValue = dialog.GetSelectedCode();
-			this.taxCombo.EditValue = this.allocationService.GetFirstDisplayName(dialog.GetSelectedCode());
-			this.RefreshTotals();
+			this.taxCombo.EditValue = this.allocationService.GetFirstDisplayName(Convert.ToString(dialog.GetSelectedCode()));
+			this.RecalculateDocument();
 			return;
 		}
 		// Cancelling the dialog clears the account rather than keeping the previous one.
@@ -174,13 +174,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		{
 			this.cashBox.EditValue = 0m;
 		}
-		this.RefreshTotals();
+		this.RecalculateDocument();
 		this.RecalculateTotals();
 	}
 
 	private void HandleRecalcRequest(object sender, EventArgs e)
 	{
-		this.RefreshTotals();
+		this.RecalculateDocument();
 	}
 
 	private void HandleRefreshRequest(object sender, EventArgs e)
@@ -203,7 +203,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 				printer.Execute();
 				printer.StartWorker();
 				NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, this.searchBox.Text, StringTable.GetString(1115441690), NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.UserName, ValueConverter.GetLocalAddress(), AppSettings.BranchId, DateTime.Now, AppInfo.ProductTitle, Application.ProductVersion, this.ErrorDetail);
-				this.allocationService.OpenDocument(unit);
+				this.allocationService.UpdateRecord(unit);
 				return;
 			}
 			if (AppSettings.PrintMode == StringTable.GetString(1114853426))
@@ -211,7 +211,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 				ReportExporter2 exporter = new ReportExporter2();
 				exporter.Export(unit);
 				NoOpHelper.WriteAudit(NoOpHelper.LogLevel.Print, this.searchBox.Text, StringTable.GetString(1115441727), NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.UserName, ValueConverter.GetLocalAddress(), AppSettings.BranchId, DateTime.Now, AppInfo.ProductTitle, Application.ProductVersion, this.ErrorDetail);
-				this.allocationService.OpenDocument(unit);
+				this.allocationService.UpdateRecord(unit);
 				return;
 			}
 			ReportDialog reportDialog = new ReportDialog(unit, StringTable.GetString(1114679517));
@@ -226,7 +226,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
 	private void HandleTotalsChanged(object sender, EventArgs e)
 	{
-		this.RefreshTotals();
+		this.RecalculateDocument();
 	}
 
 	/// <summary>
@@ -249,12 +249,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
 	private void HandleDiscountChanged(object sender, EventArgs e)
 	{
-		this.RefreshTotals();
+		this.RecalculateDocument();
 	}
 
 	private void HandleTaxChanged(object sender, EventArgs e)
 	{
-		this.RefreshTotals();
+		this.RecalculateDocument();
 	}
 
 	/// <summary>
@@ -291,7 +291,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 			this.UpdateVisibilityByState(null, null);
 		}
 		this.ResolveCode(this.accountLookup.EditValue.ToString().Trim());
-		this.RefreshTotals();
+		this.RecalculateDocument();
 	}
 
 	/// <summary>
@@ -304,27 +304,27 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 			this.netAmountEdit.EditValue = 1m;
 		}
 		this.RecalculateRows();
-		this.RefreshTotals();
+		this.RecalculateDocument();
 	}
 
 	private void HandleQuantityEdited(object sender, EventArgs e)
 	{
-		this.RefreshTotals();
+		this.RecalculateDocument();
 	}
 
 	private void HandleUnitPriceChanged(object sender, EventArgs e)
 	{
-		this.RefreshTotals();
+		this.RecalculateDocument();
 	}
 
 	private void HandleFeeChanged(object sender, EventArgs e)
 	{
-		this.RefreshTotals();
+		this.RecalculateDocument();
 	}
 
 	private void HandleDeductionChanged(object sender, EventArgs e)
 	{
-		this.RefreshTotals();
+		this.RecalculateDocument();
 	}
 
 	/// <summary>
@@ -598,7 +598,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		if (lookup.ShowAndGetResult() == 1)
 		{
 			this.captionDate = lookup.GetSelectedValue();
-			this.RefreshTotals();
+			this.RecalculateDocument();
 		}
 	}
 
@@ -608,7 +608,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		if (lookup.ShowAndGetResult() == 1)
 		{
 			this.captionCode = lookup.GetSelectedValue();
-			this.RefreshTotals();
+			this.RecalculateDocument();
 		}
 	}
 
@@ -618,7 +618,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		if (lookup.ShowAndGetResult() == 1)
 		{
 			this.captionName = lookup.GetSelectedValue();
-			this.RefreshTotals();
+			this.RecalculateDocument();
 		}
 	}
 
@@ -629,7 +629,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		if (lookup.ShowAndGetResult() == 1)
 		{
 			this.captionType = lookup.GetSelectedValue();
-			this.RefreshTotals();
+			this.RecalculateDocument();
 		}
 	}
 
@@ -639,7 +639,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		if (lookup.ShowAndGetResult() == 1)
 		{
 			this.captionUnit = lookup.GetSelectedValue();
-			this.RefreshTotals();
+			this.RecalculateDocument();
 		}
 	}
 
@@ -677,7 +677,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		{
 			this.allocationService.SetupLookUpFiltered(this.customerLookup, StringTable.GetString(1114840329));
 			this.customerLookup.EditValue = dialog.GetSelectedCode();
-			this.RefreshTotals();
+			this.RecalculateDocument();
 			return;
 		}
 		this.customerLookup.EditValue = string.Empty;
@@ -688,8 +688,8 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		// The customer code is taken from the lookup before the customer data reloads, so the
 		// reload sees the new code.
 		this.pendingCode = this.customerLookup.EditValue.ToString();
-		this.ReloadCustomerData();
-		this.RefreshTotals();
+		this.ReloadAmounts();
+		this.RecalculateDocument();
 	}
 
 	private void HandleTabPageChanged(object sender, TabPageChangedEventArgs e)
@@ -740,13 +740,13 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		if (result == 1)
 		{
 			this.detailTable2 = saver.GetDetailTable();
-			this.RefreshTotals();
+			this.RecalculateDocument();
 			return;
 		}
 		if (result == 3)
 		{
 			this.detailTable2 = saver.GetDetailTable();
-			this.RefreshTotals();
+			this.RecalculateDocument();
 			this.addLineButton.Enabled = true;
 			this.accountLookup.Properties.ReadOnly = false;
 			this.netAmountEdit.Properties.ReadOnly = false;
@@ -781,8 +781,8 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 			// Setting the customer lookup here may also fire its change handler. The editor's
 			// values are stored before that happens.
 			this.customerLookup.EditValue = this.pendingCode;
-			this.ReloadCustomerData();
-			this.RefreshTotals();
+			this.ReloadAmounts();
+			this.RecalculateDocument();
 		}
 	}
 
@@ -805,7 +805,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 			this.messageKey = dialog.GetSelectedValue();
 			this.captionTax = dialog.GetNote();
 			this.RecalculateTotals();
-			this.RefreshTotals();
+			this.RecalculateDocument();
 		}
 	}
 
@@ -916,7 +916,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		CustomerEditorDialog dialog = new CustomerEditorDialog(this.codeBox.Text, this.branchCode);
 		if (dialog.ShowAndGetResult() == 1)
 		{
-			this.AddInventoryRow(dialog.GetCode(), dialog.GetAccount());
+			this.AddInventoryRow(Convert.ToString(dialog.GetCode()), Convert.ToString(dialog.GetAccount()));
 		}
 	}
 

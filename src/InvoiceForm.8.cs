@@ -80,7 +80,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
         if (msgInput.ShowInput() == 1)
         {
-            currencyCode2 = msgInput.GetValue();
+            currencyCode2 = msgInput.GetText();
             amountBox.EditValue = msgInput.GetDecimalValue();
             // Runs the quantity handler so dependent values follow the new amount.
             HandleQuantityChanged(null, null);
@@ -90,7 +90,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     private void OnRefreshClicked(object sender, EventArgs e)
     {
         this.RecalculateTotals();
-        this.UpdateSummary();
+        this.RecalculateDocument();
     }
 
     private void CheckSearchMatch(object sender, EventArgs e)
@@ -225,7 +225,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         if (dialog.ShowInput() == 1)
         {
             captionQty = dialog.GetValue();
-            this.UpdateSummary();
+            this.RecalculateDocument();
             hasChanges = true;
         }
     }

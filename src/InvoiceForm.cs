@@ -543,11 +543,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 		// straight to the display settings.
 		if (this.editMode == ValueConverter.EditMode.New)
 		{
-			this.PrepareNewEntry();
+			this.LoadCode();
 		}
 		else if (this.editMode == ValueConverter.EditMode.Edit)
 		{
-			this.SetReadOnly(false);
+			this.ApplyEditability(false);
 			this.LoadRecord(this.defaultUnit);
 		}
 		this.isRefreshing = false;
@@ -777,7 +777,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 					// method after they do.
 					this.ResetFields();
 					this.primaryButton.Text = StringTable.ains(1114684971);
-					this.SetReadOnly(true);
+					this.ApplyEditability(true);
 					ValueConverter.aope(UiHelper.arst);
 				}
 			}
@@ -803,7 +803,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 			this.primaryButton.Image = Resources.refresh_16;
 			ValueConverter.aopc(this, 1, StringTable.ains(1115439809), StringTable.ains(1115439860), string.Empty);
 			this.primaryButton.Text = StringTable.ains(1114684971);
-			this.SetReadOnly(false);
+			this.ApplyEditability(false);
 		}
 	}
 

@@ -15,6 +15,11 @@ public sealed class ItemEditForm : ValueDialogBase
         this.ResumeLayout(false);
     }
 
+    /// <summary>Opens the window for a new entry: no code is selected yet.</summary>
+    public ItemEditForm() : this(string.Empty)
+    {
+    }
+
     public ItemEditForm(string selectedCode)
     {
         this.InitializeComponent();

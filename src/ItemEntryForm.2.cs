@@ -144,7 +144,7 @@ public sealed partial class ItemEntryForm : XtraForm
     }
     // When editing, the entry's previous postings are first passed through PostTaxRows and uri
     // with the old document number, before the new lines are written.
-    if (this.editState == ValueConverter.EditMode.Edit)
+    if (this.mode == ValueConverter.EditMode.Edit)
     {
       code = this.documentNo;
       if ((int) AppSettings.aoop == 0)
@@ -439,8 +439,8 @@ public sealed partial class ItemEntryForm : XtraForm
       // LoadBalances sets balanceTotal, which the locking check below depends on.
       this.LoadBalances(entryNo);
       // The mode must be Loaded before ApplyMode, which enables the controls according to
-      // editState.
-      this.editState = ValueConverter.EditMode.Loaded;
+      // mode.
+      this.mode = ValueConverter.EditMode.Loaded;
       this.ApplyMode();
       this.OnSelectionChanged((object) null, (SelectionChangedEventArgs) null);
       // Once any balance amount is recorded against the entry, the account, amount, mode and the
@@ -711,7 +711,7 @@ public sealed partial class ItemEntryForm : XtraForm
   {
     // Removing an existing entry requires delete permission. A refusal returns before any prompt
     // or write.
-    if (this.editState == ValueConverter.EditMode.Edit || this.editState == ValueConverter.EditMode.Loaded)
+    if (this.mode == ValueConverter.EditMode.Edit || this.mode == ValueConverter.EditMode.Loaded)
     {
       if (!this.permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.Delete, true, out this.approvalReference))
         return;
@@ -723,28 +723,28 @@ public sealed partial class ItemEntryForm : XtraForm
     ValueConverter.awcd(0);
     if (confirm)
     {
-      if (this.editState == ValueConverter.EditMode.Add)
+      if (this.mode == ValueConverter.EditMode.Add)
         message = string.Format(StringTable.ains(1115369465), (object) str2);
-      else if (this.editState == ValueConverter.EditMode.Edit || this.editState == ValueConverter.EditMode.Loaded)
+      else if (this.mode == ValueConverter.EditMode.Edit || this.mode == ValueConverter.EditMode.Loaded)
         message = string.Format(StringTable.ains(1114827241), (object) str2);
       if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         return;
     }
     // In Add mode nothing has been stored yet, so only the value is written back and the form
     // returns to browse mode.
-    if (this.editState == ValueConverter.EditMode.Add)
+    if (this.mode == ValueConverter.EditMode.Add)
     {
       ValueConverter.awcd(50);
       // The value is skipped when the trimmed, uppercased code equals this one marker.
       if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
         this.cacheStore.WriteValue(str2);
-      this.editState = ValueConverter.EditMode.Browse;
+      this.mode = ValueConverter.EditMode.Browse;
       this.ApplyMode();
       ValueConverter.awcd(100);
     }
     else
     {
-      if (this.editState != ValueConverter.EditMode.Edit && this.editState != ValueConverter.EditMode.Loaded)
+      if (this.mode != ValueConverter.EditMode.Edit && this.mode != ValueConverter.EditMode.Loaded)
         return;
       string msg;
       // Every reversal and deletion below is queued on one writer and applied by a single call. A
@@ -777,10 +777,10 @@ public sealed partial class ItemEntryForm : XtraForm
         // Silent refreshes write no audit entry.
         if (!this.isSilentRefresh)
           NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, this.baseCode, StringTable.ains(1115378002), string.Empty, str1, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.approvalReference);
-        this.RefreshOpenForms();
+        this.RefreshBrowsers();
         if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
           this.cacheStore.WriteValue(str2);
-        this.editState = ValueConverter.EditMode.Browse;
+        this.mode = ValueConverter.EditMode.Browse;
         this.ApplyMode();
         ValueConverter.awcd(100);
       }

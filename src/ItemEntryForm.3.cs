@@ -77,13 +77,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
         // A form already in either of these edit modes refuses to start a new entry and shows the
         // current code instead.
-        if( editState == ValueConverter.EditMode.ajq || editState == ValueConverter.EditMode.ajo ) {
+        if( mode == ValueConverter.EditMode.ajq || mode == ValueConverter.EditMode.ajo ) {
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
             return;
         }
 
         // The mode is set before ResetForm and ApplyMode so that both see the new state.
-        editState = ValueConverter.EditMode.ajo;
+        mode = ValueConverter.EditMode.ajo;
 
         ResetForm();
         ApplyMode();
@@ -231,7 +231,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         // Only when the dialog reports a change does the form go back to edit mode.
         if( uForm.avsh())
         {
-            this.ReturnToEdit();    
+            this.SwitchToEditMode();    
         }
     }
 
@@ -295,7 +295,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         this.keyColumn.OptionsColumn.AllowEdit = false;
 
 
-        this.itemLookup.LoadPictureAndCaption( id, this.itemPicture, this.aksm);
+        this.itemLookup.LoadPictureAndCaption( id, this.itemPicture, this.logoLabel);
         this.appData.FillRepositoryByQuery( this.itemCodeRepository, id);
     }
     
@@ -735,7 +735,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (editState == ValueConverter.EditMode.ajq || editState == ValueConverter.EditMode.ajo)
+        if (mode == ValueConverter.EditMode.ajq || mode == ValueConverter.EditMode.ajo)
         {
             object suInId = this.codeEdit.EditValue;
 
@@ -755,7 +755,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 e.Cancel = true;
                 return;
             }
-            else if (dialogResult == System.Windows.Forms.DialogResult.No && editState == ValueConverter.EditMode.ajo )
+            else if (dialogResult == System.Windows.Forms.DialogResult.No && mode == ValueConverter.EditMode.ajo )
             {
              
                 SaveEntry(false);

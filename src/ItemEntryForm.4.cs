@@ -28,7 +28,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		{
 			this.appData.SetupLookUpFiltered(this.accountEdit, StringTable.ains(1114698946));
 			this.accountEdit.EditValue = picker.apau();
-			this.modeCombo.EditValue = this.appData.GetFirstDisplayName(picker.apau());
+			this.modeCombo.EditValue = this.appData.GetFirstDisplayName(Convert.ToString(picker.apau()));
 			return;
 		}
 		this.accountEdit.EditValue = string.Empty;
@@ -43,7 +43,7 @@ public sealed partial class ItemEntryForm : XtraForm
 
 	private void RefreshGrid(object sender, EventArgs e)
 	{
-		this.ReturnToEdit();
+		this.SwitchToEditMode();
 	}
 
 	/// <summary>
@@ -65,12 +65,12 @@ public sealed partial class ItemEntryForm : XtraForm
 
 	private void RefreshAfterRateChange(object sender, EventArgs e)
 	{
-		this.ReturnToEdit();
+		this.SwitchToEditMode();
 	}
 
 	private void RefreshAfterEdit(object sender, EventArgs e)
 	{
-		this.ReturnToEdit();
+		this.SwitchToEditMode();
 	}
 
 	private void LoadCode(object sender, EventArgs e)
@@ -92,7 +92,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		{
 			this.UpdateModeLayout(null, null);
 		}
-		this.ReturnToEdit();
+		this.SwitchToEditMode();
 	}
 
 	/// <summary>
@@ -105,28 +105,28 @@ public sealed partial class ItemEntryForm : XtraForm
 			this.amountEdit.EditValue = decimal.One;
 		}
 		this.RecalculateRates();
-		this.ReturnToEdit();
+		this.SwitchToEditMode();
 	}
 
 	private void RefreshAfterAmountChange(object sender, EventArgs e)
 	{
-		this.ReturnToEdit();
+		this.SwitchToEditMode();
 	}
 
 	private void RefreshAfterModeChange(object sender, EventArgs e)
 	{
-		this.ReturnToEdit();
+		this.SwitchToEditMode();
 	}
 
 	private void RefreshAfterSelection(object sender, EventArgs e)
 	{
-		this.ReturnToEdit();
+		this.SwitchToEditMode();
 	}
 
 	private void ClearFilter(object sender, EventArgs e)
 	{
 		this.LoadSubItems(null);
-		this.ReturnToEdit();
+		this.SwitchToEditMode();
 	}
 
 	/// <summary>
@@ -393,7 +393,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		if (form.ShowAndGetResult() == (int)DialogResult.OK)
 		{
 			this.groupFilter = form.GetSelectedValue();
-			this.ReturnToEdit();
+			this.SwitchToEditMode();
 		}
 	}
 
@@ -403,7 +403,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		if (form.ShowAndGetResult() == (int)DialogResult.OK)
 		{
 			this.akpr = form.GetSelectedValue();
-			this.ReturnToEdit();
+			this.SwitchToEditMode();
 		}
 	}
 
@@ -413,7 +413,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		if (form.ShowAndGetResult() == (int)DialogResult.OK)
 		{
 			this.akps = form.GetSelectedValue();
-			this.ReturnToEdit();
+			this.SwitchToEditMode();
 		}
 	}
 
@@ -509,7 +509,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			decimal value5 = default(decimal);
 			// Passing the document date ties the lookup to the date on the form. If dateEdit holds
 			// no convertible value, Convert.ToDateTime throws here, outside any try block.
-			int result = this.itemLookup.LoadItemWithOptionsSummary(itemCode, this.itemPicture, this.aksm, ref code, ref name, ref unit, ref group, ref price, ref category, this.accountEdit.EditValue.ToString(), this.discountTypeEdit.Text, ref kind, (ValueConverter.SearchScope)1, true, ref discountRate, ref text4, ref text5, ref text3, ref value1, ref value2, ref value3, ref value4, ref value5, (ValueConverter.CalcOption)1, StringTable.ains(1114680917), string.Empty, string.Empty, string.Empty, Convert.ToDateTime(this.dateEdit.EditValue), ref text1, ref text2, ref taxNote);
+			int result = this.itemLookup.LoadItemWithOptionsSummary(itemCode, this.itemPicture, this.logoLabel, ref code, ref name, ref unit, ref group, ref price, ref category, this.accountEdit.EditValue.ToString(), this.discountTypeEdit.Text, ref kind, (ValueConverter.SearchScope)1, true, ref discountRate, ref text4, ref text5, ref text3, ref value1, ref value2, ref value3, ref value4, ref value5, (ValueConverter.CalcOption)1, StringTable.ains(1114680917), string.Empty, string.Empty, string.Empty, Convert.ToDateTime(this.dateEdit.EditValue), ref text1, ref text2, ref taxNote);
 			if (result == 0 || result == 1)
 			{
 				this.currentLine.eia(code);
@@ -650,7 +650,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			this.calcBase = dialog.GetSelectedValue();
 			this.akpt = dialog.GetNote();
 			this.RecalculateTotals();
-			this.ReturnToEdit();
+			this.SwitchToEditMode();
 		}
 	}
 
@@ -818,7 +818,7 @@ public sealed partial class ItemEntryForm : XtraForm
 	private void RefreshOnSave(object sender, EventArgs e)
 	{
 		this.RecalculateTotals();
-		this.ReturnToEdit();
+		this.SwitchToEditMode();
 	}
 
 	private void CheckSearchKey(object sender, EventArgs e)

@@ -439,7 +439,7 @@ public sealed partial class ItemEntryForm : XtraForm
         this.journalWriter = new JournalWriter3();
         this.journalAccount = this.journalWriter.avwd(StringTable.ains(1114687953));
         // The tax account key depends on this setting.
-        if (AppSettings.aooo == AppSettings.aofu.aoga)
+        if (AppSettings.aooo == 0)
         {
             this.taxAccount = this.journalWriter.avwd(StringTable.ains(1114687855));
         }
@@ -788,7 +788,6 @@ public sealed partial class ItemEntryForm : XtraForm
     private string baseCode;
     private string batchHeaderKey;
     private string calcBase;
-    private decimal calcBaseAmount;
     private string calcBasis;
     private string commissionAccount;
     private string costCenter;
@@ -797,7 +796,6 @@ public sealed partial class ItemEntryForm : XtraForm
     private decimal discountAmount;
     private string documentNo;
     private string documentTypeCode;
-    private ValueConverter.EditMode editState;
     private string feeAccount;
     private string filterText;
     private string groupFilter;
@@ -811,4 +809,8 @@ public sealed partial class ItemEntryForm : XtraForm
     private string previousStatus;
     private decimal totalCost;
     private decimal totalTax;
+    private string akpl = string.Empty;
+    private string akpo = string.Empty;
+    private string akps = string.Empty;
+    private string akpt = string.Empty;
 }

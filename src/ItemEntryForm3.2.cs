@@ -192,7 +192,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                 }
                 // RefreshSummary runs after the rows are filled and before rebinding, so it sees
                 // the new data.
-                this.RefreshSummary();
+                this.RefreshSummary(null, null);
                 this.historyGrid.DataSource = this.lookupTable;
             }
             else if (gridName.Equals(StringTable.Get(1114770109)))
@@ -220,7 +220,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                         }
                     }
                 }
-                this.RefreshSummary();
+                this.RefreshSummary(null, null);
                 this.auditGrid.DataSource = this.historyTable;
             }
             else if (gridName.Equals(StringTable.Get(1114770103)))
@@ -248,7 +248,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                         }
                     }
                 }
-                this.RefreshSummary();
+                this.RefreshSummary(null, null);
                 this.stockGrid.DataSource = this.auditTable;
             }
             dataTable = null;
@@ -685,7 +685,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
     {
         DetailDialog2 form = new DetailDialog2();
         form.ShowDialog();
-        this.lookupLoader.FillReferenceCombo(this.referenceCombo);
+        this.lookupLoader.FillLfrCombo(this.referenceCombo);
         this.ShowIdleState();
     }
 

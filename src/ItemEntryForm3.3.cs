@@ -678,7 +678,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
     {
         if (((Control)e.Page).Name.Equals(StringTable.GetString(1114785063)))
         {
-            LoadTabData();
+            LoadDetailRows();
         }
 
         activeTabKind = ValueConverter.EditMode.View;
@@ -769,7 +769,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         }
 
         // The calculated columns are refreshed even when the user declines the deletion.
-        RefreshCalculatedColumns();
+        ShowIdleState();
     }
     #endregion
 
@@ -807,7 +807,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
             view.DeleteRow(rowHandle);
         }
 
-        RefreshCalculatedColumns();
+        ShowIdleState();
     }
     #endregion
 
@@ -828,7 +828,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
         if (isLoading)
         {
-            RefreshCalculatedColumns();
+            ShowIdleState();
             isLoading = false;
         }
     }
@@ -849,7 +849,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
     private void RefreshAfterRowObjectChange(object sender, RowObjectEventArgs e)
     {
-        RefreshCalculatedColumns();
+        ShowIdleState();
     }
     #endregion
 
@@ -917,4 +917,942 @@ public sealed partial class ItemEntryForm3 : XtraForm
             isDirty = false;
         }
     }
+
+    #region [ Handlers the designer wires ]
+
+    // Kept for the handlers below, as in the other record editor.
+    private const int CodeFieldId = 1114773296;
+    private const int UnitFieldId = 1114663655;
+    private const int QuantityFieldId = 1114698715;
+    private const int PriceFieldId = 1114663786;
+    private const int AmountFieldId = 1114637804;
+    private const int StateFieldId = 1114638846;
+    private const int NewStateId = 1114642196;
+    private const int ChangedStateId = 1114642200;
+    private const int KeyFieldId = 1114679833;
+    private const int DescriptionFieldId = 1114645252;
+    private const int RetryKeysId = 1114641750;
+    private const int SelectRowMessageId = 1114827043;
+    private bool lastNewItemsChecked;
+    private string lookupMessage = string.Empty;
+    private string previousFlagNote = string.Empty;
+
+    private void AmountEditChanged(object fsender, EventArgs fe)
+    {
+        decimal xamount = Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue);
+
+        xamount = System.Math.Abs(xamount);
+        ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue = xamount;
+
+        RefreshBindings();
+    }
+
+    private void AmountEdited(object sender, EventArgs e) {
+        // A negative discount is stored as its absolute value before the totals are recomputed.
+        decimal discount = Convert.ToDecimal(amountEdit3.EditValue);
+        amountEdit3.EditValue = Math.Abs(discount);
+        ShowIdleState();
+    }
+
+    private void BranchLookupChanged(object sender, EventArgs e)
+    {
+        typeLabel.Text = fieldValidator.FindIitValue(branchLookup.EditValue.ToString());
+        RefreshBindings();
+    }
+
+    private void BrandLookupChanged(object sender, EventArgs e)
+    {
+        postalLabel.Text = fieldValidator.FindIitValue(brandLookup.EditValue.ToString());
+        RefreshBindings();
+    }
+
+    private void CalcModeChanged(object fsender, EventArgs fe)
+    {
+        this.ApplyModeLayout();
+        this.RefreshBindings();
+    }
+
+    private void CategoryComboChanged(object fsender, EventArgs fe)
+    {
+        if (this.formMode == ValueConverter.EditMode.AddMode || this.formMode == ValueConverter.EditMode.AddSeriesMode)
+        {
+            if (this.categoryCombo.EditValue.ToString() != this.currentKey)
+            {
+                if (this.stateTracker.hel(StringTable.ains(1114774287), PermissionChecker.AccessLevel.Access, true, out this.lookupMessage) == false)
+                {
+                    ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue = this.currentKey;
+                }
+
+                else if (this.rateCalculator.ure(codeEdit.Text.ToString(), this.currentKey, true) == 0)
+                {
+                    ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue = this.currentKey;
+                }
+            }
+        }
+
+        ((DevExpress.XtraEditors.BaseEdit)phoneEdit).EditValue = ((DevExpress.XtraEditors.BaseEdit)categoryCombo).EditValue;
+        this.RefreshBindings();
+        this.ReservedStub();
+    }
+
+    private void CategoryLookupChanged(object sender, EventArgs e)
+    {
+        branchLabel.Text = fieldValidator.FindIitValue(categoryLookup.EditValue.ToString());
+        RefreshBindings();
+    }
+
+    private void ChannelComboChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void ClampNegativeDetailCells(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
+    {
+        string fieldname = e.Column.FieldName;
+        int rowHandle = e.RowHandle;
+        object CellValue = e.CellValue;
+        // Both null and DBNull are skipped, since an empty cell is left as it is.
+        // Convert.ToDecimal throws on DBNull.
+        if (CellValue == null)
+        {
+            return;
+        }
+        if (CellValue == DBNull.Value)
+        {
+            return;
+        }
+
+        // Only the two quantity columns are forced non-negative, and a cell is written back only
+        // when it is actually negative.
+        if (fieldname.Equals("Qty_Pcs") || fieldname.Equals("Qty_Kgs"))
+        {
+            decimal cash = 0;
+            cash = Convert.ToDecimal(CellValue);
+            if (cash < 0)
+            {
+                cash = Math.Abs(cash);
+                detailGridView2.SetRowCellValue(rowHandle, fieldname, cash);
+            }
+        }
+
+
+    }
+
+    private void ClampNegativeItemCells(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e)
+    {
+        string fieldname = e.Column.FieldName;
+        int rowHandle = e.RowHandle;
+        object CellValue = e.CellValue;
+        if (CellValue == null)
+        {
+            return;
+        }
+        if (CellValue == DBNull.Value)
+        {
+            return;
+        }
+
+        if (fieldname.Equals("Qty_Pcs") || fieldname.Equals("Qty_Kgs"))
+        {
+            decimal cash = 0;
+            cash = Convert.ToDecimal(CellValue);
+            if (cash < 0)
+            {
+                cash = Math.Abs(cash);
+                auditView.SetRowCellValue(rowHandle, fieldname, cash);
+            }
+        }
+
+    }
+
+    private void CodeEditChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void DisableKeyPreview2(object sender, EventArgs e) {
+        this.KeyPreview = false;
+    }
+
+    private void EnableKeyPreview(object sender, EventArgs e) {
+        this.KeyPreview = true;
+        if (isLoading) {
+            ShowIdleState();
+            isLoading = false;
+        }
+    }
+
+    private void EnabledCheckChanged(object fsender, EventArgs fe)
+    {
+        if (this.formMode == ValueConverter.EditMode.AddMode || this.formMode == ValueConverter.EditMode.AddSeriesMode)
+        {
+            if (this.enabledCheck.Checked != this.lastNewItemsChecked)
+            {
+                if (this.stateTracker.hel(StringTable.ains(1114774334), PermissionChecker.AccessLevel.Access, true, out this.previousFlagNote) == false)
+                {
+                    this.enabledCheck.Checked = this.lastNewItemsChecked;
+                }
+                else if (this.rateCalculator.urd(this.codeEdit.Text.Trim(), true) == 0)
+                {
+                    this.enabledCheck.Checked = this.lastNewItemsChecked;
+                }
+            }
+        }
+
+        if (this.enabledCheck.Checked)
+        {
+            this.genderGroup.Properties.Items[1].Enabled = false;
+            this.detailGridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
+        }
+        else
+        {
+            this.genderGroup.Properties.Items[1].Enabled = true;
+            this.detailGridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+        }
+
+        RefreshBindings();
+    }
+
+    private void EntryCellChanged(object sender, CellValueChangedEventArgs e) {
+        ApplyItemCellChange(detailGrid2, entryComboBox, e);
+    }
+
+    private void EntrySelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e) {
+        SyncComboSelection(detailGrid2, entryComboBox);
+    }
+
+    private void EntryUnitChanged(object sender, CellValueChangedEventArgs e) {
+        UpdatePriceForUnit(detailGrid2, e);
+    }
+
+    private void FaxEditChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+        ReservedStub();
+    }
+
+    private void FilterComboIndexChanged(object fsender, EventArgs fe)
+    {
+        categoryCombo.EditValue = filterCombo.EditValue;
+        RefreshBindings();
+    }
+
+    private void FilterComboValueChanged(object fsender, EventArgs fe)
+    {
+        phoneEdit.EditValue = filterCombo.EditValue;
+    }
+
+    private void FirstLookUpChanged(object sender, EventArgs e) {
+        firstLabel.Text = fieldValidator.FindIitValue(cityLookup.EditValue.ToString());
+        ShowIdleState();
+    }
+
+    private void GenderGroupChanged(object fsender, EventArgs fe)
+    {
+        this.UpdateButtonVisibility();
+        this.RefreshBindings();
+    }
+
+    private void HeaderCustomRowCellEdit(object sender, CustomRowCellEditEventArgs e)
+    {
+        string fieldName = e.Column.FieldName;
+        int rowHandle = e.RowHandle;
+        object cellValue = e.CellValue;
+
+        if (cellValue == null)
+            return;
+
+        if (cellValue == DBNull.Value)
+            return;
+
+        // Negative values in these four columns are turned positive, so the grid never keeps a
+        // negative amount there. Setting the value again raises a second event, which then sees a
+        // non-negative number and stops.
+        if (fieldName.Equals(StringTable.ains(1114770398)) || fieldName.Equals(StringTable.ains(1114770377)) || fieldName.Equals(StringTable.ains(1114770372)) || fieldName.Equals(StringTable.ains(1114770431)))
+        {
+            decimal number = Convert.ToDecimal(cellValue);
+
+            if (number < decimal.Zero)
+            {
+                number = Math.Abs(number);
+                headerView.SetRowCellValue(rowHandle, fieldName, number);
+            }
+        }
+    }
+
+    private void HeaderGridEnter(object fsender, EventArgs fe)
+    {
+        this.KeyPreview = false;
+    }
+
+    private void HeaderGridLeave(object fsender, EventArgs fe)
+    {
+        this.KeyPreview = true;
+    }
+
+    private void HistoryCellChanged(object sender, CellValueChangedEventArgs e)
+    {
+        decimal price, qty;
+        string unit, code, rowState;
+        decimal amount;
+        string name;
+        object newValue = e.Value;
+        qty = 0;
+        price = 0;
+        amount = 0;
+        name = string.Empty;
+        unit = string.Empty;
+        code = string.Empty;
+        rowState = string.Empty;
+
+        try
+        {
+            rowState = detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)).ToString();
+        }
+        catch (Exception)
+        {
+        }
+
+        // Picking a code fills in the name, unit and price from the current entry. The price is
+        // then replaced by the rate for that code and unit.
+        if (e.Column.FieldName.Equals(StringTable.ains(1114773296)))
+        {
+            code = e.Value.ToString();
+            code = changeSet.aumi();
+            name = changeSet.eid();
+            unit = changeSet.eie();
+            price = changeSet.auml();
+            qty = decimal.One;
+
+            try
+            {
+                // The existing quantity is kept when it can be read, and otherwise the default of
+                // one is used. The amount column is not recomputed in this branch.
+                qty = Convert.ToDecimal(detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            }
+            catch (Exception)
+            {
+            }
+
+            price = rateCalculator.urf(code, unit, AppSettings.aogz, decimal.One);
+            string rowKey = string.Empty;
+
+            if (rowState.Equals(string.Empty))
+            {
+                detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));
+            }
+            // The key is cleared to empty, so the save treats the row as having no stored key.
+            detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114679833), rowKey);
+            detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), name);
+            detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), unit);
+            detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), qty);
+            detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
+
+            lookupLoader.FillRepositoryByQuery(historyStatusRepo, code);
+        }
+        else if (e.Column.FieldName.Equals(StringTable.ains(1114698715)))
+        {
+            try
+            {
+                code = detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)).ToString();
+                unit = detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
+                // Negative quantities and prices are stored as their absolute values. The amount
+                // is price × quantity, so for example 2.5 × 4 = 10.
+                qty = Math.Abs(Convert.ToDecimal(newValue));
+                price = rateCalculator.urf(code, unit, AppSettings.aogz, decimal.One);
+                amount = price * qty;
+                detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
+                detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
+
+                // A row already marked as an insert stays one. Any other row is marked as
+                // modified.
+                if (!rowState.Equals(StringTable.ains(1114642196)))
+                {
+                    detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+        else if (e.Column.FieldName.Equals(StringTable.ains(1114663786)))
+        {
+            try
+            {
+                price = Math.Abs(Convert.ToDecimal(newValue));
+                qty = Math.Abs(Convert.ToDecimal(detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
+                amount = price * qty;
+                detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), amount);
+
+                if (!rowState.Equals(StringTable.ains(1114642196)))
+                {
+                    detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        ShowIdleState();
+    }
+
+    private void HistoryCellChanging(object sender, CellValueChangedEventArgs e)
+    {
+        string code = string.Empty;
+        string unit = string.Empty;
+        string focusedField = string.Empty;
+        decimal price = 0;
+
+        try
+        {
+            code = Convert.ToString(detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
+            // The result is discarded. A quantity that is not numeric only throws, which skips the
+            // focused-field read, so focusedField stays empty and the method does nothing.
+            Convert.ToDecimal(detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            focusedField = detailGridView2.FocusedColumn.FieldName;
+        }
+        catch (Exception)
+        {
+        }
+
+        if (code.Equals(string.Empty))
+            return;
+
+        // The price is repriced only when the unit column has focus, so programmatic unit changes
+        // made from other cells are not repriced here.
+        if (focusedField.Equals(StringTable.ains(1114663655)))
+        {
+            unit = e.Value.ToString();
+            price = rateCalculator.urf(code, unit, AppSettings.aogz, decimal.One);
+            detailGridView2.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
+            ShowIdleState();
+        }
+    }
+
+    private void HistoryGridEnter(object fsender, EventArgs fe)
+    {
+        this.KeyPreview = false;
+    }
+
+    private void HistoryGridLeave(object fsender, EventArgs fe)
+    {
+        this.KeyPreview = true;
+
+        if (this.isLoading == true)
+        {
+            this.ShowIdleState();
+            this.isLoading = false;
+        }
+    }
+
+    private void HistoryInvalidRowException(object sender, InvalidRowExceptionEventArgs e)
+    {
+        e.ExceptionMode = ExceptionMode.NoAction;
+    }
+
+    private void HistoryRowUpdated(object sender, RowObjectEventArgs e)
+    {
+        ShowIdleState();
+    }
+
+    private void HistorySelectionChanged(object fsender, DevExpress.Data.SelectionChangedEventArgs fe)
+    {
+        string xcode = string.Empty;
+        int xselected_row = -1;
+
+        try
+        {
+            xselected_row = this.detailGridView2.GetSelectedRows()[0];
+            xcode = this.detailGridView2.GetRowCellValue(xselected_row, StringTable.ains(1114773296)).ToString();
+        }
+        catch (Exception)
+        {
+        }
+
+        if (xselected_row >= 0)
+        {
+            this.isDirty = false;
+        }
+
+        this.lookupLoader.FillRepositoryByQuery(this.historyStatusRepo, xcode);
+
+        // A refresh deferred while the form was busy runs here once and the flag is cleared.
+        // EnableKeyPreviewAndFlush drains the same flag, so only one of the two performs the
+        // refresh.
+        if (this.isLoading == true)
+        {
+            this.ShowIdleState();
+            this.isLoading = false;
+        }
+    }
+
+    private void ItemCellChanged(object sender, CellValueChangedEventArgs e) {
+        ApplyItemCellChange(auditView, auditTypeRepo, e);
+    }
+
+    private void ItemSelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e) {
+        SyncComboSelection(auditView, auditTypeRepo);
+    }
+
+    private void ItemUnitChanged(object sender, CellValueChangedEventArgs e) {
+        UpdatePriceForUnit(auditView, e);
+    }
+
+    private void LanguageLookupChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void MethodEditChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void NameEditChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void NoteMemoChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void RecalculateOnLookUp(object sender, EventArgs e) {
+        ShowIdleState();
+    }
+
+    private void ReferenceComboChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void ReferenceComboEnter(object fsender, EventArgs fe)
+    {
+        this.lookupLoader.FillLfrCombo(referenceCombo);
+    }
+
+    private void RegionLookupChanged(object sender, EventArgs e)
+    {
+        ownerLabel.Text = fieldValidator.FindIitValue(regionLookup.EditValue.ToString());
+        RefreshBindings();
+    }
+
+    private void RowObjectAdded(object sender, RowObjectEventArgs e) {
+        ShowIdleState();
+    }
+
+    private void SecondLookUpChanged(object sender, EventArgs e) {
+        // The caption follows the selected value; a null EditValue makes ToString throw here.
+        regionLabel.Text = fieldValidator.FindIitValue(provinceLookup.EditValue.ToString());
+        ShowIdleState();
+    }
+
+    private void ShortNoteChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void StatusComboChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void StatusComboEnter(object fsender, EventArgs fe)
+    {
+        this.lookupLoader.FillLfnCombo(statusCombo);
+    }
+
+    private void SuppressInvalidRowException(object sender, InvalidRowExceptionEventArgs e) {
+        e.ExceptionMode = ExceptionMode.NoAction;
+    }
+
+    private void ThirdLookUpChanged(object sender, EventArgs e) {
+        countryLabel.Text = fieldValidator.FindIitValue(departmentLookup.EditValue.ToString());
+        ShowIdleState();
+    }
+
+    private void TotalEditChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void TypeGroupChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void UnitLookupChanged(object sender, EventArgs e)
+    {
+        groupLabel.Text = fieldValidator.FindIitValue(unitLookup.EditValue.ToString());
+        RefreshBindings();
+    }
+
+    private void ValidateEntryEditor(object sender, BaseContainerValidateEditorEventArgs e) {
+        ValidateItemCodeEditor(detailGrid2, auditTable, e);
+    }
+
+    private void ValidateEntryRow(object sender, ValidateRowEventArgs e) {
+        ValidateCodeAndUnit(detailGrid2, e);
+    }
+
+    private void ValidateHistoryEditor(object fsender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs fe)
+    {
+        string xfield_name = string.Empty;
+        int xselected_row = -1;
+        string xvalue = string.Empty;
+        string xitem_code = string.Empty;
+        string xfield1 = string.Empty;
+        string xfield2 = string.Empty;
+        string xfield3 = string.Empty;
+        string xfield4 = string.Empty;
+        string xfield5 = string.Empty;
+        string xfield6 = string.Empty;
+        decimal xprice = 0m;
+        int xresult;
+
+        // The focused column or selection can be missing while the editor validates. The empty
+        // catch leaves the field name empty, and the column test below then returns without
+        // validating.
+        try
+        {
+            xfield_name = this.detailGridView2.FocusedColumn.FieldName;
+            xselected_row = this.detailGridView2.GetSelectedRows()[0];
+        }
+        catch (Exception)
+        {
+        }
+
+        if (!xfield_name.Equals(StringTable.ains(1114773296)))
+        {
+            return;
+        }
+
+        try
+        {
+            xvalue = fe.Value.ToString().Trim();
+        }
+        catch (Exception)
+        {
+        }
+
+        if (xvalue.Equals(string.Empty))
+        {
+            return;
+        }
+
+        // The lookup fills the item fields by reference, and xfield6 is never assigned here. The
+        // entry therefore always receives an empty string for it.
+        xresult = this.itemResolver.LoadItemByBoolFlags(xvalue, true, false, ref xitem_code, ref xfield1, ref xfield2, ref xfield3, ref xprice, ref xfield4, ref xfield5);
+
+        if (xresult == 0 || xresult == 1)
+        {
+            this.changeSet.eia(xitem_code);
+            this.changeSet.eic(xfield1);
+            this.changeSet.eid(xfield2);
+            this.changeSet.eie(xfield3);
+            this.changeSet.eih(xfield4);
+            this.changeSet.eib(xprice);
+            this.changeSet.eil(xfield5);
+            this.changeSet.eig(xfield6);
+
+            fe.Value = xitem_code;
+        }
+        else
+        {
+            SendKeys.Send(StringTable.ains(1114641750));
+            SendKeys.Send(StringTable.ains(1114641750));
+            fe.ErrorText = UiHelper.arsc;
+            fe.Value = null;
+            fe.Valid = false;
+        }
+
+        // The value is read again because the branch above may have replaced it with the catalogue
+        // code or cleared it to null. A null value makes ToString throw, the catch keeps the
+        // previous text, and the trimmed value stays as it was.
+        try
+        {
+            xvalue = fe.Value.ToString().Trim();
+        }
+        catch (Exception)
+        {
+        }
+
+        if (xvalue.Equals(string.Empty))
+        {
+            SendKeys.Send(StringTable.ains(1114641750));
+            return;
+        }
+
+        // The duplicate check runs only while a new row is being entered. Edits to an existing row
+        // may keep a code the source table already holds.
+        if (this.isDirty == false)
+        {
+            return;
+        }
+
+        // A code that already appears in the source table is rejected for a new row, even when the
+        // catalogue lookup succeeded.
+        if (ValueConverter.aopd(this.lookupTable, StringTable.ains(1114773296), xvalue) > 0)
+        {
+            fe.ErrorText = UiHelper.arsg;
+            fe.Valid = false;
+        }
+    }
+
+    private void ValidateHistoryRow(object sender, ValidateRowEventArgs e)
+    {
+        string code = string.Empty;
+        string unit = string.Empty;
+
+        try
+        {
+            code = detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)).ToString();
+            unit = detailGridView2.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
+        }
+        catch (Exception)
+        {
+            return;
+        }
+
+        // Both checks run, so a row missing both the code and the unit sends the key twice.
+        if (code.Trim().Equals(string.Empty))
+        {
+            e.Valid = false;
+            SendKeys.Send(StringTable.ains(1114641750));
+        }
+
+        if (unit.Trim().Equals(string.Empty))
+        {
+            e.Valid = false;
+            SendKeys.Send(StringTable.ains(1114641750));
+        }
+
+        // This is reset even when the row was rejected.
+        isDirty = false;
+    }
+
+    private void ValidateItemEditor(object sender, BaseContainerValidateEditorEventArgs e) {
+        ValidateItemCodeEditor(auditView, historyTable, e);
+    }
+
+    private void VisibleCheckChanged(object fsender, EventArgs fe)
+    {
+        RefreshBindings();
+    }
+
+    private void SyncComboSelection(GridView view, RepositoryItemComboBox combo) {
+        string code = string.Empty;
+        int rowHandle = -1;
+        try {
+            rowHandle = view.GetSelectedRows()[0];
+            code = view.GetRowCellValue(rowHandle, StringTable.GetString(CodeFieldId)).ToString();
+        } catch (Exception) {
+        }
+
+        // Selecting an existing row ends new-row entry; if the read fails, the combo is filled
+        // with an empty code.
+        if (rowHandle >= 0)
+            isDirty = false;
+        lookupLoader.FillRepositoryByQuery(combo, code);
+        if (isLoading) {
+            ShowIdleState();
+            isLoading = false;
+        }
+    }
+
+    private void ApplyItemCellChange(GridView view, RepositoryItemComboBox unitCombo, CellValueChangedEventArgs e) {
+        object newValue = e.Value;
+        string code = string.Empty;
+        string unit = string.Empty;
+        string state = string.Empty;
+        decimal quantity = decimal.Zero;
+        decimal price = decimal.Zero;
+
+        try {
+            state = view.GetRowCellValue(e.RowHandle, StringTable.GetString(StateFieldId)).ToString();
+        } catch (Exception) {
+        }
+
+        // A new code resets the row: key cleared, description and unit taken from the item just
+        // looked up, price for that unit at the configured level.
+        if (e.Column.FieldName.Equals(StringTable.GetString(CodeFieldId))) {
+            code = changeSet.GetCode();
+            string description = changeSet.GetDescription();
+            unit = changeSet.GetUnit();
+            // Stays 1 only when the quantity cell cannot be converted, for example on a fresh row.
+            quantity = decimal.One;
+            try {
+                quantity = Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, StringTable.GetString(QuantityFieldId)));
+            } catch (Exception) {
+            }
+            price = rateCalculator.GetPrice(code, unit, AppSettings.PriceLevel, decimal.One);
+
+            // Only a row with no state yet is marked new; a changed row keeps its state.
+            if (state.Equals(string.Empty))
+                view.SetRowCellValue(e.RowHandle, StringTable.GetString(StateFieldId), StringTable.GetString(NewStateId));
+            view.SetRowCellValue(e.RowHandle, StringTable.GetString(KeyFieldId), string.Empty);
+            view.SetRowCellValue(e.RowHandle, StringTable.GetString(DescriptionFieldId), description);
+            view.SetRowCellValue(e.RowHandle, StringTable.GetString(UnitFieldId), unit);
+            view.SetRowCellValue(e.RowHandle, StringTable.GetString(QuantityFieldId), quantity);
+            view.SetRowCellValue(e.RowHandle, StringTable.GetString(PriceFieldId), price);
+            // The unit list is reloaded for the new code so only that item's units can be chosen.
+            lookupLoader.FillRepositoryByQuery(unitCombo, code);
+        } else if (e.Column.FieldName.Equals(StringTable.GetString(QuantityFieldId))) {
+            try {
+                code = view.GetRowCellValue(e.RowHandle, StringTable.GetString(CodeFieldId)).ToString();
+                unit = view.GetRowCellValue(e.RowHandle, StringTable.GetString(UnitFieldId)).ToString();
+                // Negative quantities are stored as their absolute value, so the amount is never
+                // negative. For example, quantity -3 at price 2.50 gives amount 7.50.
+                quantity = Math.Abs(Convert.ToDecimal(newValue));
+                price = rateCalculator.GetPrice(code, unit, AppSettings.PriceLevel, decimal.One);
+                // The price is looked up again for the current unit, so any price typed by hand is
+                // replaced when the quantity changes.
+                view.SetRowCellValue(e.RowHandle, StringTable.GetString(PriceFieldId), price);
+                view.SetRowCellValue(e.RowHandle, StringTable.GetString(AmountFieldId), price * quantity);
+                // A new row stays new; only a saved row is marked changed.
+                if (!state.Equals(StringTable.GetString(NewStateId)))
+                    view.SetRowCellValue(e.RowHandle, StringTable.GetString(StateFieldId), StringTable.GetString(ChangedStateId));
+            } catch (Exception) {
+            }
+        } else if (e.Column.FieldName.Equals(StringTable.GetString(PriceFieldId))) {
+            try {
+                // Amount is |price| times |quantity|. For example, a typed price of -4 with
+                // quantity 2 gives amount 8, while the price cell itself keeps -4.
+                price = Math.Abs(Convert.ToDecimal(newValue));
+                quantity = Math.Abs(Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, StringTable.GetString(QuantityFieldId))));
+                view.SetRowCellValue(e.RowHandle, StringTable.GetString(AmountFieldId), price * quantity);
+                if (!state.Equals(StringTable.GetString(NewStateId)))
+                    view.SetRowCellValue(e.RowHandle, StringTable.GetString(StateFieldId), StringTable.GetString(ChangedStateId));
+            } catch (Exception) {
+            }
+        }
+        ShowIdleState();
+    }
+
+    private void UpdatePriceForUnit(GridView view, CellValueChangedEventArgs e) {
+        string code = string.Empty;
+        string fieldName = string.Empty;
+        try {
+            code = Convert.ToString(view.GetRowCellValue(e.RowHandle, StringTable.GetString(CodeFieldId)));
+            // The value is only read; if it does not convert, the catch leaves fieldName empty and
+            // no price is set.
+            Convert.ToDecimal(view.GetRowCellValue(e.RowHandle, StringTable.GetString(QuantityFieldId)));
+            fieldName = view.FocusedColumn.FieldName;
+        } catch (Exception) {
+        }
+
+        if (code.Equals(string.Empty))
+            return;
+
+        // The check is on the focused column, not e.Column, so only a unit change made in the
+        // editor re-prices the row.
+        if (fieldName.Equals(StringTable.GetString(UnitFieldId))) {
+            string unit = e.Value.ToString();
+            decimal price = rateCalculator.GetPrice(code, unit, AppSettings.PriceLevel, decimal.One);
+            view.SetRowCellValue(e.RowHandle, StringTable.GetString(PriceFieldId), price);
+            ShowIdleState();
+        }
+    }
+
+    private void ValidateItemCodeEditor(GridView view, DataTable itemsTable, BaseContainerValidateEditorEventArgs e) {
+        string fieldName = string.Empty;
+        try {
+            fieldName = view.FocusedColumn.FieldName;
+        } catch (Exception) {
+        }
+
+        if (!fieldName.Equals(StringTable.GetString(CodeFieldId)))
+            return;
+
+        string enteredCode = string.Empty;
+        try {
+            enteredCode = e.Value.ToString().Trim();
+        } catch (Exception) {
+        }
+        if (enteredCode.Equals(string.Empty))
+            return;
+
+        string itemCode = string.Empty;
+        string itemName = string.Empty;
+        string description = string.Empty;
+        string unit = string.Empty;
+        string category = string.Empty;
+        string group = string.Empty;
+        decimal price = decimal.Zero;
+
+        // Results 0 and 1 both count as a match; any other value rejects the entry, clears the
+        // cell and keeps focus in the editor.
+        int result = itemResolver.LoadItemByBoolFlags(enteredCode, false, true, ref itemCode, ref itemName, ref description, ref unit, ref price, ref category, ref group);
+        if (result == 0 || result == 1) {
+            changeSet.SetCode(itemCode);
+            changeSet.SetName(itemName);
+            changeSet.SetDescription(description);
+            changeSet.SetUnit(unit);
+            changeSet.SetCategory(category);
+            changeSet.SetPrice(price);
+            changeSet.SetGroup(group);
+            changeSet.SetNote(string.Empty);
+            e.Value = itemCode;
+        } else {
+            SendKeys.Send(StringTable.GetString(RetryKeysId));
+            SendKeys.Send(StringTable.GetString(RetryKeysId));
+            e.ErrorText = UiHelper.LocalizedText02;
+            e.Value = null;
+            e.Valid = false;
+        }
+
+        try {
+            enteredCode = e.Value.ToString().Trim();
+        } catch (Exception) {
+        }
+        if (enteredCode.Equals(string.Empty)) {
+            SendKeys.Send(StringTable.GetString(RetryKeysId));
+            // After a failed lookup e.Value is null, so ToString throws and enteredCode keeps the
+            // typed code; the retry keys are then sent a third time and the method returns.
+            return;
+        }
+        // The duplicate check runs only while a new row is being entered, so re-validating an
+        // existing row's own code is not flagged as a duplicate.
+        if (!isDirty)
+            return;
+
+        // Any existing row in the table with the same code rejects the entry; the count covers the
+        // whole table, not just the rows shown in this view.
+        if (ValueConverter.CountRows(itemsTable, StringTable.GetString(CodeFieldId), enteredCode) > 0) {
+            e.ErrorText = UiHelper.LocalizedText06;
+            e.Valid = false;
+        }
+    }
+
+    private void ValidateCodeAndUnit(GridView view, ValidateRowEventArgs e) {
+        string code = string.Empty;
+        string unit = string.Empty;
+        try {
+            code = view.GetRowCellValue(e.RowHandle, StringTable.GetString(CodeFieldId)).ToString();
+            unit = view.GetRowCellValue(e.RowHandle, StringTable.GetString(UnitFieldId)).ToString();
+        } catch (Exception) {
+            return;
+        }
+
+        // Both checks run, so a row missing code and unit sends the retry keys twice.
+        if (code.Trim().Equals(string.Empty)) {
+            e.Valid = false;
+            SendKeys.Send(StringTable.GetString(RetryKeysId));
+        }
+        if (unit.Trim().Equals(string.Empty)) {
+            e.Valid = false;
+            SendKeys.Send(StringTable.GetString(RetryKeysId));
+        }
+        // Reached even when the row is invalid, so the duplicate check in the editor validation
+        // stops applying to this row.
+        isDirty = false;
+    }
+
+    private void HandleResize(object fsender, EventArgs fe)
+    {
+    }
+
+    #endregion
 }

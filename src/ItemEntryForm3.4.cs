@@ -1546,7 +1546,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         this.detailGridView2.CustomRowCellEdit += new CustomRowCellEditEventHandler(this.ClampNegativeDetailCells);
         this.detailGridView2.PopupMenuShowing += new PopupMenuShowingEventHandler(this.SuppressItemGridPopup);
         this.detailGridView2.SelectionChanged += new SelectionChangedEventHandler(this.HistorySelectionChanged);
-        this.detailGridView2.InitNewRow += new InitNewRowEventHandler(this.HistoryInitNewRow);
+        this.detailGridView2.InitNewRow += new InitNewRowEventHandler(this.HandleNewRowFlag);
         this.detailGridView2.CellValueChanged += new CellValueChangedEventHandler(this.HistoryCellChanged);
         this.detailGridView2.CellValueChanging += new CellValueChangedEventHandler(this.HistoryCellChanging);
         this.detailGridView2.InvalidRowException += new InvalidRowExceptionEventHandler(this.HistoryInvalidRowException);
@@ -1857,7 +1857,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         this.detailGrid2.CustomRowCellEdit += new CustomRowCellEditEventHandler(this.ClampNegativeEntryCells);
         this.detailGrid2.PopupMenuShowing += new PopupMenuShowingEventHandler(this.SuppressPriceGridPopup);
         this.detailGrid2.SelectionChanged += new SelectionChangedEventHandler(this.EntrySelectionChanged);
-        this.detailGrid2.InitNewRow += new InitNewRowEventHandler(this.HandleNewRowInit);
+        this.detailGrid2.InitNewRow += new InitNewRowEventHandler(this.HandleNewRowFlag);
         this.detailGrid2.CellValueChanged += new CellValueChangedEventHandler(this.EntryCellChanged);
         this.detailGrid2.CellValueChanging += new CellValueChangedEventHandler(this.EntryUnitChanged);
         this.detailGrid2.InvalidRowException += new InvalidRowExceptionEventHandler(this.SuppressInvalidRowException);
@@ -2437,7 +2437,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         this.Text = StringTable.ains(1114690404);
         this.FormClosing += new FormClosingEventHandler(this.HandleFormClosing);
         this.Load += new EventHandler(this.InitializeForm);
-        this.Shown += new EventHandler(this.HandleShown);
+        this.Shown += new EventHandler(this.OnFormShown);
         this.KeyDown += new KeyEventHandler(this.HandleKeyDown);
         this.Resize += new EventHandler(this.HandleResize);
         this.pageComboRepo.EndInit();

@@ -16,20 +16,18 @@ public sealed class ItemPicker : ValueDialogBase
     {
         this.SuspendLayout();
         this.Put("SelectedCode", string.Empty);
-        this.Put("SelectedValue", string.Empty);
-        this.Put("apau", string.Empty);
         this.Name = "ItemPicker";
         this.Text = "ItemPicker";
         this.ResumeLayout(false);
     }
 
-    public object GetSelectedCode() { return this.StoredValue("SelectedCode"); }
-    public object GetSelectedValue() { return this.StoredValue("SelectedValue"); }
+    public string GetSelectedCode() { return this.StoredText("SelectedCode"); }
+    public string GetSelectedValue() { return this.GetSelectedCode(); }
     public int Run() { return this.ShowValues(); }
-    public object SelectedCode() { return this.StoredValue("SelectedCode"); }
+    public string SelectedCode() { return this.GetSelectedCode(); }
     public int ShowAndGetResult() { return this.ShowValues(); }
     public int ShowPicker() { return this.ShowValues(); }
     public int ShowSearch() { return this.ShowValues(); }
-    public object apau() { return this.StoredValue("apau"); }
+    public string apau() { return this.GetSelectedCode(); }
     public int awdn() { return this.ShowValues(); }
 }

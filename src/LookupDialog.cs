@@ -16,20 +16,18 @@ public sealed class LookupDialog : ValueDialogBase
     {
         this.SuspendLayout();
         this.Put("SelectedCode", string.Empty);
-        this.Put("SelectedValue", string.Empty);
-        this.Put("hpf", string.Empty);
         this.Name = "LookupDialog";
         this.Text = "LookupDialog";
         this.ResumeLayout(false);
     }
 
-    public object GetSelectedCode() { return this.StoredValue("SelectedCode"); }
-    public object GetSelectedValue() { return this.StoredValue("SelectedValue"); }
+    public string GetSelectedCode() { return this.StoredText("SelectedCode"); }
+    public string GetSelectedValue() { return this.GetSelectedCode(); }
     public int Run() { return this.ShowValues(); }
-    public object SelectedCode() { return this.StoredValue("SelectedCode"); }
+    public string SelectedCode() { return this.GetSelectedCode(); }
     public int ShowAndGetResult() { return this.ShowValues(); }
     public int ShowLookup() { return this.ShowValues(); }
     public int ShowPicker() { return this.ShowValues(); }
     public int aurc() { return this.ShowValues(); }
-    public object hpf() { return this.StoredValue("hpf"); }
+    public string hpf() { return this.GetSelectedCode(); }
 }

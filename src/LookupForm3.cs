@@ -17,6 +17,11 @@ public sealed class LookupForm3 : ValueDialogBase
         this.ResumeLayout(false);
     }
 
+    /// <summary>Opens the window with no value and no branch handed in.</summary>
+    public LookupForm3() : this(string.Empty, string.Empty)
+    {
+    }
+
     public LookupForm3(string value1, object branchCode)
     {
         this.InitializeComponent();

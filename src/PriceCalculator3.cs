@@ -201,7 +201,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int GetPrice(string itemCode, string text2, string unit, int number4, string text5, int number6)
+    public decimal GetPrice(string itemCode, string text2, string unit, decimal quantity, string text5, decimal amount6)
     {
         throw NotInSources();
     }

@@ -1055,7 +1055,7 @@ public sealed class RecordBrowserForm : XtraForm
             NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, tipe, StringTable.ains(1115440909), string.Empty, noTransaksi, NoOpHelper.AuditSource.Desktop, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, pengesah);
             if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Kiosk)
             {
-                sesi.RecordChange(tipeJual, ValueConverter.EditMode.Delete, noTransaksi, string.Empty);
+                sesi.aauc(tipeJual, ValueConverter.EditMode.Delete, noTransaksi, string.Empty);
             }
             ValueConverter.awcd(100);
             return;

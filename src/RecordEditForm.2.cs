@@ -231,7 +231,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             this.historyTable.Columns.Add(StringTable.GetString(1114663655));
             this.historyTable.Columns.Add(StringTable.GetString(1114663786), typeof(decimal));
             this.historyTable.Columns.Add(StringTable.GetString(1114637804), typeof(decimal));
-            this.historyGrid.DataSource = this.historyTable;
+            this.logGrid.DataSource = this.historyTable;
             return;
         }
         if (tableKind.Equals(StringTable.GetString(1114770103)))
@@ -332,7 +332,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                 }
             }
             this.RecalculateTotals();
-            this.historyGrid.DataSource = this.historyTable;
+            this.logGrid.DataSource = this.historyTable;
         }
         else if (tableKind.Equals(StringTable.GetString(1114770103)))
         {
@@ -417,7 +417,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                     // This copies whatever categoryCombo holds after the assignment above.
                     this.codeMirrorEdit.EditValue = this.categoryCombo.EditValue;
                     // The combined condition is true only for the last of the three type values.
-                    if (((this.typeCombo.EditValue.ToString().Equals(StringTable.GetString(1114674242)) || this.typeCombo.EditValue.ToString().Equals(StringTable.GetString(1114674290))) || this.typeCombo.EditValue.ToString().Equals(StringTable.GetString(1114675114))) && this.typeCombo.EditValue.ToString().Equals(StringTable.GetString(1114675114)))
+                    if (((this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString(1114674242)) || this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString(1114674290))) || this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString(1114675114))) && this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString(1114675114)))
                     {
                         this.amountEdit3.EditValue = this.remarksText.EditValue;
                     }
@@ -518,7 +518,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ApplyModeLayout()
     {
-        if (this.typeCombo.EditValue.ToString().Equals(StringTable.GetString(1114680445)))
+        if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString(1114680445)))
         {
             this.generalTab.PageVisible = true;
             this.detailsTab.PageVisible = false;
@@ -570,7 +570,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            if (this.typeCombo.EditValue.ToString().Equals(StringTable.GetString(1114674298)))
+            if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString(1114674298)))
             {
                 this.generalTab.PageVisible = true;
                 this.detailsTab.PageVisible = true;
@@ -611,7 +611,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                if (this.typeCombo.EditValue.ToString().Equals(StringTable.GetString(1114674242)))
+                if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString(1114674242)))
                 {
                     this.generalTab.PageVisible = true;
                     this.detailsTab.PageVisible = false;
@@ -645,7 +645,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                     this.uploadButton.Enabled = false;
                     return;
                 }
-                else if (this.typeCombo.EditValue.ToString().Equals(StringTable.GetString(1114674290)))
+                else if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString(1114674290)))
                 {
                     this.generalTab.PageVisible = true;
                     this.detailsTab.PageVisible = false;
@@ -679,7 +679,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    if (this.typeCombo.EditValue.ToString().Equals(StringTable.GetString(1114675114)))
+                    if (this.modeRadioGroup.EditValue.ToString().Equals(StringTable.GetString(1114675114)))
                     {
                         // This type hides both tabs and the photo panel. It is the only type that
                         // enables the branch editors.

@@ -32,7 +32,7 @@ public sealed partial class RecordEditForm : XtraForm
 
         // EditValue is read without a null check here and in the lookup checks, so each editor is
         // expected to hold a value before saving.
-        string customerType = ((BaseEdit)customerTypeRadio).EditValue.ToString();
+        string customerType = ((BaseEdit)modeRadioGroup).EditValue.ToString();
 
         //Check function access right.
         if (editMode == ValueConverter.EditMode.New)
@@ -51,17 +51,17 @@ public sealed partial class RecordEditForm : XtraForm
         {
             message = StringTable.GetString(1114772810);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            mainTabControl.SelectedTabPage = basicTab;
+            mainTabControl.SelectedTabPage = informationTab;
             ((Control)nameEdit).Focus();
             return;
         }
 
-        if (((Control)emailText).Text.Trim().Equals(string.Empty))
+        if (((Control)registerOfficeEdit).Text.Trim().Equals(string.Empty))
         {
             message = StringTable.GetString(1114772852);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            mainTabControl.SelectedTabPage = basicTab;
-            ((Control)emailText).Focus();
+            mainTabControl.SelectedTabPage = informationTab;
+            ((Control)registerOfficeEdit).Focus();
             return;
         }
 
@@ -69,19 +69,19 @@ public sealed partial class RecordEditForm : XtraForm
         {
             message = StringTable.GetString(1114772766);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            mainTabControl.SelectedTabPage = basicTab;
+            mainTabControl.SelectedTabPage = informationTab;
             ((Control)secondComboEdit).Focus();
             return;
         }
 
         // The lookup checks below stop at the first empty field, switch to the tab holding it and
         // focus it. The currency check focuses its field but does not change the tab.
-        if (((BaseEdit)classLookup).EditValue.Equals(string.Empty))
+        if (((BaseEdit)stationLookup).EditValue.Equals(string.Empty))
         {
             message = StringTable.GetString(1114772798);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = historyTab;
-            ((Control)classLookup).Focus();
+            ((Control)stationLookup).Focus();
             return;
         }
         
@@ -121,12 +121,12 @@ public sealed partial class RecordEditForm : XtraForm
             return;
         }
 
-        if (((BaseEdit)rateLookup).EditValue.ToString().Equals(string.Empty))
+        if (((BaseEdit)modifiedBranchLookup).EditValue.ToString().Equals(string.Empty))
         {
             message = StringTable.GetString(1114772093);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
             mainTabControl.SelectedTabPage = historyTab;
-            ((Control)rateLookup).Focus();
+            ((Control)modifiedBranchLookup).Focus();
             return;
         }
 
@@ -149,7 +149,7 @@ public sealed partial class RecordEditForm : XtraForm
 
         // For this customer type, the remarks field is overwritten with the second balance value
         // before saving. The value shown in remarks is therefore not what the user typed.
-        if ((((BaseEdit)customerTypeRadio).EditValue).ToString().Equals(StringTable.GetString(1114675114)))
+        if ((((BaseEdit)modeRadioGroup).EditValue).ToString().Equals(StringTable.GetString(1114675114)))
         {
             ((BaseEdit)remarksText).EditValue = ((BaseEdit)balanceEdit2).EditValue;
         }
@@ -158,7 +158,7 @@ public sealed partial class RecordEditForm : XtraForm
         {
             message = StringTable.GetString(1114772162);
             MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            mainTabControl.SelectedTabPage = basicTab;
+            mainTabControl.SelectedTabPage = informationTab;
             ((Control)categoryCombo).Focus();
             return;
         }
@@ -179,15 +179,15 @@ public sealed partial class RecordEditForm : XtraForm
             insertWriter = new RecordWriter3();
 
             insertWriter.BeginTable(RecordWriter3.BatchAction.Insert, recordKey);
-            insertWriter.SetField(StringTable.GetString(1114682231), ((BaseEdit)customerTypeRadio).EditValue.ToString());
+            insertWriter.SetField(StringTable.GetString(1114682231), ((BaseEdit)modeRadioGroup).EditValue.ToString());
             insertWriter.SetField(StringTable.GetString(1114663675), ((Control)nameEdit).Text.Trim());
-            insertWriter.SetField(StringTable.GetString(1114645252), ((Control)emailText).Text.Trim());
+            insertWriter.SetField(StringTable.GetString(1114645252), ((Control)registerOfficeEdit).Text.Trim());
             insertWriter.SetField(StringTable.GetString(1114700248), ((Control)secondComboEdit).Text);
-            insertWriter.SetField(StringTable.GetString(1114663552), ((Control)aliasText).Text);
+            insertWriter.SetField(StringTable.GetString(1114663552), ((Control)codeText).Text);
             insertWriter.SetField(StringTable.GetString(1114769756), ((Control)statusCombo).Text);
             insertWriter.SetField(StringTable.GetString(1114681173), ((Control)currencyCombo).Text);
             insertWriter.SetField(StringTable.GetString(1114769553), ((BaseEdit)genderRadio).EditValue.ToString());
-            insertWriter.SetField(StringTable.GetString(1114769538), UiHelper.MapChoiceToCodeAlt(((Control)entryModeCombo).Text));
+            insertWriter.SetField(StringTable.GetString(1114769538), UiHelper.MapChoiceToCodeAlt(((Control)typeCombo).Text));
 
             // Optional text fields that are empty are stored as database null rather than as an
             // empty string.
@@ -230,7 +230,7 @@ public sealed partial class RecordEditForm : XtraForm
             insertWriter.SetField(StringTable.GetString(1114663655), ((BaseEdit)categoryCombo).EditValue);
             insertWriter.SetField(StringTable.GetString(1114772240), ((BaseEdit)amountEdit).EditValue);
             insertWriter.SetField(StringTable.GetString(1114686122), ((Control)notesMemo).Text);
-            insertWriter.SetField(StringTable.GetString(1114824817), ValueConverter.ImageToBytes(logoPicture.Image));
+            insertWriter.SetField(StringTable.GetString(1114824817), ValueConverter.ImageToBytes(photoEdit.Image));
 
             insertWriter.SetField(StringTable.GetString(1114770309), ((BaseEdit)remarksText).EditValue);
             insertWriter.SetField(StringTable.GetString(1114769789), false);
@@ -253,13 +253,13 @@ public sealed partial class RecordEditForm : XtraForm
 
             insertWriter.SetField(StringTable.GetString(1114773196), ((BaseEdit)balanceEdit2).EditValue);
             insertWriter.SetField(StringTable.GetString(1114773209), ((BaseEdit)amountEdit2).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114769701), ((BaseEdit)classLookup).EditValue);
+            insertWriter.SetField(StringTable.GetString(1114769701), ((BaseEdit)stationLookup).EditValue);
             insertWriter.SetField(StringTable.GetString(1114769875), ((BaseEdit)cityLookup).EditValue);
             insertWriter.SetField(StringTable.GetString(1114769912), ((BaseEdit)districtLookup).EditValue);
             insertWriter.SetField(StringTable.GetString(1114769901), ((BaseEdit)areaLookup).EditValue);
             insertWriter.SetField(StringTable.GetString(1114769820), ((BaseEdit)departmentLookUp).EditValue);
             insertWriter.SetField(StringTable.GetString(1114769795), ((BaseEdit)regionLookup).EditValue);
-            insertWriter.SetField(StringTable.GetString(1114773087), ((BaseEdit)rateLookup).EditValue);
+            insertWriter.SetField(StringTable.GetString(1114773087), ((BaseEdit)modifiedBranchLookup).EditValue);
             insertWriter.SetField(StringTable.GetString(1114769834), ((BaseEdit)branchLookup).EditValue);
             
             if (!((BaseEdit)originLookUp).EditValue.ToString().Equals(string.Empty))
@@ -389,15 +389,15 @@ public sealed partial class RecordEditForm : XtraForm
             updateWriter = new RecordWriter3();
             updateWriter.BeginTable(RecordWriter3.BatchAction.Update, recordKey);
 
-            updateWriter.SetField(StringTable.GetString(1114682231), ((BaseEdit)customerTypeRadio).EditValue.ToString());
+            updateWriter.SetField(StringTable.GetString(1114682231), ((BaseEdit)modeRadioGroup).EditValue.ToString());
             updateWriter.SetField(StringTable.GetString(1114663675), ((Control)nameEdit).Text.Trim());
-            updateWriter.SetField(StringTable.GetString(1114645252), ((Control)emailText).Text.Trim());
+            updateWriter.SetField(StringTable.GetString(1114645252), ((Control)registerOfficeEdit).Text.Trim());
             updateWriter.SetField(StringTable.GetString(1114700248), ((Control)secondComboEdit).Text);
             updateWriter.SetField(StringTable.GetString(1114681173), ((Control)currencyCombo).Text);
-            updateWriter.SetField(StringTable.GetString(1114663552), ((Control)aliasText).Text);
+            updateWriter.SetField(StringTable.GetString(1114663552), ((Control)codeText).Text);
             updateWriter.SetField(StringTable.GetString(1114769756), ((Control)statusCombo).Text);
             updateWriter.SetField(StringTable.GetString(1114769553), ((BaseEdit)genderRadio).EditValue.ToString());
-            updateWriter.SetField(StringTable.GetString(1114769538), UiHelper.MapChoiceToCodeAlt(((Control)entryModeCombo).Text));
+            updateWriter.SetField(StringTable.GetString(1114769538), UiHelper.MapChoiceToCodeAlt(((Control)typeCombo).Text));
 
             if(!((Control)categoryCombo2).Text.Trim().Equals(string.Empty))
             {
@@ -438,7 +438,7 @@ public sealed partial class RecordEditForm : XtraForm
             updateWriter.SetField(StringTable.GetString(1114663655), ((BaseEdit)categoryCombo).EditValue);
             updateWriter.SetField(StringTable.GetString(1114772240), ((BaseEdit)amountEdit).EditValue);
             updateWriter.SetField(StringTable.GetString(1114686122), ((Control)notesMemo).Text);
-            updateWriter.SetField(StringTable.GetString(1114824817), ValueConverter.ImageToBytes(logoPicture.Image));
+            updateWriter.SetField(StringTable.GetString(1114824817), ValueConverter.ImageToBytes(photoEdit.Image));
 
             updateWriter.SetField(StringTable.GetString(1114770309), ((BaseEdit)remarksText).EditValue);
             updateWriter.SetField(StringTable.GetString(1114769789), false);
@@ -448,13 +448,13 @@ public sealed partial class RecordEditForm : XtraForm
             updateWriter.SetField(StringTable.GetString(1114773196), ((BaseEdit)balanceEdit2).EditValue);
             updateWriter.SetField(StringTable.GetString(1114773209), ((BaseEdit)amountEdit2).EditValue);
             updateWriter.SetField(StringTable.GetString(1114769751), StringTable.GetString(1114666542));
-            updateWriter.SetField(StringTable.GetString(1114769701), ((BaseEdit)classLookup).EditValue);
+            updateWriter.SetField(StringTable.GetString(1114769701), ((BaseEdit)stationLookup).EditValue);
             updateWriter.SetField(StringTable.GetString(1114769875), ((BaseEdit)cityLookup).EditValue);
             updateWriter.SetField(StringTable.GetString(1114769912), ((BaseEdit)districtLookup).EditValue);
             updateWriter.SetField(StringTable.GetString(1114769901), ((BaseEdit)areaLookup).EditValue);
             updateWriter.SetField(StringTable.GetString(1114769820), ((BaseEdit)departmentLookUp).EditValue);
             updateWriter.SetField(StringTable.GetString(1114769795), ((BaseEdit)regionLookup).EditValue);
-            updateWriter.SetField(StringTable.GetString(1114773087), ((BaseEdit)rateLookup).EditValue);
+            updateWriter.SetField(StringTable.GetString(1114773087), ((BaseEdit)modifiedBranchLookup).EditValue);
             updateWriter.SetField(StringTable.GetString(1114769834), ((BaseEdit)branchLookup).EditValue);
 
             if (!((BaseEdit)originLookUp).EditValue.ToString().Equals(string.Empty))

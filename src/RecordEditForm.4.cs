@@ -219,13 +219,13 @@ public sealed partial class RecordEditForm : XtraForm {
 		this.imageDialog.Filter = StringTable.ains(1114775423);
 		this.imageDialog.ShowDialog();
 		if (!this.imageDialog.FileName.Trim().Equals(string.Empty)) {
-			this.pictureEdit.Image = Image.FromFile(this.imageDialog.FileName);
+			this.photoEdit.Image = Image.FromFile(this.imageDialog.FileName);
 		}
 		this.RefreshModeState();
 	}
 
 	private void HandleClearImageClick(object sender, EventArgs e) {
-		this.pictureEdit.Image = null;
+		this.photoEdit.Image = null;
 		this.RefreshModeState();
 	}
 
@@ -523,7 +523,7 @@ public sealed partial class RecordEditForm : XtraForm {
 	}
 
 	private void UpdateFifthCaption(object sender, EventArgs e) {
-		this.departmentLabel.Text = this.editChecker.FindIitValue(this.departmentLookUp.EditValue.ToString());
+		this.addedUserLabel.Text = this.editChecker.FindIitValue(this.departmentLookUp.EditValue.ToString());
 		this.RefreshModeState();
 	}
 

@@ -57,7 +57,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     private void DisableKeyPreviewAndLoadFirstCombo(object sender, System.EventArgs e)
     {
         KeyPreview = false;
-        comboLoader.FillRepositoryFromList(ajge);
+        comboLoader.FillRepositoryFromList(dayRepositoryCombo);
     }
 
     private void EnableKeyPreviewAfterFirstCombo(object sender, System.EventArgs e)
@@ -507,29 +507,29 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ResetLookupEdits(object sender, System.EventArgs e)
     {
-        string firstValue = ajem.EditValue.ToString();
+        string firstValue = stationLookup.EditValue.ToString();
         string cityValue = cityLookup.EditValue.ToString();
         string districtValue = districtLookup.EditValue.ToString();
         string areaValue = areaLookup.EditValue.ToString();
         string departmentValue = departmentLookUp.EditValue.ToString();
         string regionValue = regionLookup.EditValue.ToString();
-        string secondValue = ajin.EditValue.ToString();
+        string secondValue = modifiedBranchLookup.EditValue.ToString();
         string branchValue = branchLookup.EditValue.ToString();
-        editChecker.ajzj(ajem, StringTable.ains(1114675114), true);
+        editChecker.ajzj(stationLookup, StringTable.ains(1114675114), true);
         editChecker.ajzj(cityLookup, StringTable.ains(1114674290), true);
         editChecker.ajzj(districtLookup, StringTable.ains(1114680445), true);
         editChecker.ajzj(areaLookup, StringTable.ains(1114674290), true);
         editChecker.ajzj(departmentLookUp, string.Empty, true);
         editChecker.ajzj(regionLookup, string.Empty, true);
-        editChecker.ajzj(ajin, string.Empty, true);
+        editChecker.ajzj(modifiedBranchLookup, string.Empty, true);
         editChecker.ajzj(branchLookup, string.Empty, true);
-        ajem.EditValue = firstValue;
+        stationLookup.EditValue = firstValue;
         cityLookup.EditValue = cityValue;
         districtLookup.EditValue = districtValue;
         areaLookup.EditValue = areaValue;
         departmentLookUp.EditValue = departmentValue;
         regionLookup.EditValue = regionValue;
-        ajin.EditValue = secondValue;
+        modifiedBranchLookup.EditValue = secondValue;
         branchLookup.EditValue = branchValue;
     }
 
@@ -550,7 +550,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.ains(1114663655)))
         {
-            comboLoader.FillRepositoryFromList(ajge);
+            comboLoader.FillRepositoryFromList(dayRepositoryCombo);
         }
     }
 
@@ -993,7 +993,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Same rule as ValidateFirstGridRow, applied to the ajfe view.
+    /// Same rule as ValidateFirstGridRow, applied to the linkGridView view.
     /// </summary>
     private void ValidateSecondGridRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
     {
@@ -1001,8 +1001,8 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         string unit = string.Empty;
         try
         {
-            code = ajfe.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)).ToString();
-            unit = ajfe.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
+            code = linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)).ToString();
+            unit = linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
         }
         catch (System.Exception)
         {

@@ -32,13 +32,13 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
     try
     {
-      lFieldName = ajfe.FocusedColumn.FieldName;
+      lFieldName = linkGridView.FocusedColumn.FieldName;
       // The field name is read first, so it survives when a later read throws, for example when no
       // row is selected and GetSelectedRows()[0] fails. In that case lRow stays -1.
-      lRow = ajfe.GetSelectedRows()[0];
-      ajfe.GetRowCellValue(lRow, StringTable.ains(1114638846)).ToString();
-      ajfe.GetRowCellValue(lRow, StringTable.ains(1114773296)).ToString();
-      ajfe.GetRowCellValue(lRow, StringTable.ains(1114679833)).ToString();
+      lRow = linkGridView.GetSelectedRows()[0];
+      linkGridView.GetRowCellValue(lRow, StringTable.ains(1114638846)).ToString();
+      linkGridView.GetRowCellValue(lRow, StringTable.ains(1114773296)).ToString();
+      linkGridView.GetRowCellValue(lRow, StringTable.ains(1114679833)).ToString();
     }
     catch (Exception)
     {
@@ -151,7 +151,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
     try
     {
-      lIxno = ajfe.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)).ToString();
+      lIxno = linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)).ToString();
     }
     catch (Exception)
     {
@@ -170,11 +170,11 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
       try
       {
-        lQty = Convert.ToDecimal(ajfe.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+        lQty = Convert.ToDecimal(linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
 
         // A row handle value of zero or less marks a line not yet stored. Only such lines get
         // their status, if blank, and their description set here.
-        lRowHandle = Convert.ToInt32(ajfe.GetRowCellValue(e.RowHandle, StringTable.ains(1114698683)));
+        lRowHandle = Convert.ToInt32(linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698683)));
       }
       catch (Exception)
       {
@@ -191,21 +191,21 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         // [ iXno ]
         if (lIxno.Equals(string.Empty))
         {
-          ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));   // 異動狀態
+          linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));   // 異動狀態
         }
 
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114679833), lIdsc);                    // [ iIdsc ]
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), lCdg);        // [ iCdg ]
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), lCurrency);   // [ iCrcyno ]
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), lQty);        // [ iCntu ]
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), lRate);       // [ iCp ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114679833), lIdsc);                    // [ iIdsc ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), lCdg);        // [ iCdg ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), lCurrency);   // [ iCrcyno ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), lQty);        // [ iCntu ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), lRate);       // [ iCp ]
       }
       else
       {
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), lCdg);        // [ iCdg ]
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), lCurrency);   // [ iCrcyno ]
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), lQty);        // [ iCntu ]
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), lRate);       // [ iCp ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114645252), lCdg);        // [ iCdg ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663655), lCurrency);   // [ iCrcyno ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114698715), lQty);        // [ iCntu ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), lRate);       // [ iCp ]
       }
 
       // The linked-status editor is refilled for the new item code after the cells are written.
@@ -216,8 +216,8 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     {
       try
       {
-        lItemCode = ajfe.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)).ToString();
-        lCurrency = ajfe.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
+        lItemCode = linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)).ToString();
+        lCurrency = linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663655)).ToString();
 
         // The absolute value keeps the amount positive even if a negative quantity was typed. For
         // example, a quantity of -3 at 12.5 gives 37.5.
@@ -227,14 +227,14 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
         lAmount = lRate * lQty;
 
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), lRate);      // [ iCp ]
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lAmount);    // [ iAmount ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), lRate);      // [ iCp ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lAmount);    // [ iAmount ]
 
         // A row already carrying the new-row status keeps it. Any other row is marked with the
         // changed status, so new rows are not downgraded.
         if (!lIxno.Equals(StringTable.ains(1114642196)))
         {
-          ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+          linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
         }
       }
       catch (Exception)
@@ -248,15 +248,15 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         // The amount uses both values as absolute values, for example 4 × 2.5 = 10. The price cell
         // itself is not rewritten here.
         lRate = Math.Abs(Convert.ToDecimal(lValue));
-        lQty = Math.Abs(Convert.ToDecimal(ajfe.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
+        lQty = Math.Abs(Convert.ToDecimal(linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
 
         lAmount = lRate * lQty;
 
-        ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lAmount);    // [ iAmount ]
+        linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lAmount);    // [ iAmount ]
 
         if (!lIxno.Equals(StringTable.ains(1114642196)))
         {
-          ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+          linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
         }
       }
       catch (Exception)
@@ -281,11 +281,11 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 
     try
     {
-      lItemCode = Convert.ToString(ajfe.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
+      lItemCode = Convert.ToString(linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114773296)));
 
-      Convert.ToDecimal(ajfe.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+      Convert.ToDecimal(linkGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
 
-      lFieldName = ajfe.FocusedColumn.FieldName;
+      lFieldName = linkGridView.FocusedColumn.FieldName;
     }
     catch (Exception)
     {
@@ -307,7 +307,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
       decimal lKxr = changeTracker.urf(lItemCode, lCurrency, AppSettings.aogz, 1);
 
       // [ 匯率 ]
-      ajfe.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), lKxr);
+      linkGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), lKxr);
       RecalculateTotals();
     }
   }
@@ -319,8 +319,8 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     int lRow = -1;
     try
     {
-      lRow = ajfe.GetSelectedRows()[0];
-      lItemCode = ajfe.GetRowCellValue(lRow, StringTable.ains(1114773296)).ToString();
+      lRow = linkGridView.GetSelectedRows()[0];
+      lItemCode = linkGridView.GetRowCellValue(lRow, StringTable.ains(1114773296)).ToString();
     }
     catch (Exception)
     {
@@ -392,8 +392,8 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     try
     {
       // This is the same guard as DeleteStockRow, but on the detail grid.
-      lRow = ajfe.GetSelectedRows()[0];
-      ajfe.GetRowCellValue(lRow, StringTable.ains(1114679833)).ToString();
+      lRow = linkGridView.GetSelectedRows()[0];
+      linkGridView.GetRowCellValue(lRow, StringTable.ains(1114679833)).ToString();
     }
     catch (Exception)
     {
@@ -406,7 +406,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
       AppInfo.ahln, MessageBoxButtons.YesNo,
       MessageBoxIcon.Question) == DialogResult.Yes)
     {
-      ajfe.DeleteRow(lRow);
+      linkGridView.DeleteRow(lRow);
     }
 
     RecalculateTotals();
@@ -448,7 +448,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
       string lMessage = string.Empty;
       // The picture is resized with a size argument of 300. The message returned by the resizer is
       // not used.
-      ajgr.Image = (Image)lResizer.ResizeFile(imageDialog.FileName, 300, out lMessage);
+      photoEdit.Image = (Image)lResizer.ResizeFile(imageDialog.FileName, 300, out lMessage);
     }
 
     RefreshModeState();
@@ -564,7 +564,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
   /// <param name="e">觸發事件</param>
   void UpdateGroupLabel(object sender, System.EventArgs e)
   {
-    groupLabel.Text = editChecker.FindIitValue(ajin.EditValue.ToString());
+    groupLabel.Text = editChecker.FindIitValue(modifiedBranchLookup.EditValue.ToString());
 
     RefreshModeState();
   }
@@ -713,7 +713,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
       if (lValue < 0)
       {
         lValue = Math.Abs(lValue);
-        ajfe.SetRowCellValue(lRowHandle, lFieldName, lValue);
+        linkGridView.SetRowCellValue(lRowHandle, lFieldName, lValue);
       }
     }
   }

@@ -2662,17 +2662,11 @@ public sealed partial class RecordEditForm : XtraForm
     private LabelControl typeCaptionLabel;
     private ComboBoxEdit typeCombo;
     private GridColumn unitColumn;
-    private DevExpress.XtraEditors.TextEdit ajem;
-    private DevExpress.XtraGrid.Views.Grid.GridView ajfe;
-    private DevExpress.XtraEditors.TextEdit ajin;
     private DevExpress.XtraEditors.TextEdit ajit;
     private DevExpress.XtraEditors.TextEdit branchCodeEdit;
     private DevExpress.XtraEditors.TextEdit codeEdit;
-    private DevExpress.XtraGrid.GridControl historyGrid;
-    private DevExpress.XtraEditors.PictureEdit logoPicture;
     private DevExpress.XtraEditors.TextEdit originalKeyEdit;
     private DevExpress.XtraEditors.LookUpEdit outcomeDepartmentLookup;
-    private DevExpress.XtraEditors.TextEdit pictureEdit;
     private DevExpress.XtraEditors.TextEdit priceEdit;
     private DevExpress.XtraEditors.TextEdit priceModeEdit;
     private DevExpress.XtraEditors.LookUpEdit zoneLookup;

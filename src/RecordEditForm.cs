@@ -46,13 +46,10 @@ public sealed partial class RecordEditForm : XtraForm {
 
     private System.ComponentModel.IContainer components = null;
     private DevExpress.XtraEditors.PanelControl topPanel;
-    private DevExpress.XtraEditors.RadioGroup typeRadio;
     private System.Windows.Forms.Panel contentPanel;
     private DevExpress.XtraEditors.SimpleButton deleteButton;
-    private DevExpress.XtraEditors.SimpleButton saveButton;
     private DevExpress.XtraEditors.SimpleButton closeButton;
     private System.Windows.Forms.OpenFileDialog imageDialog;
-    private DevExpress.XtraTab.XtraTabControl mainTabs;
     private DevExpress.XtraTab.XtraTabPage generalTab;
     private DevExpress.XtraGrid.GridControl itemsGrid;
     private DevExpress.XtraGrid.Views.Grid.GridView itemsGridView;
@@ -61,7 +58,6 @@ public sealed partial class RecordEditForm : XtraForm {
     private DevExpress.XtraGrid.Columns.GridColumn codeColumn;
     private DevExpress.XtraGrid.Columns.GridColumn quantityColumn;
     private DevExpress.XtraGrid.Columns.GridColumn priceColumn;
-    private DevExpress.XtraGrid.Columns.GridColumn amountColumn;
     private DevExpress.XtraGrid.Columns.GridColumn noteColumn;
     private DevExpress.XtraEditors.PanelControl footerPanel;
     private DevExpress.XtraEditors.SimpleButton exportButton;
@@ -72,7 +68,6 @@ public sealed partial class RecordEditForm : XtraForm {
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit codeEditor;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit priceEditor;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit quantityEditor;
-    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit amountEditor;
     private DevExpress.XtraEditors.SimpleButton removeButton;
     private DevExpress.XtraTab.XtraTabPage detailsTab;
     private DevExpress.XtraGrid.GridControl detailsGrid;
@@ -96,7 +91,6 @@ public sealed partial class RecordEditForm : XtraForm {
     private System.Windows.Forms.Label typeLabel;
     private System.Windows.Forms.Label sourceLabel;
     private DevExpress.XtraEditors.LabelControl summaryLabel;
-    private DevExpress.XtraTab.XtraTabPage infoTab;
     private System.Windows.Forms.Panel infoPanel;
     private System.Windows.Forms.Panel infoInnerPanel;
     private DevExpress.XtraEditors.LabelControl infoLabel;
@@ -106,12 +100,9 @@ public sealed partial class RecordEditForm : XtraForm {
     private DevExpress.XtraGrid.Columns.GridColumn noticeTextColumn;
     private DevExpress.XtraEditors.TextEdit balanceEdit;
     private DevExpress.XtraEditors.LabelControl balanceLabel;
-    private DevExpress.XtraEditors.LookUpEdit groupLookup;
     private System.Windows.Forms.Label groupLookupLabel;
     private DevExpress.XtraEditors.LookUpEdit departmentLookUp;
-    private System.Windows.Forms.Label departmentLabel;
     private System.Windows.Forms.Panel accountPanel;
-    private DevExpress.XtraEditors.TextEdit accountBalanceEdit;
     private DevExpress.XtraEditors.LabelControl accountLabel;
     private DevExpress.XtraGrid.GridControl logGrid;
     private DevExpress.XtraGrid.Views.Grid.GridView logGridView;
@@ -176,7 +167,6 @@ public sealed partial class RecordEditForm : XtraForm {
     private DevExpress.XtraEditors.RadioGroup genderRadio;
     private DevExpress.XtraEditors.TextEdit codeMirrorEdit;
     private DevExpress.XtraEditors.LabelControl phoneLabel;
-    private DevExpress.XtraEditors.TextEdit descriptionEdit;
     private DevExpress.XtraEditors.TextEdit amountEdit;
     private DevExpress.XtraEditors.LabelControl discountLabel;
     private DevExpress.XtraEditors.CheckEdit activeCheck;
@@ -202,7 +192,6 @@ public sealed partial class RecordEditForm : XtraForm {
     private DevExpress.XtraEditors.XtraScrollableControl lowerScroller;
     private DevExpress.XtraEditors.TextEdit amountEdit3;
     private DevExpress.XtraEditors.LabelControl amountLabel3;
-    private DevExpress.XtraEditors.ComboBoxEdit choiceCombo;
     private DevExpress.XtraEditors.TextEdit aliasEdit;
     private DevExpress.XtraEditors.TextEdit secondAliasEdit;
     private System.Windows.Forms.Label categoryLabel2;
@@ -211,7 +200,6 @@ public sealed partial class RecordEditForm : XtraForm {
     private System.Windows.Forms.Label codeLabel;
     private System.Windows.Forms.Label groupLabel;
     private DevExpress.XtraEditors.LookUpEdit regionLookup;
-    private DevExpress.XtraEditors.LookUpEdit supplierLookup;
     private System.Windows.Forms.Label warehouseLabel;
     private System.Windows.Forms.Label shipperLabel;
     private DevExpress.XtraEditors.LabelControl commentLabel;
@@ -367,15 +355,15 @@ public sealed partial class RecordEditForm : XtraForm {
         currentCode = string.Empty;
 
         // Selects the info tab so each reset starts on the same page whatever tab was open before.
-        mainTabs.SelectedTabPage = infoTab;
+        mainTabControl.SelectedTabPage = informationTab;
         // Re-enables the type choice that LoadRecord disables once a record is loaded, so a new
         // record can pick its type again.
-        typeRadio.Enabled = true;
-        typeRadio.EditValue = StringTable.GetString(1114680445);
+        modeRadioGroup.Enabled = true;
+        modeRadioGroup.EditValue = StringTable.GetString(1114680445);
         genderRadio.EditValue = StringTable.GetString(1114675194);
 
         nameEdit.Text = string.Empty;
-        descriptionEdit.Text = string.Empty;
+        registerOfficeEdit.Text = string.Empty;
         secondComboEdit.Text = string.Empty;
         currencyCombo.Text = string.Empty;
         notesMemo.Text = string.Empty;
@@ -392,7 +380,7 @@ public sealed partial class RecordEditForm : XtraForm {
         orderCountEdit.EditValue = 0;
         minimumEdit.EditValue = 0m;
         amountEdit.EditValue = 0m;
-        accountBalanceEdit.EditValue = 0m;
+        debtEdit.EditValue = 0m;
         totalEdit.EditValue = 0m;
         emailEdit.Text = string.Empty;
         secondAliasEdit.Text = string.Empty;
@@ -403,7 +391,7 @@ public sealed partial class RecordEditForm : XtraForm {
         lockedCheck.Checked = false;
         archivedCheck.Checked = false;
 
-        UiHelper.FillModeChoices(choiceCombo);
+        UiHelper.FillModeChoices(typeCombo);
 
         // The result table and the three grid tables are rebuilt here before InitializeTables and
         // ApplyModeLayout run, so those two always work on fresh, empty tables.
@@ -436,23 +424,23 @@ public sealed partial class RecordEditForm : XtraForm {
 
         // Lookups are bound with their filters first and then given stored default values. Four of
         // them bind with an empty filter.
-        editChecker.PopulateLookUp(groupLookup, StringTable.GetString(1114675114), true);
+        editChecker.PopulateLookUp(stationLookup, StringTable.GetString(1114675114), true);
         editChecker.PopulateLookUp(cityLookup, StringTable.GetString(1114674290), true);
         editChecker.PopulateLookUp(districtLookup, StringTable.GetString(1114680445), true);
         editChecker.PopulateLookUp(areaLookup, StringTable.GetString(1114674290), true);
         editChecker.PopulateLookUp(departmentLookUp, string.Empty, true);
         editChecker.PopulateLookUp(regionLookup, string.Empty, true);
-        editChecker.PopulateLookUp(supplierLookup, string.Empty, true);
+        editChecker.PopulateLookUp(modifiedBranchLookup, string.Empty, true);
         editChecker.PopulateLookUp(branchLookup, string.Empty, true);
         comboLoader.FillRepositoryFromList(unitRepositoryCombo);
 
-        groupLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688159));
+        stationLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688159));
         cityLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688130));
         districtLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688346));
         areaLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688182));
         departmentLookUp.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688334));
         regionLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688362));
-        supplierLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688276));
+        modifiedBranchLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688276));
         branchLookup.EditValue = editChecker.FindIisValue(StringTable.GetString(1114688304));
         // Currency is fixed to the configured default and disabled, so a new record cannot pick
         // another currency here. LoadRecord can still set its text from a stored record.
@@ -471,7 +459,7 @@ public sealed partial class RecordEditForm : XtraForm {
         ValueConverter.ApplyPriceFormat(codeEditor);
         ValueConverter.ApplyPriceFormat(priceEditor);
         ValueConverter.ApplyPriceFormat(quantityEditor);
-        ValueConverter.ApplyPriceFormat(amountEditor);
+        ValueConverter.ApplyPriceFormat(totalEditor);
         ValueConverter.ApplyNumberFormat(widthEditor);
         ValueConverter.ApplyPriceFormat(heightEditor);
         ValueConverter.ApplyNumberFormat(volumeEditor);
@@ -484,7 +472,7 @@ public sealed partial class RecordEditForm : XtraForm {
         ValueConverter.ApplyNumberFormat(linkNoteEditor);
         ValueConverter.ApplyNumberFormat(quantityColumn);
         ValueConverter.ApplyNumberFormat(priceColumn);
-        ValueConverter.ApplyNumberFormat(amountColumn);
+        ValueConverter.ApplyNumberFormat(secondDebtColumn);
         ValueConverter.ApplyNumberFormat(noteColumn);
         ValueConverter.ApplyPriceFormat(noticeTitleColumn);
         ValueConverter.ApplyPriceFormat(noticeTextColumn);
@@ -502,7 +490,7 @@ public sealed partial class RecordEditForm : XtraForm {
         ValueConverter.ApplyTheme(topPanel);
         ValueConverter.ApplyTheme(closeButton);
         ValueConverter.ApplyTheme(deleteButton);
-        ValueConverter.ApplyTheme(saveButton);
+        ValueConverter.ApplyTheme(ignoreWarningsButton);
 
         // Buttons are refreshed after the inputs are cleared, so their state reflects the empty
         // form and the current edit mode.
@@ -517,7 +505,7 @@ public sealed partial class RecordEditForm : XtraForm {
             notifyCheck.Visible = false;
         }
 
-        UiHelper.FillRadioGroupHeight(typeRadio);
+        UiHelper.FillRadioGroupHeight(modeRadioGroup);
 
         // No refresh is pending right after a full reset.
         refreshPending = false;
@@ -534,7 +522,7 @@ public sealed partial class RecordEditForm : XtraForm {
             notifyCheck.Visible = true;
             detailSplitter.Visible = true;
             mainSplitter.PanelVisibility = SplitPanelVisibility.Both;
-            supplierLookup.Visible = true;
+            modifiedBranchLookup.Visible = true;
             branchLookup.Visible = true;
             supplierLabel.Visible = true;
             shipperLabel.Visible = true;
@@ -544,7 +532,7 @@ public sealed partial class RecordEditForm : XtraForm {
             notifyCheck.Visible = false;
             detailSplitter.Visible = false;
             mainSplitter.PanelVisibility = SplitPanelVisibility.Panel1;
-            supplierLookup.Visible = false;
+            modifiedBranchLookup.Visible = false;
             branchLookup.Visible = false;
             supplierLabel.Visible = false;
             shipperLabel.Visible = false;
@@ -553,7 +541,7 @@ public sealed partial class RecordEditForm : XtraForm {
         } else if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.FTK_SERVICE) {
             notifyCheck.Visible = false;
             detailSplitter.Visible = false;
-            supplierLookup.Visible = false;
+            modifiedBranchLookup.Visible = false;
             branchLookup.Visible = false;
             regionLookup.Visible = false;
             warehouseLabel.Visible = false;
@@ -566,7 +554,7 @@ public sealed partial class RecordEditForm : XtraForm {
         } else if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.FTK_CARD) {
             notifyCheck.Visible = false;
             detailSplitter.Visible = false;
-            supplierLookup.Visible = false;
+            modifiedBranchLookup.Visible = false;
             branchLookup.Visible = false;
             supplierLabel.Visible = false;
             shipperLabel.Visible = false;
@@ -576,7 +564,7 @@ public sealed partial class RecordEditForm : XtraForm {
         } else if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.FTK_CE) {
             notifyCheck.Visible = false;
             detailSplitter.Visible = false;
-            supplierLookup.Visible = false;
+            modifiedBranchLookup.Visible = false;
             branchLookup.Visible = false;
             supplierLabel.Visible = false;
             shipperLabel.Visible = false;
@@ -612,13 +600,13 @@ public sealed partial class RecordEditForm : XtraForm {
 
         if (result.Rows.Count > 0) {
             nameEdit.Text = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114663675)]);
-            descriptionEdit.Text = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114645252)]);
+            registerOfficeEdit.Text = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114645252)]);
             secondComboEdit.Text = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114700248)]);
-            typeRadio.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114682231)]);
+            modeRadioGroup.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114682231)]);
             currencyCombo.Text = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114681173)]);
             genderRadio.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769553)]);
             categoryCombo2.Text = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114663572)]);
-            choiceCombo.Text = UiHelper.MapCodeToChoice(ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769538)]));
+            typeCombo.Text = UiHelper.MapCodeToChoice(ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769538)]));
 
             // The active, notify and approved flags are true only when the stored text exactly
             // equals one fixed string; any other text, including empty text, gives false. isActive
@@ -651,14 +639,14 @@ public sealed partial class RecordEditForm : XtraForm {
             // Copies balanceEdit2 at this point in the load, which is still the value ResetForm
             // set, because balanceEdit2 is filled later on.
             balanceEdit.EditValue = balanceEdit2.EditValue;
-            groupLookup.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769701)]);
+            stationLookup.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769701)]);
             cityLookup.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769875)]);
             districtLookup.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769912)]);
             areaLookup.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769901)]);
             departmentLookUp.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769820)]);
             regionLookup.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769795)]);
             branchLookup.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114769834)]);
-            supplierLookup.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114773087)]);
+            modifiedBranchLookup.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114773087)]);
             amountEdit.EditValue = ValueConverter.ToDecimal(result.Rows[0][StringTable.GetString(1114773063)]);
             originLookUp.EditValue = ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114773109)]);
             formulaCombo.Text = UiHelper.MapStatusLabel(ValueConverter.ToText(result.Rows[0][StringTable.GetString(1114773093)]));
@@ -686,11 +674,11 @@ public sealed partial class RecordEditForm : XtraForm {
             // so whatever those loads write into these editors is replaced by the stored values.
             amountEdit2.EditValue = ValueConverter.ToDecimal(result.Rows[0][StringTable.GetString(1114773209)]);
             balanceEdit2.EditValue = ValueConverter.ToDecimal(result.Rows[0][StringTable.GetString(1114773196)]);
-            accountBalanceEdit.EditValue = ValueConverter.ToDecimal(result.Rows[0][StringTable.GetString(1114773196)]);
+            debtEdit.EditValue = ValueConverter.ToDecimal(result.Rows[0][StringTable.GetString(1114773196)]);
 
             // Once a record is loaded its type can no longer be changed. ResetForm enables the
             // choice again.
-            typeRadio.Enabled = false;
+            modeRadioGroup.Enabled = false;
         }
 
         editMode = ValueConverter.EditMode.FormState_KEY;
@@ -700,11 +688,4 @@ public sealed partial class RecordEditForm : XtraForm {
         // inputs.
         result = null;
     }
-    private string aliasText;
-    private DevExpress.XtraTab.XtraTabPage basicTab;
-    private string classLookup;
-    private string customerTypeRadio;
-    private string emailText;
-    private string entryModeCombo;
-    private string rateLookup;
 }

@@ -129,11 +129,11 @@ public sealed partial class RecordEditForm3 : XtraForm
             myEItem.ojd(StringTable.ains(1114698528), quantityEdit.EditValue);
             myEItem.ojd(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
             myEItem.ojd(StringTable.ains(1115372513), totalCost);
-            myEItem.ojd(StringTable.ains(1115469358), ared);
+            myEItem.ojd(StringTable.ains(1115469358), secondAmount);
             myEItem.ojd(StringTable.ains(1114645807), arho.EditValue);
             myEItem.ojd(StringTable.ains(1115372470), arho.EditValue);
             myEItem.ojd(StringTable.ains(1114698696), settingsEdit.EditValue);
-            myEItem.ojd(StringTable.ains(1115417890), aree);
+            myEItem.ojd(StringTable.ains(1115417890), pendingCode);
             myEItem.ojd(StringTable.ains(1115386729), reserveAmount1);
             myEItem.ojd(StringTable.ains(1115386727), reserveAmount2);
             myEItem.ojd(StringTable.ains(1115386645), reserveAmount3);
@@ -272,11 +272,11 @@ public sealed partial class RecordEditForm3 : XtraForm
             myEItem.ojd(StringTable.ains(1114698528), quantityEdit.EditValue);
             myEItem.ojd(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
             myEItem.ojd(StringTable.ains(1115372513), totalCost);
-            myEItem.ojd(StringTable.ains(1115469358), ared);
+            myEItem.ojd(StringTable.ains(1115469358), secondAmount);
             myEItem.ojd(StringTable.ains(1114645807), arho.EditValue);
             myEItem.ojd(StringTable.ains(1114698111), settingsEdit.EditValue);
             myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);
-            myEItem.ojd(StringTable.ains(1115417890), aree);
+            myEItem.ojd(StringTable.ains(1115417890), pendingCode);
             myEItem.ojd(StringTable.ains(1115372470), arho.EditValue);
             myEItem.ojd(StringTable.ains(1115386729), reserveAmount1);
             myEItem.ojd(StringTable.ains(1115386727), reserveAmount2);

@@ -31,9 +31,9 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
             if (ValueConverter.ToNullable(header.Rows[0]["NoInvRef"]).HasValue) {
                 string reference = ValueConverter.ToValue(header.Rows[0]["NoInvRef"]).ToString();
                 // A reference number is stored lower-case; without one, NoSale is used instead.
-                this.aree = reference.ToLower();
+                this.pendingCode = reference.ToLower();
             } else {
-                this.aree = ValueConverter.ToText(header.Rows[0]["NoSale"]);
+                this.pendingCode = ValueConverter.ToText(header.Rows[0]["NoSale"]);
             }
             this.actionCombo.EditValue = ValueConverter.ToText(header.Rows[0]["IsTax"]);
             this.journalValue1 = ValueConverter.ToText(header.Rows[0]["KdSales"]);
@@ -567,6 +567,6 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
         this.itemColumn.OptionsColumn.AllowEdit = false;
 
         this.itemLookup.LoadPictureAndCaption(itemCode, this.photoEdit, this.statusLabel);
-        this.appDataService.FillRepositoryByQuery(this.batchColumn, itemCode);
+        this.appDataService.FillRepositoryByQuery(this.typeRepository, itemCode);
     }
 }

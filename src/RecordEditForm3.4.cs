@@ -146,7 +146,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             }
             // The repository for this column is reloaded for the chosen item code on both the
             // new-row and existing-row paths.
-            appDataService.FillRepositoryByQuery(batchColumn, itemCode);
+            appDataService.FillRepositoryByQuery(typeRepository, itemCode);
         }
         else if (e.Column.FieldName.Equals(StringTable.ains(1114698715)))
         {
@@ -406,7 +406,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm
             itemLookup.SetSearchKey(roleCombo.EditValue.ToString());
             if (contextCode.Equals(StringTable.ains(1114679420)))
             {
-                result = itemLookup.arqj(input, photoEdit, statusLabel, ref itemCode, ref alias, ref itemName, ref unit, ref price, ref quantityType, ref trackingMode, ref itemType, ValueConverter.SearchScope.Item, ref subCategory, ref category, ref taxRate);
+                result = itemLookup.LoadItemWithKindValue(input, photoEdit, statusLabel, ref itemCode, ref alias, ref itemName, ref unit, ref price, ref quantityType, ref trackingMode, ref itemType, ValueConverter.SearchScope.Item, ref subCategory, ref category, ref taxRate);
             }
             else if (contextCode.Equals(DocumentTypes.afzq) || contextCode.Equals(DocumentTypes.afzr))
             {

@@ -63,7 +63,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 		if (dialog.aurc() == 1) {
 			this.appDataService.SetupLookUpFiltered(this.accountEdit, StringTable.ains(1114699693));
 			this.accountEdit.EditValue = dialog.hpf();
-			this.typeCombo.EditValue = this.appDataService.GetFirstDisplayName(dialog.hpf());
+			this.typeCombo.EditValue = this.appDataService.GetFirstDisplayName(System.Convert.ToString(dialog.hpf()));
 			this.RevertToEditMode();
 		} else {
 			this.accountEdit.EditValue = string.Empty;
@@ -224,10 +224,10 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
 	private void EditReference(object sender, EventArgs e) {
 		ChoiceDialog dialog = new ChoiceDialog(false);
-		dialog.SetSelectedValue(this.aree);
+		dialog.SetSelectedValue(this.pendingCode);
 		dialog.SetNote(this.journalValue3);
 		if (dialog.ShowAndGetResult() == 1) {
-			this.aree = dialog.GetSelectedValue();
+			this.pendingCode = dialog.GetSelectedValue();
 			this.RecalculateTotals();
 			this.RevertToEditMode();
 		}

@@ -13,19 +13,19 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.components = new System.ComponentModel.Container();
         System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RecordEditForm3));
         this.accountEdit = new DevExpress.XtraEditors.LookUpEdit();
-        this.noteInfoEdit = new DevExpress.XtraEditors.TextEdit();
+        this.settingsEdit = new DevExpress.XtraEditors.TextEdit();
         this.quantityEdit = new DevExpress.XtraEditors.TextEdit();
         this.photoEdit = new DevExpress.XtraEditors.PictureEdit();
-        this.removeRowButton = new DevExpress.XtraEditors.SimpleButton();
+        this.searchButton = new DevExpress.XtraEditors.SimpleButton();
         this.memoEdit = new DevExpress.XtraEditors.MemoEdit();
         this.addButton = new DevExpress.XtraEditors.SimpleButton();
-        this.quantityInfoEdit = new DevExpress.XtraEditors.TextEdit();
-        this.priceInfoEdit = new DevExpress.XtraEditors.TextEdit();
-        this.catalogCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+        this.operatorEdit = new DevExpress.XtraEditors.TextEdit();
+        this.referenceEdit = new DevExpress.XtraEditors.TextEdit();
+        this.typeCombo = new DevExpress.XtraEditors.ComboBoxEdit();
         this.dateEdit = new DevExpress.XtraEditors.DateEdit();
-        this.numberEdit = new DevExpress.XtraEditors.TextEdit();
-        this.gridControl = new DevExpress.XtraGrid.GridControl();
-        this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+        this.codeEdit = new DevExpress.XtraEditors.TextEdit();
+        this.itemsGrid = new DevExpress.XtraGrid.GridControl();
+        this.itemsView = new DevExpress.XtraGrid.Views.Grid.GridView();
         this.indexColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.flagColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.keyColumn = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -59,17 +59,17 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.commentColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.buttonPanel = new DevExpress.XtraEditors.PanelControl();
         this.deleteButton = new DevExpress.XtraEditors.SimpleButton();
-        this.notesButton = new DevExpress.XtraEditors.SimpleButton();
-        this.saveButton = new DevExpress.XtraEditors.SimpleButton();
+        this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
+        this.modeButton = new DevExpress.XtraEditors.SimpleButton();
         this.closePanel = new System.Windows.Forms.Panel();
-        this.closeButton = new DevExpress.XtraEditors.SimpleButton();
-        this.reloadButton = new DevExpress.XtraEditors.SimpleButton();
+        this.optionButton = new DevExpress.XtraEditors.SimpleButton();
+        this.submitButton = new DevExpress.XtraEditors.SimpleButton();
         this.secondaryView = new DevExpress.XtraGrid.Views.Grid.GridView();
         this.tertiaryView = new DevExpress.XtraGrid.Views.Grid.GridView();
         this.clockTimer = new System.Windows.Forms.Timer(this.components);
         this.bottomPanel = new System.Windows.Forms.Panel();
         this.clearButton = new DevExpress.XtraEditors.SimpleButton();
-        this.addLineButton = new DevExpress.XtraEditors.SimpleButton();
+        this.confirmButton = new DevExpress.XtraEditors.SimpleButton();
         this.importButton = new DevExpress.XtraEditors.SimpleButton();
         this.memoLabel = new DevExpress.XtraEditors.LabelControl();
         this.rightPanel = new System.Windows.Forms.Panel();
@@ -77,19 +77,19 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.subtotalLabel = new DevExpress.XtraEditors.LabelControl();
         this.totalCostEdit = new DevExpress.XtraEditors.TextEdit();
         this.subtotalEdit = new DevExpress.XtraEditors.TextEdit();
-        this.netAmountEdit = new DevExpress.XtraEditors.TextEdit();
+        this.totalQuantityEdit = new DevExpress.XtraEditors.TextEdit();
         this.headerPanel = new System.Windows.Forms.Panel();
         this.notesMemo = new DevExpress.XtraEditors.MemoEdit();
         this.browseButton = new DevExpress.XtraEditors.SimpleButton();
         this.ownerLabel = new DevExpress.XtraEditors.LabelControl();
-        this.ownerCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+        this.roleCombo = new DevExpress.XtraEditors.ComboBoxEdit();
         this.categoryLabel = new DevExpress.XtraEditors.LabelControl();
-        this.categoryCombo = new DevExpress.XtraEditors.ComboBoxEdit();
-        this.quantityCaptionLabel = new DevExpress.XtraEditors.LabelControl();
-        this.catalogLabel = new DevExpress.XtraEditors.LabelControl();
+        this.choiceCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+        this.typeCaptionLabel = new DevExpress.XtraEditors.LabelControl();
+        this.typeLabel = new DevExpress.XtraEditors.LabelControl();
         this.accountLabel = new DevExpress.XtraEditors.LabelControl();
         this.dateLabel = new DevExpress.XtraEditors.LabelControl();
-        this.numberLabel = new DevExpress.XtraEditors.LabelControl();
+        this.codeLabel = new DevExpress.XtraEditors.LabelControl();
         this.infoPanel = new System.Windows.Forms.Panel();
         this.actionCombo = new DevExpress.XtraEditors.ComboBoxEdit();
         this.branchLabel = new DevExpress.XtraEditors.LabelControl();
@@ -99,18 +99,18 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.photoPanel = new System.Windows.Forms.Panel();
         this.statusLabel = new DevExpress.XtraEditors.LabelControl();
         ((System.ComponentModel.ISupportInitialize)(this.accountEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.noteInfoEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.settingsEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.quantityEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.photoEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.memoEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.quantityInfoEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.priceInfoEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.catalogCombo.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.operatorEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.referenceEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.typeCombo.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEdit.Properties.VistaTimeProperties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.numberEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.codeEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.itemsGrid)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.itemsView)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.unitRepository)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.noteRepository)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.typeRepository)).BeginInit();
@@ -128,11 +128,11 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.rightPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.totalCostEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.subtotalEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.netAmountEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.totalQuantityEdit.Properties)).BeginInit();
         this.headerPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.notesMemo.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.ownerCombo.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.categoryCombo.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.roleCombo.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.choiceCombo.Properties)).BeginInit();
         this.infoPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.actionCombo.Properties)).BeginInit();
         this.photoPanel.SuspendLayout();
@@ -150,13 +150,13 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.accountEdit.Enter += new System.EventHandler(this.OpenThirdModule);
         this.accountEdit.Validated += new System.EventHandler(this.SyncAccountText);
         // 
-        // noteInfoEdit
+        // settingsEdit
         // 
-        this.noteInfoEdit.Enabled = false;
-        this.noteInfoEdit.Location = new System.Drawing.Point(64, 55);
-        this.noteInfoEdit.Name = StringTable.ains(1114700962);
-        this.noteInfoEdit.Size = new System.Drawing.Size(63, 20);
-        this.noteInfoEdit.TabIndex = 1;
+        this.settingsEdit.Enabled = false;
+        this.settingsEdit.Location = new System.Drawing.Point(64, 55);
+        this.settingsEdit.Name = StringTable.ains(1114700962);
+        this.settingsEdit.Size = new System.Drawing.Size(63, 20);
+        this.settingsEdit.TabIndex = 1;
         // 
         // quantityEdit
         // 
@@ -185,16 +185,16 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.photoEdit.Size = new System.Drawing.Size(115, 104);
         this.photoEdit.TabIndex = 0;
         // 
-        // removeRowButton
+        // searchButton
         // 
-        this.removeRowButton.Location = new System.Drawing.Point(5, 6);
-        this.removeRowButton.Name = StringTable.ains(1114641730);
-        this.removeRowButton.Size = new System.Drawing.Size(69, 23);
-        this.removeRowButton.TabIndex = 0;
-        this.removeRowButton.TabStop = false;
-        this.removeRowButton.Text = StringTable.ains(1114641783);
-        this.removeRowButton.Click += new System.EventHandler(this.OnDeleteRowClick);
-        this.removeRowButton.Enter += new System.EventHandler(this.OpenAuditFromContext);
+        this.searchButton.Location = new System.Drawing.Point(5, 6);
+        this.searchButton.Name = StringTable.ains(1114641730);
+        this.searchButton.Size = new System.Drawing.Size(69, 23);
+        this.searchButton.TabIndex = 0;
+        this.searchButton.TabStop = false;
+        this.searchButton.Text = StringTable.ains(1114641783);
+        this.searchButton.Click += new System.EventHandler(this.OnDeleteRowClick);
+        this.searchButton.Enter += new System.EventHandler(this.OpenAuditFromContext);
         // 
         // memoEdit
         // 
@@ -217,36 +217,36 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.addButton.TabStop = false;
         this.addButton.Click += new System.EventHandler(this.PickAccount);
         // 
-        // quantityInfoEdit
+        // operatorEdit
         // 
-        this.quantityInfoEdit.Enabled = false;
-        this.quantityInfoEdit.Location = new System.Drawing.Point(64, 32);
-        this.quantityInfoEdit.Name = StringTable.ains(1114701174);
-        this.quantityInfoEdit.Size = new System.Drawing.Size(63, 20);
-        this.quantityInfoEdit.TabIndex = 22;
-        this.quantityInfoEdit.TabStop = false;
+        this.operatorEdit.Enabled = false;
+        this.operatorEdit.Location = new System.Drawing.Point(64, 32);
+        this.operatorEdit.Name = StringTable.ains(1114701174);
+        this.operatorEdit.Size = new System.Drawing.Size(63, 20);
+        this.operatorEdit.TabIndex = 22;
+        this.operatorEdit.TabStop = false;
         // 
-        // priceInfoEdit
+        // referenceEdit
         // 
-        this.priceInfoEdit.Enabled = false;
-        this.priceInfoEdit.Location = new System.Drawing.Point(64, 9);
-        this.priceInfoEdit.Name = StringTable.ains(1114701154);
-        this.priceInfoEdit.Size = new System.Drawing.Size(63, 20);
-        this.priceInfoEdit.TabIndex = 21;
-        this.priceInfoEdit.TabStop = false;
+        this.referenceEdit.Enabled = false;
+        this.referenceEdit.Location = new System.Drawing.Point(64, 9);
+        this.referenceEdit.Name = StringTable.ains(1114701154);
+        this.referenceEdit.Size = new System.Drawing.Size(63, 20);
+        this.referenceEdit.TabIndex = 21;
+        this.referenceEdit.TabStop = false;
         // 
-        // catalogCombo
+        // typeCombo
         // 
-        this.catalogCombo.Location = new System.Drawing.Point(536, 9);
-        this.catalogCombo.Name = StringTable.ains(1114685293);
-        this.catalogCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.typeCombo.Location = new System.Drawing.Point(536, 9);
+        this.typeCombo.Name = StringTable.ains(1114685293);
+        this.typeCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.catalogCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        this.catalogCombo.Properties.ValidateOnEnterKey = true;
-        this.catalogCombo.Size = new System.Drawing.Size(96, 20);
-        this.catalogCombo.TabIndex = 11;
-        this.catalogCombo.SelectedIndexChanged += new System.EventHandler(this.LoadPriceFromCatalog);
-        this.catalogCombo.Enter += new System.EventHandler(this.OpenFifthModule);
+        this.typeCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+        this.typeCombo.Properties.ValidateOnEnterKey = true;
+        this.typeCombo.Size = new System.Drawing.Size(96, 20);
+        this.typeCombo.TabIndex = 11;
+        this.typeCombo.SelectedIndexChanged += new System.EventHandler(this.LoadPriceFromCatalog);
+        this.typeCombo.Enter += new System.EventHandler(this.OpenFifthModule);
         // 
         // dateEdit
         // 
@@ -263,25 +263,25 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.dateEdit.EditValueChanged += new System.EventHandler(this.OnRecalcRequested);
         this.dateEdit.Enter += new System.EventHandler(this.OpenSecondModule);
         // 
-        // numberEdit
+        // codeEdit
         // 
-        this.numberEdit.Location = new System.Drawing.Point(82, 9);
-        this.numberEdit.Name = StringTable.ains(1114701069);
-        this.numberEdit.Properties.MaxLength = 46;
-        this.numberEdit.Properties.ValidateOnEnterKey = true;
-        this.numberEdit.Size = new System.Drawing.Size(129, 20);
-        this.numberEdit.TabIndex = 0;
-        this.numberEdit.EditValueChanged += new System.EventHandler(this.OnTotalsRequested);
-        this.numberEdit.Enter += new System.EventHandler(this.OpenFirstModule);
-        this.numberEdit.Leave += new System.EventHandler(this.CheckSearchText);
+        this.codeEdit.Location = new System.Drawing.Point(82, 9);
+        this.codeEdit.Name = StringTable.ains(1114701069);
+        this.codeEdit.Properties.MaxLength = 46;
+        this.codeEdit.Properties.ValidateOnEnterKey = true;
+        this.codeEdit.Size = new System.Drawing.Size(129, 20);
+        this.codeEdit.TabIndex = 0;
+        this.codeEdit.EditValueChanged += new System.EventHandler(this.OnTotalsRequested);
+        this.codeEdit.Enter += new System.EventHandler(this.OpenFirstModule);
+        this.codeEdit.Leave += new System.EventHandler(this.CheckSearchText);
         // 
-        // gridControl
+        // itemsGrid
         // 
-        this.gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.gridControl.Location = new System.Drawing.Point(0, 104);
-        this.gridControl.MainView = this.gridView;
-        this.gridControl.Name = StringTable.ains(1114686157);
-        this.gridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+        this.itemsGrid.Dock = System.Windows.Forms.DockStyle.Fill;
+        this.itemsGrid.Location = new System.Drawing.Point(0, 104);
+        this.itemsGrid.MainView = this.itemsView;
+        this.itemsGrid.Name = StringTable.ains(1114686157);
+        this.itemsGrid.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.unitRepository,
             this.priceRepository,
             this.discountRepository,
@@ -289,17 +289,17 @@ public sealed partial class RecordEditForm3 : XtraForm
             this.typeRepository,
             this.noteRepository,
             this.dateRepository});
-        this.gridControl.Size = new System.Drawing.Size(649, 225);
-        this.gridControl.TabIndex = 2;
-        this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.gridView});
-        this.gridControl.Enter += new System.EventHandler(this.SuspendKeyPreviewAndOpen);
-        this.gridControl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleDeleteKey);
-        this.gridControl.Leave += new System.EventHandler(this.ResumeKeyPreview);
+        this.itemsGrid.Size = new System.Drawing.Size(649, 225);
+        this.itemsGrid.TabIndex = 2;
+        this.itemsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.itemsView});
+        this.itemsGrid.Enter += new System.EventHandler(this.SuspendKeyPreviewAndOpen);
+        this.itemsGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleDeleteKey);
+        this.itemsGrid.Leave += new System.EventHandler(this.ResumeKeyPreview);
         // 
-        // gridView
+        // itemsView
         // 
-        this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+        this.itemsView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.indexColumn,
             this.flagColumn,
             this.keyColumn,
@@ -324,26 +324,26 @@ public sealed partial class RecordEditForm3 : XtraForm
             this.ratingColumn,
             this.dateColumn,
             this.commentColumn});
-        this.gridView.GridControl = this.gridControl;
-        this.gridView.Name = StringTable.ains(1114686202);
-        this.gridView.OptionsNavigation.AutoMoveRowFocus = false;
-        this.gridView.OptionsNavigation.UseTabKey = false;
-        this.gridView.OptionsSelection.MultiSelect = true;
-        this.gridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-        this.gridView.OptionsView.ShowGroupPanel = false;
-        this.gridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeCellValues);
-        this.gridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BlockGridPopupMenu);
-        this.gridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.OnSelectionChanged);
-        this.gridView.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.CancelEditIfNonZero);
-        this.gridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.OnInitNewRow);
-        this.gridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.UpdateKeyColumnEditable);
-        this.gridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
-        this.gridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.RefreshRowTotals);
-        this.gridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SuppressInvalidRowError);
-        this.gridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.OnValidateRow);
-        this.gridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.RefreshAfterRowChange);
-        this.gridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleNextKeyDown);
-        this.gridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.OnValidateEditor);
+        this.itemsView.GridControl = this.itemsGrid;
+        this.itemsView.Name = StringTable.ains(1114686202);
+        this.itemsView.OptionsNavigation.AutoMoveRowFocus = false;
+        this.itemsView.OptionsNavigation.UseTabKey = false;
+        this.itemsView.OptionsSelection.MultiSelect = true;
+        this.itemsView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+        this.itemsView.OptionsView.ShowGroupPanel = false;
+        this.itemsView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeCellValues);
+        this.itemsView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BlockGridPopupMenu);
+        this.itemsView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.OnSelectionChanged);
+        this.itemsView.ShowingEditor += new System.ComponentModel.CancelEventHandler(this.CancelEditIfNonZero);
+        this.itemsView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.OnInitNewRow);
+        this.itemsView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.UpdateKeyColumnEditable);
+        this.itemsView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
+        this.itemsView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.RefreshRowTotals);
+        this.itemsView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SuppressInvalidRowError);
+        this.itemsView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.OnValidateRow);
+        this.itemsView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.RefreshAfterRowChange);
+        this.itemsView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleNextKeyDown);
+        this.itemsView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.OnValidateEditor);
         // 
         // indexColumn
         // 
@@ -698,10 +698,10 @@ public sealed partial class RecordEditForm3 : XtraForm
         // 
         this.buttonPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
         this.buttonPanel.Controls.Add(this.deleteButton);
-        this.buttonPanel.Controls.Add(this.notesButton);
-        this.buttonPanel.Controls.Add(this.saveButton);
+        this.buttonPanel.Controls.Add(this.cancelButton);
+        this.buttonPanel.Controls.Add(this.modeButton);
         this.buttonPanel.Controls.Add(this.closePanel);
-        this.buttonPanel.Controls.Add(this.reloadButton);
+        this.buttonPanel.Controls.Add(this.submitButton);
         this.buttonPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.buttonPanel.Location = new System.Drawing.Point(0, 82);
         this.buttonPanel.Name = StringTable.ains(1114701104);
@@ -719,58 +719,58 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.deleteButton.Click += new System.EventHandler(this.OnCancelClick);
         this.deleteButton.Enter += new System.EventHandler(this.ClearModuleOne);
         // 
-        // notesButton
+        // cancelButton
         // 
-        this.notesButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ains(1114686724))));
-        this.notesButton.Location = new System.Drawing.Point(277, 6);
-        this.notesButton.Name = StringTable.ains(1114686761);
-        this.notesButton.Size = new System.Drawing.Size(84, 24);
-        this.notesButton.TabIndex = 3;
-        this.notesButton.Text = StringTable.ains(1114686936);
-        this.notesButton.Click += new System.EventHandler(this.OpenNotes);
-        this.notesButton.Enter += new System.EventHandler(this.ClearModuleFour);
+        this.cancelButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ains(1114686724))));
+        this.cancelButton.Location = new System.Drawing.Point(277, 6);
+        this.cancelButton.Name = StringTable.ains(1114686761);
+        this.cancelButton.Size = new System.Drawing.Size(84, 24);
+        this.cancelButton.TabIndex = 3;
+        this.cancelButton.Text = StringTable.ains(1114686936);
+        this.cancelButton.Click += new System.EventHandler(this.OpenNotes);
+        this.cancelButton.Enter += new System.EventHandler(this.ClearModuleFour);
         // 
-        // saveButton
+        // modeButton
         // 
-        this.saveButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ains(1114677104))));
-        this.saveButton.Location = new System.Drawing.Point(187, 6);
-        this.saveButton.Name = StringTable.ains(1114677093);
-        this.saveButton.Size = new System.Drawing.Size(84, 24);
-        this.saveButton.TabIndex = 2;
-        this.saveButton.Text = StringTable.ains(1114684971);
-        this.saveButton.Click += new System.EventHandler(this.OnSaveClick);
-        this.saveButton.Enter += new System.EventHandler(this.ClearModuleThree);
+        this.modeButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ains(1114677104))));
+        this.modeButton.Location = new System.Drawing.Point(187, 6);
+        this.modeButton.Name = StringTable.ains(1114677093);
+        this.modeButton.Size = new System.Drawing.Size(84, 24);
+        this.modeButton.TabIndex = 2;
+        this.modeButton.Text = StringTable.ains(1114684971);
+        this.modeButton.Click += new System.EventHandler(this.OnSaveClick);
+        this.modeButton.Enter += new System.EventHandler(this.ClearModuleThree);
         // 
         // closePanel
         // 
-        this.closePanel.Controls.Add(this.closeButton);
+        this.closePanel.Controls.Add(this.optionButton);
         this.closePanel.Dock = System.Windows.Forms.DockStyle.Right;
         this.closePanel.Location = new System.Drawing.Point(673, 0);
         this.closePanel.Name = StringTable.ains(1114701308);
         this.closePanel.Size = new System.Drawing.Size(102, 36);
         this.closePanel.TabIndex = 4;
         // 
-        // closeButton
+        // optionButton
         // 
-        this.closeButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ains(1114686932))));
-        this.closeButton.Location = new System.Drawing.Point(12, 6);
-        this.closeButton.Name = StringTable.ains(1114686969);
-        this.closeButton.Size = new System.Drawing.Size(84, 24);
-        this.closeButton.TabIndex = 0;
-        this.closeButton.Text = StringTable.ains(1114686952);
-        this.closeButton.Click += new System.EventHandler(this.OnCloseClick);
-        this.closeButton.Enter += new System.EventHandler(this.ClearModuleFive);
+        this.optionButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ains(1114686932))));
+        this.optionButton.Location = new System.Drawing.Point(12, 6);
+        this.optionButton.Name = StringTable.ains(1114686969);
+        this.optionButton.Size = new System.Drawing.Size(84, 24);
+        this.optionButton.TabIndex = 0;
+        this.optionButton.Text = StringTable.ains(1114686952);
+        this.optionButton.Click += new System.EventHandler(this.OnCloseClick);
+        this.optionButton.Enter += new System.EventHandler(this.ClearModuleFive);
         // 
-        // reloadButton
+        // submitButton
         // 
-        this.reloadButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ains(1114684967))));
-        this.reloadButton.Location = new System.Drawing.Point(97, 6);
-        this.reloadButton.Name = StringTable.ains(1114676547);
-        this.reloadButton.Size = new System.Drawing.Size(84, 24);
-        this.reloadButton.TabIndex = 1;
-        this.reloadButton.Text = StringTable.ains(1114676595);
-        this.reloadButton.Click += new System.EventHandler(this.OnFormLoad2);
-        this.reloadButton.Enter += new System.EventHandler(this.ClearModuleTwo);
+        this.submitButton.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.ains(1114684967))));
+        this.submitButton.Location = new System.Drawing.Point(97, 6);
+        this.submitButton.Name = StringTable.ains(1114676547);
+        this.submitButton.Size = new System.Drawing.Size(84, 24);
+        this.submitButton.TabIndex = 1;
+        this.submitButton.Text = StringTable.ains(1114676595);
+        this.submitButton.Click += new System.EventHandler(this.OnFormLoad2);
+        this.submitButton.Enter += new System.EventHandler(this.ClearModuleTwo);
         // 
         // secondaryView
         // 
@@ -795,12 +795,12 @@ public sealed partial class RecordEditForm3 : XtraForm
         // bottomPanel
         // 
         this.bottomPanel.Controls.Add(this.clearButton);
-        this.bottomPanel.Controls.Add(this.addLineButton);
+        this.bottomPanel.Controls.Add(this.confirmButton);
         this.bottomPanel.Controls.Add(this.importButton);
         this.bottomPanel.Controls.Add(this.memoLabel);
         this.bottomPanel.Controls.Add(this.rightPanel);
         this.bottomPanel.Controls.Add(this.buttonPanel);
-        this.bottomPanel.Controls.Add(this.removeRowButton);
+        this.bottomPanel.Controls.Add(this.searchButton);
         this.bottomPanel.Controls.Add(this.memoEdit);
         this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.bottomPanel.Location = new System.Drawing.Point(0, 329);
@@ -818,16 +818,16 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.clearButton.Text = StringTable.ains(1115376337);
         this.clearButton.Click += new System.EventHandler(this.EditSelectedRecord);
         // 
-        // addLineButton
+        // confirmButton
         // 
-        this.addLineButton.Location = new System.Drawing.Point(80, 6);
-        this.addLineButton.Name = StringTable.ains(1115469931);
-        this.addLineButton.Size = new System.Drawing.Size(69, 23);
-        this.addLineButton.TabIndex = 2;
-        this.addLineButton.TabStop = false;
-        this.addLineButton.Text = StringTable.ains(1114986741);
-        this.addLineButton.Visible = false;
-        this.addLineButton.Click += new System.EventHandler(this.AddItemLine);
+        this.confirmButton.Location = new System.Drawing.Point(80, 6);
+        this.confirmButton.Name = StringTable.ains(1115469931);
+        this.confirmButton.Size = new System.Drawing.Size(69, 23);
+        this.confirmButton.TabIndex = 2;
+        this.confirmButton.TabStop = false;
+        this.confirmButton.Text = StringTable.ains(1114986741);
+        this.confirmButton.Visible = false;
+        this.confirmButton.Click += new System.EventHandler(this.AddItemLine);
         // 
         // importButton
         // 
@@ -855,7 +855,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.rightPanel.Controls.Add(this.subtotalLabel);
         this.rightPanel.Controls.Add(this.totalCostEdit);
         this.rightPanel.Controls.Add(this.subtotalEdit);
-        this.rightPanel.Controls.Add(this.netAmountEdit);
+        this.rightPanel.Controls.Add(this.totalQuantityEdit);
         this.rightPanel.Dock = System.Windows.Forms.DockStyle.Right;
         this.rightPanel.Location = new System.Drawing.Point(536, 0);
         this.rightPanel.Name = StringTable.ains(1114641690);
@@ -920,24 +920,24 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.subtotalEdit.Size = new System.Drawing.Size(123, 20);
         this.subtotalEdit.TabIndex = 1;
         // 
-        // netAmountEdit
+        // totalQuantityEdit
         // 
-        this.netAmountEdit.EditValue = new decimal(new int[] {
+        this.totalQuantityEdit.EditValue = new decimal(new int[] {
             0,
             0,
             0,
             0});
-        this.netAmountEdit.Enabled = false;
-        this.netAmountEdit.Location = new System.Drawing.Point(107, 55);
-        this.netAmountEdit.Name = StringTable.ains(1114645490);
-        this.netAmountEdit.Properties.Appearance.Options.UseTextOptions = true;
-        this.netAmountEdit.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-        this.netAmountEdit.Properties.DisplayFormat.FormatString = StringTable.ains(1114674954);
-        this.netAmountEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-        this.netAmountEdit.Properties.Mask.EditMask = StringTable.ains(1114674954);
-        this.netAmountEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-        this.netAmountEdit.Size = new System.Drawing.Size(123, 20);
-        this.netAmountEdit.TabIndex = 14;
+        this.totalQuantityEdit.Enabled = false;
+        this.totalQuantityEdit.Location = new System.Drawing.Point(107, 55);
+        this.totalQuantityEdit.Name = StringTable.ains(1114645490);
+        this.totalQuantityEdit.Properties.Appearance.Options.UseTextOptions = true;
+        this.totalQuantityEdit.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+        this.totalQuantityEdit.Properties.DisplayFormat.FormatString = StringTable.ains(1114674954);
+        this.totalQuantityEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+        this.totalQuantityEdit.Properties.Mask.EditMask = StringTable.ains(1114674954);
+        this.totalQuantityEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+        this.totalQuantityEdit.Size = new System.Drawing.Size(123, 20);
+        this.totalQuantityEdit.TabIndex = 14;
         // 
         // headerPanel
         // 
@@ -945,18 +945,18 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.headerPanel.Controls.Add(this.addButton);
         this.headerPanel.Controls.Add(this.browseButton);
         this.headerPanel.Controls.Add(this.ownerLabel);
-        this.headerPanel.Controls.Add(this.ownerCombo);
+        this.headerPanel.Controls.Add(this.roleCombo);
         this.headerPanel.Controls.Add(this.categoryLabel);
-        this.headerPanel.Controls.Add(this.categoryCombo);
-        this.headerPanel.Controls.Add(this.quantityCaptionLabel);
-        this.headerPanel.Controls.Add(this.catalogLabel);
+        this.headerPanel.Controls.Add(this.choiceCombo);
+        this.headerPanel.Controls.Add(this.typeCaptionLabel);
+        this.headerPanel.Controls.Add(this.typeLabel);
         this.headerPanel.Controls.Add(this.accountLabel);
         this.headerPanel.Controls.Add(this.dateLabel);
-        this.headerPanel.Controls.Add(this.numberLabel);
+        this.headerPanel.Controls.Add(this.codeLabel);
         this.headerPanel.Controls.Add(this.infoPanel);
-        this.headerPanel.Controls.Add(this.numberEdit);
+        this.headerPanel.Controls.Add(this.codeEdit);
         this.headerPanel.Controls.Add(this.dateEdit);
-        this.headerPanel.Controls.Add(this.catalogCombo);
+        this.headerPanel.Controls.Add(this.typeCombo);
         this.headerPanel.Controls.Add(this.accountEdit);
         this.headerPanel.Controls.Add(this.quantityEdit);
         this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
@@ -999,17 +999,17 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.ownerLabel.TabIndex = 65;
         this.ownerLabel.Text = StringTable.ains(1115457357);
         // 
-        // ownerCombo
+        // roleCombo
         // 
-        this.ownerCombo.Location = new System.Drawing.Point(315, 32);
-        this.ownerCombo.Name = StringTable.ains(1114696488);
-        this.ownerCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.roleCombo.Location = new System.Drawing.Point(315, 32);
+        this.roleCombo.Name = StringTable.ains(1114696488);
+        this.roleCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.ownerCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        this.ownerCombo.Properties.ValidateOnEnterKey = true;
-        this.ownerCombo.Size = new System.Drawing.Size(143, 20);
-        this.ownerCombo.TabIndex = 10;
-        this.ownerCombo.SelectedIndexChanged += new System.EventHandler(this.OnRecomputeRequested);
+        this.roleCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+        this.roleCombo.Properties.ValidateOnEnterKey = true;
+        this.roleCombo.Size = new System.Drawing.Size(143, 20);
+        this.roleCombo.TabIndex = 10;
+        this.roleCombo.SelectedIndexChanged += new System.EventHandler(this.OnRecomputeRequested);
         // 
         // categoryLabel
         // 
@@ -1021,38 +1021,38 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.categoryLabel.TabIndex = 63;
         this.categoryLabel.Text = StringTable.ains(1114641871);
         // 
-        // categoryCombo
+        // choiceCombo
         // 
-        this.categoryCombo.Location = new System.Drawing.Point(315, 9);
-        this.categoryCombo.Name = StringTable.ains(1115468440);
-        this.categoryCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+        this.choiceCombo.Location = new System.Drawing.Point(315, 9);
+        this.choiceCombo.Name = StringTable.ains(1115468440);
+        this.choiceCombo.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-        this.categoryCombo.Properties.ReadOnly = true;
-        this.categoryCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
-        this.categoryCombo.Properties.ValidateOnEnterKey = true;
-        this.categoryCombo.Size = new System.Drawing.Size(143, 20);
-        this.categoryCombo.TabIndex = 9;
-        this.categoryCombo.Enter += new System.EventHandler(this.OpenLastModule);
+        this.choiceCombo.Properties.ReadOnly = true;
+        this.choiceCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+        this.choiceCombo.Properties.ValidateOnEnterKey = true;
+        this.choiceCombo.Size = new System.Drawing.Size(143, 20);
+        this.choiceCombo.TabIndex = 9;
+        this.choiceCombo.Enter += new System.EventHandler(this.OpenLastModule);
         // 
-        // quantityCaptionLabel
+        // typeCaptionLabel
         // 
-        this.quantityCaptionLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-        this.quantityCaptionLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-        this.quantityCaptionLabel.Location = new System.Drawing.Point(500, 35);
-        this.quantityCaptionLabel.Name = StringTable.ains(1114700690);
-        this.quantityCaptionLabel.Size = new System.Drawing.Size(33, 13);
-        this.quantityCaptionLabel.TabIndex = 60;
-        this.quantityCaptionLabel.Text = StringTable.ains(1114700387);
+        this.typeCaptionLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+        this.typeCaptionLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+        this.typeCaptionLabel.Location = new System.Drawing.Point(500, 35);
+        this.typeCaptionLabel.Name = StringTable.ains(1114700690);
+        this.typeCaptionLabel.Size = new System.Drawing.Size(33, 13);
+        this.typeCaptionLabel.TabIndex = 60;
+        this.typeCaptionLabel.Text = StringTable.ains(1114700387);
         // 
-        // catalogLabel
+        // typeLabel
         // 
-        this.catalogLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-        this.catalogLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-        this.catalogLabel.Location = new System.Drawing.Point(469, 12);
-        this.catalogLabel.Name = StringTable.ains(1114685248);
-        this.catalogLabel.Size = new System.Drawing.Size(63, 13);
-        this.catalogLabel.TabIndex = 59;
-        this.catalogLabel.Text = StringTable.ains(1114685307);
+        this.typeLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+        this.typeLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+        this.typeLabel.Location = new System.Drawing.Point(469, 12);
+        this.typeLabel.Name = StringTable.ains(1114685248);
+        this.typeLabel.Size = new System.Drawing.Size(63, 13);
+        this.typeLabel.TabIndex = 59;
+        this.typeLabel.Text = StringTable.ains(1114685307);
         // 
         // accountLabel
         // 
@@ -1074,15 +1074,15 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.dateLabel.TabIndex = 56;
         this.dateLabel.Text = StringTable.ains(1114700721);
         // 
-        // numberLabel
+        // codeLabel
         // 
-        this.numberLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
-        this.numberLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
-        this.numberLabel.Location = new System.Drawing.Point(4, 12);
-        this.numberLabel.Name = StringTable.ains(1114685097);
-        this.numberLabel.Size = new System.Drawing.Size(76, 13);
-        this.numberLabel.TabIndex = 55;
-        this.numberLabel.Text = StringTable.ains(1114700705);
+        this.codeLabel.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+        this.codeLabel.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+        this.codeLabel.Location = new System.Drawing.Point(4, 12);
+        this.codeLabel.Name = StringTable.ains(1114685097);
+        this.codeLabel.Size = new System.Drawing.Size(76, 13);
+        this.codeLabel.TabIndex = 55;
+        this.codeLabel.Text = StringTable.ains(1114700705);
         // 
         // infoPanel
         // 
@@ -1091,9 +1091,9 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.infoPanel.Controls.Add(this.noteLabel);
         this.infoPanel.Controls.Add(this.quantityLabel);
         this.infoPanel.Controls.Add(this.priceLabel);
-        this.infoPanel.Controls.Add(this.priceInfoEdit);
-        this.infoPanel.Controls.Add(this.quantityInfoEdit);
-        this.infoPanel.Controls.Add(this.noteInfoEdit);
+        this.infoPanel.Controls.Add(this.referenceEdit);
+        this.infoPanel.Controls.Add(this.operatorEdit);
+        this.infoPanel.Controls.Add(this.settingsEdit);
         this.infoPanel.Dock = System.Windows.Forms.DockStyle.Right;
         this.infoPanel.Location = new System.Drawing.Point(640, 0);
         this.infoPanel.Name = StringTable.ains(1114686880);
@@ -1179,7 +1179,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(775, 447);
-        this.Controls.Add(this.gridControl);
+        this.Controls.Add(this.itemsGrid);
         this.Controls.Add(this.photoPanel);
         this.Controls.Add(this.headerPanel);
         this.Controls.Add(this.bottomPanel);
@@ -1192,18 +1192,18 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleShortcutKeys);
         this.Resize += new System.EventHandler(this.ResizeSummaryMemo);
         ((System.ComponentModel.ISupportInitialize)(this.accountEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.noteInfoEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.settingsEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.quantityEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.photoEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.memoEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.quantityInfoEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.priceInfoEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.catalogCombo.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.operatorEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.referenceEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.typeCombo.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEdit.Properties.VistaTimeProperties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.dateEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.numberEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.gridControl)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.codeEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.itemsGrid)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.itemsView)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.unitRepository)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.noteRepository)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.typeRepository)).EndInit();
@@ -1221,11 +1221,11 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.rightPanel.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.totalCostEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.subtotalEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.netAmountEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.totalQuantityEdit.Properties)).EndInit();
         this.headerPanel.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.notesMemo.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.ownerCombo.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.categoryCombo.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.roleCombo.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.choiceCombo.Properties)).EndInit();
         this.infoPanel.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.actionCombo.Properties)).EndInit();
         this.photoPanel.ResumeLayout(false);
@@ -1233,42 +1233,23 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.ResumeLayout(false);
 
     }
-    private DevExpress.XtraEditors.SimpleButton addLineButton;
     private DevExpress.XtraGrid.Columns.GridColumn amountColumn;
     private DevExpress.XtraGrid.Columns.GridColumn articleColumn;
     private System.Windows.Forms.Panel bottomPanel;
-    private DevExpress.XtraEditors.ComboBoxEdit catalogCombo;
-    private DevExpress.XtraEditors.LabelControl catalogLabel;
-    private DevExpress.XtraEditors.ComboBoxEdit categoryCombo;
     private DevExpress.XtraEditors.LabelControl categoryLabel;
-    private DevExpress.XtraEditors.SimpleButton closeButton;
     private System.Windows.Forms.Panel closePanel;
     private DevExpress.XtraGrid.Columns.GridColumn commentColumn;
     private DevExpress.XtraGrid.Columns.GridColumn discountColumn;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit discountRepository;
-    private DevExpress.XtraGrid.GridControl gridControl;
-    private DevExpress.XtraGrid.Views.Grid.GridView gridView;
     private DevExpress.XtraGrid.Columns.GridColumn indexColumn;
     private System.Windows.Forms.Panel infoPanel;
     private DevExpress.XtraGrid.Columns.GridColumn keyColumn;
     private DevExpress.XtraEditors.LabelControl memoLabel;
-    private DevExpress.XtraEditors.TextEdit netAmountEdit;
     private DevExpress.XtraGrid.Columns.GridColumn noteColumn;
-    private DevExpress.XtraEditors.TextEdit noteInfoEdit;
-    private DevExpress.XtraEditors.SimpleButton notesButton;
     private DevExpress.XtraGrid.Columns.GridColumn numberColumn;
-    private DevExpress.XtraEditors.TextEdit numberEdit;
-    private DevExpress.XtraEditors.LabelControl numberLabel;
-    private DevExpress.XtraEditors.ComboBoxEdit ownerCombo;
     private System.Windows.Forms.Panel photoPanel;
     private DevExpress.XtraGrid.Columns.GridColumn priceColumn;
-    private DevExpress.XtraEditors.TextEdit priceInfoEdit;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit priceRepository;
-    private DevExpress.XtraEditors.LabelControl quantityCaptionLabel;
-    private DevExpress.XtraEditors.TextEdit quantityInfoEdit;
-    private DevExpress.XtraEditors.SimpleButton reloadButton;
-    private DevExpress.XtraEditors.SimpleButton removeRowButton;
-    private DevExpress.XtraEditors.SimpleButton saveButton;
     private DevExpress.XtraGrid.Columns.GridColumn totalColumn;
     private DevExpress.XtraGrid.Columns.GridColumn typeColumn;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit unitRepository;

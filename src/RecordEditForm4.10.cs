@@ -20,7 +20,7 @@ public sealed partial class RecordEditForm4 : XtraForm
         // handler again, but the value is then already non-negative, so it settles.
         amount = Math.Abs(amount);
         adjustmentEdit.EditValue = amount;
-        CalculateBillForm();
+        RecalculateTotals();
     }
 
     void OpeningEditValueChanged(object sender, EventArgs e)
@@ -28,13 +28,13 @@ public sealed partial class RecordEditForm4 : XtraForm
         decimal amount = Convert.ToDecimal(amountEdit2.EditValue);
         amount = Math.Abs(amount);
         amountEdit2.EditValue = amount;
-        CalculateBillForm();
+        RecalculateTotals();
 
     }
 
     void HandleRecalculate(object sender, EventArgs e)
     {
-        CalculateBillForm();
+        RecalculateTotals();
     }
 
 
@@ -143,12 +143,12 @@ public sealed partial class RecordEditForm4 : XtraForm
         if (fieldName.Equals("ItemCode"))
         {
             valColumn = e.Value.ToString();
-            if (editMode == EditMode.Add || editMode == EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.Add || editMode == ValueConverter.EditMode.Edit)
             {
                 // Checks run only when the typed code differs from the code stored in the row.
                 if (iCode != valColumn)
                 {
-                    if (!lookupService2.CheckAccess(StringTable.GetString(1114774287), AccessLevel.View, true, out lookupMessage))
+                    if (!lookupService2.CheckAccess(StringTable.GetString(1114774287), PermissionChecker.AccessLevel.View, true, out lookupMessage))
                     {
                         // Access denied leaves the flag false, so ValidateEditorOnLeave will
                         // reject the pending editor value.
@@ -192,7 +192,7 @@ public sealed partial class RecordEditForm4 : XtraForm
 
         if (fieldName.Equals("ItemCode"))
         {
-            if (editMode == EditMode.Add || editMode == EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.Add || editMode == ValueConverter.EditMode.Edit)
             {
                 if (skipNextValidation)
                 {
@@ -230,18 +230,18 @@ public sealed partial class RecordEditForm4 : XtraForm
         else
         { amountEdit4.Enabled = false; amountEdit4.EditValue = UiHelper.GetFixedRate(taxCode, defaultAmount); }
         // Totals are recalculated only after the rate field holds its final value.
-        CalculateBillForm();
+        RecalculateTotals();
     }
 
     void RefreshOnRateChanged(object sender, EventArgs e)
     {
-        CalculateBillForm();
+        RecalculateTotals();
     }
 
 
     void RefreshOnSelectionChanged(object sender, EventArgs e)
     {
-        CalculateBillForm();
+        RecalculateTotals();
     }
 
     protected override void Dispose(bool disposing)

@@ -551,7 +551,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         cancelButton.Size = new System.Drawing.Size(84, 24);
         cancelButton.TabIndex = 0;
         cancelButton.Text = StringTable.ains(1114676595);
-        cancelButton.Click += new System.EventHandler(OnCancelClick);
+        cancelButton.Click += new System.EventHandler(OnClearClick);
         // 
         // buttonPanel
         // 
@@ -805,7 +805,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         cityLookup.Properties.NullText = "";
         cityLookup.Size = new System.Drawing.Size(128, 20);
         cityLookup.TabIndex = 7;
-        cityLookup.EditValueChanged += new System.EventHandler(OnCityChanged);
+        cityLookup.EditValueChanged += new System.EventHandler(OnCityLookupChanged);
         cityLookup.Enter += new System.EventHandler(ResetFilterLookups);
         // 
         // filterLookup7
@@ -941,7 +941,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         photoBrowseButton.Size = new System.Drawing.Size(78, 24);
         photoBrowseButton.TabIndex = 0;
         photoBrowseButton.Text = StringTable.ains(1114636335);
-        photoBrowseButton.Click += new System.EventHandler(OnPhotoBrowseClick);
+        photoBrowseButton.Click += new System.EventHandler(OnBrowsePhotoClick);
         // 
         // photoClearButton
         // 
@@ -951,7 +951,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         photoClearButton.Size = new System.Drawing.Size(78, 24);
         photoClearButton.TabIndex = 1;
         photoClearButton.Text = StringTable.ains(1114780228);
-        photoClearButton.Click += new System.EventHandler(OnPhotoClearClick);
+        photoClearButton.Click += new System.EventHandler(OnClearPhotoClick);
         // 
         // groupLookup
         // 
@@ -1041,11 +1041,11 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         itemGridView.Name = StringTable.ains(1114781346);
         itemGridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
         itemGridView.OptionsView.ShowGroupPanel = false;
-        itemGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(OnItemCustomRowCellEdit);
+        itemGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(FixNegativeLinesCell);
         itemGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(DisablePopupMenuC);
-        itemGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(OnItemCellValueChanged);
-        itemGridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(OnItemInvalidRow);
-        itemGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(OnItemValidateRow);
+        itemGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(grd_Col);
+        itemGridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(OnLinesInvalidRow);
+        itemGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(ValidateLinesRow);
         // 
         // itemColumnA
         // 
@@ -1259,7 +1259,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         gridRemoveButton.Size = new System.Drawing.Size(120, 23);
         gridRemoveButton.TabIndex = 2;
         gridRemoveButton.Text = StringTable.ains(1114775485);
-        gridRemoveButton.Click += new System.EventHandler(OnRemoveDetailClicked);
+        gridRemoveButton.Click += new System.EventHandler(OnDeleteLineClick);
         // 
         // gridTab
         // 
@@ -2063,10 +2063,10 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         detailGridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(OnInitNewRow);
         detailGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(OnFocusedRowChangedAllowEdit);
         detailGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(OnDetailCellValueChanged);
-        detailGridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(OnDetailCellValueChanging);
+        detailGridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(OnDetailUnitChanged);
         detailGridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(OnDetailInvalidRow);
-        detailGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(OnDetailValidateRow);
-        detailGridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(OnDetailRowUpdated);
+        detailGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(ValidateDetailRow);
+        detailGridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(RefreshOnDetailRowObjectChange);
         detailGridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(ValidateEditorValue);
         // 
         // detailColumnA
@@ -2773,7 +2773,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         extraButton.Name = StringTable.ains(1114777408);
         extraButton.Size = new System.Drawing.Size(25, 22);
         extraButton.TabIndex = 11;
-        extraButton.Click += new System.EventHandler(OnExtraButtonClicked);
+        extraButton.Click += new System.EventHandler(OnEditDetailsClick);
         // 
         // extraLabelB
         // 
@@ -3048,7 +3048,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         extraButtonB.Name = StringTable.ains(1114776725);
         extraButtonB.Size = new System.Drawing.Size(25, 22);
         extraButtonB.TabIndex = 8;
-        extraButtonB.Click += new System.EventHandler(OnExtraButtonBClicked);
+        extraButtonB.Click += new System.EventHandler(OnEditCategoriesClick);
         // 
         // modeGroup
         // 
@@ -3271,7 +3271,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         this.Load += new System.EventHandler(OnFormLoad);
         this.Shown += new System.EventHandler(ShowInfoMessage);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(OnFormKeyDown);
-        this.Resize += new System.EventHandler(OnFormResize);
+        this.Resize += new System.EventHandler(OnSettingsChangedA);
         ((System.ComponentModel.ISupportInitialize)(statusComboRepo)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(codeTextRepo)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(nameTextRepo)).EndInit();
@@ -3403,15 +3403,10 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
     #endregion
     private DevExpress.XtraEditors.SimpleButton addItemButton;
     private DevExpress.XtraEditors.SimpleButton clearButton;
-    private DevExpress.XtraGrid.Views.Grid.GridView grv_Col;
-    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit lineComboRepository;
-    private DevExpress.XtraGrid.GridControl primaryItemsGrid;
     private DevExpress.XtraEditors.TextEdit recordIdEdit;
     private DevExpress.XtraEditors.TextEdit recordKeyEdit;
     private DevExpress.XtraEditors.TextEdit rowIdEdit;
     private DevExpress.XtraEditors.TextEdit rowStateEdit;
-    private DevExpress.XtraGrid.GridControl secondaryItemsGrid;
-    private DevExpress.XtraGrid.GridControl sourceGrid;
     private DevExpress.XtraEditors.TextEdit totalEditPrimary;
     private DevExpress.XtraEditors.TextEdit totalEditSecondary;
 }

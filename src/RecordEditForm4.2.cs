@@ -218,7 +218,7 @@ public sealed partial class RecordEditForm4
             sourceTable.Columns.Add(StringTable.Get(1114663655));
             sourceTable.Columns.Add(StringTable.Get(1114663786), typeof(decimal));
             sourceTable.Columns.Add(StringTable.Get(1114637804), typeof(decimal));
-            sourceGrid.DataSource = sourceTable;
+            detailGrid.DataSource = sourceTable;
         }
         else
         {
@@ -235,7 +235,7 @@ public sealed partial class RecordEditForm4
                 primaryItemsTable.Columns.Add(StringTable.Get(1114663655));
                 primaryItemsTable.Columns.Add(StringTable.Get(1114663786), typeof(decimal));
                 primaryItemsTable.Columns.Add(StringTable.Get(1114637804), typeof(decimal));
-                primaryItemsGrid.DataSource = primaryItemsTable;
+                lowerGrid.DataSource = primaryItemsTable;
             }
             else
             {
@@ -252,7 +252,7 @@ public sealed partial class RecordEditForm4
                     secondaryItemsTable.Columns.Add(StringTable.Get(1114663655));
                     secondaryItemsTable.Columns.Add(StringTable.Get(1114663786), typeof(decimal));
                     secondaryItemsTable.Columns.Add(StringTable.Get(1114637804), typeof(decimal));
-                    secondaryItemsGrid.DataSource = secondaryItemsTable;
+                    summaryGrid.DataSource = secondaryItemsTable;
                 }
             }
         }
@@ -385,8 +385,8 @@ public sealed partial class RecordEditForm4
             }
             // Totals are recomputed after each grid is refilled, so they reflect that grid's new
             // contents.
-            RefreshItemTotals();
-            sourceGrid.DataSource = sourceTable;
+            RecalculateTotals();
+            detailGrid.DataSource = sourceTable;
         }
         else
         {
@@ -416,8 +416,8 @@ public sealed partial class RecordEditForm4
                         }
                     }
                 }
-                RefreshItemTotals();
-                primaryItemsGrid.DataSource = primaryItemsTable;
+                RecalculateTotals();
+                lowerGrid.DataSource = primaryItemsTable;
             }
             else
             {
@@ -447,8 +447,8 @@ public sealed partial class RecordEditForm4
                             }
                         }
                     }
-                    RefreshItemTotals();
-                    secondaryItemsGrid.DataSource = secondaryItemsTable;
+                    RecalculateTotals();
+                    summaryGrid.DataSource = secondaryItemsTable;
                 }
             }
         }
@@ -670,10 +670,10 @@ public sealed partial class RecordEditForm4
         {
             return;
         }
-        lineComboRepository.Items.Clear();
+        itemStatusRepo.Items.Clear();
         foreach (DataRow row in result.Rows)
         {
-            lineComboRepository.Items.Add(ValueConverter.ToText(row[StringTable.Get(1114749184)]));
+            itemStatusRepo.Items.Add(ValueConverter.ToText(row[StringTable.Get(1114749184)]));
         }
         result = null;
     }

@@ -276,9 +276,9 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
             // The lines are added after EndCommand so that they follow the master command in the
             // batch. Nothing is sent until Execute runs.
             WriteGridRows(ref insertBatch);
-            WriteDetailTable(ref insertBatch, StringTable.Get(1114684731));
-            WriteDetailTable(ref insertBatch, StringTable.Get(1114770109));
-            WriteDetailTable(ref insertBatch, StringTable.Get(1114770103));
+            SaveGridTable(ref insertBatch, StringTable.Get(1114684731));
+            SaveGridTable(ref insertBatch, StringTable.Get(1114770109));
+            SaveGridTable(ref insertBatch, StringTable.Get(1114770103));
             SubmitBatch(ref insertBatch);
             // A result of 0 means success. Any other value shows errorText, the form stays open
             // with the user's input, and no audit entry is written.
@@ -295,8 +295,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
                 choice = dialog.ShowChoice(message);
                 if (choice == 1) {
                     editMode = ValueConverter.EditMode.Add;
-                    ClearForm();
-                    RefreshRecordList(1, string.Empty);
+                    ResetForm();
+                    SetFormTitle(1, string.Empty);
                     CloseOpenDetailForm();
                     return;
                 }
@@ -306,17 +306,17 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
                     // copy. editMode is set back to Add after LoadRecord, so it stays Add whatever
                     // the load leaves behind.
                     lastSavedName = codeEdit2.Text.Trim();
-                    ClearForm();
+                    ResetForm();
                     LoadRecord(lastSavedName);
                     editMode = ValueConverter.EditMode.Add;
                     isSaved = true;
-                    RefreshRecordList(3, lastSavedName);
+                    SetFormTitle(3, lastSavedName);
                     CloseOpenDetailForm();
                     return;
                 }
                 if (choice == 3) {
                     editMode = ValueConverter.EditMode.Closed;
-                    ClearForm();
+                    ResetForm();
                     CloseOpenDetailForm();
                     // editMode is set to Closed before Close, so that the form is no longer in Add
                     // or Edit mode while it shuts.
@@ -411,9 +411,9 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
             updateBatch.AddCondition(StringTable.Get(1114663675), StringTable.Get(1114673589), lastSavedName, string.Empty);
             updateBatch.EndCommand();
             WriteGridRows(ref updateBatch);
-            WriteDetailTable(ref updateBatch, StringTable.Get(1114684731));
-            WriteDetailTable(ref updateBatch, StringTable.Get(1114770109));
-            WriteDetailTable(ref updateBatch, StringTable.Get(1114770103));
+            SaveGridTable(ref updateBatch, StringTable.Get(1114684731));
+            SaveGridTable(ref updateBatch, StringTable.Get(1114770109));
+            SaveGridTable(ref updateBatch, StringTable.Get(1114770103));
             SubmitBatch(ref updateBatch);
             int updateResult = updateBatch.Execute(out errorText);
             updateBatch = null;

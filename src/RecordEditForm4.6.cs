@@ -283,7 +283,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         CategoryEditForm form = new CategoryEditForm();
         form.ShowDialog();
         comboLoader.FillLfnCombo(secondaryComboEdit);
-        RefreshEditState();
+        ResetModeAndRefresh();
     }
 
     private void OnEditDetailsClick(object sender, EventArgs e)
@@ -294,7 +294,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         DetailDialog2 form = new DetailDialog2();
         form.ShowDialog();
         comboLoader.FillLfrCombo(secondaryCombo);
-        RefreshEditState();
+        ResetModeAndRefresh();
     }
 
     private void OnReportClick(object sender, EventArgs e)
@@ -322,13 +322,13 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             photoEdit.Image = resizer.ResizeFile(openFileDialog.FileName, 300, out message);
         }
 
-        RefreshEditState();
+        ResetModeAndRefresh();
     }
 
     private void OnClearPhotoClick(object sender, EventArgs e)
     {
         photoEdit.Image = null;
-        RefreshEditState();
+        ResetModeAndRefresh();
     }
 
     private void OnClearClick(object sender, EventArgs e)
@@ -340,11 +340,11 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         // Otherwise the last saved record is reloaded, which discards unsaved edits.
         if (editMode == ValueConverter.EditMode.Add)
         {
-            ClearForm();
+            ResetForm();
             return;
         }
 
-        ClearForm();
+        ResetForm();
         LoadRecord(lastSavedName);
     }
     #endregion
@@ -362,8 +362,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         try
         {
             colName = e.Column.FieldName;
-            goodsno = grv_Col.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)).ToString();
-            str = grv_Col.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)).ToString();
+            goodsno = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114679833)).ToString();
+            str = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)).ToString();
         }
         catch (Exception)
         {
@@ -378,19 +378,19 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             // marked as an insert stays an insert rather than being downgraded to an update.
             if (goodsno.Equals(string.Empty))
             {
-                grv_Col.SetRowCellValue(e.RowHandle, StringTable.ains(1114663675), StringTable.ains(1114678098));
-                grv_Col.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));
+                itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663675), StringTable.ains(1114678098));
+                itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));
             }
             else
             {
                 if (!str.Equals(StringTable.ains(1114642196)))
                 {
-                    grv_Col.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    itemGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
             }
         }
 
-        RefreshEditState();
+        ResetModeAndRefresh();
     }
 
     private void ValidateLinesRow(object sender, ValidateRowEventArgs e)
@@ -399,7 +399,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         try
         {
-            value = grv_Col.GetRowCellValue(e.RowHandle, StringTable.ains(1114770223)).ToString();
+            value = itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114770223)).ToString();
         }
         catch (Exception)
         {
@@ -447,7 +447,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             if (number < decimal.Zero)
             {
                 number = Math.Abs(number);
-                grv_Col.SetRowCellValue(rowHandle, fieldName, number);
+                itemGridView.SetRowCellValue(rowHandle, fieldName, number);
             }
         }
     }
@@ -461,8 +461,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             // This throws when no row is selected or the row has no key. The catch turns that into
             // a message to the user.
-            focusedRow = grv_Col.GetSelectedRows()[0];
-            strTemp = grv_Col.GetRowCellValue(focusedRow, StringTable.ains(1114679833)).ToString();
+            focusedRow = itemGridView.GetSelectedRows()[0];
+            strTemp = itemGridView.GetRowCellValue(focusedRow, StringTable.ains(1114679833)).ToString();
         }
         catch (Exception)
         {
@@ -486,7 +486,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
                 }
 
                 // The grid row is removed even when the database delete did not return 0.
-                grv_Col.DeleteRow(focusedRow);
+                itemGridView.DeleteRow(focusedRow);
             }
             catch (Exception errMsg)
             {
@@ -495,7 +495,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        RefreshEditState();
+        ResetModeAndRefresh();
     }
     #endregion
 
@@ -671,7 +671,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             amountEdit3.EditValue = total;
         }
 
-        RefreshEditState();
+        ResetModeAndRefresh();
     }
 
     private void ValidateDetailRow(object sender, ValidateRowEventArgs e)
@@ -719,7 +719,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     private void OnAddRowClick(object sender, EventArgs e)
     {
         AppendDetailRow();
-        RefreshEditState();
+        ResetModeAndRefresh();
     }
 
     private void OnRemoveRowClick(object sender, EventArgs e)
@@ -750,32 +750,32 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     #region Lookups
     private void OnFilterLookup5Changed(object sender, EventArgs e)
     {
-        summaryLabelOne.Text = editHelper.FindIitValue(filterLookup5.EditValue.ToString());
-        RefreshEditState();
+        lookupLabelL.Text = editHelper.FindIitValue(filterLookup5.EditValue.ToString());
+        ResetModeAndRefresh();
     }
 
     private void OnFilterLookup8Changed(object sender, EventArgs e)
     {
-        summaryLabelTwo.Text = editHelper.FindIitValue(filterLookup8.EditValue.ToString());
-        RefreshEditState();
+        lookupLabelK.Text = editHelper.FindIitValue(filterLookup8.EditValue.ToString());
+        ResetModeAndRefresh();
     }
 
     private void OnFilterLookup7Changed(object sender, EventArgs e)
     {
-        summaryLabelThree.Text = editHelper.FindIitValue(filterLookup7.EditValue.ToString());
-        RefreshEditState();
+        lookupLabelJ.Text = editHelper.FindIitValue(filterLookup7.EditValue.ToString());
+        ResetModeAndRefresh();
     }
 
     private void OnCityLookupChanged(object sender, EventArgs e)
     {
-        summaryLabelFour.Text = editHelper.FindIitValue(cityLookup.EditValue.ToString());
-        RefreshEditState();
+        lookupLabelI.Text = editHelper.FindIitValue(cityLookup.EditValue.ToString());
+        ResetModeAndRefresh();
     }
 
     private void OnFilterLookup4Changed(object sender, EventArgs e)
     {
-        summaryLabelFive.Text = editHelper.FindIitValue(filterLookup4.EditValue.ToString());
-        RefreshEditState();
+        lookupLabelG.Text = editHelper.FindIitValue(filterLookup4.EditValue.ToString());
+        ResetModeAndRefresh();
     }
     #endregion
 
@@ -854,7 +854,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             resultEdit.EditValue = 0m;
         }
 
-        RefreshEditState();
+        ResetModeAndRefresh();
     }
 
     private void ComputeMarkup(TextEdit baseEdit, TextEdit percentEdit, TextEdit resultEdit)
@@ -874,7 +874,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             resultEdit.EditValue = resultValue;
         }
 
-        RefreshEditState();
+        ResetModeAndRefresh();
     }
     #endregion
 
@@ -891,7 +891,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         RefreshModeLayout();
         ArrangeGridLayout();
-        RefreshEditState();
+        ResetModeAndRefresh();
         // Set last so that WarnPendingEdit only fires the first time the form is shown.
         activeTabKind = ValueConverter.EditMode.Ready;
     }

@@ -11,13 +11,13 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void RefreshOnDetailsA(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshAndSync(object fsender, EventArgs fe)
     {
-        ibw();
-        ibx();
+        ResetModeAndRefresh();
+        Placeholder();
     }
 
     private void OnSettingsChangedA(object fsender, EventArgs fe)
@@ -30,6 +30,32 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OnSettingsChangedC(object fsender, EventArgs fe)
     {
+    }
+
+    /// <summary>
+    /// Empty, as the matching method of RecordEditForm (the twin window) is.
+    /// </summary>
+    private void Placeholder()
+    {
+    }
+
+    /// <summary>
+    /// Like HandleReloadClick of RecordEditForm: the page states follow the record kind, then the
+    /// edit state is refreshed.
+    /// </summary>
+    private void OnOwnerModeChanged(object fsender, EventArgs fe)
+    {
+        this.UpdatePageStates();
+        this.ResetModeAndRefresh();
+    }
+
+    /// <summary>
+    /// The column option changed, so the item columns are shown again for both radio groups.
+    /// </summary>
+    private void OnModeChanged(object fsender, EventArgs fe)
+    {
+        this.UpdateColumnVisibility();
+        this.ResetModeAndRefresh();
     }
 
     #endregion Misc Events
@@ -90,7 +116,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.refreshPending == true)
         {
-            this.ico();
+            this.UpdateGridTotals();
             this.refreshPending = false;
         }
     }
@@ -262,8 +288,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         }
 
         ((DevExpress.XtraEditors.BaseEdit)codeCopyEdit).EditValue = ((DevExpress.XtraEditors.BaseEdit)categoryComboBox).EditValue;
-        this.ibw();
-        this.ibx();
+        this.ResetModeAndRefresh();
+        this.Placeholder();
     }
     #endregion HandleRows Initial Row of Grid
 
@@ -335,7 +361,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         // refresh.
         if (this.refreshPending == true)
         {
-            this.ico();
+            this.UpdateGridTotals();
             this.refreshPending = false;
         }
     }
@@ -695,42 +721,42 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void RefreshOnDetailsB(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsC(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsD(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsE(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsF(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsG(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsH(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsI(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     /// <summary>
@@ -766,22 +792,22 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             this.itemsGridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
         }
 
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsJ(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsK(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsL(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     /// <summary>
@@ -803,7 +829,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         xform.ShowDialog();
 
         this.LoadComboItems();
-        ibw();
+        ResetModeAndRefresh();
     }
 
     /// <summary>
@@ -817,53 +843,53 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         xamount = System.Math.Abs(xamount);
         ((DevExpress.XtraEditors.BaseEdit)amountEdit).EditValue = xamount;
 
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsM(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsN(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsO(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsP(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsQ(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsR(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void OnPickerValueCopied(object fsender, EventArgs fe)
     {
         categoryComboBox.EditValue = defaultOwnerCombo.EditValue;
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsS(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void RefreshOnDetailsT(object fsender, EventArgs fe)
     {
-        ibw();
+        ResetModeAndRefresh();
     }
 
     private void ShowInfoMessage(object fsender, EventArgs fe)
@@ -938,9 +964,9 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnDetailsLoaded(object fsender, EventArgs fe)
     {
-        this.ibw(amountEdit3, rangeTextEdit, endAmountEdit);
-        this.ibw();
-        this.ibx();
+        this.ApplyMarkup(amountEdit3, rangeTextEdit, endAmountEdit);
+        this.ResetModeAndRefresh();
+        this.Placeholder();
     }
 
     /// <summary>
@@ -963,8 +989,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// The end amount is made non-negative, like the start amount. This handler calls ibx on the
-    /// three edits, while the start handler calls ibw.
+    /// The end amount is made non-negative, like the start amount. This handler calls ComputeMarkup on the
+    /// three edits, while the start handler calls ApplyMarkup.
     /// </summary>
     private void NormalizeEndAmount(object fsender, EventArgs fe)
     {
@@ -973,9 +999,9 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         xmarkup_rate = System.Math.Abs(xmarkup_rate);
         ((DevExpress.XtraEditors.BaseEdit)endAmountEdit).EditValue = xmarkup_rate;
 
-        this.ibx(amountEdit3, rangeTextEdit, endAmountEdit);
-        this.ibw();
-        this.ibx();
+        this.ComputeMarkup(amountEdit3, rangeTextEdit, endAmountEdit);
+        this.ResetModeAndRefresh();
+        this.Placeholder();
     }
 
     private void NormalizeStartAmount(object fsender, EventArgs fe)
@@ -984,9 +1010,9 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         xmarkup_rate = System.Math.Abs(xmarkup_rate);
         ((DevExpress.XtraEditors.BaseEdit)amountEdit3).EditValue = xmarkup_rate;
-        this.ibw(amountEdit3, rangeTextEdit, endAmountEdit);
-        this.ibw();
-        this.ibx();
+        this.ApplyMarkup(amountEdit3, rangeTextEdit, endAmountEdit);
+        this.ResetModeAndRefresh();
+        this.Placeholder();
     }
 
     #endregion Product POS Discount Inclusive Events

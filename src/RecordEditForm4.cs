@@ -1025,9 +1025,4 @@ public sealed partial class RecordEditForm4 : XtraForm
     private int detailRowCount;
     private int entryRowCount;
     private int mainRowCount;
-    private string summaryLabelFive;
-    private string summaryLabelFour;
-    private string summaryLabelOne;
-    private string summaryLabelThree;
-    private string summaryLabelTwo;
 }

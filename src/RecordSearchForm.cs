@@ -54,6 +54,13 @@ public sealed class RecordSearchForm : ValueDialogBase
         this.Put("Value1", value1); this.Put("Value2", value2); this.Put("Value3", value3); this.Put("Value4", value4); this.Put("Value5", value5); this.Put("Value6", value6); this.Put("Value7", value7); this.Put("Value8", value8);
     }
 
+    /// <summary>As above, with the way the filter text is matched.</summary>
+    public RecordSearchForm(bool value1, bool value2, bool value3, bool value4, bool value5, bool value6, ValueConverter.SearchScope value7, string value8, ValueConverter.MatchMode matchMode)
+        : this(value1, value2, value3, value4, value5, value6, value7, value8)
+    {
+        this.Put("MatchMode", matchMode);
+    }
+
     public RecordSearchForm(bool value1, bool value2, bool value3, bool value4, bool value5, bool value6, ValueConverter.SearchScope value7, string value8, string value9, ValueConverter.CalcOption value10, string value11, string value12, string value13, string value14, System.DateTime value15)
     {
         this.InitializeComponent();

@@ -15,13 +15,15 @@ public sealed class ReportOptionsDialog : ValueDialogBase
     private void InitializeComponent()
     {
         this.SuspendLayout();
-        this.Put("amlf", string.Empty);
-        this.Put("amlg", 0);
+        this.Put("amlf", 0);
         this.Name = "ReportOptionsDialog";
         this.Text = "ReportOptionsDialog";
         this.ResumeLayout(false);
     }
 
-    public object amlf() { return this.StoredValue("amlf"); }
-    public int amlg() { return this.StoredInt("amlg"); }
+    /// <summary>The batch size (rows per file) the user entered.</summary>
+    public int amlf() { return this.StoredInt("amlf"); }
+
+    /// <summary>Shows the window; 1 when the user confirmed the batch size with OK.</summary>
+    public int amlg() { return this.ShowValues(); }
 }

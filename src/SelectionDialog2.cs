@@ -16,16 +16,14 @@ public sealed class SelectionDialog2 : ValueDialogBase
     {
         this.SuspendLayout();
         this.Put("SelectedCode", string.Empty);
-        this.Put("SelectedValue", string.Empty);
-        this.Put("vfi", string.Empty);
         this.Name = "SelectionDialog2";
         this.Text = "SelectionDialog2";
         this.ResumeLayout(false);
     }
 
-    public object GetSelectedCode() { return this.StoredValue("SelectedCode"); }
-    public object GetSelectedValue() { return this.StoredValue("SelectedValue"); }
+    public string GetSelectedCode() { return this.StoredText("SelectedCode"); }
+    public string GetSelectedValue() { return this.GetSelectedCode(); }
     public int ShowAndGetResult() { return this.ShowValues(); }
     public int avhi() { return this.ShowValues(); }
-    public object vfi() { return this.StoredValue("vfi"); }
+    public string vfi() { return this.GetSelectedCode(); }
 }

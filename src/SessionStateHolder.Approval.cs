@@ -20,6 +20,7 @@ internal sealed partial class SessionStateHolder
         Cancelled = Rejected,
         Denied = Rejected,
         Deleted = Rejected,
+        Batal = Rejected,
         nEmpty = Rejected
     }
 
@@ -113,6 +114,7 @@ internal sealed partial class SessionStateHolder
 
     // Other names the windows use for the calls above.
     public ApprovalResult aauc(Form form, string documentType, ValueConverter.EditMode mode, string documentNo) { return this.RequestApproval(form, documentType, mode, documentNo); }
+    public void aauc(string documentType, ValueConverter.EditMode mode, string oldNo, string newNo) { this.RecordChange(documentType, mode, oldNo, newNo); }
     public ApprovalResult CheckApproval(Form form, string documentType, ValueConverter.EditMode mode, string documentNo) { return this.RequestApproval(form, documentType, mode, documentNo); }
     public ApprovalResult Confirm(Form form, string documentType, ValueConverter.EditMode mode, string documentNo) { return this.RequestApproval(form, documentType, mode, documentNo); }
     public void RecordApproval(string documentType, ValueConverter.EditMode mode, string oldNo, string newNo) { this.RecordChange(documentType, mode, oldNo, newNo); }

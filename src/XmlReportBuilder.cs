@@ -16,7 +16,7 @@ class XmlReportBuilder
     public XmlReportBuilder(string ProductType)
     {
         productNode = (XmlElement)xmlDoc.AppendChild(xmlDoc.CreateElement(ProductType));
-        productNode.SetAttribute(StringTable.Get(1114831774), ProductInfo2.Version);
+        productNode.SetAttribute(StringTable.Get(1114831774), AppInfo.Version);
         productNode.SetAttribute(StringTable.Get(1114655473), SettingsStore.LoadSettings());
     }
     #endregion

@@ -905,7 +905,7 @@ internal sealed class ControlBinder
         if (_name.Equals(StringTable.ains(1114679414)))
         {
             GroupLookup lv_form = new GroupLookup();
-            ApplySelection(_edit, lv_form.awfd(), () => lv_form.awfe());
+            ApplySelection(_edit, lv_form.ShowForSelection(), () => lv_form.GetSelectedCode());
             return;
         }
 

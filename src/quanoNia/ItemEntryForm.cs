@@ -18,7 +18,7 @@ using DevExpress.XtraEditors;
         private int SaveRecord(bool showMessage, out string message)
         {
             message = string.Empty;
-            if (editState == ValueConverter.EditMode.ajs)
+            if (mode == ValueConverter.EditMode.ajs)
             {
                 if (!isSilentRefresh)
                 {
@@ -101,7 +101,7 @@ using DevExpress.XtraEditors;
             }
             if(!isSilentRefresh)
             {
-                if (editState == ValueConverter.EditMode.ajs)
+                if (mode == ValueConverter.EditMode.ajs)
                 {
                     #region 新增个性化功能－单据类型验证
                     // On edit, the type check runs only when the type actually changed from the
@@ -111,7 +111,7 @@ using DevExpress.XtraEditors;
                     {
                         if (accountCombo.EditValue.ToString().Trim() != previousStatus)
                         {
-                            if (!(LedgerService.avrl(accountCombo.EditValue.ToString())))
+                            if (!(appData.IsStatusPositiveAlt(accountCombo.EditValue.ToString())))
                             {
                                 msg = StringTable.ains(1115372171) + accountCombo.EditValue.ToString() + StringTable.ains(1115372361);
                                 MessageBox.Show(msg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -128,7 +128,7 @@ using DevExpress.XtraEditors;
 
                     // On new and other modes the type is always checked. accountCombo.EditValue
                     // must be non-null here or ToString throws.
-                    if (!(LedgerService.avrl(accountCombo.EditValue.ToString())))
+                    if (!(appData.IsStatusPositiveAlt(accountCombo.EditValue.ToString())))
                     {
                         msg = StringTable.ains(1115372171) + accountCombo.EditValue.ToString() + StringTable.ains(1115372361);
                         MessageBox.Show(msg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -172,19 +172,19 @@ using DevExpress.XtraEditors;
             {
                 ValueConverter.awcd(10);
             }
-            switch(editState)
+            switch(mode)
             {
                 case ValueConverter.EditMode.ajq: 
                     // A special placeholder code asks for a fresh number. It is generated before
                     // the duplicate checks, so the generated value is the one that gets checked.
                     if(codeEdit.Text.Trim().ToUpper()==StringTable.ains(1114698587))
                     {
-                        this.GenerateCode();
+                        this.ReadStoredCode();
                         code=codeEdit.Text.Trim();
                     }
                     // The code must be free in both the document table and the prefixKey table. A
                     // result of 1 means it already exists in that table.
-                    result=DuplicateChecker.aocl(documentTypeCode,StringTable.ains(1114679816),code);
+                    result=queryRunner.aocl(documentTypeCode,StringTable.ains(1114679816),code);
                     if(result==1)
                     {
                         msg=string.Format(StringTable.ains(1114698582),code);
@@ -192,7 +192,7 @@ using DevExpress.XtraEditors;
                         codeEdit.Focus();
                         return -1;
                     }
-                    result=DuplicateChecker.aocl(prefixKey,StringTable.ains(1114679816),code);
+                    result=queryRunner.aocl(prefixKey,StringTable.ains(1114679816),code);
                     if(result==1)
                     {
                         msg=string.Format(StringTable.ains(1114698582),code);
@@ -209,13 +209,13 @@ using DevExpress.XtraEditors;
                     }
                     else
                     {
-                        postDate=EntryLogger.urd();
+                        postDate=priceCalculator.urd();
                     }
                     // Period checks run before any writes are queued. Failing either one returns
                     // -1 with nothing sent to the writer.
                     if(ValueConverter.aopc(table))
                     {
-                        string periodMsg=LedgerService.afkp(taxDetailTable,postDate);
+                        string periodMsg=appData.FindLaterDate(taxDetailTable,postDate);
                         if(periodMsg!=string.Empty)
                         {
                             msg=periodMsg;
@@ -227,7 +227,7 @@ using DevExpress.XtraEditors;
                             return -1;
                         }
                     }
-                    msg=LedgerService.afkp(table,postDate,StringTable.ains(1114680292));
+                    msg=appData.BuildRateMessageByType(table,postDate,StringTable.ains(1114680292));
                     if(msg!=string.Empty)
                     {
                         message=msg;
@@ -348,17 +348,17 @@ using DevExpress.XtraEditors;
                         // positive quantity.
                         if(AppSettings.aoop==AppSettings.PostingMode.ajk)
                         {
-                            EntryLogger.urd(itemCode,accountCombo.Text,location,quantity*-1,lineCost,lineBase,true,ref writer);
+                            priceCalculator.urd(itemCode,accountCombo.Text,location,quantity*-1,lineCost,lineBase,true,ref writer);
                             if(batchFlag.Equals(StringTable.ains(1114674954)))
                             {
-                                EntryLogger.urd(lineKey,code,ValueConverter.awcr(row[StringTable.ains(1115346733)]),baseCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(row[StringTable.ains(1114663675)]),ValueConverter.awct(row[StringTable.ains(1114698715)]),ValueConverter.awcr(row[StringTable.ains(1114663655)]),lineCost,ref writer);
+                                priceCalculator.urd(lineKey,code,ValueConverter.awcr(row[StringTable.ains(1115346733)]),baseCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(row[StringTable.ains(1114663675)]),ValueConverter.awct(row[StringTable.ains(1114698715)]),ValueConverter.awcr(row[StringTable.ains(1114663655)]),lineCost,ref writer);
                             }
                         }
                         else if(AppSettings.aoop==AppSettings.PostingMode.akn)
                         {
                             // In the other posting mode one entry per line is written with the
                             // quantity as entered, not negated.
-                            EntryLogger.urf(lineKey,code,lineRef,accountCombo.Text,itemCode,quantity,location,ref writer);
+                            priceCalculator.urf(lineKey,code,lineRef,accountCombo.Text,itemCode,quantity,location,ref writer);
                         }
                         counter++;
                         if(!isSilentRefresh)
@@ -372,7 +372,7 @@ using DevExpress.XtraEditors;
                     // references under the old number are moved to the new one in the same batch.
                     if(!documentNo.Equals(code))
                     {
-                        ReferenceUpdater3.alvk(documentNo,code,ref writer);
+                        cacheStore.alvk(documentNo,code,ref writer);
                     }
                     PostDetailLines(ref writer);
                     PostBalanceDifferences(ref writer);
@@ -396,7 +396,7 @@ using DevExpress.XtraEditors;
                         PostAmountLines(ref writer, note, StringTable.ains(1114680627), StringTable.ains(1114675130), postDate);
                     }
 
-                    ProcedureRunner.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,calcBaseAmount,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),note,Convert.ToString(operatorEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,baseCode,ref writer);
+                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),note,Convert.ToString(operatorEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,baseCode,ref writer);
                     // The one commit point. Its return value decides success, and the writer is
                     // dropped afterwards so it cannot be reused.
                     result=writer.ojc(out errorText);
@@ -421,7 +421,7 @@ using DevExpress.XtraEditors;
                         {
                             if(!isSilentRefresh)
                             {
-                                string extraMsg=LedgerService.afko(postDate);
+                                string extraMsg=appData.BuildYearWarning(postDate);
                                 if(extraMsg!=string.Empty)
                                 {
                                     msg+=extraMsg;
@@ -431,9 +431,9 @@ using DevExpress.XtraEditors;
                         }
                         // After a successful save the form leaves insert mode, so saving again
                         // goes through the edit branch instead of inserting a duplicate.
-                        editState=ValueConverter.EditMode.ajr;
+                        mode=ValueConverter.EditMode.ajr;
                         this.ApplyMode();
-                        this.RefreshOpenForms();
+                        this.RefreshBrowsers();
                         if(!isSilentRefresh)
                         {
                             ValueConverter.aope(UiHelper.arsu);
@@ -447,7 +447,7 @@ using DevExpress.XtraEditors;
                        // it again.
                        if(result==-2)
                        {
-                           editState=ValueConverter.EditMode.ajs;
+                           mode=ValueConverter.EditMode.ajs;
                        }
                        result=1;
                        message=errorText;
@@ -474,12 +474,12 @@ using DevExpress.XtraEditors;
                     }
                     // A result of 0 means the document being edited no longer exists. The form
                     // switches mode and refuses to save instead of updating a missing record.
-                    result=DuplicateChecker.aocl(documentTypeCode,StringTable.ains(1114679816),documentNo);
+                    result=queryRunner.aocl(documentTypeCode,StringTable.ains(1114679816),documentNo);
                     if(result==0)
                     {
                         msg=string.Format(StringTable.ains(1114697974),documentNo);
                         MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
-                        editState=ValueConverter.EditMode.akt;
+                        mode=ValueConverter.EditMode.akt;
                         this.ApplyMode();
                         return -1;
                     }
@@ -487,7 +487,7 @@ using DevExpress.XtraEditors;
                     // would otherwise collide with itself.
                     if(!code.Equals(documentNo))
                     {
-                        result=DuplicateChecker.aocl(documentTypeCode,StringTable.ains(1114679816),code);
+                        result=queryRunner.aocl(documentTypeCode,StringTable.ains(1114679816),code);
                         if(result==1)
                         {
                          msg=string.Format(StringTable.ains(1114698582),code);
@@ -495,7 +495,7 @@ using DevExpress.XtraEditors;
                          codeEdit.Focus();
                          return -1;
                         }
-                         result=DuplicateChecker.aocl(prefixKey,StringTable.ains(1114679816),code);
+                         result=queryRunner.aocl(prefixKey,StringTable.ains(1114679816),code);
                         if(result==1)
                         {
                          msg=string.Format(StringTable.ains(1114698582),code);
@@ -519,7 +519,7 @@ using DevExpress.XtraEditors;
                     postDate=new DateTime(dateEdit.DateTime.Year,dateEdit.DateTime.Month,dateEdit.DateTime.Day,dateEdit.DateTime.Hour,dateEdit.DateTime.Minute,dateEdit.DateTime.Second);
                     if(ValueConverter.aopc(table))
                     {
-                        string dateMsg=LedgerService.afkp(taxDetailTable,postDate);
+                        string dateMsg=appData.FindLaterDate(taxDetailTable,postDate);
                         if(dateMsg!=string.Empty)
                         {
                             msg=dateMsg;
@@ -531,7 +531,7 @@ using DevExpress.XtraEditors;
                             return -1;
                         }
                     }
-                    msg=LedgerService.afkp(table,postDate,StringTable.ains(1114680292));
+                    msg=appData.BuildRateMessageByType(table,postDate,StringTable.ains(1114680292));
                     if(msg!=string.Empty)
                     {
                         message=msg;
@@ -629,14 +629,14 @@ using DevExpress.XtraEditors;
                                 {
                                     // The reversal posts the old quantity positive, which is the
                                     // opposite of the negative issue made when the line was saved.
-                                    EntryLogger.urd(ValueConverter.awcr(oldLine[StringTable.ains(1114663675)]),previousStatus,ValueConverter.awcr(oldLine[StringTable.ains(1114663655)]),ValueConverter.awct(oldLine[StringTable.ains(1114698715)]),ValueConverter.awct(oldLine[StringTable.ains(1114959212)]),oldBaseCode,true,ref writer);
-                                    EntryLogger.ure(lineId,ValueConverter.awcr(oldLine[StringTable.ains(1114679816)]),ValueConverter.awcr(oldLine[StringTable.ains(1115346733)]),ValueConverter.awcr(oldLine[StringTable.ains(1114663675)]),ref writer);
+                                    priceCalculator.urd(ValueConverter.awcr(oldLine[StringTable.ains(1114663675)]),previousStatus,ValueConverter.awcr(oldLine[StringTable.ains(1114663655)]),ValueConverter.awct(oldLine[StringTable.ains(1114698715)]),ValueConverter.awct(oldLine[StringTable.ains(1114959212)]),oldBaseCode,true,ref writer);
+                                    priceCalculator.ure(lineId,ValueConverter.awcr(oldLine[StringTable.ains(1114679816)]),ValueConverter.awcr(oldLine[StringTable.ains(1115346733)]),ValueConverter.awcr(oldLine[StringTable.ains(1114663675)]),ref writer);
                                 }
                                 else if (AppSettings.aoop == AppSettings.PostingMode.akn)
                                 {
                                     string oldItem = ValueConverter.awcr(oldRow[StringTable.ains(1114663675)]);
                                     string oldLocation = ValueConverter.awcr(oldRow[StringTable.ains(1114663655)]);
-                                    EntryLogger.urg(lineId, code, oldRef, previousStatus, oldItem, oldQuantity, oldLocation, ref writer);
+                                    priceCalculator.urg(lineId, code, oldRef, previousStatus, oldItem, oldQuantity, oldLocation, ref writer);
                                 }
                                 writer.ojc(RecordWriter3.BatchAction.opr,batchHeaderKey);
                                 writer.ojc(StringTable.ains(1114679833),StringTable.ains(1114673589),lineId,string.Empty);
@@ -715,15 +715,15 @@ using DevExpress.XtraEditors;
                                     // Old item, type, location, quantity and cost go in first,
                                     // then the new ones. For example, saved 5 and now 7 posts +5
                                     // back and -7 out.
-                                    EntryLogger.urd(savedItem,previousStatus,prevLocation,prevQuantity,savedCost,accountCombo.Text,currLocation,currQuantity*-1,newCost,newBaseCode,true,ref writer);
+                                    priceCalculator.urd(savedItem,previousStatus,prevLocation,prevQuantity,savedCost,accountCombo.Text,currLocation,currQuantity*-1,newCost,newBaseCode,true,ref writer);
                                     if(newBatchFlag.Equals(StringTable.ains(1114674954)))
                                     {
-                                        EntryLogger.urd(rowKey,code,ValueConverter.awcr(line[StringTable.ains(1115346733)]),baseCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(line[StringTable.ains(1114663675)]),ValueConverter.awct(line[StringTable.ains(1114698715)]),ValueConverter.awcr(line[StringTable.ains(1114663655)]),newCost,ref writer);
+                                        priceCalculator.urd(rowKey,code,ValueConverter.awcr(line[StringTable.ains(1115346733)]),baseCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(line[StringTable.ains(1114663675)]),ValueConverter.awct(line[StringTable.ains(1114698715)]),ValueConverter.awcr(line[StringTable.ains(1114663655)]),newCost,ref writer);
                                     }
                                 }
                                 else if(AppSettings.aoop==AppSettings.PostingMode.akn)
                                 {
-                                    EntryLogger.urd(rowKey, code, ValueConverter.awcr(line[StringTable.ains(1115303027)]),newItem, previousStatus, prevQuantity, prevLocation, accountCombo.EditValue.ToString(), currQuantity, currLocation, ref writer);
+                                    priceCalculator.urd(rowKey, code, ValueConverter.awcr(line[StringTable.ains(1115303027)]),newItem, previousStatus, prevQuantity, prevLocation, accountCombo.EditValue.ToString(), currQuantity, currLocation, ref writer);
 
                                 }
                             }
@@ -775,15 +775,15 @@ using DevExpress.XtraEditors;
 
                                 if(AppSettings.aoop==AppSettings.PostingMode.ajk)
                                 {
-                                   EntryLogger.urd(ValueConverter.awcr(line[StringTable.ains(1114663675)]),accountCombo.Text,ValueConverter.awcr(line[StringTable.ains(1114663655)]),ValueConverter.awct(line[StringTable.ains(1114698715)])*-1,ValueConverter.awct(line[StringTable.ains(1114959212)]),lineBase,true,ref writer);
+                                   priceCalculator.urd(ValueConverter.awcr(line[StringTable.ains(1114663675)]),accountCombo.Text,ValueConverter.awcr(line[StringTable.ains(1114663655)]),ValueConverter.awct(line[StringTable.ains(1114698715)])*-1,ValueConverter.awct(line[StringTable.ains(1114959212)]),lineBase,true,ref writer);
                                     if(flag.Equals(StringTable.ains(1114674954)))
                                     {
-                                        EntryLogger.urd(newLineKey,code,ValueConverter.awcr(line[StringTable.ains(1115346733)]),baseCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(line[StringTable.ains(1114663675)]),ValueConverter.awct(line[StringTable.ains(1114698715)]),ValueConverter.awcr(line[StringTable.ains(1114663655)]),addedCost,ref writer);
+                                        priceCalculator.urd(newLineKey,code,ValueConverter.awcr(line[StringTable.ains(1115346733)]),baseCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(line[StringTable.ains(1114663675)]),ValueConverter.awct(line[StringTable.ains(1114698715)]),ValueConverter.awcr(line[StringTable.ains(1114663655)]),addedCost,ref writer);
                                     }
                                 }
                                 else if(AppSettings.aoop==AppSettings.PostingMode.akn)
                                 {
-                                    EntryLogger.urf(newLineKey,code,ValueConverter.awcr(line[StringTable.ains(1115303027)]),accountCombo.Text,item,ValueConverter.awct(line[StringTable.ains(1114698715)]),location,ref writer);
+                                    priceCalculator.urf(newLineKey,code,ValueConverter.awcr(line[StringTable.ains(1115303027)]),accountCombo.Text,item,ValueConverter.awct(line[StringTable.ains(1114698715)]),location,ref writer);
                                 }
                             }
                             else if (ValueConverter.awcr(line[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
@@ -800,7 +800,7 @@ using DevExpress.XtraEditors;
                                 string flag = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
                                 if (flag.Equals(StringTable.ains(1114674954)))
                                 {
-                                    EntryLogger.urd(detailKey, code, ValueConverter.awcr(line[StringTable.ains(1115346733)]), baseCode, accountCombo.EditValue.ToString(), item, quantity, location, cost, ref writer);
+                                    priceCalculator.urd(detailKey, code, ValueConverter.awcr(line[StringTable.ains(1115346733)]), baseCode, accountCombo.EditValue.ToString(), item, quantity, location, cost, ref writer);
                                 }
                             }
                             else
@@ -822,7 +822,7 @@ using DevExpress.XtraEditors;
                                 {
                                     if (!previousStatus.Equals(accountCombo.Text))
                                     {
-                                        EntryLogger.urd(savedItem, previousStatus, savedLocation, savedQuantity, savedCost, accountCombo.Text, newLocation, newQuantity * -1, currentCost, newBaseCode, true, ref writer);
+                                        priceCalculator.urd(savedItem, previousStatus, savedLocation, savedQuantity, savedCost, accountCombo.Text, newLocation, newQuantity * -1, currentCost, newBaseCode, true, ref writer);
                                     }
                                 }
                                 writer.ojc(RecordWriter3.BatchAction.opq,batchHeaderKey);
@@ -843,13 +843,13 @@ using DevExpress.XtraEditors;
                     oldTable=null;
                     if(!documentNo.Equals(code))
                     {
-                        ReferenceUpdater3.alvk(documentNo,code,ref writer);
+                        cacheStore.alvk(documentNo,code,ref writer);
                     }
                     PostDetailLines(ref writer);
                     PostBalanceDifferences(ref writer);
                     // Edit also runs this extra procedure step for the loaded number, which insert
                     // does not do.
-                    ProcedureRunner.ajzj(documentNo,ref writer);
+                    journalWriter.ajzj(documentNo,ref writer);
                     
                     if (discountTypeEdit.Text.Equals(StringTable.ains(1115022791)) && AppSettings.aonb.Equals(StringTable.ains(1114669486)))
                     {
@@ -867,7 +867,7 @@ using DevExpress.XtraEditors;
                         PostAmountLines(ref writer, noteText, StringTable.ains(1114680627), StringTable.ains(1114675130), postDate);
                     }
 
-                    ProcedureRunner.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,calcBaseAmount,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),noteText,Convert.ToString(operatorEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,baseCode,ref writer);
+                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),noteText,Convert.ToString(operatorEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,baseCode,ref writer);
 
                     result=writer.ojc(out errorText);
                     writer=null;
@@ -893,7 +893,7 @@ using DevExpress.XtraEditors;
                         {
                             if(!isSilentRefresh)
                             {
-                                string extraMsg=LedgerService.afko(postDate);
+                                string extraMsg=appData.BuildYearWarning(postDate);
                                 if(extraMsg!=string.Empty)
                                 {
                                     msg+=extraMsg;
@@ -901,13 +901,13 @@ using DevExpress.XtraEditors;
                             }
                             MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Information);
                         }
-                        editState=ValueConverter.EditMode.ajr;
+                        mode=ValueConverter.EditMode.ajr;
                         this.ApplyMode();
                         // The same follow-up steps as insert, except that open forms are refreshed
                         // only on interactive saves, and progress is driven to 100.
                         if(!isSilentRefresh)
                         {
-                            this.RefreshOpenForms();
+                            this.RefreshBrowsers();
                         }
                         if(!isSilentRefresh)
                         {

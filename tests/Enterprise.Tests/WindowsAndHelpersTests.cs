@@ -104,6 +104,19 @@ public class WindowsAndHelpersTests
     }
 
     [Fact]
+    public void ColumnChooserConfirmedUnchangedHandsBackTheCallersColumnList()
+    {
+        using (ColumnChooserForm chooser = new ColumnChooserForm("CODE;NAME"))
+        {
+            ConfirmWhenShown(chooser);
+            chooser.ShowDialog();
+            Assert.True(chooser.awie());
+            Assert.Equal("CODE;NAME", chooser.asps());
+            Assert.Equal("CODE;NAME", chooser.GetColumnList());
+        }
+    }
+
+    [Fact]
     public void DocumentHeldByOneWindowIsRefusedToAnotherUntilReleasedOrRenumbered()
     {
         Form first = new Form();
