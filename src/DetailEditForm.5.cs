@@ -315,7 +315,7 @@ public sealed partial class DetailEditForm : XtraForm
     {
         ValueConverter.ShowWaitForm();
         string message = string.Empty;
-        this.ExportData(true, out message);
+        this.SaveDocument(true, out message);
         ValueConverter.CloseWaitForm();
     }
 

@@ -441,9 +441,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             }
             else if (answer == DialogResult.No && editMode == ValueConverter.EditMode.New)
             {
-                // Only a new record is discarded. No on an edited record closes without saving and
-                // without undoing it.
-                DiscardRecord(false);
+                // For a new record, No still runs SaveChanges, without its questions. No on an
+                // edited record closes without saving.
+                SaveChanges(false);
             }
         }
         comboLookup.SaveHistory(documentId, userId, false, string.Empty, string.Empty);
@@ -687,7 +687,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             if (deleteButton.Enabled)
             {
-                DeleteRecordClicked(null, null);
+                RevertClicked(null, null);
             }
         }
         if (e.KeyCode == Keys.F11)

@@ -439,8 +439,8 @@ public sealed partial class DetailEditForm : XtraForm
     private void WarnAmountChanged(object sender, EventArgs e)
     {
         decimal amount = Convert.ToDecimal(adjustEdit.EditValue);
-        // Warns once per new positive value: lastWarnedAmount remembers the last value warned about, so
-        // repeating the same value stays silent.
+        // Warns once per new positive value: lastWarnedAmount remembers the last value warned
+        // about, so repeating the same value stays silent.
         if (!forceReload && !akea && AppSettings.aooy && amount > 0 && amount != lastWarnedAmount)
         {
             MessageBox.Show(StringTable.ains(1115472040), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

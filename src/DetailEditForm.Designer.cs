@@ -1128,7 +1128,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         this.deleteButton.Size = new System.Drawing.Size(84, 24);
         this.deleteButton.TabIndex = 0;
         this.deleteButton.Text = "เพิ่มรายการ";
-        this.deleteButton.Click += new System.EventHandler(this.AddItemClicked);
+        this.deleteButton.Click += new System.EventHandler(this.RevertClicked);
         this.deleteButton.Enter += new System.EventHandler(this.OnClearLogClick);
         // 
         // removeButton

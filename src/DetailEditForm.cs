@@ -282,13 +282,13 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     public int RefreshDataWithStatus(out string status)
     {
         status = string.Empty;
-        // The status overload always switches to EDIT before reloading, whatever mode the form was
-        // opened in, so the load goes through the edit path even for a form created in ADD mode.
+        // The status overload always switches to EDIT before saving, whatever mode the form was
+        // opened in, so the save goes through the edit path even for a form created in ADD mode.
         this.editMode = ValueConverter.EditMode.EDIT;
         forceReload = true;
-        // The status text comes back through the out parameter. It starts empty, so a caller sees
-        // an empty string unless the load sets it.
-        return LoadRecordWithStatus(false, out status);
+        // The document is saved without messages; the status text comes back through the out
+        // parameter. It starts empty, so a caller sees an empty string unless the save sets it.
+        return SaveDocument(false, out status);
     }
 
     /// <summary>

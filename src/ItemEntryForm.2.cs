@@ -164,7 +164,7 @@ public sealed partial class ItemEntryForm : XtraForm
         itemKey = code + ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
         this.priceCalculator.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.baseCode, StringTable.ains(1114674978), ref writer);
         // The second call runs only when the AppSettings.aoop setting is 0. It takes the account
-        // from accountCombo, while the other branch takes it from akse.
+        // from accountCombo, while the other branch takes it from progressiveEdit.
         if ((int) AppSettings.aoop == 0)
           this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.baseCode, ((object) this.accountCombo.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
@@ -173,7 +173,7 @@ public sealed partial class ItemEntryForm : XtraForm
         itemKey = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
         this.priceCalculator.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.baseCode, StringTable.ains(1114674978), ref writer);
         if ((int) AppSettings.aoop == 0)
-          this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.baseCode, ((object) this.akse.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
+          this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.baseCode, ((object) this.progressiveEdit.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
     }
   }
@@ -273,7 +273,7 @@ public sealed partial class ItemEntryForm : XtraForm
         int num2 = this.currentStep;
         string str3 = str2;
         DateTime dateTime = postingDate;
-        journal.ajzj(str1, num1, description, num2, str3, StringTable.ains(1114674994), dateTime, StringTable.ains(1114679482), sourceType, System.Convert.ToString(this.akse.EditValue), System.Convert.ToString(this.modeCombo.EditValue), System.Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
+        journal.ajzj(str1, num1, description, num2, str3, StringTable.ains(1114674994), dateTime, StringTable.ains(1114679482), sourceType, System.Convert.ToString(this.progressiveEdit.EditValue), System.Convert.ToString(this.modeCombo.EditValue), System.Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty, ref writer);
       }
     }
   }
@@ -402,7 +402,7 @@ public sealed partial class ItemEntryForm : XtraForm
     if (dataTable != null && dataTable.Rows.Count > 0)
     {
       this.codeEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114679816)]);
-      this.akse.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114698511)]);
+      this.progressiveEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114698511)]);
       this.dateEdit.EditValue = ValueConverter.aopc(dataTable.Rows[0][StringTable.ains(1114686090)]);
       this.accountEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114698741)]);
       this.previousStatus = ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1115361941)]);
@@ -410,10 +410,10 @@ public sealed partial class ItemEntryForm : XtraForm
       this.modeCombo.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114681173)]);
       this.amountEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114698528)]);
       this.noteEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114686122)]);
-      this.akrd.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114645807)]);
+      this.totalEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114645807)]);
       this.commissionEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1114760759)]);
       this.prepaidEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115372470)]);
-      this.aksc.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115372422)]);
+      this.chargeEdit.EditValue = (object) ValueConverter.awct(dataTable.Rows[0][StringTable.ains(1115372422)]);
       // When the first column has a value, it takes priority and is stored lowercased. Otherwise
       // the second column is used as stored.
       if (ValueConverter.awcy(dataTable.Rows[0][StringTable.ains(1115417916)]).HasValue)

@@ -420,7 +420,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             count++;  
 
             // skuLine generate
-            skuLine = StringTable.ains(1114678098) + this.akse.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString()
+            skuLine = StringTable.ains(1114678098) + this.progressiveEdit.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString()
                     + StringTable.ains(1114678098) + this.itemCount.ToString();
 
 
@@ -715,7 +715,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     {
         // Throws if the editor holds a value that cannot convert, such as null or text; negatives
         // are stored as positive.
-        aksc.EditValue =  System.Math.Abs(System.Convert.ToDecimal(aksc.EditValue));
+        chargeEdit.EditValue =  System.Math.Abs(System.Convert.ToDecimal(chargeEdit.EditValue));
         this.RecalculateTotals();
     }
 

@@ -712,7 +712,7 @@ public sealed partial class ItemEntryForm : XtraForm
 			if (this.calcBasis.Equals(StringTable.ains(1114674298)))
 			{
 				// This call also overwrites costCenter with the rate type it returns.
-				this.discountRateEdit.EditValue = this.priceCalculator.ure(this.akse.Text, out this.costCenter);
+				this.discountRateEdit.EditValue = this.priceCalculator.ure(this.progressiveEdit.Text, out this.costCenter);
 			}
 			else
 			{
@@ -752,7 +752,7 @@ public sealed partial class ItemEntryForm : XtraForm
 				decimal price = ValueConverter.awct(row[StringTable.ains(1114637804)]);
 				decimal total = default(decimal);
 				// A line with no unit takes its rate from calcBasis: from the item, from the
-				// stored balance and costCenter, from the akse text, or from application defaults.
+				// stored balance and costCenter, from the progressiveEdit text, or from application defaults.
 				// A line with a unit always uses the item and unit rate.
 				if (unit.Equals(string.Empty))
 				{
@@ -770,7 +770,7 @@ public sealed partial class ItemEntryForm : XtraForm
 					else if (this.calcBasis.Equals(StringTable.ains(1114674298)))
 					{
 						string sourceType;
-						rate = this.priceCalculator.ure(this.akse.Text, out sourceType);
+						rate = this.priceCalculator.ure(this.progressiveEdit.Text, out sourceType);
 						rateType = sourceType;
 						total = this.priceCalculator.ure(price, rate, rateType);
 					}

@@ -1451,11 +1451,5 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn vatColumn;
     private DevExpress.XtraGrid.Columns.GridColumn warehouseColumn;
     private DevExpress.XtraGrid.Columns.GridColumn weightClassColumn;
-    private DevExpress.XtraEditors.TextEdit adjustmentEdit;
-    private DevExpress.XtraEditors.TextEdit akrd;
-    private DevExpress.XtraEditors.TextEdit aksc;
-    private DevExpress.XtraEditors.TextEdit akse;
     private DevExpress.XtraGrid.Columns.GridColumn aksw;
-    private DevExpress.XtraEditors.TextEdit feeEdit;
-    private DevExpress.XtraEditors.TextEdit operatorEdit;
 }

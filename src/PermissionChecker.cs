@@ -110,7 +110,8 @@ public class PermissionChecker
         ierr = 96,
         ins = 97,
         master_tanggal_faktur_beli = 98,
-        master_transaksi_faktur_dibayar_beli = 99
+        master_transaksi_faktur_dibayar_beli = 99,
+        Denied = 100
 
     }
 

@@ -2209,7 +2209,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         detailRefreshButton.Size = new System.Drawing.Size(92, 27);
         detailRefreshButton.TabIndex = 1;
         detailRefreshButton.Text = StringTable.ains(1114779261);
-        detailRefreshButton.Click += new System.EventHandler(OnDetailRefreshClicked);
+        detailRefreshButton.Click += new System.EventHandler(OnRemoveRowClick);
         // 
         // lowerSplitContainer
         // 

@@ -144,8 +144,8 @@ public sealed partial class RecordEditForm4 : XtraForm
             // for it.
             if (!isSaved)
             {
-                WriteOperationLog(ref os, StringTable.ains(1114640806));
-                ExecuteBatch(ref os);
+                RekeyLinkedRecords(ref os, StringTable.ains(1114640806));
+                RekeyItemRecords(ref os);
             }
             return 1;
         }
@@ -355,8 +355,8 @@ public sealed partial class RecordEditForm4 : XtraForm
 
         if (!isSaved)
         {
-            WriteOperationLog(ref os, StringTable.ains(1114640806));
-            ExecuteBatch(ref os);
+            RekeyLinkedRecords(ref os, StringTable.ains(1114640806));
+            RekeyItemRecords(ref os);
         }
         return 1;
     }

@@ -116,7 +116,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (this.refreshPending == true)
         {
-            this.UpdateGridTotals();
+            this.RecalculateTotals();
             this.refreshPending = false;
         }
     }
@@ -361,7 +361,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         // refresh.
         if (this.refreshPending == true)
         {
-            this.UpdateGridTotals();
+            this.RecalculateTotals();
             this.refreshPending = false;
         }
     }

@@ -132,7 +132,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         // Totals are refreshed even when the user answers No.
         if (MessageBox.Show(string.Format(StringTable.GetString(ConfirmDeleteMessageId)), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             view.DeleteRow(rowHandle);
-        UpdateGridTotals();
+        RecalculateTotals();
     }
 
     private void DisableKeyPreview(object sender, EventArgs e) {
@@ -146,7 +146,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
     private void EnableKeyPreview(object sender, EventArgs e) {
         this.KeyPreview = true;
         if (refreshPending) {
-            UpdateGridTotals();
+            RecalculateTotals();
             refreshPending = false;
         }
     }
@@ -160,7 +160,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void RefreshOnEntryRowObjectChange(object sender, RowObjectEventArgs e) {
-        UpdateGridTotals();
+        RecalculateTotals();
     }
 
     private void ValidateEntryRow(object sender, ValidateRowEventArgs e) {
@@ -204,7 +204,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
     private void EnableRateKeyPreview(object sender, EventArgs e) {
         this.KeyPreview = true;
         if (refreshPending) {
-            UpdateGridTotals();
+            RecalculateTotals();
             refreshPending = false;
         }
     }
@@ -214,7 +214,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
     }
 
     private void RefreshOnRateRowObjectChange(object sender, RowObjectEventArgs e) {
-        UpdateGridTotals();
+        RecalculateTotals();
     }
 
     private void ValidateRateRow(object sender, ValidateRowEventArgs e) {
@@ -419,7 +419,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
             } catch (Exception) {
             }
         }
-        UpdateGridTotals();
+        RecalculateTotals();
     }
 
     private void UpdatePriceForUnit(GridView view, CellValueChangedEventArgs e) {
@@ -443,7 +443,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
             string unit = e.Value.ToString();
             decimal price = changeTracker.GetPrice(code, unit, AppSettings.PriceLevel, decimal.One);
             view.SetRowCellValue(e.RowHandle, StringTable.GetString(PriceFieldId), price);
-            UpdateGridTotals();
+            RecalculateTotals();
         }
     }
 
@@ -462,7 +462,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
             awaitingNewRow = false;
         comboLoader.FillRepositoryByQuery(combo, code);
         if (refreshPending) {
-            UpdateGridTotals();
+            RecalculateTotals();
             refreshPending = false;
         }
     }

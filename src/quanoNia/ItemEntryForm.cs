@@ -142,7 +142,7 @@ using DevExpress.XtraEditors;
             // number.
             decimal prepaidAmount=Convert.ToDecimal(prepaidEdit.EditValue);
             decimal commissionAmount = Convert.ToDecimal(commissionEdit.EditValue);
-            decimal feeAmount = Convert.ToDecimal(feeEdit.EditValue);
+            decimal feeAmount = Convert.ToDecimal(chargeEdit.EditValue);
             string note, noteText, lineKey;
             decimal lineCost;
             System.Data.DataRow oldRow;
@@ -244,7 +244,7 @@ using DevExpress.XtraEditors;
                     writer.ojd();
                     writer.ojc(RecordWriter3.BatchAction.opt,documentTypeCode);
                     writer.ojd(StringTable.ains(1114679816),code);
-                    writer.ojd(StringTable.ains(1114698511),operatorEdit.EditValue);
+                    writer.ojd(StringTable.ains(1114698511),progressiveEdit.EditValue);
                     writer.ojd(StringTable.ains(1115361941),accountCombo.EditValue);
                     writer.ojd(StringTable.ains(1114686090),postDate);
                     writer.ojd(StringTable.ains(1114682231),baseCode);
@@ -254,9 +254,9 @@ using DevExpress.XtraEditors;
                     writer.ojd(StringTable.ains(1114686122),noteEdit.EditValue.ToString());
                     writer.ojd(StringTable.ains(1115372513),totalCost);
                     writer.ojd(StringTable.ains(1115372433),totalTax);
-                    writer.ojd(StringTable.ains(1114645807),adjustmentEdit.EditValue);
+                    writer.ojd(StringTable.ains(1114645807),totalEdit.EditValue);
                     writer.ojd(StringTable.ains(1114760759),commissionEdit.EditValue);
-                    writer.ojd(StringTable.ains(1115372422),feeEdit.EditValue);
+                    writer.ojd(StringTable.ains(1115372422),chargeEdit.EditValue);
                     writer.ojd(StringTable.ains(1115372470),prepaidEdit.EditValue);                    
                     writer.ojd(StringTable.ains(1114698696),currencyEdit.EditValue);
                     // Header timestamp is wall-clock time, separate from postDate, which may carry
@@ -396,7 +396,7 @@ using DevExpress.XtraEditors;
                         PostAmountLines(ref writer, note, StringTable.ains(1114680627), StringTable.ains(1114675130), postDate);
                     }
 
-                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),note,Convert.ToString(operatorEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,baseCode,ref writer);
+                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),note,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,baseCode,ref writer);
                     // The one commit point. Its return value decides success, and the writer is
                     // dropped afterwards so it cannot be reused.
                     result=writer.ojc(out errorText);
@@ -555,9 +555,9 @@ using DevExpress.XtraEditors;
                     writer.ojd(StringTable.ains(1114686122),noteEdit.EditValue.ToString());
                     writer.ojd(StringTable.ains(1115372513),totalCost);
                     writer.ojd(StringTable.ains(1115372433),totalTax);
-                    writer.ojd(StringTable.ains(1114645807),adjustmentEdit.EditValue);
+                    writer.ojd(StringTable.ains(1114645807),totalEdit.EditValue);
                     writer.ojd(StringTable.ains(1114760759),commissionEdit.EditValue);
-                    writer.ojd(StringTable.ains(1115372422),feeEdit.EditValue);
+                    writer.ojd(StringTable.ains(1115372422),chargeEdit.EditValue);
                     writer.ojd(StringTable.ains(1115372470),prepaidEdit.EditValue);
                     // These two columns are updated only on interactive saves. A silent refresh
                     // keeps the stored values.
@@ -867,7 +867,7 @@ using DevExpress.XtraEditors;
                         PostAmountLines(ref writer, noteText, StringTable.ains(1114680627), StringTable.ains(1114675130), postDate);
                     }
 
-                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),noteText,Convert.ToString(operatorEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,baseCode,ref writer);
+                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),noteText,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,baseCode,ref writer);
 
                     result=writer.ojc(out errorText);
                     writer=null;
