@@ -558,24 +558,48 @@ internal sealed partial class BackgroundSyncRunner
     {
         public string typeName;
         public BackgroundSyncRunner owner;
+
+        // Shows on the progress window the record being worked on.
+        public void ShowStatus()
+        {
+            owner.progressForm.SetStatus(typeName);
+        }
     }
 
     private sealed partial class FormStepContext
     {
         public string recordName;
         public BackgroundSyncRunner owner;
+
+        // Shows on the progress window the record being worked on.
+        public void ShowStatus()
+        {
+            owner.progressForm.SetStatus(recordName);
+        }
     }
 
     private sealed partial class ImportStepContext
     {
         public string entryName;
         public BackgroundSyncRunner owner;
+
+        // Shows on the progress window the record being worked on.
+        public void ShowStatus()
+        {
+            owner.progressForm.SetStatus(entryName);
+        }
     }
 
     private sealed partial class ConvertStepContext
     {
         public string batchName;
         public BackgroundSyncRunner owner;
+
+        // Shows on the progress window the record being worked on.
+        public void ShowStatus()
+        {
+            owner.progressForm.SetStatus(batchName);
+        }
     }
 
     private sealed partial class ProgressContext
@@ -583,6 +607,12 @@ internal sealed partial class BackgroundSyncRunner
         public string statusText;
         public int progressPercent;
         public BackgroundSyncRunner owner;
+
+        public void UpdateProgress()
+        {
+            owner.progressForm.SetProgressValue(progressPercent);
+            owner.progressForm.SetStatus(statusText);
+        }
     }
 
     /// <summary>

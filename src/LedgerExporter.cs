@@ -501,7 +501,7 @@ internal sealed class LedgerExporter
 			item = ValueConverter.ToText(row[StringTable.Get(1114663214)]);
 			values = new System.Collections.Generic.Dictionary<string, object>();
 			values.Add(StringTable.Get(1114769756), (object)batchNo);
-			if (!this._scripts.ItemExists(item))
+			if (!this._scripts.RecordExists(tableName, StringTable.Get(1114663214), item))
 			{
 				this._scripts.BeginInsert(tableName);
 				this._scripts.SetValues(values);
@@ -531,7 +531,7 @@ internal sealed class LedgerExporter
 		foreach (System.Data.DataRow row in rows.Rows)
 		{
 			item = ValueConverter.ToText(row[StringTable.Get(1114663214)]);
-			if (!this._scripts.ItemExists(item))
+			if (!this._scripts.RecordExists(tableName, StringTable.Get(1114663214), item))
 			{
 				this._scripts.BeginInsert(tableName);
 				this._scripts.WriteRow(ref writer, row);
@@ -558,7 +558,7 @@ internal sealed class LedgerExporter
 		foreach (System.Data.DataRow row in rows.Rows)
 		{
 			string item = ValueConverter.ToText(row[StringTable.Get(1114663214)]);
-			if (!this._scripts.ItemExists(item))
+			if (!this._scripts.RecordExists(tableName, StringTable.Get(1114663214), item))
 			{
 				values = new System.Collections.Generic.Dictionary<string, object>();
 				values.Add(StringTable.Get(1114769756), (object)batchNo);

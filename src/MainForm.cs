@@ -25,6 +25,26 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         /// form's state.
         /// </summary>
         public MainForm Owner;
+
+        // The backup script has run and logText holds its output, so the log can be viewed.
+        public void ahdq()
+        {
+            Owner.btnViewLog.Visible = true;
+        }
+
+        // End of the run. As in PatchForm, only a positive value (the marker found past index 0,
+        // or failed steps) counts as a failure.
+        public void ahdr()
+        {
+            if (ErrorCount > 0)
+            {
+                Owner.ShowFailure(Output);
+            }
+            else
+            {
+                Owner.finishCallback();
+            }
+        }
     }
 
     private QueryRunner queryRunner;

@@ -536,6 +536,18 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         public SearchContext()
         {
         }
+
+        // The database list could not be read: the error is shown as a warning.
+        public void neh()
+        {
+            form.ShowWarning(errorMessage);
+        }
+
+        // Fills the folder combo from g_subdirs.
+        public void nei()
+        {
+            form._repairDatabaseInvoker();
+        }
     }
 
     /// <summary>

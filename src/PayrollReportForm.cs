@@ -2583,6 +2583,92 @@ public sealed partial class PayrollReportForm : XtraForm
         /// This receives error text from Fill and Execute calls through out parameters.
         /// </summary>
         public string ErrorText;
+
+        // The restore has run and messageText holds its output, so the details can be viewed.
+        public void ShowRestoreResult()
+        {
+            Owner.detailsButton.Visible = true;
+        }
+
+        // A failed step ends the import: the failure dialog shows its error text and the log.
+        public void ShowStep1Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep2Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep3Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep4Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep5Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep6Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep7Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep8Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep9Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep10Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep11Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep12Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        public void ShowStep13Failure()
+        {
+            Owner.ShowFailure(ErrorText);
+        }
+
+        // End of the run. As in PatchForm, only a positive value (the marker found past index 0,
+        // or failed steps) counts as a failure.
+        public void ShowCompleted()
+        {
+            if (ErrorCount > 0)
+            {
+                Owner.ShowFailure(Summary);
+            }
+            else
+            {
+                Owner.completionCallback();
+            }
+        }
     }
     /// <summary>设置状态文本的委托类型</summary>
     private delegate void StatusCallback(string text);

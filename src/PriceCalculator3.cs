@@ -2321,6 +2321,11 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
+    public void PostLine(string lineCode, string docNo, string lineSerial, string lineType, string lineWarehouse, string lineAccount, string item, decimal quantity, string unit, decimal factor, ref RecordWriter3 writer)
+    {
+        throw NotInSources();
+    }
+
     public void PostLine(string lineCode, string docNo, string lineAccount, string warehouse, string item, decimal quantity, string unit, ref RecordWriter3 writer)
     {
         throw NotInSources();

@@ -1230,7 +1230,7 @@ public sealed partial class RecordListForm2 : XtraForm
 
         var te = new LedgerForm3(code, categoryCombo.EditValue.ToString());
 
-        if (ValueConverter.aopc(te, this) == true)
+        if (ValueConverter.aopc(te, MdiParent, false, true) == true)
         {
             te = null;
             return;
@@ -2009,6 +2009,74 @@ public sealed partial class RecordListForm2 : XtraForm
         public long RecordCount;
         public DataTable Table;
         public int SelectedRow;
+
+        // The count query failed: the load stops, so the loading circle goes away.
+        public void apfd()
+        {
+            Owner.HideLoading();
+        }
+
+        // Paging buttons, page label and record count follow the new page count.
+        public void apfe()
+        {
+            if (PageCount == 0 || PageCount == 1)
+            {
+                Owner.previousPageButton.Enabled = false;
+                Owner.nextPageButton.Enabled = false;
+            }
+            else if (Owner.currentPage + 1 == 1)
+            {
+                Owner.previousPageButton.Enabled = false;
+                Owner.nextPageButton.Enabled = true;
+            }
+            else if (Owner.currentPage + 1 == PageCount)
+            {
+                Owner.previousPageButton.Enabled = true;
+                Owner.nextPageButton.Enabled = false;
+            }
+            else
+            {
+                Owner.previousPageButton.Enabled = true;
+                Owner.nextPageButton.Enabled = true;
+            }
+
+            if (PageCount == 0)
+            {
+                Owner.totalLabel.Text = StringTable.ains(1114678098);
+            }
+            else
+            {
+                Owner.totalLabel.Text = StringTable.ains(1114637720) + (Owner.currentPage + 1).ToString() + StringTable.ains(1114637715) + PageCount.ToString();
+            }
+
+            if (RecordCount > 0)
+            {
+                Owner.hintLabel.Text = StringTable.ains(1114637709) + RecordCount.ToString() + StringTable.ains(1114670870);
+            }
+            else
+            {
+                Owner.hintLabel.Text = StringTable.ains(1114637728);
+            }
+        }
+
+        // The page query failed: the load stops, so the loading circle goes away.
+        public void apff()
+        {
+            Owner.HideLoading();
+        }
+
+        // Binds the loaded page and selects again the row that was selected before.
+        public void apfg()
+        {
+            Owner.grid.DataSource = Table;
+            Owner.gridView.ClearSelection();
+            Owner.gridView.SelectRow(SelectedRow);
+        }
+
+        public void apfh()
+        {
+            Owner.HideLoading();
+        }
     }
 
     private delegate void UiUpdateDelegate();

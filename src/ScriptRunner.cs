@@ -294,6 +294,45 @@ internal sealed class ScriptRunner
         return new QueryRunner(target).CountWhere(table, column, value);
     }
 
+    /// <summary>
+    /// The kind that the table holds for the document (the kind column the exports write), or an
+    /// empty text when it has no row or the read failed.
+    /// </summary>
+    public string GetLockStatus(string table, string docNo)
+    {
+        QueryRunner runner = new QueryRunner(target);
+        runner.SetSql("SELECT " + StringTable.Get(1114687429) + " FROM " + table + " WHERE " + StringTable.Get(1114684745) + " = @p_doc");
+        runner.AddParameter("@p_doc", docNo);
+        object kind = runner.ExecuteScalar();
+        return kind == null ? string.Empty : ValueConverter.ToText(kind);
+    }
+
+    /// <summary>
+    /// The quantity the table holds for the item under the code before this run writes (0 when
+    /// there is none or the read failed).
+    /// </summary>
+    public decimal GetPreviousQuantity(string table, string code, string item)
+    {
+        QueryRunner runner = new QueryRunner(target);
+        runner.SetSql("SELECT SUM(" + StringTable.Get(1114928501) + ") FROM " + table + " WHERE " + StringTable.Get(1114644440) + " = @p_code AND " + StringTable.Get(1114663214) + " = @p_item");
+        runner.AddParameter("@p_code", code);
+        runner.AddParameter("@p_item", item);
+        return ValueConverter.ToDecimal(runner.ExecuteScalar());
+    }
+
+    /// <summary>
+    /// The quantity of the item that the table holds for the document before this run writes (0
+    /// when there is none or the read failed).
+    /// </summary>
+    public decimal GetPostedQuantity(string table, string docNo, string item)
+    {
+        QueryRunner runner = new QueryRunner(target);
+        runner.SetSql("SELECT SUM(" + StringTable.Get(1114679962) + ") FROM " + table + " WHERE " + StringTable.Get(1114684745) + " = @p_doc AND " + StringTable.Get(1114663214) + " = @p_item");
+        runner.AddParameter("@p_doc", docNo);
+        runner.AddParameter("@p_item", item);
+        return ValueConverter.ToDecimal(runner.ExecuteScalar());
+    }
+
     #endregion
 
     #region Other names the callers use

@@ -244,6 +244,50 @@ internal sealed partial class BatchImporter2
         public int index;
         public string title;
         public string message;
+
+        // The form is the import window bi: dfj is its progress bar, dvp its title line and dvq
+        // its detail line.
+        public void sfo()
+        {
+            ((bi)owner.importer_gui).dfj.Minimum = 0;
+            ((bi)owner.importer_gui).dfj.Maximum = Convert.ToInt32(total);
+            ((bi)owner.importer_gui).dfj.Value = index;
+        }
+
+        public void sfp()
+        {
+            ((bi)owner.importer_gui).dvp.Text = title;
+        }
+
+        public void sfq()
+        {
+            ((bi)owner.importer_gui).dvp.Text = title;
+        }
+
+        public void sfr()
+        {
+            ((bi)owner.importer_gui).dvq.Text = message;
+        }
+
+        public void sfs()
+        {
+            ((bi)owner.importer_gui).dvq.Text = message;
+        }
+
+        // The per-key progress line goes to the title line.
+        public void sft()
+        {
+            ((bi)owner.importer_gui).dvp.Text = message;
+        }
+
+        // Shows the final title and resets the progress bar.
+        public void sfu()
+        {
+            ((bi)owner.importer_gui).dvp.Text = title;
+            ((bi)owner.importer_gui).dfj.Minimum = 0;
+            ((bi)owner.importer_gui).dfj.Maximum = 0;
+            ((bi)owner.importer_gui).dfj.Value = 0;
+        }
     }
 
     /// <summary>
@@ -390,6 +434,11 @@ internal sealed partial class ValidationRunner
     {
         public string text;
         public CheckState2 state;
+
+        public void sge()
+        {
+            MessageBox.Show(state.owner.runner_gui, text);
+        }
     }
 
     private sealed partial class CheckState2
@@ -399,12 +448,96 @@ internal sealed partial class ValidationRunner
         public int count;
         public string message;
         public string status;
+
+        // Before the first step: the form's caption shows the (still empty) step message.
+        public void sgk()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        // Each step shows its message in the form's caption.
+        public void sgl()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgm()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgn()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgo()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgp()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgq()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgr()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgs()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgt()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgu()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgv()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgw()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        // On failure the caption keeps the last step's message until sgy shows the result.
+        public void sgx()
+        {
+            owner.runner_gui.Text = message;
+        }
+
+        public void sgy()
+        {
+            owner.runner_gui.Text = result;
+        }
     }
 
     private sealed partial class ExecState
     {
         public string error;
         public ValidationRunner owner;
+
+        // Shows the query error on the form.
+        public void shb()
+        {
+            MessageBox.Show(owner.runner_gui, error);
+        }
     }
 
     private delegate void UpdateCallback();
