@@ -14,6 +14,28 @@ public sealed class MessageDialog : XtraForm
         this.InitializeComponent();
     }
 
+    /// <summary>The dialog with the title text.</summary>
+    public MessageDialog(string title) : this()
+    {
+        this.titleLabel.Text = title;
+    }
+
+    /// <summary>
+    /// With true the OK button answers OK, so only closing the window answers Cancel; with false
+    /// the OK button answers Cancel too.
+    /// </summary>
+    public void YesNoCancel(bool accept)
+    {
+        this.okButton.DialogResult = accept ? System.Windows.Forms.DialogResult.OK : System.Windows.Forms.DialogResult.Cancel;
+    }
+
+    /// <summary>Shows the text under the title; the OK button answers Cancel.</summary>
+    public void YesNoCancel(string detail)
+    {
+        this.detailLabel.Text = detail;
+        this.YesNoCancel(false);
+    }
+
     private void OnShown(object sender, System.EventArgs e)
     {
         this.Refresh();

@@ -349,4 +349,13 @@ internal sealed class ScriptRunner
     public bool auqq(string table, string column, object value) { return RecordExists(table, column, value); }
 
     #endregion
+
+    /// <summary>
+    /// The item's group in the source database. Which table and column of the source hold it is
+    /// not in the sources, so the lookup reports that instead of reading a guessed column.
+    /// </summary>
+    public string GetItemGroup(FilterState source, string item)
+    {
+        throw new NotSupportedException("The source's item group lookup is not in the sources.");
+    }
 }

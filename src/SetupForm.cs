@@ -483,9 +483,8 @@ public sealed class SetupForm : DevExpress.XtraEditors.XtraForm {
 											this.txt_account.Text.Trim().ToUpper(),
 											this.txt_password.Text.Trim());
 
-			// A status that asks for login is turned into an exception, so it takes the same error
-			// path as a network failure.
-			if(service.GetLastStatus() == ServiceClient.StatusLoginRequired) {
+			// A failed send is turned into an exception, so it takes the error path below.
+			if(service.GetLastStatus() == ServiceClient.CLIENT_RET_CODE_EXCEPTION) {
 				throw new Exception(StringTable.Get(1115613288));
 			}
 

@@ -52,6 +52,12 @@ internal sealed class SymmetricCipher
 		AppHost.zsx().mgd(AppHost.zsv(), "boz", paramsArray);
 	}
 
+	/// <summary>The padding mode given by its name or number, as the settings hold it.</summary>
+	public void SetPaddingMode(string value)
+	{
+		this.SetPaddingMode((System.Security.Cryptography.PaddingMode)System.Enum.Parse(typeof(System.Security.Cryptography.PaddingMode), value, true));
+	}
+
 	public void SetKeyText(string value)
 	{
 		object[] paramsArray = new object[2] { this, value };

@@ -189,16 +189,12 @@ namespace DevExpress.XtraBars
     /// <summary>The links a designer puts on a bar; each becomes a link of the bar.</summary>
     public class LinkPersistInfo
     {
-        public LinkPersistInfo(BarItem item) : this(item, false) { }
-
-        public LinkPersistInfo(BarItem item, bool beginGroup)
+        public LinkPersistInfo(BarItem item)
         {
             Item = item;
-            BeginGroup = beginGroup;
         }
 
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
     }
 
     public class LinksInfo : List<LinkPersistInfo>
@@ -215,7 +211,7 @@ namespace DevExpress.XtraBars
             foreach (LinkPersistInfo info in infos)
             {
                 Add(info);
-                bar.ItemLinks.Add(info.Item).BeginGroup = info.BeginGroup;
+                bar.ItemLinks.Add(info.Item);
             }
             bar.Manager?.UpdateBars();
         }
@@ -233,7 +229,6 @@ namespace DevExpress.XtraBars
         public BarItem Item { get; }
         public Bar Bar { get; }
         public bool BeginGroup { get; set; }
-        public string Caption => Item.Caption;
 
         internal ToolStripItem CreateToolItem(BarManager manager)
         {
@@ -313,15 +308,9 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
         public string Name { get; set; }
         public string Hint { get; set; }
-        public object Tag { get; set; }
         public BarManager Manager { get; internal set; }
 
         public event ItemClickEventHandler ItemClick;
-
-        public void PerformClick()
-        {
-            PerformClick(null);
-        }
 
         internal void PerformClick(BarItemLink link)
         {

@@ -33,8 +33,6 @@ namespace DevExpress.XtraPrinting
                 hidden.Add(kind);
             }
         }
-
-        public bool GetOptionVisibility(ExportOptionKind kind) => !hidden.Contains(kind);
     }
 
     public class PrintingSystem

@@ -172,7 +172,6 @@ namespace DevExpress.XtraReports.Parameters
         public string Name { get; set; }
         public string Description { get; set; }
         public object Value { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class ParameterCollection : List<Parameter>

@@ -96,7 +96,6 @@ namespace DevExpress.XtraTreeList
             }
         }
 
-        public event EventHandler FocusedNodeChanged;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
 
         public void BeginInit() { }
@@ -134,7 +133,6 @@ namespace DevExpress.XtraTreeList
             }
             focusedNode = node;
             view.SelectedNode = node?.ViewNode;
-            FocusedNodeChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public TreeListNode FindNodeByFieldValue(string fieldName, object cellValue)
@@ -145,11 +143,6 @@ namespace DevExpress.XtraTreeList
         public void ExpandAll()
         {
             view.ExpandAll();
-        }
-
-        public void CollapseAll()
-        {
-            view.CollapseAll();
         }
 
         public TreeListHitInfo CalcHitInfo(Point pt)
@@ -270,33 +263,11 @@ namespace DevExpress.XtraTreeList.Nodes
         internal TreeNode ViewNode { get; }
 
         public TreeListNode PrevNode => ViewNode.PrevNode?.Tag as TreeListNode;
-        public TreeListNode NextNode => ViewNode.NextNode?.Tag as TreeListNode;
-        public int Level => ParentNode == null ? 0 : ParentNode.Level + 1;
-        public bool HasChildren => Nodes.Count > 0;
-
-        public bool Expanded
-        {
-            get { return ViewNode.IsExpanded; }
-            set
-            {
-                if (value) ViewNode.Expand(); else ViewNode.Collapse();
-            }
-        }
 
         public object GetValue(object column)
         {
             int index = IndexOf(column);
             return index >= 0 && index < values.Length ? values[index] : null;
-        }
-
-        public void SetValue(object column, object value)
-        {
-            int index = IndexOf(column);
-            if (index >= 0 && index < values.Length)
-            {
-                values[index] = value;
-                UpdateText();
-            }
         }
 
         public string GetDisplayText(object column)
@@ -338,8 +309,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode Parent { get; }
         public int Count => list.Count;
         public TreeListNode this[int index] => list[index];
-        public TreeListNode FirstNode => list.Count > 0 ? list[0] : null;
-        public TreeListNode LastNode => list.Count > 0 ? list[list.Count - 1] : null;
 
         internal void Add(TreeListNode node)
         {
@@ -415,8 +384,6 @@ namespace DevExpress.XtraTreeList.Columns
             get { return width; }
             set { width = value; TreeList?.RefreshNodes(); }
         }
-
-        public int AbsoluteIndex => TreeList == null ? -1 : TreeList.Columns.IndexOf(this);
     }
 
     public class TreeListColumnCollection : IEnumerable<TreeListColumn>
