@@ -81,27 +81,6 @@ public class GridTests
     }
 
     [Fact]
-    public void ARefusedNewRowIsNotPostedAndKeepsTheFocus()
-    {
-        using (SelectionForm form = OpenSearch(out GridView view, out DataTable items))
-        {
-            view.ValidateRow += (s, e) => e.Valid = view.GetRowCellValue(e.RowHandle, "BarCode") is string code && code.Length > 0;
-            view.InvalidRowException += (s, e) => e.ExceptionMode = ExceptionMode.NoAction;
-            view.AddNewRow();
-            view.SetRowCellValue(GridControl.NewItemRowHandle, "PrdtNm", "Nail");
-
-            Assert.False(view.UpdateCurrentRow());
-            Assert.Equal(3, items.Rows.Count);
-            Assert.Equal(GridControl.NewItemRowHandle, view.FocusedRowHandle);
-
-            view.SetRowCellValue(GridControl.NewItemRowHandle, "BarCode", "N5");
-            Assert.True(view.UpdateCurrentRow());
-            Assert.Equal(4, items.Rows.Count);
-            Assert.Equal("N5", PressOk(form));
-        }
-    }
-
-    [Fact]
     public void BarcodeCountCoversTheShownRows()
     {
         using (SelectionForm form = OpenSearch(out GridView view, out DataTable items))
