@@ -14,6 +14,13 @@ namespace DevExpress.XtraEditors.Controls
     public enum ExceptionMode { Default, ThrowException, DisplayError, NoAction, Ignore }
     public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze }
 
+    /// <summary>The error of a refused value or row, and what the control does about it.</summary>
+    public class ExceptionEventArgs : EventArgs
+    {
+        public string ErrorText { get; set; }
+        public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
+    }
+
     /// <summary>A button shown in a button edit; the combo kind opens the editor's drop-down.</summary>
     public class EditorButton
     {

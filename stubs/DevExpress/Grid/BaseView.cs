@@ -122,7 +122,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
 
     /// <summary>Raised when ValidateRow refused a row; ExceptionMode says what the view does next.</summary>
-    public class InvalidRowExceptionEventArgs : EventArgs
+    public class InvalidRowExceptionEventArgs : ExceptionEventArgs
     {
         public InvalidRowExceptionEventArgs(string errorText, int rowHandle, object row)
         {
@@ -130,10 +130,8 @@ namespace DevExpress.XtraGrid.Views.Base
             RowHandle = rowHandle;
             Row = row;
         }
-        public string ErrorText { get; set; }
         public int RowHandle { get; }
         public object Row { get; }
-        public ExceptionMode ExceptionMode { get; set; } = ExceptionMode.DisplayError;
     }
 
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
