@@ -487,7 +487,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
     private void ApplyTabLayout()
     {
-        if (detailTabs.SelectedTabPage == generalTabPage)
+        if (detailTabs.SelectedTabPage == generalTab)
         {
             // index moves on past each range column even when that column is hidden. The later
             // columns therefore keep fixed positions, and the visible indexes may have gaps.

@@ -791,7 +791,6 @@ public sealed partial class CalculationForm : XtraForm
 	private string extraCode3;
 	private string extraCode4;
 	private int feeAmount;
-	private string generalTabPage;
 	private string groupCode;
 	private string headerField1;
 	private string headerField10;
