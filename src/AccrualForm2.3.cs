@@ -134,7 +134,7 @@ partial class AccrualForm2
             {
                 if (savedComboValue != string.Empty && itemCountCombo.EditValue.ToString() != savedComboValue)
                 {
-                    bool codeExists = ReceiptService.CodeExists(itemCountCombo.EditValue.ToString());
+                    bool codeExists = dataService.IsStatusPositiveAlt(itemCountCombo.EditValue.ToString());
 
                     returnstr = string.Empty;
                     if (codeExists == false)
@@ -149,7 +149,7 @@ partial class AccrualForm2
             {
                 // A new document always has its code looked up. A null EditValue on the combo
                 // throws here instead of showing a message.
-                bool codeExists = ReceiptService.CodeExists(itemCountCombo.EditValue.ToString());
+                bool codeExists = dataService.IsStatusPositiveAlt(itemCountCombo.EditValue.ToString());
 
                 returnstr = string.Empty;
                 if (codeExists == false)
@@ -229,7 +229,7 @@ partial class AccrualForm2
 
             // Uniqueness is checked against two sources, auditUser and keyText, and either hit
             // blocks the insert with the same message.
-            R = ItemLookup.CheckExists(auditUser, StringTable.Get(1114679816), documentNumber);
+            R = queryRunner.CheckExists(auditUser, StringTable.Get(1114679816), documentNumber);
             if (R == 1)
             {
                 returnstr = string.Format(StringTable.Get(1114698582), documentNumber);
@@ -238,7 +238,7 @@ partial class AccrualForm2
                 return ret;
             }
 
-            R = ItemLookup.CheckExists(keyText, StringTable.Get(1114679816), documentNumber);
+            R = queryRunner.CheckExists(keyText, StringTable.Get(1114679816), documentNumber);
             if (R == 1)
             {
                 returnstr = string.Format(StringTable.Get(1114698582), documentNumber);
@@ -271,7 +271,7 @@ partial class AccrualForm2
             // message blocks the save before any command is queued.
             if (ValueConverter.HasPostedRows(details))
             {
-                returnstr = ReceiptService.GetLockMessage(allocationTable, currDateTime);
+                returnstr = dataService.FindEarlierAmount(allocationTable, currDateTime);
                 if (returnstr != string.Empty)
                 {
                     errMesg = returnstr;
@@ -439,7 +439,7 @@ partial class AccrualForm2
             // renamed in the same transaction.
             if (!savedDocumentNumber.Equals(documentNumber))
             {
-                SupplierUpdater.RenameReferences(savedDocumentNumber, documentNumber, ref jh);
+                ReferenceUpdater2.RenameReferences(savedDocumentNumber, documentNumber, ref jh);
             }
 
             WriteEntries(ref jh);
@@ -518,7 +518,7 @@ partial class AccrualForm2
                 // The saved values are recorded so the next edit can tell which code, date and
                 // number changed.
                 savedComboValue = itemCountCombo.Text;
-                savedDate = dateEdit.DateTime;
+                acoe = dateEdit.DateTime;
                 savedDocumentNumber = documentNumber;
                 if (!isBatchMode)
                 {
@@ -531,7 +531,7 @@ partial class AccrualForm2
                 {
                     if (!isBatchMode)
                     {
-                        string postingNote = ReceiptService.GetPostingNote(currDateTime);
+                        string postingNote = dataService.BuildYearWarning(currDateTime);
                         if (postingNote != string.Empty)
                         {
                             returnstr += postingNote;
@@ -584,7 +584,7 @@ partial class AccrualForm2
 
             // If the record under the saved number no longer exists, the form goes idle instead of
             // trying to update it.
-            R = ItemLookup.CheckExists(auditUser, StringTable.Get(1114679816), savedDocumentNumber);
+            R = queryRunner.CheckExists(auditUser, StringTable.Get(1114679816), savedDocumentNumber);
             if (R == 0)
             {
                 returnstr = string.Format(StringTable.Get(1114697974), savedDocumentNumber);
@@ -598,7 +598,7 @@ partial class AccrualForm2
             // posted, and the editor is reset to the saved number.
             if (!documentNumber.Equals(savedDocumentNumber))
             {
-                R = ItemLookup.CheckExists(auditUser, StringTable.Get(1114679816), documentNumber);
+                R = queryRunner.CheckExists(auditUser, StringTable.Get(1114679816), documentNumber);
                 if (R == 1)
                 {
                     returnstr = string.Format(StringTable.Get(1114698582), documentNumber);
@@ -607,7 +607,7 @@ partial class AccrualForm2
                     return ret;
                 }
 
-                R = ItemLookup.CheckExists(keyText, StringTable.Get(1114679816), documentNumber);
+                R = queryRunner.CheckExists(keyText, StringTable.Get(1114679816), documentNumber);
                 if (R == 1)
                 {
                     returnstr = string.Format(StringTable.Get(1114698582), documentNumber);
@@ -633,7 +633,7 @@ partial class AccrualForm2
 
             if (ValueConverter.HasPostedRows(details))
             {
-                returnstr = ReceiptService.GetLockMessage(allocationTable, currDateTime);
+                returnstr = dataService.FindEarlierAmount(allocationTable, currDateTime);
                 if (returnstr != string.Empty)
                 {
                     errMesg = returnstr;
@@ -972,7 +972,7 @@ partial class AccrualForm2
 
                         // The accrual item is reposted only when the date or number changed,
                         // because those values are part of what it records.
-                        if (!savedDate.Equals(dateEdit.DateTime) || !savedDocumentNumber.Equals(docNumberEdit.Text))
+                        if (!acoe.Equals(dateEdit.DateTime) || !savedDocumentNumber.Equals(docNumberEdit.Text))
                         {
                             if (itemType.Equals(StringTable.Get(1114674954)))
                             {
@@ -996,7 +996,7 @@ partial class AccrualForm2
 
             if (!savedDocumentNumber.Equals(documentNumber))
             {
-                SupplierUpdater.RenameReferences(savedDocumentNumber, documentNumber, ref jhctrl);
+                ReferenceUpdater2.RenameReferences(savedDocumentNumber, documentNumber, ref jhctrl);
             }
 
             WriteEntries(ref jhctrl);
@@ -1065,7 +1065,7 @@ partial class AccrualForm2
                 }
 
                 savedComboValue = itemCountCombo.Text;
-                savedDate = dateEdit.DateTime;
+                acoe = dateEdit.DateTime;
                 savedDocumentNumber = documentNumber;
                 if (!isBatchMode)
                 {
@@ -1078,7 +1078,7 @@ partial class AccrualForm2
                 {
                     if (!isBatchMode)
                     {
-                        string postingNote = ReceiptService.GetPostingNote(currDateTime);
+                        string postingNote = dataService.BuildYearWarning(currDateTime);
                         if (postingNote != string.Empty)
                         {
                             returnstr += postingNote;

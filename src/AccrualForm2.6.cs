@@ -235,7 +235,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115302935), _sql25);
             }
 
-            ReceiptService.afko(itemLookupEdit, _sql12);
+            dataService.FillRepositoryByQuery(statusRepository, _sql12);
         }
 
         else if (by.Column.FieldName.Equals(StringTable.ains(1115415788)))
@@ -538,7 +538,7 @@ public sealed partial class AccrualForm2 : XtraForm
         }
 
         // This release call runs on every close that gets this far.
-        ReceiptService.afko(locationCode, auditUser, false, string.Empty, string.Empty);
+        dataService.SaveHistory(documentNumber, auditUser, false, string.Empty, string.Empty);
         ValueConverter.aope(UiHelper.arsr);
     }
 
@@ -563,9 +563,9 @@ public sealed partial class AccrualForm2 : XtraForm
 
         if (_sql03.awdn() == 1)
         {
-            ReceiptService.afko(sourceLookupEdit, StringTable.ains(1114698946));
+            dataService.SetupLookUpFiltered(sourceLookupEdit, StringTable.ains(1114698946));
             sourceLookupEdit.EditValue   = _sql03.apau();
-            accountEdit.EditValue   = ReceiptService.afkt(_sql03.apau());
+            accountEdit.EditValue   = dataService.GetFirstDisplayName(_sql03.apau());
         }
         else
         {
@@ -621,7 +621,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
         // _sql03 is passed for two ref parameters, so whichever value is written last is the one
         // it keeps.
-        ReceiptService.afko(accountEdit.Text, ref _sql02, ref accountType, ref _sql03, ref accountRate, ref _sql03);
+        dataService.GetInvoiceInfo(accountEdit.Text, ref _sql02, ref accountType, ref _sql03, ref accountRate, ref _sql03);
         amountEdit.EditValue = _sql02;
 
         RecalculateAmounts();
@@ -647,7 +647,7 @@ public sealed partial class AccrualForm2 : XtraForm
         int _sql07            = 0;
         decimal _sql08         = 0;
 
-        ReceiptService.afko(sourceLookupEdit.EditValue.ToString(), 
+        dataService.ReadRecordDetails(sourceLookupEdit.EditValue.ToString(), 
             out _sql03, out _sql02, out _sql04, out _sql05, out _sql06, 
             out _sql07, out _sql08, 
             out rateSource, out sourceRate, out sourceOption, out sourceRateCode);

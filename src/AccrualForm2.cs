@@ -793,7 +793,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
             this.ApplyModeState();
         }
     }
-    private decimal accountRate;
+    private string accountRate;
     private string accountType;
     private string acoa;
     private string acoc;
@@ -821,7 +821,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
     private string rateSource;
     private string remarkCode;
     private string roundingAccount;
-    private decimal roundingAmount;
+    private string roundingAmount;
     private string savedComboValue;
     private bool savedDate;
     private string savedDocumentNumber;

@@ -20,16 +20,16 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RefreshGridSource()
     {
-        amra.DataSource = null;
-        // The grid shows ampn only when the mode text matches this exact value. Any other text,
-        // including empty, shows ampq.
+        historyGrid.DataSource = null;
+        // The grid shows reportsTable only when the mode text matches this exact value. Any other text,
+        // including empty, shows statisticsTable.
         if (modeCombo.Text.Equals(StringTable.GlobalValue(1115619115)))
         {
-            amra.DataSource = ampn;
+            historyGrid.DataSource = reportsTable;
         }
         else
         {
-            amra.DataSource = ampq;
+            historyGrid.DataSource = statisticsTable;
         }
     }
 
@@ -43,20 +43,20 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         {
             levelOneLookUp.Enabled = false;
             levelTwoLookUp.Enabled = false;
-            amsc.Enabled = false;
-            amsg.Enabled = false;
+            levelThreeLookUp.Enabled = false;
+            levelFourLookUp.Enabled = false;
 
             levelOneLookUp.EditValue = string.Empty;
             levelTwoLookUp.EditValue = string.Empty;
-            amsc.EditValue = string.Empty;
-            amsg.EditValue = string.Empty;
+            levelThreeLookUp.EditValue = string.Empty;
+            levelFourLookUp.EditValue = string.Empty;
         }
         else
         {
             levelOneLookUp.Enabled = true;
             levelTwoLookUp.Enabled = true;
-            amsc.Enabled = true;
-            amsg.Enabled = true;
+            levelThreeLookUp.Enabled = true;
+            levelFourLookUp.Enabled = true;
         }
     }
 
@@ -119,7 +119,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
     {
         // The tables are reset before any query runs, so a query that fails partway leaves the
         // earlier groups loaded and the later ones at their reset state.
-        ResetTables();
+        PopulateTables();
 
         string keyColumn = StringTable.GlobalValue(1115609171);
         string firstFlagColumn = StringTable.GlobalValue(1115611055);
@@ -135,12 +135,12 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        // Rows whose key has no match in ampl give a null target. Writing to it throws, the empty
+        // Rows whose key has no match in salesTable give a null target. Writing to it throws, the empty
         // catch swallows that, and the row is dropped without notice.
         foreach (DataRow dr in _tbl.Rows)
         {
             string _pStoreID = ValueConverter.SystemCheckCharactor(dr[keyColumn]);
-            DataRow target = ValueConverter.SystemFindRow(ampl, keyColumn, _pStoreID);
+            DataRow target = ValueConverter.SystemFindRow(salesTable, keyColumn, _pStoreID);
 
             try
             {
@@ -173,22 +173,22 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             switch (ValueConverter.SystemCheckInt(dr[StringTable.GlobalValue(1114680398)]))
             {
                 case 7:
-                    targetTable = ampr;
+                    targetTable = wholesaleTable;
                     break;
                 case 8:
-                    targetTable = amps;
+                    targetTable = warehouseTable;
                     break;
                 case 9:
-                    targetTable = ampt;
+                    targetTable = returnsTable;
                     break;
                 case 10:
-                    targetTable = ampu;
+                    targetTable = accountingTable;
                     break;
                 case 11:
                     targetTable = channelsTable;
                     break;
                 case 12:
-                    targetTable = ampw;
+                    targetTable = settingsTable;
                     break;
                 default:
                     continue;
@@ -220,7 +220,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr in _tbl.Rows)
         {
             string _pStoreID = ValueConverter.SystemCheckCharactor(dr[keyColumn]);
-            DataRow target = ValueConverter.SystemFindRow(ampn, keyColumn, _pStoreID);
+            DataRow target = ValueConverter.SystemFindRow(reportsTable, keyColumn, _pStoreID);
 
             try
             {
@@ -242,7 +242,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr in _tbl.Rows)
         {
             string _pStoreID = ValueConverter.SystemCheckCharactor(dr[keyColumn]);
-            DataRow target = ValueConverter.SystemFindRow(ampo, keyColumn, _pStoreID);
+            DataRow target = ValueConverter.SystemFindRow(closingTable, keyColumn, _pStoreID);
 
             // If the key is missing from the table, the null target throws inside the try and the
             // stored flags are ignored.
@@ -250,7 +250,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             {
                 bool _pFixed = ValueConverter.SystemCheckBoolean(dr[firstFlagColumn]);
                 // The null check lets the lock flag still reach SetLockFlag when the key has no
-                // row in ampo.
+                // row in closingTable.
                 if (target != null)
                 {
                     target[firstFlagColumn] = _pFixed;
@@ -275,7 +275,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr in _tbl.Rows)
         {
             string _pStoreID = ValueConverter.SystemCheckCharactor(dr[keyColumn]);
-            DataRow target = ValueConverter.SystemFindRow(ampp, keyColumn, _pStoreID);
+            DataRow target = ValueConverter.SystemFindRow(cashTable, keyColumn, _pStoreID);
 
             try
             {
@@ -297,7 +297,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         foreach (DataRow dr in _tbl.Rows)
         {
             string _pStoreID = ValueConverter.SystemCheckCharactor(dr[keyColumn]);
-            DataRow target = ValueConverter.SystemFindRow(ampq, keyColumn, _pStoreID);
+            DataRow target = ValueConverter.SystemFindRow(statisticsTable, keyColumn, _pStoreID);
 
             try
             {
@@ -334,11 +334,11 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
                 }
                 else if (_pSETPARA == StringTable.GlobalValue(1115559939))
                 {
-                    amsc.EditValue = _pVALUE1;
+                    levelThreeLookUp.EditValue = _pVALUE1;
                 }
                 else if (_pSETPARA == StringTable.GlobalValue(1115559991))
                 {
-                    amsg.EditValue = _pVALUE1;
+                    levelFourLookUp.EditValue = _pVALUE1;
                 }
             }
             catch (Exception)
@@ -409,7 +409,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         }
 
         // The first seven tables store all six flags, the rest only the first one.
-        DataTable[] tables = { ampl, ampr, amps, ampt, ampu, channelsTable, ampw, ampn, ampo, ampp, ampq };
+        DataTable[] tables = { salesTable, wholesaleTable, warehouseTable, returnsTable, accountingTable, channelsTable, settingsTable, reportsTable, closingTable, cashTable, statisticsTable };
         // Each entry is the kind value written for the table at the same index in tables. A reload
         // sends kinds 7 to 12 back to the matching tables. Reordering either array without the
         // other stores rows under the wrong kind.
@@ -417,7 +417,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
         for (int i = 0; i < tables.Length; i++)
         {
-            // Indices 0 to 6 are ampl and the six kind tables 7 to 12, which carry all six flags.
+            // Indices 0 to 6 are salesTable and the six kind tables 7 to 12, which carry all six flags.
             // The remaining four tables get only the first flag column.
             int flagCount = i < 7 ? flagIds.Length : 1;
 
@@ -472,7 +472,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
         }
 
         // The lock flag is stored as an extra row under a fixed key, with order 444 and kind 4.
-        // Kind 4 is also the kind given to the ampo rows above.
+        // Kind 4 is also the kind given to the closingTable rows above.
         queryRunner.SqlAction(QueryRunner.CommandKind.Insert, StringTable.GlobalValue(1115560377));
         queryRunner.SqlActionPara(codeColumn, _code);
         queryRunner.SqlActionPara(keyColumn, StringTable.GlobalValue(1114686615));
@@ -502,8 +502,8 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
             queryRunner.DbAddParameter(StringTable.GlobalValue(1115563135), _code);
             queryRunner.DbAddParameter(StringTable.GlobalValue(1115563117), levelOneLookUp.EditValue);
             queryRunner.DbAddParameter(StringTable.GlobalValue(1115563034), levelTwoLookUp.EditValue);
-            queryRunner.DbAddParameter(StringTable.GlobalValue(1115563031), amsc.EditValue);
-            queryRunner.DbAddParameter(StringTable.GlobalValue(1115563012), amsg.EditValue);
+            queryRunner.DbAddParameter(StringTable.GlobalValue(1115563031), levelThreeLookUp.EditValue);
+            queryRunner.DbAddParameter(StringTable.GlobalValue(1115563012), levelFourLookUp.EditValue);
             queryRunner.DbExecuteNoQuery();
         }
         catch (DatabaseException _ex)

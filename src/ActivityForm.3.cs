@@ -116,9 +116,9 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// For the grid row being edited, finds the matching entry in ampx by name and swaps in
+    /// For the grid row being edited, finds the matching entry in flagsTable by name and swaps in
     /// placeholderRepository for each flag column whose matching allow value is false, so that cell
-    /// cannot be edited. If no ampx row matches, the default editor stays.
+    /// cannot be edited. If no flagsTable row matches, the default editor stays.
     /// </summary>
     private void ApplyRowCellEditRules
       (GridView view, CustomRowCellEditEventArgs e)
@@ -131,7 +131,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
       // Every row is read even after a match; if two rows share the name, a false flag in either
       // one replaces the editor.
-      foreach (DataRow row in ampx.Rows)
+      foreach (DataRow row in flagsTable.Rows)
       {
         string rowName = ValueConverter.awcr(row[StringTable.ains(1115609171)]);
         bool allow1 =
@@ -190,9 +190,9 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
     private void FilterHiddenRows
       (DataView dataView, DevExpress.XtraGrid.Views.Base.RowFilterEventArgs e)
     {
-      // A row is hidden when its name equals any name in ampy. Handled must be set as well as
+      // A row is hidden when its name equals any name in notesTable. Handled must be set as well as
       // Visible, or the grid applies its own filter and may show the row again.
-      foreach (DataRow hiddenRow in ampy.Rows)
+      foreach (DataRow hiddenRow in notesTable.Rows)
       {
         string hiddenName = ValueConverter.awcr(
           hiddenRow[StringTable.ains(1115609171)]);

@@ -1780,7 +1780,4 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
     private DevExpress.XtraEditors.SimpleButton saveItemButton;
     private DevExpress.XtraEditors.SimpleButton deleteButton;
-    private DevExpress.XtraEditors.TextEdit amsc;
-    private DevExpress.XtraEditors.TextEdit amsg;
-    private DevExpress.XtraGrid.GridControl purchasesGrid;
 }

@@ -560,7 +560,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 
 		// Grid names do not match the tables they show. summaryGrid shows sales, detailGrid shows
 		// cash, remarksGrid shows closing, linksGrid shows wholesale, auditGrid shows warehouse,
-		// accountsGrid shows returns, contactsGrid shows accounting, purchasesGrid shows channels
+		// accountsGrid shows returns, contactsGrid shows accounting, regionsGrid shows channels
 		// and unitsGrid shows settings. These must be set after all rows are added so each grid
 		// binds to the filled table instance created in this call.
 		this.summaryGrid.DataSource = this.salesTable;
@@ -570,7 +570,7 @@ public sealed partial class ActivityForm : DevExpress.XtraEditors.XtraForm
 		this.auditGrid.DataSource = this.warehouseTable;
 		this.accountsGrid.DataSource = this.returnsTable;
 		this.contactsGrid.DataSource = this.accountingTable;
-		this.purchasesGrid.DataSource = this.channelsTable;
+		this.regionsGrid.DataSource = this.channelsTable;
 		this.unitsGrid.DataSource = this.settingsTable;
 
 		// Runs last, once every DataSource points at the new tables.

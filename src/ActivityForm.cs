@@ -510,6 +510,4 @@ public sealed partial class ActivityForm : XtraForm
         row[StringTable.Get(1115609171)] = name;
         notesTable.Rows.Add(row);
     }
-    private System.Data.DataTable ampx;
-    private System.Data.DataTable ampy;
 }

@@ -1605,7 +1605,7 @@ public sealed class AdjustmentEntryForm : XtraForm
 	}
 	private void lookUpWarehouse_Enter(object sender, EventArgs e)
 	{
-		ValueConverter.SetStatus(UiHelper.WarehouseHint);
+		ValueConverter.SetStatus(UiHelper.LocalizedText50);
 		this.journalWriter.PopulateLookUpWithFlags(this.lookUpWarehouse, string.Empty, true, false);
 	}
 	private void btnDelete_Enter(object sender, EventArgs e)

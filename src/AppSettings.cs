@@ -95,7 +95,8 @@ public static class AppSettings
         aljo = 53,
         aonz = 54,
         central = 55,
-        umum = 56
+        umum = 56,
+        Restricted = 57
     }
 
     public enum ReportScope

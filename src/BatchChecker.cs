@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 internal sealed partial class BatchChecker
@@ -294,6 +295,64 @@ internal sealed partial class BatchChecker
 
         public WorkState()
         {
+        }
+
+        // The run has started: the form shows the wait cursor until ShowFinished.
+        public void ShowStart()
+        {
+            Owner.xf.Cursor = Cursors.WaitCursor;
+        }
+
+        // The commit of the folder failed; the run ends here.
+        public void ShowCommitError()
+        {
+            Owner.xf.Cursor = Cursors.Default;
+            MessageBox.Show(Owner.xf, Status);
+        }
+
+        // The folder structure is wrong; the run ends here.
+        public void ShowStructureError()
+        {
+            Owner.xf.Cursor = Cursors.Default;
+            MessageBox.Show(Owner.xf, Status);
+        }
+
+        public void ShowStructureOk()
+        {
+            Owner.xf.Text = Message;
+        }
+
+        public void ShowIndexResult()
+        {
+            Owner.xf.Text = Message;
+        }
+
+        public void ShowItemCheck()
+        {
+            Owner.xf.Text = Message;
+        }
+
+        public void ShowItemResult()
+        {
+            Owner.xf.Text = Message;
+        }
+
+        public void ShowItemProgress()
+        {
+            Owner.xf.Text = Message;
+        }
+
+        // Every item ran without error and was flagged.
+        public void ShowCompleted()
+        {
+            MessageBox.Show(Owner.xf, Status);
+        }
+
+        // Runs in both outcomes and ends the wait cursor.
+        public void ShowFinished()
+        {
+            Owner.xf.Cursor = Cursors.Default;
+            Owner.xf.Text = Status;
         }
     }
 

@@ -255,6 +255,10 @@ internal sealed partial class BatchImporter
 		public GetFailureNotice()
 		{
 		}
+		public void Show()
+		{
+			MessageBox.Show(this.State.Importer.ownerForm, this.Message);
+		}
 	}
 	private sealed partial class SearchFailureNotice
 	{
@@ -262,6 +266,10 @@ internal sealed partial class BatchImporter
 		public BatchImporter.RunState State;
 		public SearchFailureNotice()
 		{
+		}
+		public void Show()
+		{
+			MessageBox.Show(this.State.Importer.ownerForm, this.Message);
 		}
 	}
 	private sealed partial class RunState
@@ -274,6 +282,109 @@ internal sealed partial class BatchImporter
 		public RunState()
 		{
 		}
+		// The barcodes could not be loaded (the error is already shown): the form is closed.
+		public void OnBarcodeLoadFailed()
+		{
+			this.Importer.ownerForm.Close();
+		}
+		// The export starts: the form shows the wait cursor until OnFinished.
+		public void OnExportStarted()
+		{
+			this.Importer.ownerForm.Cursor = Cursors.WaitCursor;
+		}
+		// Each step shows its result text in the form caption.
+		private void ShowStepResult()
+		{
+			this.Importer.ownerForm.Text = this.StepResult;
+		}
+		public void OnItemsExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnBranchesExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnDepartmentsExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnLocationsExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnUnitsExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnPartnersExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnTaxCodesExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnOrdersExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnPurchaseLinesExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnStockLinesExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnSalesLinesExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnPaymentsExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnRelatedRecordsExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnInventoryMovesExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnCustomerBalancesExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnAgingLinesExported()
+		{
+			this.ShowStepResult();
+		}
+		public void OnRelatedRecordsPending()
+		{
+			this.ShowStepResult();
+		}
+		public void OnPrimaryPeriodRun()
+		{
+			this.ShowStepResult();
+		}
+		public void OnPartnerPeriodRun()
+		{
+			this.ShowStepResult();
+		}
+		public void OnLogWritten()
+		{
+			this.ShowStepResult();
+		}
+		public void OnFinished()
+		{
+			this.Importer.ownerForm.Cursor = Cursors.Default;
+		}
+		public void OnSummaryReady()
+		{
+			MessageBox.Show(this.Importer.ownerForm, this.Summary);
+		}
 	}
 	private sealed partial class ExistenceNotice
 	{
@@ -281,6 +392,10 @@ internal sealed partial class BatchImporter
 		public BatchImporter.RunState State;
 		public ExistenceNotice()
 		{
+		}
+		public void Show()
+		{
+			MessageBox.Show(this.State.Importer.ownerForm, this.Text);
 		}
 	}
 	private sealed partial class ValidateFailureNotice
@@ -290,6 +405,10 @@ internal sealed partial class BatchImporter
 		public ValidateFailureNotice()
 		{
 		}
+		public void Show()
+		{
+			MessageBox.Show(this.State.Importer.ownerForm, this.Message);
+		}
 	}
 	private sealed partial class QueryContext
 	{
@@ -297,6 +416,10 @@ internal sealed partial class BatchImporter
 		public BatchImporter Importer;
 		public QueryContext()
 		{
+		}
+		public void ShowError()
+		{
+			MessageBox.Show(this.Importer.ownerForm, this.ErrorText);
 		}
 	}
 	/// <summary>

@@ -252,55 +252,55 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // server.
                 dbExecute.AddField(StringTable.GetText(1114681700), (object)DateTime.Now);
 
-                dbExecute.AddField(StringTable.GetText(1115473676), (object)teMemInAmt);
-                dbExecute.AddField(StringTable.GetText(1115372455), (object)tePosValue);
-                dbExecute.AddField(StringTable.GetText(1115386620), (object)teDiscGiftVoucherAmount);
+                dbExecute.AddField(StringTable.GetText(1115473676), (object)headerField1);
+                dbExecute.AddField(StringTable.GetText(1115372455), (object)headerField2);
+                dbExecute.AddField(StringTable.GetText(1115386620), (object)headerField3);
                 dbExecute.AddField(StringTable.GetText(1115461971), (object)periodCode);
-                dbExecute.AddField(StringTable.GetText(1115473727), (object)teTotalAmount);
+                dbExecute.AddField(StringTable.GetText(1115473727), (object)headerField4);
                 dbExecute.AddField(StringTable.GetText(1114914816), (object)ratePeriod);
-                dbExecute.AddField(StringTable.GetText(1115461955), (object)teChequeAmt);
-                dbExecute.AddField(StringTable.GetText(1115434017), (object)teChequeNo);
-                dbExecute.AddField(StringTable.GetText(1115462003), (object)teChequeBank);
-                dbExecute.AddField(StringTable.GetText(1115461987), (object)teCreditAmt);
-                dbExecute.AddField(StringTable.GetText(1115434197), (object)teCreditNo);
-                dbExecute.AddField(StringTable.GetText(1115386592), (object)tePointAmt);
+                dbExecute.AddField(StringTable.GetText(1115461955), (object)headerField5);
+                dbExecute.AddField(StringTable.GetText(1115434017), (object)headerField6);
+                dbExecute.AddField(StringTable.GetText(1115462003), (object)headerField7);
+                dbExecute.AddField(StringTable.GetText(1115461987), (object)headerField8);
+                dbExecute.AddField(StringTable.GetText(1115434197), (object)headerField9);
+                dbExecute.AddField(StringTable.GetText(1115386592), (object)headerField10);
                 dbExecute.AddField(StringTable.GetText(1115434182), (object)descriptionText);
-                dbExecute.AddField(StringTable.GetText(1115418057), (object)teCashDiscAmt);
-                dbExecute.AddField(StringTable.GetText(1115473697), (object)teTransferAmt);
-                dbExecute.AddField(StringTable.GetText(1114914940), (object)teChangeValue);
-                dbExecute.AddField(StringTable.GetText(1115386516), (object)teDiscGiftVcNo);
-                dbExecute.AddField(StringTable.GetText(1115386499), (object)teTransferNo);
-                dbExecute.AddField(StringTable.GetText(1115434208), (object)teCreditChangeValue);
+                dbExecute.AddField(StringTable.GetText(1115418057), (object)chargeAmount1);
+                dbExecute.AddField(StringTable.GetText(1115473697), (object)chargeAmount2);
+                dbExecute.AddField(StringTable.GetText(1114914940), (object)chargeAmount3);
+                dbExecute.AddField(StringTable.GetText(1115386516), (object)chargeAmount4);
+                dbExecute.AddField(StringTable.GetText(1115386499), (object)chargeAmount5);
+                dbExecute.AddField(StringTable.GetText(1115434208), (object)chargeAmount6);
                 dbExecute.AddField(StringTable.GetText(1115367395), (object)dueDate.Date);
 
                 // Empty cheque text is stored as null rather than as an empty string.
-                if (!te_CqBank.Trim().Equals(string.Empty))
+                if (!chargeCode1.Trim().Equals(string.Empty))
                 {
-                    dbExecute.AddField(StringTable.GetText(1115386559), (object)te_CqBank);
+                    dbExecute.AddField(StringTable.GetText(1115386559), (object)chargeCode1);
                 }
                 else
                 {
                     dbExecute.AddField(StringTable.GetText(1115386559), (object)null);
                 }
-                if (!te_CqNo.Trim().Equals(string.Empty))
+                if (!chargeCode3.Trim().Equals(string.Empty))
                 {
-                    dbExecute.AddField(StringTable.GetText(1115386532), (object)te_CqNo);
+                    dbExecute.AddField(StringTable.GetText(1115386532), (object)chargeCode3);
                 }
                 else
                 {
                     dbExecute.AddField(StringTable.GetText(1115386532), (object)null);
                 }
-                if (!te_CqBranch.Trim().Equals(string.Empty))
+                if (!chargeCode5.Trim().Equals(string.Empty))
                 {
-                    dbExecute.AddField(StringTable.GetText(1115434128), (object)te_CqBranch);
+                    dbExecute.AddField(StringTable.GetText(1115434128), (object)chargeCode5);
                 }
                 else
                 {
                     dbExecute.AddField(StringTable.GetText(1115434128), (object)null);
                 }
-                dbExecute.AddField(StringTable.GetText(1115386710), (object)te_CqDate);
+                dbExecute.AddField(StringTable.GetText(1115386710), (object)chargeCode2);
                 dbExecute.AddField(StringTable.GetText(1115386745), (object)te_CqAmount);
-                dbExecute.AddField(StringTable.GetText(1115434118), (object)te_CqBankAccount);
+                dbExecute.AddField(StringTable.GetText(1115434118), (object)chargeCode6);
 
                 dbExecute.AddField(StringTable.GetText(1115386729), (object)unitCost);
                 dbExecute.AddField(StringTable.GetText(1115386727), (object)unitPrice);
@@ -442,9 +442,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // runs.
                 if (paymentChanged)
                 {
-                    if (teTransferAmt != 0)
+                    if (chargeAmount2 != 0)
                     {
-                        priceCalculator.PostPayment(sTodBarcode, teTotalAmount, dtSave, auditModule, teTransferAmt, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115443795), ref dbExecute);
+                        priceCalculator.PostPayment(sTodBarcode, headerField4, dtSave, auditModule, chargeAmount2, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115443795), ref dbExecute);
                     }
                     paymentChanged = false;
                 }
@@ -455,10 +455,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 if (decDiscountRate > 0 && sDiscountCode.Equals(StringTable.GetText(1114680445)))
                 {
                     sDiscountDoc = sTodBarcode + StringTable.GetText(1115434326);
-                    priceCalculator.PostPayment(sDiscountDoc, teTotalAmount, dtSave, auditModule, decDiscountRate, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115437157), ref dbExecute);
+                    priceCalculator.PostPayment(sDiscountDoc, headerField4, dtSave, auditModule, decDiscountRate, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115437157), ref dbExecute);
                 }
 
-                // For this document type, the amount paired with teMemInAmt in the journal call
+                // For this document type, the amount paired with headerField1 in the journal call
                 // below is posted as zero.
                 if (typeCombo.Text.Equals(StringTable.GetText(1115022791)))
                 {
@@ -470,15 +470,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // 50, while a discount of 80 is cut to 70. The second test is not an else, so a
                 // negative remainder also passes through unchanged.
                 dCashDiscount = 0;
-                if (teCashDiscAmt > 0)
+                if (chargeAmount1 > 0)
                 {
-                    if (decTotalvalue - teTransferAmt >= teCashDiscAmt)
+                    if (decTotalvalue - chargeAmount2 >= chargeAmount1)
                     {
-                        dCashDiscount = teCashDiscAmt;
+                        dCashDiscount = chargeAmount1;
                     }
-                    if (decTotalvalue - teTransferAmt < teCashDiscAmt)
+                    if (decTotalvalue - chargeAmount2 < chargeAmount1)
                     {
-                        dCashDiscount = decTotalvalue - teTransferAmt;
+                        dCashDiscount = decTotalvalue - chargeAmount2;
                     }
                 }
 
@@ -493,22 +493,22 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // incremented before each single line below, so line numbers within the document
                 // stay consecutive.
                 recordLoader.WriteEntryLinesWithTax(string.Empty, 0m, string.Empty, ref journalLineNo,
-                    tePosValue, dDeliveryFees, StringTable.GetText(1114675130), 0,
-                    teDiscGiftVoucherAmount, dDiscount, StringTable.GetText(1114675130), 0,
-                    regimeCode, tePointAmt, StringTable.GetText(1114675178), 0,
-                    teMemInAmt, dTotal, StringTable.GetText(1114675178), 0,
+                    headerField2, dDeliveryFees, StringTable.GetText(1114675130), 0,
+                    headerField3, dDiscount, StringTable.GetText(1114675130), 0,
+                    regimeCode, headerField10, StringTable.GetText(1114675178), 0,
+                    headerField1, dTotal, StringTable.GetText(1114675178), 0,
                     periodCode, dCashDiscount, StringTable.GetText(1114675178), 0,
-                    ratePeriod, teChangeValue, StringTable.GetText(1114675178), 0,
-                    teChequeBank, teDiscGiftVcNo, StringTable.GetText(1114675178), 0,
-                    teCreditAmt, teTransferNo, StringTable.GetText(1114675178), 0,
-                    teTotalAmount, teTransferAmt, StringTable.GetText(1114675178), 0,
+                    ratePeriod, chargeAmount3, StringTable.GetText(1114675178), 0,
+                    headerField7, chargeAmount4, StringTable.GetText(1114675178), 0,
+                    headerField8, chargeAmount5, StringTable.GetText(1114675178), 0,
+                    headerField4, chargeAmount2, StringTable.GetText(1114675178), 0,
                     adjustmentAccount, dDiscount, StringTable.GetText(1114675130), 0,
                     offsetAccount, dDiscount, string.Empty, 0,
                     sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.SettingKeyTwo, auditModule, ref dbExecute);
                 journalLineNo++;
-                recordLoader.WriteDetailLinesA(teCreditNo, teCreditChangeValue, StringTable.GetText(1114675178), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                recordLoader.WriteDetailLinesA(headerField9, chargeAmount6, StringTable.GetText(1114675178), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.SettingKeyTwo, string.Empty, ref dbExecute);
                 journalLineNo++;
@@ -536,12 +536,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref dbExecute);
                         journalLineNo++;
                         sReference = string.Empty;
-                        if (recordLoader.ContainsIiwKey(teTotalAmount))
+                        if (recordLoader.ContainsIiwKey(headerField4))
                         {
                             sReference = transferReference;
                         }
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
-                            teTotalAmount, StringTable.GetText(1114675130), 0m, decDiscountRate,
+                            headerField4, StringTable.GetText(1114675130), 0m, decDiscountRate,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref dbExecute);
                     }
                     else if (sDiscountCode.Equals(StringTable.GetText(1114674242)))
@@ -581,7 +581,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     }
                     // The next automatic number is advanced only after a successful commit, so a
                     // failed save does not use up a number.
-                    GenAutoNumberAfterSaveComplete(sTodBarcode);
+                    historyLogger.WriteValue(sTodBarcode);
 
                     sMessage = string.Format(StringTable.GetText(1114697822), sTodBarcode);
                     sResultMessage = sMessage;
@@ -592,7 +592,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     // After a successful save the form switches to view mode. A second call then
                     // needs an explicit switch to edit mode.
                     dateMode = ValueConverter.EditMode.View;
-                    changedSaveSmallButtonMode();
+                    ApplyModeState();
                     if (!isExempt)
                     {
                         CloseOpenPreviews();
@@ -755,53 +755,53 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     _sqlDb.AddField(StringTable.GetText(1114681700), (object)DateTime.Now);
                 }
 
-                _sqlDb.AddField(StringTable.GetText(1115473676), (object)teMemInAmt);
-                _sqlDb.AddField(StringTable.GetText(1115372455), (object)tePosValue);
-                _sqlDb.AddField(StringTable.GetText(1115386620), (object)teDiscGiftVoucherAmount);
+                _sqlDb.AddField(StringTable.GetText(1115473676), (object)headerField1);
+                _sqlDb.AddField(StringTable.GetText(1115372455), (object)headerField2);
+                _sqlDb.AddField(StringTable.GetText(1115386620), (object)headerField3);
                 _sqlDb.AddField(StringTable.GetText(1115461971), (object)periodCode);
-                _sqlDb.AddField(StringTable.GetText(1115473727), (object)teTotalAmount);
+                _sqlDb.AddField(StringTable.GetText(1115473727), (object)headerField4);
                 _sqlDb.AddField(StringTable.GetText(1114914816), (object)ratePeriod);
-                _sqlDb.AddField(StringTable.GetText(1115461955), (object)teChequeAmt);
-                _sqlDb.AddField(StringTable.GetText(1115434017), (object)teChequeNo);
-                _sqlDb.AddField(StringTable.GetText(1115462003), (object)teChequeBank);
-                _sqlDb.AddField(StringTable.GetText(1115461987), (object)teCreditAmt);
-                if (!teCreditNo.Trim().Equals(string.Empty))
+                _sqlDb.AddField(StringTable.GetText(1115461955), (object)headerField5);
+                _sqlDb.AddField(StringTable.GetText(1115434017), (object)headerField6);
+                _sqlDb.AddField(StringTable.GetText(1115462003), (object)headerField7);
+                _sqlDb.AddField(StringTable.GetText(1115461987), (object)headerField8);
+                if (!headerField9.Trim().Equals(string.Empty))
                 {
-                    _sqlDb.AddField(StringTable.GetText(1115434197), (object)teCreditNo);
+                    _sqlDb.AddField(StringTable.GetText(1115434197), (object)headerField9);
                 }
                 else
                 {
                     _sqlDb.AddField(StringTable.GetText(1115434197), (object)null);
                 }
 
-                _sqlDb.AddField(StringTable.GetText(1115386592), (object)tePointAmt);
-                _sqlDb.AddField(StringTable.GetText(1115418057), (object)teCashDiscAmt);
-                _sqlDb.AddField(StringTable.GetText(1115473697), (object)teTransferAmt);
-                _sqlDb.AddField(StringTable.GetText(1114914940), (object)teChangeValue);
-                _sqlDb.AddField(StringTable.GetText(1115386516), (object)teDiscGiftVcNo);
-                _sqlDb.AddField(StringTable.GetText(1115386499), (object)teTransferNo);
-                _sqlDb.AddField(StringTable.GetText(1115434208), (object)teCreditChangeValue);
+                _sqlDb.AddField(StringTable.GetText(1115386592), (object)headerField10);
+                _sqlDb.AddField(StringTable.GetText(1115418057), (object)chargeAmount1);
+                _sqlDb.AddField(StringTable.GetText(1115473697), (object)chargeAmount2);
+                _sqlDb.AddField(StringTable.GetText(1114914940), (object)chargeAmount3);
+                _sqlDb.AddField(StringTable.GetText(1115386516), (object)chargeAmount4);
+                _sqlDb.AddField(StringTable.GetText(1115386499), (object)chargeAmount5);
+                _sqlDb.AddField(StringTable.GetText(1115434208), (object)chargeAmount6);
                 _sqlDb.AddField(StringTable.GetText(1115367395), (object)dueDate.Date);
 
-                if (!te_CqBank.Trim().Equals(string.Empty))
+                if (!chargeCode1.Trim().Equals(string.Empty))
                 {
-                    _sqlDb.AddField(StringTable.GetText(1115386559), (object)te_CqBank);
+                    _sqlDb.AddField(StringTable.GetText(1115386559), (object)chargeCode1);
                 }
                 else
                 {
                     _sqlDb.AddField(StringTable.GetText(1115386559), (object)null);
                 }
-                if (!te_CqNo.Trim().Equals(string.Empty))
+                if (!chargeCode3.Trim().Equals(string.Empty))
                 {
-                    _sqlDb.AddField(StringTable.GetText(1115386532), (object)te_CqNo);
+                    _sqlDb.AddField(StringTable.GetText(1115386532), (object)chargeCode3);
                 }
                 else
                 {
                     _sqlDb.AddField(StringTable.GetText(1115386532), (object)null);
                 }
-                if (!te_CqBranch.Trim().Equals(string.Empty))
+                if (!chargeCode5.Trim().Equals(string.Empty))
                 {
-                    _sqlDb.AddField(StringTable.GetText(1115434128), (object)te_CqBranch);
+                    _sqlDb.AddField(StringTable.GetText(1115434128), (object)chargeCode5);
                 }
                 else
                 {
@@ -816,9 +816,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     _sqlDb.AddField(StringTable.GetText(1115434182), (object)null);
                 }
 
-                _sqlDb.AddField(StringTable.GetText(1115386710), (object)te_CqDate);
+                _sqlDb.AddField(StringTable.GetText(1115386710), (object)chargeCode2);
                 _sqlDb.AddField(StringTable.GetText(1115386745), (object)te_CqAmount);
-                _sqlDb.AddField(StringTable.GetText(1115434118), (object)te_CqBankAccount);
+                _sqlDb.AddField(StringTable.GetText(1115434118), (object)chargeCode6);
                 _sqlDb.AddField(StringTable.GetText(1115386729), (object)unitCost);
                 _sqlDb.AddField(StringTable.GetText(1115386727), (object)unitPrice);
                 _sqlDb.AddField(StringTable.GetText(1115386645), (object)markupValue);
@@ -1165,9 +1165,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     // transfer is reposted. Without this step an edit would leave duplicate
                     // payments.
                     priceCalculator.DeletePayments(codeValue, auditModule, ref _sqlDb);
-                    if (teTransferAmt != 0)
+                    if (chargeAmount2 != 0)
                     {
-                        priceCalculator.PostPayment(sTodBarcode, teTotalAmount, dtSave, auditModule, teTransferAmt, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115443795), ref _sqlDb);
+                        priceCalculator.PostPayment(sTodBarcode, headerField4, dtSave, auditModule, chargeAmount2, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115443795), ref _sqlDb);
                     }
                     paymentChanged = false;
                 }
@@ -1175,7 +1175,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 if (decDiscountRate > 0 && sDiscountCode.Equals(StringTable.GetText(1114680445)))
                 {
                     sDiscountDoc = sTodBarcode + StringTable.GetText(1115434326);
-                    priceCalculator.PostPayment(sDiscountDoc, teTotalAmount, dtSave, auditModule, decDiscountRate, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115437157), ref _sqlDb);
+                    priceCalculator.PostPayment(sDiscountDoc, headerField4, dtSave, auditModule, decDiscountRate, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115437157), ref _sqlDb);
                 }
 
                 // The journal stored under the old number is deleted and then rebuilt in full
@@ -1188,15 +1188,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 dCashDiscount = 0;
-                if (teCashDiscAmt > 0)
+                if (chargeAmount1 > 0)
                 {
-                    if (decTotalvalue - teTransferAmt >= teCashDiscAmt)
+                    if (decTotalvalue - chargeAmount2 >= chargeAmount1)
                     {
-                        dCashDiscount = teCashDiscAmt;
+                        dCashDiscount = chargeAmount1;
                     }
-                    if (decTotalvalue - teTransferAmt < teCashDiscAmt)
+                    if (decTotalvalue - chargeAmount2 < chargeAmount1)
                     {
-                        dCashDiscount = decTotalvalue - teTransferAmt;
+                        dCashDiscount = decTotalvalue - chargeAmount2;
                     }
                 }
 
@@ -1206,22 +1206,22 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 WriteJournalEntries(ref _sqlDb, sJournalDesc, StringTable.GetText(1114927639), StringTable.GetText(1114675130), dtSave);
                 WriteJournalEntries(ref _sqlDb, sJournalDesc, StringTable.GetText(1114927692), StringTable.GetText(1114675130), dtSave);
                 recordLoader.WriteEntryLinesWithTax(string.Empty, 0m, string.Empty, ref journalLineNo,
-                    tePosValue, dDeliveryFees, StringTable.GetText(1114675130), 0,
-                    teDiscGiftVoucherAmount, dDiscount, StringTable.GetText(1114675130), 0,
-                    regimeCode, tePointAmt, StringTable.GetText(1114675178), 0,
-                    teMemInAmt, dTotal, StringTable.GetText(1114675178), 0,
+                    headerField2, dDeliveryFees, StringTable.GetText(1114675130), 0,
+                    headerField3, dDiscount, StringTable.GetText(1114675130), 0,
+                    regimeCode, headerField10, StringTable.GetText(1114675178), 0,
+                    headerField1, dTotal, StringTable.GetText(1114675178), 0,
                     periodCode, dCashDiscount, StringTable.GetText(1114675178), 0,
-                    ratePeriod, teChangeValue, StringTable.GetText(1114675178), 0,
-                    teChequeBank, teDiscGiftVcNo, StringTable.GetText(1114675178), 0,
-                    teCreditAmt, teTransferNo, StringTable.GetText(1114675178), 0,
-                    teTotalAmount, teTransferAmt, StringTable.GetText(1114675178), 0,
+                    ratePeriod, chargeAmount3, StringTable.GetText(1114675178), 0,
+                    headerField7, chargeAmount4, StringTable.GetText(1114675178), 0,
+                    headerField8, chargeAmount5, StringTable.GetText(1114675178), 0,
+                    headerField4, chargeAmount2, StringTable.GetText(1114675178), 0,
                     adjustmentAccount, dDiscount, StringTable.GetText(1114675130), 0,
                     offsetAccount, dDiscount, string.Empty, 0,
                     sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.SettingKeyTwo, auditModule, ref _sqlDb);
                 journalLineNo++;
-                recordLoader.WriteDetailLinesA(teCreditNo, teCreditChangeValue, StringTable.GetText(1114675178), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
+                recordLoader.WriteDetailLinesA(headerField9, chargeAmount6, StringTable.GetText(1114675178), journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.SettingKeyTwo, string.Empty, ref _sqlDb);
                 journalLineNo++;
@@ -1244,12 +1244,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref _sqlDb);
                         journalLineNo++;
                         sReference = string.Empty;
-                        if (recordLoader.ContainsIiwKey(teTotalAmount))
+                        if (recordLoader.ContainsIiwKey(headerField4))
                         {
                             sReference = transferReference;
                         }
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
-                            teTotalAmount, StringTable.GetText(1114675130), 0m, decDiscountRate,
+                            headerField4, StringTable.GetText(1114675130), 0m, decDiscountRate,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref _sqlDb);
                     }
                     else if (sDiscountCode.Equals(StringTable.GetText(1114674242)))
@@ -1285,7 +1285,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                             sTodBarcode, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.UserCode, ValueConverter.GetMachineName(), AppSettings.StationCode, DateTime.Now, AppInfo.ProductName, Application.ProductVersion, auditDetail);
                     }
 
-                    GenAutoNumberAfterSaveComplete(sTodBarcode);
+                    historyLogger.WriteValue(sTodBarcode);
 
                     sMessage = string.Format(StringTable.GetText(1114697822), sTodBarcode);
                     sResultMessage = sMessage;
@@ -1294,7 +1294,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         MessageBox.Show(sMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     dateMode = ValueConverter.EditMode.View;
-                    changedSaveSmallButtonMode();
+                    ApplyModeState();
                     if (!isExempt)
                     {
                         CloseOpenPreviews();

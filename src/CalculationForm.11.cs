@@ -359,7 +359,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             }
             batchId = request.GetBatchId();
             statusLabel2.Text = StringTable.Get(1115434854) + batchId;
-            RefreshStatus();
+            ApplyAttachmentState();
         }
     }
 
@@ -763,7 +763,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         if (!value.Trim().Equals(string.Empty))
         {
             csv.EditValue = value;
-            ApplyRowUpdates();
+            RecalculatePrices();
         }
     }
 

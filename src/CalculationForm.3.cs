@@ -230,9 +230,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             }
             if (creditAmount > decimal.Zero)
             {
-                // Only the increase over previousCredit is checked against the customer. A result
+                // Only the increase over originalChargeAmount is checked against the customer. A result
                 // of 0 or more aborts without a message here.
-                if (validator.ValidateAmount(customerLookup.EditValue.ToString(), creditAmount - previousCredit) >= 0)
+                if (validator.ValidateAmount(customerLookup.EditValue.ToString(), creditAmount - originalChargeAmount) >= 0)
                 {
                     return vwResult;
                 }
@@ -255,7 +255,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         }
         // A save is refused when the amount already paid against this code exceeds the new credit
         // amount.
-        if (!isExempt && validator.GetPaidAmount(vwCode) > creditAmount)
+        if (!isExempt && validator.GetThreshold(vwCode) > creditAmount)
         {
             vwMsg = StringTable.Get(1115380276);
             MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -401,7 +401,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             vwInsert.AddValue(StringTable.Get(1115462003), discountAccount);
             vwInsert.AddValue(StringTable.Get(1115461987), rebateAccount);
             vwInsert.AddValue(StringTable.Get(1115434197), otherAccount);
-            vwInsert.AddValue(StringTable.Get(1115386592), regimeAmount);
+            vwInsert.AddValue(StringTable.Get(1115386592), headerField10);
             vwInsert.AddValue(StringTable.Get(1115434182), descriptionText);
             vwInsert.AddValue(StringTable.Get(1115418057), voucherAmount);
             vwInsert.AddValue(StringTable.Get(1115473697), depositAmount);
@@ -481,7 +481,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // Customer links are written only when a record was loaded into the form.
             if (hasLoadedRecord.Equals(true))
             {
-                WriteCustomerLinks(customerLookup.EditValue.ToString(), vwCode, ref vwInsert);
+                SaveRecordHeader(customerLookup.EditValue.ToString(), vwCode, ref vwInsert);
             }
 
             if (!isExempt)
@@ -572,7 +572,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
             // A failure here aborts before the commit, so the header and lines built so far are
             // not saved.
-            if (WriteExtraLines(ref vwInsert) == -1)
+            if (SaveDetailRows(ref vwInsert) == -1)
             {
                 return vwResult;
             }
@@ -628,7 +628,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
             if (!isExempt)
             {
-                WritePendingItems(ref vwInsert);
+                UpdateChargeValues(ref vwInsert);
             }
 
             // One call writes eleven account, amount and side triples, followed by header values
@@ -637,7 +637,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             recordLoader.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref lineCounter,
                 commissionAccount, vwCommission, StringTable.Get(1114675130), 0,
                 adjustmentAccount, vwAdjustment, StringTable.Get(1114675178), 0,
-                regimeCode, regimeAmount, StringTable.Get(1114675130), 0,
+                regimeCode, headerField10, StringTable.Get(1114675130), 0,
                 salesAccount, vwAmount2, StringTable.Get(1114675178), 0,
                 periodCode, vwVoucherUsed, StringTable.Get(1114675178), 0,
                 ratePeriod, creditAmount, StringTable.Get(1114675178), 0,
@@ -748,8 +748,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // compares against to detect a rename, a move or a re-date.
                 codeValue = vwCode;
                 sourceCode = categoryCombo2.Text;
-                codeDate = dateEdit.DateTime;
-                StoreCreatedCode(vwCode);
+                savedDate = dateEdit.DateTime;
+                historyLogger.WriteValue(vwCode);
 
                 if (pvShowErrors && !isExempt)
                 {
@@ -772,7 +772,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // The form leaves edit mode only after a successful commit. On failure, the mode
                 // stays as it was, except for the -2 case.
                 dateMode = ValueConverter.EditMode.View;
-                RefreshControls();
+                ApplyModeState();
                 CloseOpenPreviews();
                 if (!isExempt)
                 {
@@ -834,7 +834,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 vwMsg = string.Format(StringTable.Get(1114697974), codeValue);
                 MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 dateMode = ValueConverter.EditMode.Browse;
-                RefreshControls();
+                ApplyModeState();
                 return vwResult;
             }
 
@@ -999,7 +999,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             {
                 vwUpdate.AddValue(StringTable.Get(1115434182), null);
             }
-            vwUpdate.AddValue(StringTable.Get(1115386592), regimeAmount);
+            vwUpdate.AddValue(StringTable.Get(1115386592), headerField10);
             vwUpdate.AddValue(StringTable.Get(1115418057), voucherAmount);
             vwUpdate.AddValue(StringTable.Get(1115473697), depositAmount);
             vwUpdate.AddValue(StringTable.Get(1114914940), creditAmount);
@@ -1082,7 +1082,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
             if (hasLoadedRecord.Equals(true))
             {
-                WriteCustomerLinks(customerLookup.EditValue.ToString(), vwCode, ref vwUpdate);
+                SaveRecordHeader(customerLookup.EditValue.ToString(), vwCode, ref vwUpdate);
             }
 
             if (!isExempt)
@@ -1373,7 +1373,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
                         // A new date or a new code means the movement record has to carry the new
                         // values, so it is rewritten and the extra lines are flagged for rebuild.
-                        if (!codeDate.Equals(dateEdit.DateTime) || !codeValue.Equals(codeEdit.Text))
+                        if (!savedDate.Equals(dateEdit.DateTime) || !codeValue.Equals(codeEdit.Text))
                         {
                             if (vwKind.Equals(StringTable.Get(1114674954)) && AppSettings.Posting == AppSettings.PostingMode.Standard)
                             {
@@ -1402,12 +1402,12 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // The extra lines are rewritten only when some line was removed, changed, added or
             // reposted. A line-number-only update on an otherwise unchanged record skips this
             // step.
-            if (vwNeedsExtra && WriteExtraLines(ref vwUpdate) == -1)
+            if (vwNeedsExtra && SaveDetailRows(ref vwUpdate) == -1)
             {
                 return vwResult;
             }
             // This is cleared before the commit. If the commit then fails, the unsaved-change flag
-            // is already reset, and the next save of an unchanged row can skip WriteExtraLines.
+            // is already reset, and the next save of an unchanged row can skip SaveDetailRows.
             changed = false;
 
             if (depositPending.Equals(true))
@@ -1438,7 +1438,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
             // Payments and allocations under the old code are removed inside the same batch, so
             // they disappear only if the commit succeeds.
-            validator.RemovePayments(codeValue, ref vwUpdate);
+            validator.WriteDetailSection(codeValue, ref vwUpdate);
             validator.RemoveAllocations(codeValue, ref vwUpdate);
 
             if (!isExempt)
@@ -1477,13 +1477,13 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
             if (!isExempt)
             {
-                WritePendingItems(ref vwUpdate);
+                UpdateChargeValues(ref vwUpdate);
             }
 
             recordLoader.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref lineCounter,
                 commissionAccount, vwCommission, StringTable.Get(1114675130), 0,
                 adjustmentAccount, vwAdjustment, StringTable.Get(1114675178), 0,
-                regimeCode, regimeAmount, StringTable.Get(1114675130), 0,
+                regimeCode, headerField10, StringTable.Get(1114675130), 0,
                 salesAccount, vwAmount2, StringTable.Get(1114675178), 0,
                 periodCode, vwVoucherUsed, StringTable.Get(1114675178), 0,
                 ratePeriod, creditAmount, StringTable.Get(1114675178), 0,
@@ -1588,7 +1588,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
                 codeValue = vwCode;
                 sourceCode = categoryCombo2.Text;
-                codeDate = dateEdit.DateTime;
+                savedDate = dateEdit.DateTime;
 
                 if (pvShowErrors && !isExempt)
                 {
@@ -1608,7 +1608,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 dateMode = ValueConverter.EditMode.View;
-                RefreshControls();
+                ApplyModeState();
                 if (!isExempt)
                 {
                     CloseOpenPreviews();

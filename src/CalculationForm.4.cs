@@ -814,7 +814,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       {
       }
 
-      LoadRelatedInfo();
+      ApplyAttachmentState();
       recordName = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115062668)]);
       LoadAdjustments();
       LoadRecordDetail(code);
@@ -823,7 +823,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       LoadItems(code);
       // Browse mode is set only after the loaders run and just before the summary.
       dateMode = ValueConverter.EditMode.Browse;
-      LoadChargeSummary();
+      Recalculate();
       decimal postedAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914924)]);
       settledAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914846)]);
       // Once any amount has been posted or settled, the customer, category, rate and their buttons

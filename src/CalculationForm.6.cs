@@ -130,8 +130,8 @@ public sealed partial class CalculationForm : XtraForm {
             // row as new below.
             quantity = 1;
             try {
-                if (barcodeParser.HasQuantity()) {
-                    quantity = barcodeParser.GetQuantity();
+                if (barcodeParser.IsValid()) {
+                    quantity = barcodeParser.GetAmount();
                 } else {
                     quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
                 }
@@ -159,7 +159,7 @@ public sealed partial class CalculationForm : XtraForm {
             price = Math.Round(price, AppSettings.AmountDecimals);
             // The barcode may rewrite both the price and the quantity for this unit. Anything that
             // uses quantity or price must come after this call.
-            barcodeParser.Apply(unit, ref price, ref quantity);
+            barcodeParser.ApplyConversion(unit, ref price, ref quantity);
             rateAmount = priceCalculator.ApplyRate(price, rate, rateType);
             binder.GetFeeDetails(customerLookup.EditValue.ToString(), itemCode, out taxMode, out discount1, out discount2, out discount3, out discount4);
             // In this tax mode the first loaded discount is moved into amountEdit and cleared, so

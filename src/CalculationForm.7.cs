@@ -440,9 +440,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             // true. Otherwise the raw text is used, with the flag set to false.
             if (barcodeParser.IsValid()) {
                 parsedCode = barcodeParser.GetLabel();
-                result = itemResolver.LoadItemByCodeWithFlag(parsedCode, string.Empty, pictureEdit, statusLabel, ref code, ref name, ref category, ref unit, ref price, ref itemGroup, ref brand, ref type, ref note, ref warehouse, ref discountText, ref discountType, ref itemDiscount, true);
+                result = itemResolver.LoadItemExtendedByCode(parsedCode, string.Empty, pictureEdit, statusLabel, ref code, ref name, ref category, ref unit, ref price, ref itemGroup, ref brand, ref type, ref note, ref warehouse, ref discountText, ref discountType, ref itemDiscount, true);
             } else {
-                result = itemResolver.LoadItemByCodeWithFlag(enteredCode, string.Empty, pictureEdit, statusLabel, ref code, ref name, ref category, ref unit, ref price, ref itemGroup, ref brand, ref type, ref note, ref warehouse, ref discountText, ref discountType, ref itemDiscount, false);
+                result = itemResolver.LoadItemExtendedByCode(enteredCode, string.Empty, pictureEdit, statusLabel, ref code, ref name, ref category, ref unit, ref price, ref itemGroup, ref brand, ref type, ref note, ref warehouse, ref discountText, ref discountType, ref itemDiscount, false);
             }
             // Result codes 0 and 1 both count as found. Any other result rejects the value and
             // clears the cell.

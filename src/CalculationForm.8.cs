@@ -123,10 +123,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         description = csv.EditValue.ToString().Trim().ToUpper();
         if (barcodeParser.IsValid()) {
             string scannedCode = barcodeParser.GetLabel();
-            lookupResult = itemResolver.arqj(scannedCode, string.Empty, pictureEdit, statusLabel, ref itemCode, ref itemName, ref barcode, ref sizeCode, ref unitPrice, ref fractionFlag, ref unitFlag, ref priceMode, ref itemRemarks, ref measuringUnit, ref priceType, ref unitCode, ref costPrice, ref salesman, true);
+            lookupResult = itemResolver.LoadItemExtendedByCodeOutput(scannedCode, string.Empty, pictureEdit, statusLabel, ref itemCode, ref itemName, ref barcode, ref sizeCode, ref unitPrice, ref fractionFlag, ref unitFlag, ref priceMode, ref itemRemarks, ref measuringUnit, ref priceType, ref unitCode, ref costPrice, ref salesman, true);
         }
         else {
-            lookupResult = itemResolver.arqj(inputCode, string.Empty, pictureEdit, statusLabel, ref itemCode, ref itemName, ref barcode, ref sizeCode, ref unitPrice, ref fractionFlag, ref unitFlag, ref priceMode, ref itemRemarks, ref measuringUnit, ref priceType, ref unitCode, ref costPrice, ref salesman, false);
+            lookupResult = itemResolver.LoadItemExtendedByCodeOutput(inputCode, string.Empty, pictureEdit, statusLabel, ref itemCode, ref itemName, ref barcode, ref sizeCode, ref unitPrice, ref fractionFlag, ref unitFlag, ref priceMode, ref itemRemarks, ref measuringUnit, ref priceType, ref unitCode, ref costPrice, ref salesman, false);
         }
         // Only lookup results 0 and 1 count as a found item. Any other result stops here, before
         // the table or the counters are touched.
@@ -660,7 +660,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         // Existing rows are repriced only when the customer has actually changed, and lastCustomer
         // is updated only in that case.
         if (AppSettings.aoml.Equals("Y") && !customerLookup.EditValue.ToString().Trim().Equals(lastCustomer.Trim())) {
-            ApplyRowUpdates();
+            RecalculatePrices();
             lastCustomer = customerLookup.EditValue.ToString().Trim();
         }
         LoadCodeValue(customerLookup.EditValue.ToString().Trim());

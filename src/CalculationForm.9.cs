@@ -59,7 +59,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         switch (keyCode)
         {
             case Keys.F9:
-                if (newButton.Enabled)
+                if (addButton2.Enabled)
                 {
                     OnNewClick(null, null);
                 }
@@ -69,19 +69,19 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // so an editor with pending input loses focus first.
                 allowSendKeys = false;
                 descriptionEdit.Focus();
-                if (generateButton.Enabled)
+                if (submitButton.Enabled)
                 {
                     OnGenerateClick(null, null);
                 }
                 break;
             case Keys.F12:
-                if (saveButton.Enabled)
+                if (primaryActionButton.Enabled)
                 {
                     OnSaveClick(null, null);
                 }
                 break;
             case Keys.P:
-                if (control && openButton.Enabled)
+                if (control && editButton2.Enabled)
                 {
                     OnOpenClick(null, null);
                 }
@@ -96,7 +96,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 else
                 {
                     descriptionEdit.Focus();
-                    if (saveRecordButton.Enabled)
+                    if (removeLineButton.Enabled)
                     {
                         SaveCurrentRecord(null, null);
                     }
@@ -121,15 +121,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     codeEdit3.Focus();
                 break;
             case Keys.F5:
-                if (saveLineButton.Enabled)
+                if (importButton.Enabled)
                     SaveClick(null, null);
                 break;
             case Keys.F6:
-                if (importButton.Enabled)
+                if (validateButton.Enabled)
                     ImportSelected(null, null);
                 break;
             case Keys.F2:
-                if (navigatorButton.Enabled)
+                if (approveButton2.Enabled)
                     ShowNavigator(null, null);
                 break;
             case Keys.F7:
@@ -978,7 +978,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadCodeValue(string cch)
     {
-        string rateCode = binder.GetRateCode(cch);
+        string rateCode = binder.GetFirstNameFor(cch);
         if (rateCode != string.Empty)
         {
             ratePeriod = rateCode;

@@ -81,7 +81,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // further down.
         itemGrid.DataSource = null;
 
-        ((DevExpress.XtraEditors.BaseEdit)settingsEdit).EditValue = PermissionChecker.ChildSettings;
+        settingsEdit = PermissionChecker.ChildSettings;
         ((DevExpress.XtraEditors.BaseEdit)baseEdit).EditValue = 0m;
         pictureEdit.Image = null;
         currentCode = string.Empty;
@@ -130,7 +130,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         batchId = string.Empty;
         ((System.Windows.Forms.Control)statusLabel2).Text = StringTable.Get(1115434854) + batchId;
         // Runs after batchId is cleared and the status label is reset.
-        LoadCodeValue();
+        LoadCodeValue(string.Empty);
         feeAmount = 0;
         paidAmount = 0;
         cashAmount = 0;
@@ -154,7 +154,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
         ValueConverter.ShowStatus(UiHelper.EmptyText);
 
-        binder.FillCombo(categoryCombo);
+        binder.FillCodeCombo(categoryCombo);
         binder.SetupLookUpFiltered(customerLookup, StringTable.Get(1114699693));
         binder.SetupLookUpFiltered(ownerLookup, StringTable.Get(1114840329));
         binder.FillByMode(categoryCombo2, dateMode, out isCompact);
@@ -164,9 +164,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
         remarks = string.Empty;
 
-        LoadItems();
-        LoadRateTable();
-        LoadSubItems();
+        BuildItemTable();
+        BuildExportTable();
+        BuildPendingTable();
 
         // Called a second time, here with a null argument, after the first load and the sub-items.
         LoadRateTable(null);
@@ -632,14 +632,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// A draft becomes an update and the lines are reloaded. In any other mode nothing happens.
+    /// A draft becomes an update and the buttons follow the new mode. In any other mode nothing happens.
     /// </summary>
     private void ResetDraftMode()
     {
         if (dateMode == ValueConverter.EditMode.Draft)
         {
             dateMode = ValueConverter.EditMode.Update;
-            ReloadEntries();
+            ApplyModeState();
         }
     }
 

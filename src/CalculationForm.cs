@@ -455,10 +455,10 @@ public sealed partial class CalculationForm : XtraForm
 		}
 		else if (dateMode == ValueConverter.EditMode.Edit)
 		{
-			// The form is made editable before aula loads the record for codeValue. The call only
+			// The form is made editable before LoadRecord loads the record for codeValue. The call only
 			// passes the current value of codeValue, so it must be set before this method runs.
 			ApplyReadOnlyState(false);
-			aula(codeValue);
+			LoadRecord(codeValue);
 		}
 		// These controls are only hidden here, never shown. Their visible state when aoly is on
 		// comes from the designer.
@@ -863,7 +863,7 @@ public sealed partial class CalculationForm : XtraForm
 	private decimal refValue1;
 	private decimal refValue2;
 	private decimal refValue3;
-	private decimal referenceValue;
+	private string referenceValue = string.Empty;
 	private int refundAmount;
 	private decimal regimeAmount;
 	private string remarkText;

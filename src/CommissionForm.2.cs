@@ -272,7 +272,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 		if (AppSettings.CurrentPostingMode == AppSettings.PostingMode.Immediate)
 		{
-			status = CheckBeforeSave();
+			status = ValidateDetailCounts();
 			if (status == 1)
 			{
 				if (IsExternalCall)
@@ -634,7 +634,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 				if (IsExternalCall == false)
 				{
-					RememberDocument(documentNo);
+					ItemSource.WriteValue(documentNo);
 				}
 
 				message = string.Format(StringTable.Get(1114697822), documentNo);
@@ -1297,7 +1297,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 				if (IsExternalCall == false)
 				{
-					RememberDocument(documentNo);
+					ItemSource.WriteValue(documentNo);
 				}
 
 				message = String.Format(StringTable.Get(1114697822), documentNo);

@@ -266,9 +266,9 @@ public sealed partial class CommissionForm : XtraForm
             }
 
             
-            Validator.arqj(PaymentCombo.EditValue.ToString());
+            Validator.SetSearchKey(PaymentCombo.EditValue.ToString());
             
-            result = Validator.arqj(code, ProductPicture, ShippingLabel, ref itemName, ref unitName, ref category, ref barcode, ref price, ref brand, ref model, ref currency, ValueConverter.SearchScope.All, ref supplier, ref remark, ref cost, ref costCode);
+            result = Validator.LoadItemWithKindValueOutput(code, ProductPicture, ShippingLabel, ref itemName, ref unitName, ref category, ref barcode, ref price, ref brand, ref model, ref currency, ValueConverter.SearchScope.All, ref supplier, ref remark, ref cost, ref costCode);
             // Results 0 and 1 both mean the item was found; any other result clears the cell and
             // refuses it.
             if (result == 0 || result == 1)
@@ -458,7 +458,7 @@ public sealed partial class CommissionForm : XtraForm
     {
         if (AppSettings.aoop == 0)
         {
-            if (ausd() == 1)
+            if (ValidateDetailCounts() == 1)
             {
                 e.Cancel = true;
                 return;
@@ -573,7 +573,7 @@ public sealed partial class CommissionForm : XtraForm
         if (!value.Trim().Equals(string.Empty))
         {
             SearchEditor.EditValue = value;          
-            kbg(value);
+            LoadHeader(value);
         }
     }
 
@@ -674,7 +674,7 @@ public sealed partial class CommissionForm : XtraForm
         ResetModeIfNeeded();
     }
 
-    private void ResetFilterAndRefresh(Object sender, EventArgs e) { kbf(null); ResetModeIfNeeded(); }
+    private void ResetFilterAndRefresh(Object sender, EventArgs e) { LoadSummaryRows(null); ResetModeIfNeeded(); }
 
 
     private void HandleKeyDown(Object sender, KeyEventArgs e)

@@ -124,6 +124,7 @@ public sealed class ContactEditorForm : ValueDialogBase
     public int ShowAndGetResult() { return this.ShowValues(); }
     public void akoj(bool value) { this.Put("akoj", value); }
     public void akoj(decimal value) { this.Put("akoj", value); }
+    public void akoj(string value) { this.Put("avwp", value); }
     public void akok(decimal value) { this.Put("akok", value); }
     public void akok(string value) { this.Put("akok", value); }
     public string akok() { return this.StoredText("akok"); }

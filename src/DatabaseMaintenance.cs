@@ -1090,11 +1090,12 @@ internal sealed class DatabaseMaintenance
     }
 
     /// <summary>
-    /// Plain holder of a name and its script text. Nothing in this class reads it.
+    /// Plain holder of a name, its script text and its kind; BatchChecker reads it.
     /// </summary>
     public struct ScriptPair
     {
         public string Name;
         public string Script;
+        public string Kind;
     }
 }

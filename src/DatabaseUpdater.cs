@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 internal sealed partial class DatabaseUpdater
@@ -138,6 +139,12 @@ internal sealed partial class DatabaseUpdater
         public FailureResult()
         {
         }
+
+        // Shows why the second account value could not be read.
+        public void ShowDialogText()
+        {
+            MessageBox.Show(State.Owner.xfThis, DialogText);
+        }
     }
 
     private sealed partial class BannerResult
@@ -148,6 +155,12 @@ internal sealed partial class DatabaseUpdater
         public BannerResult()
         {
         }
+
+        // Shows why the first account value could not be read.
+        public void ShowBanner()
+        {
+            MessageBox.Show(State.Owner.xfThis, BannerText);
+        }
     }
 
     private sealed partial class RecordValidation
@@ -157,6 +170,12 @@ internal sealed partial class DatabaseUpdater
 
         public RecordValidation()
         {
+        }
+
+        // Shows the error of the record query.
+        public void ShowError()
+        {
+            MessageBox.Show(Owner.xfThis, ErrorText);
         }
     }
 
@@ -170,6 +189,33 @@ internal sealed partial class DatabaseUpdater
 
         public UpdateState()
         {
+        }
+
+        // The update has started: the form may not be closed until the outcome is shown.
+        public void ShowStarted()
+        {
+            ((SetupForm2)Owner.xfThis).SetCloseBlocked(true);
+            ((SetupForm2)Owner.xfThis).SetCloseAllowed(false);
+        }
+
+        // Lists the result of the header export.
+        public void ShowExported()
+        {
+            ((SetupForm2)Owner.xfThis).AddItem(Result);
+        }
+
+        // Lists the error of the failed batch and counts it.
+        public void ShowFailed()
+        {
+            ErrorCode++;
+            ((SetupForm2)Owner.xfThis).AddItem(ErrorMessage);
+        }
+
+        // Lists the outcome of the update; the form may be closed again.
+        public void ShowOutcome()
+        {
+            ((SetupForm2)Owner.xfThis).AddItem(Outcome);
+            ((SetupForm2)Owner.xfThis).SetCloseAllowed(true);
         }
     }
 

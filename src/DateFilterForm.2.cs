@@ -144,7 +144,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (ownerEdit.EditValue.ToString() != savedOwner)
                     {
-                        bool is_auth = ItemService.IsAuthorized(ownerEdit.EditValue.ToString());
+                        bool is_auth = AccountPosting.IsCashAccountActive(ownerEdit.EditValue.ToString());
                         ls_temp = string.Empty;
                         if (is_auth == false)
                         {
@@ -160,7 +160,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             }
             else
             {
-                bool is_auth = ItemService.IsAuthorized(ownerEdit.EditValue.ToString());
+                bool is_auth = AccountPosting.IsCashAccountActive(ownerEdit.EditValue.ToString());
                 ls_temp = string.Empty;
                 if (is_auth == false)
                 {
@@ -234,14 +234,14 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             }
             else
             {
-                ldt_now = PriceCalculator.GetServerTime();
+                ldt_now = CalculationService.GetServerTime();
             }
 
             // The posting-date check returns an empty string when the date is allowed. Any other
             // text is the reason it was refused, and it goes back through message.
             if (ValueConverter.IsFlagOn(postingDateCheck) == true)
             {
-                string lc_pdate_len_ok_yn = ItemService.CheckPostingDate(bonusTable, ldt_now);
+                string lc_pdate_len_ok_yn = AccountPosting.ValidatePostingDate(bonusTable, ldt_now);
                 if (lc_pdate_len_ok_yn != string.Empty)
                 {
                     message = lc_pdate_len_ok_yn;
@@ -391,7 +391,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
 
                 // For a new line the old quantity passed is zero and the new one is the line's
                 // value, so stock moves by the full amount of the line.
-                PriceCalculator.ApplyStockChange(
+                CalculationService.UpdateStock(
                        ValueConverter.ToStr(dr_dtl[StringTable.Get(1115372050)]),
                        categoryEdit.Text,
                        ValueConverter.ToStr(dr_dtl[StringTable.Get(1114663675)]),
@@ -417,21 +417,21 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                 codeTracker.BuildUpdateCommand(documentNumber, ls_old_dp, ref okSave);
             }
 
-            li_rtv = WriteDetailRows(ref okSave, ls_old_dp, ldt_now);
+            WriteDetailRows(ref okSave, ls_old_dp, ldt_now);
 
-            li_rtv = WriteAllRows(ref okSave);
+            WriteAllRows(ref okSave);
 
             ls_temp = string.Empty;
             ls_temp = accountEdit.Text;
             decimal dec_avg = 0;
             // dec_avg is passed by reference through all three amount writes. The value it holds
             // after the third write is the amount given to the journal post.
-            li_rtv = WriteAmountRows(ref okSave, ls_temp,
+            WriteAmountRows(ref okSave, ls_temp,
                 StringTable.Get(1114684731), ldt_now, ref dec_avg);
-            li_rtv = WriteAmountRows(ref okSave, ls_temp,
+            WriteAmountRows(ref okSave, ls_temp,
                  StringTable.Get(1114770109), ldt_now, ref dec_avg);
 
-            li_rtv = WriteAmountRows(ref okSave, ls_temp,
+            WriteAmountRows(ref okSave, ls_temp,
                  StringTable.Get(1114770103), ldt_now, ref dec_avg);
 
             journalPoster.WriteEntryLines(string.Empty, 0
@@ -491,7 +491,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                 {
                     if (isBatchMode == false)
                     {
-                        ls_workout_new = ItemService.GetPeriodNotice(ldt_now);
+                        ls_workout_new = AccountPosting.GetPeriodNotice(ldt_now);
                         if (ls_workout_new != string.Empty)
                         {
                             ls_temp = ls_temp + ls_workout_new;
@@ -598,7 +598,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
 
             if (ValueConverter.IsFlagOn(postingDateCheck) == true)
             {
-                string lc_pdate_len_ok_yn = ItemService.CheckPostingDate(bonusTable, ldt_now);
+                string lc_pdate_len_ok_yn = AccountPosting.ValidatePostingDate(bonusTable, ldt_now);
                 if (lc_pdate_len_ok_yn != string.Empty)
                 {
                     message = lc_pdate_len_ok_yn;
@@ -731,7 +731,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                              ValueConverter.ToStr(dr1[StringTable.Get(1114679833)]),
                              ref okQry);
 
-                        PriceCalculator.ApplyStockChange(
+                        CalculationService.UpdateStock(
                             ValueConverter.ToStr(dr[StringTable.Get(1115372050)]),
                             categoryEdit.Text,
                             ValueConverter.ToStr(dr1[StringTable.Get(1114663675)]),
@@ -820,7 +820,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
 
                         // For a changed line, the stock change receives the old and the new
                         // quantity, so only the difference between them affects stock.
-                        PriceCalculator.ApplyStockChange(
+                        CalculationService.UpdateStock(
                             ValueConverter.ToStr(dr[StringTable.Get(1115372050)]),
                             categoryEdit.Text,
                             ls_old_item,
@@ -912,9 +912,9 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                 codeTracker.BuildUpdateCommand(documentNumber, ls_old_dp, ref okQry);
             }
 
-            li_rtv = WriteDetailRows(ref okQry, ls_old_dp, ldt_now);
+            WriteDetailRows(ref okQry, ls_old_dp, ldt_now);
 
-            li_rtv = WriteAllRows(ref okQry);
+            WriteAllRows(ref okQry);
 
             // The document's earlier journal postings are removed before new ones are posted, so
             // they are not counted twice. They are looked up by the stored number, which may
@@ -924,13 +924,13 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             ls_trnno_new = string.Empty;
             ls_trnno_new = accountEdit.Text;
             decimal ldec_avg = 0;
-            li_rtv = WriteAmountRows(ref okQry, ls_trnno_new,
+            WriteAmountRows(ref okQry, ls_trnno_new,
                  StringTable.Get(1114684731), ldt_now, ref ldec_avg);
 
-            li_rtv = WriteAmountRows(ref okQry, ls_trnno_new,
+            WriteAmountRows(ref okQry, ls_trnno_new,
                  StringTable.Get(1114770109), ldt_now, ref ldec_avg);
 
-            li_rtv = WriteAmountRows(ref okQry, ls_trnno_new,
+            WriteAmountRows(ref okQry, ls_trnno_new,
                  StringTable.Get(1114770103), ldt_now, ref ldec_avg);
 
 
@@ -988,7 +988,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                 {
                     if (isBatchMode == false)
                     {
-                        ls_workout_new = ItemService.GetPeriodNotice(ldt_now);
+                        ls_workout_new = AccountPosting.GetPeriodNotice(ldt_now);
                         if (ls_workout_new != string.Empty)
                         {
                             ls_temp = ls_temp + ls_workout_new;

@@ -35,7 +35,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			// History is written before the header fields are filled, and only while alit is
 			// false.
-			appDataService.SaveHistory(recordId, algs, true, ValueConverter.aopd(), PermissionChecker.heh);
+			appDataService.SaveHistory(recordId, reportName, true, ValueConverter.aopd(), PermissionChecker.heh);
 		}
 		if (therTable != null && therTable.Rows.Count > 0)
 		{
@@ -87,14 +87,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			alia = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115389562)]);
 			// This reads alkl after line 38 has set it. ToString on its EditValue needs that value
 			// to be non-null.
-			alii = alkl.EditValue.ToString();
+			savedOwner = alkl.EditValue.ToString();
 			alij = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115149279)]);
 			currency = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115417643)]);
-			alik = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115346981)]);
-			// alil keeps the stored value. alik then has priceCalculator.avgc of alkf's text added to it.
-			// With a stored 50 and avgc returning 20, alil is 50 and alik is 70.
-			alil = alik;
-			alik = priceCalculator.avgc(alkf.Text) + alik;
+			carriedAmount = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115346981)]);
+			// settledAmount keeps the stored value. carriedAmount then has priceCalculator.avgc of alkf's text added to it.
+			// With a stored 50 and avgc returning 20, settledAmount is 50 and carriedAmount is 70.
+			settledAmount = carriedAmount;
+			carriedAmount = priceCalculator.avgc(alkf.Text) + carriedAmount;
 			baseAmount = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115473697)]);
 			ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115372470)]);
 			// The order matters. LoadDetailRows raises mainRowCount to the highest stored line
@@ -112,7 +112,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				editButton.Enabled = false;
 				codeEdit.Properties.ReadOnly = true;
 				allu.Enabled = false;
-				alkk.Enabled = false;
+				referenceLookupButton.Enabled = false;
 				gridView.OptionsBehavior.Editable = false;
 			}
 			LoadLedgerRows(recordId);
@@ -137,7 +137,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			if (!alkf.Text.Equals(string.Empty))
 			{
 				alkf.Enabled = false;
-				alkk.Enabled = false;
+				referenceLookupButton.Enabled = false;
 				alkl.Enabled = false;
 				editButton.Enabled = false;
 			}
@@ -489,7 +489,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// The identifier combines alki, the item code, the current time shifted by a
 				// random 0 to 999 ms, and the loop index. The index keeps the identifiers distinct
 				// inside one call.
-				string entryId = StringTable.ains(1114678098) + alki.Text + StringTable.ains(1114678098) + code + StringTable.ains(1114678098) + DateTime.Now.AddMilliseconds((double)aliu.Next(1000)).Ticks + StringTable.ains(1114678098) + i;
+				string entryId = StringTable.ains(1114678098) + alki.Text + StringTable.ains(1114678098) + code + StringTable.ains(1114678098) + DateTime.Now.AddMilliseconds((double)random.Next(1000)).Ticks + StringTable.ains(1114678098) + i;
 				DataRow dataRow = algl.NewRow();
 				dataRow[StringTable.ains(1114679833)] = entryId;
 				dataRow[StringTable.ains(1115390203)] = lineId;

@@ -31,12 +31,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // returns before anything is read or written.
             if (this.currentMode.Equals(DocumentTypes.afyd) || this.currentMode.Equals(DocumentTypes.afye))
             {
-                if (!permissionChecker.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Edit, true, out aliv))
+                if (!permissionChecker.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Edit, true, out approverId))
                     return;
             }
             else if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
             {
-                if (!permissionChecker.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Edit, true, out aliv))
+                if (!permissionChecker.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Edit, true, out approverId))
                     return;
             }
 
@@ -126,13 +126,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             ValueConverter.awcd(60);
             // Each of these Where blocks limits its batch step to rows whose key equals
-            // documentId. The block for postingGroup comes before the block for algs.
+            // documentId. The block for postingGroup comes before the block for reportName.
             writer.ojc(RecordWriter3.BatchAction.Where, this.postingGroup);
             writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentId, string.Empty);
             writer.ojf();
             ValueConverter.awcd(80);
 
-            writer.ojc(RecordWriter3.BatchAction.Where, this.algs);
+            writer.ojc(RecordWriter3.BatchAction.Where, this.reportName);
             writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentId, string.Empty);
             writer.ojf();
 
@@ -147,7 +147,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 if (this.aliq == false)
                 {
                     NoOpHelper.aayf(NoOpHelper.AuditAction.Transfer, this.currentMode, StringTable.ains(1115529133), string.Empty, documentId, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(),
-                                    AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, aliv);
+                                    AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, approverId);
                 }
 
                 this.RefreshOpenChildForms();
@@ -358,12 +358,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     {
         if (this.currentMode.Equals(DocumentTypes.afyd) || this.currentMode.Equals(DocumentTypes.afye))
         {
-            if (!this.permissionChecker.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Add, true, out this.aliv))
+            if (!this.permissionChecker.hel(StringTable.ains(1115425490), PermissionChecker.AccessLevel.Add, true, out this.approverId))
                 return;
         }
         else if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
         {
-            if (!this.permissionChecker.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Add, true, out this.aliv))
+            if (!this.permissionChecker.hel(StringTable.ains(1115525633), PermissionChecker.AccessLevel.Add, true, out this.approverId))
                 return;
         }
 
@@ -619,7 +619,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Loads the selected row into alid and turns editing and the alll button on or off. When
+    /// Loads the selected row into alid and turns editing and the editLineButton button on or off. When
     /// reading fails, rowHandle may stay -1, and then the column is allowed to be edited.
     /// </summary>
     private void OnSelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
@@ -670,7 +670,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         if (itemCode.Equals(string.Empty))
         {
-            this.alll.Enabled = false;
+            this.editLineButton.Enabled = false;
             return;
         }
 
@@ -678,15 +678,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
         {
             if (statusFlag.Equals(StringTable.ains(1114674298)))
-                this.alll.Enabled = true;
+                this.editLineButton.Enabled = true;
             else
-                this.alll.Enabled = false;
+                this.editLineButton.Enabled = false;
         }
 
         // Once a line with a code is selected, the column is locked again whatever the earlier
         // branch set.
         this.editableColumn.OptionsColumn.AllowEdit = false;
-        this.itemLookup.LoadPictureAndCaption(itemCode, this.alka, this.alkr);
-        this.appDataService.FillRepositoryByQuery(this.allh, itemCode);
+        this.itemLookup.LoadPictureAndCaption(itemCode, this.pictureEdit, this.pictureCaptionLabel);
+        this.appDataService.FillRepositoryByQuery(this.repositoryUnitComboBox, itemCode);
     }
 }

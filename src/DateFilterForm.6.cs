@@ -236,14 +236,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), 0);
             }
 
-            appDataService.FillRepositoryByQuery(allh, itemCode);
+            appDataService.FillRepositoryByQuery(repositoryUnitComboBox, itemCode);
 
             // These values record the state at item selection so a cancelled threshold prompt can
             // restore price and discount.
             discountAmount = itemPrice;
-            alhr = itemDiscount;
-            alhs = itemDiscount2;
-            alht = itemDiscount3;
+            grossAmount = itemDiscount;
+            vatAmount = itemDiscount2;
+            netAmount = itemDiscount3;
             adjustmentAmount = itemAdjustment;
         }
         else if (e.Column.FieldName.Equals(StringTable.ains(1114698715)))
@@ -447,11 +447,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                             }
                             if (answer == DialogResult.Cancel || answer == DialogResult.Ignore)
                             {
-                                // On cancel, the discount cell goes back to alhr, the discount
+                                // On cancel, the discount cell goes back to grossAmount, the discount
                                 // captured when the item was chosen.
                                 if (discountAmount != itemPrice)
                                 {
-                                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), alhr);
+                                    gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760780), grossAmount);
                                 }
                             }
                         }

@@ -209,11 +209,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // so it stays empty in the first path.
             if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
             {
-                result = itemLookup.LoadItemByCodeOrNameValue(enteredText, StringTable.ains(1114643462), itemPicture, itemCaptionLabel, ref resolvedCode, ref description, ref unitName, ref lineKey, ref price, ref categoryName, ref groupName, ref taxCode, ref noteA, ref noteB, ref discountRate);
+                result = itemLookup.LoadItemByCodeOrNameValue(enteredText, StringTable.ains(1114643462), pictureEdit, pictureCaptionLabel, ref resolvedCode, ref description, ref unitName, ref lineKey, ref price, ref categoryName, ref groupName, ref taxCode, ref noteA, ref noteB, ref discountRate);
             }
             else
             {
-                result = itemLookup.arqj(enteredText, string.Empty, itemPicture, itemCaptionLabel, ref resolvedCode, ref description, ref unitName, ref lineKey, ref price, ref categoryName, ref extraText, ref groupName, ref spareText, ref taxCode, ref noteA, ref noteB, ref discountRate, false);
+                result = itemLookup.LoadItemExtendedByCode(enteredText, string.Empty, pictureEdit, pictureCaptionLabel, ref resolvedCode, ref description, ref unitName, ref lineKey, ref price, ref categoryName, ref extraText, ref groupName, ref spareText, ref taxCode, ref noteA, ref noteB, ref discountRate, false);
             }
             // Both 0 and 1 count as a found item and end with the same cell value.
             if (result == 0 || result == 1)
@@ -259,7 +259,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 lineItem.eig(noteB);
                 // Stock is checked for one unit at the moment the item is picked. On failure the
                 // editor stays invalid and a keystroke is queued to move focus.
-                if (!priceCalculator.urd(lookupItem.aumi(), decimal.One, lookupItem.eie(), searchKeyCombo.Text, lookupItem.eil(), editMode, stockLimit))
+                if (!priceCalculator.CheckStock(lookupItem.aumi(), decimal.One, lookupItem.eie(), searchKeyCombo.Text, lookupItem.eil(), editMode, stockLimit))
                 {
                     System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -286,7 +286,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             // Quantity is checked against the same stock rule, using the row's stock limit read
             // above. A null value skips the check.
-            if (e.Value != null && !priceCalculator.urd(lookupItem.aumi(), System.Convert.ToDecimal(e.Value), lookupItem.eie(), searchKeyCombo.Text, lookupItem.eil(), editMode, stockLimit))
+            if (e.Value != null && !priceCalculator.CheckStock(lookupItem.aumi(), System.Convert.ToDecimal(e.Value), lookupItem.eie(), searchKeyCombo.Text, lookupItem.eil(), editMode, stockLimit))
             {
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                 e.Valid = false;
@@ -374,7 +374,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             }
         }
         // History is written on every close that gets this far, whatever was answered.
-        dataService.SaveHistory(documentNumber, historyKey, false, string.Empty, string.Empty);
+        appDataService.SaveHistory(documentNumber, reportName, false, string.Empty, string.Empty);
         ValueConverter.aope(UiHelper.arsr);
     }
 
@@ -387,9 +387,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         LookupDialog dialog = new LookupDialog();
         if (dialog.aurc() == 1)
         {
-            dataService.SetupLookUpFiltered(accountLookUp, StringTable.ains(1114699693));
+            appDataService.SetupLookUpFiltered(accountLookUp, StringTable.ains(1114699693));
             accountLookUp.EditValue = dialog.hpf();
-            categoryCombo.EditValue = dataService.GetFirstDisplayName(dialog.hpf());
+            categoryCombo.EditValue = appDataService.GetFirstDisplayName(dialog.hpf());
             RefreshItemDetails();
             ResetModeAfterSave();
             return;
@@ -449,7 +449,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         decimal rate;
         rate = default(decimal);
         string unusedText = string.Empty;
-        dataService.GetInvoiceInfo(categoryCombo.Text, ref rate, ref unusedText, ref labelSourceText, ref labelTargetText, ref unusedText);
+        appDataService.GetInvoiceInfo(categoryCombo.Text, ref rate, ref unusedText, ref labelSourceText, ref labelTargetText, ref unusedText);
         rateEdit2.EditValue = rate;
         RecalculateRows();
     }
@@ -466,8 +466,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
     private void OnItemSelectionChanged(object sender, System.EventArgs e)
     {
-        categoryCombo.EditValue = dataService.GetFirstDisplayName(accountLookUp.EditValue.ToString());
-        detailsMemo.Text = dataService.GetDetailSummary(accountLookUp.EditValue.ToString());
+        categoryCombo.EditValue = appDataService.GetFirstDisplayName(accountLookUp.EditValue.ToString());
+        detailsMemo.Text = appDataService.GetDetailSummary(accountLookUp.EditValue.ToString());
         ResetModeAfterSave();
     }
 

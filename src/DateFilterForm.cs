@@ -287,7 +287,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ApplyViewState(string mode)
     {
-        this.openLineButton.Visible = true;
+        this.editLineButton.Visible = true;
         this.repositoryQuantityEdit.ReadOnly = true;
         this.priceColumn.Caption = StringTable.ains(1114736413);
         this.stockColumn.Visible = true;
@@ -491,7 +491,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 this.addButton.Enabled = true;
                 // The line button is switched off only in New and View mode; Edit and Delete mode
                 // leave it as it was.
-                this.openLineButton.Enabled = false;
+                this.editLineButton.Enabled = false;
                 this.actionButton.Image = global::iResLib.Properties.Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115525705), StringTable.ains(1115525745), string.Empty);
                 this.actionButton.Text = StringTable.ains(1114684971);
@@ -522,7 +522,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 this.saveButton.Enabled = false;
                 this.actionButton.Enabled = false;
                 this.addButton.Enabled = false;
-                this.openLineButton.Enabled = false;
+                this.editLineButton.Enabled = false;
                 this.actionButton.Image = global::iResLib.Properties.Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115525705), StringTable.ains(1115525745), string.Empty);
 
@@ -674,7 +674,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         hasChanges = false;
 
         this.referenceEdit.Enabled = true;
-        this.lookupButton.Enabled = true;
+        this.referenceLookupButton.Enabled = true;
         this.partyLookUp.Enabled = true;
         this.editButton.Enabled = true;
 
@@ -727,7 +727,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         this.rateEdit.Properties.ReadOnly = value;
         this.remarkEdit.Properties.ReadOnly = value;
         this.statusCombo.Properties.ReadOnly = value;
-        this.lookupButton.Enabled = !value;
+        this.referenceLookupButton.Enabled = !value;
         this.copyButton.Enabled = !value;
         this.editButton.Enabled = !value;
         this.attachButton.Enabled = !value;
@@ -953,23 +953,17 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     private LineItem alid;
     private string alih;
     private string alij;
-    private decimal alik;
     private bool alio;
     private bool alip;
     private bool aliq;
     private bool alir;
     private bool alit;
-    private bool alkk;
-    private bool alll;
     private bool amountEdited;
     private string approverId;
     private ValueConverter.EditMode entryMode;
     private string headerTable;
-    private string historyKey;
     private bool isApproved;
     private bool isBatchMode;
-    private string itemCaptionLabel;
-    private string itemPicture;
     private int journalLineNo;
     private string labelTargetText;
     private string lastLookupValue;

@@ -745,11 +745,11 @@ public sealed partial class DetailEditForm : XtraForm
             // rather than replaced by the current clock.
             docTime = new DateTime(this.docDateEdit.DateTime.Year, this.docDateEdit.DateTime.Month, this.docDateEdit.DateTime.Day, this.docDateEdit.DateTime.Hour, this.docDateEdit.DateTime.Minute, this.docDateEdit.DateTime.Second);
 
-            // Linked lines also block the save when CheckLinkedDocuments returns text for the new
+            // Linked lines also block the save when FindEarlierAmount returns text for the new
             // date.
             if (ValueConverter.HasLinkedRows(lines))
             {
-                string linkWarning = this.comboLookup.CheckLinkedDocuments(this.linkedKey, docTime);
+                string linkWarning = this.comboLookup.FindEarlierAmount(this.detailTable, docTime);
                 if (linkWarning != string.Empty)
                 {
                     msg = linkWarning;

@@ -724,7 +724,6 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private bool isEditingRow;
     private decimal lastSettlementAmount;
     private string linkKey;
-    private string linkedKey;
     private string masterTable;
     private bool permissionGranted;
     private string pricingMode;

@@ -778,7 +778,7 @@ public partial class DocumentData : XtraForm
         values["wpr"] = value;
     }
 
-    public void wps(string value)
+    public void wps(object value)
     {
         values["wps"] = value;
     }

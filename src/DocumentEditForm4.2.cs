@@ -121,7 +121,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // generated value, not the marker.
             if (((DevExpress.XtraEditors.BaseEdit)this.codeEdit).Text.Trim().ToUpper() == StringTable.ains(1114698587))
             {
-                GenerateNumber();
+                AssignNewNumber();
                 txBH = ((DevExpress.XtraEditors.BaseEdit)this.codeEdit).Text.Trim();
             }
             // A result of 1 means the number already exists. The number is checked against both

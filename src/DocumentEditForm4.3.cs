@@ -7,7 +7,7 @@ using DevExpress.XtraGrid.Views.Base;
 public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 {
     /// <summary>
-    /// Rebuilds itemsTable from the rows matching filter and binds it to the grid. maxSequence is
+    /// Rebuilds orderTable from the rows matching filter and binds it to the grid. maxSequence is
     /// only raised here and never lowered, so keys made later for new lines keep counting up from
     /// the highest numeric id that was loaded.
     /// </summary>
@@ -18,17 +18,17 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         dataGateway.Select(StringTable.Get(1115469613));
         dataGateway.Where(StringTable.Get(1114698231), filter);
         source = null;
-        // A positive return from Fill stops the whole method before CreateItemsTable, so the grid
+        // A positive return from Fill stops the whole method before InitOrderTable, so the grid
         // keeps its previous table and totals. A null source with a zero return still rebinds an
         // empty table.
         if (dataGateway.Fill(StringTable.Get(1114678444), ref source, true) > 0) return;
-        CreateItemsTable();
+        InitOrderTable();
 
         if (source != null)
         {
             for (int i = 0; i < source.Rows.Count; i++)
             {
-                DataRow row = itemsTable.NewRow();
+                DataRow row = orderTable.NewRow();
                 // The numeric form of the row id is taken only to track maxSequence. The stored id
                 // keeps its text form, so ids made of digits and other characters are reduced to
                 // their digits for this comparison.
@@ -66,13 +66,13 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 // second copy in the next line's target column.
                 row[StringTable.Get(1114887174)] = ValueConverter.ToText(source.Rows[i][StringTable.Get(1114773093)]);
                 row[StringTable.Get(1115372079)] = ValueConverter.ToDecimal(source.Rows[i][StringTable.Get(1114760759)]);
-                itemsTable.Rows.Add(row); if (rowId > maxSequence) maxSequence = rowId;
+                orderTable.Rows.Add(row); if (rowId > maxSequence) maxSequence = rowId;
             }
         }
-        grid.DataSource = itemsTable;
-        // Totals are recalculated only after the table is bound, because RecalculateTotals works
+        grid.DataSource = orderTable;
+        // Totals are recalculated only after the table is bound, because CalculateTotals works
         // on the grid's data.
-        RecalculateTotals();
+        CalculateTotals();
         source = null;
     }
 
@@ -123,7 +123,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             row[StringTable.Get(1114638846)] = StringTable.Get(1114642200);
             row.EndEdit();
         }
-        RecalculateTotals();
+        CalculateTotals();
     }
 
     /// <summary>
@@ -203,7 +203,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             }
             row.EndEdit();
         }
-        RecalculateTotals();
+        CalculateTotals();
     }
 
     /// <summary>
@@ -379,7 +379,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         ResetForm();
         editMode = ValueConverter.EditMode.Add;
         ApplyMode();
-        SetDefaultNumber();//new doc serial
+        AssignDefaultNumber();//new doc serial
     }
 
     void OnSaveClick(object sender, EventArgs e)
@@ -436,7 +436,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // Line numbers are renumbered after every delete so the remaining rows stay in
             // sequence.
             ValueConverter.RenumberRows((DataTable)grid.DataSource);
-            RecalculateTotals();
+            CalculateTotals();
             return;
         }
 
@@ -491,7 +491,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // the next selection change and then clears the flag.
         if (isGridReady)
         {//onetime
-            RecalculateTotals();
+            CalculateTotals();
             isGridReady = false;
         }
 
@@ -607,7 +607,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
             currentItem.Clear();
 
-            lineNo = ValueConverter.CountRows(itemsTable);
+            lineNo = ValueConverter.CountRows(orderTable);
             quantity = 1;
             try
             {
@@ -853,7 +853,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         // Totals are recalculated after every cell change. Setting isGridReady makes the next
         // selection change recalculate them once more.
-        RecalculateTotals();
+        CalculateTotals();
         isGridReady = true;
     }
 }

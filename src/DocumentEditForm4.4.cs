@@ -266,7 +266,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         void NormalizeAbsoluteAmount(object sender, EventArgs e)
         {
             amountEdit.EditValue = Math.Abs(Convert.ToDecimal(amountEdit.EditValue));
-            RecalculateTotals();
+            CalculateTotals();
         }
         void ShowCurrentTime(object sender, System.EventArgs e)
         {
@@ -322,11 +322,11 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         void RefreshSummary(object sender, EventArgs e)
         {
-            RevertToEditMode();
+            SwitchToEditMode();
         }
         void RefreshSummaryOnChange(object sender, EventArgs e)
         {
-            RevertToEditMode();
+            SwitchToEditMode();
         }
         void LoadSelectedEntry(object sender, EventArgs e)
         {
@@ -351,7 +351,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 UpdateEditorVisibility(null, null);
             }
-            RevertToEditMode();
+            SwitchToEditMode();
         }
         void EnsurePositiveQuantity(object sender, EventArgs e)
         {
@@ -360,23 +360,23 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             if (Convert.ToDecimal(discountEdit2.EditValue) <= 0)
                 discountEdit2.EditValue = 1m;
             ApplyDiscountToRows();
-            RevertToEditMode();
+            SwitchToEditMode();
         }
         void RefreshOnCurrencyChange(object sender, EventArgs e)
         {
-            RevertToEditMode();
+            SwitchToEditMode();
         }
         void RefreshOnRateChange(object sender, EventArgs e)
         {
-            RevertToEditMode();
+            SwitchToEditMode();
         }
         void RefreshOnTotalChange(object sender, EventArgs e)
         {
-            RevertToEditMode();
+            SwitchToEditMode();
         }
         void OpenDetailsOnClick(object sender, EventArgs e)
         {
-            RecalculateTotals();
+            CalculateTotals();
         }
         /// <summary>
         /// Form-level shortcuts. Each action key runs only when its matching button is enabled, so
@@ -530,7 +530,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // after.
             if (isGridReady)
             {
-                RecalculateTotals();
+                CalculateTotals();
                 isGridReady = false;
             }
         }
@@ -628,7 +628,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         void OpenDetailsOnRowObject(object sender, RowObjectEventArgs e)
         {
-            RecalculateTotals();
+            CalculateTotals();
         }
         void NoOpHandler(object sender, EventArgs e)
         {
@@ -681,7 +681,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                     + DateTime.Now.Ticks.ToString() + StringTable.Get(1114678098) + (vnSequence + 1).ToString();
                 string vsUnit = ValueConverter.ToText(vdrImport[StringTable.Get(1114663403)]);
                 vsDiscFrom = ValueConverter.ToText(vdrImport[StringTable.Get(1114773093)]);
-                vdrNew = itemsTable.NewRow();
+                vdrNew = orderTable.NewRow();
                 vdUnitPrice = priceCalculator.ComputePrice(vsItemCode, vsUnit, documentTypeCombo.Text, Convert.ToDecimal(discountEdit2.EditValue));
                 vdQty = ValueConverter.ToDecimal(vdrImport[StringTable.Get(1114772240)]);
                 decimal vdPoints = priceCalculator.ComputeRate(vsItemCode, vsUnit, decimal.One);
@@ -737,14 +737,14 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 vdrNew[StringTable.Get(1114760759)] = vdDiscRate;
                 vdrNew[StringTable.Get(1115372093)] = vdPoints;
                 vdrNew[StringTable.Get(1114887174)] = vsDiscFrom;
-                itemsTable.Rows.Add(vdrNew);
+                orderTable.Rows.Add(vdrNew);
                 // maxSequence is updated per row, so a failure midway still leaves it matching the
                 // rows already added.
                 maxSequence = vnSequence + 1;
                 vnSequence++;
             }
             // Totals are recalculated once after all rows are in, not per row.
-            RecalculateTotals();
+            CalculateTotals();
         }
         void CancelPopupMenu(object sender, PopupMenuShowingEventArgs e)
         {
@@ -758,7 +758,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 accountCode = vfrm.GetAccountCode();
                 costCode = vfrm.GetCostCode();
-                RevertToEditMode();
+                SwitchToEditMode();
             }
         }
         void UpdateGridWidth(object sender, EventArgs e)

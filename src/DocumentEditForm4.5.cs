@@ -50,7 +50,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm 
 
                 // Runs after every row cell is written, so the document totals include the new
                 // line total.
-                RecalculateTotals();
+                CalculateTotals();
             }
         }
     }

@@ -750,7 +750,6 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     private decimal grandTotal;
     private bool isGridReady;
     private bool isLoaded;
-    private System.Data.DataTable itemsTable;
     private string lastSearch;
     private int maxSequence;
     private string messageText;

@@ -263,9 +263,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         sourceLookup.Size = new System.Drawing.Size(129, 20);
         sourceLookup.TabIndex = 3;
         {
-            sourceLookup.EditValueChanged += OnSourceLookupChanged;
-            sourceLookup.Enter += OnSourceLookupEnter;
-            sourceLookup.Validated += OnSourceLookupValidated;
+            sourceLookup.EditValueChanged += OnCodeChanged;
+            sourceLookup.Enter += OnEnterHint22;
+            sourceLookup.Validated += OnCodeLeave;
         }
         //
         //lookupButton
@@ -291,7 +291,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         editButton.Text = StringTable.Get(1114986427);
         {
             editButton.Click += OnEditClick;
-            editButton.Enter += OnEditButtonEnter;
+            editButton.Enter += OnEnterHint50D;
         }
         //
         //userEdit
@@ -319,7 +319,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         firstAmountEdit.TabIndex = 5;
         {
             firstAmountEdit.EditValueChanged += NormalizeFirstAmount;
-            firstAmountEdit.Enter += OnFirstAmountEnter;
+            firstAmountEdit.Enter += OnEnterHint44;
         }
         //
         //amountDueLabel
@@ -341,8 +341,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         codeEdit.Size = new System.Drawing.Size(96, 20);
         codeEdit.TabIndex = 6;
         {
-            codeEdit.Enter += OnCodeEnter;
-            codeEdit.KeyDown += OnCodeKeyDown;
+            codeEdit.Enter += OnEnterHint49;
+            codeEdit.KeyDown += OnLookupKeyDown;
         }
         //
         //extraAmountEdit
@@ -359,8 +359,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         extraAmountEdit.Size = new System.Drawing.Size(96, 20);
         extraAmountEdit.TabIndex = 13;
         {
-            extraAmountEdit.EditValueChanged += OnExtraAmountChanged;
-            extraAmountEdit.Enter += OnExtraAmountEnter;
+            extraAmountEdit.EditValueChanged += OnRateChanged;
+            extraAmountEdit.Enter += OnEnterHint25;
         }
         //
         //itemPicture
@@ -384,7 +384,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         printButton.Text = StringTable.Get(1114641783);
         {
             printButton.Click += OnDeleteClick;
-            printButton.Enter += OnPrintButtonEnter;
+            printButton.Enter += OnEnterHint50C;
         }
         //
         //firstAmountLabel
@@ -456,7 +456,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             discountPercent.EditValueChanged += NormalizeAndRecalculate;
             discountPercent.Click += OnEditNote;
-            discountPercent.Enter += OnDiscountPercentEnter;
+            discountPercent.Enter += OnEnterHint43;
         }
         //
         //ratePercentEdit
@@ -474,7 +474,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         ratePercentEdit.TabIndex = 1;
         {
             ratePercentEdit.EditValueChanged += ComputePercentFromRate;
-            ratePercentEdit.Enter += OnRatePercentEnter;
+            ratePercentEdit.Enter += OnEnterHint41;
         }
         //
         //adjustmentAmount
@@ -511,7 +511,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         rateAmountEdit.TabIndex = 2;
         {
             rateAmountEdit.EditValueChanged += UpdatePercentage;
-            rateAmountEdit.Enter += OnRateAmountEnter;
+            rateAmountEdit.Enter += OnEnterHint42;
             rateAmountEdit.KeyPress += HandleKeyPress;
         }
         //
@@ -530,7 +530,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         subtotalEdit.Size = new System.Drawing.Size(119, 20);
         subtotalEdit.TabIndex = 0;
         {
-            subtotalEdit.EditValueChanged += OnSubtotalChanged;
+            subtotalEdit.EditValueChanged += OnStatusClick;
         }
         //
         //customerEdit
@@ -575,7 +575,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         accountTypeEdit.TabIndex = 12;
         {
             accountTypeEdit.SelectedIndexChanged += OnAccountTypeChanged;
-            accountTypeEdit.Enter += OnAccountTypeEnter;
+            accountTypeEdit.Enter += OnEnterHint24;
         }
         //
         //documentDate
@@ -589,8 +589,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         documentDate.Size = new System.Drawing.Size(129, 20);
         documentDate.TabIndex = 2;
         {
-            documentDate.EditValueChanged += OnDocumentDateChanged;
-            documentDate.Enter += OnDocumentDateEnter;
+            documentDate.EditValueChanged += OnFieldChanged3;
+            documentDate.Enter += OnEnterHint21;
         }
         //
         //descriptionEdit
@@ -602,8 +602,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         descriptionEdit.Size = new System.Drawing.Size(129, 20);
         descriptionEdit.TabIndex = 0;
         {
-            descriptionEdit.EditValueChanged += OnDescriptionChanged;
-            descriptionEdit.Enter += OnDescriptionEnter;
+            descriptionEdit.EditValueChanged += OnFieldChanged2;
+            descriptionEdit.Enter += OnEnterHint20;
             descriptionEdit.Leave += OnInitialTextCheck;
         }
         //
@@ -618,9 +618,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         itemGrid.TabIndex = 1;
         itemGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[]{gridView});
         {
-            itemGrid.Enter += OnGridEnter;
+            itemGrid.Enter += OnEnterHint34;
             itemGrid.KeyDown += OnGridKeyDown;
-            itemGrid.Leave += OnGridLeave;
+            itemGrid.Leave += OnDetailEnter;
         }
         //
         //gridView
@@ -645,7 +645,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             gridView.InvalidRowException += OnInvalidRowException;
             gridView.ValidateRow += ValidateRow;
             gridView.RowUpdated += OnRowUpdated;
-            gridView.KeyDown += OnGridViewKeyDown;
+            gridView.KeyDown += OnSummaryKeyDown;
             gridView.ValidatingEditor += ValidateEditor;
         }
         //
@@ -1187,7 +1187,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         rejectButton.Text = StringTable.Get(1114898265);
         rejectButton.Visible = false;
         {
-            rejectButton.Click += OnRejectClick;
+            rejectButton.Click += OnShowDetailClick;
         }
         //
         //appendRowButton
@@ -1212,7 +1212,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         extraActionButton.TabIndex = 6;
         extraActionButton.Text = StringTable.Get(1115388405);
         {
-            extraActionButton.Click += OnExtraActionClick;
+            extraActionButton.Click += ReservedHandler;
         }
         //
         //newButton
@@ -1225,7 +1225,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         newButton.Text = StringTable.Get(1114701263);
         {
             newButton.Click += OnNewClick;
-            newButton.Enter += OnNewButtonEnter;
+            newButton.Enter += OnEnterClearHint;
         }
         //
         //processButton
@@ -1237,8 +1237,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         processButton.TabIndex = 3;
         processButton.Text = StringTable.Get(1114686936);
         {
-            processButton.Click += OnProcessClick;
-            processButton.Enter += OnProcessButtonEnter;
+            processButton.Click += OnReportClick;
+            processButton.Enter += OnEnterClearHint4;
         }
         //
         //saveButton
@@ -1251,7 +1251,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         saveButton.Text = StringTable.Get(1114684971);
         {
             saveButton.Click += OnSaveClick;
-            saveButton.Enter += OnSaveButtonEnter;
+            saveButton.Enter += OnEnterClearHint3;
         }
         //
         //placeholderButton
@@ -1286,7 +1286,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         closeFormButton.Text = StringTable.Get(1114686952);
         {
             closeFormButton.Click += OnCloseClick;
-            closeFormButton.Enter += OnCloseFormButtonEnter;
+            closeFormButton.Enter += OnEnterClearHint5;
         }
         //
         //refreshButton
@@ -1299,7 +1299,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         refreshButton.Text = StringTable.Get(1114676595);
         {
             refreshButton.Click += OnRefreshClick;
-            refreshButton.Enter += OnRefreshButtonEnter;
+            refreshButton.Enter += OnEnterClearHint2;
         }
         //
         //clockTimer
@@ -1491,8 +1491,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         ownerEdit.TabIndex = 5;
         ownerEdit.Visible = false;
         {
-            ownerEdit.EditValueChanged += OnOwnerChanged;
-            ownerEdit.Enter += OnOwnerEnter;
+            ownerEdit.EditValueChanged += OnFieldChanged5;
+            ownerEdit.Enter += OnEnterHint47;
         }
         //
         //daysSpin
@@ -1522,7 +1522,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         valueDate.TabIndex = 3;
         {
             valueDate.EditValueChanged += ComputeDayDifference;
-            valueDate.Enter += OnValueDateEnter;
+            valueDate.Enter += OnEnterHint46;
         }
         //
         //dueDateLabel
@@ -1794,7 +1794,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         approveButton.TabIndex = 70;
         approveButton.TabStop = false;
         {
-            approveButton.Click += OnApproveClick;
+            approveButton.Click += OnOptionClick;
         }
         //
         //importButton
@@ -1806,7 +1806,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         importButton.TabIndex = 68;
         importButton.TabStop = false;
         {
-            importButton.Click += OnImportClick;
+            importButton.Click += OnVendorLookup;
         }
         //
         //viewButton
@@ -1818,7 +1818,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         viewButton.TabIndex = 67;
         viewButton.TabStop = false;
         {
-            viewButton.Click += OnViewClick;
+            viewButton.Click += OnTaxCodeLookup;
         }
         //
         //pasteButton
@@ -1830,7 +1830,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         pasteButton.TabIndex = 66;
         pasteButton.TabStop = false;
         {
-            pasteButton.Click += OnPasteClick;
+            pasteButton.Click += OnThirdCodeLookup;
         }
         //
         //exportButton
@@ -1842,7 +1842,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         exportButton.TabIndex = 65;
         exportButton.TabStop = false;
         {
-            exportButton.Click += OnExportClick;
+            exportButton.Click += OnSecondCodeLookup;
         }
         //
         //copyButton
@@ -1854,7 +1854,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         copyButton.TabIndex = 64;
         copyButton.TabStop = false;
         {
-            copyButton.Click += OnCopyClick;
+            copyButton.Click += OnCustomerCodeLookup;
         }
         //
         //projectLabel
@@ -1895,7 +1895,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         changeDue.TabIndex = 8;
         {
             changeDue.EditValueChanged += RefreshTotals;
-            changeDue.Enter += OnChangeDueEnter;
+            changeDue.Enter += OnEnterHint48C;
         }
         //
         //depositAmount
@@ -1915,7 +1915,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         depositAmount.TabIndex = 7;
         {
             depositAmount.EditValueChanged += RecalculateBalances;
-            depositAmount.Enter += OnDepositEnter;
+            depositAmount.Enter += OnEnterHint48B;
         }
         //
         //noteMemo
@@ -1925,8 +1925,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         noteMemo.Size = new System.Drawing.Size(189, 39);
         noteMemo.TabIndex = 10;
         {
-            noteMemo.EditValueChanged += OnNoteMemoChanged;
-            noteMemo.Enter += OnNoteMemoEnter;
+            noteMemo.EditValueChanged += OnFieldChanged6;
+            noteMemo.Enter += OnEnterHint40B;
         }
         //
         //headerTopPanel
@@ -2011,7 +2011,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         searchButton.TabStop = false;
         searchButton.ToolTip = StringTable.Get(1115457057);
         {
-            searchButton.Click += OnSearchClick;
+            searchButton.Click += OnRecalculatePricesClick;
         }
         //
         //addLookupButton
@@ -2024,7 +2024,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         addLookupButton.TabStop = false;
         addLookupButton.ToolTip = StringTable.Get(1115457251);
         {
-            addLookupButton.Click += OnAddLookupClick;
+            addLookupButton.Click += OnMemberClick;
         }
         //
         //priorityLabel
@@ -2059,7 +2059,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         closeButton.TabIndex = 8;
         closeButton.TabStop = false;
         {
-            closeButton.Click += OnCloseButtonClick;
+            closeButton.Click += OnWarehouseButtonClick;
         }
         //
         //ownerLabel
@@ -2082,7 +2082,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         paymentMethodEdit.Size = new System.Drawing.Size(96, 20);
         paymentMethodEdit.TabIndex = 7;
         {
-            paymentMethodEdit.SelectedIndexChanged += OnPaymentMethodChanged;
+            paymentMethodEdit.SelectedIndexChanged += OnRelatedChanged;
         }
         //
         //vatLabel
@@ -2268,7 +2268,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         detailTabs.TabIndex = 0;
         (detailTabs.TabPages).AddRange(new DevExpress.XtraTab.XtraTabPage[]{listTab, summaryPage});
         {
-            detailTabs.SelectedPageChanged += OnDetailTabChanged;
+            detailTabs.SelectedPageChanged += OnTabChanged;
         }
         //
         //listTab

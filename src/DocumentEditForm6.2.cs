@@ -111,7 +111,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             extraTotal = 0;
         }
 
-        if (string.IsNullOrEmpty(adgs) && Convert.ToDecimal(adjustmentAmount.EditValue) > 0)
+        if (string.IsNullOrEmpty(remarks) && Convert.ToDecimal(adjustmentAmount.EditValue) > 0)
         {
             if (extraTotal > 0)
             {
@@ -123,9 +123,9 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
         }
 
-        // Only these two adfu values add otherAmount to the amount due, and otherAmount counts as
+        // Only these two selectedOption values add otherAmount to the amount due, and otherAmount counts as
         // settled only when adfx plus otherAmount covers the whole due.
-        if (adfu.Equals(StringTable.ains(1114679524)) || adfu.Equals(StringTable.ains(1114679528)))
+        if (selectedOption.Equals(StringTable.ains(1114679524)) || selectedOption.Equals(StringTable.ains(1114679528)))
         {
             dueTotal = subtotal + otherAmount;
             if (adfx + otherAmount >= dueTotal)
@@ -137,9 +137,9 @@ public sealed partial class DocumentEditForm6 : XtraForm
         {
             dueTotal = subtotal;
         }
-        // adnj receives the total before rounding, and its result is added before the single final
+        // ResolveAmount receives the total before rounding, and its result is added before the single final
         // rounding.
-        dueTotal += adnj(dueTotal, false);
+        dueTotal += ResolveAmount(dueTotal, false);
 
         // The amount due is rounded away from zero, while every other rounding here uses the
         // default banker's rounding, so a midpoint such as 2.5 at zero places gives 3 here but 2
@@ -147,17 +147,17 @@ public sealed partial class DocumentEditForm6 : XtraForm
         dueTotal = Math.Round(dueTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
         amountDue.EditValue = dueTotal;
 
-        prepaidTotal = Convert.ToDecimal(depositAmount.EditValue) + Convert.ToDecimal(advanceAmount.EditValue) + addy + discountTotal + adea;
+        prepaidTotal = Convert.ToDecimal(depositAmount.EditValue) + Convert.ToDecimal(advanceAmount.EditValue) + voucherAmount + discountTotal + pointsAmount;
         paidValue = Convert.ToDecimal(paidAmount.EditValue);
 
         roundedAdjust = Math.Round(Convert.ToDecimal(adhr.EditValue), AppSettings.aohd);
         expectedPaid = settledAmount - roundedAdjust + taxAmount;
         // The paid amount is capped at adfx when the expected payment is positive; when it is zero
-        // or less, the text in adir, settledAmount and carryOver decide among the settled amount,
+        // or less, the text in sourceLookup, settledAmount and carryOver decide among the settled amount,
         // the expected payment and adfx.
         if (expectedPaid - adfy <= 0)
         {
-            if ((((TextEdit)adir).Text.Equals(string.Empty)) || settledAmount == 0)
+            if ((((TextEdit)sourceLookup).Text.Equals(string.Empty)) || settledAmount == 0)
             {
                 paidAmount.EditValue = settledAmount;
                 paidValue = settledAmount;
@@ -242,19 +242,19 @@ public sealed partial class DocumentEditForm6 : XtraForm
         // the advance; e.g. due 500, paid 300, advance 50 and deposit 200 leave 200 - 150 = 50.
         if (deposit > dueTotal - paidValue - advance)
         {
-            adle.Visible = true;
+            shortageLabel.Visible = true;
             shortageAmount.Visible = true;
             shortageAmount.EditValue = deposit - (dueTotal - paidValue - advance);
         }
         else
         {
-            adle.Visible = false;
+            shortageLabel.Visible = false;
             shortageAmount.Visible = false;
             shortageAmount.EditValue = 0m;
         }
 
         // rowCount counts every row, including lines whose amounts are zero.
-        AppDataService.SetEditableByCount(paymentMethodEdit, adgh, rowCount);
+        AppDataService.SetEditableByCount(paymentMethodEdit, paymentLookupReady, rowCount);
         UpdateBalanceWarning();
         ComputeTotals();
         UpdateShortageLabel();
@@ -266,7 +266,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         // A shortfall of zero or less clears the label and resets adgn and lotNumber.
         if (Convert.ToDecimal(shortageAmount.EditValue) <= 0)
         {
-            adnc.Text = string.Empty;
+            warningLabel.Text = string.Empty;
             adgn = 0;
             lotNumber = StringTable.ains(1114669486);
         }
@@ -285,7 +285,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             // With adgn at zero the label keeps its previous text.
             if (adgn > 0)
             {
-                adnc.Text = string.Format(prefix + StringTable.ains(1115434951), adgn.ToString(StringTable.ains(1114674954) + AppSettings.aohd));
+                warningLabel.Text = string.Format(prefix + StringTable.ains(1115434951), adgn.ToString(StringTable.ains(1114674954) + AppSettings.aohd));
             }
         }
     }

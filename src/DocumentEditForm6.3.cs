@@ -277,7 +277,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
         // The document is rejected when the amount already paid against it exceeds the new change
         // value.
-        if (!this.isBatchMode && (this.validationService.GetPaidTotal(documentNo) > change))
+        if (!this.isBatchMode && (this.validationService.GetThreshold(documentNo) > change))
         {
             message = StringTable.Get(1115380276);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -645,7 +645,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             // in the same batch.
             if (!this.documentNumber.Equals(documentNo))
             {
-                CodeGenerator.ReplaceNumber(this.documentNumber, documentNo, ref writer);
+                this.userCacheStore.BuildUpdateCommand(this.documentNumber, documentNo, ref writer);
             }
             // A -1 result leaves the save before Execute, so nothing queued is written.
             if (this.PostEntries(ref writer) == -1)
@@ -771,7 +771,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 }
                 this.documentNumber = documentNo;
                 this.warehouseCode = this.paymentMethodEdit.Text;
-                this.documentDate = this.dateEdit.DateTime;
+                this.documentDateValue = this.documentDate.DateTime;
                 if (!this.isBatchMode)
                 {
                     this.LoadDocument(documentNo);
@@ -791,7 +791,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 this.customerType = ValueConverter.EditMode.View;
-                this.UpdateButtons();
+                this.ApplyModeToControls();
                 this.RefreshOpenForms();
                 if (!this.isBatchMode)
                 {
@@ -800,7 +800,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 result = 0;
                 if (!this.isBatchMode)
                 {
-                    this.AfterSave();
+                    this.CloseMatchingForms();
                 }
             }
             else
@@ -849,7 +849,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 message = string.Format(StringTable.Get(1114697974), this.documentNumber);
                 MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.customerType = ValueConverter.EditMode.None;
-                this.UpdateButtons();
+                this.ApplyModeToControls();
                 return result;
             }
             // A changed number must be free in both the live table and the archive table. A rename
@@ -1399,11 +1399,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 ValueConverter.SetProgress(100);
             }
-            // Renaming goes through CodeGenerator in the same batch, so the number change commits
+            // Renaming goes through userCacheStore in the same batch, so the number change commits
             // together with the document or not at all.
             if (!this.documentNumber.Equals(documentNo))
             {
-                CodeGenerator.ReplaceNumber(this.documentNumber, documentNo, ref writer);
+                this.userCacheStore.BuildUpdateCommand(this.documentNumber, documentNo, ref writer);
             }
             // PostEntries runs only when some line change needs new postings. A -1 result abandons
             // the whole batch.
@@ -1445,7 +1445,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             // Existing entries, links and journalWriter lines are removed under the stored number before
             // everything is reposted under documentNo. This keeps a rename from leaving rows
             // behind under the old number.
-            this.validationService.RemoveEntries(this.documentNumber, ref writer);
+            this.validationService.WriteDetailSection(this.documentNumber, ref writer);
             this.validationService.RemoveLinks(this.documentNumber, ref writer);
             this.journalWriter.WriteHeader(this.documentNumber, ref writer);
             if (this.actionBox.Text.Equals(StringTable.Get(1115022791)))
@@ -1539,7 +1539,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 // Execute. A failed save keeps the old values for the next attempt.
                 this.documentNumber = documentNo;
                 this.warehouseCode = this.paymentMethodEdit.Text;
-                this.documentDate = this.dateEdit.DateTime;
+                this.documentDateValue = this.documentDate.DateTime;
                 if (!this.isBatchMode)
                 {
                     this.LoadDocument(documentNo);
@@ -1559,7 +1559,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 this.customerType = ValueConverter.EditMode.View;
-                this.UpdateButtons();
+                this.ApplyModeToControls();
                 if (!this.isBatchMode)
                 {
                     this.RefreshOpenForms();
@@ -1575,7 +1575,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 result = 0;
                 if (!this.isBatchMode)
                 {
-                    this.AfterSave();
+                    this.CloseMatchingForms();
                 }
             }
             else

@@ -370,9 +370,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 allocated = priceCalculator.urd(documentCode, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue), account, distributionType, ref batch);
                 if (distributionType.Equals(StringTable.ains(1114689329)))
                 {
-                    // Only the first type adds to adgl. WriteAllocationTotals takes adgl off the
+                    // Only the first type adds to openingBalance. WriteAllocationTotals takes openingBalance off the
                     // base for its percentage charges, so this method has to run first.
-                    adgl += allocated;
+                    openingBalance += allocated;
                 }
 
                 if (allocated > decimal.Zero)
@@ -435,7 +435,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
 
     /// <summary>
-    /// When a mode is 5 and its flag is 1, the charge is a percentage of adhs minus adgl, floored
+    /// When a mode is 5 and its flag is 1, the charge is a percentage of adhs minus openingBalance, floored
     /// at zero. For example, 5 percent of (1000 − 200) gives 40. Any other flag takes the fixed
     /// value. When the mode is not 5, the field keeps its earlier value.
     /// </summary>
@@ -445,8 +445,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             if (addp == 1)
             {
-                discountAmount = (addt / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - adgl));
-                // The base goes negative when adgl is larger than adhs. The floor keeps the charge
+                discountAmount = (discountRate / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - openingBalance));
+                // The base goes negative when openingBalance is larger than adhs. The floor keeps the charge
                 // at zero in that case.
                 if (discountAmount < decimal.Zero)
                 {
@@ -455,7 +455,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                discountAmount = addt;
+                discountAmount = discountRate;
             }
         }
 
@@ -463,15 +463,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             if (taxIsPercent == 1)
             {
-                addi = (addu / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - adgl));
-                if (addi < decimal.Zero)
+                taxAmount = (taxRate / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - openingBalance));
+                if (taxAmount < decimal.Zero)
                 {
-                    addi = (decimal)0;
+                    taxAmount = (decimal)0;
                 }
             }
             else
             {
-                addi = addu;
+                taxAmount = taxRate;
             }
         }
 
@@ -479,7 +479,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             if (addr == 1)
             {
-                feeAmount = (feeBase / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - adgl));
+                feeAmount = (feeBase / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - openingBalance));
                 if (feeAmount < decimal.Zero)
                 {
 
@@ -496,15 +496,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             if (adds == 1)
             {
-                addk = (chargeBase / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - adgl));
-                if (addk < decimal.Zero)
+                chargeAmount = (chargeBase / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - openingBalance));
+                if (chargeAmount < decimal.Zero)
                 {
-                    addk = (decimal)0;
+                    chargeAmount = (decimal)0;
                 }
             }
             else
             {
-                addk = chargeBase;
+                chargeAmount = chargeBase;
             }
         }
 
@@ -513,9 +513,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         string documentCode = descriptionEdit.Text.Trim();
         batch.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114743747));
         batch.ojd(StringTable.ains(1115418104), discountAmount);
-        batch.ojd(StringTable.ains(1115418102), addi);
+        batch.ojd(StringTable.ains(1115418102), taxAmount);
         batch.ojd(StringTable.ains(1115418084), feeAmount);
-        batch.ojd(StringTable.ains(1115418002), addk);
+        batch.ojd(StringTable.ains(1115418002), chargeAmount);
         batch.ojc(StringTable.ains(1114684745), StringTable.ains(1114673589), (object)documentCode, string.Empty);
         batch.ojf();
 

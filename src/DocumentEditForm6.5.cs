@@ -91,15 +91,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             {
                 this.entryUser = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115417890)]);
             }
-            this.otherAmount = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115386516)]);
+            this.voucherAmount = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115386516)]);
             this.discountTotal = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115386499)]);
-            this.miscAmount = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115434208)]);
+            this.pointsAmount = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115434208)]);
             // The grand total is the sum of the deposit, advance and change editors and the three
             // amounts read just above. For example, 1,000 + 500 + 0 + 200 + 50 + 25 = 1,775. The
             // editors must be filled before this line, because it reads their EditValue rather
             // than the row.
             this.grandTotal = System.Convert.ToDecimal(this.depositAmount.EditValue) + System.Convert.ToDecimal(this.advanceAmount.EditValue)
-                + System.Convert.ToDecimal(this.changeDue.EditValue) + otherAmount + discountTotal + miscAmount;
+                + System.Convert.ToDecimal(this.changeDue.EditValue) + voucherAmount + discountTotal + pointsAmount;
             this.statusCode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386559)]);
             this.categoryCode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386532)]);
             this.groupCode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115434128)]);
@@ -154,15 +154,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 // document date, with times dropped first. A value date of the 15th and a document
                 // date of the 1st gives 14. If either date cannot be read, both this and the value
                 // date above keep whatever ResetForm left.
-                this.daysEdit.Value = (ValueConverter.ToDateTime(dtDoVeh.Rows[0][StringTable.Get(1115367395)]).Date - ValueConverter.ToDateTime(dtDoVeh.Rows[0][StringTable.Get(1114686090)]).Date).Days;
+                this.daysSpin.Value = (ValueConverter.ToDateTime(dtDoVeh.Rows[0][StringTable.Get(1115367395)]).Date - ValueConverter.ToDateTime(dtDoVeh.Rows[0][StringTable.Get(1114686090)]).Date).Days;
             }
             catch (Exception)
             {
 
             }
-            // RefreshDetails runs after the header fields and dates are set, and before the
+            // UpdateAttachmentButtons runs after the header fields and dates are set, and before the
             // shortage check and total recalculation.
-            this.RefreshDetails();
+            this.UpdateAttachmentButtons();
             this.approvalCode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115062668)]);
             decimal dueValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115372470)]);
             decimal depositValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115418057)]);
@@ -184,7 +184,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.RecalculateTotals();
             // Read the document date back from the editor after totals are recalculated, so the
             // field matches what the editor holds.
-            this.documentDate = documentDateEdit.DateTime;
+            this.documentDateValue = this.documentDate.DateTime;
             // The grids load in this order: header, summary entries, related rows, then item rows.
             // The item rows recalculate their own totals after this.
             this.LoadHeader(doId, false);
@@ -192,10 +192,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.FillRelatedRows(doId);
             this.FillItemRows(doId);
             
-            // Switch the form to edit mode only after all grids are filled, so ApplyEditMode sees
+            // Switch the form to edit mode only after all grids are filled, so ApplyModeToControls sees
             // the loaded data. The reference and total locks below then override what it enables.
             this.customerType = ValueConverter.EditMode.Edit;
-            this.ApplyEditMode();
+            this.ApplyModeToControls();
             decimal totaldp = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114914924)]);
             decimal totaladdon = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114914846)]);
             // A positive combined total from these two columns locks the customer, quick search,
@@ -245,12 +245,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        this.ClearItemRows();
+        this.BuildPrimaryTable();
         if (dtDoVehAddl != null)
         {
             for (int i = 0; i < dtDoVehAddl.Rows.Count; i++)
             {
-                System.Data.DataRow dr = this.itemRowsTable.NewRow();
+                System.Data.DataRow dr = this.primaryTable.NewRow();
                 // The row number is the numeric part extracted from the row's key text. It only
                 // moves lastRowNumber upward.
                 dorw = System.Convert.ToInt32(ValueConverter.ExtractNumber(ValueConverter.ToText(dtDoVehAddl.Rows[i][StringTable.Get(1114679833)])));
@@ -307,7 +307,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.Get(1114887174)] = ValueConverter.ToText(dtDoVehAddl.Rows[i][StringTable.Get(1114773093)]);
                 dr[StringTable.Get(1115372079)] = ValueConverter.ToDecimal(dtDoVehAddl.Rows[i][StringTable.Get(1114760759)]);
                 dr[StringTable.Get(1115434836)] = ValueConverter.ToDecimal(dtDoVehAddl.Rows[i][StringTable.Get(1115434836)]);
-                this.itemRowsTable.Rows.Add(dr);
+                this.primaryTable.Rows.Add(dr);
                 if (dorw > lastRowNumber)
                 {
                     lastRowNumber = dorw;
@@ -316,7 +316,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         }
         // Rebind after the loop, so the grid shows the rebuilt table and totals are computed over
         // every row.
-        this.itemGrid.DataSource = this.itemRowsTable;
+        this.itemGrid.DataSource = this.primaryTable;
         this.RecalculateTotals2();
         dtDoVehAddl = null;
     }
@@ -368,18 +368,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        this.ClearRelatedRows();
+        this.BuildLineTable();
         if (dtVehBBN != null)
         {
             for (int i = 0; i < dtVehBBN.Rows.Count; i++)
             {
-                System.Data.DataRow dr = this.relatedRowsTable.NewRow();
+                System.Data.DataRow dr = this.lineTable.NewRow();
                 dr[StringTable.Get(1114679833)] = ValueConverter.ToText(dtVehBBN.Rows[i][StringTable.Get(1114679833)]);
                 dr[StringTable.Get(1114638846)] = StringTable.Get(1114641560);
                 dr[StringTable.Get(1114663675)] = ValueConverter.ToText(dtVehBBN.Rows[i][StringTable.Get(1114663675)]);
                 dr[StringTable.Get(1115342924)] = ValueConverter.ToText(dtVehBBN.Rows[i][StringTable.Get(1115342924)]);
                 dr[StringTable.Get(1114663786)] = ValueConverter.ToDecimal(dtVehBBN.Rows[i][StringTable.Get(1114663786)]);
-                this.relatedRowsTable.Rows.Add(dr);
+                this.lineTable.Rows.Add(dr);
             }
         }
         dtVehBBN = null;
@@ -472,7 +472,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        this.ClearItemRows();
+        this.BuildPrimaryTable();
         if (dtAdd != null)
         {
             for (int i = 0; i < dtAdd.Rows.Count; i++)
@@ -490,7 +490,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 // with a fixed separator. Rows built within the same tick still differ by the
                 // counter.
                 string vestAcc = StringTable.Get(1114678098) + this.documentNumberEdit.Text + StringTable.Get(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.Get(1114678098) + this.lastRowNumber.ToString();
-                dr = this.itemRowsTable.NewRow();
+                dr = this.primaryTable.NewRow();
                 dr[StringTable.Get(1114679833)] = vestAcc;
                 dr[StringTable.Get(1114638846)] = StringTable.Get(1114642196);
                 dr[StringTable.Get(1114769599)] = ValueConverter.ToText(dtAdd.Rows[i][StringTable.Get(1114769599)]);
@@ -531,10 +531,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.Get(1114887458)] = ValueConverter.ToDateValue(dtAdd.Rows[i][StringTable.Get(1114887458)]);
                 dr[StringTable.Get(1114771203)] = ValueConverter.ToText(dtAdd.Rows[i][StringTable.Get(1114771203)]);
                 dr[StringTable.Get(1114887174)] = ValueConverter.ToText(dtAdd.Rows[i][StringTable.Get(1114773093)]);
-                this.itemRowsTable.Rows.Add(dr);
+                this.primaryTable.Rows.Add(dr);
             }
         }
-        this.itemGrid.DataSource = this.itemRowsTable;
+        this.itemGrid.DataSource = this.primaryTable;
         this.RecalculateTotals2();
         dtAdd = null;
     }

@@ -22,12 +22,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		adau.aocl(StringTable.ains(1114839342), (object)userName);
 		
 		DataTable dt1 = null;
-		// A positive return means the query failed; the method then exits before ClearItemRows, so
+		// A positive return means the query failed; the method then exits before BuildHistoryTable, so
 		// the existing grid rows are kept.
 		if (adau.aocl(StringTable.ains(1114678444), ref dt1, true) > 0) return;
 		// Existing rows are cleared only after a successful query, so a reload replaces the lines
 		// and does not append to them.
-		ClearItemRows();
+		BuildHistoryTable();
 		if (dt1 != null) {
 			for (int i = 0; i < dt1.Rows.Count; i ++) {
 				DataRow dr1 = gridTable.NewRow();
@@ -243,9 +243,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				aday.WriteValue(ltt);
 			}
 			adaz.WriteValue(notePrompt);
-			priceCalculator.urk(adga);
+			priceCalculator.urk(statusText);
 			customerType = ValueConverter.EditMode.View;
-			ApplyEditMode();
+			ApplyModeToControls();
 			ValueConverter.awcd(100);
 			return;
 		}
@@ -282,7 +282,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			lrn = 0;
 			adau.aocl(StringTable.ains(1115436450));
 			adau.aocl(StringTable.ains(1114698231), (object)docNo);
-			adau.aocl(StringTable.ains(1115472526), (object)adir.Text);
+			adau.aocl(StringTable.ains(1115472526), (object)sourceLookup.Text);
 			dt1 = null;
 			if (adau.aocl(StringTable.ains(1114678444), ref dt1, true) == 0 && dt1 != null) {
 				// Only the value from the last returned row is kept; it is then posted back
@@ -291,7 +291,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 					lrn = ValueConverter.awct(dr2[StringTable.ains(1115346981)]);
 				}
 				if (lrn != 0) {
-					priceCalculator.urd(adir.Text, lrn * (-1), ref c1);
+					priceCalculator.urd(sourceLookup.Text, lrn * (-1), ref c1);
 				}
 			}
 			ValueConverter.awcd(60);
@@ -309,7 +309,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			int rcode = c1.ojc(out outl);
 			c1 = null;
 			if (rcode == 0) {
-				priceCalculator.urk(adga);
+				priceCalculator.urk(statusText);
 				if (! adge) {
 					// The audit record is written only after the batch succeeded, and is skipped
 					// when adge is set.
@@ -324,9 +324,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				}
 				adaz.WriteValue(notePrompt);
 				customerType = ValueConverter.EditMode.View;
-				ApplyEditMode();
+				ApplyModeToControls();
 				ValueConverter.awcd(100);
-				OnDocumentPosted();
+				CloseMatchingForms();
 				return;
 			}
 			strINV = string.Format(StringTable.ains(1115244322), ltt);
@@ -418,7 +418,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		}
 		customerType = ValueConverter.EditMode.Add;
 		ResetForm();
-		ApplyEditMode();
+		ApplyModeToControls();
 		ClearForm();
 		descriptionEdit.Focus();
 	}
@@ -504,7 +504,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		}
 		// The amount passed on is the value of one column multiplied by the row's quantity.
 		decimal gAMT = pfrtot * base1;
-		DetailForm lpf = new DetailForm(pfd, lnn, null, documentNumber, gAMT, userName, status, entryRowsTable, adbg);
+		DetailForm lpf = new DetailForm(pfd, lnn, null, documentNumber, gAMT, userName, status, entryRowsTable, lineTable);
 		lpf.afxd(paymentMethodEdit.Text);
 		lpf.ShowDialog();
 		// Changes are reset and marked only when the detail form reports that it changed
@@ -574,21 +574,21 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			hasNewRows = false;
 		}
 		if (pfd.Equals(string.Empty)) {
-			adix.Enabled = false;
-			adly.Enabled = false;
-			adky.Enabled = false;
+			editButton.Enabled = false;
+			appendRowButton.Enabled = false;
+			placeholderButton.Enabled = false;
 			removeButton.Enabled = false;
 			return;
 		}
 		if (lsn.Equals(StringTable.ains(1114675194))) {
-			adix.Enabled = true;
+			editButton.Enabled = true;
 		} else {
-			adix.Enabled = false;
+			editButton.Enabled = false;
 		}
 		if (asd.Equals(StringTable.ains(1114675194))) {
-			adly.Enabled = true;
+			appendRowButton.Enabled = true;
 		} else {
-			adly.Enabled = false;
+			appendRowButton.Enabled = false;
 		}
 		// The locked state wins over the row's column value: a locked document never enables
 		// removal.
@@ -600,13 +600,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			removeButton.Enabled = false;
 		}
 		adhy.OptionsColumn.AllowEdit = false;
-		adeh = base1;
-		adei = lpg;
-		adej = pcs;
-		adek = fwsq;
-		adel = tsq;
-		adem = unit;
-		itemLookup.LoadPictureAndCaption(pfd, adim, adjg);
+		lastPrice = base1;
+		lastDiscount1 = lpg;
+		lastDiscount2 = pcs;
+		lastDiscount3 = fwsq;
+		lastDiscount4 = tsq;
+		lastUnit = unit;
+		itemLookup.LoadPictureAndCaption(pfd, itemPicture, pictureLabel);
 		appDataService.FillRepositoryByQuery(repositoryCombo, pfd);
 	}
 

@@ -160,18 +160,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // line gets the next number after the last one.
             _lineNo = ValueConverter.ToInt32(lastLineNo);
             _qty = 1;
-            // When the scale is enabled the weight replaces the quantity. Otherwise the quantity
+            // When the scanned code is valid its amount replaces the quantity. Otherwise the quantity
             // already in the row is kept. A failure here leaves _qty at 1 and _existingLineNo at
             // -1, which makes the row count as new.
             try
             {
-                if (scale.IsEnabled())
+                if (fixedRecord.IsValid())
                 {
-                    _qty = scale.ReadWeight();
-                    // ApplyUnit may adjust both price and quantity, and it is called again at line
-                    // 184 after the price is looked up. When the scale is enabled it therefore
+                    _qty = fixedRecord.GetAmount();
+                    // ApplyConversion may adjust both price and quantity, and it is called again at line
+                    // 184 after the price is looked up. When the scanned code is valid it therefore
                     // runs twice for the same line.
-                    scale.ApplyUnit(_unitCode, ref _price, ref _qty);
+                    fixedRecord.ApplyConversion(_unitCode, ref _price, ref _qty);
                 }
                 else
                 {
@@ -207,7 +207,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // the rounded price. With 2 decimal places, a price of 10.005 is rounded first
             // (banker's rounding, to 10.00) and then taxed.
             _price = Math.Round(_price, AppSettings.DecimalPlaces);
-            scale.ApplyUnit(_unitCode, ref _price, ref _qty);
+            fixedRecord.ApplyConversion(_unitCode, ref _price, ref _qty);
             // This tax is computed on the unit price alone, before discounts. The quantity, price
             // and discount branches recompute tax from the net amount instead.
             _taxAmount = CalculationService.CalculateTax(_price, _taxRate, _taxMode);

@@ -11,24 +11,24 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         depositAmount.EditValue = data.avig();
         advanceAmount.EditValue = data.avii();
         changeDue.EditValue = data.avik();
-        addy = data.avio();
+        voucherAmount = data.avio();
         discountTotal = data.avim();
-        adea = data.avip();
-        // The grand total is the plain sum of six parts: the three editor values plus addy,
-        // discountTotal and adea. For example, 100 + 50 + 0 + 5 + 2 + 3 gives 160.
+        pointsAmount = data.avip();
+        // The grand total is the plain sum of six parts: the three editor values plus voucherAmount,
+        // discountTotal and pointsAmount. For example, 100 + 50 + 0 + 5 + 2 + 3 gives 160.
         // Convert.ToDecimal turns a null EditValue into 0, so an empty editor adds nothing.
-        grandTotal = System.Convert.ToDecimal(depositAmount.EditValue) + System.Convert.ToDecimal(advanceAmount.EditValue) + System.Convert.ToDecimal(changeDue.EditValue) + addy + discountTotal + adea;
-        adec = data.wqc();
-        adee = data.wqd();
-        adeg = data.wqe();
-        adeb = data.wpz();
-        aded = data.wqa();
-        adef = data.wqb();
-        adck = data.wpu();
+        grandTotal = System.Convert.ToDecimal(depositAmount.EditValue) + System.Convert.ToDecimal(advanceAmount.EditValue) + System.Convert.ToDecimal(changeDue.EditValue) + voucherAmount + discountTotal + pointsAmount;
+        extraValue1 = ValueConverter.ToDecimal(data.wqc());
+        extraValue2 = ValueConverter.ToDecimal(data.wqd());
+        extraValue3 = ValueConverter.ToDecimal(data.wqe());
+        extraCode1 = data.wpz();
+        extraCode2 = data.wqa();
+        extraCode3 = data.wqb();
+        departmentName = data.wpu();
         vendorName = data.wpt();
-        adcl = data.wpv();
+        projectName = data.wpv();
         costCenterName = data.wpw();
-        adce = data.wpp();
+        taxCode = data.wpp();
         customerName = data.wpq();
         valueDate.DateTime = data.avid();
         adja.EditValue = data.wpx();
@@ -40,7 +40,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         }
         adgn = data.aviq();
         altQuantity = data.avir();
-        adgo = data.wqg();
+        lotDescription = data.wqg();
         // All fields must be loaded before the reset runs, because the reset works from them.
         // isDirty is set afterwards so the reset cannot clear it before saving.
         HandleStateReset();
@@ -56,37 +56,37 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
     }
     private void UpdateNoteVisibility() {
         if (System.Convert.ToDecimal(adjustmentAmount.EditValue) > decimal.Zero) {
-            adlk.Visible = true;
+            noteEdit.Visible = true;
             noteLabel.Visible = true;
-            adll.Visible = true;
+            noteButton.Visible = true;
             creditStatus.Visible = true;
             cancelNoteButton.Visible = true;
         } else {
-            adlk.Visible = false;
+            noteEdit.Visible = false;
             noteLabel.Visible = false;
-            adll.Visible = false;
+            noteButton.Visible = false;
             creditStatus.Visible = false;
             cancelNoteButton.Visible = false;
         }
-        // A non-blank notePrompt locks adll whether or not the note controls are visible. A prompt
+        // A non-blank notePrompt locks noteButton whether or not the note controls are visible. A prompt
         // made only of spaces counts as blank.
         if (!notePrompt.Trim().Equals(string.Empty)) {
-            adll.Enabled = false;
+            noteButton.Enabled = false;
             return;
         }
-        adll.Enabled = true;
+        noteButton.Enabled = true;
     }
     private void OnNoteLeave(object sender, System.EventArgs e) {
         string noteText = string.Empty;
         try {
-            noteText = adlk.Text.ToString();
+            noteText = noteEdit.Text.ToString();
         } catch {
         }
         // The note is refilled from adaz only when the user leaves it empty. Typed text is never
         // overwritten here.
         if (string.IsNullOrEmpty(noteText)) {
             notePrompt = adaz.ReadValue();
-            adlk.Text = notePrompt;
+            noteEdit.Text = notePrompt;
             HandleStateReset();
         }
     }
@@ -109,10 +109,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             // The width fills the space left of topPanel with a 10 pixel margin. For example,
             // Width 800, Left 200 and topPanel 150 give 440. Layout errors during resize are
             // swallowed so resizing never throws.
-            adlp.Width = Width - adlp.Left - topPanel.Width - 10;
-            adlr.Width = bottomPanel.Width - adlr.Left - 5;
-            // The memo button sits 90 pixels in from the right edge of adlp.
-            memoButton.Location = new System.Drawing.Point(adlp.Right - 90, 15);
+            infoMemo.Width = Width - infoMemo.Left - topPanel.Width - 10;
+            warningLabel.Width = bottomPanel.Width - warningLabel.Left - 5;
+            // The memo button sits 90 pixels in from the right edge of infoMemo.
+            memoButton.Location = new System.Drawing.Point(infoMemo.Right - 90, 15);
         } catch (System.Exception) {
         }
     }
@@ -166,7 +166,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             return;
         }
         EntryRecord entry = new EntryRecord(lineId, itemCode, actionBox.EditValue.ToString());
-        entry.eqv(adbo);
+        entry.eqv(documentType);
         entry.eqq(userName);
         entry.eqo(itemName);
         entry.eqp(batchCode);
@@ -263,7 +263,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         }
     }
     private void OnCancelClick(object sender, System.EventArgs e) {
-        ador(sender, e);
+        OnEnterHint28(sender, e);
     }
     private void OnQuickSearchKeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
         if (e.KeyCode == System.Windows.Forms.Keys.Return) {
@@ -347,9 +347,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         }
     }
     private void OnSelectSecondaryTag(object sender, System.EventArgs e) {
-        LookupForm lookupForm = new LookupForm(StringTable.ains(1115435145), adcy);
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115435145), creditAccount);
         if (lookupForm.ShowAndGetResult() == 1) {
-            adcy = lookupForm.GetSelectedValue();
+            creditAccount = lookupForm.GetSelectedValue();
             HandleStateReset();
         }
     }
@@ -357,7 +357,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
     }
     private void OnDetailKeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
         if (e.KeyCode == System.Windows.Forms.Keys.Return) {
-            adoh();
+            RecalculatePrices();
         }
     }
     private void OnPickDateClick(object sender, System.EventArgs e) {
@@ -365,7 +365,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         string date = chooser.auqz();
         if (!date.Trim().Equals(string.Empty)) {
             admy.EditValue = date;
-            adoh();
+            RecalculatePrices();
         }
     }
     private void OnOpenItemReport(object sender, System.EventArgs e) {
@@ -480,11 +480,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             if (FeeCalculator.alsy == 2) {
                 adhr.EditValue = request.aleh();
             }
-            adga = request.alef();
-            statusLabel.Text = StringTable.ains(1115434854) + adga;
-            // adnq runs only after a successful allocation, once adga and the status text are
+            statusText = request.alef();
+            statusLabel.Text = StringTable.ains(1115434854) + statusText;
+            // UpdateAttachmentButtons runs only after a successful allocation, once statusText and the status text are
             // updated.
-            adnq();
+            UpdateAttachmentButtons();
         }
     }
     private System.DateTime GetSelectedDateTime() {

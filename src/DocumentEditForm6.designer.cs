@@ -44,9 +44,9 @@ partial class DocumentEditForm6 {
             out sourceCode, out calcMode);
 
         accountTypeEdit.EditValue = productname;
-        productIdEdit.Text = productid;
+        infoMemo.Text = productid;
         actionBox.EditValue = productunit;
-        packageSizeEdit.Value = pkgsize;
+        daysSpin.Value = pkgsize;
         reportCaption = barcode;
 
         if (AppSettings.ApplyPackage.Equals(true)) {
@@ -376,7 +376,7 @@ partial class DocumentEditForm6 {
 
     private void OnTaxCodeLookup(object sender, System.EventArgs e) {
         LookupForm productlookup = new LookupForm(StringTable.Get(1115463993), taxCode);
-        productlookup.SetAllowEmpty(UiHelper.GetRoleLabel());
+        productlookup.SetFilterValue(UiHelper.GetRoleLabel());
         if (productlookup.ShowAndGetResult() == 1) {
             taxCode = productlookup.GetSelectedValue();
 
@@ -812,7 +812,7 @@ partial class DocumentEditForm6 {
         payment_khr.SetChangeDue(System.Convert.ToDecimal(changeDue.EditValue));
         payment_khr.SetVoucherAmount(voucherAmount);
         payment_khr.SetDiscountTotal(discountTotal);
-        payment_khr.SetOtherPayment(otherPayment);
+        payment_khr.SetOtherPayment(pointsAmount);
         payment_khr.SetCashDue(tempdeliver);
         payment_khr.SetSourceCode(sourceCode);
         payment_khr.SetDescription(descriptionEdit.Text.Trim());
@@ -854,10 +854,10 @@ partial class DocumentEditForm6 {
 
             voucherAmount = payment_khr.GetVoucherAmount();
             discountTotal = payment_khr.GetDiscountTotal();
-            otherPayment = payment_khr.GetOtherPayment();
+            pointsAmount = ValueConverter.ToDecimal(payment_khr.GetOtherPayment());
 
             grandTotal = System.Convert.ToDecimal(depositAmount.EditValue) + System.Convert.ToDecimal(advanceAmount.EditValue) +
-                   System.Convert.ToDecimal(changeDue.EditValue) + voucherAmount + discountTotal + otherPayment;
+                   System.Convert.ToDecimal(changeDue.EditValue) + voucherAmount + discountTotal + pointsAmount;
 
             extraValue1 = payment_khr.GetExtraValue1();
             extraValue2 = payment_khr.GetExtraValue2();

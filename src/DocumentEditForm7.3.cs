@@ -165,7 +165,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         }
 
         // The balance already held under this code must not exceed the paid amount.
-        if (reportService.alvq(code) > paidAmount)
+        if (reportService.GetThreshold(code) > paidAmount)
         {
             message = StringTable.ains(1115380276);
             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -277,7 +277,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             writer.ojd(StringTable.ains(1115461971), handlingAccount);
             writer.ojd(StringTable.ains(1114914816), paidAccount);
             writer.ojd(StringTable.ains(1115461955), secondaryAccount);
-            writer.ojd(StringTable.ains(1115386592), extraAmount);
+            writer.ojd(StringTable.ains(1115386592), accountSeven);
             writer.ojd(StringTable.ains(1115462003), creditAccount);
             writer.ojd(StringTable.ains(1115461987), extraReference);
             writer.ojd(StringTable.ains(1115418057), handlingEdit.EditValue);
@@ -306,7 +306,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             writer.ojd(StringTable.ains(1115386710), secondGroup);
             writer.ojd(StringTable.ains(1115386745), thirdGroup);
-            writer.ojd(StringTable.ains(1115417890), extraAccount);
+            writer.ojd(StringTable.ains(1115417890), statusText);
 
             writer.ojd(StringTable.ains(1114698692), AppSettings.aoik);
             writer.ojd(StringTable.ains(1114928486), ValueConverter.aopd());
@@ -427,7 +427,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             // The handling account is posted net of the deduction. For example, handling 50 with
             // deduction 8 posts 42.
             journalWriter.ajzj(string.Empty, 0, string.Empty, ref postingSequence, costAccount, costAmount, StringTable.ains(1114675130), 0, amountAccount, secondAmount, StringTable.ains(1114675178),
-                0, extraAccount, extraAmount, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, handlingAccount, handlingAmount - deductionAmount, StringTable.ains(1114675178),
+                0, statusText, accountSeven, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, handlingAccount, handlingAmount - deductionAmount, StringTable.ains(1114675178),
                 0, paidAccount, paidAmount, StringTable.ains(1114675178), 0, creditAccount, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
                 string.Empty, 0, string.Empty, 0, offsetAccount, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
                 StringTable.ains(1114679482), accountText, Convert.ToString(descriptionEdit.EditValue),
@@ -603,7 +603,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 writer.ojd(StringTable.ains(1115461971), handlingAccount);
                 writer.ojd(StringTable.ains(1114914816), paidAccount);
                 writer.ojd(StringTable.ains(1115461955), secondaryAccount);
-                writer.ojd(StringTable.ains(1115386592), extraAmount);
+                writer.ojd(StringTable.ains(1115386592), accountSeven);
                 writer.ojd(StringTable.ains(1115462003), creditAccount);
                 writer.ojd(StringTable.ains(1115461987), extraReference);
                 writer.ojd(StringTable.ains(1115418057), handlingEdit.EditValue);
@@ -630,7 +630,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 writer.ojd(StringTable.ains(1115386710), secondGroup);
                 writer.ojd(StringTable.ains(1115386745), thirdGroup);
-                writer.ojd(StringTable.ains(1115417890), extraAccount);
+                writer.ojd(StringTable.ains(1115417890), statusText);
                 writer.ojd(StringTable.ains(1114858985), 0m);
                 writer.ojd(StringTable.ains(1115149258), adjustmentBox.EditValue);
                 writer.ojd(StringTable.ains(1114887335), methodCombo.EditValue);
@@ -866,7 +866,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 SaveDetailRows(ref writer);
                 // The balance and register entries under the saved code are cleared before
                 // reposting, so the amounts below replace the old ones rather than add to them.
-                reportService.alvp(savedCode, ref writer);
+                reportService.WriteDetailSection(savedCode, ref writer);
 
                 journalWriter.ajzj(savedCode, ref writer);
 
@@ -881,7 +881,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1115338168), StringTable.ains(1114675130), documentDate);
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1114927692), StringTable.ains(1114675130), documentDate);
                 journalWriter.ajzj(string.Empty, 0, string.Empty, ref postingSequence, costAccount, costAmount, StringTable.ains(1114675130), 0, amountAccount, secondAmount, StringTable.ains(1114675178),
-                    0, extraAccount, extraAmount, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, handlingAccount, handlingAmount - deductionAmount, StringTable.ains(1114675178),
+                    0, statusText, accountSeven, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, handlingAccount, handlingAmount - deductionAmount, StringTable.ains(1114675178),
                     0, paidAccount, paidAmount, StringTable.ains(1114675178), 0, creditAccount, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
                     string.Empty, 0, string.Empty, 0, offsetAccount, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
                     StringTable.ains(1114679482), accountText, Convert.ToString(descriptionEdit.EditValue),

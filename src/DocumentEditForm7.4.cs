@@ -583,7 +583,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		string sTransNo = this.codeEdit.Text.Trim();
 		ValueConverter.awcd(0);
 		// A result of 2 from the balance check stops the delete before any prompt or write.
-		if (reportService.alvq(sCode, bConfirm) == 2)
+		if (reportService.LoadRecordsAlt(sCode, bConfirm) == 2)
 		{
 			return;
 		}

@@ -766,8 +766,6 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private string detailTableName;
     private string documentId;
     private string documentType;
-    private string extraAccount;
-    private decimal extraAmount;
     private string formKey;
     private string fourthGroup;
     private string groupNote;

@@ -2542,7 +2542,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
     // -------------------------------------------------
     private void referenceEdit_Enter(Object sender, EventArgs e) {
         // -------------------------------------------------
-        ValueConverter.ShowStatus(UiHelper.InfoEditCustomerCode);
+        ValueConverter.ShowStatus(UiHelper.LocalizedText40);
     }
 
     // -------------------------------------------------

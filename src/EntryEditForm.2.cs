@@ -14,14 +14,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         int result = 0;
         int mismatchCount = 0;
 
-        if (codeTable == null)
+        if (lineTable == null)
         {
             return 0;
         }
 
         String message = StringTable.ains(1115371967);
 
-        foreach (DataRow row in codeTable.Rows)
+        foreach (DataRow row in lineTable.Rows)
         {
             String lineId = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
             int expected = ValueConverter.awcu(row[StringTable.ains(1114698715)]);
@@ -68,7 +68,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     private int CountLinkedRows(String lineId)
     {
         int count = 0;
-        foreach (DataRow row in detailTable.Rows)
+        foreach (DataRow row in entryTable.Rows)
         {
             if (ValueConverter.awcr(row[StringTable.ains(1114679833)]).Equals(lineId))
             {
@@ -225,13 +225,13 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // takes the branch that queues deletes for each entry id before rewriting it.
         if (isCopyMode)
         {
-            foreach (DataRow row in detailTable.Rows)
+            foreach (DataRow row in entryTable.Rows)
             {
                 row[StringTable.ains(1114638846)] = StringTable.ains(1115299487);
             }
         }
 
-        foreach (DataRow row in detailTable.Rows)
+        foreach (DataRow row in entryTable.Rows)
         {
             // The document code is taken from the editor on every row, replacing the documentNo
             // value used above. Written rows therefore carry the code as currently shown.
@@ -349,7 +349,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             LoadGridRows(documentNumber);
 
             editMode = ValueConverter.EditMode.View;
-            ApplyModeButtons();
+            ApplyEditMode();
             UpdateSelectionState(null, null);
             UpdateEnabledState();
         }
@@ -375,14 +375,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        BuildItemTable();
+        CreateLineTable();
 
         if (table != null)
         {
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 DataRow source = table.Rows[i];
-                DataRow row = codeTable.NewRow();
+                DataRow row = lineTable.NewRow();
 
                 lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(source[StringTable.ains(1114679833)])));
 
@@ -427,7 +427,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1114737381)] = rateFactor;
                 row[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
 
-                codeTable.Rows.Add(row);
+                lineTable.Rows.Add(row);
 
                 if (lineNumber > itemCount)
                 {
@@ -436,8 +436,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        grid.DataSource = codeTable;
-        RecalculateTotals();
+        grid.DataSource = lineTable;
+        CalculateTotals();
     }
 
     /// <summary>
@@ -478,16 +478,16 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        BuildLineTable();
+        CreatePostingTable();
 
         if (table != null)
         {
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 DataRow source = table.Rows[i];
-                if (ValueConverter.aopd(detailTable, StringTable.ains(1115342924), ValueConverter.awcr(source[StringTable.ains(1115342924)])) == -1)
+                if (ValueConverter.aopd(entryTable, StringTable.ains(1115342924), ValueConverter.awcr(source[StringTable.ains(1115342924)])) == -1)
                 {
-                    DataRow row = lineTable.NewRow();
+                    DataRow row = postingTable.NewRow();
                     row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
                     row[StringTable.ains(1115379644)] = ValueConverter.awcr(source[StringTable.ains(1114958503)]);
                     row[StringTable.ains(1115379630)] = ValueConverter.awcr(source[StringTable.ains(1114687429)]);
@@ -496,7 +496,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                     row[StringTable.ains(1115342924)] = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
                     row[StringTable.ains(1115378781)] = ValueConverter.awcr(source[StringTable.ains(1114684745)]);
                     row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
-                    lineTable.Rows.Add(row);
+                    postingTable.Rows.Add(row);
                 }
             }
         }
@@ -513,21 +513,21 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        BuildSummaryTable();
+        CreateEntryTable();
 
         if (table != null)
         {
             for (int i = 0; i < table.Rows.Count; i++)
             {
                 DataRow source = table.Rows[i];
-                DataRow row = detailTable.NewRow();
+                DataRow row = entryTable.NewRow();
                 row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
                 row[StringTable.ains(1115346733)] = ValueConverter.awcr(source[StringTable.ains(1115346733)]);
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
                 row[StringTable.ains(1114663675)] = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
                 row[StringTable.ains(1115342924)] = ValueConverter.awcr(source[StringTable.ains(1115342924)]);
                 row[StringTable.ains(1114663786)] = ValueConverter.awct(source[StringTable.ains(1114663786)]);
-                detailTable.Rows.Add(row);
+                entryTable.Rows.Add(row);
             }
         }
     }
@@ -574,7 +574,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        BuildItemTable();
+        CreateLineTable();
 
         if (table != null)
         {
@@ -584,7 +584,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 String itemCode = ValueConverter.awcr(source[StringTable.ains(1114663675)]);
                 String lineId = StringTable.ains(1114678098) + amountEdit2.Text + itemCode + StringTable.ains(1114678098) + (i + 1).ToString();
 
-                DataRow row = codeTable.NewRow();
+                DataRow row = lineTable.NewRow();
                 row[StringTable.ains(1114679833)] = lineId;
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
                 row[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
@@ -604,14 +604,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1115372050)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
                 row[StringTable.ains(1115372093)] = ValueConverter.awct(source[StringTable.ains(1115372093)]);
                 row[StringTable.ains(1115372032)] = StringTable.ains(1114674954);
-                codeTable.Rows.Add(row);
+                lineTable.Rows.Add(row);
 
                 itemCount = i + 1;
             }
         }
 
-        grid.DataSource = codeTable;
-        RecalculateTotals();
+        grid.DataSource = lineTable;
+        CalculateTotals();
     }
 
     /// <summary>
@@ -647,7 +647,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             row.EndEdit();
         }
 
-        RecalculateTotals();
+        CalculateTotals();
     }
 
     /// <summary>
@@ -720,7 +720,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 cacheStore.WriteValue(displayCode);
             }
             editMode = ValueConverter.EditMode.Closed;
-            ApplyModeButtons();
+            ApplyEditMode();
             ValueConverter.awcd(100);
             return;
         }
@@ -767,7 +767,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                     NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, String.Empty, StringTable.ains(1115460904), String.Empty, documentCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ReferenceCode);
                 }
 
-                CloseOpenReports();
+                RefreshOpenEditors();
 
                 // The reserved code is never written back to the code registry.
                 if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -776,7 +776,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 editMode = ValueConverter.EditMode.Closed;
-                ApplyModeButtons();
+                ApplyEditMode();
                 return;
             }
 

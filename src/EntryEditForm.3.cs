@@ -101,7 +101,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // The form is reset before the mode buttons and the default number are applied, so they
         // reflect the new Edit mode.
         ResetForm();
-        ApplyModeButtons();
+        ApplyEditMode();
         SetDefaultNumber();
         #endregion
     }
@@ -161,9 +161,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             // consecutive after a delete.
             gridView.DeleteRow(rowHandle);
             gridView.SelectRow(rowHandle);
-            UiHelper.RemoveRowsMatchingCode(detailTable, lineKey);
+            UiHelper.RemoveRowsMatchingCode(entryTable, lineKey);
             ValueConverter.RenumberRows((DataTable)grid.DataSource);
-            RecalculateTotals();
+            CalculateTotals();
         }
 
         #endregion
@@ -223,12 +223,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // quantity of 3 give 36.
         decimal total = conversionRate * quantity;
 
-        DetailForm detailForm = new DetailForm(itemCode, lineKey, null, storeCode, documentNo, binCode, total, currentUser, lineStatus, detailTable, lineTable);
+        DetailForm detailForm = new DetailForm(itemCode, lineKey, null, storeCode, documentNo, binCode, total, currentUser, lineStatus, entryTable, postingTable);
         detailForm.ShowDialog();
         // The form mode is downgraded only when the discount dialog was accepted.
         if (detailForm.IsAccepted())
         {
-            DowngradeMode();
+            MarkAsEdited();
         }
 
         #endregion
@@ -262,7 +262,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // afterwards.
         if (gridDirty)
         {
-            RecalculateTotals();
+            CalculateTotals();
             gridDirty = false;
         }
 
@@ -372,7 +372,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             // selection starts from an empty cache.
             itemsCache.Reset();
 
-            lineNumber = ValueConverter.GetMaxLineNumber(codeTable);
+            lineNumber = ValueConverter.GetMaxLineNumber(lineTable);
             // Quantity stays 1 only when reading the cell throws. Otherwise the value already in
             // the row is kept.
             quantity = decimal.One;
@@ -531,7 +531,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         // Totals are recalculated after every cell change, whatever the column. gridDirty makes
         // the next selection change recalculate once more.
-        RecalculateTotals();
+        CalculateTotals();
         gridDirty = true;
         #endregion
     }

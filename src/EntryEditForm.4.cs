@@ -69,7 +69,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 				// The detail quantity is the rate times the whole quantity. For example, a rate of
 				// 12 and a quantity of 2 give 24.
 				decimal _detailQty = _rate * _qty;
-				DetailForm _detailForm = new DetailForm(_proCode, _dsc1, null, _linkKey, documentNo, _refCode, _detailQty, currentUser, _unitCode, detailTable, lineTable);
+				DetailForm _detailForm = new DetailForm(_proCode, _dsc1, null, _linkKey, documentNo, _refCode, _detailQty, currentUser, _unitCode, entryTable, postingTable);
 				_detailForm.ShowDialog();
 			}
 		}
@@ -138,9 +138,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			// An empty code is accepted as is, with no lookup.
 			if (_proCode.ToString().Equals(string.Empty)) { return; }
 			_proCode = _proCode.Trim();
-			itemLookup.arqj(((object)categoryComboBox.EditValue).ToString());
+			itemLookup.SetSearchKey(((object)categoryComboBox.EditValue).ToString());
 
-			int _getAfterSearchResult = itemLookup.arqj(_proCode, logoEdit, infoLabel, ref _productName, ref _unitCode, ref _vat, ref _groupCode, ref _price, ref _typeCode, ((object)customerLookup.EditValue).ToString(), discountTypeEdit.Text, ref _plugCode, ValueConverter.SearchScope.All, true, ref _priceShow, ref _remarks, ref _priceModel, ref _saleType, ref _priceSet, ref _taxRate, ref _pcs, ref _totalRP, ref _totalPrice, ValueConverter.CalcOption.Include, StringTable.ains(1114870927), string.Empty, string.Empty, string.Empty, Convert.ToDateTime(dateEdit.EditValue), ref _barcodeCus, ref _descriptionProduct, ref _serialNumber);
+			int _getAfterSearchResult = itemLookup.LoadItemWithOptionsSummary(_proCode, logoEdit, infoLabel, ref _productName, ref _unitCode, ref _vat, ref _groupCode, ref _price, ref _typeCode, ((object)customerLookup.EditValue).ToString(), discountTypeEdit.Text, ref _plugCode, ValueConverter.SearchScope.All, true, ref _priceShow, ref _remarks, ref _priceModel, ref _saleType, ref _priceSet, ref _taxRate, ref _pcs, ref _totalRP, ref _totalPrice, ValueConverter.CalcOption.Include, StringTable.ains(1114870927), string.Empty, string.Empty, string.Empty, Convert.ToDateTime(dateEdit.EditValue), ref _barcodeCus, ref _descriptionProduct, ref _serialNumber);
 			// The lookup results 0 and 1 both count as found. Any other result rejects the value.
 			if (_getAfterSearchResult == 0 || _getAfterSearchResult == 1)
 			{
@@ -198,7 +198,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	private void ApplyAbsoluteAmount(object sender, EventArgs e)
 	{
 		discountAmountEdit.EditValue = Math.Abs(Convert.ToDecimal(discountAmountEdit.EditValue));
-		RecalculateTotals();
+		CalculateTotals();
 	}
 	private void UpdateClock(object sender, EventArgs e)
 	{
@@ -220,7 +220,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			if (_result == DialogResult.Yes)
 			{
 				string _mms = string.Empty;
-				diu(true, out _mms);
+				SaveRecord(true, out _mms);
 				e.Cancel = true;
 				return;
 			}
@@ -277,7 +277,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	}
 	private void RefreshAmounts(object sender, EventArgs e)
 	{
-		DowngradeMode();
+		MarkAsEdited();
 	}
 	private void ComputeSelectedAmount(object sender, EventArgs e)
 	{
@@ -291,11 +291,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	}
 	private void RefreshOnEdit(object sender, EventArgs e)
 	{
-		DowngradeMode();
+		MarkAsEdited();
 	}
 	private void RefreshOnChange(object sender, EventArgs e)
 	{
-		DowngradeMode();
+		MarkAsEdited();
 	}
 	/// <summary>
 	/// Fills the header from the chosen record. Some of the out values go straight into fields of
@@ -325,7 +325,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		{
 			OnModeChanged(null, null);
 		}
-		DowngradeMode();
+		MarkAsEdited();
 	}
 	private void EnsurePositiveQuantity(object sender, EventArgs e)
 	{
@@ -333,23 +333,23 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		if (Convert.ToDecimal(amountEdit.EditValue) <= 0)
 			amountEdit.EditValue = 1m;
 		RecalculateAmounts();
-		DowngradeMode();
+		MarkAsEdited();
 	}
 	private void RefreshOnSelect(object sender, EventArgs e)
 	{
-		DowngradeMode();
+		MarkAsEdited();
 	}
 	private void RefreshOnLeave(object sender, EventArgs e)
 	{
-		DowngradeMode();
+		MarkAsEdited();
 	}
 	private void RefreshOnEnter(object sender, EventArgs e)
 	{
-		DowngradeMode();
+		MarkAsEdited();
 	}
 	private void RefreshOnExit(object sender, EventArgs e)
 	{
-		DowngradeMode();
+		MarkAsEdited();
 	}
 	/// <summary>
 	/// Return is turned into another key press. Each shortcut only acts while its button is
@@ -483,7 +483,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		// cleared.
 		if (gridDirty)
 		{
-			RecalculateTotals();
+			CalculateTotals();
 			gridDirty = false;
 		}
 	}
@@ -587,7 +587,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		if (_lookupForm.ShowAndGetResult() == 1)
 		{
 			accountCode = _lookupForm.GetSelectedValue();
-			DowngradeMode();
+			MarkAsEdited();
 		}
 	}
 	private void OnPlaceholderLc(object sender, EventArgs e)
@@ -631,7 +631,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	}
 	private void HandleRowObjectChanged(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
 	{
-		RecalculateTotals();
+		CalculateTotals();
 	}
 	private void OpenLookupForSecondField(object sender, EventArgs e)
 	{
@@ -639,7 +639,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		if (_lookupForm.ShowAndGetResult() == 1)
 		{
 			costCode = _lookupForm.GetSelectedValue();
-			DowngradeMode();
+			MarkAsEdited();
 		}
 	}
 	private void OpenRangeDialog(object sender, EventArgs e)
@@ -651,8 +651,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		{
 			dateMode = _choiceDialog.GetSelectedValue();
 			ownerName = _choiceDialog.GetNote();
-			RecalculateTotals();
-			DowngradeMode();
+			CalculateTotals();
+			MarkAsEdited();
 		}
 	}
 	private void HandleSpin(object sender, DevExpress.XtraEditors.Controls.SpinEventArgs e)
@@ -664,7 +664,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	private void AbsoluteAmountEdit(object sender, EventArgs e)
 	{
 		numericEdit.EditValue = Math.Abs(Convert.ToDecimal(numericEdit.EditValue));
-		RecalculateTotals();
+		CalculateTotals();
 	}
 	private void HandlePopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
 	{
@@ -811,7 +811,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		string _lineKey = string.Empty;
 		_lineNo = 0;
 		// A code that is already in the table is rejected, so each code gets at most one line.
-		if (ValueConverter.aopd(codeTable, StringTable.ains(1115457886), code) > -1)
+		if (ValueConverter.aopd(lineTable, StringTable.ains(1115457886), code) > -1)
 		{
 			MessageBox.Show(StringTable.ains(1115459814), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
@@ -828,15 +828,15 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 		{
 			_index = 0;
 			itemCount++;
-			_lineNo = ValueConverter.awci(codeTable);
+			_lineNo = ValueConverter.awci(lineTable);
 			// The key joins the amount text, the current ticks and a running counter, so two lines
 			// added in the same tick still get different keys.
 			_lineKey = StringTable.ains(1114678098) + amountEdit2.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + itemCount.ToString();
-			// The new line number is one past the value returned from codeTable. For example, a
+			// The new line number is one past the value returned from lineTable. For example, a
 			// return of 4 gives line 5.
 			_lineNo++;
 			string _unitCode = ValueConverter.awcr(_table.Rows[_index][StringTable.ains(1114682231)]);
-			_row = codeTable.NewRow();
+			_row = lineTable.NewRow();
 			_row[StringTable.ains(1114679833)] = _lineKey;
 			_row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
 			_row[StringTable.ains(1114769599)] = ValueConverter.awcr(_table.Rows[_index][StringTable.ains(1114769599)]);
@@ -854,8 +854,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			_row[StringTable.ains(1114637804)] = 0;
 			_row[StringTable.ains(1114760759)] = ValueConverter.awct(_table.Rows[_index][StringTable.ains(1114760759)]);
 			_row[StringTable.ains(1115457886)] = ValueConverter.awcr(_table.Rows[_index][StringTable.ains(1114644440)]);
-			codeTable.Rows.Add(_row);
+			lineTable.Rows.Add(_row);
 		}
-		RecalculateTotals();
+		CalculateTotals();
 	}
 }

@@ -102,7 +102,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                     dtCTHoaDon.Rows[i].EndEdit();
                 }
                 // Totals are refreshed once, after every row has been recalculated.
-                RecalculateTotals();
+                CalculateTotals();
             }
         #endregion
         #region events
@@ -265,7 +265,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                         gridView.SetRowCellValue(e.RowHandle, "tien_goc_chietkhau", ptien_luu_tru);
                         gridView.SetRowCellValue(e.RowHandle, "tien_chietkhau", src_pttl_chietkhau);
                         // Only the totals are refreshed here. The other rows are not recalculated.
-                        RecalculateTotals();
+                        CalculateTotals();
                     }
                 }
             }

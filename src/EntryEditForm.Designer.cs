@@ -1158,7 +1158,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         this.Name = StringTable.ains(1115463286);
         this.Text = StringTable.ains(1115019234);
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HandleFormClosing);
-        this.Load += new System.EventHandler(this.OnLoadData);
+        this.Load += new System.EventHandler(this.HandleLoad);
         this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HandleKeyDown);
         this.Resize += new System.EventHandler(this.ResizeNoteBox);
         ((System.ComponentModel.ISupportInitialize)(this.customerLookup.Properties)).EndInit();

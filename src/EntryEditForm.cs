@@ -165,7 +165,7 @@ public sealed partial class EntryEditForm : XtraForm
             // and the new text is read back into code so every later write uses it.
             if (this.codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
             {
-                this.SetNumberFromNamer();
+                this.LoadNextNumber();
                 code = this.codeEdit.Text.Trim();
             }
             // The number must be unused both in the main table and in the table named by
@@ -197,11 +197,11 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 postingDate = this.priceCalculator.urd();
             }
-            // The period check against detailTable runs only when the table test passes. A
+            // The period check against entryTable runs only when the table test passes. A
             // non-empty message stops the save.
             if (ValueConverter.aopc(table))
             {
-                string periodMessage = this.appData.FindLaterDate(this.detailTable, postingDate);
+                string periodMessage = this.appData.FindLaterDate(this.entryTable, postingDate);
                 if (periodMessage != string.Empty)
                 {
                     message = periodMessage;
@@ -433,8 +433,8 @@ public sealed partial class EntryEditForm : XtraForm
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 this.editMode = ValueConverter.EditMode.View;
-                this.ApplyModeButtons();
-                this.CloseOpenReports();
+                this.ApplyEditMode();
+                this.RefreshOpenEditors();
                 if (!this.isClosing)
                 {
                     ValueConverter.aope(UiHelper.arsu);
@@ -482,7 +482,7 @@ public sealed partial class EntryEditForm : XtraForm
                 message = string.Format(StringTable.ains(1114697974), this.documentNo);
                 MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.editMode = ValueConverter.EditMode.None;
-                this.ApplyModeButtons();
+                this.ApplyEditMode();
                 return result;
             }
             // A renamed code must be free in both tables. If the table test passes, the rename is
@@ -519,7 +519,7 @@ public sealed partial class EntryEditForm : XtraForm
             postingDate = new DateTime(this.dateEdit.DateTime.Year, this.dateEdit.DateTime.Month, this.dateEdit.DateTime.Day, this.dateEdit.DateTime.Hour, this.dateEdit.DateTime.Minute, this.dateEdit.DateTime.Second);
             if (ValueConverter.aopc(table))
             {
-                string periodMessage = this.appData.FindLaterDate(this.detailTable, postingDate);
+                string periodMessage = this.appData.FindLaterDate(this.entryTable, postingDate);
                 if (periodMessage != string.Empty)
                 {
                     message = periodMessage;
@@ -920,10 +920,10 @@ public sealed partial class EntryEditForm : XtraForm
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 this.editMode = ValueConverter.EditMode.View;
-                this.ApplyModeButtons();
+                this.ApplyEditMode();
                 if (!this.isClosing)
                 {
-                    this.CloseOpenReports();
+                    this.RefreshOpenEditors();
                 }
                 if (!this.isClosing)
                 {
@@ -952,12 +952,10 @@ public sealed partial class EntryEditForm : XtraForm
     private decimal baseAmount;
     private string batchNumber;
     private string branchCode;
-    private System.Data.DataTable codeTable;
     private string costCode;
     private string currentUser;
     private string dateMode;
     private decimal del;
-    private System.Data.DataTable detailTable;
     private string documentNo;
     private bool gridDirty;
     private bool isClosing;

@@ -525,7 +525,7 @@ public sealed partial class EntryEditForm2 : XtraForm
         }
 
         codeColumn2.OptionsColumn.AllowEdit = false;
-        detailLoader.LoadPictureAndCaption(itemCode, itemPicture, statusLabel);
+        detailLoader.LoadPictureAndCaption(itemCode, pictureEdit, statusLabel);
         accountRepository.FillRepositoryByQuery(statusRepository, itemCode);
     }
 }

@@ -395,7 +395,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 scope = ValueConverter.SearchScope.Purchase;
 
             detailLoader.SetSearchKey(subCategoryEdit.EditValue.ToString());
-            result = detailLoader.LoadItemByCodeOrNameDetail(string.Empty, input, dot, statusLabel, ref code, ref altCode, ref name, ref unit, ref price, ref unitType, customerLookUp.EditValue.ToString(), ref extraInfo, scope, canEditAmounts, ref groupCode, ref category, ref taxRate, ref taxCode);
+            result = detailLoader.LoadItemByCodeOrNameDetail(string.Empty, input, pictureEdit, statusLabel, ref code, ref altCode, ref name, ref unit, ref price, ref unitType, customerLookUp.EditValue.ToString(), ref extraInfo, scope, canEditAmounts, ref groupCode, ref category, ref taxRate, ref taxCode);
             // Result 0 or 1 counts as found; any other value rejects the entry and clears the
             // cell.
             if (result == 0 || result == 1)
@@ -586,7 +586,7 @@ public sealed partial class EntryEditForm2 : XtraForm
 
     private void UpdateClock(object sender, EventArgs e)
     {
-        dns.Text = DateTime.Now.ToString(StringTable.GetString(1114701816));
+        numberEdit.Text = DateTime.Now.ToString(StringTable.GetString(1114701816));
     }
 
     /// <summary>

@@ -70,7 +70,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
 				}
 			case Keys.P:
 				{
-					if (e.Control == true && btnReport.Enabled == true)
+					if (e.Control == true && reportButton.Enabled == true)
 					{
 						OpenReport(null, null);
 					}
@@ -486,7 +486,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void OnModeChanged(object sender, EventArgs e)
 	{
-		bool canView = accessChecker.HasAccess(StringTable.Get(1115484098), AccessLevel.View, false);
+		bool canView = accessChecker.HasAccess(StringTable.Get(1115484098), PermissionChecker.AccessLevel.View, false);
 		if (modeCombo.Text.Equals(StringTable.Get(1115022791)))
 		{
 			if (canView)

@@ -387,7 +387,7 @@ public sealed partial class EntryEditForm2 : XtraForm
         ((BaseView)(this.gridView)).Name = StringTable.ains(1114686202);
         this.gridView.OptionsNavigation.AutoMoveRowFocus = false;
         this.gridView.OptionsNavigation.UseTabKey = false;
-        ((ColumnViewOptionsSelection)(this.gridView.OptionsSelection)).MultiSelect = true;
+        this.gridView.OptionsSelection.MultiSelect = true;
         this.gridView.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
         this.gridView.OptionsView.ShowGroupPanel = false;
         this.gridView.RowCellClick += new RowCellClickEventHandler(OnRowCellClick);

@@ -777,10 +777,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
     {
         // The placeholder text is copied into recordKey too. Until the entry is saved, recordKey
         // holds this text, not a real number.
-        codeEdit.Text = "SẼ ĐƯỢC SINH TỰ ĐỘNG KHI GHI";
+        codeEdit.Text = StringTable.ains(1114699045);
         recordKey = codeEdit.Text;
     }
-    private bool btnReport;
-    private System.DateTime dns;
-    private DevExpress.XtraEditors.PictureEdit itemPicture;
 }

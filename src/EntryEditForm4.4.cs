@@ -90,9 +90,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             // The price depends on the item code, the unit, the header category and the header
             // quantity field. Changing any of these later does not reprice lines that already
             // exist.
-            num3 = PricingCalculator.GetPrice(str, str3, categoryEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
+            num3 = serverClock.GetPrice(str, str3, categoryEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
             num3 = Math.Round(num3, AppSettings.PriceDecimals);
-            num4 = PricingCalculator.CalculateProfit(num3, num6, message3);
+            num4 = serverClock.ConvertAmount(num3, num6, message3);
             str5 = string.Empty;
             // This is set before the discount cell is reset below, so the discount branch does not
             // ask the user about a value the code wrote itself.
@@ -149,7 +149,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // the new item.
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), 0);
             }
-            CustomerService.Populate(itemRepository, str);
+            comboFiller.FillRepositoryByQuery(itemRepository, str);
         }
         else if (e.Column.FieldName.Equals(StringTable.Get(1115415788)))
         {
@@ -187,7 +187,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 // the recalculation for this edit.
                 message3 = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
                 num6 = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
-                num4 = PricingCalculator.CalculateProfit(num2, num6, message3);
+                num4 = serverClock.ConvertAmount(num2, num6, message3);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), num4);
             }
             catch (Exception) { }
@@ -223,7 +223,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 this.amountsAdjusted = false;
                 num6 = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
-                num4 = PricingCalculator.CalculateProfit(num2, num6, message3);
+                num4 = serverClock.ConvertAmount(num2, num6, message3);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), num4);
             }
             catch (Exception) { }
@@ -259,7 +259,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 }
                 this.isBusy = false;
                 num6 = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
-                num4 = PricingCalculator.CalculateProfit(num2, num6, message3);
+                num4 = serverClock.ConvertAmount(num2, num6, message3);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), num4);
             }
             catch (Exception) { }
@@ -271,7 +271,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 num2 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804))), AppSettings.PriceDecimals);
                 num6 = Math.Abs(Convert.ToDecimal(objToValid));
                 message3 = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
-                num4 = PricingCalculator.CalculateProfit(num2, num6, message3);
+                num4 = serverClock.ConvertAmount(num2, num6, message3);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), num4);
                 if (!message4.Equals(StringTable.Get(1114642196)))
                 {
@@ -317,7 +317,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             amountsAdjusted = true;
             this.isBusy = true;
             str2 = e.Value.ToString();
-            num4 = PricingCalculator.GetPrice(pNo, str2, categoryEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
+            num4 = serverClock.GetPrice(pNo, str2, categoryEdit.Text, Convert.ToDecimal(quantityEdit.EditValue));
             num4 = Math.Round(num4, AppSettings.PriceDecimals);
             gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663786), num4);
 
@@ -326,7 +326,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             decimal costPrice = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
             decimal preferentialRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
             string remark = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)));
-            decimal num6 = PricingCalculator.CalculateProfit(costPrice, preferentialRate, remark);
+            decimal num6 = serverClock.ConvertAmount(costPrice, preferentialRate, remark);
             gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), num6);
         }
     }
@@ -409,7 +409,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 return;
             }
-            int cpMode = ItemSearchService.Find(str2, logoEdit, imageCaptionLabel, false, ref pNo, ref productName, ref str5, ref curKind, ref rate, ref str7, accountLookUp.EditValue.ToString(), ref unitType, ValueConverter.SearchScope.Sales, true, ref str9, ref str10, ref keyBar);
+            int cpMode = accessControl.LoadItemByFlagAndKindOutput(str2, logoEdit, imageCaptionLabel, false, ref pNo, ref productName, ref str5, ref curKind, ref rate, ref str7, accountLookUp.EditValue.ToString(), ref unitType, ValueConverter.SearchScope.Sales, true, ref str9, ref str10, ref keyBar);
             // A search result of 0 or 1 means an item was found. Any other value rejects the entry
             // and clears it.
             if ((cpMode == 0) || (cpMode == 1))
@@ -429,7 +429,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     // keyBar is overwritten here with the price mode from the last-price lookup.
                     // The value the search returned is not kept.
-                    unitPrice = PricingCalculator.GetLastPrice(pNo, out keyBar);
+                    unitPrice = serverClock.GetTaxRate(pNo, out keyBar);
                     ItemRecordAccessor.SetUnitPrice(unitPrice);
                     ItemRecordAccessor.SetPriceMode(keyBar);
                 }
@@ -518,11 +518,11 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         ItemPicker search = new ItemPicker();
         if (search.ShowSearch() == 1)
         {
-            CustomerService.Populate(this.accountLookUp, StringTable.Get(1114698946));
+            comboFiller.SetupLookUpFiltered(this.accountLookUp, StringTable.Get(1114698946));
             this.accountLookUp.EditValue = search.GetSelectedValue();
             // The category is taken from the customer just selected, so later price lookups use
             // that customer's category.
-            this.categoryEdit.EditValue = CustomerService.GetCategory(search.GetSelectedValue());
+            this.categoryEdit.EditValue = comboFiller.GetFirstDisplayName(search.GetSelectedValue());
 
         }
         else
@@ -612,7 +612,7 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
         string text = string.Empty;
         // Only the rate is used. The text buffer is passed three times to fill the remaining out
         // slots.
-        CustomerService.LoadDetails(this.categoryEdit.Text, ref rate, ref captionOne, ref text, ref text, ref text);
+        comboFiller.GetInvoiceInfo(this.categoryEdit.Text, ref rate, ref captionOne, ref text, ref text, ref text);
         this.quantityEdit.EditValue = rate;
         ApplyTaxRates();
     }
@@ -629,9 +629,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void LoadCustomerDetails(object sender, EventArgs e)
     {
-        this.categoryEdit.EditValue = CustomerService.GetCategory(this.accountLookUp.EditValue.ToString());
-        this.memoEdit.Text = CustomerService.GetMemo(this.accountLookUp.EditValue.ToString());
-        int type = CustomerService.GetPaymentDays(this.accountLookUp.EditValue.ToString());
+        this.categoryEdit.EditValue = comboFiller.GetFirstDisplayName(this.accountLookUp.EditValue.ToString());
+        this.memoEdit.Text = comboFiller.GetDetailSummary(this.accountLookUp.EditValue.ToString());
+        int type = comboFiller.GetCountByCode(this.accountLookUp.EditValue.ToString());
         // Zero payment days for a customer means none were set, so the application default is
         // used.
         if (type.Equals(0))

@@ -92,10 +92,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         pendingAmount = 0;
         pendingCost = 0;
         entrySequence = 0;
-        tierOneCode = string.Empty;
-        tierTwoCode = string.Empty;
-        tierThreeCode = string.Empty;
-        tierFourCode = string.Empty;
+        tierCodeOne = string.Empty;
+        tierCodeTwo = string.Empty;
+        tierCodeThree = string.Empty;
+        tierCodeFour = string.Empty;
         payoutTierOne = 0;
         payoutTierTwo = 0;
         payoutTierThree = 0;
@@ -125,12 +125,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         dataService.FillByMode(methodEdit, editMode, out methodEditable);
         dataService.FillStatusCombo(pricingTypeCombo);
 
-        InitializePrimaryGrid();
-        InitializeSecondaryGrid();
+        BuildMainTable();
+        BuildItemTable();
 
-        LoadPaymentOptions();
+        BuildDetailTable();
 
-        LoadUnitOptions();
+        BuildSummaryTable();
         FillReturnRows(null);
 
         initialMethod = methodEdit.Text;
@@ -425,7 +425,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         if (editMode == ValueConverter.EditMode.Pending)
         {
             editMode = ValueConverter.EditMode.Edit;
-            UpdateModeCaption();
+            ApplyModeState();
         }
     }
 
@@ -454,7 +454,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
     private void LoadDefaultText()
     {
-        referenceEdit.Text = NumberSequencer.NextNumber();
+        referenceEdit.Text = userContext.ReadValue();
         accountCode = referenceEdit.Text;
     }
 
@@ -473,7 +473,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void RecalculateFromSource()
     {
-        dataService.LoadAmountsByType(tierOneCode, tierTwoCode, tierThreeCode, tierFourCode, ref tierOneBase, ref tierTwoBase, ref tierThreeBase, ref tierFourBase, ref tierOneKind, ref tierTwoKind, ref tierThreeKind, ref tierFourKind, ref tierOnePercent, ref tierTwoPercent, ref tierThreePercent, ref tierFourPercent);
+        dataService.LoadAmountsByType(tierCodeOne, tierCodeTwo, tierCodeThree, tierCodeFour, ref tierOneBase, ref tierTwoBase, ref tierThreeBase, ref tierFourBase, ref tierOneKind, ref tierTwoKind, ref tierThreeKind, ref tierFourKind, ref tierOnePercent, ref tierTwoPercent, ref tierThreePercent, ref tierFourPercent);
         ComputeAmountTotals();
     }
 
@@ -579,13 +579,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
         // A tier with no code never pays out, whatever its kind produced above. This check must
         // stay last.
-        if (tierOneCode == string.Empty)
+        if (tierCodeOne == string.Empty)
             payoutTierOne = 0;
-        if (tierTwoCode == string.Empty)
+        if (tierCodeTwo == string.Empty)
             payoutTierTwo = 0;
-        if (tierThreeCode == string.Empty)
+        if (tierCodeThree == string.Empty)
             payoutTierThree = 0;
-        if (tierFourCode == string.Empty)
+        if (tierCodeFour == string.Empty)
             payoutTierFour = 0;
     }
 

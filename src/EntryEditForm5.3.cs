@@ -263,7 +263,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 decimal dcRemaining = overheadCost - balanceDue;
                 // When the limit check returns 0 or more, the save stops without a message from
                 // this method.
-                if (BalanceCalculator.CheckLimit(accountEdit.EditValue.ToString(), dcRemaining) >= 0)
+                if (calculator.ValidateAmount(accountEdit.EditValue.ToString(), dcRemaining) >= 0)
                 {
                     return inRecordsAffected;
                 }
@@ -271,7 +271,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             // The save stops when the amount outstanding on the reference is larger than
             // overheadCost.
-            if (BalanceCalculator.GetOutstanding(reference) > overheadCost)
+            if (calculator.GetThreshold(reference) > overheadCost)
             {
                 st = StringTable.Get(1115380276);
                 MessageBox.Show(st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -371,17 +371,17 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 NewEntryLogger.Add(StringTable.Get(1115386425), contactEdit.EditValue);
             }
-            if (!linkCodeOne.Trim().Equals(string.Empty))
+            if (!tierCodeTwo.Trim().Equals(string.Empty))
             {
-                NewEntryLogger.Add(StringTable.Get(1115386409), linkCodeOne);
+                NewEntryLogger.Add(StringTable.Get(1115386409), tierCodeTwo);
             }
-            if (!linkCodeTwo.Trim().Equals(string.Empty))
+            if (!tierCodeThree.Trim().Equals(string.Empty))
             {
-                NewEntryLogger.Add(StringTable.Get(1115386586), linkCodeTwo);
+                NewEntryLogger.Add(StringTable.Get(1115386586), tierCodeThree);
             }
-            if (!linkCodeThree.Trim().Equals(string.Empty))
+            if (!tierCodeFour.Trim().Equals(string.Empty))
             {
-                NewEntryLogger.Add(StringTable.Get(1115386571), linkCodeThree);
+                NewEntryLogger.Add(StringTable.Get(1115386571), tierCodeFour);
             }
             NewEntryLogger.Add(StringTable.Get(1114681173), categoryCombo.EditValue);
             NewEntryLogger.Add(StringTable.Get(1114698528), currencyRateEdit.EditValue);
@@ -462,9 +462,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             NewEntryLogger.Add(StringTable.Get(1115077556), minimumMargin);
             NewEntryLogger.Add(StringTable.Get(1115417975), internalNotes);
             NewEntryLogger.Add(StringTable.Get(1114887335), entryTypeCombo.EditValue);
-            if (!string.IsNullOrEmpty(leadTimeValue))
+            if (!string.IsNullOrEmpty(firstTaxMode))
             {
-                NewEntryLogger.Add(StringTable.Get(1115451438), leadTimeValue);
+                NewEntryLogger.Add(StringTable.Get(1115451438), firstTaxMode);
             }
             else
             {
@@ -587,7 +587,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // the same batch.
             if (!accountCode.Equals(reference))
             {
-                NumberSequencer.RenameReference(accountCode, reference, ref NewEntryLogger);
+                userContext.alvk(accountCode, reference, ref NewEntryLogger);
             }
 
             PostRevisedEntries(ref NewEntryLogger);
@@ -777,7 +777,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // After a successful save the form drops to View mode, so a second save needs Edit
                 // mode set again.
                 editMode = ValueConverter.EditMode.View;
-                RefreshAfterSave();
+                ApplyModeState();
                 RefreshOpenWindows();
                 if (!silentMode)
                 {
@@ -916,25 +916,25 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 EditEntryLogger.Add(StringTable.Get(1115386425), (object)null);
             }
-            if (!linkCodeOne.Trim().Equals(string.Empty))
+            if (!tierCodeTwo.Trim().Equals(string.Empty))
             {
-                EditEntryLogger.Add(StringTable.Get(1115386409), linkCodeOne);
+                EditEntryLogger.Add(StringTable.Get(1115386409), tierCodeTwo);
             }
             else
             {
                 EditEntryLogger.Add(StringTable.Get(1115386409), (object)null);
             }
-            if (!linkCodeTwo.Trim().Equals(string.Empty))
+            if (!tierCodeThree.Trim().Equals(string.Empty))
             {
-                EditEntryLogger.Add(StringTable.Get(1115386586), linkCodeTwo);
+                EditEntryLogger.Add(StringTable.Get(1115386586), tierCodeThree);
             }
             else
             {
                 EditEntryLogger.Add(StringTable.Get(1115386586), (object)null);
             }
-            if (!linkCodeThree.Trim().Equals(string.Empty))
+            if (!tierCodeFour.Trim().Equals(string.Empty))
             {
-                EditEntryLogger.Add(StringTable.Get(1115386571), linkCodeThree);
+                EditEntryLogger.Add(StringTable.Get(1115386571), tierCodeFour);
             }
             else
             {
@@ -1027,9 +1027,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             EditEntryLogger.Add(StringTable.Get(1115077556), minimumMargin);
             EditEntryLogger.Add(StringTable.Get(1115417975), internalNotes);
             EditEntryLogger.Add(StringTable.Get(1114887335), entryTypeCombo.EditValue);
-            if (!string.IsNullOrEmpty(leadTimeValue))
+            if (!string.IsNullOrEmpty(firstTaxMode))
             {
-                EditEntryLogger.Add(StringTable.Get(1115451438), leadTimeValue);
+                EditEntryLogger.Add(StringTable.Get(1115451438), firstTaxMode);
             }
             else
             {
@@ -1424,7 +1424,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             if (!accountCode.Equals(reference))
             {
-                NumberSequencer.RenameReference(accountCode, reference, ref EditEntryLogger);
+                userContext.alvk(accountCode, reference, ref EditEntryLogger);
             }
 
             PostRevisedEntries(ref EditEntryLogger);
@@ -1600,7 +1600,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
 
                 editMode = ValueConverter.EditMode.View;
-                RefreshAfterSave();
+                ApplyModeState();
                 // On the edit path, open windows are refreshed only for interactive saves.
                 if (!silentMode)
                 {

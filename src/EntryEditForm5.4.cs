@@ -578,15 +578,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				// Example: base 1000, carried 200, tierOneBase 5 gives 5 / 100 * 800 = 40. A
 				// negative result is clamped to zero; fixed mode uses tierOneBase as the amount
 				// itself.
-				aeis = tierOneBase / new decimal(100) * (System.Convert.ToDecimal((object)((BaseEdit)baseAmountEdit).EditValue) - carriedAmount);
-				if (aeis < decimal.Zero)
+				payoutTierOne = tierOneBase / new decimal(100) * (System.Convert.ToDecimal((object)((BaseEdit)baseAmountEdit).EditValue) - carriedAmount);
+				if (payoutTierOne < decimal.Zero)
 				{
-					aeis = default(decimal);
+					payoutTierOne = default(decimal);
 				}
 			}
 			else
 			{
-				aeis = tierOneBase;
+				payoutTierOne = tierOneBase;
 			}
 		}
 		if (tierTwoKind == 5)
@@ -637,7 +637,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 		string docNo = ((Control)referenceEdit).Text.Trim();
 		// All four tier amounts are updated in one statement keyed on the trimmed reference text.
 		writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115153126));
-		writer.ojd(StringTable.ains(1115418104), (object)aeis);
+		writer.ojd(StringTable.ains(1115418104), (object)payoutTierOne);
 		writer.ojd(StringTable.ains(1115418102), (object)payoutTierTwo);
 		writer.ojd(StringTable.ains(1115418084), (object)payoutTierThree);
 		writer.ojd(StringTable.ains(1115418002), (object)payoutTierFour);

@@ -52,7 +52,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // One tier column fills three places: tierCode, its editor and tierCodeOne. The other
             // three tier codes each come from a column of their own.
             tierCode = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
-            tierCodeEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
+            contactEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
             tierCodeOne = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
             tierCodeTwo = ValueConverter.awcr(row[StringTable.ains(1115386409)]);
             tierCodeThree = ValueConverter.awcr(row[StringTable.ains(1115386586)]);
@@ -118,7 +118,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 scenarioText = ValueConverter.awcr(row[StringTable.ains(1115417890)]);
             }
-            leadTimeUnit = ValueConverter.awcr(row[StringTable.ains(1115451438)]);
+            firstTaxMode = ValueConverter.awcr(row[StringTable.ains(1115451438)]);
             lastLeadTimeValue = ValueConverter.awcr(row[StringTable.ains(1115451603)]);
             leadTimeEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115451418)]);
             leadTimeValue = ValueConverter.awct(row[StringTable.ains(1115451418)]);
@@ -148,7 +148,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             FillReceiptRows(code);
             FillReturnRows(code);
             editMode = ValueConverter.EditMode.Loaded;
-            UpdateButtonStates();
+            ApplyModeState();
 
             // If the two stored amounts add up to more than zero, the customer, terms, category
             // and discount become read-only and their lookup buttons are disabled. With both at
@@ -597,10 +597,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             ValueConverter.awcd(50);
             if (referenceEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
-                NumberSequencer.alvk(reference);
+                userContext.alvk(reference);
             }
             editMode = ValueConverter.EditMode.Saved;
-            UpdateButtonStates();
+            ApplyModeState();
             ValueConverter.awcd(100);
             return;
         }
@@ -662,10 +662,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 RefreshOpenWindows();
                 if (referenceEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                 {
-                    NumberSequencer.alvk(reference);
+                    userContext.alvk(reference);
                 }
                 editMode = ValueConverter.EditMode.Saved;
-                UpdateButtonStates();
+                ApplyModeState();
                 ValueConverter.awcd(100);
                 return;
             }
@@ -759,7 +759,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
         editMode = ValueConverter.EditMode.New;
         InitializeDefaults();
-        UpdateButtonStates();
+        ApplyModeState();
         ResetToNewDocument();
         batchCodeEdit.Focus();
     }

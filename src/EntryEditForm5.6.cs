@@ -167,7 +167,7 @@ public sealed partial class EntryEditForm5 : XtraForm {
             code = this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114663675)).ToString();
             this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114679833)).ToString();
             quantity = Convert.ToDecimal(this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114698715)));
-            this.aenc.EditValue.ToString();
+            this.customerLookUp.EditValue.ToString();
             unitCode = this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114663655)).ToString();
             Convert.ToDecimal(this.aems.EditValue);
             Convert.ToDecimal(this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114663786)));
@@ -237,16 +237,16 @@ public sealed partial class EntryEditForm5 : XtraForm {
         // With no code every action button is disabled, and the saved values and picture from the
         // last row are left as they were.
         if (code.Equals(string.Empty)) {
-            this.aena.Enabled = false;
+            this.editRowButton.Enabled = false;
             this.returnButton.Enabled = false;
-            this.aeon.Enabled = false;
+            this.costButton.Enabled = false;
             this.printButton.Enabled = false;
             return;
         }
         if (status.Equals(StringTable.ains(1114675194))) {
-            this.aena.Enabled = true;
+            this.editRowButton.Enabled = true;
         } else {
-            this.aena.Enabled = false;
+            this.editRowButton.Enabled = false;
         }
         if (returnStatus.Equals(StringTable.ains(1114675194))) {
             this.returnButton.Enabled = true;
@@ -259,9 +259,9 @@ public sealed partial class EntryEditForm5 : XtraForm {
             this.printButton.Enabled = false;
         }
         if (ownerCode.Equals(StringTable.ains(1114674298))) {
-            this.aeon.Enabled = true;
+            this.costButton.Enabled = true;
         } else {
-            this.aeon.Enabled = false;
+            this.costButton.Enabled = false;
         }
         this.editableColumn.OptionsColumn.AllowEdit = false;
         // The selected row's amount, rate, discount, surcharge, adjustment and unit are kept so

@@ -138,12 +138,12 @@ public sealed partial class EntryEditForm5 : XtraForm
             // Amount is rounded to AppSettings.DecimalPlaces before tax is computed from it.
             // Math.Round rounds a midpoint to even, so with 2 places 12.345 becomes 12.34, not
             // 12.35.
-            amount = this.rateCalculator.CalculateAmount(itemCode, this.aenc.EditValue.ToString(), rateCode, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
+            amount = this.rateCalculator.CalculateAmount(itemCode, this.customerLookUp.EditValue.ToString(), rateCode, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
             amount = Math.Round(amount, AppSettings.DecimalPlaces);
             taxAmount = this.rateCalculator.CalculateTax(amount, taxRate, taxCode);
             taxAmount = Math.Round(taxAmount, AppSettings.DecimalPlaces);
 
-            this.dataService.GetFeeDetails(this.aenc.EditValue.ToString(), itemCode, out feeStatus, out baseRate, out discount, out surcharge, out adjustment);
+            this.dataService.GetFeeDetails(this.customerLookUp.EditValue.ToString(), itemCode, out feeStatus, out baseRate, out discount, out surcharge, out adjustment);
             // For this fee status the looked-up base rate goes to feeEdit and is zeroed.
             // ApplyRateRules then starts from a zero base rate on the row.
             if (feeStatus.Equals(StringTable.Get(1114840527)))
@@ -375,7 +375,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                 // tax.
                 if (entryType.Equals(StringTable.Get(1114639730)))
                 {
-                    amount = this.rateCalculator.CalculateAmount(itemCode, this.aenc.EditValue.ToString(), rateCode, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
+                    amount = this.rateCalculator.CalculateAmount(itemCode, this.customerLookUp.EditValue.ToString(), rateCode, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
                 }
                 amount = Math.Round(amount, AppSettings.DecimalPlaces);
                 // The net price is computed from the rounded amount and written back with it, so

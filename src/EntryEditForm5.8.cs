@@ -94,20 +94,20 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 searchValueEdit.EditValue = System.Math.Abs(System.Convert.ToDecimal(searchValueEdit.EditValue));
             }
         }
-        aeky.ybh(code);
+        lookupCache.Parse(code);
         // Starts at -1 so that a lookup that never sets it is treated as not found.
         lookupResult = -1;
-        documentNumberer.arqj(methodEdit.EditValue.ToString());
+        documentNumberer.SetSearchKey(methodEdit.EditValue.ToString());
         // When the scanned code carries its own data, the code it yields is looked up instead of
         // the typed text, and the final true flag marks that path.
-        if (aeky.avjl())
+        if (lookupCache.IsValid())
         {
-            scannedCode = aeky.ybh();
-            lookupResult = documentNumberer.arqj(scannedCode, string.Empty, itemPicture, infoLabel, ref itemCode, ref altCode, ref itemName, ref unit, ref price, ref itemGroup, ref itemKind, ref extraInfo, ref itemExtra, ref itemType, ref itemLocation, ref itemDetail, ref taxRate, ref taxCode, true);
+            scannedCode = lookupCache.GetLabel();
+            lookupResult = documentNumberer.LoadItemExtendedByCodeOutput(scannedCode, string.Empty, itemPicture, infoLabel, ref itemCode, ref altCode, ref itemName, ref unit, ref price, ref itemGroup, ref itemKind, ref extraInfo, ref itemExtra, ref itemType, ref itemLocation, ref itemDetail, ref taxRate, ref taxCode, true);
         }
         else
         {
-            lookupResult = documentNumberer.arqj(code, string.Empty, itemPicture, infoLabel, ref itemCode, ref altCode, ref itemName, ref unit, ref price, ref itemGroup, ref itemKind, ref extraInfo, ref itemExtra, ref itemType, ref itemLocation, ref itemDetail, ref taxRate, ref taxCode, false);
+            lookupResult = documentNumberer.LoadItemExtendedByCodeOutput(code, string.Empty, itemPicture, infoLabel, ref itemCode, ref altCode, ref itemName, ref unit, ref price, ref itemGroup, ref itemKind, ref extraInfo, ref itemExtra, ref itemType, ref itemLocation, ref itemDetail, ref taxRate, ref taxCode, false);
         }
 
         // Only lookup results 0 and 1 count as a found item; any other value, including the
@@ -127,11 +127,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     if (entrySource.Equals(StringTable.ains(1114639730)))
                     {
-                        if (aeky.avjl())
+                        if (lookupCache.IsValid())
                         {
                             // On the scan path the quantity comes from the scanned code, not from
                             // the quantity editor.
-                            quantity = aeky.avjm();
+                            quantity = lookupCache.GetAmount();
                         }
                         else
                         {
@@ -141,7 +141,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    price = rateCalculator.urd(itemCode, aenc.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
                 }
                 else
                 {
@@ -157,10 +157,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 price = System.Math.Round(price, AppSettings.aohd);
                 // May rewrite both price and quantity for the unit, so it runs after rounding and
                 // before any amount is worked out from them.
-                aeky.ybh(unit, ref price, ref quantity);
+                lookupCache.ApplyConversion(unit, ref price, ref quantity);
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    dataService.GetFeeDetails(aenc.EditValue.ToString(), itemCode, out discountType, out discountRate, out discount, out surcharge, out adjustment);
+                    dataService.GetFeeDetails(customerLookUp.EditValue.ToString(), itemCode, out discountType, out discountRate, out discount, out surcharge, out adjustment);
                     // For this discount type the looked-up rate goes to the fee editor and is then
                     // zeroed, so it is not also applied as a line discount.
                     if (discountType.Equals(StringTable.ains(1114840527)))
@@ -364,10 +364,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // the price is the one returned by the item lookup, rounded below.
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    price = rateCalculator.urd(itemCode, aenc.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
                 }
                 price = System.Math.Round(price, AppSettings.aohd);
-                aeky.ybh(unit, ref price, ref quantity);
+                lookupCache.ApplyConversion(unit, ref price, ref quantity);
                 AuditLog.atox(itemName, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
                 // Quantity is added to the stored value, but price and unit are replaced. The
                 // line's earlier discounts are then read back so its net amount is worked out
@@ -446,7 +446,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         if (AppSettings.aokt == StringTable.ains(1114853376))
         {
             ReportBuilder builder = new ReportBuilder(documentCode);
-            builder.aufp();
+            builder.Dispatch();
             builder.Start();
             NoOpHelper.aayf(NoOpHelper.LogLevel.Print, referenceEdit.Text, StringTable.ains(1115446773), NoOpHelper.AuditSource.Default, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, reason);
             dataService.UpdateRecord(documentCode);
@@ -514,7 +514,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         decimal limit;
         limit = default(decimal);
         note = string.Empty;
-        dataService.ReadRecordDetails(aenc.EditValue.ToString(), out accountId, out accountName, out category, out pricingType, out contact, out termDays, out limit, out rateMode, out rateValue, out note, out operatorName, out currencyCode, out aekz);
+        dataService.ReadRecordDetails(customerLookUp.EditValue.ToString(), out accountId, out accountName, out category, out pricingType, out contact, out termDays, out limit, out rateMode, out rateValue, out note, out operatorName, out currencyCode, out aekz);
         categoryCombo.EditValue = category;
         aepe.EditValue = pricingType;
         // The pricing-type handler is called directly when the editor already holds the new value,
@@ -525,9 +525,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
         if (AppSettings.aomz.Equals(true))
         {
-            aeoa.EditValue = contact;
+            accountEdit.EditValue = contact;
         }
-        leadDays = dataService.GetCountByCode(aenc.EditValue.ToString());
+        leadDays = dataService.GetCountByCode(customerLookUp.EditValue.ToString());
         // A lead time of 0 means none is set, so the default number of days from settings is used
         // instead.
         if (leadDays.Equals(0))
@@ -538,7 +538,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             deliveryDate = aelo.DateTime.AddDays(leadDays);
         }
-        ResolveUnitCode(aenc.EditValue.ToString().Trim());
+        ResolveUnitCode(customerLookUp.EditValue.ToString().Trim());
         ClearPendingMode();
     }
     private void OnRateEditChanged(object sender, EventArgs e)
@@ -590,7 +590,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         if (e.KeyCode == Keys.F3)
         {
-            if (aemk.Enabled)
+            if (addButton.Enabled)
             {
                 OnAccountSelectClick(null, null);
             }
@@ -616,7 +616,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         switch(key)
         {
             case Keys.F9:
-            if (aemm.Enabled)
+            if (saveButton.Enabled)
             {
                 BeginNewRecord(null, null);
             }
@@ -625,14 +625,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // F11 sets the handled flag to false and moves focus away before closing, so any
             // pending edit is left first.
             handled = false;
-            aenq.Focus();
-            if (aell.Enabled)
+            closeButton.Focus();
+            if (clearButton.Enabled)
             {
                 CloseForm(null, null);
             }
             break;
             case Keys.F12:
-            if (aelj.Enabled)
+            if (refreshButton.Enabled)
             {
                 OnSaveClick(null, null);
             }
@@ -640,7 +640,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             case Keys.P:
             if (control)
             {
-                if (aeml.Enabled)
+                if (editButton.Enabled)
                 {
                     OnPrintClick(null, null);
                 }
@@ -655,8 +655,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // End alone moves focus first so the current editor's value is saved before the
                 // order is saved. Ctrl+End closes the form instead.
-                aenq.Focus();
-                if (aeoq.Enabled)
+                closeButton.Focus();
+                if (backButton.Enabled)
                 {
                     SaveOrder(null, null);
                 }
@@ -665,7 +665,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             case Keys.Next:
             if (itemGrid.Focused)
             {
-                aeoa.Focus();
+                accountEdit.Focus();
             }
             else
             {
@@ -682,7 +682,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
             break;
             case Keys.F2:
-            if (aeoz.Enabled)
+            if (approveButton.Enabled)
             {
                 OnExitClick(null, null);
             }
@@ -694,7 +694,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
             break;
             case Keys.F7:
-            if (aepa.Enabled)
+            if (rejectButton.Enabled)
             {
                 OnEditRowClick(null, null);
             }
@@ -960,14 +960,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         SelectionDialog2 dialog = new SelectionDialog2();
         if (dialog.avhi() == 1)
         {
-            dataService.afko(aeoa, StringTable.ains(1114840329));
-            aeoa.EditValue = dialog.vfi();
+            dataService.SetupLookUpFiltered(accountEdit, StringTable.ains(1114840329));
+            accountEdit.EditValue = dialog.vfi();
             ClearPendingMode();
         }
     }
     private void OnContactChanged(object sender, EventArgs e)
     {
-        aein = aeoa.EditValue.ToString();
+        tierCodeOne = accountEdit.EditValue.ToString();
         RecalculateFromSource();
         ClearPendingMode();
     }
@@ -982,7 +982,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             string quickCode = aeqe.Text.Trim();
             // An unknown code keeps the box open with the text selected. A valid code hides the
             // box and sets the account in upper case, which starts the account change handler.
-            if (documentNumberer.arqj(quickCode, StringTable.ains(1114699693)) == -1)
+            if (documentNumberer.HasRecordForCodeAndKey(quickCode, StringTable.ains(1114699693)) == -1)
             {
                 MessageBox.Show(string.Format(StringTable.ains(1115435261), quickCode), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 aeqe.SelectAll();
@@ -990,7 +990,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
             aeqe.EditValue = string.Empty;
             aeqe.Visible = false;
-            aenc.EditValue = quickCode.ToUpper();
+            customerLookUp.EditValue = quickCode.ToUpper();
         }
     }
     private void OnQuickCodeLeave(object sender, EventArgs e)
@@ -1004,29 +1004,29 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private void OnContactEditClick(object sender, EventArgs e)
     {
         ContactEditorForm editor = new ContactEditorForm();
-        editor.akon(aehz);
-        editor.akoj(aein);
-        editor.akok(aeio);
-        editor.akol(aeip);
-        editor.akom(aeiq);
+        editor.akon(tierCode);
+        editor.SetCode(tierCodeOne);
+        editor.akok(tierCodeTwo);
+        editor.akol(tierCodeThree);
+        editor.akom(tierCodeFour);
         // The editor's setters are called twice, once for the first set of fields and again for
         // the second, while the values are read back through separate getters.
-        editor.akoj(aeis);
+        editor.akoj(payoutTierOne);
         editor.akok(payoutTierTwo);
         editor.akol(payoutTierThree);
         editor.akom(payoutTierFour);
         if (editor.avwr() == 1)
         {
-            aehz = editor.akon();
-            aein = editor.avwp();
-            aeio = editor.akok();
-            aeip = editor.akol();
-            aeiq = editor.akom();
-            aeis = editor.avwq();
+            tierCode = editor.akon();
+            tierCodeOne = editor.GetCode();
+            tierCodeTwo = editor.akok();
+            tierCodeThree = editor.akol();
+            tierCodeFour = editor.akom();
+            payoutTierOne = editor.avwq();
             payoutTierTwo = editor.avwt();
             payoutTierThree = editor.avwv();
             payoutTierFour = editor.avww();
-            aeoa.EditValue = aein;
+            accountEdit.EditValue = tierCodeOne;
             RecalculateFromSource();
             ClearPendingMode();
         }
@@ -1037,8 +1037,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // narrow does not stop the form.
         try
         {
-            quantityEdit.Width = aeng.Width - quantityEdit.Left - 5;
-            aepb.Width = quantityEdit.Width;
+            quantityEdit.Width = headerPanel.Width - quantityEdit.Left - 5;
+            reasonLabel.Width = quantityEdit.Width;
         }
         catch (Exception)
         {

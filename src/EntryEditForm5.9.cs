@@ -48,7 +48,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // on the settings object is left as it was.
         try
         {
-            Cancel.wpx(aenc.EditValue.ToString());
+            Cancel.wpx(customerLookUp.EditValue.ToString());
         }
         catch (Exception)
         {
@@ -61,7 +61,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         Cancel.wpw(maximumMargin);
         Cancel.wqg(internalNotes);
         Cancel.wnq = editMode;
-        Cancel.wnr = balanceDue;
+        Cancel.wnr = balanceDue.ToString();
         // The dialog result picks the path. 1 leaves the form unchanged, 2 copies the edited
         // settings back, and 3 starts a new record.
         int r = Cancel.avif();
@@ -93,7 +93,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             lotCode = Cancel.wpw();
             customerName = Cancel.wpp();
             revisionCode = Cancel.wpq();
-            aenc.EditValue = Cancel.wpx();
+            customerLookUp.EditValue = Cancel.wpx();
             deliveryDate = Cancel.avid();
             internalNotes = Cancel.wqg();
             remarks = Cancel.wqf();
@@ -101,7 +101,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // Once the settings have been applied, the document counts as an existing one. This
             // changes how ComposeOrderDate builds the order time.
             editMode = ValueConverter.EditMode.Modify;
-            aeqs();
+            ApplyModeState();
         }
         else if (r == 3)
         {
@@ -140,7 +140,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         deliveryDate = aCancel.avid();
 
-        aenc.EditValue = aCancel.wpx();
+        customerLookUp.EditValue = aCancel.wpx();
 
         remarks = aCancel.wqf();
 
@@ -195,14 +195,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            aeqq(StringTable.ains(1114640298));
+            AddEntryLine(StringTable.ains(1114640298));
             return;
         }
 
         // Other keys go to the shared shortcut handler. It may clear the handled flag so the key
         // is processed as usual.
         bool handled = true;
-        aeql(e.KeyCode, e.Control, ref handled);
+        HandleShortcutKey(e.KeyCode, e.Control, ref handled);
         e.Handled = handled;
     }
 
@@ -331,7 +331,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         // The item code is still empty here. This lookup fetches the document-level fee and the
         // flag that picks one of the two branches below.
-        dataService.GetFeeDetails(aenc.EditValue.ToString(), NaNo, out currencyFlag, out originalPrice, out salePrice, out baseOriginalPrice, out basePrice);
+        dataService.GetFeeDetails(customerLookUp.EditValue.ToString(), NaNo, out currencyFlag, out originalPrice, out salePrice, out baseOriginalPrice, out basePrice);
 
         if (currencyFlag.Equals(StringTable.ains(1114840527)))
         {
@@ -360,11 +360,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     // The overload that takes the accept name is used only when the row has one.
                     if (AcceptName.Equals(string.Empty))
                     {
-                        price = rateCalculator.urd(NaNo, aenc.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
                     }
                     else
                     {
-                        price = rateCalculator.urd(NaNo, aenc.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue), AcceptName);
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue), AcceptName);
                     }
 
                     // Rounded to the configured number of decimals. For example, 12.3456 with 2
@@ -410,16 +410,16 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
                     if (AcceptName.Equals(string.Empty))
                     {
-                        price = rateCalculator.urd(NaNo, aenc.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
                     }
                     else
                     {
-                        price = rateCalculator.urd(NaNo, aenc.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue), AcceptName);
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue), AcceptName);
                     }
 
                     price = System.Math.Round(price, AppSettings.aohd);//四舍五入
 
-                    dataService.GetFeeDetails(aenc.EditValue.ToString(), NaNo, out currencyFlag, out originalPrice, out salePrice, out baseOriginalPrice, out basePrice);
+                    dataService.GetFeeDetails(customerLookUp.EditValue.ToString(), NaNo, out currencyFlag, out originalPrice, out salePrice, out baseOriginalPrice, out basePrice);
                     dataService.ApplyRateRules(NaNo, operatorName, HcModel, ComposeOrderDate(), price, ref originalPrice, ref salePrice, ref baseOriginalPrice, ref basePrice, string.Empty);
 
                     profit = UiHelper.CalculateNetPrice(quantity, price, originalPrice, salePrice, baseOriginalPrice, basePrice);
@@ -453,12 +453,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // Repricing on customer change runs only under this setting, and only when the customer
         // key differs from the last one used. This stops repeated change events from repricing
         // twice.
-        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && !aenc.EditValue.ToString().Trim().Equals(lastCustomerKey.Trim()))
+        if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && !customerLookUp.EditValue.ToString().Trim().Equals(lastCustomerKey.Trim()))
         {
             RecalculateGridRows();
             // The key is remembered only after repricing. If repricing returns early on No, the
             // next change event asks again.
-            lastCustomerKey = aenc.EditValue.ToString().Trim();
+            lastCustomerKey = customerLookUp.EditValue.ToString().Trim();
         }
     }
 
@@ -562,7 +562,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         en.eqp(WayRate);
         en.eqs(categoryCombo.EditValue.ToString());
         en.eqo(System.Convert.ToDecimal(aems.EditValue));
-        en.eqt(aenc.EditValue.ToString());
+        en.eqt(customerLookUp.EditValue.ToString());
         en.equ(HcModel);
         en.eqp(quantity);
         en.eqq(originalPrice);
@@ -692,11 +692,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         decimal currentValue = System.Convert.ToDecimal(aelt.EditValue);
 
         AmountDialog dialog = new AmountDialog();
-        dialog.lwy(aela);
+        dialog.lwy(firstTaxMode);
         dialog.lwy(currentValue);
         if (dialog.autq() == 1)
         {
-            aela = dialog.lwy();
+            firstTaxMode = dialog.lwy();
             aelt.EditValue = dialog.auto();
             // The change handler is called directly so totals reflect the new discount right away.
             OnDiscountChanged(null, null);
@@ -835,7 +835,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
                 // The price is looked up again at the merged quantity, so a quantity-based price
                 // level can change the unit price of the whole line.
-                price = rateCalculator.urd(itemCode, aenc.EditValue.ToString(), HcModel, ValueConverter.awct(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), HcModel, ValueConverter.awct(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
                 price = System.Math.Round(price, AppSettings.aohd);//四舍五入
 
                 AuditLog.atox(Unit, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
@@ -877,12 +877,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            aeqq(StringTable.ains(1114639730));
+            AddEntryLine(StringTable.ains(1114639730));
             return;
         }
 
         bool handled = true;
-        aeql(e.KeyCode, e.Control, ref handled);
+        HandleShortcutKey(e.KeyCode, e.Control, ref handled);
         e.Handled = handled;
     }
 

@@ -32,6 +32,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.discountLabel = new LabelControl();
         this.typeLabel = new LabelControl();
         this.addButton = new SimpleButton();
+        this.aeob = new SimpleButton();
         this.discountEdit = new TextEdit();
         this.feeEdit = new TextEdit();
         this.discountAmountEdit = new TextEdit();
@@ -223,9 +224,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.customerLookUp.Properties.NullText = "";
         this.customerLookUp.Size = new System.Drawing.Size(149, 20);
         this.customerLookUp.TabIndex = 8;
-        this.customerLookUp.EditValueChanged += new System.EventHandler(this.OnCustomerLookUpChanged);
-        this.customerLookUp.Enter += new System.EventHandler(this.OnCustomerLookUpEnter);
-        this.customerLookUp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCustomerLookUpKeyDown);
+        this.customerLookUp.EditValueChanged += new System.EventHandler(this.OnAccountCodeChanged);
+        this.customerLookUp.Enter += new System.EventHandler(this.OnAccountEditorEnter);
+        this.customerLookUp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnAccountKeyDown);
         this.customerLookUp.Validated += new System.EventHandler(this.OnCustomerChanged);
         //
         // editRowButton
@@ -237,7 +238,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.editRowButton.TabStop = false;
         this.editRowButton.Text = StringTable.ains(1114986427);
         this.editRowButton.Click += new System.EventHandler(this.EditRowClick);
-        this.editRowButton.Enter += new System.EventHandler(this.OnEditRowButtonEnter);
+        this.editRowButton.Enter += new System.EventHandler(this.OnEditorEnter22);
         //
         // descriptionEdit
         //
@@ -268,7 +269,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.deductionEdit.TabIndex = 12;
         this.deductionEdit.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.OnPriceSpin);
         this.deductionEdit.EditValueChanged += new System.EventHandler(this.OnQuantityChanged);
-        this.deductionEdit.Enter += new System.EventHandler(this.OnDeductionEnter);
+        this.deductionEdit.Enter += new System.EventHandler(this.OnEditorEnter12);
         //
         // unitPriceEdit
         //
@@ -283,8 +284,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.unitPriceEdit.Properties.ValidateOnEnterKey = true;
         this.unitPriceEdit.Size = new System.Drawing.Size(68, 20);
         this.unitPriceEdit.TabIndex = 14;
-        this.unitPriceEdit.EditValueChanged += new System.EventHandler(this.OnUnitPriceChanged);
-        this.unitPriceEdit.Enter += new System.EventHandler(this.OnUnitPriceEnter);
+        this.unitPriceEdit.EditValueChanged += new System.EventHandler(this.OnEditorValueChanged3);
+        this.unitPriceEdit.Enter += new System.EventHandler(this.OnEditorEnter5);
         //
         // itemPicture
         //
@@ -306,7 +307,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.cancelButton.TabStop = false;
         this.cancelButton.Text = StringTable.ains(1114641783);
         this.cancelButton.Click += new System.EventHandler(this.DeleteRowClick);
-        this.cancelButton.Enter += new System.EventHandler(this.OnCancelButtonEnter);
+        this.cancelButton.Enter += new System.EventHandler(this.OnEditorEnter23);
         //
         // dateLabel
         //
@@ -349,6 +350,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.addButton.TabStop = false;
         this.addButton.Click += new System.EventHandler(this.OnAccountSelectClick);
         //
+        // aeob
+        //
+        this.aeob.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+        this.aeob.Location = new System.Drawing.Point(295, 54);
+        this.aeob.Size = new System.Drawing.Size(27, 23);
+        this.aeob.TabIndex = 11;
+        this.aeob.TabStop = false;
+        this.aeob.Click += new System.EventHandler(this.OnContactSelectClick);
+        //
         // discountEdit
         //
         this.discountEdit.EditValue = ((decimal)(new decimal(new int[] {
@@ -368,7 +378,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.discountEdit.TabIndex = 7;
         this.discountEdit.EditValueChanged += new System.EventHandler(this.OnDiscountChanged);
         this.discountEdit.Click += new System.EventHandler(this.OnEditDiscountClick);
-        this.discountEdit.Enter += new System.EventHandler(this.OnDiscountEnter);
+        this.discountEdit.Enter += new System.EventHandler(this.OnDiscountEditorEnter);
         //
         // feeEdit
         //
@@ -389,7 +399,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.feeEdit.TabIndex = 4;
         this.feeEdit.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.OnDiscountSpin);
         this.feeEdit.EditValueChanged += new System.EventHandler(this.OnPercentChanged);
-        this.feeEdit.Enter += new System.EventHandler(this.OnFeeEnter);
+        this.feeEdit.Enter += new System.EventHandler(this.OnEditorEnter10);
         //
         // discountAmountEdit
         //
@@ -430,7 +440,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.amountEdit.TabIndex = 5;
         this.amountEdit.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.OnMarkupSpin);
         this.amountEdit.EditValueChanged += new System.EventHandler(this.OnAmountChanged);
-        this.amountEdit.Enter += new System.EventHandler(this.OnAmountEnter);
+        this.amountEdit.Enter += new System.EventHandler(this.OnEditorEnter11);
         //
         // totalAmountEdit
         //
@@ -505,7 +515,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.categoryCombo.Size = new System.Drawing.Size(83, 20);
         this.categoryCombo.TabIndex = 12;
         this.categoryCombo.SelectedIndexChanged += new System.EventHandler(this.OnCategoryChanged);
-        this.categoryCombo.Enter += new System.EventHandler(this.OnCategoryEnter);
+        this.categoryCombo.Enter += new System.EventHandler(this.OnEditorEnter3);
         //
         // dateEdit
         //
@@ -519,8 +529,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         new DevExpress.XtraEditors.Controls.EditorButton()});
         this.dateEdit.Size = new System.Drawing.Size(149, 20);
         this.dateEdit.TabIndex = 5;
-        this.dateEdit.EditValueChanged += new System.EventHandler(this.OnDateChanged);
-        this.dateEdit.Enter += new System.EventHandler(this.OnDateEnter);
+        this.dateEdit.EditValueChanged += new System.EventHandler(this.OnEditorValueChanged4);
+        this.dateEdit.Enter += new System.EventHandler(this.OnEditorEnter2);
         //
         // referenceEdit
         //
@@ -530,8 +540,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.referenceEdit.Properties.ValidateOnEnterKey = true;
         this.referenceEdit.Size = new System.Drawing.Size(110, 20);
         this.referenceEdit.TabIndex = 1;
-        this.referenceEdit.EditValueChanged += new System.EventHandler(this.OnReferenceChanged);
-        this.referenceEdit.Enter += new System.EventHandler(this.OnReferenceEnter);
+        this.referenceEdit.EditValueChanged += new System.EventHandler(this.OnEditorValueChanged5);
+        this.referenceEdit.Enter += new System.EventHandler(this.OnEditorEnter1);
         this.referenceEdit.Leave += new System.EventHandler(this.OnReferenceLeave);
         //
         // itemGrid
@@ -613,7 +623,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.gridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.OnGridInvalidRowException);
         this.gridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidateRow);
         this.gridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnGridRowUpdated);
-        this.gridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnGridViewKeyDown);
+        this.gridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDetailKeyDown);
         this.gridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.ValidateEditor);
         //
         // idColumn
@@ -1190,7 +1200,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.saveButton.TabIndex = 0;
         this.saveButton.Text = StringTable.ains(1114701263);
         this.saveButton.Click += new System.EventHandler(this.BeginNewRecord);
-        this.saveButton.Enter += new System.EventHandler(this.OnSaveButtonEnter);
+        this.saveButton.Enter += new System.EventHandler(this.OnEditorEnter15);
         //
         // editButton
         //
@@ -1200,8 +1210,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.editButton.Size = new System.Drawing.Size(84, 24);
         this.editButton.TabIndex = 3;
         this.editButton.Text = StringTable.ains(1114686936);
-        this.editButton.Click += new System.EventHandler(this.OnEditButtonClick);
-        this.editButton.Enter += new System.EventHandler(this.OnEditButtonEnter);
+        this.editButton.Click += new System.EventHandler(this.OnPrintClick);
+        this.editButton.Enter += new System.EventHandler(this.OnEditorEnter16);
         //
         // refreshButton
         //
@@ -1212,7 +1222,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.refreshButton.TabIndex = 2;
         this.refreshButton.Text = StringTable.ains(1114684971);
         this.refreshButton.Click += new System.EventHandler(this.OnSaveClick);
-        this.refreshButton.Enter += new System.EventHandler(this.OnRefreshButtonEnter);
+        this.refreshButton.Enter += new System.EventHandler(this.OnEditorEnter17);
         //
         // closePanel
         //
@@ -1232,7 +1242,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.closeButton.TabIndex = 0;
         this.closeButton.Text = StringTable.ains(1114686952);
         this.closeButton.Click += new System.EventHandler(this.CloseButtonClick);
-        this.closeButton.Enter += new System.EventHandler(this.OnCloseButtonEnter);
+        this.closeButton.Enter += new System.EventHandler(this.OnEditorEnter18);
         //
         // clearButton
         //
@@ -1243,7 +1253,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.clearButton.TabIndex = 1;
         this.clearButton.Text = StringTable.ains(1114676595);
         this.clearButton.Click += new System.EventHandler(this.CloseForm);
-        this.clearButton.Enter += new System.EventHandler(this.OnClearButtonEnter);
+        this.clearButton.Enter += new System.EventHandler(this.OnEditorEnter19);
         //
         // refreshTimer
         //
@@ -1365,7 +1375,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.printPreviewButton.Size = new System.Drawing.Size(27, 23);
         this.printPreviewButton.TabIndex = 8;
         this.printPreviewButton.TabStop = false;
-        this.printPreviewButton.Click += new System.EventHandler(this.OnPrintPreviewClick);
+        this.printPreviewButton.Click += new System.EventHandler(this.OnCustomerLookupClick);
         //
         // exportButton
         //
@@ -1375,7 +1385,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.exportButton.Size = new System.Drawing.Size(27, 23);
         this.exportButton.TabIndex = 64;
         this.exportButton.TabStop = false;
-        this.exportButton.Click += new System.EventHandler(this.OnExportClick);
+        this.exportButton.Click += new System.EventHandler(this.OnLookup3Click);
         //
         // costButton
         //
@@ -1403,8 +1413,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.memoEdit.Name = StringTable.ains(1114641917);
         this.memoEdit.Size = new System.Drawing.Size(279, 20);
         this.memoEdit.TabIndex = 13;
-        this.memoEdit.EditValueChanged += new System.EventHandler(this.OnMemoChanged);
-        this.memoEdit.Enter += new System.EventHandler(this.OnMemoEnter);
+        this.memoEdit.EditValueChanged += new System.EventHandler(this.OnEditorValueChanged2);
+        this.memoEdit.Enter += new System.EventHandler(this.OnEditorEnter9);
         //
         // categoryLookUp
         //
@@ -1415,9 +1425,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.categoryLookUp.Properties.NullText = "";
         this.categoryLookUp.Size = new System.Drawing.Size(96, 20);
         this.categoryLookUp.TabIndex = 7;
-        this.categoryLookUp.EditValueChanged += new System.EventHandler(this.OnCategoryLookUpChanged);
-        this.categoryLookUp.Enter += new System.EventHandler(this.OnCategoryLookUpEnter);
-        this.categoryLookUp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnCategoryLookUpKeyDown);
+        this.categoryLookUp.EditValueChanged += new System.EventHandler(this.OnEditorValueChanged1);
+        this.categoryLookUp.Enter += new System.EventHandler(this.OnEditorEnter6);
+        this.categoryLookUp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDetailKeyDown);
         //
         // applyButton
         //
@@ -1428,7 +1438,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.applyButton.Size = new System.Drawing.Size(27, 23);
         this.applyButton.TabIndex = 9;
         this.applyButton.TabStop = false;
-        this.applyButton.Click += new System.EventHandler(this.OnApplyClick);
+        this.applyButton.Click += new System.EventHandler(this.OnUnitLookupClick);
         //
         // memoLabel
         //
@@ -1553,7 +1563,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.copyButton.Size = new System.Drawing.Size(27, 23);
         this.copyButton.TabIndex = 68;
         this.copyButton.TabStop = false;
-        this.copyButton.Click += new System.EventHandler(this.OnCopyClick);
+        this.copyButton.Click += new System.EventHandler(this.OnLookup2Click);
         //
         // offsetEdit
         //
@@ -1642,7 +1652,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.totalButton.Size = new System.Drawing.Size(27, 23);
         this.totalButton.TabIndex = 13;
         this.totalButton.TabStop = false;
-        this.totalButton.Click += new System.EventHandler(this.OnTotalButtonClick);
+        this.totalButton.Click += new System.EventHandler(this.OnLookup4Click);
         //
         // discountButton
         //
@@ -1652,7 +1662,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.discountButton.Size = new System.Drawing.Size(27, 23);
         this.discountButton.TabIndex = 9;
         this.discountButton.TabStop = false;
-        this.discountButton.Click += new System.EventHandler(this.OnDiscountButtonClick);
+        this.discountButton.Click += new System.EventHandler(this.OnLookup1Click);
         //
         // rateLabel
         //
@@ -1674,8 +1684,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.methodEdit.Properties.ValidateOnEnterKey = true;
         this.methodEdit.Size = new System.Drawing.Size(96, 20);
         this.methodEdit.TabIndex = 11;
-        this.methodEdit.SelectedIndexChanged += new System.EventHandler(this.OnMethodChanged);
-        this.methodEdit.Enter += new System.EventHandler(this.OnMethodEnter);
+        this.methodEdit.SelectedIndexChanged += new System.EventHandler(this.OnReturnSourceChanged);
+        this.methodEdit.Enter += new System.EventHandler(this.OnEditorEnter4);
         //
         // headerPanel
         //
@@ -1704,6 +1714,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.headerPanel.Controls.Add(this.descriptionEdit);
         this.headerPanel.Controls.Add(this.unitPriceEdit);
         this.headerPanel.Controls.Add(this.addButton);
+        this.headerPanel.Controls.Add(this.aeob);
         this.headerPanel.Controls.Add(this.reasonLabel);
         this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
         this.headerPanel.Location = new System.Drawing.Point(0, 0);
@@ -1719,9 +1730,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.contactEdit.Properties.ValidateOnEnterKey = true;
         this.contactEdit.Size = new System.Drawing.Size(149, 20);
         this.contactEdit.TabIndex = 9;
-        this.contactEdit.Enter += new System.EventHandler(this.OnContactEnter);
+        this.contactEdit.Enter += new System.EventHandler(this.OnEditorEnter7);
         this.contactEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnContactKeyDown);
-        this.contactEdit.Leave += new System.EventHandler(this.OnContactLeave);
+        this.contactEdit.Leave += new System.EventHandler(this.OnEditorLeave1);
         //
         // searchCodeEdit
         //
@@ -1787,9 +1798,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.batchCodeEdit.Properties.ValidateOnEnterKey = true;
         this.batchCodeEdit.Size = new System.Drawing.Size(265, 20);
         this.batchCodeEdit.TabIndex = 18;
-        this.batchCodeEdit.Enter += new System.EventHandler(this.OnBatchCodeEnter);
+        this.batchCodeEdit.Enter += new System.EventHandler(this.OnEditorEnter8);
         this.batchCodeEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnSearchKeyDown);
-        this.batchCodeEdit.Leave += new System.EventHandler(this.OnBatchCodeLeave);
+        this.batchCodeEdit.Leave += new System.EventHandler(this.OnEditorLeave2);
         //
         // dueLabel
         //
@@ -1822,7 +1833,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.batchQuantityEdit.Size = new System.Drawing.Size(68, 20);
         this.batchQuantityEdit.TabIndex = 16;
         this.batchQuantityEdit.Spin += new DevExpress.XtraEditors.Controls.SpinEventHandler(this.OnQuantitySpin);
-        this.batchQuantityEdit.Enter += new System.EventHandler(this.OnBatchQuantityEnter);
+        this.batchQuantityEdit.Enter += new System.EventHandler(this.OnEditorEnter13);
         //
         // statusLabel
         //
@@ -1967,8 +1978,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
         this.Load += new System.EventHandler(this.Refresh);
         this.Shown += new System.EventHandler(this.OnQuantityEnter);
-        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnFormKeyDown);
-        this.Resize += new System.EventHandler(this.OnFormResize);
+        this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEditorKeyDown);
+        this.Resize += new System.EventHandler(this.OnPanelResize);
         ((System.ComponentModel.ISupportInitialize)(this.customerLookUp.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.descriptionEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.deductionEdit.Properties)).EndInit();
@@ -2060,12 +2071,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.SimpleButton accountButton;
     private DevExpress.XtraEditors.LookUpEdit accountEdit;
     private DevExpress.XtraEditors.SimpleButton addRowButton;
+    private DevExpress.XtraEditors.SimpleButton aeob;
     private DevExpress.XtraEditors.DateEdit aelo;
     private DevExpress.XtraEditors.TextEdit aelt;
     private DevExpress.XtraEditors.TextEdit aely;
     private DevExpress.XtraEditors.TextEdit aems;
-    private DevExpress.XtraEditors.LookUpEdit aenc;
-    private DevExpress.XtraEditors.TextEdit aeoa;
     private DevExpress.XtraEditors.TextEdit aepe;
     private DevExpress.XtraEditors.TextEdit aeqe;
     private DevExpress.XtraEditors.SimpleButton attachButton;
@@ -2103,7 +2113,6 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.TextEdit secondCountEdit;
     private DevExpress.XtraEditors.TextEdit taxEdit;
     private DevExpress.XtraEditors.TextEdit termsEdit;
-    private DevExpress.XtraEditors.TextEdit tierCodeEdit;
     private DevExpress.XtraEditors.SimpleButton unitButton;
     private DevExpress.XtraEditors.TextEdit voucherEdit;
 }

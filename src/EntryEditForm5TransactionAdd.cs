@@ -72,11 +72,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // non-empty value.
                 if (validator.azj().Equals(string.Empty))
                 {
-                    total = rateCalculator.urd(itemCode, aenc.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue));
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue));
                 }
                 else
                 {
-                    total = rateCalculator.urd(itemCode, aenc.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue), validator.azj());
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue), validator.azj());
                 }
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
             }
@@ -178,11 +178,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (serial.Equals(string.Empty))
                 {
-                    total = rateCalculator.urd(itemCode, aenc.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue));
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue));
                 }
                 else
                 {
-                    total = rateCalculator.urd(itemCode, aenc.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue), serial);
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue), serial);
                 }
             }
             else if (kind.Equals(StringTable.ains(1114640298)))
@@ -268,7 +268,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             // Amount and the ins value are captured only when updating or copying, so they can be
             // remembered as previous values below.
-            if (editMode == EditMode.UPDATE || editMode == EditMode.COPY)
+            if (editMode == ValueConverter.EditMode.Loaded || editMode == ValueConverter.EditMode.Edit)
             {
                 amount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
                 insAmount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114760780)));
@@ -329,7 +329,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // lookup of the full input.
                 if (parts[0].Equals(AppSettings.aons) || parts[0].Equals(AppSettings.aont) || parts[0].Equals(AppSettings.aonu))
                 {
-                    result = documentNumberer.arqj(input, string.Empty, itemPicture, infoLabel, ref parts[1], ref name, ref alias, ref unitCode, ref amount, ref groupCode, ref typeCode, ref brandCode, ref extraCode, ref supplierCode, ref rateText, ref categoryCode, ref cost, true);
+                    result = documentNumberer.LoadItemExtendedByCode(input, string.Empty, itemPicture, infoLabel, ref parts[1], ref name, ref alias, ref unitCode, ref amount, ref groupCode, ref typeCode, ref brandCode, ref extraCode, ref supplierCode, ref rateText, ref categoryCode, ref cost, true);
                     // 0 and 1 both count as found, and any other result rejects the entry.
                     if (result == 0 || result == 1)
                     {
@@ -386,7 +386,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     e.Valid = false;
                     return;
                 }
-                result = documentNumberer.arqj(input, string.Empty, itemPicture, infoLabel, ref code, ref name, ref alias, ref unitCode, ref amount, ref groupCode, ref typeCode, ref brandCode, ref extraCode, ref supplierCode, ref rateText, ref categoryCode, ref cost, false);
+                result = documentNumberer.LoadItemExtendedByCode(input, string.Empty, itemPicture, infoLabel, ref code, ref name, ref alias, ref unitCode, ref amount, ref groupCode, ref typeCode, ref brandCode, ref extraCode, ref supplierCode, ref rateText, ref categoryCode, ref cost, false);
 
                 if (result == 0 || result == 1)
                 {
@@ -432,7 +432,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 e.Valid = false;
                 return;
             }
-            result = documentNumberer.arqj(input, string.Empty, itemPicture, infoLabel, ref code, ref name, ref alias, ref unitCode, ref amount, ref groupCode, ref typeCode, ref brandCode, ref extraCode, ref supplierCode, ref rateText, ref categoryCode, ref cost, false);
+            result = documentNumberer.LoadItemExtendedByCode(input, string.Empty, itemPicture, infoLabel, ref code, ref name, ref alias, ref unitCode, ref amount, ref groupCode, ref typeCode, ref brandCode, ref extraCode, ref supplierCode, ref rateText, ref categoryCode, ref cost, false);
             if (result == 0 || result == 1)
             {
                 currentRecord.eia(code);
@@ -497,7 +497,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         else if (fieldName.Equals(StringTable.ains(1114760780)) || fieldName.Equals(StringTable.ains(1114760946)) || fieldName.Equals(StringTable.ains(1114760883)) || fieldName.Equals(StringTable.ains(1114761076)))
         {
             hasChanges = true;
-            if (editMode == EditMode.UPDATE || editMode == EditMode.COPY)
+            if (editMode == ValueConverter.EditMode.Loaded || editMode == ValueConverter.EditMode.Edit)
             {
                 // Keeps the value from before the edit. unitCode is always empty at this point.
                 previousRate = insAmount;
@@ -508,7 +508,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         else if (fieldName.Equals(StringTable.ains(1114663786)))
         {
             hasChanges = true;
-            if (editMode == EditMode.UPDATE || editMode == EditMode.COPY)
+            if (editMode == ValueConverter.EditMode.Loaded || editMode == ValueConverter.EditMode.Edit)
             {
                 previousAmount = amount;
                 lastCode = unitCode;
@@ -616,7 +616,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnFormClosing(object sender, FormClosingEventArgs e)
     {
-        if (permissions.hel(StringTable.ains(1115446502), AccessLevel.SALE_BUTTON, true) == false)
+        if (permissions.hel(StringTable.ains(1115446502), PermissionChecker.AccessLevel.Access, true) == false)
         {
             e.Cancel = true;
             return;
@@ -631,7 +631,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             e.Cancel = true;
             return;
         }
-        if (editMode == EditMode.COPY || editMode == EditMode.ADD)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
             DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), referenceEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes reads the edit state and keeps the form open. Cancel also keeps it open.
@@ -651,7 +651,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // On No, only a new record is saved, with false passed. A copy closes without
                 // saving.
-                if (editMode == EditMode.ADD)
+                if (editMode == ValueConverter.EditMode.New)
                 {
                     SaveRecord(false);
                 }
@@ -671,8 +671,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // found in the refreshed list.
         if (dialog.aurc() == 1)
         {
-            dataService.SetupLookUpFiltered(aenc, StringTable.ains(1114699693));
-            aenc.EditValue = dialog.hpf();
+            dataService.SetupLookUpFiltered(customerLookUp, StringTable.ains(1114699693));
+            customerLookUp.EditValue = dialog.hpf();
             categoryCombo.EditValue = dataService.GetFirstDisplayName(dialog.hpf());
         }
     }

@@ -247,6 +247,7 @@ public sealed class EntryRecord : ValueDialogBase
     public void eqq(string value) { this.Put("eqq", value); }
     public decimal eqq() { return this.StoredNumber("eqq"); }
     public void eqr(decimal value) { this.Put("eqr", value); }
+    public void eqr(string value) { this.Put("eqr", value); }
     public decimal eqr() { return this.StoredNumber("eqr"); }
     public void eqs(decimal value) { this.Put("eqs", value); }
     public void eqs(string value) { this.Put("eqs", value); }

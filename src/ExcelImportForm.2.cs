@@ -26,7 +26,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         string serialId;
         double percent = this.rowCountHint;
         double rowCount = 0.0;
-        sheet = this.exporter.GetSheet(this.anad.Text.Trim());
+        sheet = this.exporter.GetSheet(this.sheetComboBox.Text.Trim());
         // LastRowNum is zero-based, so adding one gives the row count. For example, a sheet whose
         // last row index is 99 gives 100 rows.
         double totalRows = (double)(sheet.LastRowNum + 1);
@@ -37,10 +37,10 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         // This throws if row 0 or its cell 1 is missing, and the exception is not caught in this
         // method.
         header = sheet.GetRow(0).GetCell(1).StringCellValue;
-        // The loop starts at row 2 when anaf is unchecked and at row 1 when it is checked. It
+        // The loop starts at row 2 when includeFirstRowCheckEdit is unchecked and at row 1 when it is checked. It
         // stops before totalRows, and a double compared with an int behaves the same as the row
         // count.
-        for (i = ((!this.anaf.Checked) ? 2 : 1); i < totalRows; i++)
+        for (i = ((!this.includeFirstRowCheckEdit.Checked) ? 2 : 1); i < totalRows; i++)
         {
             rowCount += 1.0;
             // In Limited mode this check runs before each row. Once the default rate exceeds aihe,
@@ -384,7 +384,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                         // returns.
                         if (base.InvokeRequired)
                         {
-                            base.Invoke(new UiCallback(this.RecoverFromError4));
+                            base.Invoke(this.finishCallback);
                         }
                         return;
                     }
@@ -434,7 +434,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     this.logPath += StringTable.ains(1114923190);
                     if (base.InvokeRequired)
                     {
-                        base.Invoke(new UiCallback(this.RecoverFromError5));
+                        base.Invoke(this.finishCallback);
                     }
                     return;
                 }
@@ -489,7 +489,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                 this.logPath = this.logPath + StringTable.ains(1114916787) + itemCode + StringTable.ains(1114916093) + ex2.Message + StringTable.ains(1114675397);
                 if (base.InvokeRequired)
                 {
-                    base.Invoke(new UiCallback(this.RecoverFromError6));
+                    base.Invoke(this.finishCallback);
                 }
                 return;
             }
@@ -925,15 +925,15 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             }
         }
         // The audit record is written only when the loop finishes, either normally or through the
-        // limit check. Every early return above skips it, and it also skips resetting isBusy.
+        // limit check. Every early return above skips it; there the failure callback resets isBusy.
         NoOpHelper.aayf(NoOpHelper.LogLevel.Import, string.Empty, StringTable.ains(1114923374), NoOpHelper.AuditSource.Local, PermissionChecker.heh, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ExportFilePath);
-        // isBusy is cleared only on this path. After an early return it stays set.
+        // On this path isBusy is cleared here; after an early return ShowFailureAndReset clears it.
         this.isBusy = false;
         if (base.InvokeRequired)
         {
             // The completion step is invoked only from a background thread. A call made on the UI
             // thread skips it.
-            base.Invoke(new UiCallback(this.CompleteRunStep2));
+            base.Invoke(this.resetCallback);
         }
     }
 }

@@ -49,7 +49,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         int[] priceSuffix = { 1114923519, 1114923499, 1114923495, 1114923411, 1114923407, 1114923451 };
         int type;
         double number;
-        string awdz = textEditor3.Text.Trim();
+        string awdz = sheetComboBox.Text.Trim();
         sheet = exporter.GetSheet(awdz);//获取第一个工作表
         // LastRowNum is zero-based, so number is the row count including row 0. For example,
         // LastRowNum 10 gives number 11.
@@ -57,10 +57,10 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         //第一行是否标题
         sheetType = sheet.GetRow(0).GetCell(1).StringCellValue;
 
-        // When check1 is ticked the loop starts at row 1, otherwise at row 2. Row 0 is always
+        // When includeFirstRowCheckEdit is ticked the loop starts at row 1, otherwise at row 2. Row 0 is always
         // skipped because it holds the sheet-type marker read above.
         type = 1;
-        if (!check1.Checked)
+        if (!includeFirstRowCheckEdit.Checked)
             type = 2;
         for (i = type; i < number; i++)
         {
@@ -69,7 +69,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
             flag++;
             // The trial check runs before each row, so rows already imported stay in place when
             // the trial expires partway through the sheet.
-            if (AppState.CurrentMode == AppState.LicenseLevel.Trial && amountValidator.GetUsedDays() > AppState.TrialDays)
+            if (AppState.CurrentMode == AppState.LicenseLevel.Trial && amountValidator.GetDefaultRate() > AppState.TrialDays)
             {
                 MessageBox.Show(StringTable.Get(1114883624), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
@@ -316,7 +316,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                         logPath = logPath + StringTable.Get(1114916787) + goodsNo + StringTable.Get(1114923243);
                         if (InvokeRequired)
                         {
-                            Invoke(new UiCallback(this.RecoverFromError7));
+                            Invoke(this.finishCallback);
                         }
                         return;
                     }
@@ -362,7 +362,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     logPath += StringTable.Get(1114923320);
                     if (InvokeRequired)
                     {
-                        Invoke(new UiCallback(this.RecoverFromError8));
+                        Invoke(this.finishCallback);
                     }
                     return;
                 }
@@ -410,7 +410,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                 logPath = logPath + StringTable.Get(1114916787) + goodsNo + StringTable.Get(1114916093) + ex.Message + StringTable.Get(1114675397);
                 if (InvokeRequired)
                 {
-                    Invoke(new UiCallback(this.RecoverFromError9));
+                    Invoke(this.finishCallback);
                 }
                 return;
             }
@@ -620,7 +620,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
         isBusy = false;
         if (InvokeRequired)
         {
-            Invoke(new UiCallback(this.CompleteRunStep3));
+            Invoke(this.resetCallback);
         }
     }
     #endregion

@@ -40,7 +40,7 @@ public sealed partial class ExcelImportForm : XtraForm
         decimal b4Qty1, b4Qty2, b4Qty3, b4Qty4, b4Amt1, b4Amt2, b4Amt3, b4Amt4;
         bool ByPieceRules;
         #endregion
-        string xTXT_Path = ((Control)iTXT_Path).Text.Trim();
+        string xTXT_Path = sheetComboBox.Text.Trim();
 
         worksheet = exporter.GetSheet(xTXT_Path);
 
@@ -57,7 +57,7 @@ public sealed partial class ExcelImportForm : XtraForm
         // title-row box unchecked, data starts at index 2, skipping both row 0 and row 1. With it
         // checked, data starts at index 1.
         firstline = 1;
-        if (!chkNoTitleRow.Checked)
+        if (!includeFirstRowCheckEdit.Checked)
             firstline = 2;
 
         // The loop uses an exclusive bound because rowCount is one past the last index.
@@ -69,7 +69,7 @@ public sealed partial class ExcelImportForm : XtraForm
             // The trial limit is checked before each row against the current item count. Hitting
             // it stops further rows, but rows already written stay. The run log at the end is
             // still written.
-            if (AppState.CurrentMode == AppState.LicenseLevel.Trial && amountValidator.CountItems() > AppState.ItemLimit)
+            if (AppState.CurrentMode == AppState.LicenseLevel.Trial && amountValidator.GetDefaultRate() > AppState.ItemLimit)
             {
                 MessageBox.Show(StringTable.Get(1114883624), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 break;
@@ -505,7 +505,7 @@ public sealed partial class ExcelImportForm : XtraForm
 
                         if (InvokeRequired)
                         {
-                            Invoke(new UiCallback(RecoverFromError10));
+                            Invoke(this.finishCallback);
                         }
 
                         return;
@@ -530,7 +530,7 @@ public sealed partial class ExcelImportForm : XtraForm
                     // fixed value is used. In any other mode, the trimmed cell text is stored as
                     // it stands.
                     R4chkHotItem = R4chkHotItem.Trim();
-                    if (AppSettings.PostMode == PostingMode.Normal)
+                    if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                     {
                         if (R4chkHotItem.Equals(StringTable.Get(1114755820)))
                         {
@@ -545,7 +545,7 @@ public sealed partial class ExcelImportForm : XtraForm
                             R4chkHotItem = StringTable.Get(1114680445);
                         }
                     }
-                    else if (AppSettings.PostMode == PostingMode.Grouped)
+                    else if (AppSettings.aoop == AppSettings.PostingMode.Summary)
                     {
                         R4chkHotItem = StringTable.Get(1114674298);
                     }
@@ -558,7 +558,7 @@ public sealed partial class ExcelImportForm : XtraForm
 
                     if (InvokeRequired)
                     {
-                        Invoke(new UiCallback(RecoverFromError11));
+                        Invoke(this.finishCallback);
                     }
 
                     return;
@@ -616,7 +616,7 @@ public sealed partial class ExcelImportForm : XtraForm
 
                 if (InvokeRequired)
                 {
-                    Invoke(new UiCallback(RecoverFromError12));
+                    Invoke(this.finishCallback);
                 }
 
                 return;
@@ -1473,7 +1473,7 @@ public sealed partial class ExcelImportForm : XtraForm
         // the UI thread, it is not invoked here.
         if (InvokeRequired)
         {
-            Invoke(new UiCallback(CompleteRunStep4));
+            Invoke(this.resetCallback);
         }
     }
 }

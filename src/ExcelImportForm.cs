@@ -1,6 +1,7 @@
 using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Threading;
@@ -365,14 +366,14 @@ public sealed partial class ExcelImportForm : XtraForm
                         mVinExpierDate = Convert.ToString(sheet.GetRow(i).GetCell(23).StringCellValue);
                     }
                     // An empty value in column 5 ends the whole run, not just this row. ImportRows
-                    // returns, so the closing audit entry and CompleteRunStep1 are never reached.
+                    // returns, so the closing audit entry and the completion callback are never reached.
                     position = position.Trim();
                     if (string.IsNullOrEmpty(position))
                     {
                         this.logPath = this.logPath + "شماره پرسنلی " + person + " فاقد شماره شناسنامه می باشد .\r\n";
                         if (base.InvokeRequired)
                         {
-                            base.Invoke(new UiCallback(RecoverFromError1));
+                            base.Invoke(this.finishCallback);
                         }
                         return;
                     }
@@ -449,7 +450,7 @@ public sealed partial class ExcelImportForm : XtraForm
                     this.logPath += "برگه یافت نشد (خطا در فراخوانی برگه)";
                     if (base.InvokeRequired)
                     {
-                        base.Invoke(new UiCallback(RecoverFromError2));
+                        base.Invoke(this.finishCallback);
                     }
                     return;
                 }
@@ -471,7 +472,7 @@ public sealed partial class ExcelImportForm : XtraForm
                 this.logPath = this.logPath + "شماره پرسنلی " + person + " به دلیل خطای " + ex2.Message + " ثبت نگردید.\r\n";
                 if (base.InvokeRequired)
                 {
-                    base.Invoke(new UiCallback(RecoverFromError3));
+                    base.Invoke(this.finishCallback);
                 }
                 return;
             }
@@ -652,7 +653,7 @@ public sealed partial class ExcelImportForm : XtraForm
         // the UI thread.
         if (base.InvokeRequired)
         {
-            base.Invoke(new UiCallback(CompleteRunStep1));
+            base.Invoke(this.resetCallback);
         }
     }
 
@@ -695,13 +696,13 @@ public sealed partial class ExcelImportForm : XtraForm
                 decimal extraOne = 0;
                 decimal extraTwo = 0;
                 string referenceId = entryId;
-                // Detailed mode makes two urd calls, the second with an extra 1m argument. Summary
+                // Detailed mode makes two posting calls, the second with an extra 1m argument. Summary
                 // mode makes one. In any other mode the HesabFarze_Table row is stored with no
                 // follow-up call.
                 if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                 {
                     this.priceCalculator.urd(accountNo, person, description, amount, 1m, kind);
-                    this.priceCalculator.urd(referenceId, tableName, entryDate, this.periodCode, person, accountNo, amount, description, someThing, extraOne, extraTwo, 1m);
+                    this.priceCalculator.PostStockCard(referenceId, tableName, entryDate, this.periodCode, person, accountNo, amount, description, someThing, extraOne, extraTwo, 1m);
                     return;
                 }
                 if (AppSettings.aoop == AppSettings.PostingMode.Summary)
@@ -715,6 +716,247 @@ public sealed partial class ExcelImportForm : XtraForm
                 // the person stay.
                 this.logPath = this.logPath + "برای عضو شماره پرسنلی " + accountNo + " به دلیل عدم امکان ثبت رکورد تفریغ شماره " + this.entryCounter.ToString() + " به دلیل خطای " + ex.Message + " ثبت نگردید.\r\n";
             }
+        }
+    }
+
+    private delegate void ProgressCallback(int value);
+
+    /// <summary>
+    /// Fills the sheet list on the UI thread when LoadSheetNames runs on a worker thread.
+    /// </summary>
+    private void LoadSourceItems()
+    {
+        this.sheetComboBox.Properties.Items.Clear();
+        foreach (string sheetName in this.exporter.GetSheetNames())
+        {
+            this.sheetComboBox.Properties.Items.Add(sheetName);
+        }
+        this.progressBar.Position = 0;
+        this.viewLogButton.Visible = false;
+    }
+
+    /// <summary>
+    /// May be called from the worker thread. In that case it re-enters itself on the UI thread
+    /// through Invoke.
+    /// </summary>
+    private void SetProgress(int value)
+    {
+        if (this.progressBar.InvokeRequired)
+        {
+            base.Invoke(new ProgressCallback(this.SetProgress), new object[] { value });
+            return;
+        }
+        this.progressBar.Position = value;
+        base.Refresh();
+    }
+
+    /// <summary>
+    /// Gives the controls back after a finished or stopped run and shows the run report.
+    /// </summary>
+    private void ShowSuccessAndReset()
+    {
+        this.ResetControls();
+        if (!this.logPath.Trim().Equals(string.Empty))
+        {
+            MessageBox.Show(this, this.logPath, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+    }
+
+    /// <summary>
+    /// Same reset after a run that ended early. The worker returned before clearing isBusy, so it
+    /// is cleared here, and the report tells why the run ended.
+    /// </summary>
+    private void ShowFailureAndReset()
+    {
+        this.isBusy = false;
+        this.ResetControls();
+        if (!this.logPath.Trim().Equals(string.Empty))
+        {
+            MessageBox.Show(this, this.logPath, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
+    }
+
+    private void ResetControls()
+    {
+        this.startButton.Enabled = true;
+        this.closeButton.Enabled = true;
+        this.browseButton.Enabled = true;
+        this.viewLogButton.Visible = true;
+        this.startButton.Text = StringTable.ains(1114660336);
+        this.progressBar.Position = 0;
+        this.includeFirstRowCheckEdit.Enabled = true;
+        this.sheetComboBox.Enabled = true;
+        // Close errors are ignored; the reader is opened again by the next run.
+        try
+        {
+            this.exporter.Close3();
+        }
+        catch (Exception)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The highest RowNo stored in HesabFarze_Table, or 0 when the table is empty or the query
+    /// fails.
+    /// </summary>
+    private long GetLastSequence()
+    {
+        long result = 0L;
+        DataTable table = null;
+        QueryRunner runner = new QueryRunner(ConfigValues.Session);
+        runner.aocl("SELECT MAX(RowNo) AS RowNo FROM HesabFarze_Table");
+        if (runner.aocl("HesabFarze_Table", ref table, true) > 0)
+        {
+            return result;
+        }
+        if (table != null && table.Rows.Count > 0)
+        {
+            result = Convert.ToInt64(ValueConverter.awct(table.Rows[0]["RowNo"]));
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// The name of the imported workbook without folder and extension; it starts every entry id.
+    /// </summary>
+    private string BuildOutputFileName()
+    {
+        return Path.GetFileNameWithoutExtension(this.selectedFilePath);
+    }
+
+    /// <summary>
+    /// The first day of the configured period month, the date of every posted entry.
+    /// </summary>
+    private DateTime GetPeriodStart()
+    {
+        return new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
+    }
+
+    /// <summary>
+    /// Cuts the code to at most 5 characters and registers it. A failed insert (the code exists
+    /// already) is ignored, so the shortened code is returned either way.
+    /// </summary>
+    private string SaveFileCode(string value)
+    {
+        string text = value;
+        if (text.Length > 5)
+        {
+            text = value.Substring(0, 5);
+        }
+        QueryRunner runner = new QueryRunner(ConfigValues.Session);
+        runner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114749263));
+        runner.aocm(StringTable.ains(1114749296), text);
+        runner.aocm(StringTable.ains(1114828820), StringTable.ains(1114828801));
+        try { runner.aocn(); }
+        catch (Exception) { }
+        return text;
+    }
+
+    /// <summary>
+    /// Values longer than 20 characters are cut to 19. The text is registered as code and name; a
+    /// failed insert is ignored.
+    /// </summary>
+    private string SaveShortName(string value)
+    {
+        string text = value;
+        if (value.Length > 20)
+        {
+            text = value.Substring(0, 19);
+        }
+        QueryRunner runner = new QueryRunner(ConfigValues.Session);
+        runner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114746918));
+        runner.aocm(StringTable.ains(1114676363), text);
+        runner.aocm(StringTable.ains(1114896402), text);
+        try { runner.aocn(); }
+        catch (Exception) { }
+        return text;
+    }
+
+    /// <summary>
+    /// Same length rule and failure handling as SaveShortName, in its own lookup table.
+    /// </summary>
+    private string SaveLongName(string value)
+    {
+        string text = value;
+        if (value.Length > 20)
+        {
+            text = value.Substring(0, 19);
+        }
+        QueryRunner runner = new QueryRunner(ConfigValues.Session);
+        runner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114746930));
+        runner.aocm(StringTable.ains(1114663320), text);
+        runner.aocm(StringTable.ains(1114835718), text);
+        try { runner.aocn(); }
+        catch (Exception) { }
+        return text;
+    }
+
+    /// <summary>
+    /// Same length rule and failure handling as SaveShortName, for units.
+    /// </summary>
+    private string SaveDescription(string value)
+    {
+        string text = value;
+        if (value.Length > 20)
+        {
+            text = value.Substring(0, 19);
+        }
+        QueryRunner runner = new QueryRunner(ConfigValues.Session);
+        runner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114747082));
+        runner.aocm(StringTable.ains(1114663403), text);
+        runner.aocm(StringTable.ains(1114848403), text);
+        try { runner.aocn(); }
+        catch (Exception) { }
+        return text;
+    }
+
+    /// <summary>
+    /// Registers a minimal supplier: the shortened text is the code and the full value the name.
+    /// A failed insert is ignored and the shortened code is returned.
+    /// </summary>
+    private string SaveAuditEntry(string value)
+    {
+        string text = value;
+        if (value.Length > 20)
+        {
+            text = value.Substring(0, 19);
+        }
+        QueryRunner runner = new QueryRunner(ConfigValues.Session);
+        runner.aocl(QueryRunner.CommandKind.Insert, StringTable.ains(1114743022));
+        runner.aocm(StringTable.ains(1114749281), text);
+        runner.aocm(StringTable.ains(1114687429), StringTable.ains(1114698946));
+        runner.aocm(StringTable.ains(1114646133), value);
+        runner.aocm(StringTable.ains(1114681173), AppSettings.StoreCode);
+        try { runner.aocn(); }
+        catch (Exception) { }
+        return text;
+    }
+
+    private void startButton_Click(object sender, EventArgs e)
+    {
+        this.OnStartClick();
+    }
+
+    private void closeButton_Click(object sender, EventArgs e)
+    {
+        base.Close();
+    }
+
+    private void viewLogButton_Click(object sender, EventArgs e)
+    {
+        InfoDialog reportDialog = new InfoDialog(StringTable.ains(1114918074), this.logPath);
+        reportDialog.ShowDialog();
+    }
+
+    /// <summary>
+    /// Closing is refused while a worker runs, so the controls outlive its Invoke calls.
+    /// </summary>
+    private void ExcelImportForm_FormClosing(object sender, FormClosingEventArgs e)
+    {
+        if (this.isBusy)
+        {
+            e.Cancel = true;
         }
     }
 
@@ -758,9 +1000,4 @@ public sealed partial class ExcelImportForm : XtraForm
     private LabelControl descriptionLabel;
     private SimpleButton helpButton;
     private LabelControl statusLabel;
-    private DevExpress.XtraEditors.CheckEdit anaf;
-    private DevExpress.XtraEditors.CheckEdit check1;
-    private DevExpress.XtraEditors.CheckEdit chkNoTitleRow;
-    private string iTXT_Path;
-    private string textEditor3;
 }

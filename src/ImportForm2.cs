@@ -592,7 +592,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
                     if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                     {
                         priceCalculator.urd(as_CoaCode, as_GrName, ls_Unit, ln_Round, decimal.One, ls_Kind, true, ref trData);
-                        priceCalculator.urd(ls_Key, ls_SliNo, as_Dt, slipType, ls_Kind, as_GrName, as_CoaCode, Math.Abs(ln_Round), ls_Unit, decimal.One, ref trData);
+                        priceCalculator.PostStockOut(ls_Key, ls_SliNo, as_Dt, slipType, ls_Kind, as_GrName, as_CoaCode, Math.Abs(ln_Round), ls_Unit, decimal.One, ref trData);
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Simple)
                     {

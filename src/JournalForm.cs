@@ -1819,7 +1819,7 @@ public sealed class JournalForm : XtraForm
 
     private void lookUpEdit_account_Enter(object sender, EventArgs e)
     {
-        ValueConverter.SetStatusText(UiHelper.AccountHint);
+        ValueConverter.SetStatusText(UiHelper.LocalizedText50);
     }
 
     private void simpleButton_Effacer_Enter(object sender, EventArgs e)

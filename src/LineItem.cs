@@ -219,12 +219,22 @@ public class LineItem
         values["eil"] = value;
     }
 
+    public void eil(decimal value)
+    {
+        values["eil"] = value;
+    }
+
     public void eim()
     {
         values.Clear();
     }
 
     public void eim(string value)
+    {
+        values["eim"] = value;
+    }
+
+    public void eim(decimal value)
     {
         values["eim"] = value;
     }

@@ -154,11 +154,11 @@ public sealed class PageEditForm : XtraForm
     {
         DataTable AsTable = new DataTable(StringTable.Get(1114673156));
         string sqlQuery = string.Empty;
-        if (AppSettings.Mode == PostingMode.Standard)
+        if (AppSettings.CurrentPostingMode == AppSettings.PostingMode.Standard)
         {
             sqlQuery = StringTable.Get(1114673202) + this._PageKey + StringTable.Get(1114673191);
         }
-        else if (AppSettings.Mode == PostingMode.Restricted)
+        else if (AppSettings.CurrentPostingMode == AppSettings.PostingMode.Restricted)
         {
             sqlQuery = StringTable.Get(1114673202) + this._PageKey + StringTable.Get(1114673282);
         }

@@ -516,7 +516,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public int ure(string as_CoaCode)
+    public string ure(string as_CoaCode)
     {
         throw NotInSources();
     }
@@ -536,7 +536,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urf(string as_CoaCode)
+    public string urf(string as_CoaCode)
     {
         throw NotInSources();
     }
@@ -561,7 +561,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal uri(string as_CoaCode)
+    public string uri(string as_CoaCode)
     {
         throw NotInSources();
     }
@@ -1846,7 +1846,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public void PostPayment(string sTodBarcode, decimal teTotalAmount, DateTime dtSave, string auditModule, int teTransferAmt, string text6, string text7, string text8, ref RecordWriter3 sqlDb)
+    public void PostPayment(string sTodBarcode, string account, DateTime dtSave, string auditModule, decimal amount, string text6, string text7, string text8, ref RecordWriter3 sqlDb)
     {
         throw NotInSources();
     }
@@ -2101,7 +2101,7 @@ internal class PriceCalculator3
         throw NotInSources();
     }
 
-    public decimal urd(string itemCode, decimal quantity, string sizeCode, string text4, string measuringUnit, ValueConverter.EditMode dateMode, decimal amount7)
+    public bool urd(string itemCode, decimal quantity, string sizeCode, string text4, string measuringUnit, ValueConverter.EditMode dateMode, decimal amount7)
     {
         throw NotInSources();
     }

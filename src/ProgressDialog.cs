@@ -287,41 +287,99 @@ public sealed partial class ProgressDialog : DevExpress.XtraEditors.XtraForm
     {
         public XmlSchemaException xmlError;
         public WorkerState state;
+
+        // Shows the schema error in the result list and gives the controls back to the user.
+        public void emq()
+        {
+            state.form.resultList.Items.Add(xmlError.Message);
+            state.form.ResetControls();
+        }
     }
 
     private sealed partial class PingErrorState
     {
         public PingException pingError;
         public WorkerState state;
+
+        // Shows the ping error in the result list and gives the controls back to the user.
+        public void emt()
+        {
+            state.form.resultList.Items.Add(pingError.Message);
+            state.form.ResetControls();
+        }
     }
 
     private sealed partial class WorkerState
     {
         public ProgressDialog form;
         public int resultCode;
+
+        // Runs before the checks: clears the labels of an earlier run and shows the wait cursor.
+        public void emw()
+        {
+            form.titleLabel.Text = string.Empty;
+            form.detailLabel.Text = string.Empty;
+            form.Cursor = Cursors.WaitCursor;
+        }
+
+        // Runs after the checks: shows the number of failed checks and the text of the last one.
+        public void emx()
+        {
+            form.Cursor = Cursors.Default;
+            form.titleLabel.Text = resultCode.ToString();
+            form.detailLabel.Text = form.resultText;
+        }
     }
 
     private sealed partial class ArgumentErrorState
     {
         public ArgumentNullException argumentError;
         public WorkerState state;
+
+        // Shows the argument error in the result list and gives the controls back to the user.
+        public void ena()
+        {
+            state.form.resultList.Items.Add(argumentError.Message);
+            state.form.ResetControls();
+        }
     }
 
     private sealed partial class WebErrorState
     {
         public WebException webError;
         public WorkerState state;
+
+        // Shows the web error in the result list and gives the controls back to the user.
+        public void end()
+        {
+            state.form.resultList.Items.Add(webError.Message);
+            state.form.ResetControls();
+        }
     }
 
     private sealed partial class FormatErrorState
     {
         public FormatException formatError;
         public WorkerState state;
+
+        // Shows the format error in the result list and gives the controls back to the user.
+        public void eng()
+        {
+            state.form.resultList.Items.Add(formatError.Message);
+            state.form.ResetControls();
+        }
     }
 
     private sealed partial class StatusState
     {
         public ProgressDialog owner;
         public string message;
+
+        // Adds the status line to the result list and keeps the newest line in view.
+        public void enj()
+        {
+            owner.resultList.Items.Add(message);
+            owner.resultList.SelectedIndex = owner.resultList.Items.Count - 1;
+        }
     }
 }

@@ -923,7 +923,7 @@ public sealed class ReceiptForm : DevExpress.XtraEditors.XtraForm
         FileWriter.Write(parkingType, sval);
         if (globalType.EndsWith(StringTable.Get(1114855088)))
         {
-            string tCommand = FooterProvider.GetPrinterCommand();
+            string tCommand = FooterProvider.dize_ac_p();
             FileWriter.Write(parkingType, tCommand);
         }
     }

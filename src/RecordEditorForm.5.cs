@@ -630,7 +630,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		CategoryEditForm dialog = new CategoryEditForm() ;
 		dialog.ShowDialog() ;
 		appDataService.FillLfnCombo( categoryCombo ) ;
-		pyf() ;
+		OnDataChanged() ;
 	}
 
 	private void OnAddTypeClicked( object sender , EventArgs e )
@@ -643,7 +643,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		DetailDialog2 dialog = new DetailDialog2() ;
 		dialog.ShowDialog() ;
 		appDataService.FillLfrCombo( gradeCombo ) ;
-		pyf() ;
+		OnDataChanged() ;
 	}
 
 	private void OnShowReportClicked( object sender , EventArgs e )
@@ -673,14 +673,14 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			photoEdit.Image				= resizer.ResizeFile( openFileDialog.FileName , 300 , out message ) ;
 		}
 
-		pyf() ;
+		OnDataChanged() ;
 	}
 
 	private void OnClearImageClicked( object sender , EventArgs e )
 	{
 		// เลิกเติม
 		photoEdit.Image				= null ;
-		pyf() ;
+		OnDataChanged() ;
 	}
 
 	private void OnDeleteClicked( object sender , EventArgs e )
@@ -693,12 +693,12 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		// currentCode.
 		if( mode == ValueConverter.EditMode.New )
 		{
-			pyg() ;
+			ClearForm() ;
 			return ;
 		}
 
-		pyg() ;
-		pyf( currentCode ) ;
+		ClearForm() ;
+		LoadRecord( currentCode ) ;
 	}
 
     private void OnCellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
@@ -723,7 +723,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         // row status, so the writes below do not mark rows again.
         if( fieldName == StringTable.ains(1114679833) || fieldName == StringTable.ains(1114638846) || fieldName == StringTable.ains(1114663675) )
         {
-            pyf() ;
+            OnDataChanged() ;
             return ;
         }
 
@@ -743,7 +743,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        pyf() ;
+        OnDataChanged() ;
     }
 
     private void OnValidateRow( object sender , DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e )

@@ -64,7 +64,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             }
         }
         // This runs whether the user confirmed, declined or hit an error.
-        pyf();
+        OnDataChanged();
     }
 
     /// <summary>
@@ -100,9 +100,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         if (e.Column.FieldName.Equals(StringTable.ains(1114773296)))
         {
             stprodstrProdCode = e.Value.ToString();
-            stprodstrTallyClassVersion = documentInfo.eid();
-            stprodstrTallyClass = documentInfo.eie();
-            decValue = documentInfo.auml();
+            stprodstrTallyClassVersion = lineItem.eid();
+            stprodstrTallyClass = lineItem.eie();
+            decValue = lineItem.auml();
             // The quantity defaults to 1 when the row has none, or when its value cannot be
             // converted.
             decBackSumm = decimal.One;
@@ -248,7 +248,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         {
             ReferenceText.EditValue = decTotalSum;
         }
-        pyf();
+        OnDataChanged();
     }
 
     /// <summary>
@@ -304,7 +304,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     private void ReloadAndRefresh(object sender, EventArgs e)
     {
         ApplyModeState();
-        pyf();
+        OnDataChanged();
     }
 
     private void DeleteSelectedPendingRow(object sender, EventArgs e)
@@ -334,31 +334,31 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     private void UpdateCountryLabel(object sender, EventArgs e)
     {
         countryLabel.Text = journalWriter.FindIitValue(ProfileLookup.EditValue.ToString());
-        pyf();
+        OnDataChanged();
     }
 
     private void UpdateStateLabel(object sender, EventArgs e)
     {
         stateLabel.Text = journalWriter.FindIitValue(ChannelLookup.EditValue.ToString());
-        pyf();
+        OnDataChanged();
     }
 
     private void UpdateCityLabel(object sender, EventArgs e)
     {
         cityLabel.Text = journalWriter.FindIitValue(TargetLookup.EditValue.ToString());
-        pyf();
+        OnDataChanged();
     }
 
     private void UpdateRegionLabel(object sender, EventArgs e)
     {
         regionLabel.Text = journalWriter.FindIitValue(ExtraLookup.EditValue.ToString());
-        pyf();
+        OnDataChanged();
     }
 
     private void UpdateZoneLabel(object sender, EventArgs e)
     {
         zoneLabel.Text = journalWriter.FindIitValue(FilterLookup.EditValue.ToString());
-        pyf();
+        OnDataChanged();
     }
 
     /// <summary>
@@ -430,7 +430,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         {
             obperiNeedPaysum.EditValue = 0m;
         }
-        pyf();
+        OnDataChanged();
     }
 
     /// <summary>
@@ -452,7 +452,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             obperipaysum.EditValue = 0m;
             obperiNeedPaysum.EditValue = decPaySum;
         }
-        pyf();
+        OnDataChanged();
     }
 
     /// <summary>
@@ -465,7 +465,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         decBackSum = System.Math.Abs(decBackSum);
         ReferenceText.EditValue = decBackSum;
         ComputePriceFromMarkup(ReferenceText, markupEdit, balanceEdit);
-        pyf();
+        OnDataChanged();
         OnEmptyRefresh();
     }
 
@@ -482,7 +482,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     private void RefreshModeView(object sender, EventArgs e)
     {
         ApplyModePanels();
-        pyf();
+        OnDataChanged();
     }
 
     /// <summary>
@@ -633,7 +633,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         {
             itemDetailView.DeleteRow(intRowIndex);
         }
-        pyf();
+        OnDataChanged();
     }
 
     /// <summary>
@@ -787,7 +787,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
                 mainView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
             }
         }
-        pyf();
+        OnDataChanged();
     }
 
     /// <summary>

@@ -324,21 +324,21 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             { }
             // Empty input is accepted as it is, with no lookup and no duplicate check.
             if (newValue.ToString().Equals(string.Empty)) return;
-            outReturnValue = itemLookup.Lookup(newValue, true, false,
+            outReturnValue = itemLookup.LoadItemByBoolFlags(newValue, true, false,
                ref outCode, ref outName, ref outChildNodeName, ref outFullName, ref outCost, ref outSpecification,
                ref outUnit);
             // Only results 0 and 1 count as a found item. Any other result clears the value and
             // rejects the edit.
             if (outReturnValue == 0 || outReturnValue == 1)
             {
-                documentInfo.SetCode(outCode);
-                documentInfo.SetName(outName);
-                documentInfo.SetShortName(outChildNodeName);
-                documentInfo.SetFullName(outFullName);
-                documentInfo.SetSpecification(outSpecification);
-                documentInfo.SetCost(outCost);
-                documentInfo.SetUnit(outUnit);
-                documentInfo.SetBarcode(outBarcode);
+                lineItem.SetCode(outCode);
+                lineItem.SetName(outName);
+                lineItem.SetShortName(outChildNodeName);
+                lineItem.SetFullName(outFullName);
+                lineItem.SetSpecification(outSpecification);
+                lineItem.SetCost(outCost);
+                lineItem.SetUnit(outUnit);
+                lineItem.SetBarcode(outBarcode);
                 if (outReturnValue == 0)
                 {
                     e.Value = outCode;

@@ -105,14 +105,14 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
                 // The looked-up fields are parked in documentInfo because the CellValueChanged
                 // handler that fills the rest of the row reads them from there after this
                 // validation succeeds.
-                documentInfo.SetCode(itemCode);
-                documentInfo.SetShortName(shortName);
-                documentInfo.ItemName(itemName);
-                documentInfo.Unit(unit);
-                documentInfo.SetGroupCode(groupCode);
-                documentInfo.SetPrice(price);
-                documentInfo.SetCategoryCode(categoryCode);
-                documentInfo.SetNote(note);
+                lineItem.SetCode(itemCode);
+                lineItem.SetShortName(shortName);
+                lineItem.SetItemName(itemName);
+                lineItem.SetUnit(unit);
+                lineItem.SetGroupCode(groupCode);
+                lineItem.SetPrice(price);
+                lineItem.SetCategoryCode(categoryCode);
+                lineItem.SetNote(note);
                 // Both results write the same resolved code back, so the cell always holds the
                 // item's canonical code rather than what was typed.
                 if (lookupResult == 0) {
@@ -237,9 +237,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             // The lookup details come from documentInfo, set by ValidateItemEditor, so this branch
             // expects that validation to have run for the same code just before.
             code = e.Value.ToString();
-            itemName = documentInfo.ItemName();
-            unit = documentInfo.Unit();
-            price = documentInfo.GetPrice();
+            itemName = lineItem.GetItemName();
+            unit = lineItem.GetUnit();
+            price = lineItem.GetPrice();
             // The quantity defaults to one when the row's quantity cannot be converted, such as a
             // DBNull cell on a new row.
             quantity = decimal.One;
@@ -506,14 +506,14 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             lookupResult = itemLookup.LoadItemByBoolFlags(enteredCode, false, true, ref itemCode, ref shortName, ref itemName, ref unit, ref price, ref groupCode, ref categoryCode);
             if (lookupResult == 0 || lookupResult == 1)
             {
-                documentInfo.SetCode(itemCode);
-                documentInfo.SetShortName(shortName);
-                documentInfo.ItemName(itemName);
-                documentInfo.Unit(unit);
-                documentInfo.SetGroupCode(groupCode);
-                documentInfo.SetPrice(price);
-                documentInfo.SetCategoryCode(categoryCode);
-                documentInfo.SetNote(note);
+                lineItem.SetCode(itemCode);
+                lineItem.SetShortName(shortName);
+                lineItem.SetItemName(itemName);
+                lineItem.SetUnit(unit);
+                lineItem.SetGroupCode(groupCode);
+                lineItem.SetPrice(price);
+                lineItem.SetCategoryCode(categoryCode);
+                lineItem.SetNote(note);
                 if (lookupResult == 0)
                 {
                     e.Value = itemCode;
@@ -580,10 +580,10 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             // The typed code is replaced at once by the code stored in documentInfo, so pricing
             // and the unit combo use the last looked-up code.
             code = e.Value.ToString();
-            code = documentInfo.GetCode();
-            itemName = documentInfo.ItemName();
-            unit = documentInfo.Unit();
-            price = documentInfo.GetPrice();
+            code = lineItem.GetCode();
+            itemName = lineItem.GetItemName();
+            unit = lineItem.GetUnit();
+            price = lineItem.GetPrice();
             quantity = decimal.One;
             try
             {

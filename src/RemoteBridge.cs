@@ -13,7 +13,7 @@ internal sealed class RemoteBridge
 
     public void Initialize()
     {
-        AppHost.zsx().mgd(AppHost.zsv(), eo.dnc(), new object[]
+        AppHost.zsx().mgd(AppHost.zsv(), "", new object[]
         {
             this
         });

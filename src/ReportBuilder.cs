@@ -2872,7 +2872,7 @@ internal sealed class ReportBuilder {
         FileWriter.Write(printerPath, content); // in noi dung
         // Only printers whose name ends with this suffix get a cut command; all others get none.
         if (printerName.EndsWith(StringTable.Get(1114855088))) {
-            string cutCommand = FooterProvider.GetCutCommand();
+            string cutCommand = FooterProvider.dize_ac_p();
             FileWriter.Write(printerPath, cutCommand);
         }
     }

@@ -610,6 +610,21 @@ internal sealed partial class ReportExporter
 		public ReportExporter owner;
 
 		public string message;
+
+		// Logs the message, gives the owner, the panel and the close button back and shows the
+		// message.
+		public void ShowError()
+		{
+			this.owner.logLines.Add(this.message);
+			this.owner.actionPanel.Enabled = true;
+			this.owner.ownerForm.Enabled = true;
+			if (this.owner.statusForm != null)
+			{
+				this.owner.statusForm.UseWaitCursor = false;
+				this.owner.statusForm.CloseButton.Enabled = true;
+			}
+			MessageBox.Show(this.message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		}
 	}
 
 	private sealed partial class ProgressContext
@@ -617,6 +632,16 @@ internal sealed partial class ReportExporter
 		public ReportExporter owner;
 
 		public string text;
+
+		// Logs the text and shows it in the caption of the status form.
+		public void ShowProgress()
+		{
+			this.owner.logLines.Add(this.text);
+			if (this.owner.statusForm != null)
+			{
+				this.owner.statusForm.Text = this.text;
+			}
+		}
 	}
 
 	private sealed partial class RowContext
@@ -626,6 +651,16 @@ internal sealed partial class ReportExporter
 		public int percent;
 
 		public ReportExporter.RunContext run;
+
+		// Shows which operation runs and moves the bar to its step.
+		public void ShowRowProgress()
+		{
+			if (this.run.owner.statusForm != null)
+			{
+				this.run.owner.statusForm.SetProgress(this.percent);
+				this.run.owner.statusForm.Text = this.statusText;
+			}
+		}
 	}
 
 	private sealed partial class CompletionContext
@@ -633,6 +668,13 @@ internal sealed partial class ReportExporter
 		public ReportExporter owner;
 
 		public string text;
+
+		// Logs the text and shows it.
+		public void ShowCompleted()
+		{
+			this.owner.logLines.Add(this.text);
+			MessageBox.Show(this.text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+		}
 	}
 
 	private sealed partial class RunContext
@@ -646,6 +688,75 @@ internal sealed partial class ReportExporter
 		public ReportExporter.UiAction successAction;
 
 		public ReportExporter.UiAction failureAction;
+
+		// Each setup stage shows the wait cursor on the status form while it runs.
+		private void ShowStageStarted()
+		{
+			if (this.owner.statusForm != null)
+			{
+				this.owner.statusForm.UseWaitCursor = true;
+			}
+		}
+
+		public void ShowBackupStarted()
+		{
+			this.ShowStageStarted();
+		}
+
+		public void ShowLoadingStarted()
+		{
+			this.ShowStageStarted();
+		}
+
+		public void ShowPrepareStarted()
+		{
+			this.ShowStageStarted();
+		}
+
+		public void ShowUpdateStarted()
+		{
+			this.ShowStageStarted();
+		}
+
+		public void ShowDefaultsStarted()
+		{
+			this.ShowStageStarted();
+		}
+
+		public void ShowOperationStarted()
+		{
+			this.ShowStageStarted();
+		}
+
+		public void ShowRecalculationStarted()
+		{
+			this.ShowStageStarted();
+		}
+
+		// A row succeeded: its message goes to the log.
+		public void ShowRowSucceeded()
+		{
+			this.owner.logLines.Add(this.rowMessage);
+		}
+
+		// A row failed: its message and the error go to the log.
+		public void ShowRowFailed()
+		{
+			this.owner.logLines.Add(this.rowMessage + this.errorDetail);
+		}
+
+		// The run is over: the bar is full and the owner and panel are enabled again.
+		public void ShowFinished()
+		{
+			this.owner.actionPanel.Enabled = true;
+			this.owner.ownerForm.Enabled = true;
+			if (this.owner.statusForm != null)
+			{
+				this.owner.statusForm.UseWaitCursor = false;
+				this.owner.statusForm.SetProgress(100);
+				this.owner.statusForm.CloseButton.Enabled = true;
+			}
+		}
 	}
 
 	private delegate void UiAction();

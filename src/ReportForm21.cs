@@ -802,7 +802,7 @@ public sealed class ReportForm21 : DevExpress.XtraEditors.XtraForm
         // When the suffix matches, the footer is written as a second, separate job after the body.
         if (strPosSuffix.EndsWith(StringTable.Get(1114855088)))
         {
-            string strFooter = FooterProvider.GetFooter();
+            string strFooter = FooterProvider.dize_ac_p();
             FileWriter.WritePrintJob(strSiteID, strFooter);
         }
     }

@@ -150,7 +150,7 @@ class ReportPrinter
         int adtt_tnd = 0;
         // The customer type decides which customer lines are printed: 1 prints the first field, 2
         // the second, 3 both, and any other value neither.
-        adtt_tnd = prDoc.createSpaceRight(AppSettings.asPrintCustomerType);
+        adtt_tnd = ValueConverter.ToInt(AppSettings.asPrintCustomerType);
 
         // When the setting is on, the title comes from settings and not from the shop row.
         if (AppSettings.asIsPrintYourOrder == true)
@@ -492,7 +492,7 @@ class ReportPrinter
         }
 
         int adtt_tnd = 0;
-        adtt_tnd = prDoc.createSpaceRight(AppSettings.asPrintCustomerType);
+        adtt_tnd = ValueConverter.ToInt(AppSettings.asPrintCustomerType);
 
         if (AppSettings.asIsPrintYourOrder == true)
         {
@@ -853,7 +853,7 @@ class ReportPrinter
         int adtt_tnd = 0;
         // The customer type is read here, after the time and table lines, but the rule is the
         // same: 1, 2 and 3 pick which customer lines print.
-        adtt_tnd = prDoc.createSpaceRight(AppSettings.asPrintCustomerType);
+        adtt_tnd = ValueConverter.ToInt(AppSettings.asPrintCustomerType);
 
         if (adtt_tnd == 1)
         {
@@ -1046,7 +1046,7 @@ class ReportPrinter
         FileWriter.print_doc(nPosPrinterName, pLi);
         if (placeOfPrinting.EndsWith(StringTable.Get(1114855088)))
         {
-            string dT = FooterProvider.MPrintDup();
+            string dT = FooterProvider.dize_ac_p();
             FileWriter.print_doc(nPosPrinterName, dT);
         }
     }

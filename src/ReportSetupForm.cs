@@ -654,10 +654,10 @@ public sealed partial class ReportSetupForm : XtraForm {
                 else if (comboBoxShowOwnerAddress.Text == StringTable.Get(1114854873)) {
                     command = command + StringTable.Get(1114855703) + path + StringTable.Get(1114855735) + comboBoxOwnerName.Text.Trim() + StringTable.Get(1114675397);
                 }
-                // The store header is appended only when the logo-on-receipt combo holds its "on"
-                // entry.
+                // The stored printer codes (FooterProvider.App_Pass) are appended only when this
+                // combo holds the same marker entry that the print paths test.
                 if (comboBoxDocLogo.Text.Equals(StringTable.Get(1114855088))) {
-                    command = command + FooterProvider.BuildHeader() + StringTable.Get(1114675397);
+                    command = command + FooterProvider.dize_ac_p() + StringTable.Get(1114675397);
                 }
 
                 // The logo is written to the device before the text command, so it prints above

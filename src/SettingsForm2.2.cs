@@ -16,9 +16,9 @@ public sealed partial class SettingsForm2 : XtraForm
     /// </summary>
     private void LoadSettingsIntoControls()
     {
-        ControlHelper.Configure(textEdit1, StringTable.Get(1114699693));
-        ControlHelper.Configure(textEdit2, StringTable.Get(1114699693));
-        ControlHelper.PopulateChoices(textEdit3);
+        AccountPosting.ConfigureLookup(textEdit1, StringTable.Get(1114699693));
+        AccountPosting.ConfigureLookup(textEdit2, StringTable.Get(1114699693));
+        ValueConverter.SetupEditor(textEdit3);
         // This fills comboPrinter's items before the stored printer name is assigned further down,
         // so the saved name can appear as one of the listed printers.
         LoadItemsFromDatabase();
@@ -109,7 +109,7 @@ public sealed partial class SettingsForm2 : XtraForm
         comboBoxEdit12.Properties.Items.Add(StringTable.Get(1115022721));
         comboBoxEdit12.Properties.Items.Add(StringTable.Get(1115022782));
         comboBoxEdit12.EditValue = StringTable.Get(1115022721);
-        ControlHelper.PopulateChoices(statusEdit);
+        ValueConverter.SetupEditor(statusEdit);
         // Only the Disabled and Enabled modes change visibility. Any other posting mode leaves
         // these controls as the designer set them.
         if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Disabled)
@@ -306,7 +306,7 @@ public sealed partial class SettingsForm2 : XtraForm
         editPrinterOption.EditValue = AppSettings.PrinterOption;
         comboPrinter.EditValue = AppSettings.PrinterName;
         // Configure is called with true before the stored value is put in.
-        ControlHelper.Configure(textEdit18, true);
+        ValueConverter.Setup(textEdit18, true);
         textEdit18.EditValue = AppSettings.Value22;
         // Code08 uses three codes for three entries. The code in the first branch is the same one
         // that checks a box for Code06 and Code07.
@@ -403,8 +403,8 @@ public sealed partial class SettingsForm2 : XtraForm
         // assigned from Value12 and Value13 above.
         comboBoxEdit13.Properties.Items.Clear();
         comboBoxEdit14.Properties.Items.Clear();
-        ControlHelper.PopulateItems(comboBoxEdit13);
-        ControlHelper.PopulateItems(comboBoxEdit14);
+        ValueConverter.SetupComboBox(comboBoxEdit13);
+        ValueConverter.SetupComboBox(comboBoxEdit14);
         labelControl1.Text = StringTable.Get(1115022034);
         labelControl2.Text = StringTable.Get(1115022119);
         labelControl3.Text = StringTable.Get(1115021338);

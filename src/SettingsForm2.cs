@@ -408,15 +408,15 @@ public sealed partial class SettingsForm2 : XtraForm
     private DevExpress.XtraEditors.TextEdit labelDarknessEdit;
     private DevExpress.XtraEditors.TextEdit labelOffsetXEdit;
     private DevExpress.XtraEditors.TextEdit labelOffsetYEdit;
-    private bool labelPosting1;
-    private bool labelPosting2;
+    private DevExpress.XtraEditors.LabelControl labelPosting1;
+    private DevExpress.XtraEditors.LabelControl labelPosting2;
     private DevExpress.XtraEditors.TextEdit labelSpeedEdit;
     private DevExpress.XtraTab.XtraTabControl mainTabControl;
     private DevExpress.XtraEditors.CheckEdit mobileBarcodeRemindCheck;
     private string originalValue;
     private DevExpress.XtraEditors.CheckEdit overEarnCheck;
     private DevExpress.XtraEditors.CheckEdit overSellingCheck;
-    private string pictureBackground;
+    private DevExpress.XtraEditors.PictureEdit pictureBackground;
     private DevExpress.XtraEditors.TextEdit primaryStoreIdEdit;
     private DevExpress.XtraEditors.CheckEdit printBarCodeCheck;
     private DevExpress.XtraEditors.TextEdit printCertificateBarcodeEdit;
@@ -425,7 +425,7 @@ public sealed partial class SettingsForm2 : XtraForm
     private DevExpress.XtraEditors.CheckEdit printScreen1Check;
     private DevExpress.XtraEditors.CheckEdit printScreen2Check;
     private DevExpress.XtraEditors.TextEdit printerCodePageEdit;
-    private string printerNames;
+    private readonly System.Collections.Generic.List<string> printerNames = new System.Collections.Generic.List<string>();
     private DevExpress.XtraEditors.TextEdit printerRowAdvanceEdit;
     private DevExpress.XtraEditors.CheckEdit promotionImmediateCheck;
     private DevExpress.XtraEditors.TextEdit report1AlignEdit;
@@ -454,7 +454,7 @@ public sealed partial class SettingsForm2 : XtraForm
     private DevExpress.XtraEditors.TextEdit screenFontSizeEdit;
     private DevExpress.XtraEditors.CheckEdit sellBelowCostCheck;
     private DevExpress.XtraEditors.ComboBoxEdit serviceCodeCombo;
-    private bool serviceCodes;
+    private readonly System.Collections.Generic.List<string> serviceCodes = new System.Collections.Generic.List<string>();
     private DevExpress.XtraEditors.CheckEdit showDiscountPctCheck;
     private DevExpress.XtraEditors.TextEdit showItemStockEdit;
     private DevExpress.XtraEditors.CheckEdit showItemTaxCheck;
@@ -471,7 +471,7 @@ public sealed partial class SettingsForm2 : XtraForm
     private DevExpress.XtraEditors.TextEdit testInvoiceEndEdit;
     private DevExpress.XtraEditors.TextEdit testInvoiceLengthEdit;
     private DevExpress.XtraTab.XtraTabPage testInvoiceTabPage;
-    private string textBackgroundPath;
+    private DevExpress.XtraEditors.TextEdit textBackgroundPath;
     private DevExpress.XtraEditors.TextEdit textEdit10;
     private DevExpress.XtraEditors.TextEdit textEdit11;
     private DevExpress.XtraEditors.TextEdit textEdit12;
@@ -499,4 +499,64 @@ public sealed partial class SettingsForm2 : XtraForm
     private DevExpress.XtraEditors.TextEdit zxPrinterPortEdit;
     private DevExpress.XtraEditors.TextEdit zxPrinterRectifierEdit;
     private DevExpress.XtraEditors.TextEdit zxPrinterSupplierEdit;
+    private DevExpress.XtraEditors.LabelControl labelStandard1;
+    private DevExpress.XtraEditors.LabelControl labelStandard2;
+    private DevExpress.XtraEditors.LabelControl labelPro1;
+    private DevExpress.XtraEditors.LabelControl labelPro2;
+    private DevExpress.XtraEditors.LabelControl labelEnterprise1;
+    private DevExpress.XtraEditors.LabelControl labelEnterprise2;
+    private DevExpress.XtraEditors.LabelControl labelExtra1;
+    private DevExpress.XtraEditors.LabelControl labelExtra2;
+
+    /// <summary>
+    /// Runs on the UI thread, sent there by the lookup thread through Invoke.
+    /// </summary>
+    private delegate void UiCallback();
+
+    /// <summary>
+    /// The state of one SaveSettings run: the collected error text, the number of failed writes and
+    /// the result of the last ValueRecorder.Save. Complete runs on the UI thread at the end.
+    /// </summary>
+    private sealed class SaveContext
+    {
+        public SettingsForm2 Owner;
+        public string ErrorText;
+        public int Result;
+        public int ErrorCount;
+
+        /// <summary>
+        /// Shows the collected errors when a write failed; otherwise the open windows take the new
+        /// settings and this window closes.
+        /// </summary>
+        public void Complete()
+        {
+            if (ErrorCount > 0)
+            {
+                Owner.ShowError(ErrorText);
+                return;
+            }
+            Owner.CloseOpenForms();
+            Owner.Close();
+        }
+    }
+
+    /// <summary>
+    /// The state of one service code lookup, which runs on its own thread; the two reports run on
+    /// the UI thread.
+    /// </summary>
+    private sealed class LookupContext
+    {
+        public SettingsForm2 Owner;
+        public string ErrorMessage;
+
+        public void ReportFailure()
+        {
+            Owner.ShowError(ErrorMessage);
+        }
+
+        public void ReportSuccess()
+        {
+            Owner.uiCallback();
+        }
+    }
 }

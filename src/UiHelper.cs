@@ -75,6 +75,27 @@ internal sealed class UiHelper
     public static string LocalizedText63 = StringTable.Get(1115390627);
 
     /// <summary>
+    /// Readable names some windows use for the same texts. Each holds the key that a near-copy
+    /// window uses at the same place (EntryEditorForm2 beside TransactionEntryForm: number, date,
+    /// grid, description and button hints; EntryEditorForm's number box beside the number boxes of
+    /// the entry windows).
+    /// </summary>
+    public static string AuditStatus = StringTable.Get(1115320554);
+    public static string RefreshStatus = StringTable.Get(1115320641);
+    public static string PreviewOffStatus = StringTable.Get(1115323445);
+    public static string PrintStatus = StringTable.Get(1115323262);
+    public static string ToolStatus = StringTable.Get(1115391798);
+    public static string HintCode = StringTable.Get(1115320554);
+
+    // The keys of these texts are not in the sources (no window uses a text at the same place),
+    // so they stay null until the key is known.
+    public static string HintType;
+    public static string ContextName;
+    public static string CurrentScreen;
+    public static string CurrentScreenName;
+    public static string QuantityRequiredText;
+
+    /// <summary>
     /// The same texts under the short names many forms use. The short names follow the order of
     /// the fields above (arsb is the first, arsr the empty text); forms that exist in two versions
     /// use the short name in one and the field in the other at the same place.

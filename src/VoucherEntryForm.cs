@@ -1556,7 +1556,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
 
     private void lookUpAccount_Enter(object sender, EventArgs e)
     {
-        ValueConverter.ShowHelp(UiHelper.AccountHelp);
+        ValueConverter.ShowHelp(UiHelper.LocalizedText50);
     }
 
     private void btnClose_Enter(object sender, EventArgs e)

@@ -143,6 +143,14 @@ namespace DevExpress.Utils
             Images.Add(image, name);
         }
 
+        /// <summary>Puts the image at the given place; a place past the end adds it at the end.</summary>
+        public void InsertImage(Image image, string name, Type resourceType, int index)
+        {
+            if (index < 0 || index >= Images.Count) { Images.Add(image, name); return; }
+            Images.Insert(index, image);
+            Images.SetKeyName(index, name);
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -89,6 +89,7 @@ namespace DevExpress.XtraTab
 
         public TabOrientation HeaderOrientation { get; set; }
         public PageAppearance AppearancePage { get; } = new PageAppearance();
+        public new AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public DefaultBoolean ShowTabHeader { get; set; } = DefaultBoolean.Default;
         public DefaultBoolean ShowHeaderFocus { get; set; } = DefaultBoolean.Default;

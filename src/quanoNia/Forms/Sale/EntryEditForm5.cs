@@ -110,17 +110,17 @@ using System.Windows.Forms;
             validator.Code(entryCode);
             // The price is only recalculated when the code check passes. Otherwise the row is left
             // untouched and no message is shown.
-            if (validator.Validate() == ValidationResult.Valid)
+            if (validator.Validate() == DialogStatus.Ok)
             {
                 // An empty code calls the overload without the code argument. A non-empty code is
                 // passed through as the extra argument.
                 if (validator.Code().Equals(string.Empty))
                 {
-                    price = this.rateCalculator.CalculatePrice(itemCode, this.aenc.EditValue.ToString(), unitName, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
+                    price = this.rateCalculator.CalculatePrice(itemCode, this.customerLookUp.EditValue.ToString(), unitName, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
                 }
                 else
                 {
-                    price = this.rateCalculator.CalculatePrice(itemCode, this.aenc.EditValue.ToString(), unitName, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue), validator.Code());
+                    price = this.rateCalculator.CalculatePrice(itemCode, this.customerLookUp.EditValue.ToString(), unitName, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue), validator.Code());
                 }
                 // The price is rounded to the configured number of decimals before it is stored.
                 // It is written back together with the validator's code, then the view is
