@@ -104,8 +104,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Sets the commission rate, fee and rate code of every line from the type: the first type
-    /// takes the rate from the source modeKey names, any other type clears them.
+    /// Sets the commission rate, fee and rate code of every line from the type: for the first type
+    /// modeKey decides where the rate comes from (item, base rate, customer or default); any other
+    /// type clears rate, fee and rate code.
     /// </summary>
     private void ApplyModeToRows()
     {

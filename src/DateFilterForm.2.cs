@@ -50,7 +50,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         AccessChecker4 cidrm_query = new AccessChecker4(ConfigValues.Session, accessContext);
         // This check covers every mode, batch included. A refusal returns -1 with message left
         // empty.
-        if (cidrm_query.CanSave(headerTable,
+        if (cidrm_query.CanSave(reportName,
                              StringTable.Get(1114684745),
                              StringTable.Get(1114687429),
                              currentMode) == false)
@@ -101,19 +101,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             return li_rtnValue;
         }
 
-        if (Convert.ToString(typeEdit.EditValue).Trim().Equals(string.Empty) == true)
+        if (Convert.ToString(itemLookUpEdit.EditValue).Trim().Equals(string.Empty) == true)
         {
             ls_temp = StringTable.Get(1115387316);
             MessageBox.Show(ls_temp, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            typeEdit.Focus();
+            itemLookUpEdit.Focus();
             return li_rtnValue;
         }
 
-        if (targetEdit.EditValue == null)
+        if (priceTypeComboBox.EditValue == null)
         {
             ls_temp = StringTable.Get(1114698445);
             MessageBox.Show(ls_temp, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            targetEdit.Focus();
+            priceTypeComboBox.Focus();
             return li_rtnValue;
         }
 
@@ -140,17 +140,17 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             if (editMode == ValueConverter.EditMode.Edit)
             {
-                if (savedOwner != string.Empty)
+                if (algy != string.Empty)
                 {
-                    if (ownerEdit.EditValue.ToString() != savedOwner)
+                    if (statusFilterComboBox.EditValue.ToString() != algy)
                     {
-                        bool is_auth = AccountPosting.IsCashAccountActive(ownerEdit.EditValue.ToString());
+                        bool is_auth = AccountPosting.IsCashAccountActive(statusFilterComboBox.EditValue.ToString());
                         ls_temp = string.Empty;
                         if (is_auth == false)
                         {
                             ls_temp = StringTable.Get(1115372171) +
 
-ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
+statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
 
                             MessageBox.Show(ls_temp, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return li_rtnValue;
@@ -160,11 +160,11 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             }
             else
             {
-                bool is_auth = AccountPosting.IsCashAccountActive(ownerEdit.EditValue.ToString());
+                bool is_auth = AccountPosting.IsCashAccountActive(statusFilterComboBox.EditValue.ToString());
                 ls_temp = string.Empty;
                 if (is_auth == false)
                 {
-                    ls_temp = StringTable.Get(1115372171) + ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
+                    ls_temp = StringTable.Get(1115372171) + statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
 
                     MessageBox.Show(ls_temp, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return li_rtnValue;
@@ -206,7 +206,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
 
             // A new number must be free both in the header table and in configKey. If either
             // already holds it, the save stops with the same warning.
-            li_rtv = dataService.CheckExists(headerTable, StringTable.Get(1114679816), ls_old_dp);
+            li_rtv = dataService.CheckExists(reportName, StringTable.Get(1114679816), ls_old_dp);
             if (li_rtv == 1)
             {
                 ls_temp = string.Format(StringTable.Get(1114698582), ls_old_dp);
@@ -260,16 +260,16 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             okSave.Clear();
 
             okSave.Begin(RecordWriter3.BatchAction.IS_INSERT,
-              headerTable);
+              reportName);
 
             okSave.SetValue(StringTable.Get(1114679816),
                       ls_old_dp);
 
             okSave.SetValue(StringTable.Get(1114698511),
-                  sourceEdit.EditValue);
+                  extraInfoEdit.EditValue);
 
             okSave.SetValue(StringTable.Get(1115362039),
-                      ownerEdit.EditValue);
+                      statusFilterComboBox.EditValue);
 
             okSave.SetValue(StringTable.Get(1114686090),
                       ldt_now);
@@ -278,19 +278,19 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                         currentMode);
 
             okSave.SetValue(StringTable.Get(1114698741),
-                      typeEdit.EditValue);
+                      itemLookUpEdit.EditValue);
 
             okSave.SetValue(StringTable.Get(1115372528),
-                       categoryEdit.EditValue);
+                       lookupCodeEdit.EditValue);
 
             okSave.SetValue(StringTable.Get(1114681173),
-                       targetEdit.EditValue);
+                       priceTypeComboBox.EditValue);
 
             okSave.SetValue(StringTable.Get(1114698528),
                        rateEdit2.EditValue);
 
             okSave.SetValue(StringTable.Get(1114686122),
-                       accountEdit.EditValue.ToString());
+                       remarkEdit.EditValue.ToString());
 
             okSave.SetValue(StringTable.Get(1115372513),
                 totalQty);
@@ -393,7 +393,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                 // value, so stock moves by the full amount of the line.
                 CalculationService.UpdateStock(
                        ValueConverter.ToStr(dr_dtl[StringTable.Get(1115372050)]),
-                       categoryEdit.Text,
+                       lookupCodeEdit.Text,
                        ValueConverter.ToStr(dr_dtl[StringTable.Get(1114663675)]),
                        ValueConverter.ToDecimal(dr_dtl[StringTable.Get(1115372148)]),
                        decimal.Zero,
@@ -422,7 +422,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             WriteAllRows(ref okSave);
 
             ls_temp = string.Empty;
-            ls_temp = accountEdit.Text;
+            ls_temp = remarkEdit.Text;
             decimal dec_avg = 0;
             // dec_avg is passed by reference through all three amount writes. The value it holds
             // after the third write is the amount given to the journal post.
@@ -442,7 +442,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                 string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0
                 , labelRemarkText, dec_avg, StringTable.Get(1114675178), 0
                 , ls_old_dp, StringTable.Get(1114674994), ldt_now, StringTable.Get(1114679482), ls_temp
-                , Convert.ToString(sourceEdit.EditValue), Convert.ToString(targetEdit.EditValue)
+                , Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue)
                 , Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, currentMode, ref okSave);
 
             // The journal line counter is reset after each post so the next save starts numbering
@@ -478,7 +478,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                 // After a successful save the stored number and owner take the new values, so the
                 // next edit compares against what was just written.
                 documentNumber = ls_old_dp;
-                savedOwner = ownerEdit.Text;
+                algy = statusFilterComboBox.Text;
 
                 if (isBatchMode == false)
                 {
@@ -550,7 +550,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
 
             // The check uses the stored number, not the typed one. If the record has disappeared,
             // the form moves to Deleted mode and the save stops.
-            li_rtv = dataService.CheckExists(headerTable, StringTable.Get(1114679816), documentNumber);
+            li_rtv = dataService.CheckExists(reportName, StringTable.Get(1114679816), documentNumber);
             if (li_rtv == 0)
             {
                 ls_temp = string.Format(StringTable.Get(1114697974), documentNumber);
@@ -564,7 +564,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             // When the line keys clash, the typed number is put back to the stored one.
             if (ls_old_dp.Equals(documentNumber) == false)
             {
-                li_rtv = dataService.CheckExists(headerTable, StringTable.Get(1114679816), ls_old_dp);
+                li_rtv = dataService.CheckExists(reportName, StringTable.Get(1114679816), ls_old_dp);
                 if (li_rtv == 1)
                 {
                     ls_temp = string.Format(StringTable.Get(1114698582), ls_old_dp);
@@ -614,7 +614,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             okQry.Clear();
 
             okQry.Begin(RecordWriter3.BatchAction.IS_UPDATE,
-                 headerTable);
+                 reportName);
 
             okQry.SetValue(StringTable.Get(1114679816),
                      ls_old_dp);
@@ -626,22 +626,22 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                      currentMode);
 
             okQry.SetValue(StringTable.Get(1114698741),
-                      typeEdit.EditValue);
+                      itemLookUpEdit.EditValue);
 
             okQry.SetValue(StringTable.Get(1115372528),
-                      categoryEdit.EditValue);
+                      lookupCodeEdit.EditValue);
 
             okQry.SetValue(StringTable.Get(1114681173),
-                      targetEdit.EditValue);
+                      priceTypeComboBox.EditValue);
 
             okQry.SetValue(StringTable.Get(1114698528),
                       rateEdit2.EditValue);
 
             okQry.SetValue(StringTable.Get(1115362039),
-                     ownerEdit.EditValue);
+                     statusFilterComboBox.EditValue);
 
             okQry.SetValue(StringTable.Get(1114686122),
-                       accountEdit.EditValue.ToString());
+                       remarkEdit.EditValue.ToString());
 
             okQry.SetValue(StringTable.Get(1115372513),
                 totalQty);
@@ -733,7 +733,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
 
                         CalculationService.UpdateStock(
                             ValueConverter.ToStr(dr[StringTable.Get(1115372050)]),
-                            categoryEdit.Text,
+                            lookupCodeEdit.Text,
                             ValueConverter.ToStr(dr1[StringTable.Get(1114663675)]),
                             ValueConverter.ToDecimal(dr[StringTable.Get(1115372148)]),
                             ldec_old_amt,
@@ -822,7 +822,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                         // quantity, so only the difference between them affects stock.
                         CalculationService.UpdateStock(
                             ValueConverter.ToStr(dr[StringTable.Get(1115372050)]),
-                            categoryEdit.Text,
+                            lookupCodeEdit.Text,
                             ls_old_item,
                             ldec_new_amt,
                             ldec_old_amt,
@@ -922,7 +922,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
             journalPoster.WriteHeader(documentNumber, ref okQry);
 
             ls_trnno_new = string.Empty;
-            ls_trnno_new = accountEdit.Text;
+            ls_trnno_new = remarkEdit.Text;
             decimal ldec_avg = 0;
             WriteAmountRows(ref okQry, ls_trnno_new,
                  StringTable.Get(1114684731), ldt_now, ref ldec_avg);
@@ -943,7 +943,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
              string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0
               , labelRemarkText, ldec_avg, StringTable.Get(1114675178), 0
               , ls_old_dp, StringTable.Get(1114674994), ldt_now, StringTable.Get(1114679482), ls_trnno_new
-              , Convert.ToString(sourceEdit.EditValue), Convert.ToString(targetEdit.EditValue)
+              , Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue)
               , Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, currentMode, ref okQry);
 
 
@@ -976,7 +976,7 @@ ownerEdit.EditValue.ToString() + StringTable.Get(1115372361);
                            , approverId);
                 }
                 documentNumber = ls_old_dp;
-                savedOwner = ownerEdit.Text;
+                algy = statusFilterComboBox.Text;
                 if (isBatchMode == false)
                 {
                     LoadRecord(ls_old_dp);

@@ -257,11 +257,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     // there is not. The amount found is written into the header row below.
                     if (!ValueConverter.awcr(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
                     {
-                        amount = priceCalculator.urd(uniqueCode, parentCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, parentCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
                     }
                     else
                     {
-                        amount = priceCalculator.urd(uniqueCode, itemCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, itemCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
                     }
                     priceCalculator.urd(uniqueCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), itemCode, parentCode, (string)null, number, currentMode, StringTable.ains(1114674978), ref writer);
                     WriteHeaderRow(ref writer, parentCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), amount);
@@ -279,11 +279,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     decimal amount = 0;
                     if (!ValueConverter.awcr(dr[StringTable.ains(1115393228)]).Equals(string.Empty))
                     {
-                        amount = priceCalculator.urd(uniqueCode, parentCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, parentCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
                     }
                     else
                     {
-                        amount = priceCalculator.urd(uniqueCode, itemCode, number, alje.DateTime, currentMode, allg.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
+                        amount = priceCalculator.urd(uniqueCode, itemCode, number, dateEdit.DateTime, currentMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), ref writer);
                     }
                     priceCalculator.urd(uniqueCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), itemCode, parentCode, (string)null, number, currentMode, StringTable.ains(1114674978), ref writer);
                     WriteHeaderRow(ref writer, parentCode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), amount);
@@ -428,7 +428,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                     {
-                        value = priceCalculator.avga(ValueConverter.awcr(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, allg.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), newCost, ref writer);
+                        value = priceCalculator.avga(ValueConverter.awcr(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), newCost, ref writer);
                     }
                 }
                 else
@@ -460,15 +460,15 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     // The old quantity × old rate is given back, and the new quantity × rate is
                     // taken out as a negative, both in a single call.
-                    priceCalculator.ure(oldUnit, algy, oldBaseUnit, oldQuantity * oldRate, oldCost, allg.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
+                    priceCalculator.ure(oldUnit, algy, oldBaseUnit, oldQuantity * oldRate, oldCost, statusFilterComboBox.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
                     decimal existingCost = ValueConverter.awct(existing[StringTable.ains(1115288874)]);
-                    priceCalculator.urd(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, allg.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    priceCalculator.urd(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
                     // In deferred mode the value is recalculated from the unit's current cost ×
                     // rate × quantity. The row just written is then updated with it.
-                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), allg.EditValue.ToString(), ref writer);
+                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
 
                     writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
@@ -504,7 +504,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                     {
-                        value = priceCalculator.avga(newCode, number, postDate, currentMode, lineMode, allg.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), unitCost, ref writer);
+                        value = priceCalculator.avga(newCode, number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), unitCost, ref writer);
                     }
                 }
                 else
@@ -535,12 +535,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     // In immediate mode the new line only takes stock out; there is no earlier
                     // amount to give back.
-                    priceCalculator.ure(unit, allg.Text, baseUnit, decimal.MinusOne * quantity * rate, unitCost, lineMode, true, ref writer);
+                    priceCalculator.ure(unit, statusFilterComboBox.Text, baseUnit, decimal.MinusOne * quantity * rate, unitCost, lineMode, true, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
-                    priceCalculator.urd(newCode, number, allg.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
-                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), allg.EditValue.ToString(), ref writer);
+                    priceCalculator.urd(newCode, number, statusFilterComboBox.EditValue.ToString(), lineMode, unit, quantity * rate, baseUnit, ref writer);
+                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
 
                     writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
@@ -568,7 +568,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     }
                     else
                     {
-                        value = priceCalculator.avga(lineCode, number, postDate, currentMode, lineMode, allg.EditValue.ToString(), unit, quantity * rate, baseUnit, unitCost, ref writer);
+                        value = priceCalculator.avga(lineCode, number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), unit, quantity * rate, baseUnit, unitCost, ref writer);
                     }
                 }
                 else
@@ -608,7 +608,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     }
                     else if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                     {
-                        value = priceCalculator.avga(ValueConverter.awcr(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, allg.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), newCost, ref writer);
+                        value = priceCalculator.avga(ValueConverter.awcr(line[StringTable.ains(1114679833)]), number, postDate, currentMode, lineMode, statusFilterComboBox.EditValue.ToString(), ValueConverter.awcr(line[StringTable.ains(1114773296)]), ValueConverter.awct(line[StringTable.ains(1114698715)]) * rate, ValueConverter.awcr(line[StringTable.ains(1114663655)]), newCost, ref writer);
                     }
                 }
                 else
@@ -626,13 +626,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
                 if (AppSettings.aoop == AppSettings.PostingMode.Immediate)
                 {
-                    priceCalculator.ure(oldUnit, algy, oldBaseUnit, oldQuantity * oldRate, oldCost, allg.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
+                    priceCalculator.ure(oldUnit, algy, oldBaseUnit, oldQuantity * oldRate, oldCost, statusFilterComboBox.Text, newBaseUnit, decimal.MinusOne * newQuantity * rate, newCost, lineMode, true, ref writer);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Deferred)
                 {
                     decimal existingCost = ValueConverter.awct(existing[StringTable.ains(1115288874)]);
-                    priceCalculator.urd(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, allg.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
-                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), allg.EditValue.ToString(), ref writer);
+                    priceCalculator.urd(code, number, newUnit, lineMode, algy, oldQuantity * oldRate, oldBaseUnit, existingCost, statusFilterComboBox.EditValue.ToString(), newQuantity * rate, newBaseUnit, ref writer);
+                    value = priceCalculator.avgm(ValueConverter.awcr(line[StringTable.ains(1114773296)]), statusFilterComboBox.EditValue.ToString(), ref writer);
                     value = value * rate * ValueConverter.awct(line[StringTable.ains(1114698715)]);
 
                     writer.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1115389337));
@@ -709,20 +709,20 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // exchange rate, and the stored amount is not used.
             if (sourceType.Equals(StringTable.ains(1114689329)) || sourceType.Equals(StringTable.ains(1114680627)))
             {
-                computed = priceCalculator.urd(code, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
+                computed = priceCalculator.urd(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
 
                 // Only positive amounts are posted. The entry counter algn goes up only when an
                 // entry is actually written, so entry numbers have no gaps.
                 if (computed > 0)
                 {
                     algn++;
-                    journalPoster.ajzj(refNo, computed, account, algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(alki.EditValue), Convert.ToString(aljg.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
+                    journalPoster.ajzj(refNo, computed, account, algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
                 }
             }
             else if (amount > 0)
             {
                 algn++;
-                journalPoster.ajzj(refNo, amount, account, algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(alki.EditValue), Convert.ToString(aljg.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
+                journalPoster.ajzj(refNo, amount, account, algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
             }
         }
     }
@@ -777,7 +777,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // That value is not rounded again.
             if (sourceType.Equals(StringTable.ains(1114684731)))
             {
-                amount = priceCalculator.urf(code, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
+                amount = priceCalculator.urf(code, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), refNo, sourceType, ref writer);
             }
 
             if (amount > 0)
@@ -786,11 +786,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 // the stored one.
                 if (AppSettings.aomf && sourceType.Equals(StringTable.ains(1114684731)))
                 {
-                    refNo = journalPoster.QueryRelatedString(allg.EditValue.ToString());
+                    refNo = journalPoster.QueryRelatedString(statusFilterComboBox.EditValue.ToString());
                 }
 
                 algn++;
-                journalPoster.ajzj(refNo, amount, StringTable.ains(1114675130), algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(alki.EditValue), Convert.ToString(aljg.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
+                journalPoster.ajzj(refNo, amount, StringTable.ains(1114675130), algn, code, StringTable.ains(1114674994), postDate, StringTable.ains(1114679482), memo, Convert.ToString(extraInfoEdit.EditValue), Convert.ToString(priceTypeComboBox.EditValue), Convert.ToDecimal(rateEdit2.EditValue), JournalWriter3.SettingKeySeven, String.Empty, ref writer);
                 // total is increased only by amounts that were posted, so skipped rows of zero or
                 // less do not change it.
                 total = total + amount;

@@ -40,23 +40,23 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		if (therTable != null && therTable.Rows.Count > 0)
 		{
 			codeEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114679816)]);
-			alki.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698511)]);
+			extraInfoEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698511)]);
 			algy = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115362039)]);
-			// allg must be filled before LoadSummaryRows runs, because that query binds allg.Text
+			// statusFilterComboBox must be filled before LoadSummaryRows runs, because that query binds statusFilterComboBox.Text
 			// rather than recordId.
-			allg.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115362039)]);
-			alje.EditValue = ValueConverter.aopc(therTable.Rows[0][StringTable.ains(1114686090)]);
-			alkl.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698741)]);
+			statusFilterComboBox.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115362039)]);
+			dateEdit.EditValue = ValueConverter.aopc(therTable.Rows[0][StringTable.ains(1114686090)]);
+			itemLookUpEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698741)]);
 			addressLine1 = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386425)]);
 			addressLine2 = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386409)]);
 			alho = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386586)]);
 			postalCode = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386571)]);
-			alkf.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115372528)]);
-			aljg.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114681173)]);
+			lookupCodeEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115372528)]);
+			priceTypeComboBox.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114681173)]);
 			rateEdit2.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114698528)]);
-			alld.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114686122)]);
+			remarkEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114686122)]);
 			rateEdit.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114645807)]);
-			allu.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114887335)]);
+			modeComboBox.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114887335)]);
 			alha = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115473676)]);
 			customerName = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115372455)]);
 			customerCode = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386620)]);
@@ -85,16 +85,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			searchName = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386532)]);
 			alhy = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115386710)]);
 			alia = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115389562)]);
-			// This reads alkl after line 38 has set it. ToString on its EditValue needs that value
+			// This reads itemLookUpEdit after line 38 has set it. ToString on its EditValue needs that value
 			// to be non-null.
-			savedOwner = alkl.EditValue.ToString();
+			savedPartyCode = itemLookUpEdit.EditValue.ToString();
 			alij = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115149279)]);
 			currency = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115417643)]);
 			carriedAmount = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115346981)]);
-			// settledAmount keeps the stored value. carriedAmount then has priceCalculator.avgc of alkf's text added to it.
+			// settledAmount keeps the stored value. carriedAmount then has priceCalculator.avgc of lookupCodeEdit's text added to it.
 			// With a stored 50 and avgc returning 20, settledAmount is 50 and carriedAmount is 70.
 			settledAmount = carriedAmount;
-			carriedAmount = priceCalculator.avgc(alkf.Text) + carriedAmount;
+			carriedAmount = priceCalculator.avgc(lookupCodeEdit.Text) + carriedAmount;
 			baseAmount = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115473697)]);
 			ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115372470)]);
 			// The order matters. LoadDetailRows raises mainRowCount to the highest stored line
@@ -108,10 +108,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			// form to View.
 			if (editMode == ValueConverter.EditMode.Edit && @decimal > 0m)
 			{
-				alkl.Properties.ReadOnly = true;
+				itemLookUpEdit.Properties.ReadOnly = true;
 				editButton.Enabled = false;
 				codeEdit.Properties.ReadOnly = true;
-				allu.Enabled = false;
+				modeComboBox.Enabled = false;
 				referenceLookupButton.Enabled = false;
 				gridView.OptionsBehavior.Editable = false;
 			}
@@ -124,21 +124,21 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			// in both leaves them editable.
 			if (refundedQuantity + returnedQuantity > 0)
 			{
-				alkl.Properties.ReadOnly = true;
+				itemLookUpEdit.Properties.ReadOnly = true;
 				editButton.Enabled = false;
-				aljg.Properties.ReadOnly = true;
+				priceTypeComboBox.Properties.ReadOnly = true;
 				rateEdit2.Properties.ReadOnly = true;
 			}
 			// Called with null sender and args so the selection-dependent state is refreshed once
 			// all the locks above have been applied.
 			OnSelectionChanged(null, null);
-			// A non-empty alkf disables the fields that could change it. An empty text leaves them
+			// A non-empty lookupCodeEdit disables the fields that could change it. An empty text leaves them
 			// as the earlier steps set them.
-			if (!alkf.Text.Equals(string.Empty))
+			if (!lookupCodeEdit.Text.Equals(string.Empty))
 			{
-				alkf.Enabled = false;
+				lookupCodeEdit.Enabled = false;
 				referenceLookupButton.Enabled = false;
-				alkl.Enabled = false;
+				itemLookUpEdit.Enabled = false;
 				editButton.Enabled = false;
 			}
 			UpdateRateEnabled();
@@ -262,13 +262,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		therTable = null;
 	}
 	/// <summary>
-	/// The summary rows are looked up by allg's text, not by recordId, so allg must already hold
+	/// The summary rows are looked up by statusFilterComboBox's text, not by recordId, so statusFilterComboBox must already hold
 	/// the loaded value.
 	/// </summary>
 	private void LoadSummaryRows(string recordId)
 	{
 		dataService.aocl(StringTable.ains(1115377699));
-		dataService.aocl(StringTable.ains(1114958484), (object)allg.Text);
+		dataService.aocl(StringTable.ains(1114958484), (object)statusFilterComboBox.Text);
 		DataTable therTable = null;
 		if (dataService.aocl(StringTable.ains(1114678444), ref therTable, true) > 0)
 		{
@@ -306,11 +306,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (therTable != null && therTable.Rows.Count > 0)
 		{
-			alkl.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698741)]);
-			aljg.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114681173)]);
+			itemLookUpEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114698741)]);
+			priceTypeComboBox.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114681173)]);
 			rateEdit2.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114698528)]);
-			allg.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115361941)]);
-			alld.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114686122)]);
+			statusFilterComboBox.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1115361941)]);
+			remarkEdit.EditValue = ValueConverter.awcr(therTable.Rows[0][StringTable.ains(1114686122)]);
 			rateEdit.EditValue = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114645807)]);
 			if (ValueConverter.awcy(therTable.Rows[0][StringTable.ains(1115417916)]).HasValue)
 			{
@@ -355,7 +355,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				decimal price = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114663786)]);
 				decimal quantity = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115374515)]);
 				decimal discountPercent = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760780)]);
-				string lineId = StringTable.ains(1114678098) + alki.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks + StringTable.ains(1114678098) + mainRowCount;
+				string lineId = StringTable.ains(1114678098) + extraInfoEdit.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks + StringTable.ains(1114678098) + mainRowCount;
 				DataRow dataRow = algi.NewRow();
 				dataRow[StringTable.ains(1114679833)] = lineId;
 				// New rows get a status marker different from the one used for loaded rows.
@@ -486,10 +486,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			for (int i = 0; i < therTable.Rows.Count; i++)
 			{
 				string code = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114663675)]);
-				// The identifier combines alki, the item code, the current time shifted by a
+				// The identifier combines extraInfoEdit, the item code, the current time shifted by a
 				// random 0 to 999 ms, and the loop index. The index keeps the identifiers distinct
 				// inside one call.
-				string entryId = StringTable.ains(1114678098) + alki.Text + StringTable.ains(1114678098) + code + StringTable.ains(1114678098) + DateTime.Now.AddMilliseconds((double)random.Next(1000)).Ticks + StringTable.ains(1114678098) + i;
+				string entryId = StringTable.ains(1114678098) + extraInfoEdit.Text + StringTable.ains(1114678098) + code + StringTable.ains(1114678098) + DateTime.Now.AddMilliseconds((double)random.Next(1000)).Ticks + StringTable.ains(1114678098) + i;
 				DataRow dataRow = algl.NewRow();
 				dataRow[StringTable.ains(1114679833)] = entryId;
 				dataRow[StringTable.ains(1115390203)] = lineId;
@@ -551,11 +551,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// uses the overload without it.
 				if (priceGroup.Equals(string.Empty))
 				{
-					price = priceCalculator.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
+					price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
 				}
 				else
 				{
-					price = priceCalculator.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+					price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
 				}
 			}
 			price = Math.Round(price, AppSettings.aohd);
@@ -575,7 +575,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				code = ValueConverter.awcr(dataRow2[StringTable.ains(1114773296)]);
 				unit = ValueConverter.awcr(dataRow2[StringTable.ains(1114663655)]);
 				quantity = ValueConverter.awct(dataRow2[StringTable.ains(1114698715)]);
-				price = priceCalculator.urd(code, alkl.EditValue.ToString(), unit, quantity, aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
+				price = priceCalculator.urd(code, itemLookUpEdit.EditValue.ToString(), unit, quantity, priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
 				price = Math.Round(price, AppSettings.aohd);
 				dataRow2[StringTable.ains(1114663786)] = price;
 				// Ledger amounts are price times quantity, with no discount applied and no
@@ -591,7 +591,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 	{
 		// The rate editor is disabled when the currency text equals AppSettings.aogz, and enabled
 		// for any other value.
-		if (aljg.Text.Equals(AppSettings.aogz))
+		if (priceTypeComboBox.Text.Equals(AppSettings.aogz))
 		{
 			rateEdit2.Enabled = false;
 		}
@@ -601,7 +601,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		}
 	}
 	/// <summary>
-	/// Recomputes the tax rate and tax amount for each grid row based on allu's text, then
+	/// Recomputes the tax rate and tax amount for each grid row based on modeComboBox's text, then
 	/// recalculates the totals.
 	/// </summary>
 	private void RecalculateMethod()
@@ -621,7 +621,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			dataRow.BeginEdit();
 			code = ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]);
-			if (allu.Text.Equals(StringTable.ains(1115022791)))
+			if (modeComboBox.Text.Equals(StringTable.ains(1115022791)))
 			{
 				// The rate is looked up per item code. The tax amount is then derived from the
 				// row's current amount, so amounts must be up to date before this runs.
@@ -631,7 +631,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1114760759)] = taxRate;
 				dataRow[StringTable.ains(1114833634)] = taxAmount;
 			}
-			else if (allu.Text.Equals(StringTable.ains(1114841010)))
+			else if (modeComboBox.Text.Equals(StringTable.ains(1114841010)))
 			{
 				dataRow[StringTable.ains(1114760759)] = 0;
 				dataRow[StringTable.ains(1114833634)] = 0;

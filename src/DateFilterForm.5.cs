@@ -306,17 +306,17 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             string productId = ValueConverter.awcr(source[StringTable.ains(1114700248)]);
             string stockId = ValueConverter.awcr(source[StringTable.ains(1114773296)]);
             unitId = ValueConverter.awcr(source[StringTable.ains(1114663655)]);
-            this.alkl.EditValue.ToString();
+            this.itemLookUpEdit.EditValue.ToString();
             qty = ValueConverter.awct(source[StringTable.ains(1114698715)]);
             Convert.ToDecimal(this.rateEdit2.EditValue);
             unitCost = ValueConverter.awct(source[StringTable.ains(1114663786)]);
             // Amount is qty × unitCost; for example 4 × 2.50 gives 10.00.
             decimal amount = qty * unitCost;
 
-            // The trans key joins alki text, the document id, the current tick count and the line
+            // The trans key joins extraInfoEdit text, the document id, the current tick count and the line
             // number with the same separator. Two loads of the same document therefore give
             // different keys.
-            string trans = StringTable.ains(1114678098) + this.alki.Text + StringTable.ains(1114678098) + documentId + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + lineNo.ToString();
+            string trans = StringTable.ains(1114678098) + this.extraInfoEdit.Text + StringTable.ains(1114678098) + documentId + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + lineNo.ToString();
             // Asks priceCalculator for the factor of stockId and unitId, starting from 1m.
             decimal factor = this.priceCalculator.urd(stockId, unitId, 1m);
 
@@ -517,7 +517,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         DetailForm detailForm = new DetailForm(itemCode, transKey, null, this.documentNumber, net, this.currentMode, unitName, this.bonusTable, this.pendingCopyTable);
 
-        detailForm.afxd(this.allg.Text);
+        detailForm.afxd(this.statusFilterComboBox.Text);
 
         detailForm.ShowDialog();
 
@@ -571,7 +571,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             transKey = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
             unitName = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
             qty = Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715)));
-            lookupValue = this.alkl.EditValue.ToString();
+            lookupValue = this.itemLookUpEdit.EditValue.ToString();
             unitId = this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
             rate = Convert.ToDecimal(this.rateEdit2.EditValue);
             price = Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
@@ -604,9 +604,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         baseQty = this.priceCalculator.urf(itemCode, unitId) * qty;
 
         ItemEntryForm2 entryForm = new ItemEntryForm2(this.algl, this.bonusTable, this.pendingCopyTable, transKey, itemCode, code, this.currentMode, lookupValue,
-            this.aljg.Text, rate, baseQty, unitName, hasRemain);
+            this.priceTypeComboBox.Text, rate, baseQty, unitName, hasRemain);
 
-        entryForm.SetNoteText(this.allg.Text);
+        entryForm.SetNoteText(this.statusFilterComboBox.Text);
         entryForm.SetTotal(price);
         entryForm.SetBalanceReadOnly(this.priceColumn.ReadOnly);
         entryForm.ShowDialog();

@@ -67,13 +67,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             itemGroup = alic.eii();
             priceType = alic.eij();
 
-            // Only the first allu text fetches a tax amount; every other text leaves tax at zero.
-            if (allu.Text.Equals(StringTable.ains(1115022791)))
+            // Only the first modeComboBox text fetches a tax amount; every other text leaves tax at zero.
+            if (modeComboBox.Text.Equals(StringTable.ains(1115022791)))
             {
                 itemTaxAmount = alic.aump();
                 itemToBasePrice = 0;
             }
-            else if (allu.Text.Equals(StringTable.ains(1114841010)))
+            else if (modeComboBox.Text.Equals(StringTable.ains(1114841010)))
             {
                 itemTaxAmount = 0;
                 itemToBasePrice = 0;
@@ -105,13 +105,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (priceLevel.Equals(string.Empty))
                 {
-                    itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
+                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(),
-                        cashCode, itemQty, aljg.Text,
+                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(),
+                        cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue), priceLevel);
                 }
 
@@ -134,7 +134,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     if (AppSettings.aomm.Equals(StringTable.ains(1114680445)))
                     {
                         itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
-                            aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
+                            priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice,
                             itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
@@ -170,9 +170,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 mainRowCount++;
                 counter++;
 
-                // The tag joins alki text, the current tick count and mainRowCount. Two rows added
+                // The tag joins extraInfoEdit text, the current tick count and mainRowCount. Two rows added
                 // within the same tick still differ by the count.
-                lineTag = StringTable.ains(1114678098) + alki.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + mainRowCount.ToString();
+                lineTag = StringTable.ains(1114678098) + extraInfoEdit.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + mainRowCount.ToString();
                 // populate grid
                 if (rowStatus.Equals(string.Empty))
                 {
@@ -266,13 +266,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (priceLevel.Equals(string.Empty))
                     {
-                        itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
+                        itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                             Convert.ToDecimal(rateEdit2.EditValue));
                     }
                     else
                     {
-                        itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(),
-                            cashCode, itemQty, aljg.Text,
+                        itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(),
+                            cashCode, itemQty, priceTypeComboBox.Text,
                             Convert.ToDecimal(rateEdit2.EditValue), priceLevel);
                     }
                 }
@@ -363,7 +363,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         // written above from the entered price.
                         itemPrice = UiHelper.CalculatePriceBeforeTax(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
                         itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
-                            aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
+                            priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
                         {
@@ -434,7 +434,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         }
                         itemPrice = UiHelper.CalculatePriceBeforeTax(itemQty, itemPrice, itemDiscount, itemDiscount2, itemDiscount3, itemAdjustment);
                         itemBaseLevelPrice = priceCalculator.urf(itemCode, cashCode,
-                            aljg.Text, Convert.ToDecimal(rateEdit2.EditValue));
+                            priceTypeComboBox.Text, Convert.ToDecimal(rateEdit2.EditValue));
                         string mssgItemLevelPercent = appDataService.GetThresholdMessage(itemPrice, itemBaseLevelPrice, true);
                         if (mssgItemLevelPercent != null && mssgItemLevelPercent != string.Empty)
                         {
@@ -571,12 +571,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 if (validator.azj().Equals(string.Empty))
                 {
-                    itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
+                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    itemPrice = priceCalculator.urd(itemCode, alkl.EditValue.ToString(), cashCode, itemQty, aljg.Text,
+                    itemPrice = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), cashCode, itemQty, priceTypeComboBox.Text,
                         Convert.ToDecimal(rateEdit2.EditValue), validator.azj());
                 }
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
@@ -594,7 +594,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 decimal totalCost = unitCost * itemQty;
                 DetailForm detailForm = new DetailForm(itemCode, lineTag, (string)null, documentNumber, totalCost,
                     currentMode, rowStatus, bonusTable, pendingCopyTable);
-                detailForm.afxd(allg.Text);
+                detailForm.afxd(statusFilterComboBox.Text);
                 // The detail dialog is modal, so validation waits here until it closes.
                 detailForm.ShowDialog();
             }

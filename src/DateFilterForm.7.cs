@@ -70,11 +70,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                     {
                         // The account lookup must hold a value here, or ToString on a null
                         // EditValue throws outside the try block.
-                        amount = priceCalculator.urd(itemCode, accountLookUp.EditValue.ToString(), unitValue, quantity, categoryCombo.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
+                        amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
                     }
                     else
                     {
-                        amount = priceCalculator.urd(itemCode, accountLookUp.EditValue.ToString(), unitValue, quantity, categoryCombo.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+                        amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
                     }
                     amount = System.Math.Round(amount, AppSettings.aohd);
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
@@ -85,11 +85,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 unitValue = e.Value.ToString();
                 if (priceGroup.Equals(string.Empty))
                 {
-                    amount = priceCalculator.urd(itemCode, accountLookUp.EditValue.ToString(), unitValue, quantity, categoryCombo.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
+                    amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue));
                 }
                 else
                 {
-                    amount = priceCalculator.urd(itemCode, accountLookUp.EditValue.ToString(), unitValue, quantity, categoryCombo.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
+                    amount = priceCalculator.urd(itemCode, itemLookUpEdit.EditValue.ToString(), unitValue, quantity, priceTypeComboBox.Text, System.Convert.ToDecimal(rateEdit2.EditValue), priceGroup);
                 }
                 amount = System.Math.Round(amount, AppSettings.aohd);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), amount);
@@ -204,7 +204,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             result = -1;
             // The search key must be set before the lookup, because it decides which field the
             // entered text is matched against.
-            itemLookup.SetSearchKey(searchKeyCombo.EditValue.ToString());
+            itemLookup.SetSearchKey(statusFilterComboBox.EditValue.ToString());
             // The two document modes use different lookups. Only the second one fills extraText,
             // so it stays empty in the first path.
             if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
@@ -238,11 +238,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 lineItem.eij(groupName);
                 // The item's discount rate is carried over only in one price mode. Every other
                 // mode starts the line at zero discount.
-                if (priceModeCombo.Text.Equals(StringTable.ains(1115022791)))
+                if (modeComboBox.Text.Equals(StringTable.ains(1115022791)))
                 {
                     lineItem.eif(discountRate);
                 }
-                else if (priceModeCombo.Text.Equals(StringTable.ains(1114841010)))
+                else if (modeComboBox.Text.Equals(StringTable.ains(1114841010)))
                 {
                     lineItem.eif(decimal.Zero);
                 }
@@ -259,7 +259,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 lineItem.eig(noteB);
                 // Stock is checked for one unit at the moment the item is picked. On failure the
                 // editor stays invalid and a keystroke is queued to move focus.
-                if (!priceCalculator.CheckStock(lookupItem.aumi(), decimal.One, lookupItem.eie(), searchKeyCombo.Text, lookupItem.eil(), editMode, stockLimit))
+                if (!priceCalculator.CheckStock(lookupItem.aumi(), decimal.One, lookupItem.eie(), statusFilterComboBox.Text, lookupItem.eil(), editMode, stockLimit))
                 {
                     System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -286,7 +286,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             // Quantity is checked against the same stock rule, using the row's stock limit read
             // above. A null value skips the check.
-            if (e.Value != null && !priceCalculator.CheckStock(lookupItem.aumi(), System.Convert.ToDecimal(e.Value), lookupItem.eie(), searchKeyCombo.Text, lookupItem.eil(), editMode, stockLimit))
+            if (e.Value != null && !priceCalculator.CheckStock(lookupItem.aumi(), System.Convert.ToDecimal(e.Value), lookupItem.eie(), statusFilterComboBox.Text, lookupItem.eil(), editMode, stockLimit))
             {
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                 e.Valid = false;
@@ -387,14 +387,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         LookupDialog dialog = new LookupDialog();
         if (dialog.aurc() == 1)
         {
-            appDataService.SetupLookUpFiltered(accountLookUp, StringTable.ains(1114699693));
-            accountLookUp.EditValue = dialog.hpf();
-            categoryCombo.EditValue = appDataService.GetFirstDisplayName(dialog.hpf());
+            appDataService.SetupLookUpFiltered(itemLookUpEdit, StringTable.ains(1114699693));
+            itemLookUpEdit.EditValue = dialog.hpf();
+            priceTypeComboBox.EditValue = appDataService.GetFirstDisplayName(dialog.hpf());
             RefreshItemDetails();
             ResetModeAfterSave();
             return;
         }
-        accountLookUp.EditValue = string.Empty;
+        itemLookUpEdit.EditValue = string.Empty;
     }
 
     private void OnIdleHandler(object sender, System.EventArgs e)
@@ -407,19 +407,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnReferenceLookupClick(object sender, System.EventArgs e)
     {
-        if (accountLookUp.Text.Trim().Equals(string.Empty))
+        if (itemLookUpEdit.Text.Trim().Equals(string.Empty))
         {
             System.Windows.Forms.MessageBox.Show(StringTable.ains(1115388857), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-            accountLookUp.Focus();
+            itemLookUpEdit.Focus();
             return;
         }
-        AccountLookup accountLookup = new AccountLookup(accountLookUp.EditValue.ToString(), currentMode);
+        AccountLookup accountLookup = new AccountLookup(itemLookUpEdit.EditValue.ToString(), currentMode);
         string reference = accountLookup.awdh();
         // A blank reference, for example from a cancelled lookup, leaves the current form fields
         // untouched.
         if (!reference.Trim().Equals(string.Empty))
         {
-            referenceEdit.EditValue = reference;
+            lookupCodeEdit.EditValue = reference;
             LoadFormFields(reference);
         }
     }
@@ -449,7 +449,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         decimal rate;
         rate = default(decimal);
         string unusedText = string.Empty;
-        appDataService.GetInvoiceInfo(categoryCombo.Text, ref rate, ref unusedText, ref labelSourceText, ref labelTargetText, ref unusedText);
+        appDataService.GetInvoiceInfo(priceTypeComboBox.Text, ref rate, ref unusedText, ref labelSourceText, ref labelTargetText, ref unusedText);
         rateEdit2.EditValue = rate;
         RecalculateRows();
     }
@@ -466,8 +466,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
     private void OnItemSelectionChanged(object sender, System.EventArgs e)
     {
-        categoryCombo.EditValue = appDataService.GetFirstDisplayName(accountLookUp.EditValue.ToString());
-        detailsMemo.Text = appDataService.GetDetailSummary(accountLookUp.EditValue.ToString());
+        priceTypeComboBox.EditValue = appDataService.GetFirstDisplayName(itemLookUpEdit.EditValue.ToString());
+        infoMemoEdit.Text = appDataService.GetDetailSummary(itemLookUpEdit.EditValue.ToString());
         ResetModeAfterSave();
     }
 
@@ -892,10 +892,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     {
         if (currentMode.Equals(DocumentTypes.afyd) || currentMode.Equals(DocumentTypes.afye))
         {
-            if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && !accountLookUp.EditValue.ToString().Trim().Equals(lastLookupValue.Trim()))
+            if (AppSettings.aoml.Equals(StringTable.ains(1114680445)) && !itemLookUpEdit.EditValue.ToString().Trim().Equals(lastLookupValue.Trim()))
             {
                 RefreshItemDetails();
-                lastLookupValue = accountLookUp.EditValue.ToString().Trim();
+                lastLookupValue = itemLookUpEdit.EditValue.ToString().Trim();
             }
         }
     }
@@ -916,8 +916,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     {
         try
         {
-            detailsMemo.Width = base.Width - detailsMemo.Left - sidePanel.Width - 10;
-            footerLabel.Width = footerPanel.Width - footerLabel.Left - 5;
+            infoMemoEdit.Width = base.Width - infoMemoEdit.Left - infoPanel.Width - 10;
+            pictureCaptionLabel.Width = footerPanel.Width - pictureCaptionLabel.Left - 5;
         }
         catch (System.Exception)
         {
@@ -982,7 +982,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1115483466), new object[0]), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return;
         }
-        entry = new EntryRecord(lineKey, itemCode, priceModeCombo.EditValue.ToString());
+        entry = new EntryRecord(lineKey, itemCode, modeComboBox.EditValue.ToString());
         // The owner code is passed only outside the two modes that price lines from sums.
         if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc))
         {
@@ -991,9 +991,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         entry.eqq(currentMode);
         entry.eqo(itemName);
         entry.eqp(itemType);
-        entry.eqs(categoryCombo.EditValue.ToString());
+        entry.eqs(priceTypeComboBox.EditValue.ToString());
         entry.eqo(System.Convert.ToDecimal(rateEdit2.EditValue));
-        entry.eqt(accountLookUp.EditValue.ToString());
+        entry.eqt(itemLookUpEdit.EditValue.ToString());
         entry.equ(unit);
         entry.eqp(quantity);
         entry.eqq(netPrice);

@@ -46,9 +46,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             // New records keep the chosen day and take the current hour, minute and second; the
             // milliseconds are zero.
-            result = new DateTime(dateEditSt_MoveDate.DateTime.Year,
-                dateEditSt_MoveDate.DateTime.Month,
-                dateEditSt_MoveDate.DateTime.Day,
+            result = new DateTime(dateEdit.DateTime.Year,
+                dateEdit.DateTime.Month,
+                dateEdit.DateTime.Day,
                 DateTime.Now.Hour,
                 DateTime.Now.Minute,
                 DateTime.Now.Second);
@@ -56,7 +56,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         else
         {
             // Existing records keep the full stored date and time.
-            result = dateEditSt_MoveDate.DateTime;
+            result = dateEdit.DateTime;
         }
         return result;
     }
@@ -118,12 +118,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                         Value = 1;
                     }
                    
-                    gvProductList.SetRowCellValue(rowHandle, fieldName, Value);
+                    gridView.SetRowCellValue(rowHandle, fieldName, Value);
                 }
                 if (Value < 0)
                 {
                     Value = Math.Abs(Value);
-                    gvProductList.SetRowCellValue(rowHandle, fieldName, Value);
+                    gridView.SetRowCellValue(rowHandle, fieldName, Value);
                     return;
                 }
             }
@@ -138,7 +138,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             if (Value < 0)
             {
                 Value = Math.Abs(Value);
-                gvProductList.SetRowCellValue(rowHandle, fieldName, Value);
+                gridView.SetRowCellValue(rowHandle, fieldName, Value);
 
             }
            

@@ -114,6 +114,16 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm {
         this.gridPanel = new System.Windows.Forms.Panel();
         this.messagePanel = new System.Windows.Forms.Panel();
         this.messageLabel = new DevExpress.XtraEditors.LabelControl();
+        this.quickEntryEdit = new DevExpress.XtraEditors.TextEdit();
+        this.postingDateCheck = new DevExpress.XtraEditors.CheckEdit();
+        this.stockColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.weightColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.volumeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.documentColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.repositoryQuantityEdit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+        this.repositoryAmountEdit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+        this.repositoryRemarkEdit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+        this.repositoryStockEdit = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         ((System.ComponentModel.ISupportInitialize)(this.itemLookUpEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.extraInfoEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.lookupCodeEdit.Properties)).BeginInit();
@@ -148,6 +158,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm {
         ((System.ComponentModel.ISupportInitialize)(this.subtotalEdit.Properties)).BeginInit();
         this.bottomPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.infoMemoEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.quickEntryEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.postingDateCheck.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.repositoryQuantityEdit)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.repositoryAmountEdit)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.repositoryRemarkEdit)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.repositoryStockEdit)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.statusFilterComboBox.Properties)).BeginInit();
         this.infoPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.modeComboBox.Properties)).BeginInit();
@@ -347,7 +363,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm {
         this.repositoryUnitComboBox,
         this.repositoryEditableEdit,
         this.repositoryDiscountEdit,
-        this.repositoryDateEdit});
+        this.repositoryDateEdit,
+        this.repositoryQuantityEdit,
+        this.repositoryAmountEdit,
+        this.repositoryRemarkEdit,
+        this.repositoryStockEdit});
         this.gridControl.Size = new System.Drawing.Size(738, 158);
         this.gridControl.TabIndex = 1;
         this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -384,7 +404,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm {
         this.flagColumn,
         this.netColumn,
         this.dateColumn,
-        this.invoiceDateColumn});
+        this.invoiceDateColumn,
+        this.stockColumn,
+        this.weightColumn,
+        this.volumeColumn,
+        this.documentColumn});
         this.gridView.GridControl = this.gridControl;
         this.gridView.Name = StringTable.Get(1114686202);
         this.gridView.OptionsNavigation.AutoMoveRowFocus = false;
@@ -806,6 +830,43 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm {
         this.invoiceDateColumn.Visible = true;
         this.invoiceDateColumn.VisibleIndex = 15;
         // 
+        // stockColumn
+        // 
+        this.stockColumn.ColumnEdit = this.repositoryStockEdit;
+        this.stockColumn.OptionsColumn.AllowEdit = false;
+        this.stockColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        // 
+        // weightColumn
+        // 
+        this.weightColumn.OptionsColumn.AllowEdit = false;
+        this.weightColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        // 
+        // volumeColumn
+        // 
+        this.volumeColumn.OptionsColumn.AllowEdit = false;
+        this.volumeColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        // 
+        // documentColumn
+        // 
+        this.documentColumn.OptionsColumn.AllowEdit = false;
+        this.documentColumn.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        // 
+        // repositoryQuantityEdit
+        // 
+        this.repositoryQuantityEdit.AutoHeight = false;
+        // 
+        // repositoryAmountEdit
+        // 
+        this.repositoryAmountEdit.AutoHeight = false;
+        // 
+        // repositoryRemarkEdit
+        // 
+        this.repositoryRemarkEdit.AutoHeight = false;
+        // 
+        // repositoryStockEdit
+        // 
+        this.repositoryStockEdit.AutoHeight = false;
+        // 
         // buttonPanel
         // 
         this.buttonPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
@@ -1023,11 +1084,25 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm {
         this.bottomPanel.Controls.Add(this.referenceLookupButton);
         this.bottomPanel.Controls.Add(this.rateEdit2);
         this.bottomPanel.Controls.Add(this.editButton);
+        this.bottomPanel.Controls.Add(this.quickEntryEdit);
+        this.bottomPanel.Controls.Add(this.postingDateCheck);
         this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Top;
         this.bottomPanel.Location = new System.Drawing.Point(0, 0);
         this.bottomPanel.Name = StringTable.Get(1114686948);
         this.bottomPanel.Size = new System.Drawing.Size(864, 104);
         this.bottomPanel.TabIndex = 0;
+        // 
+        // quickEntryEdit
+        // 
+        this.quickEntryEdit.Location = new System.Drawing.Point(82, 78);
+        this.quickEntryEdit.Size = new System.Drawing.Size(129, 20);
+        this.quickEntryEdit.TabIndex = 19;
+        // 
+        // postingDateCheck
+        // 
+        this.postingDateCheck.Location = new System.Drawing.Point(659, 78);
+        this.postingDateCheck.Size = new System.Drawing.Size(75, 19);
+        this.postingDateCheck.TabIndex = 20;
         // 
         // infoMemoEdit
         // 
@@ -1296,6 +1371,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm {
         ((System.ComponentModel.ISupportInitialize)(this.subtotalEdit.Properties)).EndInit();
         this.bottomPanel.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.infoMemoEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.quickEntryEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.postingDateCheck.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.repositoryQuantityEdit)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.repositoryAmountEdit)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.repositoryRemarkEdit)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.repositoryStockEdit)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.statusFilterComboBox.Properties)).EndInit();
         this.infoPanel.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.modeComboBox.Properties)).EndInit();
@@ -1354,28 +1435,5 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm {
     private DevExpress.XtraGrid.Columns.GridColumn totalColumn;
     private System.Windows.Forms.Panel totalsPanel;
     private DevExpress.XtraGrid.Columns.GridColumn typeColumn;
-    private DevExpress.XtraEditors.TextEdit accountEdit;
-    private DevExpress.XtraEditors.LookUpEdit accountLookUp;
-    private DevExpress.XtraEditors.DateEdit alje;
-    private DevExpress.XtraEditors.TextEdit aljg;
-    private DevExpress.XtraEditors.TextEdit alkf;
-    private DevExpress.XtraEditors.TextEdit alki;
-    private DevExpress.XtraEditors.TextEdit alkl;
-    private DevExpress.XtraEditors.TextEdit alld;
-    private DevExpress.XtraEditors.TextEdit allg;
-    private DevExpress.XtraEditors.TextEdit allu;
-    private DevExpress.XtraEditors.ComboBoxEdit categoryCombo;
-    private DevExpress.XtraEditors.TextEdit categoryEdit;
-    private DevExpress.XtraEditors.DateEdit dateEditSt_MoveDate;
-    private DevExpress.XtraEditors.MemoEdit detailsMemo;
-    private DevExpress.XtraEditors.LabelControl footerLabel;
-    private DevExpress.XtraGrid.Views.Grid.GridView gvProductList;
-    private DevExpress.XtraEditors.TextEdit ownerEdit;
-    private DevExpress.XtraEditors.ComboBoxEdit priceModeCombo;
     private DevExpress.XtraEditors.TextEdit quickEntryEdit;
-    private DevExpress.XtraEditors.ComboBoxEdit searchKeyCombo;
-    private DevExpress.XtraEditors.PanelControl sidePanel;
-    private DevExpress.XtraEditors.TextEdit sourceEdit;
-    private DevExpress.XtraEditors.TextEdit targetEdit;
-    private DevExpress.XtraEditors.TextEdit typeEdit;
 }

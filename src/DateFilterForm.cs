@@ -292,8 +292,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         this.priceColumn.Caption = StringTable.ains(1114736413);
         this.stockColumn.Visible = true;
         this.discountColumn.Visible = false;
-        this.statusComboLabel.Visible = false;
-        this.statusCombo.Visible = false;
+        this.statusFilterLabel.Visible = false;
+        this.statusFilterComboBox.Visible = false;
     }
 
     /// <summary>
@@ -322,25 +322,25 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // hidden in every mode.
         if (!AppSettings.aoly)
         {
-            this.typeCombo.Visible = false;
+            this.priceTypeComboBox.Visible = false;
             this.rateEdit2.Visible = false;
             this.amountLabel.Visible = false;
             this.referenceLabel.Visible = false;
         }
 
         // A new DataSession is made on every load, so each Reload replaces the one made before.
-        this.dataSession = new DataSession(this.sessionLabel);
+        this.dataSession = new DataSession(this.messageLabel);
         this.dataSession.ajod();
 
-        this.noteMemo.BackColor = this.BackColor;
-        this.noteMemo.BorderStyle = BorderStyles.NoBorder;
+        this.infoMemoEdit.BackColor = this.BackColor;
+        this.infoMemoEdit.BorderStyle = BorderStyles.NoBorder;
 
         // The styling calls come after the data has loaded, so the look they set is applied on
         // every reload.
-        ValueConverter.aopc(this.topPanel);
+        ValueConverter.aopc(this.buttonPanel);
         ValueConverter.aopc(this.printButton);
         ValueConverter.aopc(this.addButton);
-        ValueConverter.aopc(this.actionButton);
+        ValueConverter.aopc(this.reportButton);
         ValueConverter.aopc(this.saveButton);
         ValueConverter.aopc(this.closeButton);
 
@@ -348,7 +348,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopi(this.idColumn);
         ValueConverter.aopi(this.editableColumn);
         ValueConverter.aopi(this.nameColumn);
-        ValueConverter.aopi(this.batchColumn);
+        ValueConverter.aopi(this.itemColumn);
         ValueConverter.aopi(this.quantityColumn);
         ValueConverter.aopi(this.unitColumn);
         ValueConverter.aopi(this.weightColumn);
@@ -356,11 +356,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopi(this.volumeColumn);
         ValueConverter.aopi(this.priceColumn);
         ValueConverter.aopi(this.discountColumn);
-        ValueConverter.aopi(this.amountColumn);
-        ValueConverter.aopi(this.extraColumn);
+        ValueConverter.aopi(this.totalColumn);
+        ValueConverter.aopi(this.promotionColumn);
         ValueConverter.aopi(this.stockColumn);
-        ValueConverter.aopi(this.expiryDateColumn);
-        ValueConverter.aopi(this.expiryTimeColumn);
+        ValueConverter.aopi(this.dateColumn);
+        ValueConverter.aopi(this.invoiceDateColumn);
     }
 
     #endregion
@@ -487,14 +487,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             case ValueConverter.EditMode.New:
                 this.printButton.Enabled = false;
                 this.saveButton.Enabled = false;
-                this.actionButton.Enabled = true;
+                this.reportButton.Enabled = true;
                 this.addButton.Enabled = true;
                 // The line button is switched off only in New and View mode; Edit and Delete mode
                 // leave it as it was.
                 this.editLineButton.Enabled = false;
-                this.actionButton.Image = global::iResLib.Properties.Resources.refresh_16;
+                this.reportButton.Image = global::iResLib.Properties.Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115525705), StringTable.ains(1115525745), string.Empty);
-                this.actionButton.Text = StringTable.ains(1114684971);
+                this.reportButton.Text = StringTable.ains(1114684971);
                 // This call only sets the lock rights, since New mode clears the form later in
                 // HandleFormLoad through ResetNumber.
                 SetEditable(false);
@@ -502,34 +502,34 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             case ValueConverter.EditMode.Edit:
                 this.printButton.Enabled = true;
                 this.saveButton.Enabled = true;
-                this.actionButton.Enabled = true;
+                this.reportButton.Enabled = true;
                 this.addButton.Enabled = true;
-                this.actionButton.Image = global::iResLib.Properties.Resources.delete;
+                this.reportButton.Image = global::iResLib.Properties.Resources.delete;
                 ValueConverter.aopc(this, 2, StringTable.ains(1115525656), StringTable.ains(1115525745), this.documentNumber);
-                this.actionButton.Text = StringTable.ains(1114676945);
+                this.reportButton.Text = StringTable.ains(1114676945);
                 break;
             case ValueConverter.EditMode.Delete:
                 this.printButton.Enabled = true;
                 this.saveButton.Enabled = true;
-                this.actionButton.Enabled = true;
+                this.reportButton.Enabled = true;
                 this.addButton.Enabled = false;
-                this.actionButton.Image = global::iResLib.Properties.Resources.delete;
+                this.reportButton.Image = global::iResLib.Properties.Resources.delete;
                 ValueConverter.aopc(this, 2, StringTable.ains(1115525656), StringTable.ains(1115525745), this.documentNumber);
-                this.actionButton.Text = StringTable.ains(1114676945);
+                this.reportButton.Text = StringTable.ains(1114676945);
                 break;
             case ValueConverter.EditMode.View:
                 this.printButton.Enabled = true;
                 this.saveButton.Enabled = false;
-                this.actionButton.Enabled = false;
+                this.reportButton.Enabled = false;
                 this.addButton.Enabled = false;
                 this.editLineButton.Enabled = false;
-                this.actionButton.Image = global::iResLib.Properties.Resources.refresh_16;
+                this.reportButton.Image = global::iResLib.Properties.Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115525705), StringTable.ains(1115525745), string.Empty);
 
                 // View mode clears the form here; the other modes clear it through HandleFormLoad.
                 ClearForm();
 
-                this.actionButton.Text = StringTable.ains(1114684971);
+                this.reportButton.Text = StringTable.ains(1114684971);
                 // true makes the header fields read-only and disables the grid, so a viewed
                 // document cannot be edited.
                 SetEditable(true);
@@ -569,7 +569,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         this.labelRemarkText = this.journalPoster.avwd(StringTable.ains(1114688362));
 
         this.codeEdit.Text = string.Empty;
-        this.operatorEdit.EditValue = AppSettings.aogx;
+        this.extraInfoEdit.EditValue = AppSettings.aogx;
 
         // If the user may pick the date, the local clock is used; otherwise the date comes from
         // priceCalculator.
@@ -581,28 +581,28 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             this.dateEdit.EditValue = this.priceCalculator.urd();
         }
-        this.referenceEdit.EditValue = string.Empty;
-        this.partyLookUp.EditValue = string.Empty;
-        this.typeCombo.Text = string.Empty;
+        this.lookupCodeEdit.EditValue = string.Empty;
+        this.itemLookUpEdit.EditValue = string.Empty;
+        this.priceTypeComboBox.Text = string.Empty;
         this.rateEdit2.EditValue = decimal.Zero;
         this.remarkEdit.Text = string.Empty;
         this.gridControl.DataSource = null;
         this.statusTextEdit.EditValue = PermissionChecker.heh;
         this.rateEdit.EditValue = decimal.Zero;
         this.pictureEdit.Image = null;
-        this.noteMemo.Text = string.Empty;
+        this.infoMemoEdit.Text = string.Empty;
 
         this.statusMessage = string.Empty;
         this.carriedAmount = 0.0M;
         this.settledAmount = 0.0M;
         this.detailRowCount = 0;
         ValueConverter.aope(UiHelper.arsr);
-        this.appDataService.FillCodeCombo(this.typeCombo);
-        this.appDataService.SetupLookUpFiltered(this.partyLookUp, StringTable.ains(1114699693));
+        this.appDataService.FillCodeCombo(this.priceTypeComboBox);
+        this.appDataService.SetupLookUpFiltered(this.itemLookUpEdit, StringTable.ains(1114699693));
         // The combo is filled by editMode, and typeEnabled is set here; RecalculateTotals reads it
         // later to decide whether the combo stays editable.
-        this.appDataService.FillByMode(this.modeCombo, this.editMode, out this.typeEnabled);
-        this.appDataService.FillStatusCombo(this.statusCombo);
+        this.appDataService.FillByMode(this.modeComboBox, this.editMode, out this.typeEnabled);
+        this.appDataService.FillStatusCombo(this.statusFilterComboBox);
         this.BuildMainTable();
         this.BuildPendingTable();
         this.BuildPendingCopyTable();
@@ -614,10 +614,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         this.LoadSummaryRows(null);
         // Saves the mode text right after the combo is filled so it can later be compared with the
         // current choice.
-        this.initialTypeText = this.modeCombo.Text;
+        this.initialTypeText = this.modeComboBox.Text;
         this.footerPanel.Visible = AppSettings.aolr;
 
-        this.quantityTotalEdit.EditValue = decimal.Zero;
+        this.subtotalEdit.EditValue = decimal.Zero;
         this.lowerLimit = decimal.Zero;
         this.roundingAmount = decimal.Zero;
         this.searchText = string.Empty;
@@ -627,7 +627,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         ValueConverter.aopg(this.rateEdit2);
         ValueConverter.aopc(this.rateEdit, true);
-        ValueConverter.aopd(this.quantityTotalEdit, true);
+        ValueConverter.aopd(this.subtotalEdit, true);
         ValueConverter.aopd(this.taxTotalEdit, true);
         ValueConverter.aopd(this.repositoryNoteEdit);
         ValueConverter.aopd(this.repositoryStockEdit);
@@ -635,13 +635,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopd(this.repositoryCodeEdit);
         ValueConverter.aope(this.repositoryAmountEdit);
         ValueConverter.aopc(this.repositoryRemarkEdit);
-        ValueConverter.aoph(this.batchColumn);
+        ValueConverter.aoph(this.itemColumn);
         ValueConverter.aoph(this.stockColumn);
         ValueConverter.aoph(this.quantityColumn);
         ValueConverter.aopf(this.priceColumn);
         ValueConverter.aope(this.discountColumn);
-        ValueConverter.aopf(this.amountColumn);
-        ValueConverter.aopg(this.extraColumn);
+        ValueConverter.aopf(this.totalColumn);
+        ValueConverter.aopg(this.promotionColumn);
 
         // The date styling depends on whether a new document is being entered.
         if (this.editMode == ValueConverter.EditMode.New)
@@ -673,24 +673,24 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         hasChanges = false;
 
-        this.referenceEdit.Enabled = true;
+        this.lookupCodeEdit.Enabled = true;
         this.referenceLookupButton.Enabled = true;
-        this.partyLookUp.Enabled = true;
+        this.itemLookUpEdit.Enabled = true;
         this.editButton.Enabled = true;
 
         this.gridView.OptionsBehavior.Editable = true;
 
-        this.extraColumn.Visible = AppSettings.aoma;
+        this.promotionColumn.Visible = AppSettings.aoma;
         this.volumeColumn.Visible = AppSettings.aomq;
         this.weightColumn.Visible = AppSettings.aomr;
         this.documentColumn.Visible = AppSettings.aoms;
         // Price, amount and the rate total are hidden after every clear; ShowDefaultColumns shows
         // price and amount again.
         this.priceColumn.Visible = false;
-        this.amountColumn.Visible = false;
+        this.totalColumn.Visible = false;
         this.rateEdit.Visible = false;
-        this.expiryDateColumn.Visible = AppSettings.aomt;
-        this.expiryTimeColumn.Visible = AppSettings.aomt;
+        this.dateColumn.Visible = AppSettings.aomt;
+        this.invoiceDateColumn.Visible = AppSettings.aomt;
     }
 
     /// <summary>
@@ -718,22 +718,22 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         }
 
         // The reference field is read-only in every mode.
-        this.referenceEdit.Properties.ReadOnly = true;
+        this.lookupCodeEdit.Properties.ReadOnly = true;
 
-        this.partyLookUp.Properties.ReadOnly = value;
-        this.typeCombo.Properties.ReadOnly = value;
+        this.itemLookUpEdit.Properties.ReadOnly = value;
+        this.priceTypeComboBox.Properties.ReadOnly = value;
         this.rateEdit2.Properties.ReadOnly = value;
-        this.modeCombo.Properties.ReadOnly = value;
+        this.modeComboBox.Properties.ReadOnly = value;
         this.rateEdit.Properties.ReadOnly = value;
         this.remarkEdit.Properties.ReadOnly = value;
-        this.statusCombo.Properties.ReadOnly = value;
+        this.statusFilterComboBox.Properties.ReadOnly = value;
         this.referenceLookupButton.Enabled = !value;
         this.copyButton.Enabled = !value;
         this.editButton.Enabled = !value;
-        this.attachButton.Enabled = !value;
+        this.saveLineButton.Enabled = !value;
         this.gridControl.Enabled = !value;
         // The attach button is hidden every time, even when the line above enables it.
-        this.attachButton.Visible = false;
+        this.saveLineButton.Visible = false;
     }
 
     private void EmptyHook()
@@ -779,11 +779,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         }
         if (AppSettings.aolx)
         {
-            this.extraColumn.OptionsColumn.AllowFocus = true;
+            this.promotionColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            this.extraColumn.OptionsColumn.AllowFocus = visibility;
+            this.promotionColumn.OptionsColumn.AllowFocus = visibility;
         }
     }
 
@@ -793,23 +793,23 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ShowDefaultColumns()
     {
-        this.batchColumn.Visible = true;
+        this.itemColumn.Visible = true;
         this.quantityColumn.Visible = true;
         this.priceColumn.Visible = true;
         this.unitColumn.Visible = true;
-        this.amountColumn.Visible = true;
+        this.totalColumn.Visible = true;
 
         this.editableColumn.OptionsColumn.AllowEdit = true;
 
         this.idColumn.VisibleIndex = 0;
         this.editableColumn.VisibleIndex = 1;
         this.nameColumn.VisibleIndex = 2;
-        this.batchColumn.VisibleIndex = 3;
+        this.itemColumn.VisibleIndex = 3;
         this.quantityColumn.VisibleIndex = 4;
         this.unitColumn.VisibleIndex = 5;
         this.priceColumn.VisibleIndex = 6;
         this.discountColumn.VisibleIndex = 7;
-        this.amountColumn.VisibleIndex = 8;
+        this.totalColumn.VisibleIndex = 8;
     }
 
     /// <summary>
@@ -903,7 +903,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         }
 
         this.rateEdit.EditValue = Math.Round(raw, AppSettings.aoha);
-        this.quantityTotalEdit.EditValue = this.quantityTotal;
+        this.subtotalEdit.EditValue = this.quantityTotal;
         this.taxTotalEdit.EditValue = this.targetTotal;
 
         // When the positive quantity total equals the target total, the number and party fields
@@ -911,11 +911,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         if (this.quantityTotal > 0 && this.quantityTotal == this.targetTotal)
         {
             this.codeEdit.Enabled = false;
-            this.partyLookUp.Enabled = false;
+            this.itemLookUpEdit.Enabled = false;
         }
 
         // index is the row count, and it decides whether the mode combo can still be edited.
-        AppDataService.SetEditableByCount(this.modeCombo, this.typeEnabled, index);
+        AppDataService.SetEditableByCount(this.modeComboBox, this.typeEnabled, index);
         this.ResetModeAfterSave();
     }
 
@@ -961,7 +961,6 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     private bool amountEdited;
     private string approverId;
     private ValueConverter.EditMode entryMode;
-    private string headerTable;
     private bool isApproved;
     private bool isBatchMode;
     private int journalLineNo;
@@ -974,7 +973,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     private bool pendingRecalculation;
     private DevExpress.XtraEditors.CheckEdit postingDateCheck;
     private bool postingFlag;
-    private string savedOwner;
+    private string savedPartyCode;
     private decimal totalAmount;
     private int totalCount;
     private decimal totalQty;

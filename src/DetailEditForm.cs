@@ -362,8 +362,8 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     {
         // The table is rebuilt from scratch with no columns, so rows left over from an earlier
         // document are dropped.
-        detailTable = null;
-        detailTable = new DataTable(StringTable.ains(1115470100));
+        paymentTable = null;
+        paymentTable = new DataTable(StringTable.ains(1115470100));
     }
     /// <summary>
     /// Builds the line table that becomes the grid's data source. The columns typed as decimal or
@@ -408,21 +408,21 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Builds the payment table. Every column is left untyped, so each one holds strings, unlike
+    /// Builds detailTable, the linked sub rows of the lines. Every column is left untyped, so each one holds strings, unlike
     /// the decimal columns in the line table.
     /// </summary>
     private void CreateItemTable()
     {
-        paymentTable = null;
-        paymentTable = new DataTable(StringTable.ains(1114796805));
-        paymentTable.Columns.Add(StringTable.ains(1114679833));
-        paymentTable.Columns.Add(StringTable.ains(1115393228));
-        paymentTable.Columns.Add(StringTable.ains(1114638846));
-        paymentTable.Columns.Add(StringTable.ains(1114663675));
-        paymentTable.Columns.Add(StringTable.ains(1115342924));
-        paymentTable.Columns.Add(StringTable.ains(1114663786));
-        paymentTable.Columns.Add(StringTable.ains(1114760780));
-        paymentTable.Columns.Add(StringTable.ains(1114760759));
+        detailTable = null;
+        detailTable = new DataTable(StringTable.ains(1114796805));
+        detailTable.Columns.Add(StringTable.ains(1114679833));
+        detailTable.Columns.Add(StringTable.ains(1115393228));
+        detailTable.Columns.Add(StringTable.ains(1114638846));
+        detailTable.Columns.Add(StringTable.ains(1114663675));
+        detailTable.Columns.Add(StringTable.ains(1115342924));
+        detailTable.Columns.Add(StringTable.ains(1114663786));
+        detailTable.Columns.Add(StringTable.ains(1114760780));
+        detailTable.Columns.Add(StringTable.ains(1114760759));
     }
     private void ApplyModeButtons()
     {

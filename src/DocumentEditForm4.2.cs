@@ -29,7 +29,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // Only edits need the extra modify permission. The two document kinds listed are checked
         // against a different permission key than all the others. On success, approvalCode is
         // filled in and later written to the header and the audit log.
-        if (this.editMode == ValueConverter.EditMode.Edit)
+        if (this.mode == ValueConverter.EditMode.Edit)
         {
             if (this.documentKind.Equals(DocumentTypes.afzo) || this.documentKind.Equals(DocumentTypes.afzp))
             {
@@ -91,7 +91,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // When editing, the staff check runs only if a stored owner exists and the owner was
         // changed. This lets a document keep a staff member who has since become inactive. A new
         // document always requires an active owner.
-        if (this.editMode == ValueConverter.EditMode.Edit)
+        if (this.mode == ValueConverter.EditMode.Edit)
         {
             // originalOwner is set by LoadDocument. If it is empty, the owner is not checked at
             // all when editing.
@@ -114,7 +114,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         dtmTime = System.DateTime.Now;
         int i2 = 0;
         ValueConverter.awcd(10);
-        if (this.editMode == ValueConverter.EditMode.Add)
+        if (this.mode == ValueConverter.EditMode.AddNew)
         {
             // The upper-cased number is compared with a fixed marker. When it matches, a real
             // number is generated and txBH is read again. All later checks and writes must use the
@@ -242,9 +242,9 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             }
             // If the number differs from the loaded one, cacheStore adds its own commands to the
             // same batch, so the related records are renumbered in the same execution.
-            if (!this.documentNumber.Equals(txBH))
+            if (!this.documentNo.Equals(txBH))
             {
-                this.cacheStore.BuildUpdateCommand(this.documentNumber, txBH, ref ctr);
+                this.cacheStore.BuildUpdateCommand(this.documentNo, txBH, ref ctr);
             }
             // 0 means the whole batch succeeded, and voe carries the error text otherwise. ctr is
             // cleared right after, so each save builds a fresh batch.
@@ -253,14 +253,14 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             if (ckd == 0)
             { //成功
                 NoOpHelper.aayf(NoOpHelper.AuditAction.SaveDocument, string.Empty, StringTable.ains(1115469520), string.Empty, txBH, NoOpHelper.AuditSource.Add, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, approvalCode);
-                // documentNumber must be updated before reloading. Later saves compare txBH with
+                // documentNo must be updated before reloading. Later saves compare txBH with
                 // it to detect a renumber and to find the header row.
-                this.documentNumber = txBH;
+                this.documentNo = txBH;
                 LoadDocument(txBH);
                 MessageBox.Show(string.Format(StringTable.ains(1114697822), txBH), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // The mode is set after LoadDocument, which also sets View, so the final state
                 // does not depend on whether the reload found a row.
-                this.editMode = ValueConverter.EditMode.View;
+                this.mode = ValueConverter.EditMode.View;
                 ApplyMode();
                 RefreshOpenForms();
                 ValueConverter.aope(UiHelper.arsu);
@@ -269,12 +269,12 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 // A result of -2 switches the form into edit mode. A retry then follows the edit
                 // path instead of inserting again.
-                if (ckd == -2) this.editMode = ValueConverter.EditMode.Edit;
+                if (ckd == -2) this.mode = ValueConverter.EditMode.Edit;
                 MessageBox.Show(string.Format(StringTable.ains(1114697835), txBH, voe), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             return;
         }
-        else if (this.editMode == ValueConverter.EditMode.Edit)
+        else if (this.mode == ValueConverter.EditMode.Edit)
         {
             // The generate-number marker is refused when editing, because numbers are generated
             // only for new documents.
@@ -287,18 +287,18 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
             // Here a result of 0 means the stored header no longer exists. The form switches to
             // Deleted mode instead of writing to a missing row.
-            ckd = this.dataGateway.aocl(this.detailCommand, StringTable.ains(1114679816), this.documentNumber);
+            ckd = this.dataGateway.aocl(this.detailCommand, StringTable.ains(1114679816), this.documentNo);
 
             if (ckd == 0)
             {
-                MessageBox.Show(string.Format(StringTable.ains(1114697974), this.documentNumber), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                this.editMode = ValueConverter.EditMode.Deleted;
+                MessageBox.Show(string.Format(StringTable.ains(1114697974), this.documentNo), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.mode = ValueConverter.EditMode.Deleted;
                 ApplyMode();
                 return;
             }
             // Duplicate checks run only when the number was changed. An unchanged number would
             // always match its own row.
-            if (!txBH.Equals(this.documentNumber))
+            if (!txBH.Equals(this.documentNo))
             {
                 ckd = this.dataGateway.aocl(this.detailCommand, StringTable.ains(1114679816), txBH);
 
@@ -357,10 +357,10 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 ctr.ojd(StringTable.ains(1114698643), approvalCode);
             }
-            // The update finds the row by the number loaded at open time (documentNumber), while
+            // The update finds the row by the number loaded at open time (documentNo), while
             // the new number is written as a value. This is what lets a renumber update the
             // existing row.
-            ctr.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), this.documentNumber, string.Empty);
+            ctr.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), this.documentNo, string.Empty);
             ctr.ojf();
             #region 添加业务明细
             ValueConverter.awcd(20);
@@ -500,9 +500,9 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             }
             #endregion
             #endregion
-            if (!this.documentNumber.Equals(txBH))
+            if (!this.documentNo.Equals(txBH))
             {
-                this.cacheStore.BuildUpdateCommand(this.documentNumber, txBH, ref ctr);
+                this.cacheStore.BuildUpdateCommand(this.documentNo, txBH, ref ctr);
             }
             ckd = ctr.ojc(out voe);
             ctr = null;
@@ -511,10 +511,10 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 // The audit entry is written only after the batch succeeds. The source marks this
                 // as an edit, where the add path marks it as an add.
                 NoOpHelper.aayf(NoOpHelper.AuditAction.SaveDocument, string.Empty, StringTable.ains(1115469484), string.Empty, txBH, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, approvalCode);
-                this.documentNumber = txBH;
+                this.documentNo = txBH;
                 LoadDocument(txBH);
                 MessageBox.Show(string.Format(StringTable.ains(1114697822), txBH), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.editMode = ValueConverter.EditMode.View;
+                this.mode = ValueConverter.EditMode.View;
                 ApplyMode();
                 RefreshOpenForms();
                 ValueConverter.aope(UiHelper.arsu);
@@ -567,7 +567,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // grandTotal keeps the loaded amount apart from the editor, which the user can change.
             grandTotal = ValueConverter.awct(dt.Rows[0][StringTable.ains(1115149258)]);
             LoadRows(txBH);
-            editMode = ValueConverter.EditMode.View;
+            mode = ValueConverter.EditMode.View;
             ApplyMode();
             // The selection handler is called with null arguments so that dependent controls match
             // the newly loaded lines.

@@ -216,12 +216,12 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         RecordWriter3 writer;
         string message = string.Empty;
-        string number = documentNumber.Trim();
+        string number = documentNo.Trim();
         string code = codeEdit.Text.Trim();
 
         ValueConverter.SetProgress(0);
 
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Copy)
+        if (mode == ValueConverter.EditMode.Edit || mode == ValueConverter.EditMode.Copy)
         {
             // The two extra-hours document kinds are checked against one permission key and every
             // other kind against another. approvalCode from this check is later written into the
@@ -244,7 +244,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             paidAmount = 0;
             // The paid check reads only the first returned row. A null table counts as unpaid, and
             // an empty non-null table would fail on Rows[0].
-            paidTable = dataGateway.GetRecord(StringTable.Get(1114743169), StringTable.Get(1114679816), documentNumber);
+            paidTable = dataGateway.GetRecord(StringTable.Get(1114743169), StringTable.Get(1114679816), documentNo);
             if (paidTable != null)
             {
                 paidAmount = ValueConverter.ToDecimal(paidTable.Rows[0][StringTable.Get(1115468808)]);
@@ -262,11 +262,11 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             // In any mode besides Add, Edit or Copy, the message stays empty and an empty yes/no
             // prompt is still shown.
-            if (editMode == ValueConverter.EditMode.Add)
+            if (mode == ValueConverter.EditMode.AddNew)
             {
                 message = string.Format(StringTable.Get(1114647629), code);
             }
-            else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Copy)
+            else if (mode == ValueConverter.EditMode.Edit || mode == ValueConverter.EditMode.Copy)
             {
                 message = string.Format(StringTable.Get(1114647581), code);
             }
@@ -274,7 +274,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 return;
         }
 
-        if (editMode == ValueConverter.EditMode.Add)
+        if (mode == ValueConverter.EditMode.AddNew)
         {//insert
             ValueConverter.SetProgress(50);
 
@@ -286,11 +286,11 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 cacheStore.WriteValue(code);
             }
 
-            editMode = ValueConverter.EditMode.View;
+            mode = ValueConverter.EditMode.View;
             ApplyMode();
             ValueConverter.SetProgress(100);
         }
-        else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Copy)
+        else if (mode == ValueConverter.EditMode.Edit || mode == ValueConverter.EditMode.Copy)
         {
             ValueConverter.SetProgress(30);
             string error = string.Empty;
@@ -324,7 +324,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 {
                     cacheStore.WriteValue(code);
                 }
-                editMode = ValueConverter.EditMode.View;
+                mode = ValueConverter.EditMode.View;
                 ApplyMode();
                 ValueConverter.SetProgress(100);
             }
@@ -367,7 +367,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         // A new document is refused while one is in Edit or Add mode. Copy mode is not blocked, so
         // a copy in progress is dropped by ResetForm.
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Add)
+        if (mode == ValueConverter.EditMode.Edit || mode == ValueConverter.EditMode.AddNew)
         {
             MessageBox.Show(
                 string.Format(StringTable.Get(1114701672), codeEdit.EditValue),
@@ -377,7 +377,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // The order matters: reset the form, switch to Add, apply the mode, and then assign the
         // number, so ApplyMode cannot overwrite the new serial.
         ResetForm();
-        editMode = ValueConverter.EditMode.Add;
+        mode = ValueConverter.EditMode.AddNew;
         ApplyMode();
         AssignDefaultNumber();//new doc serial
     }

@@ -279,7 +279,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         /// </summary>
         void ConfirmFormClosing(object sender, FormClosingEventArgs e)
         {
-            if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Add)
+            if (mode == ValueConverter.EditMode.Edit || mode == ValueConverter.EditMode.AddNew)
             {
                 DialogResult vdresult = MessageBox.Show(string.Format(StringTable.Get(1114701815),
                 codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -294,7 +294,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                     e.Cancel = true;
                     return;
                 }
-                else if (vdresult == DialogResult.No && editMode == ValueConverter.EditMode.Add)
+                else if (vdresult == DialogResult.No && mode == ValueConverter.EditMode.AddNew)
                 {
                     SaveRecord(false);
                 }
@@ -305,7 +305,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         void OpenDetailsDialog(object sender, EventArgs e)
         {
-            ReportDialog va = new ReportDialog(documentNumber.Trim(), documentKind);
+            ReportDialog va = new ReportDialog(documentNo.Trim(), documentKind);
             va.SetFileName(StringTable.Get(1115368714));
             va.ShowDialog();
         }
@@ -894,7 +894,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         void CheckLabelMatchesKey(object sender, EventArgs e)
         {
-            codeEdit.Text.Trim().Equals(documentNumber);
+            codeEdit.Text.Trim().Equals(documentNo);
         }
         /// <summary>
         /// Keeps numeric cells non-negative as they enter editing. Null and DBNull cells are left

@@ -744,8 +744,6 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     private decimal defaultPrice;
     private string detailCommand;
     private string documentKind;
-    private string documentNumber;
-    private ValueConverter.EditMode editMode;
     private decimal firstAmount;
     private decimal grandTotal;
     private bool isGridReady;

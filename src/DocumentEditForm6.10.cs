@@ -10,14 +10,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
     private void OnSaveClick2(object sender, EventArgs e)
     {
-        if (this.adja.Text.Trim().Equals(string.Empty))
+        if (this.sourceLookup.Text.Trim().Equals(string.Empty))
         {
             System.Windows.Forms.MessageBox.Show(StringTable.ains(1115388857), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-            this.adja.Focus();
+            this.sourceLookup.Focus();
             return;
         }
         // Reached only when the editor text is non-blank.
-        ItemRecord item = new ItemRecord(this.adja.EditValue.ToString());
+        ItemRecord item = new ItemRecord(this.sourceLookup.EditValue.ToString());
         item.ases(this.aden);
         item.aset(this.adeo);
         item.aseu(this.adep);
@@ -72,7 +72,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.adfe = item.asfd();
             this.adff = item.asfe();
             this.notes = item.asfn();
-            this.adit.EditValue = this.amountOutstanding;
+            this.firstAmountEdit.EditValue = this.amountOutstanding;
             this.HandleStateReset();
             this.headerLoaded = true;
         }

@@ -2435,17 +2435,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.LabelControl userLabel;
     private DevExpress.XtraEditors.SimpleButton viewButton;
     private DevExpress.XtraEditors.LabelControl warningLabel;
-    private DevExpress.XtraEditors.DateEdit adhi;
-    private DevExpress.XtraEditors.TextEdit adho;
-    private DevExpress.XtraEditors.TextEdit adhr;
-    private DevExpress.XtraEditors.TextEdit adhs;
-    private DevExpress.XtraGrid.Columns.GridColumn adhy;
-    private DevExpress.XtraGrid.Columns.GridColumn adie;
-    private DevExpress.XtraEditors.TextEdit adin;
-    private DevExpress.XtraEditors.TextEdit adit;
-    private DevExpress.XtraEditors.TextEdit adiw;
-    private DevExpress.XtraEditors.TextEdit adja;
-    private DevExpress.XtraEditors.TextEdit admy;
     private DevExpress.XtraEditors.SimpleButton advanceLookupButton;
     private DevExpress.XtraEditors.SimpleButton advancePaymentButton;
     private DevExpress.XtraEditors.SimpleButton appendButton;
@@ -2458,9 +2447,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.TextEdit contactEdit;
     private DevExpress.XtraEditors.TextEdit creditAmountEdit;
     private DevExpress.XtraEditors.SimpleButton creditPaymentButton;
-    private DevExpress.XtraEditors.TextEdit currencyEdit;
-    private DevExpress.XtraEditors.TextEdit customerCodeEdit;
-    private DevExpress.XtraEditors.DateEdit dateEdit;
     private DevExpress.XtraEditors.TextEdit daysEdit;
     private DevExpress.XtraEditors.SimpleButton deleteItemButton;
     private DevExpress.XtraEditors.TextEdit depositAccountEdit;
@@ -2469,8 +2455,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn dimensionColumn2;
     private DevExpress.XtraEditors.TextEdit discountEdit;
     private DevExpress.XtraEditors.TextEdit discountRateEdit;
-    private DevExpress.XtraEditors.DateEdit documentDateEdit;
-    private DevExpress.XtraEditors.TextEdit documentNumberEdit;
     private DevExpress.XtraEditors.PanelControl extraPanel;
     private DevExpress.XtraEditors.TextEdit grossAmount;
     private DevExpress.XtraEditors.TextEdit headerDiscountEdit;
@@ -2480,7 +2464,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.PanelControl itemPanel;
     private DevExpress.XtraEditors.TextEdit linkedDocumentEdit;
     private DevExpress.XtraEditors.SimpleButton locationButton;
-    private DevExpress.XtraEditors.TextEdit locationEdit;
     private DevExpress.XtraEditors.SimpleButton lotButton;
     private DevExpress.XtraEditors.TextEdit memoEdit;
     private DevExpress.XtraEditors.TextEdit notesEdit;
@@ -2490,7 +2473,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn optionalColumn4;
     private DevExpress.XtraEditors.TextEdit otherCostEdit;
     private DevExpress.XtraEditors.TextEdit packageSizeEdit;
-    private DevExpress.XtraEditors.TextEdit partnerEdit;
     private DevExpress.XtraEditors.SimpleButton payButton;
     private DevExpress.XtraEditors.TextEdit percentEdit;
     private DevExpress.XtraEditors.TextEdit periodEdit;
@@ -2499,7 +2481,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.TextEdit priceInfoEdit;
     private DevExpress.XtraEditors.TextEdit productIdEdit;
     private DevExpress.XtraEditors.TextEdit promoCodeEdit;
-    private DevExpress.XtraEditors.TextEdit quantityEdit;
     private DevExpress.XtraEditors.TextEdit receivedEdit;
     private DevExpress.XtraEditors.TextEdit remarksEdit;
     private DevExpress.XtraEditors.SimpleButton removeItemButton;
@@ -2516,7 +2497,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn shareColumn3;
     private DevExpress.XtraEditors.TextEdit taxCodeEdit;
     private DevExpress.XtraEditors.TextEdit taxTypeEdit;
-    private DevExpress.XtraEditors.TextEdit termDaysEdit;
     private DevExpress.XtraEditors.TextEdit termEdit;
     private DevExpress.XtraEditors.TextEdit termNoteEdit;
     private DevExpress.XtraEditors.TextEdit totalQuantityEdit;
@@ -2524,5 +2504,4 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn unitQuantityColumn;
     private DevExpress.XtraEditors.SimpleButton voucherPaymentButton;
     private DevExpress.XtraEditors.SimpleButton warehouseButton;
-    private DevExpress.XtraEditors.TextEdit warehouseEdit;
 }

@@ -36,9 +36,9 @@ public sealed partial class DocumentEditForm6 : XtraForm
             adft += ValueConverter.awct(table.Rows[i][StringTable.ains(1115372148)]);
             decimal tientra = ValueConverter.awct(table.Rows[i][StringTable.ains(1114760759)]);
             decimal lineAmount = ValueConverter.awct(table.Rows[i][StringTable.ains(1114637804)]);
-            // The same adho discount applies to every line and is read again for each row; each
+            // The same ratePercentEdit discount applies to every line and is read again for each row; each
             // line's discount is rounded on its own before priceCalculator.urd splits it.
-            discountRate = Convert.ToDecimal(adho.EditValue);
+            discountRate = Convert.ToDecimal(ratePercentEdit.EditValue);
             if (discountRate > 0)
             {
                 // At 10% a line of 250 becomes 250 - 25 = 225.
@@ -63,16 +63,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
 
         settledAmount = confirmedTotal;
         goodsTotal = Math.Round(goodsTotal, AppSettings.aoha);
-        decimal dueTotal = Convert.ToDecimal(adho.EditValue);
+        decimal dueTotal = Convert.ToDecimal(ratePercentEdit.EditValue);
 
-        adhs.EditValue = goodsTotal;
+        subtotalEdit.EditValue = goodsTotal;
         netAmount.EditValue = adfs;
 
-        // The adhr deduction is rounded before subtracting, so the subtotal matches the rounded
+        // The rateAmountEdit deduction is rounded before subtracting, so the subtotal matches the rounded
         // adjustment used later for the expected payment.
-        subtotal = goodsTotal - Math.Round(Convert.ToDecimal(adhr.EditValue), AppSettings.aohd);
+        subtotal = goodsTotal - Math.Round(Convert.ToDecimal(rateAmountEdit.EditValue), AppSettings.aohd);
 
-        otherAmount = Convert.ToDecimal(adit.EditValue);
+        otherAmount = Convert.ToDecimal(firstAmountEdit.EditValue);
 
         taxAmount = Math.Round((Convert.ToDecimal(discountPercent.EditValue) / 100) * subtotal, AppSettings.aohd);
 
@@ -123,9 +123,9 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
         }
 
-        // Only these two selectedOption values add otherAmount to the amount due, and otherAmount counts as
+        // Only these two roundingKey values add otherAmount to the amount due, and otherAmount counts as
         // settled only when adfx plus otherAmount covers the whole due.
-        if (selectedOption.Equals(StringTable.ains(1114679524)) || selectedOption.Equals(StringTable.ains(1114679528)))
+        if (roundingKey.Equals(StringTable.ains(1114679524)) || roundingKey.Equals(StringTable.ains(1114679528)))
         {
             dueTotal = subtotal + otherAmount;
             if (adfx + otherAmount >= dueTotal)
@@ -150,7 +150,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         prepaidTotal = Convert.ToDecimal(depositAmount.EditValue) + Convert.ToDecimal(advanceAmount.EditValue) + voucherAmount + discountTotal + pointsAmount;
         paidValue = Convert.ToDecimal(paidAmount.EditValue);
 
-        roundedAdjust = Math.Round(Convert.ToDecimal(adhr.EditValue), AppSettings.aohd);
+        roundedAdjust = Math.Round(Convert.ToDecimal(rateAmountEdit.EditValue), AppSettings.aohd);
         expectedPaid = settledAmount - roundedAdjust + taxAmount;
         // The paid amount is capped at adfx when the expected payment is positive; when it is zero
         // or less, the text in sourceLookup, settledAmount and carryOver decide among the settled amount,

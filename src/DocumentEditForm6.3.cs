@@ -39,7 +39,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         string errorText = string.Empty;
         int status = -1;
         documentNo = this.descriptionEdit.Text.Trim();
-        if (!UiHelper.ValidateStartDate(this.dateEdit.DateTime, showMessages, out resultMessage))
+        if (!UiHelper.ValidateStartDate(this.documentDate.DateTime, showMessages, out resultMessage))
         {
             return result;
         }
@@ -51,18 +51,18 @@ public sealed partial class DocumentEditForm6 : XtraForm
             this.descriptionEdit.EditValue = documentNo;
             return result;
         }
-        if (this.dateEdit.EditValue == null)
+        if (this.documentDate.EditValue == null)
         {
             message = StringTable.Get(1114699253);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.dateEdit.Focus();
+            this.documentDate.Focus();
             return result;
         }
-        if (System.Convert.ToString(this.partnerEdit.EditValue).Trim().Equals(string.Empty))
+        if (System.Convert.ToString(this.sourceLookup.EditValue).Trim().Equals(string.Empty))
         {
             message = StringTable.Get(1115387316);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.partnerEdit.Focus();
+            this.sourceLookup.Focus();
             return result;
         }
         if (this.accountTypeEdit.EditValue == null)
@@ -256,7 +256,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
         if (!this.isBatchMode)
         {
-            decimal creditLimit = AccountPosting.GetCreditLimit(this.partnerEdit.EditValue.ToString());
+            decimal creditLimit = AccountPosting.GetCreditLimit(this.sourceLookup.EditValue.ToString());
             // A credit limit of zero means no limit is checked.
             if ((change > creditLimit) && (creditLimit != 0M))
             {
@@ -269,7 +269,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 // Only the increase over the previously saved change is checked. For example,
                 // change 300 with 200 saved before checks 100.
                 decimal creditUsed = change - this.previousChangeDue;
-                if (this.validationService.ValidateAmount(this.partnerEdit.EditValue.ToString(), creditUsed) >= 0)
+                if (this.validationService.ValidateAmount(this.sourceLookup.EditValue.ToString(), creditUsed) >= 0)
                 {
                     return result;
                 }
@@ -356,11 +356,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 this.descriptionEdit.Focus();
                 return result;
             }
-            if (!this.dateEdit.Properties.ReadOnly)
+            if (!this.documentDate.Properties.ReadOnly)
             {
                 // The date comes from the picker and the time of day from the clock. When the date
                 // is read-only, server time is used instead.
-                saveTime = new DateTime(this.dateEdit.DateTime.Year, this.dateEdit.DateTime.Month, this.dateEdit.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+                saveTime = new DateTime(this.documentDate.DateTime.Year, this.documentDate.DateTime.Month, this.documentDate.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             }
             else
             {
@@ -387,11 +387,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.SetCommand(RecordWriter3.BatchAction.Insert, this.headerTable);
             writer.AddValue(StringTable.Get(1114679816), documentNo);
             writer.AddValue(StringTable.Get(1114852293), this.referenceEdit.EditValue);
-            writer.AddValue(StringTable.Get(1114698511), this.currencyEdit.EditValue);
+            writer.AddValue(StringTable.Get(1114698511), this.userEdit.EditValue);
             writer.AddValue(StringTable.Get(1115362039), this.paymentMethodEdit.EditValue);
             writer.AddValue(StringTable.Get(1114686090), saveTime);
             writer.AddValue(StringTable.Get(1114682231), this.documentType);
-            writer.AddValue(StringTable.Get(1114698741), this.partnerEdit.EditValue);
+            writer.AddValue(StringTable.Get(1114698741), this.sourceLookup.EditValue);
             // Empty optional header fields are left out of the insert, so those columns get their
             // database defaults.
             if (!System.Convert.ToString(this.salesmanEdit.EditValue).Trim().Equals(string.Empty))
@@ -412,7 +412,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             writer.AddValue(StringTable.Get(1115372528), this.depositAccountEdit.EditValue);
             writer.AddValue(StringTable.Get(1114681173), this.accountTypeEdit.EditValue);
-            writer.AddValue(StringTable.Get(1114698528), this.exchangeRateEdit.EditValue);
+            writer.AddValue(StringTable.Get(1114698528), this.extraAmountEdit.EditValue);
             writer.AddValue(StringTable.Get(1114686122), this.remarksEdit.EditValue.ToString());
             writer.AddValue(StringTable.Get(1115372513), this.shippingName);
             writer.AddValue(StringTable.Get(1115372433), this.shippingAddress);
@@ -486,12 +486,12 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1115386727), this.serviceAmount);
             writer.AddValue(StringTable.Get(1115386645), this.feeAmount);
             writer.AddValue(StringTable.Get(1115386627), this.roundingAmount);
-            writer.AddValue(StringTable.Get(1115417890), this.roundingAccount);
+            writer.AddValue(StringTable.Get(1115417890), this.roundingKey);
             writer.AddValue(StringTable.Get(1114698692), AppSettings.UserId);
             writer.AddValue(StringTable.Get(1114928486), ValueConverter.GetComputerName());
             // The fee is computed from the save time, partner, amount due and the rate tiers
             // collected above.
-            writer.AddValue(StringTable.Get(1114858985), this.sessionState.CalculateFee(saveTime, this.partnerEdit.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
+            writer.AddValue(StringTable.Get(1114858985), this.sessionState.CalculateFee(saveTime, this.sourceLookup.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
             writer.AddValue(StringTable.Get(1115149258), this.discountPercent.EditValue);
             writer.AddValue(StringTable.Get(1115149279), this.taxTypeEdit.EditValue);
             writer.AddValue(StringTable.Get(1114887335), this.actionBox.EditValue);
@@ -570,7 +570,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             // The header record is written only when it was loaded for this form.
             if (this.headerLoaded.Equals(true))
             {
-                this.WriteHeaderRecord(this.partnerEdit.EditValue.ToString(), documentNo, ref writer);
+                this.WriteHeaderRecord(this.sourceLookup.EditValue.ToString(), documentNo, ref writer);
             }
             if (!this.isBatchMode)
             {
@@ -663,7 +663,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 if (System.Convert.ToDecimal(this.advanceAmount.EditValue) != 0M)
                 {
-                    CalculationService.WriteReceivable(documentNo, this.customerName, saveTime, this.documentType, System.Convert.ToDecimal(this.advanceAmount.EditValue), this.partnerEdit.EditValue.ToString(), this.currencyEdit.EditValue.ToString(), StringTable.Get(1115434331), ref writer);
+                    CalculationService.WriteReceivable(documentNo, this.customerName, saveTime, this.documentType, System.Convert.ToDecimal(this.advanceAmount.EditValue), this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434331), ref writer);
                 }
                 this.isDirty = false;
             }
@@ -672,7 +672,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             if ((this.downPayment > 0M) && this.lotNumber.Equals(StringTable.Get(1114680445)))
             {
                 string downPaymentNo = documentNo + StringTable.Get(1115434326);
-                CalculationService.WriteReceivable(downPaymentNo, this.customerName, saveTime, this.documentType, this.downPayment, this.partnerEdit.EditValue.ToString(), this.currencyEdit.EditValue.ToString(), StringTable.Get(1115434304), ref writer);
+                CalculationService.WriteReceivable(downPaymentNo, this.customerName, saveTime, this.documentType, this.downPayment, this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434304), ref writer);
             }
             // When this action is chosen, tax is zeroed before the journalWriter lines are built, so no
             // tax line amount is posted.
@@ -692,16 +692,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             // PostJournal advances entrySequence through ref. Each PostLine and PostEntry below
             // increments it first, so every line gets a distinct number.
-            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, this.documentType, ref writer);
+            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingKey, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, this.documentType, ref writer);
             string subAccount = string.Empty;
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             // Both down payment variants debit the receivable account. The first variant credits
             // the customer account; the second credits the down payment account.
             if (this.downPayment > 0M)
@@ -718,7 +718,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
@@ -727,7 +727,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                 }
                 else if (this.lotNumber.Equals(StringTable.Get(1114674242)))
                 {
@@ -741,11 +741,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
                 }
             }
             // Nothing queued above reaches the database before this call. An early return after
@@ -883,7 +883,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 }
             }
             // Unlike the add path, an edit keeps the full date and time from the picker.
-            saveTime = new DateTime(this.dateEdit.DateTime.Year, this.dateEdit.DateTime.Month, this.dateEdit.DateTime.Day, this.dateEdit.DateTime.Hour, this.dateEdit.DateTime.Minute, this.dateEdit.DateTime.Second);
+            saveTime = new DateTime(this.documentDate.DateTime.Year, this.documentDate.DateTime.Month, this.documentDate.DateTime.Day, this.documentDate.DateTime.Hour, this.documentDate.DateTime.Minute, this.documentDate.DateTime.Second);
             if (ValueConverter.HasFlaggedRows(rows))
             {
                 string periodError = AccountPosting.ValidatePostingDate(this.entryRowsTable, saveTime);
@@ -905,7 +905,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1114686090), saveTime);
             writer.AddValue(StringTable.Get(1114852293), this.referenceEdit.EditValue);
             writer.AddValue(StringTable.Get(1114682231), this.documentType);
-            writer.AddValue(StringTable.Get(1114698741), this.partnerEdit.EditValue);
+            writer.AddValue(StringTable.Get(1114698741), this.sourceLookup.EditValue);
             if (!System.Convert.ToString(this.salesmanEdit.EditValue).Trim().Equals(string.Empty))
             {
                 writer.AddValue(StringTable.Get(1115386425), this.salesmanEdit.EditValue);
@@ -940,7 +940,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             writer.AddValue(StringTable.Get(1115372528), this.depositAccountEdit.EditValue);
             writer.AddValue(StringTable.Get(1114681173), this.accountTypeEdit.EditValue);
-            writer.AddValue(StringTable.Get(1114698528), this.exchangeRateEdit.EditValue);
+            writer.AddValue(StringTable.Get(1114698528), this.extraAmountEdit.EditValue);
             writer.AddValue(StringTable.Get(1115362039), this.paymentMethodEdit.EditValue);
             writer.AddValue(StringTable.Get(1114686122), this.remarksEdit.EditValue.ToString());
             writer.AddValue(StringTable.Get(1115372513), this.shippingName);
@@ -1029,10 +1029,10 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1115386727), this.serviceAmount);
             writer.AddValue(StringTable.Get(1115386645), this.feeAmount);
             writer.AddValue(StringTable.Get(1115386627), this.roundingAmount);
-            writer.AddValue(StringTable.Get(1115417890), this.roundingAccount);
+            writer.AddValue(StringTable.Get(1115417890), this.roundingKey);
             if (!this.isAmending && !this.isBatchMode)
             {
-                writer.AddValue(StringTable.Get(1114858985), this.sessionState.CalculateFee(saveTime, this.partnerEdit.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
+                writer.AddValue(StringTable.Get(1114858985), this.sessionState.CalculateFee(saveTime, this.sourceLookup.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
             }
             writer.AddValue(StringTable.Get(1115149258), this.discountPercent.EditValue);
             writer.AddValue(StringTable.Get(1115149279), this.taxTypeEdit.EditValue);
@@ -1115,7 +1115,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             if (this.headerLoaded)
             {
-                this.WriteHeaderRecord(this.partnerEdit.EditValue.ToString(), documentNo, ref writer);
+                this.WriteHeaderRecord(this.sourceLookup.EditValue.ToString(), documentNo, ref writer);
             }
             string query = StringTable.Get(1115434265);
             DataTable savedRows = null;
@@ -1377,7 +1377,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                             }
                             // A change of date or number forces the stock card to be rewritten and
                             // the journalWriter to be reposted, even when the line itself is unchanged.
-                            if (!this.documentDate.Equals(this.dateEdit.DateTime) || !this.documentNumber.Equals(this.descriptionEdit.Text))
+                            if (!this.documentDate.Equals(this.documentDate.DateTime) || !this.documentNumber.Equals(this.descriptionEdit.Text))
                             {
                                 if (costing.Equals(StringTable.Get(1114674954)) && (AppSettings.PostingMethod == AppSettings.PostingMode.Average) && !this.isBatchMode)
                                 {
@@ -1429,7 +1429,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 CalculationService.DeleteReceivable(this.documentNumber, this.documentType, StringTable.Get(1115434331), ref writer);
                 if (System.Convert.ToDecimal(this.advanceAmount.EditValue) != 0M)
                 {
-                    CalculationService.WriteReceivable(documentNo, this.customerName, saveTime, this.documentType, System.Convert.ToDecimal(this.advanceAmount.EditValue), this.partnerEdit.EditValue.ToString(), this.currencyEdit.EditValue.ToString(), StringTable.Get(1115434331), ref writer);
+                    CalculationService.WriteReceivable(documentNo, this.customerName, saveTime, this.documentType, System.Convert.ToDecimal(this.advanceAmount.EditValue), this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434331), ref writer);
                 }
                 this.isDirty = false;
             }
@@ -1440,7 +1440,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             if ((this.downPayment > 0M) && this.lotNumber.Equals(StringTable.Get(1114680445)))
             {
                 string newDownPaymentNo = documentNo + StringTable.Get(1115434326);
-                CalculationService.WriteReceivable(newDownPaymentNo, this.customerName, saveTime, this.documentType, this.downPayment, this.partnerEdit.EditValue.ToString(), this.currencyEdit.EditValue.ToString(), StringTable.Get(1115434304), ref writer);
+                CalculationService.WriteReceivable(newDownPaymentNo, this.customerName, saveTime, this.documentType, this.downPayment, this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434304), ref writer);
             }
             // Existing entries, links and journalWriter lines are removed under the stored number before
             // everything is reposted under documentNo. This keeps a rename from leaving rows
@@ -1464,16 +1464,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             // Same journalWriter layout as the add path, so an edited document ends up with the same set
             // of lines a new one would get.
-            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingAccount, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, this.documentType, ref writer);
+            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingKey, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, this.documentType, ref writer);
             string subAccount = string.Empty;
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.creditAccount, credit, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             this.entrySequence++;
-            this.journalWriter.WriteDetailLinesA(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.currencyEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+            this.journalWriter.WriteDetailLinesA(this.chargeOffsetAccount, this.discountAmount + this.serviceAmount + this.feeAmount + this.roundingAmount, StringTable.Get(1114675130), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
             if (this.downPayment > 0M)
             {
                 if (this.lotNumber.Equals(StringTable.Get(1114680445)))
@@ -1488,7 +1488,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.receivableSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
@@ -1497,7 +1497,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                 }
                 else if (this.lotNumber.Equals(StringTable.Get(1114674242)))
                 {
@@ -1511,11 +1511,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     {
                         subAccount = this.customerSubAccount;
                     }
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.currencyEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                 }
             }
             // In this path the sequence is reset before Execute, because no further journalWriter lines

@@ -204,7 +204,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
                 if ((int)AppSettings.aoop == 0)
                 {
-                    priceCalculator.urd(entryId, entryAccount, reference, adhi.DateTime,
+                    priceCalculator.urd(entryId, entryAccount, reference, documentDate.DateTime,
                         userName, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
 
                     priceCalculator.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, userName, StringTable.ains(1114674978), ref batch);
@@ -231,7 +231,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 entryAccount = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
                 if ((int)AppSettings.aoop == 0)
                 {
-                    priceCalculator.urd(entryId, entryAccount, reference, adhi.DateTime,
+                    priceCalculator.urd(entryId, entryAccount, reference, documentDate.DateTime,
                          userName, paymentMethodEdit.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref batch);
 
                     priceCalculator.urd(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryAccount, pairedAccount, null, reference, userName, StringTable.ains(1114674978), ref batch);
@@ -367,7 +367,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // account is posted when it is above zero.
             if (distributionType.Equals(StringTable.ains(1114689329)) || distributionType.Equals(StringTable.ains(1114680627)))
             {
-                allocated = priceCalculator.urd(documentCode, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue), account, distributionType, ref batch);
+                allocated = priceCalculator.urd(documentCode, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), account, distributionType, ref batch);
                 if (distributionType.Equals(StringTable.ains(1114689329)))
                 {
                     // Only the first type adds to openingBalance. WriteAllocationTotals takes openingBalance off the
@@ -387,7 +387,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                     // gets the previous value plus one.
                     entrySequence++;
 
-                    journalWriter.ajzj(account, allocated, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);
+                    journalWriter.ajzj(account, allocated, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(userEdit.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);
                 }
 
                 continue;
@@ -399,7 +399,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 // The discount and the limit deduction only apply when actionBox shows this value.
                 if (actionBox.Text.Equals(StringTable.ains(1115022791)))
                 {
-                    discountRate = Convert.ToDecimal(adho.EditValue);
+                    discountRate = Convert.ToDecimal(ratePercentEdit.EditValue);
                     if (discountRate > decimal.Zero)
                     {
                         // For example, a rate of 10 on 250 gives a deduction of 25, which leaves
@@ -427,7 +427,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 amount = Math.Round(amount, AppSettings.aohd, MidpointRounding.AwayFromZero);
                 entrySequence++;
 
-                journalWriter.ajzj(account, amount, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(adiw.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(adin.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);
+                journalWriter.ajzj(account, amount, remark, entrySequence, documentCode, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), reference, Convert.ToString(userEdit.EditValue), Convert.ToString(accountTypeEdit.EditValue), Convert.ToDecimal(extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref batch);
                 continue;
             }
         }
@@ -435,18 +435,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
 
     /// <summary>
-    /// When a mode is 5 and its flag is 1, the charge is a percentage of adhs minus openingBalance, floored
+    /// When a mode is 5 and its flag is 1, the charge is a percentage of subtotalEdit minus openingBalance, floored
     /// at zero. For example, 5 percent of (1000 − 200) gives 40. Any other flag takes the fixed
     /// value. When the mode is not 5, the field keeps its earlier value.
     /// </summary>
     private void WriteAllocationTotals(ref RecordWriter3 batch)
     {
-        if (addl == 5)
+        if (discountMode == 5)
         {
-            if (addp == 1)
+            if (discountIsPercent == 1)
             {
-                discountAmount = (discountRate / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - openingBalance));
-                // The base goes negative when openingBalance is larger than adhs. The floor keeps the charge
+                discountAmount = (discountBase / new decimal(100)) * ((Convert.ToDecimal(subtotalEdit.EditValue) - openingBalance));
+                // The base goes negative when openingBalance is larger than subtotalEdit. The floor keeps the charge
                 // at zero in that case.
                 if (discountAmount < decimal.Zero)
                 {
@@ -455,15 +455,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                discountAmount = discountRate;
+                discountAmount = discountBase;
             }
         }
 
-        if (addm == 5)
+        if (taxMode == 5)
         {
             if (taxIsPercent == 1)
             {
-                taxAmount = (taxRate / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - openingBalance));
+                taxAmount = (taxBase / new decimal(100)) * ((Convert.ToDecimal(subtotalEdit.EditValue) - openingBalance));
                 if (taxAmount < decimal.Zero)
                 {
                     taxAmount = (decimal)0;
@@ -471,15 +471,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                taxAmount = taxRate;
+                taxAmount = taxBase;
             }
         }
 
-        if (addn == 5)
+        if (feeMode == 5)
         {
-            if (addr == 1)
+            if (feeIsPercent == 1)
             {
-                feeAmount = (feeBase / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - openingBalance));
+                feeAmount = (feeBase / new decimal(100)) * ((Convert.ToDecimal(subtotalEdit.EditValue) - openingBalance));
                 if (feeAmount < decimal.Zero)
                 {
 
@@ -492,11 +492,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        if (addo == 5)
+        if (chargeMode == 5)
         {
-            if (adds == 1)
+            if (chargeIsPercent == 1)
             {
-                chargeAmount = (chargeBase / new decimal(100)) * ((Convert.ToDecimal(adhs.EditValue) - openingBalance));
+                chargeAmount = (chargeBase / new decimal(100)) * ((Convert.ToDecimal(subtotalEdit.EditValue) - openingBalance));
                 if (chargeAmount < decimal.Zero)
                 {
                     chargeAmount = (decimal)0;
@@ -530,7 +530,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             aden = appDataService.GetNextNumber(StringTable.ains(1114742951), StringTable.ains(1114655535));
             batch.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114742951));
             batch.ojd(StringTable.ains(1114655535), aden);
-            batch.ojd(StringTable.ains(1115433076), adja.EditValue);
+            batch.ojd(StringTable.ains(1115433076), sourceLookup.EditValue);
             batch.ojd(StringTable.ains(1114769323), adep);
             batch.ojd(StringTable.ains(1114768472), adeq);
             batch.ojd(StringTable.ains(1114768469), ader);
@@ -588,7 +588,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         else
         {
             batch.ojc(RecordWriter3.BatchAction.Update, StringTable.ains(1114742951));
-            batch.ojd(StringTable.ains(1115433076), adja.EditValue);
+            batch.ojd(StringTable.ains(1115433076), sourceLookup.EditValue);
             batch.ojd(StringTable.ains(1114769323), adep);
             batch.ojd(StringTable.ains(1114768472), adeq);
             batch.ojd(StringTable.ains(1114768469), ader);
@@ -695,10 +695,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void LoadHeader(string documentNo, bool markLoaded)
     {
-        adau.aocl(StringTable.ains(1115432977));
-        adau.aocl(StringTable.ains(1114698231), documentNo);
+        queryRunner.aocl(StringTable.ains(1115432977));
+        queryRunner.aocl(StringTable.ains(1114698231), documentNo);
         DataTable header = null;
-        if (adau.aocl(StringTable.ains(1114678444), ref header, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref header, true) > 0)
         {
             return;
         }

@@ -34,10 +34,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         if (dtDoVeh != null && dtDoVeh.Rows.Count > 0)
         {
             this.descriptionEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114679816)]);
-            this.documentNumberEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114698511)]);
+            this.userEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114698511)]);
             this.warehouseCode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115362039)]);
             this.paymentMethodEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115362039)]);
-            this.documentDateEdit.EditValue = ValueConverter.ToDateValue(dtDoVeh.Rows[0][StringTable.Get(1114686090)]);
+            this.documentDate.EditValue = ValueConverter.ToDateValue(dtDoVeh.Rows[0][StringTable.Get(1114686090)]);
             this.customerEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114698741)]);
             this.contactCode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386425)]);
             this.contactName = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386409)]);
@@ -50,7 +50,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.originalContactPhone = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386571)]);
             this.referenceEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115372528)]);
             this.accountTypeEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114681173)]);
-            this.quantityEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114698528)]);
+            this.extraAmountEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114698528)]);
             this.notesEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114686122)]);
             this.priceEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114645807)]);
             this.subtotalEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115417659)]);
@@ -81,15 +81,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.changeDue.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114914940)]);
             this.remarksEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115371607)]);
             // A non-null id in this column takes precedence over the text column. The id is stored
-            // lower-cased so that comparisons on entryUser do not depend on letter case.
+            // lower-cased so that comparisons on roundingKey do not depend on letter case.
             if (ValueConverter.ToNullableId(dtDoVeh.Rows[0][StringTable.Get(1115417916)]).HasValue)
             {
                 string entryId = ValueConverter.ToId(dtDoVeh.Rows[0][StringTable.Get(1115417916)]).ToString();
-                this.entryUser = entryId.ToLower();
+                this.roundingKey = entryId.ToLower();
             }
             else
             {
-                this.entryUser = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115417890)]);
+                this.roundingKey = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115417890)]);
             }
             this.voucherAmount = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115386516)]);
             this.discountTotal = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115386499)]);
@@ -207,7 +207,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 this.quickSearchEdit.Properties.ReadOnly = true;
                 this.addItemButton.Enabled = false;
                 this.accountTypeEdit.Properties.ReadOnly = true;
-                this.quantityEdit.Properties.ReadOnly = true;
+                this.extraAmountEdit.Properties.ReadOnly = true;
                 this.deleteItemButton.Enabled = false;
             }
             // Any non-blank reference also locks the customer and item editing, and disables the
@@ -409,7 +409,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.contactPhone = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386571)]);
             this.contactEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386425)]);
             this.accountTypeEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114681173)]);
-            this.quantityEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114698528)]);
+            this.extraAmountEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114698528)]);
             // The payment method here comes from a different column than the one LoadDocument
             // uses.
             this.paymentMethodEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115361941)]);
@@ -421,11 +421,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             if (ValueConverter.ToNullableId(dtDoVeh.Rows[0][StringTable.Get(1115417916)]).HasValue)
             {
                 string entryId = ValueConverter.ToId(dtDoVeh.Rows[0][StringTable.Get(1115417916)]).ToString();
-                this.entryUser = entryId.ToLower();
+                this.roundingKey = entryId.ToLower();
             }
             else
             {
-                this.entryUser = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115417890)]);
+                this.roundingKey = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115417890)]);
             }
             this.originalContactCode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386425)]);
             this.originalContactName = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386409)]);
@@ -489,7 +489,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 // The key joins the document number, the current tick count and the row counter
                 // with a fixed separator. Rows built within the same tick still differ by the
                 // counter.
-                string vestAcc = StringTable.Get(1114678098) + this.documentNumberEdit.Text + StringTable.Get(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.Get(1114678098) + this.lastRowNumber.ToString();
+                string vestAcc = StringTable.Get(1114678098) + this.userEdit.Text + StringTable.Get(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.Get(1114678098) + this.lastRowNumber.ToString();
                 dr = this.primaryTable.NewRow();
                 dr[StringTable.Get(1114679833)] = vestAcc;
                 dr[StringTable.Get(1114638846)] = StringTable.Get(1114642196);

@@ -17,14 +17,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	#region Methods and Events
 	
 	private void LoadItems(string itemCode) {
-		adau.aocl(StringTable.ains(1115436140));
-		adau.aocl(StringTable.ains(1114698231), (object)itemCode);
-		adau.aocl(StringTable.ains(1114839342), (object)userName);
+		queryRunner.aocl(StringTable.ains(1115436140));
+		queryRunner.aocl(StringTable.ains(1114698231), (object)itemCode);
+		queryRunner.aocl(StringTable.ains(1114839342), (object)userName);
 		
 		DataTable dt1 = null;
 		// A positive return means the query failed; the method then exits before BuildHistoryTable, so
 		// the existing grid rows are kept.
-		if (adau.aocl(StringTable.ains(1114678444), ref dt1, true) > 0) return;
+		if (queryRunner.aocl(StringTable.ains(1114678444), ref dt1, true) > 0) return;
 		// Existing rows are cleared only after a successful query, so a reload replaces the lines
 		// and does not append to them.
 		BuildHistoryTable();
@@ -56,22 +56,22 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	
 	
 	private void AddItemsFromTable(string itemCode, string filter, string batchCode, string documentType) {
-		adau.aocl(StringTable.ains(1115436378));
-		adau.aocl(StringTable.ains(1114698231), (object)itemCode);
-		adau.aocl(StringTable.ains(1114839342), (object)documentType);
-		adau.aocl(StringTable.ains(1115436475), (object)filter);
+		queryRunner.aocl(StringTable.ains(1115436378));
+		queryRunner.aocl(StringTable.ains(1114698231), (object)itemCode);
+		queryRunner.aocl(StringTable.ains(1114839342), (object)documentType);
+		queryRunner.aocl(StringTable.ains(1115436475), (object)filter);
 		
 		DataTable dt1 = null;
 		// Unlike LoadItems, nothing is cleared here: the returned rows are appended to the lines
 		// already in the grid.
-		if (adau.aocl(StringTable.ains(1114678444), ref dt1, true) > 0) return;
+		if (queryRunner.aocl(StringTable.ains(1114678444), ref dt1, true) > 0) return;
 		if (dt1 != null) {
 			for (int i = 0; i < dt1.Rows.Count; i ++) {
 				string str = ValueConverter.awcr(dt1.Rows[i][StringTable.ains(1114663675)]);
 				// The row key joins the header code, item code, current ticks and loop index, so
 				// rows added in one call differ even when DateTime.Now returns the same ticks for
 				// each.
-				string rowKey = StringTable.ains(1114678098) + adiw.Text + StringTable.ains(1114678098) + str + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + i.ToString();
+				string rowKey = StringTable.ains(1114678098) + userEdit.Text + StringTable.ains(1114678098) + str + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + i.ToString();
 				DataRow dr1 = gridTable.NewRow();
 				dr1[StringTable.ains(1114679833)] = rowKey;
 				dr1[StringTable.ains(1115390203)] = batchCode;
@@ -121,9 +121,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			// A row with no price type falls back to the overload without it; a non-empty type is
 			// passed through so that price list is used.
 			if (priceType.Equals(string.Empty)) {
-				price = priceCalculator.urd(itemCode, adja.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue));
+				price = priceCalculator.urd(itemCode, sourceLookup.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue));
 			} else {
-				price = priceCalculator.urd(itemCode, adja.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(adin.EditValue), priceType);
+				price = priceCalculator.urd(itemCode, sourceLookup.EditValue.ToString(), unit, qty, accountTypeEdit.Text, Convert.ToDecimal(extraAmountEdit.EditValue), priceType);
 			}
 			// The unit price is rounded before the line amount is computed, so the amount is built
 			// from the rounded price and not the raw one.
@@ -147,9 +147,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 	
 	private void UpdateVatEnabled() {
 		if (accountTypeEdit.Text.Equals(AppSettings.aogz)) {
-			adin.Enabled = false;
+			extraAmountEdit.Enabled = false;
 		} else {
-			adin.Enabled = true;
+			extraAmountEdit.Enabled = true;
 		}
 	}
 	
@@ -170,18 +170,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			if (actionBox.Text.Equals(StringTable.ains(1115022791))) {
 				baseAmount = ValueConverter.awct(dr1[StringTable.ains(1114637804)]);
 				taxAmount = 0;
-				// The tax rate and code come from one of four sources chosen by adcs; the final
+				// The tax rate and code come from one of four sources chosen by taxType; the final
 				// branch uses the configured default rate and code.
-				if (adcs.Equals(StringTable.ains(1114680445))) {
+				if (taxType.Equals(StringTable.ains(1114680445))) {
 					rate = priceCalculator.urd(itemCode, out taxCode);
 					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
-				} else if (adcs.Equals(StringTable.ains(1114674242))) {
-					rate = adcr;
+				} else if (taxType.Equals(StringTable.ains(1114674242))) {
+					rate = taxRate;
 					taxCode = calcMode;
 					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
-				} else if (adcs.Equals(StringTable.ains(1114674298))) {
+				} else if (taxType.Equals(StringTable.ains(1114674298))) {
 					string code;
-					rate = priceCalculator.ure(adiw.Text, out code);
+					rate = priceCalculator.ure(userEdit.Text, out code);
 					taxCode = code;
 					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
 				} else {
@@ -240,9 +240,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		if (customerType == ValueConverter.EditMode.Add) {
 			ValueConverter.awcd(50);
 			if (descriptionEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587)) {
-				aday.WriteValue(ltt);
+				userCacheStore.WriteValue(ltt);
 			}
-			adaz.WriteValue(notePrompt);
+			templateCacheStore.WriteValue(notePrompt);
 			priceCalculator.urk(statusText);
 			customerType = ValueConverter.EditMode.View;
 			ApplyModeToControls();
@@ -280,11 +280,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			string lsn = docNo + StringTable.ains(1115434326);
 			priceCalculator.urh(lsn, userName, StringTable.ains(1115434304), ref c1);
 			lrn = 0;
-			adau.aocl(StringTable.ains(1115436450));
-			adau.aocl(StringTable.ains(1114698231), (object)docNo);
-			adau.aocl(StringTable.ains(1115472526), (object)sourceLookup.Text);
+			queryRunner.aocl(StringTable.ains(1115436450));
+			queryRunner.aocl(StringTable.ains(1114698231), (object)docNo);
+			queryRunner.aocl(StringTable.ains(1115472526), (object)sourceLookup.Text);
 			dt1 = null;
-			if (adau.aocl(StringTable.ains(1114678444), ref dt1, true) == 0 && dt1 != null) {
+			if (queryRunner.aocl(StringTable.ains(1114678444), ref dt1, true) == 0 && dt1 != null) {
 				// Only the value from the last returned row is kept; it is then posted back
 				// negated to reverse it.
 				foreach (DataRow dr2 in dt1.Rows) {
@@ -320,9 +320,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 				}
 				RefreshOpenForms();
 				if (descriptionEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587)) {
-					aday.WriteValue(ltt);
+					userCacheStore.WriteValue(ltt);
 				}
-				adaz.WriteValue(notePrompt);
+				templateCacheStore.WriteValue(notePrompt);
 				customerType = ValueConverter.EditMode.View;
 				ApplyModeToControls();
 				ValueConverter.awcd(100);
@@ -373,16 +373,16 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			string mtx = ValueConverter.awcr(dr2[StringTable.ains(1114700248)]);
 			string day = ValueConverter.awcr(dr2[StringTable.ains(1114773296)]);
 			unit = ValueConverter.awcr(dr2[StringTable.ains(1114663655)]);
-			string mpb = adja.EditValue.ToString();
+			string mpb = sourceLookup.EditValue.ToString();
 			qty = ValueConverter.awct(dr2[StringTable.ains(1114698715)]);
-			decimal lSTB = Convert.ToDecimal(adin.EditValue);
+			decimal lSTB = Convert.ToDecimal(extraAmountEdit.EditValue);
 			price = priceCalculator.urd(day, mpb, unit, qty, accountTypeEdit.Text, lSTB);
 			// The line amount is quantity times price with no discount and no rounding, unlike
 			// RecalculateRows.
 			decimal lpgs = qty * price;
 			// Same key pattern as when adding items; the counter starts at 1 here, so keys stay
 			// distinct within one call.
-			string lrn = StringTable.ains(1114678098) + adiw.Text + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + i.ToString();
+			string lrn = StringTable.ains(1114678098) + userEdit.Text + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + i.ToString();
 			dr1 = gridTable.NewRow();
 			dr1[StringTable.ains(1114663675)] = itemCode;
 			dr1[StringTable.ains(1114769599)] = ValueConverter.awcr(dr2[StringTable.ains(1114769599)]);
@@ -560,12 +560,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		// showing; once a row is selected it is always off.
 		if (rh < 0) {
 			if (detailTabs.SelectedTabPage == listTab) {
-				adhy.OptionsColumn.AllowEdit = true;
+				codeColumn.OptionsColumn.AllowEdit = true;
 			} else {
-				adhy.OptionsColumn.AllowEdit = false;
+				codeColumn.OptionsColumn.AllowEdit = false;
 			}
 		} else {
-			adhy.OptionsColumn.AllowEdit = false;
+			codeColumn.OptionsColumn.AllowEdit = false;
 		}
 		// Rows added since the last selection change trigger one totals rebuild, and then the flag
 		// is cleared.
@@ -599,7 +599,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		} else {
 			removeButton.Enabled = false;
 		}
-		adhy.OptionsColumn.AllowEdit = false;
+		codeColumn.OptionsColumn.AllowEdit = false;
 		lastPrice = base1;
 		lastDiscount1 = lpg;
 		lastDiscount2 = pcs;

@@ -85,11 +85,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             {
                 if (validator.GetPriceList().Equals(string.Empty))
                 {
-                    price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue));
+                    price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue));
                 }
                 else
                 {
-                    price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), validator.GetPriceList());
+                    price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), validator.GetPriceList());
                 }
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114769751), validator.GetPriceList());
             }
@@ -190,28 +190,28 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.PriceLevel.Equals(StringTable.GetString(1114666542)))
                     {
-                        price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), StringTable.GetString(1114666542));
+                        price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), StringTable.GetString(1114666542));
                     }
                     else if (AppSettings.PriceLevel.Equals(StringTable.GetString(1114674986)))
                     {
-                        price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), StringTable.GetString(1114674986));
+                        price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), StringTable.GetString(1114674986));
                     }
                     else if (AppSettings.PriceLevel.Equals(StringTable.GetString(1114675074)))
                     {
-                        price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), StringTable.GetString(1114675074));
+                        price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), StringTable.GetString(1114675074));
                     }
                     else if (AppSettings.PriceLevel.Equals(StringTable.GetString(1114675122)))
                     {
-                        price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), StringTable.GetString(1114675122));
+                        price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), StringTable.GetString(1114675122));
                     }
                 }
                 else if (priceList.Equals(string.Empty))
                 {
-                    price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue));
+                    price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue));
                 }
                 else
                 {
-                    price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), priceList);
+                    price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), priceList);
                 }
                 // Rounding happens before CalculateLineValues, so the derived amounts are based on
                 // the stored, rounded price.
@@ -230,28 +230,28 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 {
                     if (AppSettings.PriceLevel.Equals(StringTable.GetString(1114666542)))
                     {
-                        price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), StringTable.GetString(1114666542));
+                        price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), StringTable.GetString(1114666542));
                     }
                     else if (AppSettings.PriceLevel.Equals(StringTable.GetString(1114674986)))
                     {
-                        price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), StringTable.GetString(1114674986));
+                        price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), StringTable.GetString(1114674986));
                     }
                     else if (AppSettings.PriceLevel.Equals(StringTable.GetString(1114675074)))
                     {
-                        price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), StringTable.GetString(1114675074));
+                        price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), StringTable.GetString(1114675074));
                     }
                     else if (AppSettings.PriceLevel.Equals(StringTable.GetString(1114675122)))
                     {
-                        price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), StringTable.GetString(1114675122));
+                        price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), StringTable.GetString(1114675122));
                     }
                 }
                 else if (priceList.Equals(string.Empty))
                 {
-                    price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue));
+                    price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue));
                 }
                 else
                 {
-                    price = CalculationService.GetPrice(itemCode, this.customerCodeEdit.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.exchangeRateEdit.EditValue), priceList);
+                    price = CalculationService.GetPrice(itemCode, this.sourceLookup.EditValue.ToString(), unit, quantity, this.accountTypeEdit.Text, System.Convert.ToDecimal(this.extraAmountEdit.EditValue), priceList);
                 }
                 price = System.Math.Round(price, AppSettings.DecimalPlaces);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
@@ -375,18 +375,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 return;
             }
             result = -1;
-            this.barcodeReader.SetValue(enteredCode);
-            this.itemLookup.SetPaymentMethod(this.paymentMethodEdit.EditValue.ToString());
+            this.fixedRecord.Parse(enteredCode);
+            this.itemLookup.SetSearchKey(this.paymentMethodEdit.EditValue.ToString());
             // When the barcode reader recognises an item code, the lookup uses the parsed value
             // and its last flag is true. Otherwise the lookup uses the text as typed.
-            if (this.barcodeReader.HasItemCode())
+            if (this.fixedRecord.IsValid())
             {
-                parsedCode = this.barcodeReader.GetValue();
-                result = this.itemLookup.FindItem(parsedCode, string.Empty, this.itemWarehouse, this.itemPriceLevel, ref code, ref name, ref alias, ref unit, ref price, ref category, ref brand, ref group, ref supplier, ref warehouse, ref discountType, ref taxCode, ref discount, ref discountNote, true);
+                parsedCode = this.fixedRecord.GetLabel();
+                result = this.itemLookup.LoadItemExtendedByCodeOutput(parsedCode, string.Empty, this.itemPicture, this.pictureLabel, ref code, ref name, ref alias, ref unit, ref price, ref category, ref brand, ref group, ref supplier, ref warehouse, ref discountType, ref taxCode, ref discount, ref discountNote, true);
             }
             else
             {
-                result = this.itemLookup.FindItem(enteredCode, string.Empty, this.itemWarehouse, this.itemPriceLevel, ref code, ref name, ref alias, ref unit, ref price, ref category, ref brand, ref group, ref supplier, ref warehouse, ref discountType, ref taxCode, ref discount, ref discountNote, false);
+                result = this.itemLookup.LoadItemExtendedByCodeOutput(enteredCode, string.Empty, this.itemPicture, this.pictureLabel, ref code, ref name, ref alias, ref unit, ref price, ref category, ref brand, ref group, ref supplier, ref warehouse, ref discountType, ref taxCode, ref discount, ref discountNote, false);
             }
             // Result 0 or 1 means the item was found, and both lead to the same assignment. Any
             // other result clears the value and rejects the edit.
@@ -628,18 +628,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // A result of 1 means a customer was chosen. Otherwise the customer code is cleared.
         if (lookupDialog.ShowLookup() == 1)
         {
-            AccountPosting.ConfigureLookup(this.customerCodeEdit, StringTable.GetString(1114699693));
-            this.customerCodeEdit.EditValue = lookupDialog.SelectedCode();
+            AccountPosting.ConfigureLookup(this.sourceLookup, StringTable.GetString(1114699693));
+            this.sourceLookup.EditValue = lookupDialog.SelectedCode();
             this.accountTypeEdit.EditValue = AccountPosting.GetAccountType(lookupDialog.SelectedCode());
             if (!AppSettings.RegionCode.Equals(StringTable.GetString(1114674242)))
             {
-                this.ApplyCustomerDefaults();
+                this.RecalculateRows();
             }
             this.HandleStateReset();
         }
         else
         {
-            this.customerCodeEdit.EditValue = string.Empty;
+            this.sourceLookup.EditValue = string.Empty;
         }
     }
 
@@ -654,7 +654,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // The value date is the document date plus the term days, with the days truncated to a
             // whole number. Example: the 10th plus 30 days gives the 9th of the next month when
             // that month has 30 days.
-            this.valueDate.EditValue = this.documentDateEdit.DateTime.AddDays((double)((int)this.termDaysEdit.Value));
+            this.valueDate.EditValue = this.documentDate.DateTime.AddDays((double)((int)this.daysSpin.Value));
             this.HandleStateReset();
         }
         catch (System.Exception)
@@ -669,8 +669,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // Only the date parts are compared, so the time of day cannot shift the count. Going
             // back before the document date gives negative days, which the term editor may reject,
             // and the empty catch then ignores that.
-            System.TimeSpan span = this.valueDate.DateTime.Date - this.documentDateEdit.DateTime.Date;
-            this.termDaysEdit.Value = span.Days;
+            System.TimeSpan span = this.valueDate.DateTime.Date - this.documentDate.DateTime.Date;
+            this.daysSpin.Value = span.Days;
             this.HandleStateReset();
         }
         catch (System.Exception)
@@ -737,14 +737,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
     private void LookupAndApply(object sender, System.EventArgs e)
     {
-        if (this.customerCodeEdit.Text.Trim().Equals(string.Empty))
+        if (this.sourceLookup.Text.Trim().Equals(string.Empty))
         {
             System.Windows.Forms.MessageBox.Show(StringTable.GetString(1115388857), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            this.customerCodeEdit.Focus();
+            this.sourceLookup.Focus();
         }
         else
         {
-            LookupForm4 lookupForm = new LookupForm4(this.customerCodeEdit.EditValue.ToString(), this.storeCode);
+            LookupForm4 lookupForm = new LookupForm4(this.sourceLookup.EditValue.ToString(), this.storeCode);
             string str = lookupForm.SelectDocument();
             // An empty or blank selection leaves the reference and the loaded fields as they were.
             if (!str.Trim().Equals(string.Empty))

@@ -31,7 +31,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         taxCode = data.wpp();
         customerName = data.wpq();
         valueDate.DateTime = data.avid();
-        adja.EditValue = data.wpx();
+        sourceLookup.EditValue = data.wpx();
         lotNumber = data.wqf();
         // An empty or null lot number is replaced by a default text from the string table, so
         // later code never sees a blank lot.
@@ -82,10 +82,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             noteText = noteEdit.Text.ToString();
         } catch {
         }
-        // The note is refilled from adaz only when the user leaves it empty. Typed text is never
+        // The note is refilled from templateCacheStore only when the user leaves it empty. Typed text is never
         // overwritten here.
         if (string.IsNullOrEmpty(noteText)) {
-            notePrompt = adaz.ReadValue();
+            notePrompt = templateCacheStore.ReadValue();
             noteEdit.Text = notePrompt;
             HandleStateReset();
         }
@@ -171,8 +171,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         entry.eqo(itemName);
         entry.eqp(batchCode);
         entry.eqs(accountTypeEdit.EditValue.ToString());
-        entry.eqo(System.Convert.ToDecimal(adin.EditValue));
-        entry.eqt(adja.EditValue.ToString());
+        entry.eqo(System.Convert.ToDecimal(extraAmountEdit.EditValue));
+        entry.eqt(sourceLookup.EditValue.ToString());
         entry.equ(unitName);
         entry.eqp(quantity);
         entry.eqq(discount1);
@@ -220,8 +220,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             if (allowed) {
                 extraColumn.Visible = true;
                 discountPercent.Enabled = false;
-                // The extra column is placed directly after adie in visible order.
-                int visibleIndex = adie.VisibleIndex;
+                // The extra column is placed directly after amountColumn in visible order.
+                int visibleIndex = amountColumn.VisibleIndex;
                 extraColumn.VisibleIndex = visibleIndex + 1;
             } else {
                 extraColumn.Visible = false;
@@ -232,12 +232,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         } else if (actionBox.Text.Equals(StringTable.ains(1114841010))) {
             extraColumn.Visible = false;
             discountPercent.Enabled = true;
-            // When adcs matches the configured value, the percent is computed by priceCalculator.ure, which
-            // also updates calcMode. Otherwise the stored adcr is shown.
-            if (adcs.Equals(StringTable.ains(1114674298))) {
-                discountPercent.EditValue = priceCalculator.ure(adiw.Text, out calcMode);
+            // When taxType matches the configured value, the percent is computed by priceCalculator.ure, which
+            // also updates calcMode. Otherwise the stored taxRate is shown.
+            if (taxType.Equals(StringTable.ains(1114674298))) {
+                discountPercent.EditValue = priceCalculator.ure(userEdit.Text, out calcMode);
             } else {
-                discountPercent.EditValue = adcr;
+                discountPercent.EditValue = taxRate;
             }
         } else {
             extraColumn.Visible = false;
@@ -278,7 +278,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             quickSearchEdit.EditValue = string.Empty;
             quickSearchEdit.Visible = false;
             // An accepted code is stored in upper case.
-            adja.EditValue = code.ToUpper();
+            sourceLookup.EditValue = code.ToUpper();
         }
     }
     private void OnQuickSearchLeave(object sender, System.EventArgs e) {
@@ -314,9 +314,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             // still get different line ids.
             adbi++;
             rowCount++;
-            // The line id joins a separator, adiw's text, the current tick count and the counter,
+            // The line id joins a separator, userEdit's text, the current tick count and the counter,
             // each preceded by the same separator.
-            string lineId = StringTable.ains(1114678098) + adiw.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + adbi.ToString();
+            string lineId = StringTable.ains(1114678098) + userEdit.Text + StringTable.ains(1114678098) + System.DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + adbi.ToString();
             // The price from LookupPriceByCode is replaced by priceCalculator.urd. It is then rounded to
             // AppSettings.aohd decimals using Math.Round's default to-even rule. For example, with
             // 2 decimals, 12.345 becomes 12.34.
@@ -364,12 +364,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         DateChooser chooser = new DateChooser(GetSelectedDateTime());
         string date = chooser.auqz();
         if (!date.Trim().Equals(string.Empty)) {
-            admy.EditValue = date;
+            detailSearchEdit.EditValue = date;
             RecalculatePrices();
         }
     }
     private void OnOpenItemReport(object sender, System.EventArgs e) {
-        BalanceDialog dialog = new BalanceDialog(adja.EditValue.ToString(), StringTable.ains(1114699693), reportCaption);
+        BalanceDialog dialog = new BalanceDialog(sourceLookup.EditValue.ToString(), StringTable.ains(1114699693), reportCaption);
         dialog.ShowAndGetResult();
     }
     private void OnEditGridLayout(object sender, System.EventArgs e) {
@@ -447,15 +447,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         if (!licenseChecker.hel(StringTable.ains(1115435183), (PermissionChecker.AccessLevel)0, true)) {
             return;
         }
-        if (adja.Text.Trim().Equals(string.Empty)) {
+        if (sourceLookup.Text.Trim().Equals(string.Empty)) {
             System.Windows.Forms.MessageBox.Show(StringTable.ains(1115388857), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
-            adja.Focus();
+            sourceLookup.Focus();
             return;
         }
-        // In fee mode 2 with a positive adhr, the user must confirm first, and answering No
+        // In fee mode 2 with a positive rateAmountEdit, the user must confirm first, and answering No
         // aborts. The message box appears only when both earlier conditions hold, because && stops
         // at the first false condition.
-        if (FeeCalculator.alsy == 2 && System.Convert.ToDecimal(adhr.EditValue) > decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115435345), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No) {
+        if (FeeCalculator.alsy == 2 && System.Convert.ToDecimal(rateAmountEdit.EditValue) > decimal.Zero && System.Windows.Forms.MessageBox.Show(StringTable.ains(1115435345), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Exclamation) == System.Windows.Forms.DialogResult.No) {
             return;
         }
         // This level 5 permission is checked with the third argument false, and the result only
@@ -467,18 +467,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         } else {
             request.aleg(StringTable.ains(1115435462));
         }
-        request.aleh(adja.EditValue.ToString());
+        request.aleh(sourceLookup.EditValue.ToString());
         request.alef(FeeCalculator.altb);
         request.SetOption(FeeCalculator.altc);
         // The same balance is passed to the request twice, through two setters.
-        decimal balance = priceCalculator.avgd(adja.EditValue.ToString());
+        decimal balance = priceCalculator.avgd(sourceLookup.EditValue.ToString());
         request.alef(allowed);
         request.aleg(balance);
         request.alef(balance);
         if (request.avxi() == 1) {
-            // adhr is taken back from the request only in fee mode 2.
+            // rateAmountEdit is taken back from the request only in fee mode 2.
             if (FeeCalculator.alsy == 2) {
-                adhr.EditValue = request.aleh();
+                rateAmountEdit.EditValue = request.aleh();
             }
             statusText = request.alef();
             statusLabel.Text = StringTable.ains(1115434854) + statusText;
@@ -489,26 +489,26 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
     }
     private System.DateTime GetSelectedDateTime() {
         System.DateTime result;
-        // When customerType is 0, the date from adhi is combined with the current time of day. For
-        // example, adhi on the 5th and a current time of 14:30:10 give the 5th at 14:30:10.
-        // Otherwise adhi is used unchanged, time included.
+        // When customerType is 0, the date from documentDate is combined with the current time of day. For
+        // example, documentDate on the 5th and a current time of 14:30:10 give the 5th at 14:30:10.
+        // Otherwise documentDate is used unchanged, time included.
         if ((int)customerType == 0) {
-            result = new System.DateTime(adhi.DateTime.Year, adhi.DateTime.Month, adhi.DateTime.Day, System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second);
+            result = new System.DateTime(documentDate.DateTime.Year, documentDate.DateTime.Month, documentDate.DateTime.Day, System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second);
         } else {
-            result = adhi.DateTime;
+            result = documentDate.DateTime;
         }
         return result;
     }
     private void OnInitialTextCheck(object sender, System.EventArgs e) {
     }
     private void OnFocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e) {
-        // A negative focused handle, such as the new item row, allows editing adhy. Real data rows
+        // A negative focused handle, such as the new item row, allows editing codeColumn. Real data rows
         // lock it.
         if (e.FocusedRowHandle < 0) {
-            adhy.OptionsColumn.AllowEdit = true;
+            codeColumn.OptionsColumn.AllowEdit = true;
             return;
         }
-        adhy.OptionsColumn.AllowEdit = false;
+        codeColumn.OptionsColumn.AllowEdit = false;
     }
     private void OnCustomRowCellEdit(object sender, DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventArgs e) {
         string fieldName = e.Column.FieldName;
@@ -586,9 +586,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             decimal newPrice;
             // An empty remark uses the urd overload without a remark argument.
             if (validator.azj().Equals(string.Empty)) {
-                newPrice = priceCalculator.urd(phyCode, adja.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(adin.EditValue));
+                newPrice = priceCalculator.urd(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue));
             } else {
-                newPrice = priceCalculator.urd(phyCode, adja.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(adin.EditValue), validator.azj());
+                newPrice = priceCalculator.urd(phyCode, sourceLookup.EditValue.ToString(), unitName, price, accountTypeEdit.Text, System.Convert.ToDecimal(extraAmountEdit.EditValue), validator.azj());
             }
             // The new price is rounded to the same number of decimals as new rows before it is
             // written back.
@@ -609,7 +609,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
     private void OnCommentClick(object sender, System.EventArgs e) {
         // The dialog edits customerName. The form is reset and marked changed only when the dialog
         // returns 1.
-        CodeDialog codeDialog = new CodeDialog(StringTable.ains(1115435495), customerName, adiw.EditValue.ToString(), adja.EditValue.ToString());
+        CodeDialog codeDialog = new CodeDialog(StringTable.ains(1115435495), customerName, userEdit.EditValue.ToString(), sourceLookup.EditValue.ToString());
         if (codeDialog.igz() == 1) {
             customerName = codeDialog.auri();
             HandleStateReset();
@@ -624,7 +624,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         decimal difference = System.Convert.ToDecimal(advanceAmount.EditValue) - originalAmount;
         // When priceCalculator.urd rejects the difference, a key sequence is sent and the advance is restored
         // to originalAmount.
-        if (!priceCalculator.urd(adja.EditValue.ToString(), difference, adiw.EditValue.ToString(), true)) {
+        if (!priceCalculator.urd(sourceLookup.EditValue.ToString(), difference, userEdit.EditValue.ToString(), true)) {
             System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
             advanceAmount.EditValue = originalAmount;
             return;

@@ -238,7 +238,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn typeColumn;
     private System.Windows.Forms.Timer refreshTimer;
     private DevExpress.XtraEditors.PictureEdit logoPicture;
-    private DevExpress.XtraEditors.TextEdit exchangeRateEdit;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit amountRepository;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit quantityRepository;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit priceRepository;
@@ -481,7 +480,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // true, so they then keep their designer visibility.
         if (!AppSettings.aoly) {
             accountTypeEdit.Visible = false;
-            exchangeRateEdit.Visible = false;
+            extraAmountEdit.Visible = false;
             exchangeRateLabel.Visible = false;
             vatLabel.Visible = false;
         }
@@ -747,17 +746,17 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     }
     /// <summary>
     /// Shows the attachment controls only when FeeCalculator.altl is set; otherwise they are
-    /// hidden. attachmentPath must not be null, because it is trimmed without a check. The field
-    /// starts empty for that reason.
+    /// hidden. statusText holds the allocation number shown in statusLabel; it must not be null,
+    /// because it is trimmed without a check.
     /// </summary>
     private void UpdateAttachmentButtons()
     {
         if (FeeCalculator.altl) {
             addAttachmentButton.Visible = true;
             statusLabel.Visible = true;
-            // A path that is blank after trimming counts as no attachment. Any other value
-            // disables adding another one, so at most one attachment is added through this button.
-            if (!attachmentPath.Trim().Equals(string.Empty)) {
+            // A number that is blank after trimming counts as no allocation. Any other value
+            // disables adding another one, so at most one allocation is made through this button.
+            if (!statusText.Trim().Equals(string.Empty)) {
                 addAttachmentButton.Enabled = false;
                 // Only when FeeCalculator.alsy is 2 are the tax rate and tax amount editors locked
                 // together with the attachment. They are unlocked again once the path is blank.
@@ -782,19 +781,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     }
     private string accessGroup;
     private string accountPosting;
-    private QueryRunner adau;
-    private CacheEntryStore aday;
-    private CacheEntryStore adaz;
     private System.Data.DataTable adbe;
     private int adbi;
-    private int addl;
-    private int addm;
-    private int addn;
-    private int addo;
-    private int addp;
-    private int addr;
-    private int adds;
+    private decimal adca;
     private string aden;
+    private string adeo;
     private string adep;
     private string adeq;
     private string ader;
@@ -802,9 +793,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private string adet;
     private string adeu;
     private string adev;
+    private int adew;
+    private int adex;
     private string adey;
     private decimal adez;
     private decimal adfa;
+    private bool adfd;
     private string adfe;
     private string adff;
     private string adfg;
@@ -817,13 +811,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private int adfy;
     private bool adge;
     private int adgn;
-    private bool adix;
-    private bool adky;
-    private bool adle;
-    private bool adlk;
-    private bool adll;
-    private bool adly;
-    private string adnc;
     private string advanceAccount;
     private string agentBranchId;
     private string agentId;
@@ -831,7 +818,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private string archiveTable;
     private string areaCode;
     private string bankAccount;
-    private string barcodeReader;
     private string branchCode;
     private string calcMode;
     private string cardCode;
@@ -879,7 +865,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private string downPaymentAccount;
     private ValueConverter.EditMode editMode;
     private System.Data.DataTable entryDetailsTable;
-    private string entryUser;
     private string extraAccount1;
     private string extraAccount2;
     private string extraAccount3;
@@ -908,10 +893,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private string itemAttribute2;
     private string itemAttribute3;
     private LineItem itemDetails;
-    private int itemPriceLevel;
-    private System.Data.DataTable itemRowsTable;
     private string itemTable;
-    private string itemWarehouse;
     private string journalMemo;
     private string journalReference;
     private decimal lastDiscount1;
@@ -928,7 +910,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private decimal lotQuantity;
     private string lotReference;
     private string memberCode;
-    private decimal miscAmount;
     private decimal openingBalance;
     private string originalAccount1;
     private string originalAccount2;
@@ -945,7 +926,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private decimal originalDiscountPercent;
     private decimal originalPaid;
     private string otherCostAccount;
-    private string otherPayment;
     private string packQuantityColumn;
     private string partnerType;
     private string partyAddress;
@@ -955,7 +935,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private string partyKind;
     private string partyPhone;
     private string payableAccount;
-    private string paymentLookupReady;
+    private bool paymentLookupReady;
     private string paymentType;
     private decimal pendingAmount;
     private decimal pendingTotal;
@@ -986,21 +966,17 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private string receivableSubAccount;
     private string referenceCode;
     private bool referenceLocked;
-    private System.Data.DataTable relatedRowsTable;
     private string remarks;
-    private string roundingAccount;
     private string roundingKey;
-    private decimal roundingValue;
+    private string roundingValue;
     private int rowCounter;
     private string salesAccount;
     private string salesType;
     private string salesmanCode;
     private string salesmanName;
-    private EntryState scale;
     private string secondCode;
     private string secondaryTitle;
     private string selectedCode;
-    private string selectedOption;
     private decimal selectedRate;
     private int selectedRowIndex;
     private decimal serviceAmount;

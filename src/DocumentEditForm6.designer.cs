@@ -495,10 +495,10 @@ partial class DocumentEditForm6 {
 
     private void OnOptionClick(object sender, System.EventArgs e) {
         ChoiceDialog orderopentable = new ChoiceDialog(true);
-        orderopentable.SetSelectedValue(selectedOption);
+        orderopentable.SetSelectedValue(roundingKey);
         orderopentable.SetNote(itemName);
         if (orderopentable.ShowAndGetResult() == 1) {
-            selectedOption = orderopentable.GetSelectedValue();
+            roundingKey = orderopentable.GetSelectedValue();
             itemName = orderopentable.GetNote();
             RecalculateTotals2();
 

@@ -210,15 +210,15 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         String lineKey = String.Empty;
 
         // In edit mode, the stored linked entries and detail rows are first cleared by the calls
-        // below, using documentNo. Rows are then written again from the grid.
+        // below, using recordId. Rows are then written again from the grid.
         if (editMode == ValueConverter.EditMode.Edit)
         {
-            documentCode = documentNo.Trim();
+            documentCode = recordId.Trim();
             if (AppSettings.aoop == 0)
             {
                 SaveLinkedEntries(documentCode, ref writer);
             }
-            priceCalculator.ure(documentCode, currentUser, ref writer);
+            priceCalculator.ure(documentCode, referenceId, ref writer);
         }
 
         // Copy mode gives every detail row the same state first. The loop below therefore always
@@ -233,7 +233,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         foreach (DataRow row in entryTable.Rows)
         {
-            // The document code is taken from the editor on every row, replacing the documentNo
+            // The document code is taken from the editor on every row, replacing the recordId
             // value used above. Written rows therefore carry the code as currently shown.
             documentCode = codeEdit.Text.Trim();
             entryId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
@@ -267,12 +267,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 lineKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
             }
 
-            priceCalculator.ure(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), lineKey, ValueConverter.awcr(row[StringTable.ains(1115346733)]), documentCode, currentUser, Convert.ToString(categoryComboBox.EditValue), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref writer);
+            priceCalculator.ure(entryId, ValueConverter.awcr(row[StringTable.ains(1114663675)]), lineKey, ValueConverter.awcr(row[StringTable.ains(1115346733)]), documentCode, referenceId, Convert.ToString(categoryComboBox.EditValue), ValueConverter.awct(row[StringTable.ains(1114663786)]), ref writer);
             // Linked entries are written only when AppSettings.aoop is 0, the same condition used
             // when clearing them.
             if (AppSettings.aoop == 0)
             {
-                priceCalculator.urd(lineKey, documentCode, ValueConverter.awcr(row[StringTable.ains(1115346733)]), currentUser, categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryId, ref writer);
+                priceCalculator.urd(lineKey, documentCode, ValueConverter.awcr(row[StringTable.ains(1115346733)]), referenceId, categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), entryId, ref writer);
             }
         }
     }
@@ -296,9 +296,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         // The history write happens before the header row is checked, so it runs even when no row
         // came back.
-        if (!skipRepositorySave)
+        if (!skipHistory)
         {
-            appData.SaveHistory(documentNumber, saveScript, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+            appData.SaveHistory(documentNumber, historyKey, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
         }
 
         if (table != null && table.Rows.Count > 0)
@@ -506,7 +506,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     {
         queryRunner.aocl(StringTable.ains(1115460959));
         queryRunner.aocl(StringTable.ains(1114698231), (object)documentNumber);
-        queryRunner.aocl(StringTable.ains(1114839342), (object)currentUser);
+        queryRunner.aocl(StringTable.ains(1114839342), (object)referenceId);
         DataTable table = null;
         if (queryRunner.aocl(StringTable.ains(1114678444), ref table, true) > 0)
         {
@@ -678,14 +678,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         }
 
         String message = String.Empty;
-        String documentCode = documentNo.Trim();
+        String documentCode = recordId.Trim();
         String displayCode = codeEdit.Text.Trim();
 
         ValueConverter.awcd(0);
 
         // The document-in-use check is skipped for one reserved code. When avgg returns 2 the save
         // is abandoned, with a message only if showMessage is set.
-        if (documentNo.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.avgg(documentCode, currentUser) == 2)
+        if (recordId.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.avgg(documentCode, referenceId) == 2)
         {
             if (showMessage)
             {
@@ -741,17 +741,17 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             {
                 SaveLinkedEntries(documentCode, ref writer);
             }
-            priceCalculator.ure(documentCode, currentUser, ref writer);
+            priceCalculator.ure(documentCode, referenceId, ref writer);
             priceCalculator.urh(documentCode, StringTable.ains(1115457985), ref writer);
             PostLedgerRows(documentCode, ref writer);
 
             ValueConverter.awcd(60);
-            writer.ojc(RecordWriter3.BatchAction.Delete, removeScript);
+            writer.ojc(RecordWriter3.BatchAction.Delete, ledgerKey);
             writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentCode, String.Empty);
             writer.ojf();
 
             ValueConverter.awcd(80);
-            writer.ojc(RecordWriter3.BatchAction.Delete, saveScript);
+            writer.ojc(RecordWriter3.BatchAction.Delete, historyKey);
             writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)documentCode, String.Empty);
             writer.ojf();
 

@@ -126,7 +126,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         int rowHandle = -1;
         string itemCode = string.Empty;
         string lineKey = string.Empty;
-        string documentCode = documentNo.Trim();
+        string documentCode = recordId.Trim();
         try
         {
             // If no row is selected, or a cell is null, the exception is swallowed. The empty item
@@ -144,10 +144,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             return;
 
         // The line-status check is skipped for this document number.
-        if (documentNo.Trim().ToUpper() != StringTable.Get(1114698587))
+        if (recordId.Trim().ToUpper() != StringTable.Get(1114698587))
         {
             // A status of 2 blocks deletion of the line.
-            if (priceCalculator.GetLineStatus(documentCode, itemCode, lineKey, currentUser) == 2)
+            if (priceCalculator.GetLineStatus(documentCode, itemCode, lineKey, referenceId) == 2)
             {
                 MessageBox.Show(String.Format(StringTable.Get(1115374050), itemCode), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -223,7 +223,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // quantity of 3 give 36.
         decimal total = conversionRate * quantity;
 
-        DetailForm detailForm = new DetailForm(itemCode, lineKey, null, storeCode, documentNo, binCode, total, currentUser, lineStatus, entryTable, postingTable);
+        DetailForm detailForm = new DetailForm(itemCode, lineKey, null, storeCode, recordId, binCode, total, referenceId, lineStatus, entryTable, postingTable);
         detailForm.ShowDialog();
         // The form mode is downgraded only when the discount dialog was accepted.
         if (detailForm.IsAccepted())
@@ -336,26 +336,26 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         if (e.Column.FieldName.Equals(StringTable.Get(1114663675)))
         {
-            itemCode = itemsCache.GetCode();
-            itemName = itemsCache.GetName();
-            unit = itemsCache.GetUnit();
-            itemType = itemsCache.GetItemType();
-            price = itemsCache.GetPrice();
-            note = itemsCache.GetNote();
-            groupCode = itemsCache.GetGroupCode();
-            category = itemsCache.GetCategory();
-            storeCode = itemsCache.GetStoreCode();
-            binCode = itemsCache.GetBinCode();
-            secondUnit = itemsCache.GetUnit();
-            basePrice = itemsCache.GetBasePrice();
-            costPrice = itemsCache.GetCostPrice();
-            discountRate = itemsCache.GetDiscountRate();
+            itemCode = currentItem.GetCode();
+            itemName = currentItem.GetName();
+            unit = currentItem.GetUnit();
+            itemType = currentItem.GetItemType();
+            price = currentItem.GetPrice();
+            note = currentItem.GetNote();
+            groupCode = currentItem.GetGroupCode();
+            category = currentItem.GetCategory();
+            storeCode = currentItem.GetStoreCode();
+            binCode = currentItem.GetBinCode();
+            secondUnit = currentItem.GetUnit();
+            basePrice = currentItem.GetBasePrice();
+            costPrice = currentItem.GetCostPrice();
+            discountRate = currentItem.GetDiscountRate();
             // Only this discount type takes the VAT rate and code from the item. Every other type
             // leaves the rate at zero, so the computed VAT amount uses a zero rate.
             if (discountTypeEdit.Text.Equals(StringTable.Get(1115022791)))
             {
-                vatRate = itemsCache.GetVatRate();
-                vatCode = itemsCache.GetVatCode();
+                vatRate = currentItem.GetVatRate();
+                vatCode = currentItem.GetVatCode();
                 vatAmount = default(decimal);
             }
             else if (discountTypeEdit.Text.Equals(StringTable.Get(1114841010)))
@@ -370,7 +370,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             }
             // The cache is reset only after every value has been copied out, so the next item
             // selection starts from an empty cache.
-            itemsCache.Reset();
+            currentItem.Reset();
 
             lineNumber = ValueConverter.GetMaxLineNumber(lineTable);
             // Quantity stays 1 only when reading the cell throws. Otherwise the value already in

@@ -69,7 +69,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 				// The detail quantity is the rate times the whole quantity. For example, a rate of
 				// 12 and a quantity of 2 give 24.
 				decimal _detailQty = _rate * _qty;
-				DetailForm _detailForm = new DetailForm(_proCode, _dsc1, null, _linkKey, documentNo, _refCode, _detailQty, currentUser, _unitCode, entryTable, postingTable);
+				DetailForm _detailForm = new DetailForm(_proCode, _dsc1, null, _linkKey, recordId, _refCode, _detailQty, referenceId, _unitCode, entryTable, postingTable);
 				_detailForm.ShowDialog();
 			}
 		}
@@ -144,37 +144,37 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			// The lookup results 0 and 1 both count as found. Any other result rejects the value.
 			if (_getAfterSearchResult == 0 || _getAfterSearchResult == 1)
 			{
-				itemsCache.eia(_productName);
-				itemsCache.eic(_unitCode);
-				itemsCache.eid(_vat);
-				itemsCache.eie(_groupCode);
-				itemsCache.eih(_typeCode);
-				itemsCache.eic(_price);
-				itemsCache.eil(_plugCode);
-				itemsCache.eig(_barcodeCus);
-				itemsCache.eif(_descriptionProduct);
-				itemsCache.ein(_priceModel);
-				itemsCache.eio(_saleType);
-				itemsCache.eig(_priceSet);
-				itemsCache.eii(_pcs);
-				itemsCache.eih(_taxRate);
-				snapshot.eia(_productName);
-				snapshot.eie(_groupCode);
-				snapshot.eil(_plugCode);
+				currentItem.eia(_productName);
+				currentItem.eic(_unitCode);
+				currentItem.eid(_vat);
+				currentItem.eie(_groupCode);
+				currentItem.eih(_typeCode);
+				currentItem.eic(_price);
+				currentItem.eil(_plugCode);
+				currentItem.eig(_barcodeCus);
+				currentItem.eif(_descriptionProduct);
+				currentItem.ein(_priceModel);
+				currentItem.eio(_saleType);
+				currentItem.eig(_priceSet);
+				currentItem.eii(_pcs);
+				currentItem.eih(_taxRate);
+				previousItem.eia(_productName);
+				previousItem.eie(_groupCode);
+				previousItem.eil(_plugCode);
 				// The shown price and the serial number are cached only for the matched discount
 				// type. Every other type caches zero.
 				if (discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
 				{
-					itemsCache.eif(_priceShow);
-					itemsCache.eiq(_serialNumber);
+					currentItem.eif(_priceShow);
+					currentItem.eiq(_serialNumber);
 				}
 				else if (discountTypeEdit.Text.Equals(StringTable.ains(1114841010)))
 				{
-					itemsCache.eif(decimal.Zero);
+					currentItem.eif(decimal.Zero);
 				}
 				else
 				{
-					itemsCache.eif(decimal.Zero);
+					currentItem.eif(decimal.Zero);
 				}
 				if (_getAfterSearchResult == 0)
 				{
@@ -235,7 +235,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			}
 		}
 		// Runs on every close that gets past the prompts above.
-		appData.SaveHistory(documentNo, saveScript, false, string.Empty, string.Empty);
+		appData.SaveHistory(recordId, historyKey, false, string.Empty, string.Empty);
 		ValueConverter.aope(UiHelper.arsr);
 	}
 	/// <summary>
@@ -271,7 +271,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 	}
 	private void ShowNoteForm(object sender, EventArgs e)
 	{
-		ReportDialog _reportDialog = new ReportDialog(documentNo.Trim(), currentUser);
+		ReportDialog _reportDialog = new ReportDialog(recordId.Trim(), referenceId);
 		_reportDialog.SetFileName(StringTable.ains(1115368714));
 		_reportDialog.ShowDialog();
 	}
@@ -727,7 +727,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			return;
 		}
 		_record = new EntryRecord(_lineKey, _proCode);
-		_record.eqq(currentUser);
+		_record.eqq(referenceId);
 		_record.eqo(_name);
 		_record.eqp(_emptyText);
 		_record.eqt(((object)customerLookup.EditValue).ToString());

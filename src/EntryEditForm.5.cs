@@ -133,7 +133,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             }
             private void OnCodeValidated(object sender, EventArgs e)
             {
-                codeEdit.Text.Trim().Equals(documentNo);
+                codeEdit.Text.Trim().Equals(recordId);
             }
             private void OnLookupChanged(object sender, EventArgs e)
             {

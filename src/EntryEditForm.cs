@@ -31,7 +31,7 @@ public sealed partial class EntryEditForm : XtraForm
         // The access checker gets the session and the isNew flag, so new and existing records can
         // get different access results from it.
         AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, this.isNew);
-        if (!accessChecker.arqd(this.saveScript, StringTable.ains(1114684745), StringTable.ains(1114687429), this.currentUser))
+        if (!accessChecker.arqd(this.historyKey, StringTable.ains(1114684745), StringTable.ains(1114687429), this.referenceId))
         {
             return result;
         }
@@ -170,7 +170,7 @@ public sealed partial class EntryEditForm : XtraForm
             }
             // The number must be unused both in the main table and in the table named by
             // sourcePrefix. A match in either one stops the save before anything is written.
-            status = this.queryRunner.aocl(this.saveScript, StringTable.ains(1114679816), code);
+            status = this.queryRunner.aocl(this.historyKey, StringTable.ains(1114679816), code);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), code);
@@ -229,12 +229,12 @@ public sealed partial class EntryEditForm : XtraForm
             // until the commit call further down.
             insertWriter = new RecordWriter3();
             insertWriter.ojd();
-            insertWriter.ojc(RecordWriter3.BatchAction.Insert, this.saveScript);
+            insertWriter.ojc(RecordWriter3.BatchAction.Insert, this.historyKey);
             insertWriter.ojd(StringTable.ains(1114679816), code);
             insertWriter.ojd(StringTable.ains(1114698511), this.amountEdit2.EditValue);
             insertWriter.ojd(StringTable.ains(1115362039), this.categoryComboBox.EditValue);
             insertWriter.ojd(StringTable.ains(1114686090), postingDate);
-            insertWriter.ojd(StringTable.ains(1114682231), this.currentUser);
+            insertWriter.ojd(StringTable.ains(1114682231), this.referenceId);
             insertWriter.ojd(StringTable.ains(1114698741), this.customerLookup.EditValue);
             insertWriter.ojd(StringTable.ains(1114681173), this.statusEdit.EditValue);
             insertWriter.ojd(StringTable.ains(1114698528), this.amountEdit.EditValue);
@@ -300,9 +300,9 @@ public sealed partial class EntryEditForm : XtraForm
                 // code gets the code added a second time.
                 string lineId = code + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
                 decimal rate = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                // Line rows are inserted through removeScript. The same script is used for the
+                // Line rows are inserted through ledgerKey. The same script is used for the
                 // deletes and updates in the Edit path.
-                insertWriter.ojc(RecordWriter3.BatchAction.Insert, this.removeScript);
+                insertWriter.ojc(RecordWriter3.BatchAction.Insert, this.ledgerKey);
                 insertWriter.ojd(StringTable.ains(1114679833), lineId);
                 insertWriter.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
                 insertWriter.ojd(StringTable.ains(1114679816), code);
@@ -351,14 +351,14 @@ public sealed partial class EntryEditForm : XtraForm
                     this.priceCalculator.urd(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref insertWriter);
                     if (lineType.Equals(StringTable.ains(1114674954)))
                     {
-                        this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
+                        this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
                     }
                     this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref insertWriter);
                 }
                 else if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
                 {
                     string location = ValueConverter.awcr(row[StringTable.ains(1115303027)]);
-                    this.priceCalculator.urd(stockLineId, code, location, postingDate, this.currentUser, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref insertWriter);
+                    this.priceCalculator.urd(stockLineId, code, location, postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref insertWriter);
                 }
                 processed++;
                 if (!this.isClosing)
@@ -369,10 +369,10 @@ public sealed partial class EntryEditForm : XtraForm
                 }
             }
             // When the document number no longer matches the code, the number registry moves the
-            // number from documentNo to code inside the same batch.
-            if (!this.documentNo.Equals(code))
+            // number from recordId to code inside the same batch.
+            if (!this.recordId.Equals(code))
             {
-                this.cacheStore.alvk(this.documentNo, code, ref insertWriter);
+                this.cacheStore.alvk(this.recordId, code, ref insertWriter);
             }
             this.SaveDetailRows(ref insertWriter);
             // For the listed discount type, zero is passed as the subtotal to the journal.
@@ -395,7 +395,7 @@ public sealed partial class EntryEditForm : XtraForm
             // The journal call fills only three account slots. The unused slots get empty strings
             // and zero values. lineCounter is advanced by reference and reset to 0 right after the
             // call, so the next save starts again from zero.
-            this.journalWriter.ajzj(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, this.currentUser, ref insertWriter);
+            this.journalWriter.ajzj(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, this.referenceId, ref insertWriter);
             this.lineCounter = 0;
             // The single commit. A status of 0 means success, and any other value leaves the form
             // in its current mode, except -2 in the Add path.
@@ -405,11 +405,11 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 if (!this.isClosing)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Transaction, this.currentUser, StringTable.ains(1115458045), string.Empty, code, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ReferenceCode);
+                    NoOpHelper.aayf(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115458045), string.Empty, code, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ReferenceCode);
                 }
-                // documentNo and lastPartyId are set only after a successful commit, so a failed
+                // recordId and lastPartyId are set only after a successful commit, so a failed
                 // save keeps comparing against the stored values.
-                this.documentNo = code;
+                this.recordId = code;
                 this.lastPartyId = this.categoryComboBox.Text;
                 result = 0;
                 if (!this.isClosing)
@@ -476,20 +476,20 @@ public sealed partial class EntryEditForm : XtraForm
             }
             // A status of 0 means the stored document is gone. The form drops to mode None and
             // nothing is written.
-            status = this.queryRunner.aocl(this.saveScript, StringTable.ains(1114679816), this.documentNo);
+            status = this.queryRunner.aocl(this.historyKey, StringTable.ains(1114679816), this.recordId);
             if (status == 0)
             {
-                message = string.Format(StringTable.ains(1114697974), this.documentNo);
+                message = string.Format(StringTable.ains(1114697974), this.recordId);
                 MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.editMode = ValueConverter.EditMode.None;
                 this.ApplyEditMode();
                 return result;
             }
             // A renamed code must be free in both tables. If the table test passes, the rename is
-            // refused and the editor goes back to documentNo.
-            if (!code.Equals(this.documentNo))
+            // refused and the editor goes back to recordId.
+            if (!code.Equals(this.recordId))
             {
-                status = this.queryRunner.aocl(this.saveScript, StringTable.ains(1114679816), code);
+                status = this.queryRunner.aocl(this.historyKey, StringTable.ains(1114679816), code);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), code);
@@ -510,7 +510,7 @@ public sealed partial class EntryEditForm : XtraForm
                     message = string.Format(StringTable.ains(1115378914), code);
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.codeEdit.Focus();
-                    this.codeEdit.Text = this.documentNo;
+                    this.codeEdit.Text = this.recordId;
                     return result;
                 }
             }
@@ -541,14 +541,14 @@ public sealed partial class EntryEditForm : XtraForm
                 }
                 return result;
             }
-            // The update batch is keyed by documentNo, while the code column takes the new code,
+            // The update batch is keyed by recordId, while the code column takes the new code,
             // so a renamed document is updated in place.
             updateWriter = new RecordWriter3();
             updateWriter.ojd();
-            updateWriter.ojc(RecordWriter3.BatchAction.Update, this.saveScript);
+            updateWriter.ojc(RecordWriter3.BatchAction.Update, this.historyKey);
             updateWriter.ojd(StringTable.ains(1114679816), code);
             updateWriter.ojd(StringTable.ains(1114686090), postingDate);
-            updateWriter.ojd(StringTable.ains(1114682231), this.currentUser);
+            updateWriter.ojd(StringTable.ains(1114682231), this.referenceId);
             updateWriter.ojd(StringTable.ains(1114698741), this.customerLookup.EditValue);
             updateWriter.ojd(StringTable.ains(1114681173), this.statusEdit.EditValue);
             updateWriter.ojd(StringTable.ains(1114698528), this.amountEdit.EditValue);
@@ -591,9 +591,9 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 updateWriter.ojd(StringTable.ains(1114698643), this.ReferenceCode);
             }
-            // The filter matches on documentNo, which is the number as stored and not the value
+            // The filter matches on recordId, which is the number as stored and not the value
             // that may have been renamed.
-            updateWriter.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), this.documentNo, string.Empty);
+            updateWriter.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), this.recordId, string.Empty);
             updateWriter.ojf();
             if (!this.isClosing)
             {
@@ -650,7 +650,7 @@ public sealed partial class EntryEditForm : XtraForm
                         // passed as the old amount with zero as the new one.
                         decimal removedValue = removedQuantity * this.priceCalculator.avgl(savedItem, removedUnit, ref updateWriter);
                         this.priceCalculator.urd(lineId, savedItem, 0M, removedValue, removedUnit, this.customerLookup.EditValue.ToString(), ValueConverter.awcr(savedRow[StringTable.ains(1115346733)]), StringTable.ains(1115457985), ref updateWriter);
-                        updateWriter.ojc(RecordWriter3.BatchAction.Delete, this.removeScript);
+                        updateWriter.ojc(RecordWriter3.BatchAction.Delete, this.ledgerKey);
                         updateWriter.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
                         updateWriter.ojf();
                         processed++;
@@ -690,7 +690,7 @@ public sealed partial class EntryEditForm : XtraForm
                         ValueConverter.awcr(row[StringTable.ains(1115372032)]);
                         decimal oldRate = ValueConverter.awct(savedRow[StringTable.ains(1114959212)]);
                         decimal newRate = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                        updateWriter.ojc(RecordWriter3.BatchAction.Update, this.removeScript);
+                        updateWriter.ojc(RecordWriter3.BatchAction.Update, this.ledgerKey);
                         updateWriter.ojd(StringTable.ains(1114679833), lineId);
                         updateWriter.ojd(StringTable.ains(1114679816), code);
                         updateWriter.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
@@ -729,7 +729,7 @@ public sealed partial class EntryEditForm : XtraForm
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
-                                this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), newRate, ref updateWriter);
+                                this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), newRate, ref updateWriter);
                                 // The old item and party are reversed and the new ones booked in
                                 // one call. This happens only for the listed line type.
                                 this.priceCalculator.urd(oldItem, this.lastPartyId, oldUnit, decimal.MinusOne * oldQuantity, oldRate, this.categoryComboBox.Text, newUnit, newQuantity, newRate, lineUser, false, ref updateWriter);
@@ -760,7 +760,7 @@ public sealed partial class EntryEditForm : XtraForm
                         // keep their stored id as it is.
                         string newLineId = code + ValueConverter.awcr(row[StringTable.ains(1114679833)]);
                         decimal rate = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                        updateWriter.ojc(RecordWriter3.BatchAction.Insert, this.removeScript);
+                        updateWriter.ojc(RecordWriter3.BatchAction.Insert, this.ledgerKey);
                         updateWriter.ojd(StringTable.ains(1114679833), newLineId);
                         updateWriter.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
                         updateWriter.ojd(StringTable.ains(1114679816), code);
@@ -795,7 +795,7 @@ public sealed partial class EntryEditForm : XtraForm
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
-                                this.priceCalculator.urd(newLineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
+                                this.priceCalculator.urd(newLineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
                             }
                             this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), rate, ref updateWriter);
                             this.priceCalculator.urd(itemCode, this.categoryComboBox.Text, unit, quantity, rate, lineUser, false, ref updateWriter);
@@ -805,7 +805,7 @@ public sealed partial class EntryEditForm : XtraForm
                             decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
                             decimal cost = ValueConverter.awct(row[StringTable.ains(1114887407)]);
                             string stockLineId = newLineId;
-                            this.priceCalculator.urd(stockLineId, code, ValueConverter.awcr(row[StringTable.ains(1115303027)]), postingDate, this.currentUser, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
+                            this.priceCalculator.urd(stockLineId, code, ValueConverter.awcr(row[StringTable.ains(1115303027)]), postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
                         }
                     }
                     else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
@@ -820,7 +820,7 @@ public sealed partial class EntryEditForm : XtraForm
                         {
                             if (lineType.Equals(StringTable.ains(1114674954)))
                             {
-                                this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.currentUser, lineUser, this.categoryComboBox.EditValue.ToString(), itemCode, quantity, unit, rate, ref updateWriter);
+                                this.priceCalculator.urd(lineId, code, ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceId, lineUser, this.categoryComboBox.EditValue.ToString(), itemCode, quantity, unit, rate, ref updateWriter);
                             }
                             this.priceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), this.referenceNumberEdit.Text, itemCode, quantity, unit, rate, ref updateWriter);
                         }
@@ -829,7 +829,7 @@ public sealed partial class EntryEditForm : XtraForm
                             decimal netPrice = ValueConverter.awct(row[StringTable.ains(1114663786)]) - this.priceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
                             decimal cost = ValueConverter.awct(row[StringTable.ains(1114887407)]);
                             string warehouse = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
-                            this.priceCalculator.urd(warehouse, code, ValueConverter.awcr(row[StringTable.ains(1115303027)]), postingDate, this.currentUser, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
+                            this.priceCalculator.urd(warehouse, code, ValueConverter.awcr(row[StringTable.ains(1115303027)]), postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref updateWriter);
                         }
                     }
                     else
@@ -844,7 +844,7 @@ public sealed partial class EntryEditForm : XtraForm
                         string lineUser = ValueConverter.awcr(row[StringTable.ains(1114682231)]);
                         decimal oldRate = ValueConverter.awct(savedRow[StringTable.ains(1114959212)]);
                         decimal newRate = ValueConverter.awct(row[StringTable.ains(1114959212)]);
-                        updateWriter.ojc(RecordWriter3.BatchAction.Update, this.removeScript);
+                        updateWriter.ojc(RecordWriter3.BatchAction.Update, this.ledgerKey);
                         updateWriter.ojd(StringTable.ains(1114679833), lineId);
                         updateWriter.ojd(StringTable.ains(1114698683), ValueConverter.awcu(row[StringTable.ains(1114698683)]));
                         updateWriter.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
@@ -864,14 +864,14 @@ public sealed partial class EntryEditForm : XtraForm
                 }
             }
             savedLines = null;
-            if (!this.documentNo.Equals(code))
+            if (!this.recordId.Equals(code))
             {
-                this.cacheStore.alvk(this.documentNo, code, ref updateWriter);
+                this.cacheStore.alvk(this.recordId, code, ref updateWriter);
             }
             this.SaveDetailRows(ref updateWriter);
-            // The existing journal for documentNo is handled in the batch before the journal
+            // The existing journal for recordId is handled in the batch before the journal
             // entries are posted again.
-            this.journalWriter.ajzj(this.documentNo, ref updateWriter);
+            this.journalWriter.ajzj(this.recordId, ref updateWriter);
             if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
             {
                 subtotal = new decimal();
@@ -886,9 +886,9 @@ public sealed partial class EntryEditForm : XtraForm
                 this.PostPaymentLines(ref updateWriter, note, StringTable.ains(1114680627), StringTable.ains(1114675178), postingDate);
             }
             this.PostPaymentLines(ref updateWriter, note, StringTable.ains(1115338168), StringTable.ains(1114675130), postingDate);
-            this.journalWriter.ajzj(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, this.currentUser, ref updateWriter);
+            this.journalWriter.ajzj(this.taxCode, subtotal, StringTable.ains(1114675130), ref this.lineCounter, this.costCode, subtotal, StringTable.ains(1114675178), 0, this.accountCode, discountAmount, StringTable.ains(1114675178), 0, this.dateMode, this.ownerName, StringTable.ains(1114675130), 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, string.Empty, 0M, string.Empty, 0, code, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), note, Convert.ToString(this.amountEdit2.EditValue), Convert.ToString(this.statusEdit.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyFour, this.referenceId, ref updateWriter);
             this.lineCounter = 0;
-            // The single commit for the update path. documentNo and lastPartyId stay unchanged
+            // The single commit for the update path. recordId and lastPartyId stay unchanged
             // until it succeeds.
             status = updateWriter.ojc(out errorText);
             updateWriter = null;
@@ -896,10 +896,10 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 if (!this.isClosing)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Transaction, this.currentUser, StringTable.ains(1115461294), string.Empty, code, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ReferenceCode);
+                    NoOpHelper.aayf(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115461294), string.Empty, code, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ReferenceCode);
                 }
                 result = 0;
-                this.documentNo = code;
+                this.recordId = code;
                 this.lastPartyId = this.categoryComboBox.Text;
                 if (!this.isClosing)
                 {
@@ -953,26 +953,19 @@ public sealed partial class EntryEditForm : XtraForm
     private string batchNumber;
     private string branchCode;
     private string costCode;
-    private string currentUser;
     private string dateMode;
     private decimal del;
-    private string documentNo;
     private bool gridDirty;
     private bool isClosing;
     private bool isCopyMode;
     private bool isNew;
     private bool isReady;
     private int itemCount;
-    private LineItem itemsCache;
     private string lastDocument;
     private string lastPartyId;
     private string lastSearch;
     private int lineCounter;
     private string ownerName;
-    private string removeScript;
-    private string saveScript;
-    private bool skipRepositorySave;
-    private LineItem snapshot;
     private string sourcePrefix;
     private string taxCode;
     private decimal totalQuantity;

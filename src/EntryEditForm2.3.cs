@@ -292,6 +292,15 @@ public sealed partial class EntryEditForm2 : XtraForm
     }
 
     /// <summary>
+    /// Saves the entry. No part of this window holds its statements (the method above with the
+    /// same name deletes), so it throws instead of guessing them.
+    /// </summary>
+    private void SaveRecord()
+    {
+        throw new NotSupportedException("The statements that save an EntryEditForm2 entry are not in the sources.");
+    }
+
+    /// <summary>
     /// Despite its name this deletes the whole entry: both the detail batch and the header batch
     /// are removed by key. Any recorded payment blocks the delete.
     /// </summary>

@@ -52,14 +52,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         else
             dateEdit.EditValue = rateCalculator.GetCurrentDate();
 
-        customerEdit.EditValue = string.Empty;
+        customerLookUp.EditValue = string.Empty;
         voucherEdit.EditValue = string.Empty;
         categoryCombo.Text = string.Empty;
         discountEdit.EditValue = 0m;
         feeEdit.EditValue = 0m;
         amountEdit.EditValue = 0m;
-        percentEdit.EditValue = 0m;
-        rateEdit.EditValue = 0m;
+        discountEdit.EditValue = 0m;
+        discountAmountEdit.EditValue = 0m;
         feeEdit2.EditValue = 0m;
         offsetEdit.EditValue = 0m;
         deductionEdit.EditValue = 0m;
@@ -68,17 +68,17 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         searchValueEdit.EditValue = AppSettings.DefaultQuantity;
         batchCodeEdit.EditValue = string.Empty;
         searchCodeEdit.EditValue = string.Empty;
-        firstCountEdit.EditValue = 0m;
-        secondCountEdit.EditValue = 0m;
+        reasonEdit.EditValue = 0m;
+        websiteEdit.EditValue = 0m;
 
-        notesEdit.Text = string.Empty;
+        memoEdit.Text = string.Empty;
 
         // The grid is unbound while the combos and grids are reinitialized, then rebound to
         // dataTable further down.
         itemGrid.DataSource = null;
 
         accessEdit.EditValue = PermissionChecker.ChildSettings;
-        differenceEdit.EditValue = 0m;
+        totalAmountEdit.EditValue = 0m;
 
         itemPicture.Image = null;
 
@@ -120,8 +120,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         ValueConverter.ShowStatus(UiHelper.EmptyText);
         dataService.FillCodeCombo(categoryCombo);
 
-        dataService.SetupLookUpFiltered(customerEdit, StringTable.Get(1114699693));
-        dataService.SetupLookUpFiltered(accountEdit, StringTable.Get(1114840329));
+        dataService.SetupLookUpFiltered(customerLookUp, StringTable.Get(1114699693));
+        dataService.SetupLookUpFiltered(categoryLookUp, StringTable.Get(1114840329));
         dataService.FillByMode(methodEdit, editMode, out methodEditable);
         dataService.FillStatusCombo(pricingTypeCombo);
 
@@ -140,30 +140,30 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         deliveryDate = dateEdit.DateTime.AddDays((double)AppSettings.DeliveryDays);
 
-        customerEdit.EditValue = AppSettings.DefaultCustomer;
+        customerLookUp.EditValue = AppSettings.DefaultCustomer;
         // This runs after the default customer is assigned, so lastCustomerKey matches the shown
         // customer and ResolveUnitCode uses it. A null default customer would throw here.
-        lastCustomerKey = customerEdit.EditValue.ToString();
-        ResolveUnitCode(customerEdit.EditValue.ToString());
+        lastCustomerKey = customerLookUp.EditValue.ToString();
+        ResolveUnitCode(customerLookUp.EditValue.ToString());
 
         quantityEdit.EditValue = 0m;
 
         ValueConverter.FormatAmount(baseAmountEdit, true);
-        ValueConverter.FormatAmount(primaryAmountEdit, true);
+        ValueConverter.FormatAmount(zipEdit, true);
         ValueConverter.FormatAmount(quantityEdit, false);
         ValueConverter.FormatInteger(discountEdit);
         ValueConverter.FormatQuantity(feeEdit);
         ValueConverter.FormatAmount(amountEdit, true);
-        ValueConverter.FormatPercent(percentEdit);
-        ValueConverter.FormatAmount(rateEdit, true);
+        ValueConverter.FormatPercent(discountEdit);
+        ValueConverter.FormatAmount(discountAmountEdit, true);
         ValueConverter.FormatPercent(feeEdit2);
         ValueConverter.FormatAmount(offsetEdit, true);
-        ValueConverter.FormatAmount(differenceEdit, true);
+        ValueConverter.FormatAmount(totalAmountEdit, true);
         ValueConverter.FormatAmount(deductionEdit, true);
         ValueConverter.FormatQuantity(batchQuantityEdit, true);
         ValueConverter.FormatQuantity(searchValueEdit, true);
-        ValueConverter.FormatQuantity(firstCountEdit, true);
-        ValueConverter.FormatQuantity(secondCountEdit, true);
+        ValueConverter.FormatQuantity(reasonEdit, true);
+        ValueConverter.FormatQuantity(websiteEdit, true);
         ValueConverter.FormatQuantity(weightEdit);
         ValueConverter.FormatPercent(markupEdit);
         ValueConverter.FormatQuantity(stockEdit);
@@ -172,10 +172,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         ValueConverter.FormatColumnAmount(taxColumn);
         ValueConverter.FormatColumnAmount(netColumn);
         ValueConverter.FormatInteger(lineNumberColumn);
-        ValueConverter.FormatColumnAmount(unitColumn);
+        ValueConverter.FormatColumnAmount(typeColumn);
         ValueConverter.FormatColumnAmount(quantityColumn);
         ValueConverter.FormatColumnAmount(discountColumn);
-        ValueConverter.FormatPercent(percentColumn);
+        ValueConverter.FormatPercent(quantityDetailColumn);
         ValueConverter.FormatPercent(returnRateColumn);
         ValueConverter.FormatPercent(returnFeeColumn);
         ValueConverter.FormatPercent(returnTaxColumn);
@@ -206,9 +206,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         editCompleted = false;
 
         exportButton.Visible = AppSettings.ShowExportButton;
-        importButton.Visible = AppSettings.ShowImportButton;
+        discountButton.Visible = AppSettings.ShowImportButton;
         copyButton.Visible = AppSettings.ShowCopyButton;
-        attachButton.Visible = AppSettings.ShowAttachment;
+        totalButton.Visible = AppSettings.ShowAttachment;
         attachLabel.Visible = AppSettings.ShowAttachment;
 
         // Called with null arguments so the pricing-type layout is applied once without a real
@@ -217,17 +217,17 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         feeEdit.Visible = false;
         amountEdit.Visible = false;
-        deleteRowButton.Visible = false;
+        cancelButton.Visible = false;
         returnButton.Visible = false;
 
-        returnTab.PageVisible = false;
+        historyTab.PageVisible = false;
         printButton.Visible = false;
         voucherEdit.Visible = false;
     }
 
     /// <summary>
     /// The reference and date fields are locked by their permission checks even when readOnly is
-    /// false. percentEdit and feeEdit2 are always read-only.
+    /// false. discountEdit and feeEdit2 are always read-only.
     /// </summary>
     private void SetEditableState(bool readOnly)
     {
@@ -241,31 +241,31 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         else
             dateEdit.Properties.ReadOnly = readOnly;
 
-        customerEdit.Properties.ReadOnly = readOnly;
-        accountEdit.Properties.ReadOnly = readOnly;
+        customerLookUp.Properties.ReadOnly = readOnly;
+        categoryLookUp.Properties.ReadOnly = readOnly;
         voucherEdit.Properties.ReadOnly = readOnly;
         categoryCombo.Properties.ReadOnly = readOnly;
         discountEdit.Properties.ReadOnly = readOnly;
         methodEdit.Properties.ReadOnly = readOnly;
-        differenceEdit.Properties.ReadOnly = readOnly;
+        totalAmountEdit.Properties.ReadOnly = readOnly;
         feeEdit.Properties.ReadOnly = readOnly;
         amountEdit.Properties.ReadOnly = readOnly;
-        percentEdit.Properties.ReadOnly = true;
-        rateEdit.Properties.ReadOnly = readOnly;
+        discountEdit.Properties.ReadOnly = true;
+        discountAmountEdit.Properties.ReadOnly = readOnly;
         feeEdit2.Properties.ReadOnly = true;
         offsetEdit.Properties.ReadOnly = readOnly;
         quantityEdit.Properties.ReadOnly = readOnly;
         deductionEdit.Properties.ReadOnly = readOnly;
-        notesEdit.Properties.ReadOnly = readOnly;
+        memoEdit.Properties.ReadOnly = readOnly;
         batchCodeEdit.Properties.ReadOnly = readOnly;
         searchCodeEdit.Properties.ReadOnly = readOnly;
         batchQuantityEdit.Properties.ReadOnly = readOnly;
         searchValueEdit.Properties.ReadOnly = readOnly;
         pricingTypeCombo.Properties.ReadOnly = readOnly;
 
-        customerButton.Enabled = !readOnly;
-        unitButton.Enabled = !readOnly;
-        accountButton.Enabled = !readOnly;
+        addButton.Enabled = !readOnly;
+        applyButton.Enabled = !readOnly;
+        aeob.Enabled = !readOnly;
         batchButton.Enabled = !readOnly;
         searchButton.Enabled = !readOnly;
         pickButton.Enabled = !readOnly;
@@ -274,14 +274,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         if (permissions.IsRestricted(StringTable.Get(1115366410), PermissionChecker.AccessLevel.Access, false))
         {
             addRowButton.Enabled = false;
-            deleteRowButton.Enabled = false;
+            cancelButton.Enabled = false;
             clearRowsButton.Enabled = false;
             importRowsButton.Enabled = false;
         }
         else
         {
             addRowButton.Enabled = !readOnly;
-            deleteRowButton.Enabled = !readOnly;
+            cancelButton.Enabled = !readOnly;
             clearRowsButton.Enabled = !readOnly;
             importRowsButton.Enabled = !readOnly;
         }
@@ -290,7 +290,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // gathers one code for each permission that passes, so it starts again from the base code
         // on each call.
         discountColumn.OptionsColumn.ReadOnly = true;
-        percentColumn.OptionsColumn.ReadOnly = true;
+        quantityDetailColumn.OptionsColumn.ReadOnly = true;
         returnRateColumn.OptionsColumn.ReadOnly = true;
         returnFeeColumn.OptionsColumn.ReadOnly = true;
         returnTaxColumn.OptionsColumn.ReadOnly = true;
@@ -303,7 +303,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         if (permissions.IsRestricted(StringTable.Get(1115387382), PermissionChecker.AccessLevel.Access, false))
         {
-            percentColumn.OptionsColumn.ReadOnly = false;
+            quantityDetailColumn.OptionsColumn.ReadOnly = false;
             returnRateColumn.OptionsColumn.ReadOnly = false;
             returnFeeColumn.OptionsColumn.ReadOnly = false;
             returnTaxColumn.OptionsColumn.ReadOnly = false;
@@ -318,7 +318,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             discountColumn.OptionsColumn.ReadOnly = false;
             costCenter += StringTable.Get(1114674242);
         }
-        gridPanel.Enabled = !readOnly;
+        toolbarPanel.Enabled = !readOnly;
         itemGrid.Enabled = !readOnly;
         // This always disables editing of editableColumn, even in editable state.
         // UpdateTabColumnLayout turns it back on for the sales tab.
@@ -346,9 +346,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             discountColumn.OptionsColumn.AllowFocus = allowFocus;
 
         if (AppSettings.AlwaysFocusPercent)
-            percentColumn.OptionsColumn.AllowFocus = true;
+            quantityDetailColumn.OptionsColumn.AllowFocus = true;
         else
-            percentColumn.OptionsColumn.AllowFocus = allowFocus;
+            quantityDetailColumn.OptionsColumn.AllowFocus = allowFocus;
 
         if (AppSettings.AlwaysFocusSerial)
             serialColumn.OptionsColumn.AllowFocus = true;
@@ -364,7 +364,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         if (tabs.SelectedTabPage == salesTab)
         {
-            unitColumn.Visible = true;
+            typeColumn.Visible = true;
             quantityColumn.Visible = true;
             discountColumn.Visible = true;
             priceColumn.Visible = true;
@@ -379,20 +379,20 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             codeColumn.VisibleIndex = 0;
             editableColumn.VisibleIndex = 1;
             nameColumn.VisibleIndex = 2;
-            unitColumn.VisibleIndex = 3;
+            typeColumn.VisibleIndex = 3;
             quantityColumn.VisibleIndex = 4;
             priceColumn.VisibleIndex = 5;
             discountColumn.VisibleIndex = 6;
-            percentColumn.VisibleIndex = 7;
+            quantityDetailColumn.VisibleIndex = 7;
             amountColumn.VisibleIndex = 8;
 
             returnRateColumn.VisibleIndex = -1;
             returnFeeColumn.VisibleIndex = -1;
             returnTaxColumn.VisibleIndex = -1;
         }
-        else if (tabs.SelectedTabPage == returnTab)
+        else if (tabs.SelectedTabPage == historyTab)
         {
-            unitColumn.Visible = false;
+            typeColumn.Visible = false;
             quantityColumn.Visible = false;
             discountColumn.Visible = false;
             priceColumn.Visible = false;
@@ -407,12 +407,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             codeColumn.VisibleIndex = 0;
             editableColumn.VisibleIndex = 1;
             nameColumn.VisibleIndex = 2;
-            percentColumn.VisibleIndex = 3;
+            quantityDetailColumn.VisibleIndex = 3;
             returnRateColumn.VisibleIndex = 4;
             returnFeeColumn.VisibleIndex = 5;
             returnTaxColumn.VisibleIndex = 6;
 
-            unitColumn.VisibleIndex = -1;
+            typeColumn.VisibleIndex = -1;
             quantityColumn.VisibleIndex = -1;
             priceColumn.VisibleIndex = -1;
             discountColumn.VisibleIndex = -1;
@@ -637,7 +637,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             rowCount++;
         }
 
-        primaryAmountEdit.EditValue = firstAmount;
+        zipEdit.EditValue = firstAmount;
         baseAmountEdit.EditValue = secondAmount;
 
         deduction = Convert.ToDecimal(deductionEdit.EditValue);
@@ -649,13 +649,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // before the rate is applied. Example: a first-side amount of 1200.00 gives a base of
             // 1100.00, and a 12 percent rate then gives 132.00.
             taxBase = Math.Round(0.9166666666666666666666666667m * firstAmount, AppSettings.DecimalPlaces);
-            // The percentage comes from percentEdit as a whole-number percent, so it is divided by
-            // 100 here. SetEditableState always sets percentEdit read-only, so this value is set
+            // The percentage comes from discountEdit as a whole-number percent, so it is divided by
+            // 100 here. SetEditableState always sets discountEdit read-only, so this value is set
             // only by code, not by typing.
-            firstComputed = Math.Round((Convert.ToDecimal(percentEdit.EditValue) / 100) * taxBase, AppSettings.DecimalPlaces);
+            firstComputed = Math.Round((Convert.ToDecimal(discountEdit.EditValue) / 100) * taxBase, AppSettings.DecimalPlaces);
         }
         else
-            firstComputed = Math.Round((Convert.ToDecimal(percentEdit.EditValue) / 100) * firstAmount, AppSettings.DecimalPlaces);
+            firstComputed = Math.Round((Convert.ToDecimal(discountEdit.EditValue) / 100) * firstAmount, AppSettings.DecimalPlaces);
 
         // The second side uses lastLeadTimeValue to choose its tax base, not firstTaxMode. Each
         // side keeps its own mode, so the two sides can use different bases.
@@ -677,38 +677,38 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // are zeroed, and the difference is taken on the plain amounts, with no extras added.
         if (pricingTypeCombo.Text.Equals(StringTable.Get(1115022791)))
         {
-            percentEdit.EditValue = 0m;
-            rateEdit.EditValue = firstExtra;
+            discountEdit.EditValue = 0m;
+            discountAmountEdit.EditValue = firstExtra;
             feeEdit2.EditValue = 0m;
             offsetEdit.EditValue = secondExtra;
             difference = secondAmount - firstAmount;
         }
         else if (pricingTypeCombo.Text.Equals(StringTable.Get(1114841010)))
         {
-            rateEdit.EditValue = firstComputed;
+            discountAmountEdit.EditValue = firstComputed;
             offsetEdit.EditValue = secondComputed;
-            // This reads back the value just written to rateEdit, so the edit's stored value must
+            // This reads back the value just written to discountAmountEdit, so the edit's stored value must
             // stay decimal-convertible. Example: 1200 plus 132 gives 1332 for the first side.
-            firstAmount += Convert.ToDecimal(rateEdit.EditValue);
+            firstAmount += Convert.ToDecimal(discountAmountEdit.EditValue);
             secondAmount += Convert.ToDecimal(offsetEdit.EditValue);
             difference = secondAmount - firstAmount;
         }
         else
         {
-            percentEdit.EditValue = 0m;
-            rateEdit.EditValue = 0m;
+            discountEdit.EditValue = 0m;
+            discountAmountEdit.EditValue = 0m;
             feeEdit2.EditValue = 0m;
             offsetEdit.EditValue = 0m;
             // Both edits were set to zero just above, so these additions leave the amounts
             // unchanged. The difference is the plain second amount minus the first.
-            firstAmount += Convert.ToDecimal(rateEdit.EditValue);
+            firstAmount += Convert.ToDecimal(discountAmountEdit.EditValue);
             secondAmount += Convert.ToDecimal(offsetEdit.EditValue);
             difference = secondAmount - firstAmount;
         }
 
         difference = Math.Round(difference, AppSettings.DecimalPlaces);
 
-        differenceEdit.EditValue = difference;
+        totalAmountEdit.EditValue = difference;
 
         // Only the two scenarios that come from the second and third tax modes add the deduction.
         // Every other scenario ignores deductionEdit.
@@ -725,8 +725,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // quantityEdit receives the document total, and ComputeAmountTotals below reads it for its
         // kind-2 percentage tiers. So the total must be stored before that call.
         quantityEdit.EditValue = total;
-        firstCountEdit.EditValue = firstQuantityTotal;
-        secondCountEdit.EditValue = secondQuantityTotal;
+        reasonEdit.EditValue = firstQuantityTotal;
+        websiteEdit.EditValue = secondQuantityTotal;
 
         // rowCount counts every row, including rows that match neither side, so any row at all
         // affects whether the method stays editable.

@@ -75,11 +75,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             return inRecordsAffected;
         }
 
-        if (Convert.ToString(accountEdit.EditValue).Trim().Equals(string.Empty))
+        if (Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
         {
             st = StringTable.Get(1115387316);
             MessageBox.Show(st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-            accountEdit.Focus();
+            customerLookUp.Focus();
             return inRecordsAffected;
         }
 
@@ -176,7 +176,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
         decimal quantity = Convert.ToDecimal(quantityEdit.EditValue);
         decimal amount = Convert.ToDecimal(amountEdit.EditValue);
-        decimal rate = Convert.ToDecimal(rateEdit.EditValue);
+        decimal rate = Convert.ToDecimal(discountAmountEdit.EditValue);
         decimal offset = Convert.ToDecimal(offsetEdit.EditValue);
         decimal deduction = Convert.ToDecimal(deductionEdit.EditValue);
 
@@ -189,7 +189,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             return inRecordsAffected;
         }
 
-        if (entryTypeCombo.Text.Equals(StringTable.Get(1114841010)))
+        if (pricingTypeCombo.Text.Equals(StringTable.Get(1114841010)))
         {
             if (quantity < offset)
             {
@@ -209,7 +209,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
 
         // This quantity-against-offset check is skipped for silent and rewrite saves.
-        if (entryTypeCombo.Text.Equals(StringTable.Get(1115022791)) && quantity < offset && !silentMode && !rewriteMode)
+        if (pricingTypeCombo.Text.Equals(StringTable.Get(1115022791)) && quantity < offset && !silentMode && !rewriteMode)
         {
             st = StringTable.Get(1115452280);
             MessageBox.Show(st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -245,7 +245,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // Validate the limits of the account.
         if (!silentMode)
         {
-            decimal dcMaxAmount = dataService.GetAmountByCode(accountEdit.EditValue.ToString());
+            decimal dcMaxAmount = dataService.GetAmountByCode(customerLookUp.EditValue.ToString());
 
             // A limit of zero means no limit is set for the account, so only a non-zero limit can
             // block the save.
@@ -263,7 +263,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 decimal dcRemaining = overheadCost - balanceDue;
                 // When the limit check returns 0 or more, the save stops without a message from
                 // this method.
-                if (calculator.ValidateAmount(accountEdit.EditValue.ToString(), dcRemaining) >= 0)
+                if (calculator.ValidateAmount(customerLookUp.EditValue.ToString(), dcRemaining) >= 0)
                 {
                     return inRecordsAffected;
                 }
@@ -363,9 +363,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             NewEntryLogger.Add(StringTable.Get(1115362039), methodEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1114686090), entryDate);
             NewEntryLogger.Add(StringTable.Get(1114682231), documentName);
-            if (!Convert.ToString(accountEdit.EditValue).Trim().Equals(string.Empty))
+            if (!Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
             {
-                NewEntryLogger.Add(StringTable.Get(1114698741), accountEdit.EditValue);
+                NewEntryLogger.Add(StringTable.Get(1114698741), customerLookUp.EditValue);
             }
             if (!Convert.ToString(contactEdit.EditValue).Trim().Equals(string.Empty))
             {
@@ -384,23 +384,23 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 NewEntryLogger.Add(StringTable.Get(1115386571), tierCodeFour);
             }
             NewEntryLogger.Add(StringTable.Get(1114681173), categoryCombo.EditValue);
-            NewEntryLogger.Add(StringTable.Get(1114698528), currencyRateEdit.EditValue);
-            NewEntryLogger.Add(StringTable.Get(1114686122), costCenterEdit.EditValue.ToString());
-            NewEntryLogger.Add(StringTable.Get(1115451480), attributeOne);
-            NewEntryLogger.Add(StringTable.Get(1115451466), attributeTwo);
-            NewEntryLogger.Add(StringTable.Get(1115372433), attributeThree);
-            NewEntryLogger.Add(StringTable.Get(1114645807), taxEdit.EditValue);
+            NewEntryLogger.Add(StringTable.Get(1114698528), unitPriceEdit.EditValue);
+            NewEntryLogger.Add(StringTable.Get(1114686122), memoEdit.EditValue.ToString());
+            NewEntryLogger.Add(StringTable.Get(1115451480), firstQuantityTotal);
+            NewEntryLogger.Add(StringTable.Get(1115451466), secondQuantityTotal);
+            NewEntryLogger.Add(StringTable.Get(1115372433), netQuantityTotal);
+            NewEntryLogger.Add(StringTable.Get(1114645807), totalAmountEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1115076976), discountEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1115076893), baseAmountEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1115417659), feeEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1115077453), amountEdit.EditValue);
-            NewEntryLogger.Add(StringTable.Get(1115451517), rateEdit.EditValue);
+            NewEntryLogger.Add(StringTable.Get(1115451517), discountAmountEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1115451499), offsetEdit.EditValue);
-            NewEntryLogger.Add(StringTable.Get(1115451418), chargeEdit.EditValue);
+            NewEntryLogger.Add(StringTable.Get(1115451418), discountEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1115451402), feeEdit2.EditValue);
             NewEntryLogger.Add(StringTable.Get(1115372422), deductionEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1115372470), quantityEdit.EditValue);
-            NewEntryLogger.Add(StringTable.Get(1114698696), operatorEdit.EditValue);
+            NewEntryLogger.Add(StringTable.Get(1114698696), codeTextEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1114681700), DateTime.Now);
             NewEntryLogger.Add(StringTable.Get(1115473676), amountAccount);
             NewEntryLogger.Add(StringTable.Get(1115451451), rateAccount);
@@ -461,7 +461,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             NewEntryLogger.Add(StringTable.Get(1115077543), remarks);
             NewEntryLogger.Add(StringTable.Get(1115077556), minimumMargin);
             NewEntryLogger.Add(StringTable.Get(1115417975), internalNotes);
-            NewEntryLogger.Add(StringTable.Get(1114887335), entryTypeCombo.EditValue);
+            NewEntryLogger.Add(StringTable.Get(1114887335), pricingTypeCombo.EditValue);
             if (!string.IsNullOrEmpty(firstTaxMode))
             {
                 NewEntryLogger.Add(StringTable.Get(1115451438), firstTaxMode);
@@ -600,7 +600,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (laborCost != decimal.Zero)
                 {
-                    rateCalculator.Post(reference, revisionCode, entryDate, documentName, laborCost, accountEdit.EditValue.ToString(), descriptionEdit.EditValue.ToString(), StringTable.Get(1115451641), ref NewEntryLogger);
+                    rateCalculator.Post(reference, revisionCode, entryDate, documentName, laborCost, customerLookUp.EditValue.ToString(), descriptionEdit.EditValue.ToString(), StringTable.Get(1115451641), ref NewEntryLogger);
                 }
                 isRecalculating = false;
             }
@@ -610,12 +610,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             if (minimumMargin > decimal.Zero && remarks.Equals(StringTable.Get(1114680445)))
             {
                 string marginReference = reference + StringTable.Get(1115434326);
-                rateCalculator.Post(marginReference, revisionCode, entryDate, documentName, minimumMargin, accountEdit.EditValue.ToString(), descriptionEdit.EditValue.ToString(), StringTable.Get(1115451637), ref NewEntryLogger);
+                rateCalculator.Post(marginReference, revisionCode, entryDate, documentName, minimumMargin, customerLookUp.EditValue.ToString(), descriptionEdit.EditValue.ToString(), StringTable.Get(1115451637), ref NewEntryLogger);
             }
 
             // For this entry type and business type, the rate is zeroed before the journal lines
             // are written, but the header already holds the value from the editor.
-            if (entryTypeCombo.Text.Equals(StringTable.Get(1115022791)) && AppSettings.BusinessType.Equals(StringTable.Get(1114669486)))
+            if (pricingTypeCombo.Text.Equals(StringTable.Get(1115022791)) && AppSettings.BusinessType.Equals(StringTable.Get(1114669486)))
             {
                 rate = decimal.Zero;
             }
@@ -637,7 +637,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            string costCenter = costCenterEdit.Text;
+            string costCenter = memoEdit.Text;
             decimal postedAmount;
             PostAmountEntries(ref NewEntryLogger, costCenter, StringTable.Get(1114680627), StringTable.Get(1114675178), entryDate, out postedAmount);
             PostAdjustmentEntries(ref NewEntryLogger, costCenter, StringTable.Get(1114680627), StringTable.Get(1114675130), entryDate, decimal.Zero);
@@ -666,19 +666,19 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 string.Empty, decimal.Zero, string.Empty, 0,
                 deductionContraAccount, deduction, string.Empty, 0,
                 reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter,
-                Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue),
+                Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue),
                 JournalWriter3.SettingKeyTwo, ref NewEntryLogger);
 
             string linkNote = string.Empty;
             entrySequence++;
-            journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
             entrySequence++;
             // The four payout tiers are summed and posted in full to the payout account, and the
             // same total goes on the opposite side to the contra account. For example, tiers of
             // 10, 20, 0 and 5 post 35 on each side.
-            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
             entrySequence++;
-            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
 
             // The margin is posted as an equal debit and credit pair. The remarks value decides
             // whether the credit goes to revisionCode or internalNotes.
@@ -900,9 +900,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             EditEntryLogger.Add(StringTable.Get(1114682231), documentName);
             // Unlike the insert path, blank optional fields here are written as null. This makes
             // clearing a field in the form clear the stored value as well.
-            if (!Convert.ToString(accountEdit.EditValue).Trim().Equals(string.Empty))
+            if (!Convert.ToString(customerLookUp.EditValue).Trim().Equals(string.Empty))
             {
-                EditEntryLogger.Add(StringTable.Get(1114698741), accountEdit.EditValue);
+                EditEntryLogger.Add(StringTable.Get(1114698741), customerLookUp.EditValue);
             }
             else
             {
@@ -941,27 +941,27 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 EditEntryLogger.Add(StringTable.Get(1115386571), (object)null);
             }
             EditEntryLogger.Add(StringTable.Get(1114681173), categoryCombo.EditValue);
-            EditEntryLogger.Add(StringTable.Get(1114698528), currencyRateEdit.EditValue);
+            EditEntryLogger.Add(StringTable.Get(1114698528), unitPriceEdit.EditValue);
             EditEntryLogger.Add(StringTable.Get(1115362039), methodEdit.EditValue);
-            EditEntryLogger.Add(StringTable.Get(1114686122), costCenterEdit.EditValue.ToString());
-            EditEntryLogger.Add(StringTable.Get(1115451480), attributeOne);
-            EditEntryLogger.Add(StringTable.Get(1115451466), attributeTwo);
-            EditEntryLogger.Add(StringTable.Get(1115372433), attributeThree);
-            EditEntryLogger.Add(StringTable.Get(1114645807), taxEdit.EditValue);
+            EditEntryLogger.Add(StringTable.Get(1114686122), memoEdit.EditValue.ToString());
+            EditEntryLogger.Add(StringTable.Get(1115451480), firstQuantityTotal);
+            EditEntryLogger.Add(StringTable.Get(1115451466), secondQuantityTotal);
+            EditEntryLogger.Add(StringTable.Get(1115372433), netQuantityTotal);
+            EditEntryLogger.Add(StringTable.Get(1114645807), totalAmountEdit.EditValue);
             EditEntryLogger.Add(StringTable.Get(1115076976), discountEdit.EditValue);
             EditEntryLogger.Add(StringTable.Get(1115076893), baseAmountEdit.EditValue);
             EditEntryLogger.Add(StringTable.Get(1115417659), feeEdit.EditValue);
             EditEntryLogger.Add(StringTable.Get(1115077453), amountEdit.EditValue);
-            EditEntryLogger.Add(StringTable.Get(1115451517), rateEdit.EditValue);
+            EditEntryLogger.Add(StringTable.Get(1115451517), discountAmountEdit.EditValue);
             EditEntryLogger.Add(StringTable.Get(1115451499), offsetEdit.EditValue);
-            EditEntryLogger.Add(StringTable.Get(1115451418), chargeEdit.EditValue);
+            EditEntryLogger.Add(StringTable.Get(1115451418), discountEdit.EditValue);
             EditEntryLogger.Add(StringTable.Get(1115451402), feeEdit2.EditValue);
             EditEntryLogger.Add(StringTable.Get(1115372422), deductionEdit.EditValue);
             EditEntryLogger.Add(StringTable.Get(1115372470), quantityEdit.EditValue);
             // Silent saves leave the stored operator and modification time untouched.
             if (!silentMode)
             {
-                EditEntryLogger.Add(StringTable.Get(1114698111), operatorEdit.EditValue);
+                EditEntryLogger.Add(StringTable.Get(1114698111), codeTextEdit.EditValue);
                 EditEntryLogger.Add(StringTable.Get(1114681700), DateTime.Now);
             }
             EditEntryLogger.Add(StringTable.Get(1115473676), amountAccount);
@@ -1026,7 +1026,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             EditEntryLogger.Add(StringTable.Get(1115077543), remarks);
             EditEntryLogger.Add(StringTable.Get(1115077556), minimumMargin);
             EditEntryLogger.Add(StringTable.Get(1115417975), internalNotes);
-            EditEntryLogger.Add(StringTable.Get(1114887335), entryTypeCombo.EditValue);
+            EditEntryLogger.Add(StringTable.Get(1114887335), pricingTypeCombo.EditValue);
             if (!string.IsNullOrEmpty(firstTaxMode))
             {
                 EditEntryLogger.Add(StringTable.Get(1115451438), firstTaxMode);
@@ -1439,7 +1439,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 rateCalculator.Reverse(accountCode, documentName, StringTable.Get(1115451641), ref EditEntryLogger);
                 if (laborCost != decimal.Zero)
                 {
-                    rateCalculator.Post(reference, revisionCode, entryDate, documentName, laborCost, accountEdit.EditValue.ToString(), descriptionEdit.EditValue.ToString(), StringTable.Get(1115451641), ref EditEntryLogger);
+                    rateCalculator.Post(reference, revisionCode, entryDate, documentName, laborCost, customerLookUp.EditValue.ToString(), descriptionEdit.EditValue.ToString(), StringTable.Get(1115451641), ref EditEntryLogger);
                 }
                 isRecalculating = false;
             }
@@ -1452,7 +1452,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             if (minimumMargin > decimal.Zero && remarks.Equals(StringTable.Get(1114680445)))
             {
                 string marginReference = reference + StringTable.Get(1115434326);
-                rateCalculator.Post(marginReference, revisionCode, entryDate, documentName, minimumMargin, accountEdit.EditValue.ToString(), descriptionEdit.EditValue.ToString(), StringTable.Get(1115451637), ref EditEntryLogger);
+                rateCalculator.Post(marginReference, revisionCode, entryDate, documentName, minimumMargin, customerLookUp.EditValue.ToString(), descriptionEdit.EditValue.ToString(), StringTable.Get(1115451637), ref EditEntryLogger);
             }
 
             if (!silentMode)
@@ -1464,7 +1464,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // are queued for this entry.
             journalWriter.WriteHeader(accountCode, ref EditEntryLogger);
 
-            if (entryTypeCombo.Text.Equals(StringTable.Get(1115022791)) && AppSettings.BusinessType.Equals(StringTable.Get(1114669486)))
+            if (pricingTypeCombo.Text.Equals(StringTable.Get(1115022791)) && AppSettings.BusinessType.Equals(StringTable.Get(1114669486)))
             {
                 rate = decimal.Zero;
             }
@@ -1485,7 +1485,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            string costCenter = costCenterEdit.Text;
+            string costCenter = memoEdit.Text;
             decimal postedAmount;
             PostAmountEntries(ref EditEntryLogger, costCenter, StringTable.Get(1114680627), StringTable.Get(1114675178), entryDate, out postedAmount);
             PostAdjustmentEntries(ref EditEntryLogger, costCenter, StringTable.Get(1114680627), StringTable.Get(1114675130), entryDate, decimal.Zero);
@@ -1510,16 +1510,16 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 string.Empty, decimal.Zero, string.Empty, 0,
                 deductionContraAccount, deduction, string.Empty, 0,
                 reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter,
-                Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue),
+                Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue),
                 JournalWriter3.SettingKeyTwo, ref EditEntryLogger);
 
             string linkNote = string.Empty;
             entrySequence++;
-            journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
             entrySequence++;
-            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
             entrySequence++;
-            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(currencyRateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
 
             if (minimumMargin > decimal.Zero)
             {

@@ -291,7 +291,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				lineNo = docNo + ValueConverter.awcr((object)row[StringTable.ains(1114679833)]);
 				if ((int)AppSettings.aoop == 0)
 				{
-					rateCalculator.urd(lineId, lineNo, docNo, aelo.DateTime, documentName, ((object)((BaseEdit)methodEdit).EditValue).ToString(), ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), ValueConverter.awct((object)row[StringTable.ains(1114663786)]), ref writer);
+					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)((BaseEdit)methodEdit).EditValue).ToString(), ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), ValueConverter.awct((object)row[StringTable.ains(1114663786)]), ref writer);
 				}
 				// sourceRef keeps the value from the last non-new row, so a new row that follows
 				// one reuses that reference; it is empty until such a row is seen.
@@ -303,7 +303,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				sourceRef = ValueConverter.awcr((object)row[StringTable.ains(1115393228)]);
 				if ((int)AppSettings.aoop == 0)
 				{
-					rateCalculator.urd(lineId, lineNo, docNo, aelo.DateTime, documentName, ((object)((BaseEdit)methodEdit).EditValue).ToString(), ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), ValueConverter.awct((object)row[StringTable.ains(1114663786)]), ref writer);
+					rateCalculator.urd(lineId, lineNo, docNo, dateEdit.DateTime, documentName, ((object)((BaseEdit)methodEdit).EditValue).ToString(), ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), ValueConverter.awct((object)row[StringTable.ains(1114663786)]), ref writer);
 				}
 				rateCalculator.urd(lineId, ValueConverter.awcr((object)row[StringTable.ains(1114663675)]), lineNo, sourceRef, (string)null, docNo, documentName, StringTable.ains(1114674978), ref writer);
 			}
@@ -426,9 +426,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 			{
 				debitAmount = total;
 				decimal creditAmount = total;
-				if (((Control)aepe).Text.Equals(StringTable.ains(1115022791)))
+				if (((Control)pricingTypeCombo).Text.Equals(StringTable.ains(1115022791)))
 				{
-					decimal deduction = System.Convert.ToDecimal((object)((BaseEdit)rateEdit).EditValue);
+					decimal deduction = System.Convert.ToDecimal((object)((BaseEdit)discountAmountEdit).EditValue);
 					if (AppSettings.aonb.Equals(StringTable.ains(1114680445)))
 					{
 						// Only the debit side is reduced by the deduction; creditAmount keeps the
@@ -445,9 +445,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				// lines of one pair get consecutive numbers and later calls continue from the last
 				// one.
 				entrySequence++;
-				journalWriter.ajzj(debitAccount, debitAmount, StringTable.ains(1114675178), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.ajzj(debitAccount, debitAmount, StringTable.ains(1114675178), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 				entrySequence++;
-				journalWriter.ajzj(creditAccount, creditAmount, StringTable.ains(1114675130), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.ajzj(creditAccount, creditAmount, StringTable.ains(1114675130), entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 		}
 		// amount returns the total of the last row read, not a sum over rows; it stays zero when
@@ -513,7 +513,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
 			if (kind.Equals(StringTable.ains(1114689329)) || kind.Equals(StringTable.ains(1114680627)))
 			{
-				computed = rateCalculator.ure(docNo, ((Control)categoryCombo).Text, System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), account, kind, ref writer);
+				computed = rateCalculator.ure(docNo, ((Control)categoryCombo).Text, System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), account, kind, ref writer);
 				if (computed > decimal.Zero)
 				{
 					if (AppSettings.aomf && kind.Equals(StringTable.ains(1114680627)))
@@ -521,7 +521,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 						account = journalWriter.QueryRelatedString(((object)((BaseEdit)methodEdit).EditValue).ToString());
 					}
 					entrySequence++;
-					journalWriter.ajzj(account, computed, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+					journalWriter.ajzj(account, computed, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 				}
 				if (kind.Equals(StringTable.ains(1114689329)))
 				{
@@ -537,17 +537,17 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 				// adjusted by the offset, rate and deduction edits. It is posted even when the
 				// result is zero or negative, unlike the last branch.
 				amount = baseAmount;
-				if (((Control)aepe).Text.Equals(StringTable.ains(1115022791)))
+				if (((Control)pricingTypeCombo).Text.Equals(StringTable.ains(1115022791)))
 				{
 					amount -= System.Convert.ToDecimal((object)((BaseEdit)offsetEdit).EditValue);
 				}
 				else
 				{
-					if (((Control)aepe).Text.Equals(StringTable.ains(1114841010)))
+					if (((Control)pricingTypeCombo).Text.Equals(StringTable.ains(1114841010)))
 					{
-						if (System.Convert.ToDecimal((object)((BaseEdit)rateEdit).EditValue) > decimal.Zero)
+						if (System.Convert.ToDecimal((object)((BaseEdit)discountAmountEdit).EditValue) > decimal.Zero)
 						{
-							amount += System.Convert.ToDecimal((object)((BaseEdit)rateEdit).EditValue);
+							amount += System.Convert.ToDecimal((object)((BaseEdit)discountAmountEdit).EditValue);
 						}
 						amount -= System.Convert.ToDecimal((object)((BaseEdit)offsetEdit).EditValue);
 					}
@@ -557,12 +557,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 					amount -= System.Convert.ToDecimal((object)((BaseEdit)deductionEdit).EditValue);
 				}
 				entrySequence++;
-				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 			else if (amount > decimal.Zero)
 			{
 				entrySequence++;
-				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)aems).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+				journalWriter.ajzj(account, amount, entryType, entrySequence, docNo, StringTable.ains(1114674994), entryDate, StringTable.ains(1114679482), note, System.Convert.ToString((object)((BaseEdit)descriptionEdit).EditValue), System.Convert.ToString((object)((BaseEdit)categoryCombo).EditValue), System.Convert.ToDecimal((object)((BaseEdit)unitPriceEdit).EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
 			}
 		}
 	}

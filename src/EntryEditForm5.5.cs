@@ -47,8 +47,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // FillReturnRows later filters on methodEdit.Text, so that editor must be filled
             // before it runs.
             methodEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1115362039)]);
-            documentDateEdit.EditValue = ValueConverter.aopc(row[StringTable.ains(1114686090)]);
-            customerEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698741)]);
+            dateEdit.EditValue = ValueConverter.aopc(row[StringTable.ains(1114686090)]);
+            customerLookUp.EditValue = ValueConverter.awcr(row[StringTable.ains(1114698741)]);
             // One tier column fills three places: tierCode, its editor and tierCodeOne. The other
             // three tier codes each come from a column of their own.
             tierCode = ValueConverter.awcr(row[StringTable.ains(1115386425)]);
@@ -61,11 +61,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             discountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114698528)]);
             contactEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114686122)]);
             amountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1114645807)]);
-            creditEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115076976)]);
+            discountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115076976)]);
             baseAmountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115076893)]);
             feeEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115417659)]);
-            costModeEdit.EditValue = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
-            rateEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115451517)]);
+            pricingTypeCombo.EditValue = ValueConverter.awcr(row[StringTable.ains(1114887335)]);
+            discountAmountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115451517)]);
             offsetEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115451499)]);
             quantityEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115372470)]);
             // Assigns the same value a second time; repeating it has no effect beyond raising the
@@ -120,13 +120,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             }
             firstTaxMode = ValueConverter.awcr(row[StringTable.ains(1115451438)]);
             lastLeadTimeValue = ValueConverter.awcr(row[StringTable.ains(1115451603)]);
-            leadTimeEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115451418)]);
+            discountEdit.EditValue = ValueConverter.awct(row[StringTable.ains(1115451418)]);
             leadTimeValue = ValueConverter.awct(row[StringTable.ains(1115451418)]);
             feeEdit2.EditValue = ValueConverter.awct(row[StringTable.ains(1115451402)]);
             feeValue2 = ValueConverter.awct(row[StringTable.ains(1115451402)]);
             // Throws if the customer editor's EditValue is null, so the customer value must have
             // been assigned above before this line runs.
-            lastCustomerKey = customerEdit.EditValue.ToString();
+            lastCustomerKey = customerLookUp.EditValue.ToString();
             internalNotes = ValueConverter.awcr(row[StringTable.ains(1115417975)]);
             remarks = ValueConverter.awcr(row[StringTable.ains(1115077543)]);
             minimumMargin = ValueConverter.awct(row[StringTable.ains(1115077556)]);
@@ -140,7 +140,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // Runs after every header field is set and before documentDate is copied from the date
             // editor.
             RecalculateFromSource();
-            documentDate = documentDateEdit.DateTime;
+            documentDate = dateEdit.DateTime;
             // The lines must be bound before the linked rows are filled, because FillDispatchRows
             // and FillReceiptRows read itemGrid.DataSource and would fail if it were null.
             BindLineGrid(code);
@@ -157,9 +157,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             decimal paid = ValueConverter.awct(row[StringTable.ains(1114914846)]);
             if (total + paid > decimal.Zero)
             {
-                customerEdit.Properties.ReadOnly = true;
+                customerLookUp.Properties.ReadOnly = true;
                 termsEdit.Properties.ReadOnly = true;
-                customerButton.Enabled = false;
+                addButton.Enabled = false;
                 categoryCombo.Properties.ReadOnly = true;
                 discountEdit.Properties.ReadOnly = true;
                 categoryButton.Enabled = false;
@@ -423,11 +423,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 // Throws if the customer EditValue is null, and if the discount value cannot be
                 // converted to a decimal.
-                price = rateCalculator.urd(itemCode, customerEdit.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue));
+                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue));
             }
             else
             {
-                price = rateCalculator.urd(itemCode, customerEdit.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue), priceList);
+                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, Convert.ToDecimal(discountEdit.EditValue), priceList);
             }
             price = Math.Round(price, AppSettings.aohd);
             dr[StringTable.ains(1114663786)] = price;
@@ -478,7 +478,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
             dr.BeginEdit();
             itemCode = ValueConverter.awcr(dr[StringTable.ains(1114663675)]);
-            if (costModeEdit.Text.Equals(StringTable.ains(1115022791)))
+            if (pricingTypeCombo.Text.Equals(StringTable.ains(1115022791)))
             {
                 amount = ValueConverter.awct(dr[StringTable.ains(1114637804)]);
                 cost = 0;
@@ -512,7 +512,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 dr[StringTable.ains(1114833634)] = cost;
                 dr[StringTable.ains(1114887174)] = unit;
             }
-            else if (costModeEdit.Text.Equals(StringTable.ains(1114841010)))
+            else if (pricingTypeCombo.Text.Equals(StringTable.ains(1114841010)))
             {
                 dr[StringTable.ains(1114760759)] = 0;
                 dr[StringTable.ains(1114833634)] = 0;

@@ -169,7 +169,7 @@ public sealed partial class EntryEditForm5 : XtraForm {
             quantity = Convert.ToDecimal(this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114698715)));
             this.customerLookUp.EditValue.ToString();
             unitCode = this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114663655)).ToString();
-            Convert.ToDecimal(this.aems.EditValue);
+            Convert.ToDecimal(this.unitPriceEdit.EditValue);
             Convert.ToDecimal(this.gridView.GetRowCellValue(rowIndex, StringTable.ains(1114663786)));
         } catch (Exception) {
         }

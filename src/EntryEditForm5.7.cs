@@ -87,7 +87,7 @@ public sealed partial class EntryEditForm5 : XtraForm
             rtacc = this.currentRecord.GetCategoryCode();
             recapname = this.currentRecord.GetAccountCode();
 
-            if (this.aepe.Text.Equals(StringTable.Get(1115022791)))
+            if (this.pricingTypeCombo.Text.Equals(StringTable.Get(1115022791)))
             {
                 if (this.rateMode.Equals(StringTable.Get(1114680445)))
                 {
@@ -107,7 +107,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                 }
                 taxAmount = 0;
             }
-            else if (this.aepe.Text.Equals(StringTable.Get(1114841010)))
+            else if (this.pricingTypeCombo.Text.Equals(StringTable.Get(1114841010)))
             {
                 taxRate = 0;
                 taxAmount = 0;
@@ -138,7 +138,7 @@ public sealed partial class EntryEditForm5 : XtraForm
             // Amount is rounded to AppSettings.DecimalPlaces before tax is computed from it.
             // Math.Round rounds a midpoint to even, so with 2 places 12.345 becomes 12.34, not
             // 12.35.
-            amount = this.rateCalculator.CalculateAmount(itemCode, this.customerLookUp.EditValue.ToString(), rateCode, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
+            amount = this.rateCalculator.CalculateAmount(itemCode, this.customerLookUp.EditValue.ToString(), rateCode, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.unitPriceEdit.EditValue));
             amount = Math.Round(amount, AppSettings.DecimalPlaces);
             taxAmount = this.rateCalculator.CalculateTax(amount, taxRate, taxCode);
             taxAmount = Math.Round(taxAmount, AppSettings.DecimalPlaces);
@@ -159,7 +159,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                 if (AppSettings.PriceCheckMode.Equals(StringTable.Get(1114680445)))
                 {
                     priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, amount, baseRate, discount, surcharge, adjustment);
-                    minimumPrice = this.rateCalculator.GetMinimumPrice(itemCode, rateCode, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
+                    minimumPrice = this.rateCalculator.GetMinimumPrice(itemCode, rateCode, this.categoryCombo.Text, Convert.ToDecimal(this.unitPriceEdit.EditValue));
                     message = this.dataService.GetThresholdMessage(priceBeforeTax, minimumPrice, false);
                     if (message != null && message != string.Empty)
                     {
@@ -308,7 +308,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                             // minimum price and with previousAmount, but this branch never writes
                             // it to the grid.
                             amount = UiHelper.CalculatePriceBeforeTax(quantity, amount, baseRate, discount, surcharge, adjustment);
-                            minimumPrice = this.rateCalculator.GetMinimumPrice(itemCode, rateCode, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
+                            minimumPrice = this.rateCalculator.GetMinimumPrice(itemCode, rateCode, this.categoryCombo.Text, Convert.ToDecimal(this.unitPriceEdit.EditValue));
                             message1 = this.dataService.GetThresholdMessage(amount, minimumPrice, true);
                             if (message1 != null && message1 != string.Empty)
                             {
@@ -375,7 +375,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                 // tax.
                 if (entryType.Equals(StringTable.Get(1114639730)))
                 {
-                    amount = this.rateCalculator.CalculateAmount(itemCode, this.customerLookUp.EditValue.ToString(), rateCode, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
+                    amount = this.rateCalculator.CalculateAmount(itemCode, this.customerLookUp.EditValue.ToString(), rateCode, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.unitPriceEdit.EditValue));
                 }
                 amount = Math.Round(amount, AppSettings.DecimalPlaces);
                 // The net price is computed from the rounded amount and written back with it, so
@@ -430,7 +430,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                         // From here on amount holds the price before tax. The later tax step uses
                         // netAmount, which was fixed at 350.
                         amount = UiHelper.CalculatePriceBeforeTax(quantity, amount, baseRate, discount, surcharge, adjustment);
-                        minimumPrice = this.rateCalculator.GetMinimumPrice(itemCode, rateCode, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
+                        minimumPrice = this.rateCalculator.GetMinimumPrice(itemCode, rateCode, this.categoryCombo.Text, Convert.ToDecimal(this.unitPriceEdit.EditValue));
                         message2 = this.dataService.GetThresholdMessage(amount, minimumPrice, true);
                         if (message2 != null && message2 != string.Empty)
                         {
@@ -498,7 +498,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                         // This check runs for the same entry type and the same flag as in the
                         // amount branch.
                         amount = UiHelper.CalculatePriceBeforeTax(quantity, amount, baseRate, discount, surcharge, adjustment);
-                        minimumPrice = this.rateCalculator.GetMinimumPrice(itemCode, rateCode, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
+                        minimumPrice = this.rateCalculator.GetMinimumPrice(itemCode, rateCode, this.categoryCombo.Text, Convert.ToDecimal(this.unitPriceEdit.EditValue));
                         message3 = this.dataService.GetThresholdMessage(amount, minimumPrice, true);
                         if (message3 != null && message3 != string.Empty)
                         {

@@ -141,13 +141,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
                     if (entrySource.Equals(StringTable.ains(1114640298)))
                     {
-                        price = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                        price = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                 }
                 // Price is rounded to the configured number of decimals before the unit
@@ -173,7 +173,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // mode keeps the item's own rate, one uses the account's fixed rate and code, one
                 // looks the rate up from the description, and any other uses the application
                 // defaults.
-                if (aepe.Text.Equals(StringTable.ains(1115022791)))
+                if (pricingTypeCombo.Text.Equals(StringTable.ains(1115022791)))
                 {
                     if (!rateMode.Equals(StringTable.ains(1114680445)))
                     {
@@ -203,7 +203,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     // Both remaining branches do the same thing: zero the record value and clear
                     // the tax, so lines under other pricing types carry no tax.
-                    if (aepe.Text.Equals(StringTable.ains(1114841010)))
+                    if (pricingTypeCombo.Text.Equals(StringTable.ains(1114841010)))
                     {
                         currentRecord.eif(decimal.Zero);
                         taxRate = default(decimal);
@@ -249,7 +249,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                             // text triggers a message, and a second message follows only when that
                             // price is at or below cost. The line is still added either way.
                             priceBeforeTax = UiHelper.CalculatePriceBeforeTax(quantity, price, discountRate, discount, surcharge, adjustment);
-                            costPrice = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                            costPrice = rateCalculator.urf(itemCode, unit, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                             priceWarning = dataService.GetThresholdMessage(priceBeforeTax, costPrice, false);
                             if (priceWarning != null && priceWarning != string.Empty)
                             {
@@ -364,7 +364,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // the price is the one returned by the item lookup, rounded below.
                 if (entrySource.Equals(StringTable.ains(1114639730)))
                 {
-                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                    price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), unit, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 price = System.Math.Round(price, AppSettings.aohd);
                 lookupCache.ApplyConversion(unit, ref price, ref quantity);
@@ -487,7 +487,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         rate = default(decimal);
         info = string.Empty;
         dataService.GetInvoiceInfo(categoryCombo.Text, ref rate, ref unitCode, ref info, ref customerName, ref info);
-        aems.EditValue = rate;
+        unitPriceEdit.EditValue = rate;
         RecalculateLines();
     }
     private void OnEditorValueChanged2(object sender, EventArgs e)
@@ -516,27 +516,27 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         note = string.Empty;
         dataService.ReadRecordDetails(customerLookUp.EditValue.ToString(), out accountId, out accountName, out category, out pricingType, out contact, out termDays, out limit, out rateMode, out rateValue, out note, out operatorName, out currencyCode, out aekz);
         categoryCombo.EditValue = category;
-        aepe.EditValue = pricingType;
+        pricingTypeCombo.EditValue = pricingType;
         // The pricing-type handler is called directly when the editor already holds the new value,
         // which also covers a value that did not change.
-        if (aepe.EditValue != null && aepe.EditValue.ToString().Equals(pricingType))
+        if (pricingTypeCombo.EditValue != null && pricingTypeCombo.EditValue.ToString().Equals(pricingType))
         {
             OnPricingTypeChanged(null, null);
         }
         if (AppSettings.aomz.Equals(true))
         {
-            accountEdit.EditValue = contact;
+            categoryLookUp.EditValue = contact;
         }
         leadDays = dataService.GetCountByCode(customerLookUp.EditValue.ToString());
         // A lead time of 0 means none is set, so the default number of days from settings is used
         // instead.
         if (leadDays.Equals(0))
         {
-            deliveryDate = aelo.DateTime.AddDays(AppSettings.aogy);
+            deliveryDate = dateEdit.DateTime.AddDays(AppSettings.aogy);
         }
         else
         {
-            deliveryDate = aelo.DateTime.AddDays(leadDays);
+            deliveryDate = dateEdit.DateTime.AddDays(leadDays);
         }
         ResolveUnitCode(customerLookUp.EditValue.ToString().Trim());
         ClearPendingMode();
@@ -545,9 +545,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         // A zero or negative rate is replaced by 1 before lines are priced again, so the
         // recalculation never runs with a rate below 1.
-        if (System.Convert.ToDecimal(aems.EditValue) <= decimal.Zero)
+        if (System.Convert.ToDecimal(unitPriceEdit.EditValue) <= decimal.Zero)
         {
-            aems.EditValue = 1m;
+            unitPriceEdit.EditValue = 1m;
         }
         RecalculateLines();
         ClearPendingMode();
@@ -665,7 +665,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             case Keys.Next:
             if (itemGrid.Focused)
             {
-                accountEdit.Focus();
+                categoryLookUp.Focus();
             }
             else
             {
@@ -737,9 +737,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // focus with its text selected.
         if (AppSettings.aolc.Equals(StringTable.ains(1115021874)))
         {
-            aeqe.Visible = true;
-            aeqe.Focus();
-            aeqe.SelectAll();
+            contactEdit.Visible = true;
+            contactEdit.Focus();
+            contactEdit.SelectAll();
         }
     }
     private void OnEditorEnter3(object sender, EventArgs e)
@@ -960,14 +960,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         SelectionDialog2 dialog = new SelectionDialog2();
         if (dialog.avhi() == 1)
         {
-            dataService.SetupLookUpFiltered(accountEdit, StringTable.ains(1114840329));
-            accountEdit.EditValue = dialog.vfi();
+            dataService.SetupLookUpFiltered(categoryLookUp, StringTable.ains(1114840329));
+            categoryLookUp.EditValue = dialog.vfi();
             ClearPendingMode();
         }
     }
     private void OnContactChanged(object sender, EventArgs e)
     {
-        tierCodeOne = accountEdit.EditValue.ToString();
+        tierCodeOne = categoryLookUp.EditValue.ToString();
         RecalculateFromSource();
         ClearPendingMode();
     }
@@ -979,23 +979,23 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         if (e.KeyCode == Keys.Return)
         {
-            string quickCode = aeqe.Text.Trim();
+            string quickCode = contactEdit.Text.Trim();
             // An unknown code keeps the box open with the text selected. A valid code hides the
             // box and sets the account in upper case, which starts the account change handler.
             if (documentNumberer.HasRecordForCodeAndKey(quickCode, StringTable.ains(1114699693)) == -1)
             {
                 MessageBox.Show(string.Format(StringTable.ains(1115435261), quickCode), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                aeqe.SelectAll();
+                contactEdit.SelectAll();
                 return;
             }
-            aeqe.EditValue = string.Empty;
-            aeqe.Visible = false;
+            contactEdit.EditValue = string.Empty;
+            contactEdit.Visible = false;
             customerLookUp.EditValue = quickCode.ToUpper();
         }
     }
     private void OnQuickCodeLeave(object sender, EventArgs e)
     {
-        aeqe.Visible = false;
+        contactEdit.Visible = false;
     }
     private void OnTabPageChanged(object sender, TabPageChangedEventArgs e)
     {
@@ -1026,7 +1026,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             payoutTierTwo = editor.avwt();
             payoutTierThree = editor.avwv();
             payoutTierFour = editor.avww();
-            accountEdit.EditValue = tierCodeOne;
+            categoryLookUp.EditValue = tierCodeOne;
             RecalculateFromSource();
             ClearPendingMode();
         }

@@ -54,7 +54,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         {
         }
         Cancel.wpo(this);
-        Cancel.wpp(aelo.DateTime);
+        Cancel.wpp(dateEdit.DateTime);
         Cancel.wpo(deliveryDate);
         Cancel.wqf(remarks);
         Cancel.wpv(minimumMargin);
@@ -360,11 +360,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     // The overload that takes the accept name is used only when the row has one.
                     if (AcceptName.Equals(string.Empty))
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                     else
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue), AcceptName);
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
                     }
 
                     // Rounded to the configured number of decimals. For example, 12.3456 with 2
@@ -410,11 +410,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
                     if (AcceptName.Equals(string.Empty))
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                     }
                     else
                     {
-                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue), AcceptName);
+                        price = rateCalculator.urd(NaNo, customerLookUp.EditValue.ToString(), HcModel, quantity, categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue), AcceptName);
                     }
 
                     price = System.Math.Round(price, AppSettings.aohd);//四舍五入
@@ -555,13 +555,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         }
 
 
-        en = new EntryRecord(rowId, NaNo, aepe.EditValue.ToString());
+        en = new EntryRecord(rowId, NaNo, pricingTypeCombo.EditValue.ToString());
         en.eqq(documentName);
         en.eqv(costCenter);
         en.eqo(Unit);
         en.eqp(WayRate);
         en.eqs(categoryCombo.EditValue.ToString());
-        en.eqo(System.Convert.ToDecimal(aems.EditValue));
+        en.eqo(System.Convert.ToDecimal(unitPriceEdit.EditValue));
         en.eqt(customerLookUp.EditValue.ToString());
         en.equ(HcModel);
         en.eqp(quantity);
@@ -601,25 +601,25 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         // The pricing type sets which fee editors are enabled and whether the serial column shows.
         // Amounts are always recalculated afterward.
-        if (aepe.Text.Equals(StringTable.ains(1115022791)))
+        if (pricingTypeCombo.Text.Equals(StringTable.ains(1115022791)))
         {
             serialColumn.Visible = true;
 
-            aelt.Enabled = false;
+            discountEdit.Enabled = false;
             feeEdit2.Enabled = false;
             serialColumn.VisibleIndex = 10;
         }
-        else if (aepe.Text.Equals(StringTable.ains(1114841010)))
+        else if (pricingTypeCombo.Text.Equals(StringTable.ains(1114841010)))
         {
             serialColumn.Visible = false;
-            aelt.Enabled = true;
+            discountEdit.Enabled = true;
             feeEdit2.Enabled = true;
         }
         else
         {
             serialColumn.Visible = false;
             serialColumn.VisibleIndex = -1;
-            aelt.Enabled = false;
+            discountEdit.Enabled = false;
             feeEdit2.Enabled = false;
         }
 
@@ -689,7 +689,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
     private void OnEditDiscountClick(object Sender, EventArgs e)
     {
-        decimal currentValue = System.Convert.ToDecimal(aelt.EditValue);
+        decimal currentValue = System.Convert.ToDecimal(discountEdit.EditValue);
 
         AmountDialog dialog = new AmountDialog();
         dialog.lwy(firstTaxMode);
@@ -697,7 +697,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         if (dialog.autq() == 1)
         {
             firstTaxMode = dialog.lwy();
-            aelt.EditValue = dialog.auto();
+            discountEdit.EditValue = dialog.auto();
             // The change handler is called directly so totals reflect the new discount right away.
             OnDiscountChanged(null, null);
 
@@ -835,7 +835,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
                 // The price is looked up again at the merged quantity, so a quantity-based price
                 // level can change the unit price of the whole line.
-                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), HcModel, ValueConverter.awct(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(aems.EditValue));
+                price = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), HcModel, ValueConverter.awct(dR[StringTable.ains(1114698715)]), categoryCombo.Text, System.Convert.ToDecimal(unitPriceEdit.EditValue));
                 price = System.Math.Round(price, AppSettings.aohd);//四舍五入
 
                 AuditLog.atox(Unit, price.ToString(StringTable.ains(1114674954) + AppSettings.aohd.ToString()));
@@ -903,11 +903,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // keeps the stored date and time unchanged.
         if (editMode == ValueConverter.EditMode.New)
         {
-            Time = new System.DateTime(aelo.DateTime.Year, aelo.DateTime.Month, aelo.DateTime.Day, System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second);
+            Time = new System.DateTime(dateEdit.DateTime.Year, dateEdit.DateTime.Month, dateEdit.DateTime.Day, System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second);
         }
         else
         {
-            Time = aelo.DateTime;
+            Time = dateEdit.DateTime;
         }
         return Time;
     }

@@ -33,6 +33,19 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.typeLabel = new LabelControl();
         this.addButton = new SimpleButton();
         this.aeob = new SimpleButton();
+        this.categoryButton = new SimpleButton();
+        this.voucherEdit = new TextEdit();
+        this.termsEdit = new TextEdit();
+        this.accessEdit = new TextEdit();
+        this.batchButton = new SimpleButton();
+        this.searchButton = new SimpleButton();
+        this.pickButton = new SimpleButton();
+        this.scanButton = new SimpleButton();
+        this.addRowButton = new SimpleButton();
+        this.clearRowsButton = new SimpleButton();
+        this.importRowsButton = new SimpleButton();
+        this.attachLabel = new LabelControl();
+        this.optionPanel = new PanelControl();
         this.discountEdit = new TextEdit();
         this.feeEdit = new TextEdit();
         this.discountAmountEdit = new TextEdit();
@@ -90,6 +103,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.expiryColumn = new GridColumn();
         this.batchColumn = new GridColumn();
         this.lotColumn = new GridColumn();
+        this.returnRateColumn = new GridColumn();
+        this.returnFeeColumn = new GridColumn();
+        this.returnTaxColumn = new GridColumn();
         this.topPanel = new PanelControl();
         this.backButton = new SimpleButton();
         this.saveButton = new SimpleButton();
@@ -208,6 +224,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.searchValueEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.batchCodeEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.batchQuantityEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.voucherEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.termsEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.accessEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.optionPanel)).BeginInit();
         this.rightPanel.SuspendLayout();
         this.toolbarPanel.SuspendLayout();
         this.buttonPanel.SuspendLayout();
@@ -284,7 +304,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.unitPriceEdit.Properties.ValidateOnEnterKey = true;
         this.unitPriceEdit.Size = new System.Drawing.Size(68, 20);
         this.unitPriceEdit.TabIndex = 14;
-        this.unitPriceEdit.EditValueChanged += new System.EventHandler(this.OnEditorValueChanged3);
+        this.unitPriceEdit.EditValueChanged += new System.EventHandler(this.OnRateEditChanged);
         this.unitPriceEdit.Enter += new System.EventHandler(this.OnEditorEnter5);
         //
         // itemPicture
@@ -605,7 +625,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.taxColumn,
         this.expiryColumn,
         this.batchColumn,
-        this.lotColumn});
+        this.lotColumn,
+        this.returnRateColumn,
+        this.returnFeeColumn,
+        this.returnTaxColumn});
         this.gridView.GridControl = this.itemGrid;
         this.gridView.Name = StringTable.ains(1114686202);
         this.gridView.OptionsNavigation.AutoMoveRowFocus = false;
@@ -1175,6 +1198,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.topPanel.Controls.Add(this.refreshButton);
         this.topPanel.Controls.Add(this.closePanel);
         this.topPanel.Controls.Add(this.clearButton);
+        this.topPanel.Controls.Add(this.addRowButton);
+        this.topPanel.Controls.Add(this.clearRowsButton);
+        this.topPanel.Controls.Add(this.importRowsButton);
+        this.topPanel.Controls.Add(this.attachLabel);
+        this.topPanel.Controls.Add(this.optionPanel);
         this.topPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.topPanel.Location = new System.Drawing.Point(0, 107);
         this.topPanel.Name = StringTable.ains(1114701104);
@@ -1425,9 +1453,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.categoryLookUp.Properties.NullText = "";
         this.categoryLookUp.Size = new System.Drawing.Size(96, 20);
         this.categoryLookUp.TabIndex = 7;
-        this.categoryLookUp.EditValueChanged += new System.EventHandler(this.OnEditorValueChanged1);
+        this.categoryLookUp.EditValueChanged += new System.EventHandler(this.OnContactChanged);
         this.categoryLookUp.Enter += new System.EventHandler(this.OnEditorEnter6);
-        this.categoryLookUp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnDetailKeyDown);
+        this.categoryLookUp.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnContactKeyDown);
         //
         // applyButton
         //
@@ -1687,6 +1715,114 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.methodEdit.SelectedIndexChanged += new System.EventHandler(this.OnReturnSourceChanged);
         this.methodEdit.Enter += new System.EventHandler(this.OnEditorEnter4);
         //
+        // categoryButton
+        //
+        this.categoryButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+        this.categoryButton.Location = new System.Drawing.Point(521, 37);
+        this.categoryButton.Size = new System.Drawing.Size(27, 23);
+        this.categoryButton.TabIndex = 25;
+        this.categoryButton.TabStop = false;
+        //
+        // voucherEdit
+        //
+        this.voucherEdit.Location = new System.Drawing.Point(300, 32);
+        this.voucherEdit.Properties.ValidateOnEnterKey = true;
+        this.voucherEdit.Size = new System.Drawing.Size(48, 20);
+        this.voucherEdit.TabIndex = 26;
+        //
+        // termsEdit
+        //
+        this.termsEdit.Location = new System.Drawing.Point(82, 137);
+        this.termsEdit.Properties.ValidateOnEnterKey = true;
+        this.termsEdit.Size = new System.Drawing.Size(149, 20);
+        this.termsEdit.TabIndex = 27;
+        //
+        // accessEdit
+        //
+        this.accessEdit.Location = new System.Drawing.Point(237, 137);
+        this.accessEdit.Properties.ValidateOnEnterKey = true;
+        this.accessEdit.Size = new System.Drawing.Size(63, 20);
+        this.accessEdit.TabIndex = 28;
+        this.accessEdit.Visible = false;
+        //
+        // batchButton
+        //
+        this.batchButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+        this.batchButton.Location = new System.Drawing.Point(491, 86);
+        this.batchButton.Size = new System.Drawing.Size(27, 23);
+        this.batchButton.TabIndex = 29;
+        this.batchButton.TabStop = false;
+        //
+        // searchButton
+        //
+        this.searchButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+        this.searchButton.Location = new System.Drawing.Point(491, 111);
+        this.searchButton.Size = new System.Drawing.Size(27, 23);
+        this.searchButton.TabIndex = 30;
+        this.searchButton.TabStop = false;
+        //
+        // pickButton
+        //
+        this.pickButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+        this.pickButton.Location = new System.Drawing.Point(520, 86);
+        this.pickButton.Size = new System.Drawing.Size(27, 23);
+        this.pickButton.TabIndex = 31;
+        this.pickButton.TabStop = false;
+        //
+        // scanButton
+        //
+        this.scanButton.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
+        this.scanButton.Location = new System.Drawing.Point(520, 111);
+        this.scanButton.Size = new System.Drawing.Size(27, 23);
+        this.scanButton.TabIndex = 32;
+        this.scanButton.TabStop = false;
+        //
+        // addRowButton
+        //
+        this.addRowButton.Location = new System.Drawing.Point(457, 6);
+        this.addRowButton.Size = new System.Drawing.Size(70, 23);
+        this.addRowButton.TabIndex = 14;
+        this.addRowButton.TabStop = false;
+        //
+        // clearRowsButton
+        //
+        this.clearRowsButton.Location = new System.Drawing.Point(530, 6);
+        this.clearRowsButton.Size = new System.Drawing.Size(70, 23);
+        this.clearRowsButton.TabIndex = 15;
+        this.clearRowsButton.TabStop = false;
+        //
+        // importRowsButton
+        //
+        this.importRowsButton.Location = new System.Drawing.Point(603, 6);
+        this.importRowsButton.Size = new System.Drawing.Size(70, 23);
+        this.importRowsButton.TabIndex = 16;
+        this.importRowsButton.TabStop = false;
+        //
+        // attachLabel
+        //
+        this.attachLabel.Location = new System.Drawing.Point(677, 11);
+        this.attachLabel.Size = new System.Drawing.Size(50, 13);
+        this.attachLabel.TabIndex = 17;
+        //
+        // optionPanel
+        //
+        this.optionPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+        this.optionPanel.Location = new System.Drawing.Point(730, 6);
+        this.optionPanel.Size = new System.Drawing.Size(55, 23);
+        this.optionPanel.TabIndex = 18;
+        //
+        // returnRateColumn
+        //
+        this.returnRateColumn.OptionsColumn.ReadOnly = true;
+        //
+        // returnFeeColumn
+        //
+        this.returnFeeColumn.OptionsColumn.ReadOnly = true;
+        //
+        // returnTaxColumn
+        //
+        this.returnTaxColumn.OptionsColumn.ReadOnly = true;
+        //
         // headerPanel
         //
         this.headerPanel.Controls.Add(this.contactEdit);
@@ -1715,6 +1851,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.headerPanel.Controls.Add(this.unitPriceEdit);
         this.headerPanel.Controls.Add(this.addButton);
         this.headerPanel.Controls.Add(this.aeob);
+        this.headerPanel.Controls.Add(this.categoryButton);
+        this.headerPanel.Controls.Add(this.voucherEdit);
+        this.headerPanel.Controls.Add(this.termsEdit);
+        this.headerPanel.Controls.Add(this.accessEdit);
+        this.headerPanel.Controls.Add(this.batchButton);
+        this.headerPanel.Controls.Add(this.searchButton);
+        this.headerPanel.Controls.Add(this.pickButton);
+        this.headerPanel.Controls.Add(this.scanButton);
         this.headerPanel.Controls.Add(this.reasonLabel);
         this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
         this.headerPanel.Location = new System.Drawing.Point(0, 0);
@@ -1730,9 +1874,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         this.contactEdit.Properties.ValidateOnEnterKey = true;
         this.contactEdit.Size = new System.Drawing.Size(149, 20);
         this.contactEdit.TabIndex = 9;
+        this.contactEdit.Visible = false;
         this.contactEdit.Enter += new System.EventHandler(this.OnEditorEnter7);
-        this.contactEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnContactKeyDown);
-        this.contactEdit.Leave += new System.EventHandler(this.OnEditorLeave1);
+        this.contactEdit.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnQuickCodeKeyDown);
+        this.contactEdit.Leave += new System.EventHandler(this.OnQuickCodeLeave);
         //
         // searchCodeEdit
         //
@@ -2033,6 +2178,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.searchValueEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.batchCodeEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.batchQuantityEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.voucherEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.termsEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.accessEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.optionPanel)).EndInit();
         this.rightPanel.ResumeLayout(false);
         this.rightPanel.PerformLayout();
         this.toolbarPanel.ResumeLayout(false);
@@ -2068,51 +2217,20 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private SimpleButton totalButton;
     private TextEdit unitPriceEdit;
     private DevExpress.XtraEditors.TextEdit accessEdit;
-    private DevExpress.XtraEditors.SimpleButton accountButton;
-    private DevExpress.XtraEditors.LookUpEdit accountEdit;
     private DevExpress.XtraEditors.SimpleButton addRowButton;
     private DevExpress.XtraEditors.SimpleButton aeob;
-    private DevExpress.XtraEditors.DateEdit aelo;
-    private DevExpress.XtraEditors.TextEdit aelt;
-    private DevExpress.XtraEditors.TextEdit aely;
-    private DevExpress.XtraEditors.TextEdit aems;
-    private DevExpress.XtraEditors.TextEdit aepe;
-    private DevExpress.XtraEditors.TextEdit aeqe;
-    private DevExpress.XtraEditors.SimpleButton attachButton;
     private DevExpress.XtraEditors.LabelControl attachLabel;
     private DevExpress.XtraEditors.SimpleButton batchButton;
     private DevExpress.XtraEditors.SimpleButton categoryButton;
-    private DevExpress.XtraEditors.TextEdit chargeEdit;
     private DevExpress.XtraEditors.SimpleButton clearRowsButton;
-    private DevExpress.XtraEditors.TextEdit costCenterEdit;
-    private DevExpress.XtraEditors.TextEdit costModeEdit;
-    private DevExpress.XtraEditors.TextEdit creditEdit;
-    private DevExpress.XtraEditors.TextEdit currencyRateEdit;
-    private DevExpress.XtraEditors.SimpleButton customerButton;
-    private DevExpress.XtraEditors.LookUpEdit customerEdit;
-    private DevExpress.XtraEditors.SimpleButton deleteRowButton;
-    private DevExpress.XtraEditors.TextEdit differenceEdit;
-    private DevExpress.XtraEditors.ComboBoxEdit entryTypeCombo;
-    private DevExpress.XtraEditors.TextEdit firstCountEdit;
-    private DevExpress.XtraEditors.PanelControl gridPanel;
     private DevExpress.XtraEditors.SimpleButton importRowsButton;
-    private DevExpress.XtraEditors.TextEdit leadTimeEdit;
-    private DevExpress.XtraEditors.TextEdit notesEdit;
-    private DevExpress.XtraEditors.TextEdit operatorEdit;
     private DevExpress.XtraEditors.PanelControl optionPanel;
-    private DevExpress.XtraGrid.Columns.GridColumn percentColumn;
-    private DevExpress.XtraEditors.TextEdit percentEdit;
     private DevExpress.XtraEditors.SimpleButton pickButton;
-    private DevExpress.XtraEditors.TextEdit primaryAmountEdit;
     private DevExpress.XtraGrid.Columns.GridColumn returnFeeColumn;
     private DevExpress.XtraGrid.Columns.GridColumn returnRateColumn;
-    private DevExpress.XtraTab.XtraTabPage returnTab;
     private DevExpress.XtraGrid.Columns.GridColumn returnTaxColumn;
     private DevExpress.XtraEditors.SimpleButton scanButton;
     private DevExpress.XtraEditors.SimpleButton searchButton;
-    private DevExpress.XtraEditors.TextEdit secondCountEdit;
-    private DevExpress.XtraEditors.TextEdit taxEdit;
     private DevExpress.XtraEditors.TextEdit termsEdit;
-    private DevExpress.XtraEditors.SimpleButton unitButton;
     private DevExpress.XtraEditors.TextEdit voucherEdit;
 }

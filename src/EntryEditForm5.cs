@@ -239,7 +239,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         // The detail button is hidden on every refresh whatever the mode. Only ApplyModeState
         // touches its Enabled state.
-        detailButton.Visible = false;
+        previousButton.Visible = false;
         if (editMode == ValueConverter.EditMode.New)
         {
             ResetToNewDocument();
@@ -256,7 +256,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         if (!AppSettings.aoly)
         {
             categoryCombo.Visible = false;
-            categoryCodeEdit.Visible = false;
+            unitPriceEdit.Visible = false;
             categoryLabel.Visible = false;
             statusLabel.Visible = false;
         }
@@ -265,7 +265,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         UpdateStatusText();
         ValueConverter.aopc(topPanel);
         ValueConverter.aopc(saveButton);
-        ValueConverter.aopc(newButton);
+        ValueConverter.aopc(clearButton);
         ValueConverter.aopc(refreshButton);
         ValueConverter.aopc(editButton);
         ValueConverter.aopc(closeButton);
@@ -415,8 +415,8 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     #region Mode
     /// <summary>
     /// Everything here is driven by the current editMode, so editMode must be set before this runs,
-    /// as both constructors do. Edit and Review differ only in that Review disables newButton.
-    /// Neither of them sets deleteButton, returnButton or detailButton, so those keep whatever
+    /// as both constructors do. Edit and Review differ only in that Review disables clearButton.
+    /// Neither of them sets cancelButton, returnButton or previousButton, so those keep whatever
     /// state they had before. Any other mode value changes nothing.
     /// </summary>
     private void ApplyModeState()
@@ -429,10 +429,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 saveButton.Enabled = false;
                 editButton.Enabled = false;
                 refreshButton.Enabled = true;
-                newButton.Enabled = true;
-                deleteButton.Enabled = false;
+                clearButton.Enabled = true;
+                cancelButton.Enabled = false;
                 returnButton.Enabled = false;
-                detailButton.Enabled = false;
+                previousButton.Enabled = false;
                 backButton.Enabled = true;
                 approveButton.Enabled = true;
                 refreshButton.Image = iResLib.Properties.Resources.refresh_16;
@@ -446,7 +446,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 saveButton.Enabled = true;
                 editButton.Enabled = true;
                 refreshButton.Enabled = true;
-                newButton.Enabled = true;
+                clearButton.Enabled = true;
                 backButton.Enabled = true;
                 approveButton.Enabled = true;
                 refreshButton.Image = iResLib.Properties.Resources.delete;
@@ -457,7 +457,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 saveButton.Enabled = true;
                 editButton.Enabled = true;
                 refreshButton.Enabled = true;
-                newButton.Enabled = false;
+                clearButton.Enabled = false;
                 backButton.Enabled = true;
                 approveButton.Enabled = true;
                 refreshButton.Image = iResLib.Properties.Resources.delete;
@@ -470,10 +470,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 saveButton.Enabled = true;
                 editButton.Enabled = false;
                 refreshButton.Enabled = false;
-                newButton.Enabled = false;
-                deleteButton.Enabled = false;
+                clearButton.Enabled = false;
+                cancelButton.Enabled = false;
                 returnButton.Enabled = false;
-                detailButton.Enabled = false;
+                previousButton.Enabled = false;
                 backButton.Enabled = false;
                 approveButton.Enabled = false;
                 refreshButton.Image = iResLib.Properties.Resources.refresh_16;
@@ -499,9 +499,6 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private string aekz = string.Empty;
     private string amountAccount;
     private string approvalNote;
-    private string attributeOne;
-    private string attributeThree;
-    private string attributeTwo;
     private string batchUnitCode;
     private string branchCode;
     private string cashierCode;

@@ -72,11 +72,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 // non-empty value.
                 if (validator.azj().Equals(string.Empty))
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue));
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue), validator.azj());
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), validator.azj());
                 }
                 gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114769751), validator.azj());
             }
@@ -178,16 +178,16 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 if (serial.Equals(string.Empty))
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue));
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
                 }
                 else
                 {
-                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(aems.EditValue), serial);
+                    total = rateCalculator.urd(itemCode, customerLookUp.EditValue.ToString(), priceCode, quantity, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue), serial);
                 }
             }
             else if (kind.Equals(StringTable.ains(1114640298)))
             {
-                total = rateCalculator.urf(itemCode, priceCode, categoryCombo.Text, Convert.ToDecimal(aems.EditValue));
+                total = rateCalculator.urf(itemCode, priceCode, categoryCombo.Text, Convert.ToDecimal(unitPriceEdit.EditValue));
             }
             total = Math.Round(total, AppSettings.aohd);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), total);
@@ -342,13 +342,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         currentRecord.eil(supplierCode);
                         currentRecord.eii(typeCode);
                         currentRecord.eij(brandCode);
-                        // The cost is copied only for one value of aepe. Every other value stores
+                        // The cost is copied only for one value of pricingTypeCombo. Every other value stores
                         // zero.
-                        if (aepe.Text.Equals(StringTable.ains(1115022791)))
+                        if (pricingTypeCombo.Text.Equals(StringTable.ains(1115022791)))
                         {
                             currentRecord.eif(cost);
                         }
-                        else if (aepe.Text.Equals(StringTable.ains(1114841010)))
+                        else if (pricingTypeCombo.Text.Equals(StringTable.ains(1114841010)))
                         {
                             currentRecord.eif(decimal.Zero);
                         }
@@ -399,11 +399,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     currentRecord.eil(supplierCode);
                     currentRecord.eii(typeCode);
                     currentRecord.eij(brandCode);
-                    if (aepe.Text.Equals(StringTable.ains(1115022791)))
+                    if (pricingTypeCombo.Text.Equals(StringTable.ains(1115022791)))
                     {
                         currentRecord.eif(cost);
                     }
-                    else if (aepe.Text.Equals(StringTable.ains(1114841010)))
+                    else if (pricingTypeCombo.Text.Equals(StringTable.ains(1114841010)))
                     {
                         currentRecord.eif(decimal.Zero);
                     }
@@ -444,11 +444,11 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 currentRecord.eil(supplierCode);
                 currentRecord.eii(typeCode);
                 currentRecord.eij(brandCode);
-                if (aepe.Text.Equals(StringTable.ains(1115022791)))
+                if (pricingTypeCombo.Text.Equals(StringTable.ains(1115022791)))
                 {
                     currentRecord.eif(cost);
                 }
-                else if (aepe.Text.Equals(StringTable.ains(1114841010)))
+                else if (pricingTypeCombo.Text.Equals(StringTable.ains(1114841010)))
                 {
                     currentRecord.eif(decimal.Zero);
                 }
@@ -565,16 +565,16 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     private void OnPercentChanged(object sender, EventArgs e)
     {
         feeEdit.EditValue = Math.Abs(Convert.ToDecimal(feeEdit.EditValue));
-        // Converts the percentage into an amount based on aely. For example, 10 percent of 250
+        // Converts the percentage into an amount based on totalAmountEdit. For example, 10 percent of 250
         // gives 25, rounded to AppSettings.aohd places.
-        decimal value = Convert.ToDecimal(feeEdit.EditValue) / 100 * Convert.ToDecimal(aely.EditValue);
+        decimal value = Convert.ToDecimal(feeEdit.EditValue) / 100 * Convert.ToDecimal(totalAmountEdit.EditValue);
         amountEdit.EditValue = Math.Round(value, AppSettings.aohd);
         ComputeSummaryTotals();
     }
 
     private void OnDiscountChanged(object sender, EventArgs e)
     {
-        aelt.EditValue = Math.Abs(Convert.ToDecimal(aelt.EditValue));
+        discountEdit.EditValue = Math.Abs(Convert.ToDecimal(discountEdit.EditValue));
         ComputeSummaryTotals();
     }
 
@@ -590,7 +590,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // percent.
         amountEdit.EditValue = Math.Abs(Convert.ToDecimal(amountEdit.EditValue));
         decimal value = Convert.ToDecimal(amountEdit.EditValue);
-        decimal baseValue = Convert.ToDecimal(aely.EditValue);
+        decimal baseValue = Convert.ToDecimal(totalAmountEdit.EditValue);
         // A zero amount or a base of zero or less resets both the amount and the percentage to 0.
         if (value > 0 && baseValue > 0)
         {

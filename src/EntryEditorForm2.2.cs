@@ -110,7 +110,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
             return result;
         }
 
-        // On a new document both codes must pass auditTrail.Exists. On an edit only a code that
+        // On a new document both codes must pass auditTrail.IsStatusPositiveAlt. On an edit only a code that
         // differs from the saved one is checked, and an empty saved value skips the check.
         if (!isOpenedByCode)
         {
@@ -118,12 +118,12 @@ public sealed partial class EntryEditorForm2 : XtraForm
             string categoryCode = categoryComboBox.EditValue.ToString();
             bool isEditing = closeMode == ValueConverter.EditMode.Edit;
 
-            if ((!isEditing || (savedType != string.Empty && typeCode != savedType)) && !auditTrail.Exists(typeCode))
+            if ((!isEditing || (savedType != string.Empty && typeCode != savedType)) && !auditTrail.IsStatusPositiveAlt(typeCode))
             {
                 ShowSaveWarning(StringTable.Get(1115531074) + typeCode + StringTable.Get(1115372361));
                 return result;
             }
-            if ((!isEditing || (channelText != string.Empty && categoryCode != channelText)) && !auditTrail.Exists(categoryCode))
+            if ((!isEditing || (channelText != string.Empty && categoryCode != channelText)) && !auditTrail.IsStatusPositiveAlt(categoryCode))
             {
                 ShowSaveWarning(StringTable.Get(1115531013) + categoryCode + StringTable.Get(1115372361));
                 return result;

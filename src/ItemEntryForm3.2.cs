@@ -534,7 +534,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
             this.priorityCombo.Enabled = false;
             this.detailQtyColumn.OptionsColumn.AllowEdit = false;
             // The defaults are applied only in this mode, after its controls have been enabled.
-            this.ApplyNewRecordDefaults();
+            this.RefreshControls();
         }
         else if (this.calcModeRadio.EditValue.ToString().Equals(StringTable.Get(1114674298)))
         {

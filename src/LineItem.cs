@@ -874,6 +874,36 @@ public class LineItem
         values["Unit"] = value;
     }
 
+    public void SetBarcode(string value)
+    {
+        values["Barcode"] = value;
+    }
+
+    public void SetCategoryCode(string value)
+    {
+        values["CategoryCode"] = value;
+    }
+
+    public void SetCost(decimal value)
+    {
+        values["Cost"] = value;
+    }
+
+    public void SetSpecification(string value)
+    {
+        values["Specification"] = value;
+    }
+
+    public void SetShortName(string value)
+    {
+        values["ShortName"] = value;
+    }
+
+    public void SetFullName(string value)
+    {
+        values["FullName"] = value;
+    }
+
     public void SetUnitCode(string value)
     {
         values["UnitCode"] = value;

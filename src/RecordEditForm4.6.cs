@@ -722,6 +722,14 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         ResetModeAndRefresh();
     }
 
+    /// <summary>
+    /// Adds a new row to the detail grid; its defaults are filled by the grid's InitNewRow handler.
+    /// </summary>
+    private void AppendDetailRow()
+    {
+        detailGridView.AddNewRow();
+    }
+
     private void OnRemoveRowClick(object sender, EventArgs e)
     {
         int focusedRow = -1;

@@ -453,6 +453,14 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
+    /// Runs after each column set is laid out. Its body is not in the sources, so the columns keep
+    /// the captions and widths set above.
+    /// </summary>
+    private void icl()
+    {
+    }
+
+    /// <summary>
     /// The full set places columns 08, 11, 14 and 17 before 07, giving an order such as 08, 11, 14,
     /// 17, 07, 10, 13, 16 at indices 6 to 13. icl runs before the captions are set here, while the
     /// basic set runs it after.

@@ -454,8 +454,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         // Totals and dependent state are refreshed after every edit, including edits that only
         // changed the state marker.
-        calcSummRecordCount();
-        schangeAll();
+        RecalculateTotals();
+        ResetModeAndRefresh();
         refreshPending = true;
     }
     #endregion
@@ -608,7 +608,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         // reset on every page change.
         if (e.Page.Name.Equals("pmethodPerecent"))
         {
-            fillPriceChange();
+            LoadItemRows();
         }
         activeTabKind = ValueConverter.EditMode.prodpendingproduct;
 
@@ -699,7 +699,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
                 row["recols"] = "U";
             }
         }
-        calcSummRecordCount();
+        RecalculateTotals();
     }
 
     #endregion

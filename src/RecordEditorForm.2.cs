@@ -176,7 +176,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
             currentCode = titleEdit.Text;
             photoEdit.Image = ValueConverter.ToImage(table.Rows[0][StringTable.Get(1114824817)]);
 
-            // LoadGroupRows rebuilds the three detail tables through InitDetailTables. It has to
+            // LoadGroupRows rebuilds the three detail tables through CreateDataTables. It has to
             // run before the LoadDetailTable calls, which clear and fill those same tables.
             LoadGroupRows();
             LoadDetailTable(StringTable.Get(1114684731));
@@ -196,7 +196,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
             kindGroup.Enabled = false;
         }
         // View mode is set even when no row was found, which disables saving.
-        mode = ValueConverter.EditMode.View;
+        editMode = ValueConverter.EditMode.View;
         UpdateButtonState();
         table = null;
     }
@@ -209,7 +209,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
         // Every loaded row gets the same state marker. New mode uses its own marker, and every
         // other mode uses the default.
         string state = StringTable.Get(1114641560);
-        if (mode == ValueConverter.EditMode.New) {
+        if (editMode == ValueConverter.EditMode.New) {
             state = StringTable.Get(1114642196);
         }
         dataAccess = new QueryRunner(ConfigValues.Session);
@@ -260,9 +260,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
         sql = string.Empty;
         // This replaces the detail tables and their grid bindings before the query runs. If the
         // query then fails, those grids stay bound to empty tables.
-        InitDetailTables();
+        CreateDataTables();
         state = StringTable.Get(1114641560);
-        if (mode == ValueConverter.EditMode.New) {
+        if (editMode == ValueConverter.EditMode.New) {
             state = StringTable.Get(1114642196);
         }
         dataAccess = new QueryRunner(ConfigValues.Session);
@@ -389,7 +389,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
         DataRow leftRow, middleRow, rightRow;
         int id = 0;
         string state = StringTable.Get(1114641560);
-        if (mode == ValueConverter.EditMode.New) {
+        if (editMode == ValueConverter.EditMode.New) {
             state = StringTable.Get(1114642196);
         }
         dataAccess = new QueryRunner(ConfigValues.Session);
@@ -488,7 +488,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
         DataTable table;
         int id = 0;
         string state = StringTable.Get(1114641560);
-        if (mode == ValueConverter.EditMode.New) {
+        if (editMode == ValueConverter.EditMode.New) {
             state = StringTable.Get(1114642196);
         }
         dataAccess = new QueryRunner(ConfigValues.Session);
@@ -533,7 +533,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
                     discountEdit.EditValue = ValueConverter.ToDecimal(source[StringTable.Get(1114770358)]);
                     // In New mode the key editor is blanked. Otherwise it shows the shared state
                     // marker.
-                    if (mode == ValueConverter.EditMode.New) {
+                    if (editMode == ValueConverter.EditMode.New) {
                         keyEdit.EditValue = string.Empty;
                     }
                     else {
@@ -618,7 +618,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
     /// they were.
     /// </summary>
     void UpdateButtonState() {
-        switch (mode) {
+        switch (editMode) {
             case ValueConverter.EditMode.New: {
                     saveButton.Enabled = true;
                     saveCloseButton.Enabled = true;

@@ -18,7 +18,7 @@ public sealed partial class RecordEditorForm : XtraForm
         int choice;
         string errorText = string.Empty;
         this.kindGroup.EditValue.ToString();
-        if (this.mode == ValueConverter.EditMode.Add)
+        if (this.editMode == ValueConverter.EditMode.Add)
         {
             // The same right is checked with Add or Edit level depending on the mode. The out
             // value fills this.operatorName, which the audit call after a successful save records.
@@ -191,7 +191,7 @@ public sealed partial class RecordEditorForm : XtraForm
             this.mainTabControl.SelectedTabPage = this.GridTab;
             return;
         }
-        if (this.mode == ValueConverter.EditMode.Add)
+        if (this.editMode == ValueConverter.EditMode.Add)
         {
             // The duplicate check on the title runs only when adding; a result of 1 means the
             // title is already taken. Renames in edit mode go through UpdateRenamedCode instead.
@@ -363,33 +363,33 @@ public sealed partial class RecordEditorForm : XtraForm
                 choice = (confirmDialog.vba(message));
                 if (choice == 1)
                 {
-                    this.mode = ValueConverter.EditMode.Add;
+                    this.editMode = ValueConverter.EditMode.Add;
                     ClearForm();
-                    PrepareEntry(1, string.Empty);
-                    RefreshButtons();
+                    SetFormTitle(1, string.Empty);
+                    UpdateButtonState();
                 }
                 else if (choice == 2)
                 {
-                    this.mode = ValueConverter.EditMode.Add;
+                    this.editMode = ValueConverter.EditMode.Add;
                     this.currentCode = this.titleEdit.Text.Trim();
                     ClearForm();
                     // LoadRecord runs first and the mode is set to Add again afterwards. skipLoad
-                    // is then set so PrepareEntry(3, ...) keeps the loaded values instead of
-                    // reloading them.
+                    // is then set so the next save keeps the loaded values instead of reloading
+                    // them.
                     LoadRecord(this.currentCode);
 
-                    this.mode = ValueConverter.EditMode.Add;
+                    this.editMode = ValueConverter.EditMode.Add;
                     skipLoad = true;
-                    PrepareEntry(3, this.currentCode);
-                    RefreshButtons();
+                    SetFormTitle(3, this.currentCode);
+                    UpdateButtonState();
                 }
                 else if (choice == 3)
                 {
                     // Browse mode is set before Close so the form is no longer in an editing state
                     // while closing.
-                    this.mode = ValueConverter.EditMode.Browse;
+                    this.editMode = ValueConverter.EditMode.Browse;
                     ClearForm();
-                    RefreshButtons();
+                    UpdateButtonState();
                     this.Close();
                 }
 
@@ -400,7 +400,7 @@ public sealed partial class RecordEditorForm : XtraForm
                 ErrorReporter.qbz(message, errorText);
             }
         }
-        else if (this.mode == ValueConverter.EditMode.Edit)
+        else if (this.editMode == ValueConverter.EditMode.Edit)
         {
             // When the title was changed, rows that reference the old code are renamed before the
             // update batch is built.
@@ -564,7 +564,7 @@ public sealed partial class RecordEditorForm : XtraForm
                 message = string.Format(StringTable.ains(1114771512), this.titleEdit.Text);
                 MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 LoadRecord(this.currentCode);
-                RefreshButtons();
+                UpdateButtonState();
             }
             else
             {

@@ -691,14 +691,16 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		}
 		// In new mode the form is only reset. Otherwise it is reset and then reloaded for
 		// currentCode.
-		if( mode == ValueConverter.EditMode.New )
+		if( editMode == ValueConverter.EditMode.New )
 		{
 			ClearForm() ;
 			return ;
 		}
 
+		// ClearForm empties currentCode, so the code is kept for the reload.
+		string code = currentCode ;
 		ClearForm() ;
-		LoadRecord( currentCode ) ;
+		LoadRecord( code ) ;
 	}
 
     private void OnCellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)

@@ -384,8 +384,8 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             case System.Windows.Forms.Keys.F11://存储
                 {
                     e.Handled = true;
-                    // F11 saves only when pos is enabled.
-                    if (pos.Enabled)
+                    // F11 saves only when saveButton is enabled.
+                    if (saveButton.Enabled)
                     {
                         OnSaveClicked(null, null);
                     }

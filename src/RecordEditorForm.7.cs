@@ -98,7 +98,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         // Form-level key preview is off while a popup editor is open, so the form's key handling
         // does not take keys meant for the popup. The matching end handler turns it back on.
         this.KeyPreview = false;
-        appDataService.OpenPopup(componentComboEditor);
+        appDataService.FillRepositoryFromList(componentComboEditor);
     }
 
     private void EndPusEntry(Object sender, EventArgs e)
@@ -109,7 +109,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     private void BeginPuqEntry(Object sender, EventArgs e)
     {
         this.KeyPreview = false;
-        appDataService.OpenPopup(priceComboEditor);
+        appDataService.FillRepositoryFromList(priceComboEditor);
     }
 
     private void EndPuqEntry(Object sender, EventArgs e)
@@ -120,7 +120,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     private void BeginPtkEntry(Object sender, EventArgs e)
     {
         this.KeyPreview = false;
-        appDataService.OpenPopup(itemComboEditor);
+        appDataService.FillRepositoryFromList(itemComboEditor);
     }
 
     private void EndPtkEntry(Object sender, EventArgs e)
@@ -131,7 +131,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     private void BeginPtsEntry(Object sender, EventArgs e)
     {
         this.KeyPreview = false;
-        appDataService.OpenPopup(detailComboEditor);
+        appDataService.FillRepositoryFromList(detailComboEditor);
     }
 
     private void EndPtsEntry(Object sender, EventArgs e)
@@ -526,7 +526,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         {
             // Name edits are rejected here only for a record in edit or saved mode. In add mode
             // this check does nothing.
-            if (mode == EditMode.Edit || mode == EditMode.Saved)
+            if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Saved)
             {
                 // The match flag is used once. It is cleared on both paths, so each edit of the
                 // name column needs a fresh match.
@@ -585,7 +585,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         // Nothing is selected, or the row has no name, so there is nothing to delete.
         if (goodsCard.Equals(string.Empty)) return;
 
-        if (mode == EditMode.Edit || mode == EditMode.Saved)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Saved)
         {
             // For an existing record, deletion needs access approval and a non-zero result from
             // ApplyItemChange. A new record deletes straight away.
@@ -606,7 +606,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void ConfirmSaveOnClose(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
-        if (mode == EditMode.Edit || mode == EditMode.Add)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Add)
         {
             DialogResult rsp = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.Get(1114654661), titleEdit.Text), AppInfo.Title, MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
             if (rsp == DialogResult.Yes)
@@ -663,7 +663,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     private void RevertEditIfRejected(Object sender, EventArgs e)
     {
         OnDataChanged();
-        if (mode == EditMode.Edit || mode == EditMode.Saved)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Saved)
         {
             // Changing the mode value on an existing record is rolled back to the last code if
             // access is refused or ApplyItemChange returns 0.
@@ -684,7 +684,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void ToggleDependentControls(Object sender, EventArgs e)
     {
-        if (mode == EditMode.Edit || mode == EditMode.Saved)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Saved)
         {
             // The exclusion check follows the same rule. Refused access or a result of 0 puts the
             // box back to the stored flag before the dependent controls are set.
@@ -810,12 +810,12 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void ShowPvcPicker(object sender, EventArgs e)
     {
-        appDataService.ShowGradeList(gradeCombo);
+        appDataService.FillLfrCombo(gradeCombo);
     }
 
     private void ShowPolPicker(object sender, EventArgs e)
     {
-        appDataService.ShowCategoryList(categoryCombo);
+        appDataService.FillLfnCombo(categoryCombo);
     }
 
     private void DisableKeyPreviewForPicker(Object sender, EventArgs e)
@@ -931,12 +931,12 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void ShowPuiEditor(Object sender, EventArgs e)
     {
-        appDataService.ShowEditor(copyPartCombo);
+        appDataService.FillLfeCombo(copyPartCombo);
     }
 
     private void ShowPrlEditor(Object sender, EventArgs e)
     {
-        appDataService.ShowEditor(modeCombo);
+        appDataService.FillLfeCombo(modeCombo);
     }
 
     private void OpenPtsOnFieldFocus(object sender, DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventArgs e)
@@ -944,7 +944,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         // Entering the name column opens that grid's picker without an extra click.
         if (e.FocusedColumn.FieldName.Equals(StringTable.Get(1114663655)))
         {
-            appDataService.OpenPopup(detailComboEditor);
+            appDataService.FillRepositoryFromList(detailComboEditor);
         }
     }
 
@@ -952,7 +952,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.Get(1114663655)))
         {
-            appDataService.OpenPopup(priceComboEditor);
+            appDataService.FillRepositoryFromList(priceComboEditor);
         }
     }
 
@@ -960,7 +960,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.Get(1114663655)))
         {
-            appDataService.OpenPopup(componentComboEditor);
+            appDataService.FillRepositoryFromList(componentComboEditor);
         }
     }
 
@@ -968,7 +968,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     {
         if (e.FocusedColumn.FieldName.Equals(StringTable.Get(1114663655)))
         {
-            appDataService.OpenPopup(itemComboEditor);
+            appDataService.FillRepositoryFromList(itemComboEditor);
         }
     }
 

@@ -23,7 +23,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     }
     private void HandleRecalcRequest(object sender, System.EventArgs e)
     {
-        RecalculatePrice();
+        RecalculateTotals();
     }
     private void DisableKeyPreview2(object sender, System.EventArgs e)
     {
@@ -102,7 +102,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
             // found and rejects the editor value.
             lookupResult = itemLookup.LoadItemByBoolFlags(enteredCode, false, true, ref itemCode, ref shortName, ref itemName, ref unit, ref price, ref groupCode, ref categoryCode);
             if (lookupResult == 0 || lookupResult == 1) {
-                // The looked-up fields are parked in documentInfo because the CellValueChanged
+                // The looked-up fields are parked in lineItem because the CellValueChanged
                 // handler that fills the rest of the row reads them from there after this
                 // validation succeeds.
                 lineItem.SetCode(itemCode);
@@ -234,7 +234,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         } catch (System.Exception) {}
         if (e.Column.FieldName.Equals(StringTable.GetString(1114773296)))
         {
-            // The lookup details come from documentInfo, set by ValidateItemEditor, so this branch
+            // The lookup details come from lineItem, set by ValidateItemEditor, so this branch
             // expects that validation to have run for the same code just before.
             code = e.Value.ToString();
             itemName = lineItem.GetItemName();
@@ -462,7 +462,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Same lookup and duplicate check as ValidateItemEditor, but duplicates are counted in
-    /// componentTable; it writes the same documentInfo as the item grid.
+    /// componentTable; it writes the same lineItem as the item grid.
     /// </summary>
     private void ValidateComponentEditor(object sender, DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs e)
     {
@@ -577,7 +577,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         catch (System.Exception) { }
         if (e.Column.FieldName.Equals(StringTable.GetString(1114773296)))
         {
-            // The typed code is replaced at once by the code stored in documentInfo, so pricing
+            // The typed code is replaced at once by the code stored in lineItem, so pricing
             // and the unit combo use the last looked-up code.
             code = e.Value.ToString();
             code = lineItem.GetCode();
@@ -760,7 +760,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         decimal value = System.Convert.ToDecimal(ValueText.EditValue);
         value = System.Math.Abs(value);
         ValueText.EditValue = value;
-        RecalculatePrice();
+        RecalculateTotals();
     }
     private void HandleNoOpChange(object sender, System.EventArgs e)
     {
@@ -770,28 +770,28 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         // Each lookup's display text goes to a label whose name does not match its order; a null
         // EditValue throws here before the price is recalculated.
         secondCaptionLabel.Text = journalWriter.FindIitValue(CategoryLookup.EditValue.ToString());
-        RecalculatePrice();
+        RecalculateTotals();
     }
     private void UpdateSecondLookupCaption(object sender, System.EventArgs e)
     {
         thirdCaptionLabel.Text = journalWriter.FindIitValue(TypeLookup.EditValue.ToString());
-        RecalculatePrice();
+        RecalculateTotals();
     }
     private void UpdateThirdLookupCaption(object sender, System.EventArgs e)
     {
         firstCaptionLabel.Text = journalWriter.FindIitValue(RegionLookup.EditValue.ToString());
-        RecalculatePrice();
+        RecalculateTotals();
     }
     private void HandleEmptyEditChange(object sender, System.EventArgs e)
     {
     }
     private void RecalculateOnEditChange(object sender, System.EventArgs e)
     {
-        RecalculatePrice();
+        RecalculateTotals();
     }
     private void RecalculateOnLookupChange(object sender, System.EventArgs e)
     {
-        RecalculatePrice();
+        RecalculateTotals();
     }
  
     private void NormalizeThirdAmount(object sender, System.EventArgs e)
@@ -799,7 +799,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         decimal value = System.Convert.ToDecimal(quantityEdit.EditValue);
         value = System.Math.Abs(value);
         quantityEdit.EditValue = value;
-        RecalculatePrice();
+        RecalculateTotals();
     }
 
     private void NormalizeFifthAmount(object sender, System.EventArgs e)
@@ -807,14 +807,14 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         decimal value = System.Convert.ToDecimal(AmountText.EditValue);
         value = System.Math.Abs(value);
         AmountText.EditValue = value;
-        RecalculatePrice();
+        RecalculateTotals();
     }
     private void NormalizeFourthAmount(object sender, System.EventArgs e)
     {
         decimal value = System.Convert.ToDecimal(discountEdit.EditValue);
         value = System.Math.Abs(value);
         discountEdit.EditValue = value;
-        RecalculatePrice();
+        RecalculateTotals();
     }
 
     /// <summary>

@@ -178,7 +178,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
         // The total is recalculated after the field holds the positive value, so the sum never
         // uses the negative entry.
-        HitungPerRowTotal();
+        RecalculateTotals();
     }
 
     /// <summary>
@@ -196,7 +196,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
         copyGrossEdit.EditValue = disc1;
 
-        HitungPerRowTotal();
+        RecalculateTotals();
     }
 
     /// <summary>
@@ -222,7 +222,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         if (kolom.Equals(StringTable.Get(1114663655)))
         {
             kodeBaru = e.Value.ToString();
-            if (mode == ValueConverter.EditMode.Edit || mode == ValueConverter.EditMode.Copy)
+            if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Copy)
             {
                 // An unchanged code, or any mode other than Edit or Copy, leaves matchFound as it
                 // was.
@@ -339,7 +339,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         }
         // Totals are recalculated after the amount field is set, so they use the value from this
         // branch.
-        HitungPerRowTotal();
+        RecalculateTotals();
     }
 
     /// <summary>
@@ -348,7 +348,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnRefreshRequested(object sender, EventArgs e)
     {
-        HitungPerRowTotal();
+        RecalculateTotals();
     }
 
     /// <summary>
@@ -357,7 +357,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnRecalculateRequested(object sender, EventArgs e)
     {
-        HitungPerRowTotal();
+        RecalculateTotals();
     }
 
     /// <summary>

@@ -335,7 +335,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		this.itemLookup = new ItemLookup2(ConfigValues.Session);
 
 		// A new record starts in New mode with an empty code, so OnFormLoad only clears the form.
-		// CreateForm receives 1 here, 2 for edit and 3 for clone.
+		// SetFormTitle receives 1 here, 2 for edit and 3 for clone.
 		recordCode = string.Empty;
 		editMode = ValueConverter.EditMode.New;
 		permissionChecker = new PermissionChecker();
@@ -343,8 +343,8 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		// Initialize variables.
 		isClone = false;
 
-		// Create the form.
-		CreateForm(1, string.Empty);
+		// Set the form title.
+		SetFormTitle(1, string.Empty);
 	}
 
 	/// <summary>
@@ -369,8 +369,8 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		// Initialize variables.
 		isClone = false;
 
-		// Create the form.
-		CreateForm(2, code);
+		// Set the form title.
+		SetFormTitle(2, code);
 	}
 
 	/// <summary>
@@ -391,15 +391,15 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 
 		// A clone also starts in Edit so that OnFormLoad takes the loading branch, which then
 		// switches to New when isClone is true. With clone false this behaves like the edit
-		// constructor except for the argument passed to CreateForm.
+		// constructor except for the argument passed to SetFormTitle.
 		editMode = ValueConverter.EditMode.Edit;
 		permissionChecker = new PermissionChecker();
 
 		// Initialize variables.
 		isClone = clone;
 
-		// Create the form.
-		CreateForm(3, code);
+		// Set the form title.
+		SetFormTitle(3, code);
 	}
 	#endregion
 
@@ -452,7 +452,56 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		}
 
 		// Enable or disable the controls according to the edit mode.
-		UpdateControlStates();
+		UpdateButtonState();
+	}
+
+	/// <summary>
+	/// Called after every edit of the record: marks it as changed and moves a viewed record into
+	/// Edit mode, so saving becomes possible.
+	/// </summary>
+	private void OnDataChanged()
+	{
+		isChanged = true;
+		SwitchToEditMode();
+	}
+
+	/// <summary>
+	/// Before an edited record is saved under a new title, the rows of the detail tables that still
+	/// carry the old code (currentCode) take the new one and are marked as changed, so the save
+	/// writes them again.
+	/// </summary>
+	private void UpdateRenamedCode()
+	{
+		string newCode = titleEdit.Text.Trim();
+		foreach (DataTable table in new DataTable[] { itemRows, itemTable, componentTable, firstDetailTable, secondDetailTable, thirdDetailTable, itemsTable, lineTable })
+		{
+			if (table == null || !table.Columns.Contains(StringTable.Get(1114663675)))
+			{
+				continue;
+			}
+			foreach (DataRow drRow in table.Rows)
+			{
+				if (ValueConverter.ToText(drRow[StringTable.Get(1114663675)]).Equals(currentCode))
+				{
+					drRow[StringTable.Get(1114663675)] = newCode;
+					drRow[StringTable.Get(1114638846)] = StringTable.Get(1114642200);
+				}
+			}
+		}
+	}
+
+	/// <summary>
+	/// Refills the part pickers of the grids and of the part combos after a dialog may have changed
+	/// the parts.
+	/// </summary>
+	private void RefreshDetails()
+	{
+		appDataService.FillRepositoryFromList(itemComboEditor);
+		appDataService.FillRepositoryFromList(componentComboEditor);
+		appDataService.FillRepositoryFromList(priceComboEditor);
+		appDataService.FillRepositoryFromList(detailComboEditor);
+		appDataService.FillLfeCombo(copyPartCombo);
+		appDataService.FillLfeCombo(modeCombo);
 	}
 
 
@@ -599,21 +648,22 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		strNote += StringTable.Get(1114770066);
 		noteLabel.Text = strNote;
 
-		// PrepareEntry runs before the data tables are created and bound.
-		PrepareEntry();
+		// PrepareForm runs before the data tables are created and bound.
+		PrepareForm();
 
-		// Set the buffer display coloring.
-		ApplyDisplayColoring(StringTable.Get(1114684731));
-		// Display coloring is applied for three keys in this order, before the data tables are
+		// Create the three detail lists.
+		InitDetailTable(StringTable.Get(1114684731));
+		// The three lists are built in this order, before the other data tables are
 		// created.
-		ApplyDisplayColoring(StringTable.Get(1114770109));
-		ApplyDisplayColoring(StringTable.Get(1114770103));
+		InitDetailTable(StringTable.Get(1114770109));
+		InitDetailTable(StringTable.Get(1114770103));
 
 		// Create data tables.
 		CreateDataTables();
 
 		// Clear the grid control.
-		ClearGrids();
+		InitItemsTable();
+		InitLineTable();
 
 		// Initialize controls.
 		ApplyModeState();
@@ -777,9 +827,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 		// Prepare the enviroment of file upload.
 		ApplyModePanels();
 
-		// UpdateControlStates runs after ApplyModePanels, so control enabling reflects the mode
+		// UpdateButtonState runs after ApplyModePanels, so control enabling reflects the mode
 		// panels just applied.
-		UpdateControlStates();
+		UpdateButtonState();
 
 
 		// This decides optionCheckEdit1 only for licence levels that ApplyRoleVisibility does not
@@ -970,11 +1020,11 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private DevExpress.XtraGrid.Views.Grid.GridView balanceView;
 	private DevExpress.XtraEditors.ComboBoxEdit bankCombo;
 	private DevExpress.XtraEditors.ComboBoxEdit categoryCombo;
-	private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit categoryRepository;
+	private DevExpress.XtraEditors.Repository.RepositoryItemComboBox categoryRepository;
 	private DevExpress.XtraEditors.LabelControl cityLabel;
 	private DevExpress.XtraGrid.Columns.GridColumn codeColumn;
 	private DevExpress.XtraEditors.TextEdit codeEdit;
-	private string componentComboEditor;
+	private DevExpress.XtraEditors.Repository.RepositoryItemComboBox componentComboEditor;
 	private DevExpress.XtraGrid.Columns.GridColumn componentCostColumn;
 	private DevExpress.XtraEditors.Repository.RepositoryItemComboBox componentUnitComboBox;
 	private DevExpress.XtraEditors.TextEdit copyDetailEdit;
@@ -983,7 +1033,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private DevExpress.XtraEditors.TextEdit copyQuantityEdit;
 	private DevExpress.XtraGrid.Views.Grid.GridView costGrid;
 	private DevExpress.XtraEditors.LabelControl countryLabel;
-	private string detailComboEditor;
+	private DevExpress.XtraEditors.Repository.RepositoryItemComboBox detailComboEditor;
 	private DevExpress.XtraEditors.TextEdit detailEdit;
 	private DevExpress.XtraGrid.Views.Grid.GridView detailGrid;
 	private DevExpress.XtraEditors.TextEdit discountEdit;
@@ -1021,17 +1071,16 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private int maxRightId;
 	private DevExpress.XtraGrid.GridControl middleDetailGrid;
 	private DevExpress.XtraEditors.TextEdit mirrorBalanceEdit;
-	private ValueConverter.EditMode mode;
 	private DevExpress.XtraEditors.ComboBoxEdit modeCombo;
 	private DevExpress.XtraEditors.TextEdit nameEdit;
 	private DevExpress.XtraEditors.MemoEdit notesMemo;
 	private System.Data.DataTable orderTable;
 	private string partChangeOperator;
 	private DevExpress.XtraGrid.Views.Grid.GridView pendingGridView;
-	private DevExpress.XtraEditors.TextEdit photoEdit;
+	private DevExpress.XtraEditors.PictureEdit photoEdit;
 	private int png;
-	private string priceComboEditor;
-	private string put;
+	private DevExpress.XtraEditors.Repository.RepositoryItemComboBox priceComboEditor;
+	private DevExpress.XtraEditors.LabelControl put;
 	private DevExpress.XtraEditors.TextEdit quantityEdit;
 	private string recordKey;
 	private DevExpress.XtraEditors.TextEdit referenceEdit;

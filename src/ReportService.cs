@@ -1143,4 +1143,19 @@ internal sealed class ReportService
 
         return result;
     }
+
+    /// <summary>
+    /// Removes, inside the caller's batch, the allocations or links stored under a code. Like the
+    /// Write*Section methods it runs one statement from the string table, but which one is not in
+    /// the sources, so these throw instead of guessing a statement.
+    /// </summary>
+    public void RemoveAllocations(string findStr, ref RecordWriter3 tran)
+    {
+        throw new System.NotSupportedException("The statement of ReportService.RemoveAllocations is not in the sources.");
+    }
+
+    public void RemoveLinks(string findStr, ref RecordWriter3 tran)
+    {
+        throw new System.NotSupportedException("The statement of ReportService.RemoveLinks is not in the sources.");
+    }
 }

@@ -38,7 +38,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         // document.
         if (!this.isViewOnly)
         {
-            this.accountPosting.Apply(this.documentNumber, this.documentKind, false, string.Empty, string.Empty);
+            this.appDataService.SaveHistory(this.documentNumber, this.documentKind, false, string.Empty, string.Empty);
         }
         this.ClearDetails();
         this.journalWriter = new JournalWriter3();
@@ -68,18 +68,18 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.branchEdit.EditValue = AppSettings.DefaultBranch;
         // An editable date takes the local clock. A locked date takes the server date instead,
         // because the user cannot correct it.
-        if (!this.dateEdit.Properties.ReadOnly)
+        if (!this.documentDate.Properties.ReadOnly)
         {
-            this.dateEdit.EditValue = DateTime.Now;
+            this.documentDate.EditValue = DateTime.Now;
         }
         else
         {
-            this.dateEdit.EditValue = this.priceCalculator.GetServerDate();
+            this.documentDate.EditValue = this.priceCalculator.GetServerDate();
         }
         this.currentLocation = string.Empty;
         this.referenceEdit.EditValue = string.Empty;
         this.linkedDocumentEdit.EditValue = string.Empty;
-        this.locationEdit.EditValue = string.Empty;
+        this.sourceLookup.EditValue = string.Empty;
         this.quickSearchEdit.EditValue = string.Empty;
         this.accountTypeEdit.Text = string.Empty;
         this.totalQuantityEdit.EditValue = 0M;
@@ -87,7 +87,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.discountValueEdit.EditValue = 0M;
         this.discountPercent.EditValue = 0M;
         this.adjustmentAmount.EditValue = 0M;
-        this.roundingAmount.EditValue = 0M;
+        this.rateAmountEdit.EditValue = 0M;
         this.shortageAmount.EditValue = 0M;
         this.paidAmount.EditValue = 0M;
         this.serviceChargeAmount.EditValue = 0M;
@@ -147,37 +147,37 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.noteEdit.EditValue = string.Empty;
         this.statusText = string.Empty;
         this.statusLabel.Text = StringTable.Get(1115434854) + this.statusText;
-        this.LoadLookups();
+        this.BuildDetailTable();
         this.openingBalance = 0M;
         this.closingBalance = 0M;
         this.carryOver = 0M;
         this.entrySequence = 0;
         ValueConverter.ShowStatus(UiHelper.EmptyText);
-        this.accountPosting.ApplyText(this.accountTypeEdit);
-        this.accountPosting.Apply(this.locationEdit, StringTable.Get(1114699693));
-        this.accountPosting.Apply(this.warehouseEdit, StringTable.Get(1114840329));
-        this.accountPosting.Apply(this.paymentMethodEdit, this.editMode, out this.paymentLookupReady);
-        this.accountPosting.ApplyActions(this.actionBox);
-        this.accountPosting.ApplyStatus(this.creditStatus);
+        this.appDataService.FillCodeCombo(this.accountTypeEdit);
+        this.appDataService.SetupLookUpFiltered(this.sourceLookup, StringTable.Get(1114699693));
+        this.appDataService.SetupLookUpFiltered(this.warehouseLookup, StringTable.Get(1114840329));
+        this.appDataService.FillByMode(this.paymentMethodEdit, this.editMode, out this.paymentLookupReady);
+        this.appDataService.FillTypeCombo(this.actionBox);
+        this.appDataService.FillStatusCombo(this.creditStatus);
         this.filterText = string.Empty;
         this.filterFrom = string.Empty;
         this.filterTo = string.Empty;
         this.filterCategory = string.Empty;
         this.filterStatus = string.Empty;
         this.filterRegion = string.Empty;
-        this.LoadCategoryLookup();
-        this.LoadUnitLookup();
-        this.LoadRelatedLookup();
+        this.BuildPrimaryTable();
+        this.BuildHistoryTable();
+        this.BuildLineTable();
         this.FillRelatedRows(null);
         this.warehouseCode = this.paymentMethodEdit.Text;
-        this.originalDate = this.dateEdit.DateTime;
+        this.originalDate = this.documentDate.DateTime;
         this.extraPanel.Visible = AppSettings.ShowExtraPanel;
-        this.termDaysEdit.Value = (decimal) AppSettings.DefaultTermDays;
-        this.locationEdit.EditValue = AppSettings.DefaultLocation;
+        this.daysSpin.EditValue = (decimal) AppSettings.DefaultTermDays;
+        this.sourceLookup.EditValue = AppSettings.DefaultLocation;
         // AppSettings.DefaultLocation must not be null, because ToString is called on it here and
         // in the next call.
-        this.currentLocation = this.locationEdit.EditValue.ToString();
-        this.LoadLocation(this.locationEdit.EditValue.ToString());
+        this.currentLocation = this.sourceLookup.EditValue.ToString();
+        this.UpdateVendorFromCode(this.sourceLookup.EditValue.ToString());
         this.amountDue.EditValue = 0M;
         this.changeDue.EditValue = 0M;
         this.depositAmount.EditValue = 0M;
@@ -205,7 +205,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         ValueConverter.StylePercent(this.discountPercent);
         ValueConverter.StyleAmount(this.adjustmentAmount, true);
         ValueConverter.StyleAmount(this.grossAmount, true);
-        ValueConverter.StyleAmount(this.roundingAmount, true);
+        ValueConverter.StyleAmount(this.rateAmountEdit, true);
         ValueConverter.StyleQuantity(this.netAmount, true);
         ValueConverter.StyleAmount(this.paidAmount, true);
         ValueConverter.StyleAmount(this.serviceChargeAmount, false);
@@ -233,15 +233,15 @@ public sealed partial class DocumentEditForm6 : XtraForm
         // before the reset.
         if (this.editMode == ValueConverter.EditMode.New)
         {
-            ValueConverter.StyleQuantity(this.dateEdit);
+            ValueConverter.StyleQuantity(this.documentDate);
         }
         else
         {
-            ValueConverter.StyleAmount(this.dateEdit);
+            ValueConverter.StyleAmount(this.documentDate);
         }
         ValueConverter.StyleQuantity(this.valueDate);
         this.itemCodeColumn.OptionsColumn.AllowEdit = true;
-        this.itemGrid.DataSource = this.itemTable;
+        this.itemGrid.DataSource = this.primaryTable;
         // The value taken from RoundingMode is always replaced by one of the three branches below,
         // which choose from PriceMode.
         this.roundingKey = AppSettings.RoundingMode.ToString();
@@ -297,18 +297,18 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
         if (this.licenseChecker.IsRestricted(StringTable.Get(1115425490), PermissionChecker.AccessLevel.Date, true))
         {
-            this.dateEdit.Properties.ReadOnly = true;
+            this.documentDate.Properties.ReadOnly = true;
         }
         else
         {
-            this.dateEdit.Properties.ReadOnly = readOnly;
+            this.documentDate.Properties.ReadOnly = readOnly;
         }
         // The reference and linked-document fields are always locked here, whatever readOnly is.
         this.referenceEdit.Properties.ReadOnly = true;
         this.linkedDocumentEdit.Properties.ReadOnly = true;
-        this.locationEdit.Properties.ReadOnly = readOnly;
+        this.sourceLookup.Properties.ReadOnly = readOnly;
         this.quickSearchEdit.Properties.ReadOnly = readOnly;
-        this.warehouseEdit.Properties.ReadOnly = readOnly;
+        this.warehouseLookup.Properties.ReadOnly = readOnly;
         this.accountTypeEdit.Properties.ReadOnly = readOnly;
         this.totalQuantityEdit.Properties.ReadOnly = readOnly;
         this.paymentMethodEdit.Properties.ReadOnly = readOnly;
@@ -318,14 +318,14 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.discountPercent.Properties.ReadOnly = true;
         this.adjustmentAmount.Properties.ReadOnly = readOnly;
         this.amountDue.Properties.ReadOnly = readOnly;
-        this.roundingAmount.Properties.ReadOnly = readOnly;
+        this.rateAmountEdit.Properties.ReadOnly = readOnly;
         this.memoEdit.Properties.ReadOnly = readOnly;
         this.actionBox.Properties.ReadOnly = readOnly;
         this.depositAmount.Properties.ReadOnly = readOnly;
         this.advanceAmount.Properties.ReadOnly = readOnly;
         this.changeDue.Properties.ReadOnly = true;
         this.valueDate.Properties.ReadOnly = readOnly;
-        this.termDaysEdit.Properties.ReadOnly = readOnly;
+        this.daysSpin.Properties.ReadOnly = readOnly;
         this.termNoteEdit.Properties.ReadOnly = readOnly;
         this.locationButton.Enabled = !readOnly;
         this.addItemButton.Enabled = !readOnly;
@@ -336,7 +336,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.pasteButton.Enabled = !readOnly;
         this.lotButton.Enabled = !readOnly;
         this.advanceLookupButton.Enabled = !readOnly;
-        this.warehouseEdit.Enabled = !readOnly;
+        this.warehouseLookup.Enabled = !readOnly;
         if (this.licenseChecker.IsRestricted(StringTable.Get(1115366410), PermissionChecker.AccessLevel.Default, false))
         {
             this.cardPaymentButton.Enabled = false;
@@ -426,7 +426,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         if (this.licenseChecker.IsRestricted(StringTable.Get(1115434775), PermissionChecker.AccessLevel.Default, false))
         {
             this.importButton.Enabled = true;
-            this.warehouseEdit.Enabled = false;
+            this.warehouseLookup.Enabled = false;
             this.warehouseButton.Enabled = false;
         }
         this.itemPanel.Enabled = !readOnly;
@@ -470,13 +470,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
         {
             this.dueDateLabel.Visible = true;
             this.valueDate.Visible = true;
-            this.termDaysEdit.Visible = true;
+            this.daysSpin.Visible = true;
         }
         else
         {
             this.dueDateLabel.Visible = false;
             this.valueDate.Visible = false;
-            this.termDaysEdit.Visible = false;
+            this.daysSpin.Visible = false;
         }
     }
 
@@ -673,7 +673,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         if (this.editMode == ValueConverter.EditMode.View)
         {
             this.editMode = ValueConverter.EditMode.Edit;
-            this.BeginEdit();
+            this.ApplyModeToControls();
         }
     }
 
@@ -702,7 +702,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
     /// </summary>
     private void SetGeneratedText()
     {
-        this.descriptionEdit.Text = this.codeGenerator.NextNumber();
+        this.descriptionEdit.Text = this.userCacheStore.ReadValue();
         this.documentNumber = this.descriptionEdit.Text;
     }
 
@@ -723,7 +723,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
     /// </summary>
     private void RecalculateTotals()
     {
-        this.accountPosting.Apply(this.discountCode, this.taxCode, this.feeCode, this.chargeCode, 
+        this.appDataService.LoadAmountsByType(this.discountCode, this.taxCode, this.feeCode, this.chargeCode, 
             ref this.discountBase, ref this.taxBase, ref this.feeBase, ref this.chargeBase, 
             ref this.discountMode, ref this.taxMode, ref this.feeMode, ref this.chargeMode, 
             ref this.discountIsPercent, ref this.taxIsPercent, ref this.feeIsPercent, ref this.chargeIsPercent);

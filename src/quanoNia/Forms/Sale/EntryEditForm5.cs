@@ -116,11 +116,11 @@ using System.Windows.Forms;
                 // passed through as the extra argument.
                 if (validator.Code().Equals(string.Empty))
                 {
-                    price = this.rateCalculator.CalculatePrice(itemCode, this.customerLookUp.EditValue.ToString(), unitName, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue));
+                    price = this.rateCalculator.CalculatePrice(itemCode, this.customerLookUp.EditValue.ToString(), unitName, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.unitPriceEdit.EditValue));
                 }
                 else
                 {
-                    price = this.rateCalculator.CalculatePrice(itemCode, this.customerLookUp.EditValue.ToString(), unitName, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.aems.EditValue), validator.Code());
+                    price = this.rateCalculator.CalculatePrice(itemCode, this.customerLookUp.EditValue.ToString(), unitName, quantity, this.categoryCombo.Text, Convert.ToDecimal(this.unitPriceEdit.EditValue), validator.Code());
                 }
                 // The price is rounded to the configured number of decimals before it is stored.
                 // It is written back together with the validator's code, then the view is
