@@ -19,13 +19,13 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
             }
     }
     private void LoadAccountFromSession() {
-        this.numberEdit.Text = this.cacheStore.ReadValue();
+        this.docNoEdit.Text = this.cacheStore.ReadValue();
         // acoa keeps a copy of the shown account text.
-        this.acoa = this.numberEdit.Text;
+        this.acoa = this.docNoEdit.Text;
     }
     private void ResetAccountText() {
-        this.numberEdit.Text = StringTable.ains(1114699045);
-        this.acoa = this.numberEdit.Text;
+        this.docNoEdit.Text = StringTable.ains(1114699045);
+        this.acoa = this.docNoEdit.Text;
     }
     private void RecalculateTotals() {
         decimal netTotal;
@@ -51,11 +51,11 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         grossTotal = Math.Round(grossTotal, AppSettings.aoha);
         Convert.ToDecimal(amountBox.EditValue);
         grossTotalEdit.EditValue = grossTotal;
-        totalQuantityEdit.EditValue = acoo;
+        decNoEdit.EditValue = acoo;
         // The advance is subtracted before any adjustment, so percentages apply to the amount
         // after the advance.
         netTotal = grossTotal - Math.Round(Convert.ToDecimal(advanceEdit.EditValue), AppSettings.aohd);
-        extraAmount = Convert.ToDecimal(netTotalEdit.EditValue);
+        extraAmount = Convert.ToDecimal(recordDate1Edit.EditValue);
         // In this branch discountAmountEdit shows the summed per-row discounts. These are not
         // added to netTotal.
         if (actionCombo.Text.Equals(StringTable.ains(1115022791))) {
@@ -88,12 +88,12 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         // Only this final rounding is away from zero. The others use Math.Round's default banker's
         // rounding, so a total of 10.125 at two places becomes 10.13 here rather than 10.12.
         total = Math.Round(total, AppSettings.aohd, MidpointRounding.AwayFromZero);
-        taxAmountEdit.EditValue = total;
-        decimal paid = Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(adjustmentEdit.EditValue);
+        recordDate2Edit.EditValue = total;
+        decimal paid = Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(reopenDateEdit.EditValue);
         // The amount still due never goes below zero. Overpayment shows as 0.
         if (total - paid > 0)
-            remainingEdit.EditValue = total - paid;
-        else remainingEdit.EditValue = 0m;
+            cardDateEdit.EditValue = total - paid;
+        else cardDateEdit.EditValue = 0m;
         AppDataService.SetEditableByCount(itemCountCombo, isCountEnabled, rowCount);
         ReturnToEditMode();
     } 
@@ -123,7 +123,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm {
         commandText = StringTable.ains(1115474923);
         writer.ojc(RecordWriter3.BatchAction.Sql, StringTable.ains(1114685032));
         writer.ojc(commandText);
-        writer.ojd(StringTable.ains(1115378521), ((numberEdit.EditValue).ToString()));
+        writer.ojd(StringTable.ains(1115378521), ((docNoEdit.EditValue).ToString()));
         writer.ojd(StringTable.ains(1115326819), code);
         writer.ojd(StringTable.ains(1115378519), amount);
         writer.ojf();

@@ -39,44 +39,44 @@ partial class AccrualForm2
         string errorDetail = string.Empty;
         int R = -1;
 
-        documentNumber = docNumberEdit.Text.Trim();
+        documentNumber = docNoEdit.Text.Trim();
 
         // The date check runs before the header checks, so a rejected date returns with errMesg
         // filled and no message box from this method.
-        if (!UiHelper.ValidateStartDate(dateEdit.DateTime, showMessage, out errMesg)) return ret;
+        if (!UiHelper.ValidateStartDate(workDateEdit.DateTime, showMessage, out errMesg)) return ret;
 
         //check Header
         if (documentNumber.Equals(string.Empty))
         {
             returnstr = StringTable.Get(1114699216);
             MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            docNumberEdit.Focus();
+            docNoEdit.Focus();
 
             // Writing the trimmed number back into the editor keeps its validation from raising a
             // second message box after focus moves.
-            docNumberEdit.EditValue = documentNumber;  //If not set here, there will be second message box coming up
+            docNoEdit.EditValue = documentNumber;  //If not set here, there will be second message box coming up
             return ret;
         }
 
-        if (dateEdit.EditValue == null)
+        if (workDateEdit.EditValue == null)
         {
             returnstr = StringTable.Get(1114699253);
             MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            dateEdit.Focus();
+            workDateEdit.Focus();
             return ret;
         }
-        if (Convert.ToString(descriptionEdit.EditValue).Trim().Equals(string.Empty))
+        if (Convert.ToString(branchLookup.EditValue).Trim().Equals(string.Empty))
         {
             returnstr = StringTable.Get(1115366436);
             MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            descriptionEdit.Focus();
+            branchLookup.Focus();
             return ret;
         }
-        if (accountEdit.EditValue == null)
+        if (currencyCombo.EditValue == null)
         {
             returnstr = StringTable.Get(1114698445);
             MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            accountEdit.Focus();
+            currencyCombo.Focus();
             return ret;
         }
 
@@ -101,25 +101,25 @@ partial class AccrualForm2
         // The net total must equal credit plus cash discount plus allocated after rounding both
         // sides to AppSettings.AmountDecimals. With 2 decimals, a net of 100.004 against 60 + 10 +
         // 30 passes because both round to 100.00.
-        if (Math.Round(Convert.ToDecimal(netTotalEdit.EditValue), AppSettings.AmountDecimals)
-            != Math.Round(Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(cashDiscountEdit.EditValue) + Convert.ToDecimal(allocatedEdit.EditValue), AppSettings.AmountDecimals))
+        if (Math.Round(Convert.ToDecimal(recordDate1Edit.EditValue), AppSettings.AmountDecimals)
+            != Math.Round(Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(reopenDateEdit.EditValue) + Convert.ToDecimal(cardDateEdit.EditValue), AppSettings.AmountDecimals))
         {
             returnstr = StringTable.Get(1115474042);
             MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            paymentEdit.Focus();
+            creditEdit.Focus();
             return ret;
         }
 
         // The allocated amount must match the sum of the source amounts at the same precision;
         // unlike the checks above, this one also fills errMesg and stays silent in batch mode.
-        if (Math.Round(Convert.ToDecimal(allocatedEdit.EditValue), AppSettings.AmountDecimals) != Math.Round(SumSourceAmounts(), AppSettings.AmountDecimals))
+        if (Math.Round(Convert.ToDecimal(cardDateEdit.EditValue), AppSettings.AmountDecimals) != Math.Round(SumSourceAmounts(), AppSettings.AmountDecimals))
         {
             returnstr = StringTable.Get(1115474118);
             errMesg = returnstr;
             if (!isBatchMode)
             {
                 MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                paymentEdit.Focus();
+                creditEdit.Focus();
             }
             return ret;
         }
@@ -164,15 +164,15 @@ partial class AccrualForm2
         // These amounts are captured before the mode-specific work so the voucher below posts what
         // passed validation; discountAmt may still be zeroed later.
         decimal creditAmt = Convert.ToDecimal(creditEdit.EditValue);
-        decimal cashDiscAmt = Convert.ToDecimal(cashDiscountEdit.EditValue);
+        decimal cashDiscAmt = Convert.ToDecimal(reopenDateEdit.EditValue);
         decimal advanceAmt = Convert.ToDecimal(advanceEdit.EditValue);
         decimal discountAmt = Convert.ToDecimal(discountAmountEdit.EditValue);
-        decimal allocatedAmt = Convert.ToDecimal(allocatedEdit.EditValue);
-        decimal vatAmt = Convert.ToDecimal(vatEdit.EditValue);
+        decimal allocatedAmt = Convert.ToDecimal(cardDateEdit.EditValue);
+        decimal vatAmt = Convert.ToDecimal(recordDate1Edit.EditValue);
 
         // A negative net total is rejected. The earlier equality check alone would let it through
         // whenever the parts also sum to the same negative value.
-        if (Convert.ToDecimal(netTotalEdit.EditValue) < decimal.Zero)
+        if (Convert.ToDecimal(recordDate1Edit.EditValue) < decimal.Zero)
         {
             returnstr = StringTable.Get(1115372402);
             MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -221,10 +221,10 @@ partial class AccrualForm2
             // When the number field holds the placeholder value, a real number is assigned from
             // the session first, and documentNumber is re-read because that call changes the
             // editor text.
-            if (docNumberEdit.Text.Trim().ToUpper() == StringTable.Get(1114698587))
+            if (docNoEdit.Text.Trim().ToUpper() == StringTable.Get(1114698587))
             {
                 LoadAccountFromSession();
-                documentNumber = docNumberEdit.Text.Trim();
+                documentNumber = docNoEdit.Text.Trim();
             }
 
             // Uniqueness is checked against two sources, auditUser and keyText, and either hit
@@ -234,7 +234,7 @@ partial class AccrualForm2
             {
                 returnstr = string.Format(StringTable.Get(1114698582), documentNumber);
                 MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                docNumberEdit.Focus();
+                docNoEdit.Focus();
                 return ret;
             }
 
@@ -243,7 +243,7 @@ partial class AccrualForm2
             {
                 returnstr = string.Format(StringTable.Get(1114698582), documentNumber);
                 MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                docNumberEdit.Focus();
+                docNoEdit.Focus();
                 return ret;
             }
 
@@ -251,11 +251,11 @@ partial class AccrualForm2
             // For example, a chosen date of the 5th at 14:07:33 local time gives the 5th 14:07:33.
             // A read-only date uses the server date instead, so clock drift on the workstation
             // does not matter.
-            if (dateEdit.Properties.ReadOnly == false)
+            if (workDateEdit.Properties.ReadOnly == false)
             {
-                int vYear = dateEdit.DateTime.Year;
-                int vMonth = dateEdit.DateTime.Month;
-                int vDay = dateEdit.DateTime.Day;
+                int vYear = workDateEdit.DateTime.Year;
+                int vMonth = workDateEdit.DateTime.Month;
+                int vDay = workDateEdit.DateTime.Day;
                 int vHour = DateTime.Now.Hour;
                 int vMinute = DateTime.Now.Minute;
                 int vSec = DateTime.Now.Second;
@@ -290,12 +290,12 @@ partial class AccrualForm2
             jh.BeginTransaction();
             jh.StartCommand(RecordWriter3.BatchAction.Insert, auditUser);
             jh.AddValue(StringTable.Get(1114679816), documentNumber);
-            jh.AddValue(StringTable.Get(1114698511), noteEdit.EditValue);
+            jh.AddValue(StringTable.Get(1114698511), socketEdit.EditValue);
             jh.AddValue(StringTable.Get(1115361941), itemCountCombo.EditValue);
             jh.AddValue(StringTable.Get(1114686090), currDateTime);
             jh.AddValue(StringTable.Get(1114682231), companyCode);
-            jh.AddValue(StringTable.Get(1114698741), descriptionEdit.EditValue);
-            jh.AddValue(StringTable.Get(1114681173), accountEdit.EditValue);
+            jh.AddValue(StringTable.Get(1114698741), branchLookup.EditValue);
+            jh.AddValue(StringTable.Get(1114681173), currencyCombo.EditValue);
             jh.AddValue(StringTable.Get(1114698528), amountEdit.EditValue);
             // The flag column is always written as false on save, in both modes.
             jh.AddValue(StringTable.Get(1115474394), false);
@@ -306,8 +306,8 @@ partial class AccrualForm2
             jh.AddValue(StringTable.Get(1115417659), amountBox.EditValue);
             jh.AddValue(StringTable.Get(1115077453), advanceEdit.EditValue);
             jh.AddValue(StringTable.Get(1114760759), discountAmountEdit.EditValue);
-            jh.AddValue(StringTable.Get(1115372422), vatEdit.EditValue);
-            jh.AddValue(StringTable.Get(1115372470), netTotalEdit.EditValue);
+            jh.AddValue(StringTable.Get(1115372422), recordDate1Edit.EditValue);
+            jh.AddValue(StringTable.Get(1115372470), recordDate1Edit.EditValue);
             jh.AddValue(StringTable.Get(1114698696), currencyEdit.EditValue);
             // The timestamp column records the workstation clock at save time, separately from the
             // posting date currDateTime.
@@ -320,8 +320,8 @@ partial class AccrualForm2
             jh.AddValue(StringTable.Get(1114914816), allocatedAccount);
             jh.AddValue(StringTable.Get(1115386592), roundingAmount);
             jh.AddValue(StringTable.Get(1115418057), creditEdit.EditValue);
-            jh.AddValue(StringTable.Get(1115473697), cashDiscountEdit.EditValue);
-            jh.AddValue(StringTable.Get(1114914940), allocatedEdit.EditValue);
+            jh.AddValue(StringTable.Get(1115473697), reopenDateEdit.EditValue);
+            jh.AddValue(StringTable.Get(1114914940), cardDateEdit.EditValue);
             jh.AddValue(StringTable.Get(1115417890), roundingAccount);
             jh.AddValue(StringTable.Get(1114698692), AppSettings.BranchCode);
             jh.AddValue(StringTable.Get(1115149258), balanceBox.EditValue);
@@ -450,10 +450,10 @@ partial class AccrualForm2
             // failed Execute leaves it false.
             if (discountChanged)
             {
-                if (Convert.ToDecimal(cashDiscountEdit.EditValue) != decimal.Zero)
+                if (Convert.ToDecimal(reopenDateEdit.EditValue) != decimal.Zero)
                 {
-                    amountCalculator.PostDiscount(documentNumber, cashDiscountAccount, currDateTime, companyCode, Convert.ToDecimal(cashDiscountEdit.EditValue),
-                        descriptionEdit.EditValue.ToString(), noteEdit.EditValue.ToString(), StringTable.Get(1115474379),
+                    amountCalculator.PostDiscount(documentNumber, cashDiscountAccount, currDateTime, companyCode, Convert.ToDecimal(reopenDateEdit.EditValue),
+                        branchLookup.EditValue.ToString(), socketEdit.EditValue.ToString(), StringTable.Get(1115474379),
                         ref jh);
                 }
                 discountChanged = false;
@@ -494,7 +494,7 @@ partial class AccrualForm2
                 string.Empty, decimal.Zero, string.Empty, 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
                 documentNumber, StringTable.Get(1114674994), currDateTime, StringTable.Get(1114679482), referenceText,
-                Convert.ToString(noteEdit.EditValue), Convert.ToString(accountEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue),
+                Convert.ToString(socketEdit.EditValue), Convert.ToString(currencyCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue),
                 JournalWriter3.SettingKeyOne, companyCode, ref jh);
             // The sequence is advanced by reference during the posts above and reset here, so the
             // next save starts from zero whether or not Execute succeeds.
@@ -518,7 +518,7 @@ partial class AccrualForm2
                 // The saved values are recorded so the next edit can tell which code, date and
                 // number changed.
                 savedComboValue = itemCountCombo.Text;
-                acoe = dateEdit.DateTime;
+                acoe = workDateEdit.DateTime;
                 savedDocumentNumber = documentNumber;
                 if (!isBatchMode)
                 {
@@ -570,14 +570,14 @@ partial class AccrualForm2
         {
             // An existing document cannot take the placeholder number, because assigning a new one
             // only happens on insert.
-            if (docNumberEdit.Text.Trim().ToUpper() == StringTable.Get(1114698587))
+            if (docNoEdit.Text.Trim().ToUpper() == StringTable.Get(1114698587))
             {
                 returnstr = string.Format(StringTable.Get(1114697783), documentNumber);
                 errMesg = returnstr;
                 if (!isBatchMode)
                 {
                     MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    docNumberEdit.Focus();
+                    docNoEdit.Focus();
                 }
                 return ret;
             }
@@ -603,7 +603,7 @@ partial class AccrualForm2
                 {
                     returnstr = string.Format(StringTable.Get(1114698582), documentNumber);
                     MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    docNumberEdit.Focus();
+                    docNoEdit.Focus();
                     return ret;
                 }
 
@@ -612,7 +612,7 @@ partial class AccrualForm2
                 {
                     returnstr = string.Format(StringTable.Get(1114698582), documentNumber);
                     MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    docNumberEdit.Focus();
+                    docNoEdit.Focus();
                     return ret;
                 }
 
@@ -620,13 +620,13 @@ partial class AccrualForm2
                 {
                     returnstr = string.Format(StringTable.Get(1115378914), documentNumber);
                     MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    docNumberEdit.Focus();
-                    docNumberEdit.Text = savedDocumentNumber;
+                    docNoEdit.Focus();
+                    docNoEdit.Text = savedDocumentNumber;
                     return ret;
                 }
             }
 
-            DateTime enteredDate = dateEdit.DateTime;
+            DateTime enteredDate = workDateEdit.DateTime;
             // On edit the posting time is the entered date with its own time of day, not the
             // current clock. Rebuilding it through the constructor drops any fraction of a second.
             currDateTime = new DateTime(enteredDate.Year, enteredDate.Month, enteredDate.Day, enteredDate.Hour, enteredDate.Minute, enteredDate.Second);
@@ -656,8 +656,8 @@ partial class AccrualForm2
             jhctrl.AddValue(StringTable.Get(1114686090), currDateTime);
             jhctrl.AddValue(StringTable.Get(1114682231), companyCode);
             jhctrl.AddValue(StringTable.Get(1115361941), itemCountCombo.EditValue);
-            jhctrl.AddValue(StringTable.Get(1114698741), descriptionEdit.EditValue);
-            jhctrl.AddValue(StringTable.Get(1114681173), accountEdit.EditValue);
+            jhctrl.AddValue(StringTable.Get(1114698741), branchLookup.EditValue);
+            jhctrl.AddValue(StringTable.Get(1114681173), currencyCombo.EditValue);
             jhctrl.AddValue(StringTable.Get(1114698528), amountEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1115474394), false);
             jhctrl.AddValue(StringTable.Get(1114686122), referenceEdit.EditValue.ToString());
@@ -667,8 +667,8 @@ partial class AccrualForm2
             jhctrl.AddValue(StringTable.Get(1115417659), amountBox.EditValue);
             jhctrl.AddValue(StringTable.Get(1115077453), advanceEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1114760759), discountAmountEdit.EditValue);
-            jhctrl.AddValue(StringTable.Get(1115372422), vatEdit.EditValue);
-            jhctrl.AddValue(StringTable.Get(1115372470), netTotalEdit.EditValue);
+            jhctrl.AddValue(StringTable.Get(1115372422), recordDate1Edit.EditValue);
+            jhctrl.AddValue(StringTable.Get(1115372470), recordDate1Edit.EditValue);
             // The currency and timestamp columns are updated only interactively, so a batch save
             // keeps the stored values.
             if (!isBatchMode)
@@ -684,8 +684,8 @@ partial class AccrualForm2
             jhctrl.AddValue(StringTable.Get(1114914816), allocatedAccount);
             jhctrl.AddValue(StringTable.Get(1115386592), roundingAmount);
             jhctrl.AddValue(StringTable.Get(1115418057), creditEdit.EditValue);
-            jhctrl.AddValue(StringTable.Get(1115473697), cashDiscountEdit.EditValue);
-            jhctrl.AddValue(StringTable.Get(1114914940), allocatedEdit.EditValue);
+            jhctrl.AddValue(StringTable.Get(1115473697), reopenDateEdit.EditValue);
+            jhctrl.AddValue(StringTable.Get(1114914940), cardDateEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1115149258), balanceBox.EditValue);
             jhctrl.AddValue(StringTable.Get(1114887335), actionCombo.EditValue);
             jhctrl.AddValue(StringTable.Get(1115417890), roundingAccount);
@@ -972,7 +972,7 @@ partial class AccrualForm2
 
                         // The accrual item is reposted only when the date or number changed,
                         // because those values are part of what it records.
-                        if (!acoe.Equals(dateEdit.DateTime) || !savedDocumentNumber.Equals(docNumberEdit.Text))
+                        if (!acoe.Equals(workDateEdit.DateTime) || !savedDocumentNumber.Equals(docNoEdit.Text))
                         {
                             if (itemType.Equals(StringTable.Get(1114674954)))
                             {
@@ -1008,10 +1008,10 @@ partial class AccrualForm2
                 // before the new one is queued, so a rename does not leave it under the old
                 // number.
                 amountCalculator.RemoveDiscount(savedDocumentNumber, companyCode, ref jhctrl);
-                if (Convert.ToDecimal(cashDiscountEdit.EditValue) != decimal.Zero)
+                if (Convert.ToDecimal(reopenDateEdit.EditValue) != decimal.Zero)
                 {
-                    amountCalculator.PostDiscount(documentNumber, cashDiscountAccount, currDateTime, companyCode, Convert.ToDecimal(cashDiscountEdit.EditValue),
-                        descriptionEdit.EditValue.ToString(), noteEdit.EditValue.ToString(), StringTable.Get(1115474379),
+                    amountCalculator.PostDiscount(documentNumber, cashDiscountAccount, currDateTime, companyCode, Convert.ToDecimal(reopenDateEdit.EditValue),
+                        branchLookup.EditValue.ToString(), socketEdit.EditValue.ToString(), StringTable.Get(1115474379),
                         ref jhctrl);
                 }
                 discountChanged = false;
@@ -1049,7 +1049,7 @@ partial class AccrualForm2
                 string.Empty, decimal.Zero, string.Empty, 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
                 documentNumber, StringTable.Get(1114674994), currDateTime, StringTable.Get(1114679482), referenceText,
-                Convert.ToString(noteEdit.EditValue), Convert.ToString(accountEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue),
+                Convert.ToString(socketEdit.EditValue), Convert.ToString(currencyCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue),
                 JournalWriter3.SettingKeyOne, companyCode, ref jhctrl);
             postingSequence = 0;
 
@@ -1065,7 +1065,7 @@ partial class AccrualForm2
                 }
 
                 savedComboValue = itemCountCombo.Text;
-                acoe = dateEdit.DateTime;
+                acoe = workDateEdit.DateTime;
                 savedDocumentNumber = documentNumber;
                 if (!isBatchMode)
                 {

@@ -179,7 +179,7 @@ public sealed partial class AccrualForm2 : XtraForm
 				DataRow dataRow2 = (DataRow)enumerator.Current;
 				// The document number is taken from the text box on every row rather than from
 				// acoa. This can differ from the documentNo used above in mode aoxs.
-				documentNo = this.numberEdit.Text.Trim();
+				documentNo = this.docNoEdit.Text.Trim();
 				lineCode = ValueConverter.awcr(dataRow2[StringTable.ains(1115342924)]);
 				// Rows flagged with this value get the document number prefixed to their item key.
 				// Other rows use the bare item code.
@@ -197,7 +197,7 @@ public sealed partial class AccrualForm2 : XtraForm
 					// runs without writing anything.
 					if (AppSettings.aoop == AppSettings.PostingMode.aony)
 					{
-						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.dateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
+						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.workDateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
 						this.amountCalculator.urd(lineCode, ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
 					}
 				}
@@ -206,7 +206,7 @@ public sealed partial class AccrualForm2 : XtraForm
 					itemKey = ValueConverter.awcr(dataRow2[StringTable.ains(1114679833)]);
 					if (AppSettings.aoop == AppSettings.PostingMode.aony)
 					{
-						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.dateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
+						this.amountCalculator.urd(lineCode, itemKey, documentNo, this.workDateEdit.DateTime, this.companyCode, this.itemCountCombo.EditValue.ToString(), ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), ValueConverter.awct(dataRow2[StringTable.ains(1114663786)]), ref writer);
 						this.amountCalculator.urd(lineCode, ValueConverter.awcr(dataRow2[StringTable.ains(1114663675)]), itemKey, refKey, null, documentNo, this.companyCode, StringTable.ains(1114674978), ref writer);
 					}
 				}
@@ -258,7 +258,7 @@ public sealed partial class AccrualForm2 : XtraForm
 			columnName = StringTable.ains(1114928521);
 			tableName = StringTable.ains(1114928560);
 		}
-		documentNo = this.numberEdit.Text.Trim();
+		documentNo = this.docNoEdit.Text.Trim();
 		if (AppSettings.aoop == AppSettings.PostingMode.aony)
 		{
 			// The decimal-places setting is written into the SQL text. The SQL differs by posting
@@ -311,7 +311,7 @@ public sealed partial class AccrualForm2 : XtraForm
 					// postingSequence is a field, so numbering continues across calls within one
 					// save. Each posted line gets the next number.
 					this.postingSequence++;
-					this.ledgerPoster.ajzj(accountCode, amount, reference, this.postingSequence, documentNo, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(this.userEdit.EditValue), Convert.ToString(this.codeCombo.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyOne, string.Empty, ref writer);
+					this.ledgerPoster.ajzj(accountCode, amount, reference, this.postingSequence, documentNo, StringTable.ains(1114674994), postingDate, StringTable.ains(1114679482), description, Convert.ToString(this.socketEdit.EditValue), Convert.ToString(this.currencyCombo.EditValue), Convert.ToDecimal(this.amountEdit.EditValue), JournalWriter3.SettingKeyOne, string.Empty, ref writer);
 				}
 			}
 		}
@@ -561,21 +561,21 @@ public sealed partial class AccrualForm2 : XtraForm
 		}
 		if (table != null && table.Rows.Count > 0)
 		{
-			this.numberEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679816)]);
-			this.userEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
-			this.dateEdit.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
-			this.accountLookUp.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
+			this.docNoEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114679816)]);
+			this.socketEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
+			this.workDateEdit.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
+			this.branchLookup.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
 			this.cleanupQuery = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
 			// The same column fills both cleanupQuery and the combo, so the two start out equal.
 			this.itemCountCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
-			this.codeCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
+			this.currencyCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
 			this.amountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
 			this.referenceEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114686122)]);
 			this.grossTotalEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114645807)]);
 			this.amountBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115417659)]);
 			this.discountAmountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114760759)]);
-			this.taxAmountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
-			this.netTotalEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372422)]);
+			this.recordDate2Edit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372470)]);
+			this.recordDate1Edit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115372422)]);
 			this.actionCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114887335)]);
 			// If the nullable value is present, its text is lower-cased. Otherwise a separate
 			// column is used as it stands.
@@ -595,16 +595,16 @@ public sealed partial class AccrualForm2 : XtraForm
 			this.accountCode1 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473727)]);
 			this.accountCode2 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114914816)]);
 			this.creditEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115418057)]);
-			this.adjustmentEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115473697)]);
-			this.remainingEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914940)]);
+			this.reopenDateEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115473697)]);
+			this.cardDateEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914940)]);
 			this.selectedAccount = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114773093)]);
 			this.balanceBox.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
 			// The balance column is kept both in the box and in creditLimit. Later edits to the
 			// box do not update creditLimit.
 			this.creditLimit = ValueConverter.awct(table.Rows[0][StringTable.ains(1115149258)]);
 			this.codeNameBox.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115378684)]);
-			this.acoe = this.dateEdit.DateTime;
-			this.acoc = this.accountLookUp.EditValue.ToString();
+			this.acoe = this.workDateEdit.DateTime;
+			this.acoc = this.branchLookup.EditValue.ToString();
 			// LoadAllocations must run before LoadDetails and LoadGridRows. LoadSourceBalances
 			// sets acod, which the lock check below reads.
 			this.LoadAllocations(documentNo);
@@ -619,9 +619,9 @@ public sealed partial class AccrualForm2 : XtraForm
 			{
 				this.saveButton.Enabled = false;
 				this.itemCountCombo.Enabled = false;
-				this.accountLookUp.Properties.ReadOnly = true;
+				this.branchLookup.Properties.ReadOnly = true;
 				this.amountEdit.Properties.ReadOnly = true;
-				this.codeCombo.Properties.ReadOnly = true;
+				this.currencyCombo.Properties.ReadOnly = true;
 			}
 			this.UpdateAmountEnabled();
 		}

@@ -29,7 +29,7 @@ public sealed partial class AccrualForm2 : XtraForm
             row.BeginEdit();
             itemCode = ValueConverter.awcr(row[StringTable.ains(1114663675)]);
             unitCode = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
-            price = amountCalculator.urf(itemCode, unitCode, codeCombo.Text, Convert.ToDecimal(amountEdit.EditValue));
+            price = amountCalculator.urf(itemCode, unitCode, currencyCombo.Text, Convert.ToDecimal(amountEdit.EditValue));
             // Rounded before use so the stored price and the line total built from it agree to the
             // same number of decimals.
             price = Math.Round(price, AppSettings.aohd);
@@ -50,7 +50,7 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         // The amount editor is disabled only for this one pricing mode; every other mode allows
         // entry.
-        if (codeCombo.Text.Equals(AppSettings.aogz))
+        if (currencyCombo.Text.Equals(AppSettings.aogz))
         {
             amountEdit.Enabled = false;
             return;
@@ -100,7 +100,7 @@ public sealed partial class AccrualForm2 : XtraForm
                     // The type parsed from the entered text replaces the line's stored type, so
                     // the accrual is computed with it.
                     string enteredType;
-                    rate = amountCalculator.ure(userEdit.Text, out enteredType);
+                    rate = amountCalculator.ure(socketEdit.Text, out enteredType);
                     rateType = enteredType;
                     accrual = amountCalculator.ure(lineTotal, rate, rateType);
                 }
@@ -147,7 +147,7 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         string message = string.Empty;
         string documentId = acoa;
-        string documentNo = numberEdit.Text.Trim();
+        string documentNo = docNoEdit.Text.Trim();
         // Progress is reset here and stepped at 30, 50, 60, 80 and 100 below.
         ValueConverter.awcd(0);
         if (confirm)
@@ -172,7 +172,7 @@ public sealed partial class AccrualForm2 : XtraForm
             ValueConverter.awcd(50);
             // The number is written back unless it equals one reserved value, compared in upper
             // case.
-            if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
+            if (docNoEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 cacheStore.WriteValue(documentNo);
             }
@@ -220,7 +220,7 @@ public sealed partial class AccrualForm2 : XtraForm
                     NoOpHelper.aayf(NoOpHelper.AuditAction.Update, string.Empty, StringTable.ains(1115476688), string.Empty, documentId, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, StatusMessage);
                 }
                 RefreshOpenReports();
-                if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
+                if (docNoEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
                 {
                     cacheStore.WriteValue(documentNo);
                 }
@@ -286,7 +286,7 @@ public sealed partial class AccrualForm2 : XtraForm
         // current document number instead.
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
-            MessageBox.Show(string.Format(StringTable.ains(1114701672), numberEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format(StringTable.ains(1114701672), docNoEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         editMode = ValueConverter.EditMode.New;
@@ -328,12 +328,12 @@ public sealed partial class AccrualForm2 : XtraForm
         // empty, so the method returns quietly.
         try
         {
-            rowHandle = itemView.GetSelectedRows()[0];
-            itemCode = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-            lineId = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
-            sourceCode = itemView.GetRowCellValue(rowHandle, StringTable.ains(1115303027)).ToString();
-            sourceAmount = Convert.ToDecimal(itemView.GetRowCellValue(rowHandle, StringTable.ains(1115302952)));
-            rowState = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
+            rowHandle = gridView.GetSelectedRows()[0];
+            itemCode = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+            lineId = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
+            sourceCode = gridView.GetRowCellValue(rowHandle, StringTable.ains(1115303027)).ToString();
+            sourceAmount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1115302952)));
+            rowState = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
         }
         catch (Exception)
         {
@@ -344,9 +344,9 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         if (MessageBox.Show(string.Format(StringTable.ains(1114641592), itemCode), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
         {
-            itemView.DeleteRow(rowHandle);
+            gridView.DeleteRow(rowHandle);
             // Reselects the same handle so the next line moves into the deleted line's place.
-            itemView.SelectRow(rowHandle);
+            gridView.SelectRow(rowHandle);
             if (rowState != StringTable.ains(1114642196))
             {
                 AddAccrual(sourceCode, sourceAmount);
@@ -391,18 +391,18 @@ public sealed partial class AccrualForm2 : XtraForm
         decimal unitAmount = 0m;
         try
         {
-            rowHandle = itemView.GetSelectedRows()[0];
-            itemCode = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-            lineId = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
-            rateType = itemView.GetRowCellValue(rowHandle, StringTable.ains(1115346733)).ToString();
+            rowHandle = gridView.GetSelectedRows()[0];
+            itemCode = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+            lineId = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
+            rateType = gridView.GetRowCellValue(rowHandle, StringTable.ains(1115346733)).ToString();
             // Reading this cell throws when it is missing, which makes the whole read fall through
             // to the empty-item check.
-            itemView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
-            lineKind = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
-            quantity = (decimal)itemView.GetRowCellValue(rowHandle, StringTable.ains(1114698715));
-            rowState = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
-            sourceCode = itemView.GetRowCellValue(rowHandle, StringTable.ains(1115303027)).ToString();
-            unitAmount = (decimal)itemView.GetRowCellValue(rowHandle, StringTable.ains(1115372093));
+            gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663655)).ToString();
+            lineKind = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
+            quantity = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.ains(1114698715));
+            rowState = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
+            sourceCode = gridView.GetRowCellValue(rowHandle, StringTable.ains(1115303027)).ToString();
+            unitAmount = (decimal)gridView.GetRowCellValue(rowHandle, StringTable.ains(1115372093));
         }
         catch (Exception)
         {
@@ -438,9 +438,9 @@ public sealed partial class AccrualForm2 : XtraForm
         string lineKind = string.Empty;
         try
         {
-            rowHandle = itemView.GetSelectedRows()[0];
-            itemCode = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
-            lineKind = itemView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
+            rowHandle = gridView.GetSelectedRows()[0];
+            itemCode = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
+            lineKind = gridView.GetRowCellValue(rowHandle, StringTable.ains(1114769599)).ToString();
         }
         catch (Exception)
         {
@@ -464,20 +464,20 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         if (itemCode.Equals(string.Empty))
         {
-            printButton.Enabled = false;
+            clearButton.Enabled = false;
             return;
         }
         // The extra action is enabled only for lines of this kind.
         if (lineKind.Equals(StringTable.ains(1114675194)))
         {
-            printButton.Enabled = true;
+            clearButton.Enabled = true;
         }
         else
         {
-            printButton.Enabled = false;
+            clearButton.Enabled = false;
         }
         codeColumn.OptionsColumn.AllowEdit = false;
-        lookupService.LoadPictureAndCaption(itemCode, logoEdit, extraLabel);
-        dataService.FillRepositoryByQuery(unitRepository, itemCode);
+        lookupService.LoadPictureAndCaption(itemCode, logoEdit, creditLabel);
+        dataService.FillRepositoryByQuery(statusRepository, itemCode);
     }
 }

@@ -66,7 +66,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
         try
         {
-            _sql10 = ((object)itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114638846))).ToString();
+            _sql10 = ((object)gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114638846))).ToString();
         }
         catch (Exception) { }
 
@@ -139,8 +139,8 @@ public sealed partial class AccrualForm2 : XtraForm
             // be read, it stays at -1, which treats the row as new.
             try
             {
-                _sql05 = Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715)));
-                _sql13 = Convert.ToInt32(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698683)));
+                _sql05 = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715)));
+                _sql13 = Convert.ToInt32(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698683)));
             }
             catch (Exception) { }
 
@@ -169,42 +169,42 @@ public sealed partial class AccrualForm2 : XtraForm
                 //this is a new row
                 if (_sql10.Equals(string.Empty))
                 {
-                    itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));
+                    gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));
                 }
 
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114679833), _sql28);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114698683), _sql27);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114645252), _sql14);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663655), _sql15);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114698715), _sql05);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114679833), _sql28);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114698683), _sql27);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114645252), _sql14);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663655), _sql15);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114698715), _sql05);
 
                 // A zero value in _sql26 falls back to _sql06. Both are read through the same
                 // detailPanel call, so in practice they only differ by when they were rounded.
                 if (_sql26 != Decimal.Zero)
-                    itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663786), _sql26);
+                    gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663786), _sql26);
                 else
-                    itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663786), _sql06);
+                    gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663786), _sql06);
 
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114760780), _sql08);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114760759), _sql02);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114769599), _sql16);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114682231), _sql17);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663320), _sql18);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114676363), _sql19);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115415788), string.Empty);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115303027), _sql21);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115346733), _sql20);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379690), _sql24);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379611), _sql22);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379596), _sql26);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115302935), _sql25);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114887174), _sql23);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115372093), _sql29);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114760780), _sql08);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114760759), _sql02);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114769599), _sql16);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114682231), _sql17);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663320), _sql18);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114676363), _sql19);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115415788), string.Empty);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115303027), _sql21);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115346733), _sql20);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379690), _sql24);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379611), _sql22);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379596), _sql26);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115302935), _sql25);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114887174), _sql23);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115372093), _sql29);
 
                 if (AppSettings.aomt)
                 {
-                    itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114887458), System.DateTime.Now);
+                    gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114887458), System.DateTime.Now);
                 }
 
                 // The code column stays locked until HandleValidateRow unlocks it for a new-row
@@ -213,26 +213,26 @@ public sealed partial class AccrualForm2 : XtraForm
             }
             else
             {
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114645252), _sql14);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663655), _sql15);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114698715), _sql05);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663786), _sql26);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114760780), _sql08);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114760759), _sql02);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114769599), _sql16);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114682231), _sql17);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663320), _sql18);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114676363), _sql19);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115415788), string.Empty);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114645252), _sql14);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663655), _sql15);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114698715), _sql05);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663786), _sql26);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114760780), _sql08);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114760759), _sql02);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114769599), _sql16);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114682231), _sql17);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663320), _sql18);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114676363), _sql19);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115415788), string.Empty);
                 // On existing rows the tax-style amount is reset to zero rather than recomputed.
                 // The next quantity, price or discount edit fills it in again.
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), 0);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115303027), _sql21);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115346733), _sql20);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379690), _sql24);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379611), _sql22);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379596), _sql26);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115302935), _sql25);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), 0);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115303027), _sql21);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115346733), _sql20);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379690), _sql24);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379611), _sql22);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115379596), _sql26);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1115302935), _sql25);
             }
 
             dataService.FillRepositoryByQuery(statusRepository, _sql12);
@@ -246,7 +246,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 // A row that has not yet been saved keeps its new status.
                 if(!_sql10.Equals(StringTable.ains(1114642196)))
                 { 
-                    itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
             }
             catch (Exception) { }
@@ -256,31 +256,31 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             try
             {
-                _sql06 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                _sql06 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
                 // The sign is dropped here, so a negative quantity typed into the grid is used as
                 // positive for the amount.
                 _sql05 = Math.Abs(Convert.ToDecimal(_sql11));
-                _sql08 = Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760780)));
+                _sql08 = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760780)));
                 // The line amount is quantity times the discounted unit price, with the discount
                 // read as a percentage of the price. Example: quantity 3, price 20.00, discount 10
                 // gives 3 × (20 − 10/100 × 20) = 54.00, rounded to AppSettings.aohd places. The
                 // same formula is repeated in the price and discount branches, so any change has
                 // to be made in all three.
                 _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.aohd);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
                 {
-                    itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
 
-                _sql02      = Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
-                _sql23      = Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
+                _sql02      = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
+                _sql23      = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
                 // The tax-style amount comes from the rate and code already stored on the row, not
                 // from the form's current rate source. That keeps a line's rate fixed after it has
                 // been added.
                 _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
 
             }
             catch (Exception) { }
@@ -291,23 +291,23 @@ public sealed partial class AccrualForm2 : XtraForm
             try
             {
                 _sql06 = Math.Abs(Convert.ToDecimal(_sql11));
-                _sql05 = Math.Abs(Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715))));
-                _sql08 = Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760780)));
+                _sql05 = Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715))));
+                _sql08 = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760780)));
 
                 _sql06 = Math.Round(_sql06, AppSettings.aohd);
                 _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.aohd);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
                 {
-                    itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
 
-                _sql02      = Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
-                _sql23      = Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
+                _sql02      = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
+                _sql23      = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
                 _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
 
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
             }
             catch (Exception) { }
         }
@@ -316,15 +316,15 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             try
             {
-                _sql06 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
-                _sql05 = Math.Abs(Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715))));
+                _sql06 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786))), AppSettings.aohd);
+                _sql05 = Math.Abs(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715))));
                 _sql08 = Math.Abs(Convert.ToDecimal(_sql11));
                 _sql04 = Math.Round(_sql05 * (_sql06 - _sql08 / 100 * _sql06), AppSettings.aohd);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114637804), _sql04);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
                 {
-                    itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
 
                 // This flag makes the next HandleRecalcUnlessSuppressed call return without
@@ -333,11 +333,11 @@ public sealed partial class AccrualForm2 : XtraForm
                 isGridLoaded = true;
                 amountBox.EditValue = 0m;
 
-                _sql02      = Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
-                _sql23      = Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
+                _sql02      = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760759)));
+                _sql23      = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
                 _sql07      = amountCalculator.ure(_sql04, _sql02, _sql23);
 
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
             }
             catch (Exception) { }
         }
@@ -346,15 +346,15 @@ public sealed partial class AccrualForm2 : XtraForm
         {
             try
             {
-                _sql04 = Math.Round(Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
+                _sql04 = Math.Round(Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114637804))), AppSettings.aohd);
                 _sql02 = Math.Abs(Convert.ToDecimal(_sql11));
-                _sql23 = Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
+                _sql23 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114887174)));
                 _sql07 = amountCalculator.ure(_sql04, _sql02, _sql23);
-                itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
+                gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114833634), _sql07);
 
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
                 {
-                    itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
             }
             catch (Exception) { }
@@ -366,7 +366,7 @@ public sealed partial class AccrualForm2 : XtraForm
             {
                 if (!_sql10.Equals(StringTable.ains(1114642196)))
                 {
-                    itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
+                    gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642200));
                 }
             }
             catch (Exception) { }
@@ -404,17 +404,17 @@ public sealed partial class AccrualForm2 : XtraForm
 
         try
         {
-            _sql02 = Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715)));
-            _sql03 = Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786)));
-            _sql04 = Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760780)));
-            _sql14 = Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114769599)));
-            _sql28 = Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663675)));
-            Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663655)));
-            _sql15 = Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114679833)));
-            _sql16 = Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1115346733)));
-            _sql13 = Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114638846)));
-            _sql21 = Convert.ToString(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1115303027)));
-            _sql05   = Convert.ToDecimal(itemGridView.GetRowCellValue(by.RowHandle, StringTable.ains(1115372093)));
+            _sql02 = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114698715)));
+            _sql03 = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663786)));
+            _sql04 = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114760780)));
+            _sql14 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114769599)));
+            _sql28 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663675)));
+            Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114663655)));
+            _sql15 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114679833)));
+            _sql16 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1115346733)));
+            _sql13 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1114638846)));
+            _sql21 = Convert.ToString(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1115303027)));
+            _sql05   = Convert.ToDecimal(gridView.GetRowCellValue(by.RowHandle, StringTable.ains(1115372093)));
         }
         catch (Exception) { }
 
@@ -449,9 +449,9 @@ public sealed partial class AccrualForm2 : XtraForm
         _sql03 = Math.Abs(_sql03);
         _sql04 = Math.Abs(_sql04);
 
-        itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114698715), _sql02);
-        itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663786), _sql03);
-        itemGridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114760780), _sql04);
+        gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114698715), _sql02);
+        gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114663786), _sql03);
+        gridView.SetRowCellValue(by.RowHandle, StringTable.ains(1114760780), _sql04);
 
         SetColumnFocus(true);
 
@@ -469,7 +469,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void ClampAbsoluteAmount(object @as, EventArgs by)
     {
-        paidAmountBox.EditValue = Math.Abs(Convert.ToDecimal(paidAmountBox.EditValue));
+        recordDate1Edit.EditValue = Math.Abs(Convert.ToDecimal(recordDate1Edit.EditValue));
         RecalculateTotals();
     }
 
@@ -501,7 +501,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void OnFormClosing(object @as, FormClosingEventArgs by)
     {
-        documentNumberEdit.Text.Trim();
+        docNoEdit.Text.Trim();
 
         // A result of 1 from the row-total check keeps the form open.
         if (ValidateRowTotals(true) == 1)
@@ -512,7 +512,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
         if (editMode == ValueConverter.EditMode.SAVE || editMode == 0)
         {
-            DialogResult _sql02 = MessageBox.Show(string.Format(StringTable.ains(1114701815), documentNumberEdit.EditValue),
+            DialogResult _sql02 = MessageBox.Show(string.Format(StringTable.ains(1114701815), docNoEdit.EditValue),
                 AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
             // Choosing Yes saves the record but still cancels the close, so the form stays open
@@ -563,13 +563,13 @@ public sealed partial class AccrualForm2 : XtraForm
 
         if (_sql03.awdn() == 1)
         {
-            dataService.SetupLookUpFiltered(sourceLookupEdit, StringTable.ains(1114698946));
-            sourceLookupEdit.EditValue   = _sql03.apau();
-            accountEdit.EditValue   = dataService.GetFirstDisplayName(_sql03.apau());
+            dataService.SetupLookUpFiltered(branchLookup, StringTable.ains(1114698946));
+            branchLookup.EditValue   = _sql03.apau();
+            currencyCombo.EditValue   = dataService.GetFirstDisplayName(_sql03.apau());
         }
         else
         {
-            sourceLookupEdit.EditValue = string.Empty;
+            branchLookup.EditValue = string.Empty;
         }
     }
 
@@ -621,7 +621,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
         // _sql03 is passed for two ref parameters, so whichever value is written last is the one
         // it keeps.
-        dataService.GetInvoiceInfo(accountEdit.Text, ref _sql02, ref accountType, ref _sql03, ref accountRate, ref _sql03);
+        dataService.GetInvoiceInfo(currencyCombo.Text, ref _sql02, ref accountType, ref _sql03, ref accountRate, ref _sql03);
         amountEdit.EditValue = _sql02;
 
         RecalculateAmounts();
@@ -647,12 +647,12 @@ public sealed partial class AccrualForm2 : XtraForm
         int _sql07            = 0;
         decimal _sql08         = 0;
 
-        dataService.ReadRecordDetails(sourceLookupEdit.EditValue.ToString(), 
+        dataService.ReadRecordDetails(branchLookup.EditValue.ToString(), 
             out _sql03, out _sql02, out _sql04, out _sql05, out _sql06, 
             out _sql07, out _sql08, 
             out rateSource, out sourceRate, out sourceOption, out sourceRateCode);
 
-        accountEdit.EditValue = _sql04;
+        currencyCombo.EditValue = _sql04;
         remarksEdit.Text = _sql02;
         actionCombo.EditValue = _sql05;
 
@@ -724,7 +724,7 @@ public sealed partial class AccrualForm2 : XtraForm
             case Keys.F11:
 
                 by.Handled = true;
-                summaryEdit.Focus();
+                problemEdit.Focus();
 
                 if (cancelButton.Enabled)
                 {
@@ -778,12 +778,12 @@ public sealed partial class AccrualForm2 : XtraForm
                     return;
                 }
 
-                summaryEdit.Focus();
+                problemEdit.Focus();
                 break;
 
             case Keys.Prior:
 
-                documentNumberEdit.Focus();
+                docNoEdit.Focus();
                 break;
 
             case Keys.F10:

@@ -254,13 +254,13 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         // Convert.ToDecimal turns a null edit value into 0, and the quantity check below then
         // rejects it.
-        decimal quantity = Convert.ToDecimal(this.remainingEdit.EditValue);
+        decimal quantity = Convert.ToDecimal(this.cardDateEdit.EditValue);
         // The checks run in order: name field first, then quantity. Each shows a message and stops
         // before any saver is built.
-        if (this.accountLookUp.Text.Trim().Equals(string.Empty))
+        if (this.branchLookup.Text.Trim().Equals(string.Empty))
         {
             MessageBox.Show(StringTable.ains(1115476876), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.accountLookUp.Focus();
+            this.branchLookup.Focus();
             return;
         }
         if (quantity <= 0m)
@@ -280,10 +280,10 @@ public sealed partial class AccrualForm2 : XtraForm
             saver = new InvoiceSaver(this.entries, StringTable.ains(1115476076), this.editMode, this.companyCode, this.acof);
         }
         saver.ssh(this.codeNameBox.EditValue.ToString().Trim());
-        saver.ssf(this.accountLookUp.EditValue.ToString());
-        saver.ssi(this.codeCombo.Text);
-        saver.ssf(Convert.ToDecimal(this.remainingEdit.EditValue));
-        saver.ssg(this.numberEdit.Text.Trim());
+        saver.ssf(this.branchLookup.EditValue.ToString());
+        saver.ssi(this.currencyCombo.Text);
+        saver.ssf(Convert.ToDecimal(this.cardDateEdit.EditValue));
+        saver.ssg(this.docNoEdit.Text.Trim());
         int result = saver.avcc();
         // Result 1 keeps the accumulated entries and returns to edit mode.
         if (result == 1)
@@ -293,15 +293,15 @@ public sealed partial class AccrualForm2 : XtraForm
             return;
         }
         // Result 3 also keeps the entries, then re-enables saving, unlocks the name, amount and
-        // codeCombo fields and resets acod to zero.
+        // currencyCombo fields and resets acod to zero.
         if (result == 3)
         {
             this.entries = saver.avcb();
             this.ReturnToEditMode();
             this.saveButton.Enabled = true;
-            this.accountLookUp.Properties.ReadOnly = false;
+            this.branchLookup.Properties.ReadOnly = false;
             this.amountEdit.Properties.ReadOnly = false;
-            this.codeCombo.Properties.ReadOnly = false;
+            this.currencyCombo.Properties.ReadOnly = false;
             this.acod = 0m;
         }
     }
@@ -309,7 +309,7 @@ public sealed partial class AccrualForm2 : XtraForm
     private void OnInitNewRow(object sender, InitNewRowEventArgs e)
     {
         string fieldName = string.Empty;
-        fieldName = this.itemView.FocusedColumn.FieldName;
+        fieldName = this.gridView.FocusedColumn.FieldName;
         // A negative row handle means the grid's new-item row. The isBusy flag makes the
         // column-focus change happen only once each time that row is entered, and landing on a
         // real row resets the flag.
@@ -357,10 +357,10 @@ public sealed partial class AccrualForm2 : XtraForm
         int result;
         try
         {
-            fieldName = this.itemView.FocusedColumn.FieldName;
+            fieldName = this.gridView.FocusedColumn.FieldName;
             // GetSelectedRows()[0] throws when no row is selected. The catch then leaves fieldName
             // empty, and the column check below returns early.
-            rowHandle = this.itemView.GetSelectedRows()[0];
+            rowHandle = this.gridView.GetSelectedRows()[0];
         }
         catch (Exception)
         {
@@ -387,7 +387,7 @@ public sealed partial class AccrualForm2 : XtraForm
         // The search key must be set from itemCountCombo before LoadItemExtendedFields runs,
         // because that load reads it.
         this.lookupService.SetSearchKey(this.itemCountCombo.EditValue.ToString());
-        result = this.lookupService.LoadItemExtendedFields(itemCode, this.logoEdit, this.extraLabel, ref itemKey, ref itemName, ref printName, ref unitName, ref price, ref groupName, ref brandName, ref categoryName, ref batchNo, ref rateNote);
+        result = this.lookupService.LoadItemExtendedFields(itemCode, this.logoEdit, this.creditLabel, ref itemKey, ref itemName, ref printName, ref unitName, ref price, ref groupName, ref brandName, ref categoryName, ref batchNo, ref rateNote);
         // Only lookup results 0 and 1 count as a found item. Every other code falls through to the
         // rejection below.
         if ((result == 0) || (result == 1))
@@ -455,9 +455,9 @@ public sealed partial class AccrualForm2 : XtraForm
         decimal rate = 0m;
         try
         {
-            itemCode = Convert.ToString(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
-            Convert.ToDecimal(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1115379596)));
-            fieldName = this.itemView.FocusedColumn.FieldName;
+            itemCode = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
+            Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115379596)));
+            fieldName = this.gridView.FocusedColumn.FieldName;
         }
         catch (Exception)
         {
@@ -474,18 +474,18 @@ public sealed partial class AccrualForm2 : XtraForm
         if (fieldName.Equals(StringTable.ains(1114663655)))
         {
             unitValue = e.Value.ToString();
-            rate = this.amountCalculator.urf(itemCode, unitValue, this.codeCombo.Text, Convert.ToDecimal(this.amountEdit.EditValue));
+            rate = this.amountCalculator.urf(itemCode, unitValue, this.currencyCombo.Text, Convert.ToDecimal(this.amountEdit.EditValue));
             // Math.Round on a decimal rounds to even by default. With AppSettings.aohd = 2, 12.345
             // becomes 12.34 and 12.355 becomes 12.36.
             rate = Math.Round(rate, AppSettings.aohd);
-            this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), rate);
-            decimal quantity = Convert.ToDecimal(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-            decimal amount = Convert.ToDecimal(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
-            string amountNote = Convert.ToString(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
+            this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), rate);
+            decimal quantity = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+            decimal amount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+            string amountNote = Convert.ToString(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
             decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
-            this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
+            this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
             decimal factor = this.amountCalculator.urd(itemCode, unitValue, 1m);
-            this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), factor);
+            this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372093), factor);
         }
     }
 
@@ -576,7 +576,7 @@ public sealed partial class AccrualForm2 : XtraForm
             if (recordList.ShowSelectionDialog() == 1)
             {
                 this.codeNameBox.EditValue = recordList.GetSelectedId();
-                this.accountLookUp.EditValue = recordList.GetSelectedName();
+                this.branchLookup.EditValue = recordList.GetSelectedName();
                 this.actionCombo.EditValue = recordList.GetSelectedCode();
             }
         }
@@ -624,13 +624,13 @@ public sealed partial class AccrualForm2 : XtraForm
         if (dataTable != null)
         {
             int index = 0;
-            // itemCount only grows. Combined with the current tick count and userEdit text, it keeps
+            // itemCount only grows. Combined with the current tick count and socketEdit text, it keeps
             // row keys distinct even when two rows are added within the same tick.
             this.itemCount++;
             // The new line number is one above the value ValueConverter.awci returns for
             // itemTable.
             lineNumber = ValueConverter.awci(this.itemTable);
-            rowKey = StringTable.ains(1114678098) + this.userEdit.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemCount.ToString();
+            rowKey = StringTable.ains(1114678098) + this.socketEdit.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks.ToString() + StringTable.ains(1114678098) + this.itemCount.ToString();
             lineNumber++;
             // Only the first returned row is used, at index 0.
             string unitCode = ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114682231)]);
@@ -671,21 +671,21 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         if (this.actionCombo.Text.Equals(StringTable.ains(1115022791)))
         {
-            this.extraColumn.Visible = true;
+            this.durationColumn.Visible = true;
             this.balanceBox.Enabled = false;
-            // extraColumn is placed directly after the discount column, so it sits beside it when shown.
+            // durationColumn is placed directly after the discount column, so it sits beside it when shown.
             int visibleIndex = this.discountColumn2.VisibleIndex;
-            this.extraColumn.VisibleIndex = visibleIndex + 1;
+            this.durationColumn.VisibleIndex = visibleIndex + 1;
         }
         else if (this.actionCombo.Text.Equals(StringTable.ains(1114841010)))
         {
-            this.extraColumn.Visible = false;
+            this.durationColumn.Visible = false;
             this.balanceBox.Enabled = true;
             // The balance is either computed by amountCalculator, which also fills selectedAccount, or
             // restored from creditLimit.
             if (this.accountCode8.Equals(StringTable.ains(1114674298)))
             {
-                this.balanceBox.EditValue = this.amountCalculator.ure(this.userEdit.Text, out this.selectedAccount);
+                this.balanceBox.EditValue = this.amountCalculator.ure(this.socketEdit.Text, out this.selectedAccount);
             }
             else
             {
@@ -694,7 +694,7 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         else
         {
-            this.extraColumn.Visible = false;
+            this.durationColumn.Visible = false;
             this.balanceBox.Enabled = false;
         }
         // Accruals are recalculated after every mode change, whichever branch ran.
@@ -709,7 +709,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void CheckCode(object sender, EventArgs e)
     {
-        this.numberEdit.Text.Trim().Equals(this.acoa);
+        this.docNoEdit.Text.Trim().Equals(this.acoa);
     }
 
     private void OnClosingNoOp(object sender, CancelEventArgs e)
@@ -718,7 +718,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void CaptureUnit(object sender, EventArgs e)
     {
-        this.acoc = this.accountLookUp.EditValue.ToString();
+        this.acoc = this.branchLookup.EditValue.ToString();
     }
 
     private void OnFocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -759,12 +759,12 @@ public sealed partial class AccrualForm2 : XtraForm
                             {
                                 quantity = 1m;
                             }
-                            this.itemView.SetRowCellValue(rowHandle, fieldName, quantity);
+                            this.gridView.SetRowCellValue(rowHandle, fieldName, quantity);
                         }
                         if (quantity < 0m)
                         {
                             quantity = Math.Abs(quantity);
-                            this.itemView.SetRowCellValue(rowHandle, fieldName, quantity);
+                            this.gridView.SetRowCellValue(rowHandle, fieldName, quantity);
                         }
                     }
                 }
@@ -774,7 +774,7 @@ public sealed partial class AccrualForm2 : XtraForm
                     if (value < 0m)
                     {
                         value = Math.Abs(value);
-                        this.itemView.SetRowCellValue(rowHandle, fieldName, value);
+                        this.gridView.SetRowCellValue(rowHandle, fieldName, value);
                     }
                 }
             }
@@ -784,7 +784,7 @@ public sealed partial class AccrualForm2 : XtraForm
     private void EditRate(object sender, EventArgs e)
     {
         // Confirming sets isPosting, which marks that the rate was changed through this dialog.
-        CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), this.accountCode1, ((object) this.userEdit.EditValue).ToString(), ((object) this.accountLookUp.EditValue).ToString());
+        CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), this.accountCode1, ((object) this.socketEdit.EditValue).ToString(), ((object) this.branchLookup.EditValue).ToString());
         if (dialog.igz() == 1)
         {
             this.accountCode1 = dialog.auri();
@@ -820,9 +820,9 @@ public sealed partial class AccrualForm2 : XtraForm
             // opens with defaults.
             try
             {
-                amountNote = this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
-                quantity = Convert.ToDecimal(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
-                amount = Convert.ToDecimal(this.itemView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
+                amountNote = this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)).ToString();
+                quantity = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+                amount = Convert.ToDecimal(this.gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             }
             catch (Exception)
             {
@@ -835,10 +835,10 @@ public sealed partial class AccrualForm2 : XtraForm
                 amountNote = dialog.lwy();
                 amount = dialog.auto();
                 decimal total = this.amountCalculator.ure(quantity, amount, amountNote);
-                this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), amountNote);
-                this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
-                this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), amount);
-                this.itemView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
+                this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114887174), amountNote);
+                this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114760759), amount);
+                this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115372079), amount);
+                this.gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), total);
                 this.RecalculateTotals();
             }
         }

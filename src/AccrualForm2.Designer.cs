@@ -133,6 +133,11 @@ public sealed partial class AccrualForm2 : XtraForm
 		this.inchargeLabel = new DevExpress.XtraEditors.LabelControl();
 		this.imagePanel = new System.Windows.Forms.Panel();
 		this.creditLabel = new DevExpress.XtraEditors.LabelControl();
+		this.referenceEdit = new DevExpress.XtraEditors.TextEdit();
+		this.browseButton = new DevExpress.XtraEditors.SimpleButton();
+		this.lineNumberColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+		this.batchColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+		this.secondPriceColumn = new DevExpress.XtraGrid.Columns.GridColumn();
 		((System.ComponentModel.ISupportInitialize)this.branchLookup.Properties).BeginInit();
 		((System.ComponentModel.ISupportInitialize)this.socketEdit.Properties).BeginInit();
 		((System.ComponentModel.ISupportInitialize)this.recordDate1Edit.Properties).BeginInit();
@@ -179,8 +184,21 @@ public sealed partial class AccrualForm2 : XtraForm
 		((System.ComponentModel.ISupportInitialize)this.itemCountCombo.Properties).BeginInit();
 		this.vehiclePanel.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)this.actionCombo.Properties).BeginInit();
+		((System.ComponentModel.ISupportInitialize)this.referenceEdit.Properties).BeginInit();
 		this.imagePanel.SuspendLayout();
 		base.SuspendLayout();
+		this.referenceEdit.Location = new System.Drawing.Point(250, 78);
+		this.referenceEdit.Name = "referenceEdit";
+		this.referenceEdit.Size = new System.Drawing.Size(140, 20);
+		this.referenceEdit.TabIndex = 20;
+		this.browseButton.Location = new System.Drawing.Point(672, 10);
+		this.browseButton.Name = "browseButton";
+		this.browseButton.Size = new System.Drawing.Size(27, 23);
+		this.browseButton.TabIndex = 22;
+		this.browseButton.TabStop = false;
+		this.lineNumberColumn.Name = "lineNumberColumn";
+		this.batchColumn.Name = "batchColumn";
+		this.secondPriceColumn.Name = "secondPriceColumn";
 		this.branchLookup.Location = new System.Drawing.Point(82, 78);
 		this.branchLookup.Name = "lke_Branch";
 		this.branchLookup.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
@@ -522,7 +540,10 @@ public sealed partial class AccrualForm2 : XtraForm
 			this.createdColumn,
 			this.inDateColumn,
 			this.colDateColumn,
-			this.detDocNoColumn
+			this.detDocNoColumn,
+			this.lineNumberColumn,
+			this.batchColumn,
+			this.secondPriceColumn
 		});
 		this.gridView.GridControl = this.itemGrid;
 		this.gridView.Name = "gri_Detail_View";
@@ -1177,6 +1198,8 @@ public sealed partial class AccrualForm2 : XtraForm
 		this.headerPanel.Controls.Add(this.branchLookup);
 		this.headerPanel.Controls.Add(this.amountEdit);
 		this.headerPanel.Controls.Add(this.inchargeLabel);
+		this.headerPanel.Controls.Add(this.referenceEdit);
+		this.headerPanel.Controls.Add(this.browseButton);
 		this.headerPanel.Dock = DockStyle.Top;
 		this.headerPanel.Location = new System.Drawing.Point(0, 0);
 		this.headerPanel.Name = "panel4";
@@ -1408,6 +1431,7 @@ public sealed partial class AccrualForm2 : XtraForm
 		((System.ComponentModel.ISupportInitialize)this.itemCountCombo.Properties).EndInit();
 		this.vehiclePanel.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)this.actionCombo.Properties).EndInit();
+		((System.ComponentModel.ISupportInitialize)this.referenceEdit.Properties).EndInit();
 		this.imagePanel.ResumeLayout(false);
 		this.imagePanel.PerformLayout();
 		base.ResumeLayout(false);
@@ -1478,18 +1502,5 @@ public sealed partial class AccrualForm2 : XtraForm
 	private DevExpress.XtraEditors.DateEdit workDateEdit;
 	private DevExpress.XtraGrid.Columns.GridColumn workIdColumn;
 	private DevExpress.XtraEditors.LabelControl workshopLabel;
-	private DevExpress.XtraEditors.TextEdit accountEdit;
-	private DevExpress.XtraEditors.TextEdit allocatedEdit;
 	private DevExpress.XtraEditors.SimpleButton browseButton;
-	private DevExpress.XtraEditors.TextEdit cashDiscountEdit;
-	private DevExpress.XtraEditors.TextEdit descriptionEdit;
-	private DevExpress.XtraEditors.TextEdit docNumberEdit;
-	private DevExpress.XtraEditors.TextEdit documentNumberEdit;
-	private DevExpress.XtraGrid.Views.Grid.GridView itemGridView;
-	private DevExpress.XtraEditors.TextEdit noteEdit;
-	private DevExpress.XtraEditors.TextEdit paidAmountBox;
-	private DevExpress.XtraEditors.TextEdit paymentEdit;
-	private DevExpress.XtraEditors.LookUpEdit sourceLookupEdit;
-	private DevExpress.XtraEditors.TextEdit summaryEdit;
-	private DevExpress.XtraEditors.TextEdit vatEdit;
 }

@@ -66,20 +66,14 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
     private PanelControl topPanel;
     private System.Windows.Forms.Panel mainPanel;
     private DevExpress.XtraEditors.SimpleButton primaryButton;
-    private DevExpress.XtraEditors.SimpleButton secondaryButton;
     private DevExpress.XtraEditors.SimpleButton cancelButton;
     private DevExpress.XtraGrid.GridControl itemGrid;
-    private DevExpress.XtraGrid.Views.Grid.GridView itemView;
     private DevExpress.XtraGrid.Views.Grid.GridView summaryView;
     private DevExpress.XtraGrid.Views.Grid.GridView detailView;
-    private DevExpress.XtraEditors.DateEdit dateEdit;
-    private DevExpress.XtraEditors.TextEdit numberEdit;
-    private DevExpress.XtraEditors.ComboBoxEdit codeCombo;
     private DevExpress.XtraEditors.TextEdit codeEdit;
     private DevExpress.XtraEditors.TextEdit currencyEdit;
     private DevExpress.XtraEditors.TextEdit balanceBox;
     private DevExpress.XtraEditors.TextEdit amountBox;
-    private DevExpress.XtraEditors.TextEdit taxAmountEdit;
     private DevExpress.XtraEditors.TextEdit discountAmountEdit;
     private DevExpress.XtraEditors.TextEdit advanceEdit;
     private DevExpress.XtraEditors.TextEdit grossTotalEdit;
@@ -108,51 +102,29 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit discountRepository;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit taxRepository;
     private DevExpress.XtraEditors.LabelControl amountLabel;
-    private DevExpress.XtraEditors.TextEdit netTotalEdit;
-    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit priceRepository;
-    private DevExpress.XtraEditors.TextEdit userEdit;
-    private DevExpress.XtraEditors.SimpleButton printButton;
     private DevExpress.XtraGrid.Columns.GridColumn nameColumn;
-    private DevExpress.XtraEditors.LookUpEdit accountLookUp;
     private DevExpress.XtraGrid.Columns.GridColumn unitColumn;
     private System.Windows.Forms.Panel bottomPanel;
     private System.Windows.Forms.Panel detailPanel2;
     private System.Windows.Forms.Panel rightPanel;
-    private System.Windows.Forms.Panel extraPanel;
-    private DevExpress.XtraEditors.LabelControl extraLabel;
     private System.Windows.Forms.Panel footerPanel;
     private DevExpress.XtraEditors.LabelControl numberLabel;
     private DevExpress.XtraEditors.LabelControl accountLabel;
     private DevExpress.XtraEditors.LabelControl taxLabel;
-    private DevExpress.XtraEditors.LabelControl currencyLabel;
-    private DevExpress.XtraEditors.LabelControl amountCaptionLabel;
     private DevExpress.XtraEditors.LabelControl discountLabel;
     private DevExpress.XtraEditors.LabelControl advanceLabel;
     private DevExpress.XtraEditors.LabelControl balanceLabel;
-    private DevExpress.XtraGrid.Columns.GridColumn extraColumn;
     private DevExpress.XtraEditors.TextEdit referenceEdit;
-    private DevExpress.XtraEditors.TextEdit remainingEdit;
     private DevExpress.XtraEditors.TextEdit creditEdit;
     private DevExpress.XtraEditors.LabelControl creditLabel;
     private DevExpress.XtraEditors.LabelControl rateCaption;
-    private DevExpress.XtraEditors.SimpleButton actionButton1;
-    private DevExpress.XtraEditors.SimpleButton actionButton2;
-    private DevExpress.XtraEditors.SimpleButton actionButton3;
     private DevExpress.XtraEditors.SimpleButton confirmButton;
-    private DevExpress.XtraEditors.SimpleButton actionButton4;
-    private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit amountRepository;
     private DevExpress.XtraEditors.LabelControl itemCountLabel;
     private DevExpress.XtraEditors.ComboBoxEdit itemCountCombo;
-    private DevExpress.XtraEditors.SimpleButton addLineButton;
     private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit noteRepository;
-    private DevExpress.XtraEditors.Repository.RepositoryItemComboBox unitRepository;
-    private DevExpress.XtraEditors.SimpleButton removeLineButton;
     private DevExpress.XtraGrid.Columns.GridColumn lineColumn;
-    private DevExpress.XtraEditors.TextEdit totalQuantityEdit;
     private DevExpress.XtraEditors.LabelControl remarksLabel;
     private DevExpress.XtraEditors.MemoEdit remarksEdit;
-    private DevExpress.XtraEditors.SimpleButton clearSourceButton;
-    private DevExpress.XtraEditors.SimpleButton selectSourceButton;
     private DevExpress.XtraEditors.LabelControl sourceLabel;
     private DevExpress.XtraEditors.TextEdit codeNameBox;
     private DevExpress.XtraGrid.Columns.GridColumn descriptionColumn;
@@ -162,22 +134,18 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.LabelControl actionLabel;
     private DevExpress.XtraGrid.Columns.GridColumn referenceColumn;
     private DevExpress.XtraGrid.Columns.GridColumn lineNumberColumn;
-    private DevExpress.XtraGrid.Columns.GridColumn quantityColumn2;
     private DevExpress.XtraGrid.Columns.GridColumn costColumn;
     private DevExpress.XtraGrid.Columns.GridColumn totalColumn;
     private DevExpress.XtraGrid.Columns.GridColumn dueColumn;
     private DevExpress.XtraGrid.Columns.GridColumn paidColumn;
     private DevExpress.XtraGrid.Columns.GridColumn statusColumn;
     private DevExpress.XtraGrid.Columns.GridColumn typeColumn;
-    private DevExpress.XtraEditors.SimpleButton actionButton5;
     private DevExpress.XtraEditors.LabelControl adjustmentLabel;
-    private DevExpress.XtraEditors.TextEdit adjustmentEdit;
     private DevExpress.XtraEditors.LabelControl adjustmentCaption;
     private DevExpress.XtraGrid.Columns.GridColumn groupColumn;
     private DevExpress.XtraGrid.Columns.GridColumn batchColumn;
     private DevExpress.XtraGrid.Columns.GridColumn createdColumn;
     private DevExpress.XtraEditors.Repository.RepositoryItemDateEdit dateRepository;
-    private DevExpress.XtraGrid.Columns.GridColumn expiryColumn;
     private DevExpress.XtraGrid.Columns.GridColumn warehouseColumn;
     private DevExpress.XtraGrid.Columns.GridColumn accountColumn;
     /// <summary>
@@ -278,10 +246,10 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         // a later reload leaves them hidden.
         if (!AppSettings.UseCurrency)
         {
-            this.codeCombo.Visible = false;
+            this.currencyCombo.Visible = false;
             this.amountEdit.Visible = false;
-            this.amountCaptionLabel.Visible = false;
-            this.currencyLabel.Visible = false;
+            this.inchargeLabel.Visible = false;
+            this.workshopLabel.Visible = false;
         }
         this.remarksEdit.BackColor = this.BackColor;
         this.remarksEdit.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
@@ -290,15 +258,15 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         ValueConverter.ApplyStyle(this.cancelButton);
         ValueConverter.ApplyStyle(this.primaryButton);
         ValueConverter.ApplyStyle(this.editLineButton);
-        ValueConverter.ApplyStyle(this.addLineButton);
-        ValueConverter.ApplyStyle(this.secondaryButton);
-        ValueConverter.ApplyGridStyle(this.itemView);
+        ValueConverter.ApplyStyle(this.loadInvoiceButton);
+        ValueConverter.ApplyStyle(this.refreshButton);
+        ValueConverter.ApplyGridStyle(this.gridView);
         ValueConverter.ApplyColumnStyle(this.idColumn);
         ValueConverter.ApplyColumnStyle(this.lineNumberColumn);
         ValueConverter.ApplyColumnStyle(this.codeColumn);
         ValueConverter.ApplyColumnStyle(this.codeColumn2);
         ValueConverter.ApplyColumnStyle(this.quantityColumn);
-        ValueConverter.ApplyColumnStyle(this.quantityColumn2);
+        ValueConverter.ApplyColumnStyle(this.qtyColumn);
         ValueConverter.ApplyColumnStyle(this.unitPriceColumn);
         ValueConverter.ApplyColumnStyle(this.taxCodeColumn);
         ValueConverter.ApplyColumnStyle(this.batchColumn);
@@ -306,9 +274,9 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         ValueConverter.ApplyColumnStyle(this.discountColumn);
         ValueConverter.ApplyColumnStyle(this.taxColumn);
         ValueConverter.ApplyColumnStyle(this.discountColumn2);
-        ValueConverter.ApplyColumnStyle(this.extraColumn);
+        ValueConverter.ApplyColumnStyle(this.durationColumn);
         ValueConverter.ApplyColumnStyle(this.createdColumn);
-        ValueConverter.ApplyColumnStyle(this.expiryColumn);
+        ValueConverter.ApplyColumnStyle(this.inDateColumn);
     }
     /// <summary>
     /// Untyped columns hold strings, and the decimal columns carry the amounts that totals are
@@ -431,7 +399,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
                 ((System.Windows.Forms.Control)this.editLineButton).Enabled = false;
                 ((System.Windows.Forms.Control)this.primaryButton).Enabled = true;
                 ((System.Windows.Forms.Control)this.cancelButton).Enabled = true;
-                ((System.Windows.Forms.Control)this.printButton).Enabled = false;
+                ((System.Windows.Forms.Control)this.clearButton).Enabled = false;
                 this.primaryButton.Image = iResLib.Properties.Resources.refresh_16;
                 // Header style 1 takes no document number. Style 2 in Edit and Modified shows
                 // documentNumber.
@@ -461,13 +429,13 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
                 break;
             // View disables Save and Cancel, clears the form through ResetForm, and then locks all
             // fields with SetEditable(true). SetEditable must come after ResetForm, because
-            // ResetForm re-enables accountLookUp and saveButton.
+            // ResetForm re-enables branchLookup and saveButton.
             case ValueConverter.EditMode.View:
                 ((System.Windows.Forms.Control)this.deleteLineButton).Enabled = true;
                 ((System.Windows.Forms.Control)this.editLineButton).Enabled = false;
                 ((System.Windows.Forms.Control)this.primaryButton).Enabled = false;
                 ((System.Windows.Forms.Control)this.cancelButton).Enabled = false;
-                ((System.Windows.Forms.Control)this.printButton).Enabled = false;
+                ((System.Windows.Forms.Control)this.clearButton).Enabled = false;
                 this.primaryButton.Image = iResLib.Properties.Resources.refresh_16;
                 ValueConverter.SetFormHeader(this, 1, StringTable.GetString(1115479929), StringTable.GetString(1115479905), string.Empty);
                 this.ResetForm();
@@ -502,30 +470,30 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.accountCode6 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114687685));
         this.accountCode7 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114690989));
         this.accountCode8 = this.ledgerPoster.FindIisValue(StringTable.GetString(1114688346));
-        ((System.Windows.Forms.Control)this.numberEdit).Text = string.Empty;
-        this.userEdit.EditValue = AppSettings.CurrentUser;
+        ((System.Windows.Forms.Control)this.docNoEdit).Text = string.Empty;
+        this.socketEdit.EditValue = AppSettings.CurrentUser;
         // The date source depends on the date field's current read-only state. That state is left
         // over from the last SetEditable call, because OnFormLoad resets the form before its own
         // SetEditable. When users may not edit the date, the server date is used, so the local
         // clock cannot set it.
-        if (!this.dateEdit.Properties.ReadOnly)
+        if (!this.workDateEdit.Properties.ReadOnly)
         {
-            this.dateEdit.EditValue = System.DateTime.Now;
+            this.workDateEdit.EditValue = System.DateTime.Now;
         }
         else
         {
-            this.dateEdit.EditValue = this.amountCalculator.GetServerDate();
+            this.workDateEdit.EditValue = this.amountCalculator.GetServerDate();
         }
-        this.accountLookUp.EditValue = string.Empty;
-        ((System.Windows.Forms.Control)this.codeCombo).Text = string.Empty;
+        this.branchLookup.EditValue = string.Empty;
+        ((System.Windows.Forms.Control)this.currencyCombo).Text = string.Empty;
         this.codeNameBox.EditValue = string.Empty;
         this.amountEdit.EditValue = (default(decimal));
         this.amountBox.EditValue = (default(decimal));
         this.advanceEdit.EditValue = (default(decimal));
         this.balanceBox.EditValue = (default(decimal));
         this.discountAmountEdit.EditValue = (default(decimal));
-        this.netTotalEdit.EditValue = (default(decimal));
-        this.totalQuantityEdit.EditValue = (default(decimal));
+        this.recordDate1Edit.EditValue = (default(decimal));
+        this.decNoEdit.EditValue = (default(decimal));
         ((System.Windows.Forms.Control)this.referenceEdit).Text = string.Empty;
         // The grid is unbound before the tables are rebuilt and rebound to the new itemTable
         // further down, so it never shows the discarded table.
@@ -533,14 +501,14 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.currencyEdit.EditValue = PermissionChecker.ChildSettings;
         this.grossTotalEdit.EditValue = (default(decimal));
         this.logoEdit.Image = null;
-        ((System.Windows.Forms.Control)this.accountLookUp).Enabled = true;
+        ((System.Windows.Forms.Control)this.branchLookup).Enabled = true;
         ((System.Windows.Forms.Control)this.saveButton).Enabled = true;
         ValueConverter.ShowStatus(UiHelper.EmptyText);
         // FillByMode reports through isCountEnabled whether the count combo applies in the current
         // mode.
         this.dataService.FillByMode(this.itemCountCombo, this.editMode, out this.isCountEnabled);
-        this.dataService.FillCodeCombo(this.codeCombo);
-        this.dataService.SetupLookUpFiltered(this.accountLookUp, StringTable.GetString(1114698946));
+        this.dataService.FillCodeCombo(this.currencyCombo);
+        this.dataService.SetupLookUpFiltered(this.branchLookup, StringTable.GetString(1114698946));
         this.dataService.FillStatusCombo(this.actionCombo);
         // The tables must be built before LoadDetails and before the grid is rebound, because both
         // use them.
@@ -554,7 +522,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         // detecting a changed count.
         this.initialCountText = ((System.Windows.Forms.Control)this.itemCountCombo).Text;
         // Taken after the date is set above, so it matches the value shown.
-        this.recordDate = this.dateEdit.DateTime;
+        this.recordDate = this.workDateEdit.DateTime;
         this.previousCode = string.Empty;
         this.previousAmount = (default(decimal));
         this.pendingAmount = (default(decimal));
@@ -562,43 +530,43 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.postingSequence = 0;
         this.selectedAccount = string.Empty;
         this.creditLimit = (default(decimal));
-        this.extraPanel.Visible = AppSettings.ShowExtraPanel;
+        this.imagePanel.Visible = AppSettings.ShowExtraPanel;
         ((System.Windows.Forms.Control)this.remarksEdit).Text = string.Empty;
-        this.taxAmountEdit.EditValue = (default(decimal));
-        this.remainingEdit.EditValue = (default(decimal));
+        this.recordDate2Edit.EditValue = (default(decimal));
+        this.cardDateEdit.EditValue = (default(decimal));
         this.creditEdit.EditValue = (default(decimal));
-        this.adjustmentEdit.EditValue = (default(decimal));
-        ValueConverter.FormatAmount(this.taxAmountEdit, true);
+        this.reopenDateEdit.EditValue = (default(decimal));
+        ValueConverter.FormatAmount(this.recordDate2Edit, true);
         ValueConverter.FormatAmount(this.creditEdit, true);
-        ValueConverter.FormatAmount(this.adjustmentEdit, true);
-        ValueConverter.FormatAmount(this.remainingEdit, true);
+        ValueConverter.FormatAmount(this.reopenDateEdit, true);
+        ValueConverter.FormatAmount(this.cardDateEdit, true);
         ValueConverter.FormatCurrency(this.amountEdit);
         ValueConverter.FormatQuantity(this.amountBox);
         ValueConverter.FormatAmount(this.advanceEdit, true);
         ValueConverter.FormatPercent(this.balanceBox);
         ValueConverter.FormatAmount(this.discountAmountEdit, true);
-        ValueConverter.FormatQuantity(this.totalQuantityEdit, true);
+        ValueConverter.FormatQuantity(this.decNoEdit, true);
         ValueConverter.FormatAmount(this.grossTotalEdit, true);
-        ValueConverter.FormatAmount(this.netTotalEdit, true);
-        ValueConverter.FormatQuantity(this.priceRepository);
+        ValueConverter.FormatAmount(this.recordDate1Edit, true);
+        ValueConverter.FormatQuantity(this.timeRepository);
         ValueConverter.FormatPercent(this.discountRepository);
         ValueConverter.FormatQuantity(this.quantityRepository);
         ValueConverter.FormatRate(this.taxRepository);
-        ValueConverter.FormatCurrency(this.amountRepository);
+        ValueConverter.FormatCurrency(this.durationRepository);
         ValueConverter.FormatQuantityColumn(this.quantityColumn);
-        ValueConverter.FormatQuantityColumn(this.quantityColumn2);
+        ValueConverter.FormatQuantityColumn(this.qtyColumn);
         ValueConverter.FormatRate(this.discountColumn);
         ValueConverter.FormatPercent(this.taxColumn);
         ValueConverter.FormatRate(this.discountColumn2);
-        ValueConverter.FormatCurrency(this.extraColumn);
+        ValueConverter.FormatCurrency(this.durationColumn);
         // Add shows the date only. Other modes also show the time.
         if (this.editMode == ValueConverter.EditMode.Add)
         {
-            ValueConverter.FormatDate(this.dateEdit);
+            ValueConverter.FormatDate(this.workDateEdit);
         }
         else
         {
-            ValueConverter.FormatDateTime(this.dateEdit);
+            ValueConverter.FormatDateTime(this.workDateEdit);
         }
         this.itemGrid.DataSource = this.itemTable;
         this.codeColumn.OptionsColumn.AllowEdit = true;
@@ -606,12 +574,12 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         // applies the matching grid and button state.
         this.sourceType = StringTable.GetString(1114675993);
         this.hasPendingChanges = false;
-        this.extraColumn.Visible = AppSettings.ShowExtraColumn;
+        this.durationColumn.Visible = AppSettings.ShowExtraColumn;
         this.secondPriceColumn.Visible = AppSettings.ShowSecondPrice;
         this.taxCodeColumn.Visible = AppSettings.ShowTaxCode;
         this.batchColumn.Visible = AppSettings.ShowBatch;
         this.createdColumn.Visible = AppSettings.ShowDates;
-        this.expiryColumn.Visible = AppSettings.ShowDates;
+        this.inDateColumn.Visible = AppSettings.ShowDates;
         this.UpdateSourceMode(null, null);
     }
     /// <summary>
@@ -625,85 +593,85 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         // form is otherwise editable.
         if (this.permissionChecker.IsRestricted(StringTable.GetString(1115474719), PermissionChecker.AccessLevel.EditNumber, true))
         {
-            this.numberEdit.Properties.ReadOnly = true;
+            this.docNoEdit.Properties.ReadOnly = true;
         }
         else
         {
-            this.numberEdit.Properties.ReadOnly = readOnly;
+            this.docNoEdit.Properties.ReadOnly = readOnly;
         }
         if (this.permissionChecker.IsRestricted(StringTable.GetString(1115474719), PermissionChecker.AccessLevel.EditDate, true))
         {
-            this.dateEdit.Properties.ReadOnly = true;
+            this.workDateEdit.Properties.ReadOnly = true;
         }
         else
         {
-            this.dateEdit.Properties.ReadOnly = readOnly;
+            this.workDateEdit.Properties.ReadOnly = readOnly;
         }
-        this.accountLookUp.Properties.ReadOnly = readOnly;
-        this.codeCombo.Properties.ReadOnly = readOnly;
+        this.branchLookup.Properties.ReadOnly = readOnly;
+        this.currencyCombo.Properties.ReadOnly = readOnly;
         this.amountEdit.Properties.ReadOnly = readOnly;
         ((System.Windows.Forms.Control)this.saveButton).Enabled = !readOnly;
         this.actionCombo.Properties.ReadOnly = readOnly;
         this.itemCountCombo.Properties.ReadOnly = readOnly;
         this.grossTotalEdit.Properties.ReadOnly = readOnly;
-        // amountBox, balanceBox, remainingEdit and codeNameBox are derived or display-only. They
+        // amountBox, balanceBox, cardDateEdit and codeNameBox are derived or display-only. They
         // stay read-only in every mode, whatever readOnly is passed.
         this.amountBox.Properties.ReadOnly = true;
         ((System.Windows.Forms.Control)this.amountBox).Enabled = false;
         this.advanceEdit.Properties.ReadOnly = readOnly;
         this.balanceBox.Properties.ReadOnly = true;
         this.discountAmountEdit.Properties.ReadOnly = readOnly;
-        this.taxAmountEdit.Properties.ReadOnly = readOnly;
-        this.netTotalEdit.Properties.ReadOnly = readOnly;
+        this.recordDate2Edit.Properties.ReadOnly = readOnly;
+        this.recordDate1Edit.Properties.ReadOnly = readOnly;
         this.referenceEdit.Properties.ReadOnly = readOnly;
         this.creditEdit.Properties.ReadOnly = readOnly;
-        this.adjustmentEdit.Properties.ReadOnly = readOnly;
-        this.remainingEdit.Properties.ReadOnly = true;
+        this.reopenDateEdit.Properties.ReadOnly = readOnly;
+        this.cardDateEdit.Properties.ReadOnly = true;
         ((System.Windows.Forms.Control)this.saveButton2).Enabled = !readOnly;
         this.codeNameBox.Properties.ReadOnly = true;
-        ((System.Windows.Forms.Control)this.selectSourceButton).Enabled = !readOnly;
+        ((System.Windows.Forms.Control)this.invoiceDateButton).Enabled = !readOnly;
         // Without access rights all six action buttons are disabled. Otherwise they follow
         // readOnly.
         if (this.permissionChecker.IsRestricted(StringTable.GetString(1115366410), PermissionChecker.AccessLevel.Access, false))
         {
-            ((System.Windows.Forms.Control)this.actionButton2).Enabled = false;
+            ((System.Windows.Forms.Control)this.approveDateButton).Enabled = false;
             ((System.Windows.Forms.Control)this.confirmButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.actionButton1).Enabled = false;
-            ((System.Windows.Forms.Control)this.actionButton4).Enabled = false;
-            ((System.Windows.Forms.Control)this.actionButton5).Enabled = false;
-            ((System.Windows.Forms.Control)this.actionButton3).Enabled = false;
+            ((System.Windows.Forms.Control)this.dispButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.reopenReasonButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.colDateButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.cardDateButton).Enabled = false;
         }
         else
         {
-            ((System.Windows.Forms.Control)this.actionButton2).Enabled = !readOnly;
+            ((System.Windows.Forms.Control)this.approveDateButton).Enabled = !readOnly;
             ((System.Windows.Forms.Control)this.confirmButton).Enabled = !readOnly;
-            ((System.Windows.Forms.Control)this.actionButton1).Enabled = !readOnly;
-            ((System.Windows.Forms.Control)this.actionButton4).Enabled = !readOnly;
-            ((System.Windows.Forms.Control)this.actionButton5).Enabled = !readOnly;
-            ((System.Windows.Forms.Control)this.actionButton3).Enabled = !readOnly;
+            ((System.Windows.Forms.Control)this.dispButton).Enabled = !readOnly;
+            ((System.Windows.Forms.Control)this.reopenReasonButton).Enabled = !readOnly;
+            ((System.Windows.Forms.Control)this.colDateButton).Enabled = !readOnly;
+            ((System.Windows.Forms.Control)this.cardDateButton).Enabled = !readOnly;
         }
         // This runs after the permission block, so for Basic and Lite it overrides both the
-        // permission result and readOnly. actionButton4 is always enabled and visible here, even
-        // on a read-only form, and the other action buttons and adjustmentEdit are always
+        // permission result and readOnly. reopenReasonButton is always enabled and visible here, even
+        // on a read-only form, and the other action buttons and reopenDateEdit are always
         // disabled.
         if ((AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Basic) || (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Lite))
         {
-            ((System.Windows.Forms.Control)this.actionButton2).Enabled = false;
+            ((System.Windows.Forms.Control)this.approveDateButton).Enabled = false;
             ((System.Windows.Forms.Control)this.confirmButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.actionButton1).Enabled = false;
-            ((System.Windows.Forms.Control)this.actionButton4).Enabled = true;
-            ((System.Windows.Forms.Control)this.actionButton5).Enabled = false;
-            ((System.Windows.Forms.Control)this.actionButton3).Enabled = false;
-            ((System.Windows.Forms.Control)this.actionButton2).Visible = false;
+            ((System.Windows.Forms.Control)this.dispButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.reopenReasonButton).Enabled = true;
+            ((System.Windows.Forms.Control)this.colDateButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.cardDateButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.approveDateButton).Visible = false;
             ((System.Windows.Forms.Control)this.confirmButton).Visible = false;
-            ((System.Windows.Forms.Control)this.actionButton1).Visible = false;
-            ((System.Windows.Forms.Control)this.actionButton4).Visible = true;
-            ((System.Windows.Forms.Control)this.actionButton5).Visible = false;
-            ((System.Windows.Forms.Control)this.actionButton3).Visible = false;
-            ((System.Windows.Forms.Control)this.adjustmentEdit).Enabled = false;
+            ((System.Windows.Forms.Control)this.dispButton).Visible = false;
+            ((System.Windows.Forms.Control)this.reopenReasonButton).Visible = true;
+            ((System.Windows.Forms.Control)this.colDateButton).Visible = false;
+            ((System.Windows.Forms.Control)this.cardDateButton).Visible = false;
+            ((System.Windows.Forms.Control)this.reopenDateEdit).Enabled = false;
         }
-        ((System.Windows.Forms.Control)this.addLineButton).Enabled = !readOnly;
-        ((System.Windows.Forms.Control)this.removeLineButton).Enabled = !readOnly;
+        ((System.Windows.Forms.Control)this.loadInvoiceButton).Enabled = !readOnly;
+        ((System.Windows.Forms.Control)this.saveButton2).Enabled = !readOnly;
         ((System.Windows.Forms.Control)this.itemGrid).Enabled = !readOnly;
     }
     /// <summary>
@@ -715,20 +683,20 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
     {
         if (((System.Windows.Forms.Control)this.codeNameBox).Text.Trim().Equals(string.Empty))
         {
-            this.itemView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-            ((System.Windows.Forms.Control)this.selectSourceButton).Enabled = true;
-            ((System.Windows.Forms.Control)this.clearSourceButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.accountLookUp).Enabled = true;
+            this.gridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+            ((System.Windows.Forms.Control)this.invoiceDateButton).Enabled = true;
+            ((System.Windows.Forms.Control)this.findButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.branchLookup).Enabled = true;
             ((System.Windows.Forms.Control)this.saveButton).Enabled = true;
             this.codeColumn.OptionsColumn.AllowEdit = true;
             this.codeColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            this.itemView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
-            ((System.Windows.Forms.Control)this.selectSourceButton).Enabled = false;
-            ((System.Windows.Forms.Control)this.clearSourceButton).Enabled = true;
-            ((System.Windows.Forms.Control)this.accountLookUp).Enabled = false;
+            this.gridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.None;
+            ((System.Windows.Forms.Control)this.invoiceDateButton).Enabled = false;
+            ((System.Windows.Forms.Control)this.findButton).Enabled = true;
+            ((System.Windows.Forms.Control)this.branchLookup).Enabled = false;
             ((System.Windows.Forms.Control)this.saveButton).Enabled = false;
             this.codeColumn.OptionsColumn.AllowEdit = false;
             this.codeColumn.OptionsColumn.AllowFocus = false;
@@ -774,11 +742,11 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         }
         if (AppSettings.FocusExtra)
         {
-            this.extraColumn.OptionsColumn.AllowFocus = true;
+            this.durationColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            this.extraColumn.OptionsColumn.AllowFocus = allowFocus;
+            this.durationColumn.OptionsColumn.AllowFocus = allowFocus;
         }
     }
     /// <summary>

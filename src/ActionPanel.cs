@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 
@@ -16,6 +17,55 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     public BarButtonItem agrb;
     public BarButtonItem agqp;
     public BarButtonItem agqo;
+    private MenuStrip windowMenu;
+
+    /// <summary>
+    /// The windows that no other window opens, by kind: the main window's menu opens each of them as
+    /// a child of the main window. (Windows that need a caller's values, and dialogs, are opened by
+    /// the windows that use them.)
+    /// </summary>
+    private static readonly KeyValuePair<string, Type[]>[] windowGroups = {
+        new KeyValuePair<string, Type[]>("Entry", new Type[] {
+            typeof(AccountEditForm), typeof(AccrualForm), typeof(ActivityForm),
+            typeof(AdjustmentEntryForm), typeof(DataEntryForm), typeof(DateEditForm),
+            typeof(DocumentEditForm), typeof(DocumentManagerForm), typeof(EntryEditForm6),
+            typeof(EntryEditForm7), typeof(EntryEditorForm), typeof(EntryEditorForm3),
+            typeof(JournalForm), typeof(MonthlyEntryForm), typeof(ReceiptForm),
+            typeof(RecordEditForm2), typeof(RecordEditForm3), typeof(RecordEditForm6),
+            typeof(RecordEditForm7), typeof(ScheduleEditorForm), typeof(UserEditForm),
+            typeof(YearlyClosingForm) }),
+        new KeyValuePair<string, Type[]>("Lists", new Type[] {
+            typeof(DataTabsForm), typeof(InterfaceSelectForm), typeof(ItemBrowserForm),
+            typeof(LedgerForm2), typeof(LedgerListForm), typeof(MonthlyDataForm),
+            typeof(MonthlyLedgerForm), typeof(PageBrowserForm), typeof(RecordBrowserForm5),
+            typeof(RecordListForm2), typeof(RecordListForm7), typeof(RecordListForm8),
+            typeof(RecordsForm), typeof(ReportSearchForm), typeof(TableBrowserForm),
+            typeof(TransactionListForm), typeof(TransactionsForm) }),
+        new KeyValuePair<string, Type[]>("Reports", new Type[] {
+            typeof(DateRangeReportForm3), typeof(DateRangeReportForm4), typeof(DateRangeReportForm5),
+            typeof(FilterReportForm), typeof(HourlyReportForm), typeof(MonthlyReportForm),
+            typeof(MonthlyReportForm2), typeof(MonthlyReportForm3), typeof(MonthlyReportForm4),
+            typeof(MonthlyReportForm5), typeof(PayrollReportForm), typeof(PeriodReportForm2),
+            typeof(PeriodReportForm3), typeof(ReportDateRangeForm), typeof(ReportFilterForm2),
+            typeof(ReportFilterForm3), typeof(ReportFilterForm4), typeof(ReportFilterForm5),
+            typeof(ReportFilterForm6), typeof(ReportFilterForm8), typeof(ReportFilterForm9),
+            typeof(ReportFilterForm10), typeof(ReportFilterForm12), typeof(ReportFilterForm13),
+            typeof(ReportFilterForm14), typeof(ReportFilterForm15), typeof(ReportForm2),
+            typeof(ReportForm3), typeof(ReportForm4), typeof(ReportForm5), typeof(ReportForm7),
+            typeof(ReportForm9), typeof(ReportForm11), typeof(quanoNia.ReportForm15), typeof(ReportForm16),
+            typeof(ReportForm18), typeof(ReportForm20), typeof(ReportForm21), typeof(ReportForm22),
+            typeof(ReportForm23), typeof(ReportForm24), typeof(ReportForm25), typeof(ReportForm26),
+            typeof(ReportForm27), typeof(quanonia.ReportForm29), typeof(ReportForm31), typeof(ReportForm32),
+            typeof(SalesReportForm), typeof(SiteReportForm), typeof(YearlyReportForm),
+            typeof(YearReportForm) }),
+        new KeyValuePair<string, Type[]>("Import and export", new Type[] {
+            typeof(ExcelImportForm), typeof(ExportForm), typeof(ImportForm3), typeof(ImportForm4),
+            typeof(ImportForm5), typeof(ImportForm6), typeof(ImportForm7), typeof(ImportForm8),
+            typeof(ReportExportForm2) }),
+        new KeyValuePair<string, Type[]>("Settings", new Type[] {
+            typeof(LookUpSettingsForm), typeof(ReportSetupForm), typeof(SettingsForm),
+            typeof(SettingsForm2), typeof(SetupForm), typeof(SetupForm2) })
+    };
 
     /// <summary>
     /// Cleared by a window that ends the program itself, before it exits.
@@ -52,6 +102,26 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
                 break;
             }
         }
+    }
+
+    /// <summary>
+    /// Opens the window of the clicked menu item as a child of the main window. A window that fails
+    /// while it is made (for example without its database) is reported and not shown.
+    /// </summary>
+    private void OpenWindow(object sender, EventArgs e)
+    {
+        Form form;
+        try
+        {
+            form = (Form)Activator.CreateInstance((Type)((ToolStripItem)sender).Tag);
+        }
+        catch (System.Reflection.TargetInvocationException ex)
+        {
+            MessageBox.Show(this, ex.InnerException.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
+        form.MdiParent = this;
+        form.Show();
     }
 
     protected override void Dispose(bool disposing)
@@ -114,12 +184,29 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         this.agqo.Id = 2;
         this.agqo.Name = "agqo";
         // 
+        // windowMenu
+        // 
+        this.windowMenu = new MenuStrip();
+        this.windowMenu.Name = "windowMenu";
+        foreach (KeyValuePair<string, Type[]> group in windowGroups)
+        {
+            ToolStripMenuItem groupItem = new ToolStripMenuItem(group.Key);
+            foreach (Type windowType in group.Value)
+            {
+                ToolStripItem windowItem = groupItem.DropDownItems.Add(windowType.Name, null, this.OpenWindow);
+                windowItem.Tag = windowType;
+            }
+            this.windowMenu.Items.Add(groupItem);
+        }
+        // 
         // ActionPanel
         // 
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = AutoScaleMode.Font;
         this.ClientSize = new System.Drawing.Size(1024, 700);
+        this.Controls.Add(this.windowMenu);
         this.IsMdiContainer = true;
+        this.MainMenuStrip = this.windowMenu;
         this.Name = "ActionPanel";
         this.StartPosition = FormStartPosition.CenterScreen;
         this.Text = AppInfo.Title;

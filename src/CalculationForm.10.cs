@@ -247,7 +247,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 dbExecute.AddField(StringTable.GetText(1114760759), (object)commissionEdit.EditValue);
                 dbExecute.AddField(StringTable.GetText(1115372422), (object)adjustmentEdit.EditValue);
                 dbExecute.AddField(StringTable.GetText(1115372470), (object)percentEdit.EditValue);
-                dbExecute.AddField(StringTable.GetText(1114698696), (object)teVatRate.EditValue);
+                dbExecute.AddField(StringTable.GetText(1114698696), (object)codeTextBox.EditValue);
                 // The change timestamp comes from the local clock, even when dtSave came from the
                 // server.
                 dbExecute.AddField(StringTable.GetText(1114681700), (object)DateTime.Now);
@@ -751,7 +751,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // the stored values as they are.
                 if (!isExempt)
                 {
-                    _sqlDb.AddField(StringTable.GetText(1114698111), (object)teVatRate.EditValue);
+                    _sqlDb.AddField(StringTable.GetText(1114698111), (object)codeTextBox.EditValue);
                     _sqlDb.AddField(StringTable.GetText(1114681700), (object)DateTime.Now);
                 }
 

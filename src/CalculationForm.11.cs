@@ -762,7 +762,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // A blank pick leaves the field and the rows unchanged.
         if (!value.Trim().Equals(string.Empty))
         {
-            csv.EditValue = value;
+            bankNameEdit.EditValue = value;
             RecalculatePrices();
         }
     }

@@ -154,6 +154,31 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         this.specialTabPage = new DevExpress.XtraTab.XtraTabPage();
         this.archiveStatusColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.archiveNoteEditor = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+        this.branchEdit = new DevExpress.XtraEditors.TextEdit();
+        this.programEdit = new DevExpress.XtraEditors.TextEdit();
+        this.rateCodeEdit = new DevExpress.XtraEditors.TextEdit();
+        this.modeEdit = new DevExpress.XtraEditors.TextEdit();
+        this.totalEdit = new DevExpress.XtraEditors.TextEdit();
+        this.costButton = new DevExpress.XtraEditors.SimpleButton();
+        this.marginButton = new DevExpress.XtraEditors.SimpleButton();
+        this.clearButton = new DevExpress.XtraEditors.SimpleButton();
+        this.historyButton = new DevExpress.XtraEditors.SimpleButton();
+        this.historyLabel = new DevExpress.XtraEditors.LabelControl();
+        this.unitColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.rangeColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.rangeColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.rangeColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.rangeColumn4 = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.countColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.priceColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.quantityColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.bonusColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.discountColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.selectionColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.selectionColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.selectionColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.rangeTotalColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.rangeTotalColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
         ((System.ComponentModel.ISupportInitialize)(this.customerLookup.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.codeEdit2.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.adjustmentEdit.Properties)).BeginInit();
@@ -208,6 +233,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.detailTabs)).BeginInit();
         this.detailTabs.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.archiveNoteEditor)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.branchEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.programEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.rateCodeEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.modeEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.totalEdit.Properties)).BeginInit();
         this.SuspendLayout();
         // 
         // customerLookup
@@ -608,7 +638,22 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         this.taxDateColumn,
         this.archiveDateColumn,
         this.archiveByColumn,
-        this.archiveStatusColumn});
+        this.archiveStatusColumn,
+        this.unitColumn,
+        this.rangeColumn1,
+        this.rangeColumn2,
+        this.rangeColumn3,
+        this.rangeColumn4,
+        this.countColumn,
+        this.priceColumn,
+        this.quantityColumn,
+        this.bonusColumn,
+        this.discountColumn,
+        this.selectionColumn1,
+        this.selectionColumn2,
+        this.selectionColumn3,
+        this.rangeTotalColumn,
+        this.rangeTotalColumn2});
         this.gridView.GridControl = this.itemGrid;
         this.gridView.Name = "gridView";
         this.gridView.OptionsNavigation.AutoMoveRowFocus = false;
@@ -1710,6 +1755,13 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         this.rightPanel.Controls.Add(this.rateEdit);
         this.rightPanel.Controls.Add(this.printButton);
         this.rightPanel.Controls.Add(this.statusMessageLabel);
+        this.rightPanel.Controls.Add(this.branchEdit);
+        this.rightPanel.Controls.Add(this.programEdit);
+        this.rightPanel.Controls.Add(this.rateCodeEdit);
+        this.rightPanel.Controls.Add(this.modeEdit);
+        this.rightPanel.Controls.Add(this.totalEdit);
+        this.rightPanel.Controls.Add(this.costButton);
+        this.rightPanel.Controls.Add(this.marginButton);
         this.rightPanel.Dock = System.Windows.Forms.DockStyle.Top;
         this.rightPanel.Location = new System.Drawing.Point(0, 0);
         this.rightPanel.Name = "rightPanel";
@@ -1884,6 +1936,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         this.actionPanel.Controls.Add(this.moveDownButton);
         this.actionPanel.Controls.Add(this.editButton);
         this.actionPanel.Controls.Add(this.approveButton2);
+        this.actionPanel.Controls.Add(this.clearButton);
+        this.actionPanel.Controls.Add(this.historyButton);
+        this.actionPanel.Controls.Add(this.historyLabel);
         this.actionPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
         this.actionPanel.Location = new System.Drawing.Point(0, 167);
         this.actionPanel.Name = "actionPanel";
@@ -1918,6 +1973,149 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         this.specialTabPage.Name = "specialTabPage";
         this.specialTabPage.Size = new System.Drawing.Size(112, 0);
         this.specialTabPage.Text = "arJumlah";
+        // 
+        // branchEdit
+        // 
+        this.branchEdit.Location = new System.Drawing.Point(785, 9);
+        this.branchEdit.Name = "branchEdit";
+        this.branchEdit.Size = new System.Drawing.Size(120, 20);
+        this.branchEdit.TabIndex = 24;
+        // 
+        // programEdit
+        // 
+        this.programEdit.Location = new System.Drawing.Point(785, 33);
+        this.programEdit.Name = "programEdit";
+        this.programEdit.Size = new System.Drawing.Size(120, 20);
+        this.programEdit.TabIndex = 25;
+        // 
+        // rateCodeEdit
+        // 
+        this.rateCodeEdit.Location = new System.Drawing.Point(785, 57);
+        this.rateCodeEdit.Name = "rateCodeEdit";
+        this.rateCodeEdit.Size = new System.Drawing.Size(120, 20);
+        this.rateCodeEdit.TabIndex = 26;
+        // 
+        // modeEdit
+        // 
+        this.modeEdit.Location = new System.Drawing.Point(785, 81);
+        this.modeEdit.Name = "modeEdit";
+        this.modeEdit.Size = new System.Drawing.Size(120, 20);
+        this.modeEdit.TabIndex = 27;
+        // 
+        // totalEdit
+        // 
+        this.totalEdit.Location = new System.Drawing.Point(785, 112);
+        this.totalEdit.Name = "totalEdit";
+        this.totalEdit.Size = new System.Drawing.Size(120, 20);
+        this.totalEdit.TabIndex = 28;
+        // 
+        // costButton
+        // 
+        this.costButton.Location = new System.Drawing.Point(470, 37);
+        this.costButton.Name = "costButton";
+        this.costButton.Size = new System.Drawing.Size(27, 23);
+        this.costButton.TabIndex = 29;
+        this.costButton.TabStop = false;
+        this.costButton.Click += new System.EventHandler(this.EditCixField);
+        // 
+        // marginButton
+        // 
+        this.marginButton.Location = new System.Drawing.Point(499, 37);
+        this.marginButton.Name = "marginButton";
+        this.marginButton.Size = new System.Drawing.Size(27, 23);
+        this.marginButton.TabIndex = 30;
+        this.marginButton.TabStop = false;
+        this.marginButton.Click += new System.EventHandler(this.EditCiyField);
+        // 
+        // clearButton
+        // 
+        this.clearButton.Location = new System.Drawing.Point(457, 4);
+        this.clearButton.Name = "clearButton";
+        this.clearButton.Size = new System.Drawing.Size(74, 23);
+        this.clearButton.TabIndex = 6;
+        this.clearButton.TabStop = false;
+        // 
+        // historyButton
+        // 
+        this.historyButton.Location = new System.Drawing.Point(532, 4);
+        this.historyButton.Name = "historyButton";
+        this.historyButton.Size = new System.Drawing.Size(74, 23);
+        this.historyButton.TabIndex = 7;
+        this.historyButton.TabStop = false;
+        // 
+        // historyLabel
+        // 
+        this.historyLabel.Location = new System.Drawing.Point(610, 8);
+        this.historyLabel.Name = "historyLabel";
+        this.historyLabel.Size = new System.Drawing.Size(50, 13);
+        this.historyLabel.TabIndex = 8;
+        // 
+        // unitColumn
+        // 
+        this.unitColumn.FieldName = StringTable.Get(1114663655);
+        this.unitColumn.Name = "unitColumn";
+        // 
+        // rangeColumn1
+        // 
+        this.rangeColumn1.Name = "rangeColumn1";
+        // 
+        // rangeColumn2
+        // 
+        this.rangeColumn2.Name = "rangeColumn2";
+        // 
+        // rangeColumn3
+        // 
+        this.rangeColumn3.Name = "rangeColumn3";
+        // 
+        // rangeColumn4
+        // 
+        this.rangeColumn4.Name = "rangeColumn4";
+        // 
+        // countColumn
+        // 
+        this.countColumn.Name = "countColumn";
+        // 
+        // priceColumn
+        // 
+        this.priceColumn.FieldName = StringTable.Get(1114663786);
+        this.priceColumn.Name = "priceColumn";
+        // 
+        // quantityColumn
+        // 
+        this.quantityColumn.FieldName = StringTable.Get(1114698715);
+        this.quantityColumn.Name = "quantityColumn";
+        // 
+        // bonusColumn
+        // 
+        this.bonusColumn.Name = "bonusColumn";
+        // 
+        // discountColumn
+        // 
+        this.discountColumn.FieldName = StringTable.Get(1114760780);
+        this.discountColumn.Name = "discountColumn";
+        // 
+        // selectionColumn1
+        // 
+        this.selectionColumn1.FieldName = StringTable.Get(1114760946);
+        this.selectionColumn1.Name = "selectionColumn1";
+        // 
+        // selectionColumn2
+        // 
+        this.selectionColumn2.FieldName = StringTable.Get(1114760883);
+        this.selectionColumn2.Name = "selectionColumn2";
+        // 
+        // selectionColumn3
+        // 
+        this.selectionColumn3.FieldName = StringTable.Get(1114761076);
+        this.selectionColumn3.Name = "selectionColumn3";
+        // 
+        // rangeTotalColumn
+        // 
+        this.rangeTotalColumn.Name = "rangeTotalColumn";
+        // 
+        // rangeTotalColumn2
+        // 
+        this.rangeTotalColumn2.Name = "rangeTotalColumn2";
         // 
         // archiveStatusColumn
         // 
@@ -2007,6 +2205,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.detailTabs)).EndInit();
         this.detailTabs.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.archiveNoteEditor)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.branchEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.programEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.rateCodeEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.modeEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.totalEdit.Properties)).EndInit();
         this.ResumeLayout(false);
 
     }
@@ -2016,31 +2219,16 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     private System.Windows.Forms.Panel picturePanel;
     private DevExpress.XtraGrid.Columns.GridColumn taxColumn;
     private DevExpress.XtraGrid.Columns.GridColumn taxDateColumn;
-    private DevExpress.XtraTab.XtraTabPage amountTabPage;
     private DevExpress.XtraGrid.Columns.GridColumn bonusColumn;
     private DevExpress.XtraEditors.TextEdit branchEdit;
     private DevExpress.XtraEditors.SimpleButton clearButton;
     private DevExpress.XtraEditors.SimpleButton costButton;
     private DevExpress.XtraGrid.Columns.GridColumn countColumn;
-    private DevExpress.XtraEditors.TextEdit csv;
-    private DevExpress.XtraEditors.SimpleButton customerAddButton;
-    private DevExpress.XtraEditors.SimpleButton customerSearchButton;
     private DevExpress.XtraGrid.Columns.GridColumn discountColumn;
-    private DevExpress.XtraEditors.PanelControl extraPanel;
-    private DevExpress.XtraEditors.SimpleButton generateButton;
-    private DevExpress.XtraEditors.PanelControl gridPanel;
     private DevExpress.XtraEditors.SimpleButton historyButton;
     private DevExpress.XtraEditors.LabelControl historyLabel;
-    private DevExpress.XtraEditors.SimpleButton itemButton;
-    private DevExpress.XtraEditors.SimpleButton lookupButton;
     private DevExpress.XtraEditors.SimpleButton marginButton;
     private DevExpress.XtraEditors.TextEdit modeEdit;
-    private DevExpress.XtraEditors.SimpleButton navigatorButton;
-    private DevExpress.XtraEditors.SimpleButton newButton;
-    private DevExpress.XtraEditors.TextEdit noteEdit;
-    private DevExpress.XtraEditors.SimpleButton openButton;
-    private DevExpress.XtraEditors.SimpleButton ownerButton;
-    private DevExpress.XtraEditors.SimpleButton priceButton;
     private DevExpress.XtraGrid.Columns.GridColumn priceColumn;
     private DevExpress.XtraEditors.TextEdit programEdit;
     private DevExpress.XtraGrid.Columns.GridColumn quantityColumn;
@@ -2051,18 +2239,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn rangeTotalColumn;
     private DevExpress.XtraGrid.Columns.GridColumn rangeTotalColumn2;
     private DevExpress.XtraEditors.TextEdit rateCodeEdit;
-    private DevExpress.XtraEditors.TextEdit referenceEdit;
-    private DevExpress.XtraEditors.SimpleButton saveButton;
-    private DevExpress.XtraEditors.SimpleButton saveLineButton;
-    private DevExpress.XtraEditors.SimpleButton saveRecordButton;
-    private DevExpress.XtraEditors.SimpleButton selectButton;
     private DevExpress.XtraGrid.Columns.GridColumn selectionColumn1;
     private DevExpress.XtraGrid.Columns.GridColumn selectionColumn2;
     private DevExpress.XtraGrid.Columns.GridColumn selectionColumn3;
-    private DevExpress.XtraEditors.SimpleButton specialAmountButton;
-    private DevExpress.XtraEditors.LabelControl specialAmountLabel;
-    private DevExpress.XtraEditors.SimpleButton stockButton;
-    private DevExpress.XtraEditors.TextEdit teVatRate;
     private DevExpress.XtraEditors.TextEdit totalEdit;
     private DevExpress.XtraGrid.Columns.GridColumn unitColumn;
 }

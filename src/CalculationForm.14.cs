@@ -240,7 +240,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         if (returnedQuantity > 0 || paidQuantity > 0)
         {
             customerLookup.Properties.ReadOnly = true;
-            lookupButton.Enabled = false;
+            resetButton.Enabled = false;
             categoryCombo.Properties.ReadOnly = true;
             rateEdit.Properties.ReadOnly = true;
             editButton.Enabled = false;

@@ -386,7 +386,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             vwInsert.AddValue(StringTable.Get(1114760759), commissionEdit.EditValue);
             vwInsert.AddValue(StringTable.Get(1115372422), adjustmentEdit.EditValue);
             vwInsert.AddValue(StringTable.Get(1115372470), percentEdit.EditValue);
-            vwInsert.AddValue(StringTable.Get(1114698696), noteEdit.EditValue);
+            vwInsert.AddValue(StringTable.Get(1114698696), codeTextBox.EditValue);
             // This is the modified time on the client clock, which is separate from the document
             // time.
             vwInsert.AddValue(StringTable.Get(1114681700), DateTime.Now);
@@ -970,7 +970,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // Exempt saves leave the note and the modified time untouched.
             if (!isExempt)
             {
-                vwUpdate.AddValue(StringTable.Get(1114698111), noteEdit.EditValue);
+                vwUpdate.AddValue(StringTable.Get(1114698111), codeTextBox.EditValue);
                 vwUpdate.AddValue(StringTable.Get(1114681700), DateTime.Now);
             }
             vwUpdate.AddValue(StringTable.Get(1115473676), salesAccount);

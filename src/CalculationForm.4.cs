@@ -798,7 +798,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       statusLabel2.Text = StringTable.ains(1115434854) + batchId;
       amountEdit3.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115433407)]);
       lastCustomer = customerLookup.EditValue.ToString();
-      referenceEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114852293)]);
+      modeEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114852293)]);
       linkedCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115077543)]);
       linkedAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1115077556)]);
       linkedType = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115417975)]);
@@ -832,7 +832,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       {
         customerLookup.Properties.ReadOnly = true;
         searchEdit.Properties.ReadOnly = true;
-        lookupButton.Enabled = false;
+        resetButton.Enabled = false;
         categoryCombo.Properties.ReadOnly = true;
         rateEdit.Properties.ReadOnly = true;
         editButton.Enabled = false;

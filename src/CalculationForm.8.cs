@@ -120,7 +120,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         barcodeParser.Parse(inputCode);
         lookupResult = -1;
         itemResolver.SetSearchKey(categoryCombo2.EditValue.ToString());
-        description = csv.EditValue.ToString().Trim().ToUpper();
+        description = bankNameEdit.EditValue.ToString().Trim().ToUpper();
         if (barcodeParser.IsValid()) {
             string scannedCode = barcodeParser.GetLabel();
             lookupResult = itemResolver.LoadItemExtendedByCodeOutput(scannedCode, string.Empty, pictureEdit, statusLabel, ref itemCode, ref itemName, ref barcode, ref sizeCode, ref unitPrice, ref fractionFlag, ref unitFlag, ref priceMode, ref itemRemarks, ref measuringUnit, ref priceType, ref unitCode, ref costPrice, ref salesman, true);

@@ -35,7 +35,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
     private void ShowSearchOnF3(object sender, KeyEventArgs e)
     {
-        if (e.KeyCode == Keys.F3 && selectButton.Enabled)
+        if (e.KeyCode == Keys.F3 && printButton.Enabled)
         {
             SelectLookupItem(null, null);
         }
@@ -43,7 +43,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
     private void ShowLookupOnF3(object sender, KeyEventArgs e)
     {
-        if (e.KeyCode == Keys.F3 && lookupButton.Enabled)
+        if (e.KeyCode == Keys.F3 && resetButton.Enabled)
         {
             OpenLookupDialog(null, null);
         }
@@ -367,7 +367,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             // Keeps 5 pixels of margin on the right. For example, a 300-wide page with the editor
             // at Left 120 gives width 175. Exceptions during layout are ignored.
-            percentEdit.Width = amountTabPage.Width - percentEdit.Left - 5;
+            percentEdit.Width = rightPanel.Width - percentEdit.Left - 5;
             totalEdit.Width = percentEdit.Width;
         }
         catch { }

@@ -113,7 +113,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         totalAmount = 0;
         recordReference = string.Empty;
         isTaxable = false;
-        ((DevExpress.XtraEditors.BaseEdit)noteEdit).EditValue = string.Empty;
+        ((DevExpress.XtraEditors.BaseEdit)codeTextBox).EditValue = string.Empty;
         recordLabel = string.Empty;
         recordTag = string.Empty;
         recordSubject = string.Empty;
@@ -173,7 +173,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
         sourceCode = ((System.Windows.Forms.Control)categoryCombo2).Text;
         sourceDate = dateEdit.DateTime;
-        extraPanel.Visible = AppSettings.ShowExtraPanel;
+        picturePanel.Visible = AppSettings.ShowExtraPanel;
 
         // Taken after the date has been set, so the due date counts from the document date.
         dueDate = dateEdit.DateTime.AddDays(AppSettings.DueDays);
@@ -306,14 +306,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         ((DevExpress.XtraEditors.Repository.RepositoryItem)descriptionEdit.Properties).ReadOnly = readOnly;
         ((DevExpress.XtraEditors.Repository.RepositoryItem)codeEdit3.Properties).ReadOnly = readOnly;
         ((DevExpress.XtraEditors.Repository.RepositoryItem)quantityEdit.Properties).ReadOnly = readOnly;
-        ((DevExpress.XtraEditors.Repository.RepositoryItem)noteEdit.Properties).ReadOnly = true;
+        ((DevExpress.XtraEditors.Repository.RepositoryItem)codeTextBox.Properties).ReadOnly = true;
         ((DevExpress.XtraEditors.Repository.RepositoryItem)typeCombo.Properties).ReadOnly = readOnly;
 
         addButton.Enabled = !readOnly;
-        customerAddButton.Enabled = !readOnly;
-        ownerButton.Enabled = !readOnly;
-        stockButton.Enabled = !readOnly;
-        itemButton.Enabled = !readOnly;
+        duplicateButton.Enabled = !readOnly;
+        resetButton.Enabled = !readOnly;
+        addLineButton.Enabled = !readOnly;
+        moveDownButton.Enabled = !readOnly;
         editButton.Enabled = !readOnly;
         deleteButton.Enabled = !readOnly;
         clearButton.Enabled = !readOnly;
@@ -322,17 +322,17 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // When this check passes, the four pricing buttons stay disabled whatever readOnly is.
         if (accessChecker.Check(StringTable.Get(1115366410), PermissionChecker.AccessLevel.Any, false))
         {
-            priceButton.Enabled = false;
+            browseButton.Enabled = false;
             costButton.Enabled = false;
             marginButton.Enabled = false;
-            specialAmountButton.Enabled = false;
+            downloadButton.Enabled = false;
         }
         else
         {
-            priceButton.Enabled = !readOnly;
+            browseButton.Enabled = !readOnly;
             costButton.Enabled = !readOnly;
             marginButton.Enabled = !readOnly;
-            specialAmountButton.Enabled = !readOnly;
+            downloadButton.Enabled = !readOnly;
         }
 
         // These columns and the two amount edits start locked in every mode. Only the permission
@@ -380,39 +380,39 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
         if (accessChecker.Check(StringTable.Get(1115444536), PermissionChecker.AccessLevel.Any, false))
         {
-            customerAddButton.Enabled = false;
+            duplicateButton.Enabled = false;
             customerLookup.Enabled = false;
-            customerSearchButton.Enabled = false;
+            printButton.Enabled = false;
         }
 
-        // stockButton is enabled here even when readOnly is true. This check runs after the
+        // addLineButton is enabled here even when readOnly is true. This check runs after the
         // general button states, so it overrides them.
         if (accessChecker.Check(StringTable.Get(1115434775), PermissionChecker.AccessLevel.Any, false))
         {
-            stockButton.Enabled = true;
+            addLineButton.Enabled = true;
             ownerLookup.Enabled = false;
-            ownerButton.Enabled = false;
+            resetButton.Enabled = false;
         }
 
-        gridPanel.Enabled = !readOnly;
+        filterPanel.Enabled = !readOnly;
         itemGrid.Enabled = !readOnly;
 
         // The cashier and guest roles are checked last, so they disable and hide the pricing
         // buttons even after the permission checks above have enabled them.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Cashier || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Guest)
         {
-            priceButton.Enabled = false;
+            browseButton.Enabled = false;
             costButton.Enabled = false;
             marginButton.Enabled = false;
-            specialAmountButton.Enabled = false;
+            downloadButton.Enabled = false;
 
-            priceButton.Visible = false;
+            browseButton.Visible = false;
             costButton.Visible = false;
             marginButton.Visible = false;
-            specialAmountButton.Visible = false;
+            downloadButton.Visible = false;
         }
 
-        // Runs after the role check, so ApplySectionVisibility can show specialAmountButton again
+        // Runs after the role check, so ApplySectionVisibility can show downloadButton again
         // even for cashier or guest roles.
         ApplySectionVisibility();
     }
@@ -421,15 +421,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     {
         if (AppSettings.ShowSpecialAmount)
         {
-            specialAmountLabel.Visible = true;
+            downloadLabel.Visible = true;
             amountEdit3.Visible = true;
-            specialAmountButton.Visible = true;
+            downloadButton.Visible = true;
         }
         else
         {
-            specialAmountLabel.Visible = false;
+            downloadLabel.Visible = false;
             amountEdit3.Visible = false;
-            specialAmountButton.Visible = false;
+            downloadButton.Visible = false;
         }
     }
 

@@ -88,7 +88,6 @@ public sealed partial class CalculationForm : XtraForm
 	private decimal reportNet;
 	private decimal reportBalance;
 	private IContainer components;
-	private PanelControl headerPanel;
 	private Panel contentPanel;
 	private SimpleButton primaryActionButton;
 	private SimpleButton secondaryButton;
@@ -106,14 +105,12 @@ public sealed partial class CalculationForm : XtraForm
 	private TextEdit commissionEdit;
 	private TextEdit amountEdit2;
 	private TextEdit baseEdit;
-	private LabelControl commissionLabel;
 	private LabelControl quantityCaption;
 	private LabelControl noteCaption;
 	private LabelControl titleLabel;
 	private GridColumn idColumn;
 	private GridColumn nameColumn;
 	private GridColumn dateColumn;
-	private GridColumn valueColumn;
 	private GridColumn codeColumn;
 	private GridColumn typeColumn;
 	private GridColumn amountColumn;
@@ -217,7 +214,6 @@ public sealed partial class CalculationForm : XtraForm
 	private GridColumn contactNameColumn;
 	private GridColumn contactPhoneColumn;
 	private RepositoryItemDateEdit gridDateEditor;
-	private GridColumn summaryColumn;
 	private SimpleButton archiveButton;
 	private LabelControl archiveLabel;
 	private TextEdit archiveEdit;
@@ -474,7 +470,7 @@ public sealed partial class CalculationForm : XtraForm
 		// message label.
 		sessionTracker = new DataSession(statusMessageLabel);
 		sessionTracker.ajod();
-		ValueConverter.aopc(headerPanel);
+		ValueConverter.aopc(buttonPanel);
 		ValueConverter.aopc(addButton2);
 		ValueConverter.aopc(submitButton);
 		ValueConverter.aopc(primaryActionButton);
@@ -488,7 +484,7 @@ public sealed partial class CalculationForm : XtraForm
 		ValueConverter.aopi(nameColumn);
 		ValueConverter.aopi(dateColumn);
 		ValueConverter.aopi(lineColumn);
-		ValueConverter.aopi(valueColumn);
+		ValueConverter.aopi(taxColumn);
 		ValueConverter.aopi(attachSizeColumn);
 		ValueConverter.aopi(codeColumn);
 		ValueConverter.aopi(approverColumn);
@@ -502,7 +498,7 @@ public sealed partial class CalculationForm : XtraForm
 		ValueConverter.aopi(anchorColumn);
 		ValueConverter.aopi(extraColumn);
 		ValueConverter.aopi(contactPhoneColumn);
-		ValueConverter.aopi(summaryColumn);
+		ValueConverter.aopi(taxDateColumn);
 
 		// One permission result drives all the restricted controls together. Adding a restricted
 		// control means adding it to this list, or it stays visible to everyone.
@@ -511,7 +507,7 @@ public sealed partial class CalculationForm : XtraForm
 		commissionPercentEdit.Visible = permitted;
 		commissionEdit.Visible = permitted;
 		applyButton.Visible = permitted;
-		commissionLabel.Visible = permitted;
+		paymentCaption.Visible = permitted;
 		moveUpButton.Visible = permitted;
 		printPreviewButton.Visible = permitted;
 		adjustmentEdit.Visible = permitted;

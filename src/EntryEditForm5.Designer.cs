@@ -1732,9 +1732,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         //
         // termsEdit
         //
-        this.termsEdit.Location = new System.Drawing.Point(82, 137);
+        this.termsEdit.Location = new System.Drawing.Point(300, 9);
         this.termsEdit.Properties.ValidateOnEnterKey = true;
-        this.termsEdit.Size = new System.Drawing.Size(149, 20);
+        this.termsEdit.Size = new System.Drawing.Size(48, 20);
         this.termsEdit.TabIndex = 27;
         //
         // accessEdit

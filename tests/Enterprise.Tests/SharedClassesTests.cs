@@ -41,6 +41,38 @@ public class SharedClassesTests
     }
 
     [Fact]
+    public void DispatcherOpensTheWindowOfTheActionKeyOnlyForAUserWithTheRight()
+    {
+        Assert.False(AppSettings.EnterpriseLicense);
+        PermissionChecker.RevokeAll();
+        System.Collections.Generic.List<Type> shown = new System.Collections.Generic.List<Type>();
+        System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
+        closer.Tick += (sender, e) =>
+        {
+            System.Windows.Forms.Form dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(form => form.Modal);
+            if (dialog != null)
+            {
+                shown.Add(dialog.GetType());
+                dialog.Close();
+            }
+        };
+        closer.Start();
+        try
+        {
+            ActionDispatcher.OpenItem(string.Empty, ActionKeys.CompanyUnit);
+            Assert.Empty(shown);
+            PermissionChecker.Grant(StringTable.GetString(1115366502), PermissionChecker.AccessLevel.View);
+            ActionDispatcher.OpenItem(string.Empty, ActionKeys.CompanyUnit);
+            Assert.Equal(new[] { typeof(EntryEditForm4) }, shown);
+        }
+        finally
+        {
+            closer.Dispose();
+            PermissionChecker.RevokeAll();
+        }
+    }
+
+    [Fact]
     public void SalesLineAmountDiscountAndTax()
     {
         PriceCalculator3 calculator = new PriceCalculator3(null);

@@ -18,9 +18,10 @@ public class StartTests
         {
             Assert.Same(main, ActionPanel.GetInstance());
             Assert.True(main.IsMdiContainer);
-            Form child = new Form { MdiParent = ActionPanel.GetInstance() };
-            child.Show();
-            Assert.Contains(child, main.MdiChildren);
+            main.Show();
+            ToolStripItem listsMenu = main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(item => item.Text == "Lists");
+            ((ToolStripMenuItem)listsMenu).DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "DataTabsForm").PerformClick();
+            Assert.IsType<DataTabsForm>(main.MdiChildren.Single());
         }
     }
 }
