@@ -394,7 +394,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             resetButton.Enabled = false;
         }
 
-        filterPanel.Enabled = !readOnly;
+        actionPanel.Enabled = !readOnly;
         itemGrid.Enabled = !readOnly;
 
         // The cashier and guest roles are checked last, so they disable and hide the pricing
