@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+
+public class EditorFormsTests : IDisposable
+{
+    private readonly Dictionary<string, string> savedIis = new Dictionary<string, string>(CacheRefresher.iis);
+    private readonly Dictionary<string, string> savedIit = new Dictionary<string, string>(CacheRefresher.iit);
+    private readonly Dictionary<string, string> savedIiw = new Dictionary<string, string>(CacheRefresher.iiw);
+
+    public EditorFormsTests()
+    {
+        CacheRefresher.iit.Clear();
+        CacheRefresher.iit["100"] = "Cash";
+        CacheRefresher.iit["120"] = "Bank";
+    }
+
+    public void Dispose()
+    {
+        Restore(CacheRefresher.iis, savedIis);
+        Restore(CacheRefresher.iit, savedIit);
+        Restore(CacheRefresher.iiw, savedIiw);
+    }
+
+    private static void Restore(Dictionary<string, string> cache, Dictionary<string, string> saved)
+    {
+        cache.Clear();
+        foreach (KeyValuePair<string, string> entry in saved)
+        {
+            cache[entry.Key] = entry.Value;
+        }
+    }
+
+    private static IEnumerable<Control> All(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+    }
+
+    private static ComboBox ListOf(LookUpEdit lookUp)
+    {
+        return lookUp.Controls.OfType<ComboBox>().Single();
+    }
+
+    private static void Pick(LookUpEdit lookUp, string shown)
+    {
+        ComboBox list = ListOf(lookUp);
+        list.SelectedIndex = list.Items.IndexOf(shown);
+    }
+
+    private static void Click(Form form, int textKey)
+    {
+        All(form).OfType<SimpleButton>().Single(b => b.Text == StringTable.Get(textKey)).PerformClick();
+    }
+
+    [Fact]
+    public void LookupDialogShowsTheNameOfThePickedAccountAndHandsTheCodeBackOnlyOnOk()
+    {
+        string[] shown = null;
+        using (LookupForm dialog = new LookupForm("Pick an account", "100"))
+        {
+            dialog.Shown += (sender, e) =>
+            {
+                LookUpEdit lookUp = All(dialog).OfType<LookUpEdit>().Single();
+                TextEdit description = All(dialog).OfType<TextEdit>().Single(t => !(t is LookUpEdit));
+                string before = lookUp.Text + "|" + description.Text;
+                Pick(lookUp, "120");
+                shown = new[] { before, lookUp.EditValue + "|" + description.Text };
+                Click(dialog, 1114636595);
+            };
+            Assert.Equal(1, dialog.ShowAndGetResult());
+            Assert.Equal(new[] { "100|Cash", "120|Bank" }, shown);
+            Assert.Equal("120", dialog.GetSelectedValue());
+        }
+        using (LookupForm dialog = new LookupForm("Pick an account", "100"))
+        {
+            dialog.Shown += (sender, e) => ((Button)dialog.CancelButton).PerformClick();
+            Assert.Equal(2, dialog.ShowAndGetResult());
+        }
+    }
+
+    [Fact]
+    public void AccountSearchFilteredByTheCashKeyOffersOnlyTheCashAccounts()
+    {
+        CacheRefresher.iiw.Clear();
+        CacheRefresher.iiw["C1"] = "Till";
+        string[] offered = null;
+        string shownForCallersCode = null;
+        using (LookupForm dialog = new LookupForm("Pick a till", "100"))
+        {
+            dialog.SetFilterValue(StringTable.Get(1114677748));
+            dialog.Shown += (sender, e) =>
+            {
+                LookUpEdit lookUp = All(dialog).OfType<LookUpEdit>().Single();
+                offered = ListOf(lookUp).Items.Cast<string>().ToArray();
+                shownForCallersCode = lookUp.Text;
+                Pick(lookUp, "C1");
+                Click(dialog, 1114636595);
+            };
+            Assert.Equal(1, dialog.ShowAndGetResult());
+            Assert.Equal(new[] { string.Empty, "C1" }, offered);
+            // The caller's code is not among the offered rows, so the lookup shows no text.
+            Assert.Equal(string.Empty, shownForCallersCode);
+            Assert.Equal("C1", dialog.GetSelectedValue());
+        }
+    }
+
+    [Fact]
+    public void AdvanceImportPresetsTheMainBranchShownByItsNameAndLocksTheChoice()
+    {
+        CacheRefresher.iis["stsmain"] = "120";
+        LookUpEdit source = null;
+        string[] shown = null;
+        using (ImportForm form = new ImportForm("advance"))
+        {
+            form.Shown += (sender, e) =>
+            {
+                source = All(form).OfType<LookUpEdit>().Single();
+                shown = new[] { (string)source.EditValue, source.Text, ListOf(source).Text };
+                form.Close();
+            };
+            form.ShowDialog();
+            Assert.Equal(new[] { "120", "Bank", "Bank" }, shown);
+            Assert.False(source.Enabled);
+        }
+    }
+}
