@@ -71,7 +71,10 @@ internal sealed class BlockCipherTransform : SymmetricCipherBase, ICryptoTransfo
             {
                 array[i] = 0;
             }
-            this.TransformBlock(array, 0, num2, array, 0);
+            for (int offset = 0; offset < num2; offset += 16)
+            {
+                this.TransformBlock(array, offset, 16, array, offset);
+            }
         }
         else
         {
