@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+
+public class ReportWindowTests : IDisposable
+{
+    private readonly string viewer = AppSettings.aole;
+    private readonly Dictionary<string, string> settings = new Dictionary<string, string>(AppSettingsCache.Entries);
+    private readonly bool reportListExisted = File.Exists(AppSettings.GetReportDatabasePath());
+    // The report list is read with SQL from the string table, so it stays empty; with no report
+    // picked the window opens the layout file named by its report folder alone.
+    private readonly string layout = Application.StartupPath + StringTable.GetString(1115054226) + StringTable.ains(1114673164);
+
+    public ReportWindowTests()
+    {
+        AppSettings.aole = StringTable.ains(1114666938);
+    }
+
+    public void Dispose()
+    {
+        AppSettings.aole = viewer;
+        AppSettingsCache.Entries.Clear();
+        foreach (KeyValuePair<string, string> entry in settings) AppSettingsCache.Entries[entry.Key] = entry.Value;
+        File.Delete(layout);
+        if (!reportListExisted) File.Delete(AppSettings.GetReportDatabasePath());
+    }
+
+    private static T Find<T>(Control parent, string name) where T : Control
+    {
+        return (T)parent.Controls.Find(name, true).Single();
+    }
+
+    /// <summary>Sets the window's date filter and returns the report list's preview button.</summary>
+    private static Button SetPeriod(ReportForm31 form, DateTime start, DateTime finish)
+    {
+        Find<DateEdit>(form, StringTable.GetString(1114686740)).EditValue = start;
+        Find<DateEdit>(form, StringTable.GetString(1114686818)).EditValue = finish;
+        return Find<Button>(Find<ImageListEditor>(form, StringTable.GetString(1115092792)), "vqu");
+    }
+
+    private static Form[] TakePreviews()
+    {
+        Form[] previews = Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "ReportPreviewForm").ToArray();
+        foreach (Form window in previews) window.Hide();
+        return previews;
+    }
+
+    [Fact]
+    public void SalesSummaryWindowPreviewsTheHeaderOfTheChosenPeriodWithTheLayoutParameters()
+    {
+        File.WriteAllText(layout, "<XtraReportsLayoutSerializer><Parameters><Item1 Name=\"Title\" ValueInfo=\"Sales\" /></Parameters></XtraReportsLayoutSerializer>");
+        // The settings the program loads at login: the fiscal year ends in December.
+        AppSettingsCache.Entries[StringTable.Get(1114753214)] = "12";
+        AppSettingsCache.Entries[StringTable.Get(1114687412)] = "Test Company";
+        using (ReportForm31 form = new ReportForm31())
+        {
+            form.Show();
+            DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
+            Button preview = SetPeriod(form, first, first.AddDays(9));
+
+            preview.PerformClick();
+            preview.PerformClick();
+
+            Form[] previews = TakePreviews();
+            try
+            {
+                Assert.Equal(2, previews.Length);
+                TabControl tabs = previews[1].Controls.OfType<TabControl>().Single();
+                DataTable header = (DataTable)tabs.TabPages.Cast<TabPage>()
+                    .Select(p => p.Controls.OfType<DataGridView>().SingleOrDefault()?.DataSource)
+                    .Single(d => d != null);
+                Assert.Equal(StringTable.Get(1115078079), header.TableName);
+                Assert.Equal("Test Company", header.Rows.Cast<DataRow>().Single()[StringTable.GetString(1114687375)]);
+                ListViewItem parameter = tabs.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<ListView>()).Single().Items.Cast<ListViewItem>().Single();
+                Assert.Equal(new[] { "Title", "Sales" }, parameter.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            }
+            finally
+            {
+                foreach (Form window in previews) window.Dispose();
+            }
+        }
+    }
+
+    [Fact]
+    public void SalesSummaryWindowRefusesARangeThatCrossesTheFiscalYearEnd()
+    {
+        File.WriteAllText(layout, "<XtraReportsLayoutSerializer />");
+        // The fiscal year runs from July to June.
+        AppSettingsCache.Entries[StringTable.Get(1114753214)] = "6";
+        using (ReportForm31 form = new ReportForm31())
+        {
+            form.Show();
+            DateTime start = new DateTime(DateTime.Today.Year, 6, 20);
+            Button preview = SetPeriod(form, start, start.AddDays(15));
+
+            bool warned = false;
+            using (Timer closer = new Timer { Interval = 100 })
+            {
+                closer.Tick += (sender, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (box != null)
+                    {
+                        warned = true;
+                        box.Close();
+                    }
+                };
+                closer.Start();
+                preview.PerformClick();
+            }
+
+            Form[] previews = TakePreviews();
+            foreach (Form window in previews) window.Dispose();
+            Assert.True(warned);
+            Assert.Empty(previews);
+        }
+    }
+}
