@@ -101,6 +101,7 @@ partial class DocumentEditForm2 {
         this.taxAmountLabel = new DevExpress.XtraEditors.LabelControl();
         this.applyButton = new DevExpress.XtraEditors.SimpleButton();
         this.confirmButton = new DevExpress.XtraEditors.SimpleButton();
+        this.auxiliaryButton = new DevExpress.XtraEditors.SimpleButton();
         this.middlePanel = new System.Windows.Forms.Panel();
         this.commentEdit = new DevExpress.XtraEditors.MemoEdit();
         this.typeLabel = new DevExpress.XtraEditors.LabelControl();
@@ -924,6 +925,7 @@ partial class DocumentEditForm2 {
         rightPanel.Controls.Add(this.taxAmountLabel);
         rightPanel.Controls.Add(this.applyButton);
         rightPanel.Controls.Add(this.confirmButton);
+        rightPanel.Controls.Add(this.auxiliaryButton);
         rightPanel.Controls.Add(this.feeEdit);
         rightPanel.Controls.Add(this.referenceLabel);
         rightPanel.Controls.Add(this.baseAmountEdit);
@@ -1013,6 +1015,11 @@ partial class DocumentEditForm2 {
         confirmButton.Size = new System.Drawing.Size(27, 23);
         confirmButton.TabIndex = 10;
         confirmButton.Click += new System.EventHandler(EditFilterText);
+         
+        auxiliaryButton.Location = new System.Drawing.Point(289, 30);
+        auxiliaryButton.Name = "auxiliaryButton";
+        auxiliaryButton.Size = new System.Drawing.Size(27, 23);
+        auxiliaryButton.TabIndex = 9;
          
         middlePanel.Controls.Add(this.commentEdit);
         middlePanel.Controls.Add(this.typeLabel);

@@ -32,6 +32,16 @@ public sealed partial class RecordEditForm : XtraForm
         remarksText = new TextEdit();
         thirdPhoneLabel = new LabelControl();
         thirdPhoneEdit = new TextEdit();
+        ajit = new TextEdit();
+        branchCodeEdit = new TextEdit();
+        codeEdit = new TextEdit();
+        originalKeyEdit = new TextEdit();
+        outcomeDepartmentLookup = new LookUpEdit();
+        priceEdit = new TextEdit();
+        priceModeEdit = new TextEdit();
+        zoneLookup = new LookUpEdit();
+        minimumEdit = new TextEdit();
+        unitRepositoryCombo = new RepositoryItemComboBox();
         orderCountEdit = new TextEdit();
         commentLabel = new LabelControl();
         aliasEdit = new TextEdit();
@@ -434,12 +444,89 @@ public sealed partial class RecordEditForm : XtraForm
         mainScroller.Controls.Add(approvedCheck);
         mainScroller.Controls.Add(resetButton);
         mainScroller.Controls.Add(modeRadioGroup);
+        mainScroller.Controls.Add(ajit);
+        mainScroller.Controls.Add(branchCodeEdit);
+        mainScroller.Controls.Add(codeEdit);
+        mainScroller.Controls.Add(originalKeyEdit);
+        mainScroller.Controls.Add(outcomeDepartmentLookup);
+        mainScroller.Controls.Add(priceEdit);
+        mainScroller.Controls.Add(priceModeEdit);
+        mainScroller.Controls.Add(zoneLookup);
+        mainScroller.Controls.Add(minimumEdit);
         mainScroller.Dock = DockStyle.Fill;
         mainScroller.FireScrollEventOnMouseWheel = true;
         mainScroller.Location = new Point(0, 0);
         mainScroller.Name = "Information_Scroll";
         mainScroller.Size = new Size(713, 553);
         mainScroller.TabIndex = 0;
+        // 
+        // ajit
+        // 
+        ajit.Location = new Point(560, 20);
+        ajit.Name = "ajit";
+        ajit.Size = new Size(113, 20);
+        ajit.TabIndex = 200;
+        // 
+        // branchCodeEdit
+        // 
+        branchCodeEdit.Location = new Point(560, 46);
+        branchCodeEdit.Name = "branchCodeEdit";
+        branchCodeEdit.Size = new Size(113, 20);
+        branchCodeEdit.TabIndex = 201;
+        // 
+        // codeEdit
+        // 
+        codeEdit.Location = new Point(560, 72);
+        codeEdit.Name = "codeEdit";
+        codeEdit.Size = new Size(113, 20);
+        codeEdit.TabIndex = 202;
+        // 
+        // originalKeyEdit
+        // 
+        originalKeyEdit.Location = new Point(560, 98);
+        originalKeyEdit.Name = "originalKeyEdit";
+        originalKeyEdit.Size = new Size(113, 20);
+        originalKeyEdit.TabIndex = 203;
+        // 
+        // outcomeDepartmentLookup
+        // 
+        outcomeDepartmentLookup.Location = new Point(560, 124);
+        outcomeDepartmentLookup.Name = "outcomeDepartmentLookup";
+        outcomeDepartmentLookup.Size = new Size(113, 20);
+        outcomeDepartmentLookup.TabIndex = 204;
+        // 
+        // priceEdit
+        // 
+        priceEdit.Location = new Point(560, 150);
+        priceEdit.Name = "priceEdit";
+        priceEdit.Size = new Size(113, 20);
+        priceEdit.TabIndex = 205;
+        // 
+        // priceModeEdit
+        // 
+        priceModeEdit.Location = new Point(560, 176);
+        priceModeEdit.Name = "priceModeEdit";
+        priceModeEdit.Size = new Size(113, 20);
+        priceModeEdit.TabIndex = 206;
+        // 
+        // zoneLookup
+        // 
+        zoneLookup.Location = new Point(560, 202);
+        zoneLookup.Name = "zoneLookup";
+        zoneLookup.Size = new Size(113, 20);
+        zoneLookup.TabIndex = 207;
+        // 
+        // minimumEdit
+        // 
+        minimumEdit.Location = new Point(560, 228);
+        minimumEdit.Name = "minimumEdit";
+        minimumEdit.Size = new Size(113, 20);
+        minimumEdit.TabIndex = 208;
+        // 
+        // unitRepositoryCombo
+        // 
+        unitRepositoryCombo.AutoHeight = false;
+        unitRepositoryCombo.Name = "unitRepositoryCombo";
         // 
         // archivedCheck
         // 

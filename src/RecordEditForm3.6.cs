@@ -57,6 +57,23 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.dateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.dateRepository = new DevExpress.XtraEditors.Repository.RepositoryItemDateEdit();
         this.commentColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.transactionColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.categoryColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.labelColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.optionColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.remarkColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.extraColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.batchColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.expiryColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.detailColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.timeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.argu = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.quantityRepository = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+        this.codeRepository = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+        this.percentRepository = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
+        this.optionsPanel = new System.Windows.Forms.Panel();
+        this.footerPanel = new System.Windows.Forms.Panel();
+        this.arho = new DevExpress.XtraEditors.TextEdit();
         this.buttonPanel = new DevExpress.XtraEditors.PanelControl();
         this.deleteButton = new DevExpress.XtraEditors.SimpleButton();
         this.cancelButton = new DevExpress.XtraEditors.SimpleButton();
@@ -288,7 +305,10 @@ public sealed partial class RecordEditForm3 : XtraForm
             this.amountRepository,
             this.typeRepository,
             this.noteRepository,
-            this.dateRepository});
+            this.dateRepository,
+            this.quantityRepository,
+            this.codeRepository,
+            this.percentRepository});
         this.itemsGrid.Size = new System.Drawing.Size(649, 225);
         this.itemsGrid.TabIndex = 2;
         this.itemsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -323,7 +343,18 @@ public sealed partial class RecordEditForm3 : XtraForm
             this.approvedColumn,
             this.ratingColumn,
             this.dateColumn,
-            this.commentColumn});
+            this.commentColumn,
+            this.transactionColumn,
+            this.categoryColumn,
+            this.labelColumn,
+            this.optionColumn,
+            this.remarkColumn,
+            this.extraColumn,
+            this.batchColumn,
+            this.expiryColumn,
+            this.detailColumn,
+            this.timeColumn,
+            this.argu});
         this.itemsView.GridControl = this.itemsGrid;
         this.itemsView.Name = StringTable.ains(1114686202);
         this.itemsView.OptionsNavigation.AutoMoveRowFocus = false;
@@ -681,6 +712,67 @@ public sealed partial class RecordEditForm3 : XtraForm
         this.dateRepository.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton()});
         // 
+        // transactionColumn
+        this.transactionColumn.Name = "transactionColumn";
+        // 
+        // categoryColumn
+        this.categoryColumn.Name = "categoryColumn";
+        // 
+        // labelColumn
+        this.labelColumn.Name = "labelColumn";
+        // 
+        // optionColumn
+        this.optionColumn.Name = "optionColumn";
+        // 
+        // remarkColumn
+        this.remarkColumn.Name = "remarkColumn";
+        // 
+        // extraColumn
+        this.extraColumn.Name = "extraColumn";
+        // 
+        // batchColumn
+        this.batchColumn.Name = "batchColumn";
+        // 
+        // expiryColumn
+        this.expiryColumn.Name = "expiryColumn";
+        // 
+        // detailColumn
+        this.detailColumn.Name = "detailColumn";
+        // 
+        // timeColumn
+        this.timeColumn.Name = "timeColumn";
+        // 
+        // argu
+        this.argu.Name = "argu";
+        // 
+        // quantityRepository
+        this.quantityRepository.AutoHeight = false;
+        this.quantityRepository.Name = "quantityRepository";
+        // 
+        // codeRepository
+        this.codeRepository.AutoHeight = false;
+        this.codeRepository.Name = "codeRepository";
+        // 
+        // percentRepository
+        this.percentRepository.AutoHeight = false;
+        this.percentRepository.Name = "percentRepository";
+        // 
+        // optionsPanel
+        this.optionsPanel.Location = new System.Drawing.Point(560, 4);
+        this.optionsPanel.Name = "optionsPanel";
+        this.optionsPanel.Size = new System.Drawing.Size(80, 24);
+        // 
+        // footerPanel
+        this.footerPanel.Dock = System.Windows.Forms.DockStyle.Right;
+        this.footerPanel.Name = "footerPanel";
+        this.footerPanel.Size = new System.Drawing.Size(8, 60);
+        // 
+        // arho
+        this.arho.Location = new System.Drawing.Point(4, 4);
+        this.arho.Name = "arho";
+        this.arho.Size = new System.Drawing.Size(60, 20);
+        this.arho.Visible = false;
+        // 
         // commentColumn
         // 
         this.commentColumn.AppearanceHeader.Options.UseTextOptions = true;
@@ -795,6 +887,8 @@ public sealed partial class RecordEditForm3 : XtraForm
         // bottomPanel
         // 
         this.bottomPanel.Controls.Add(this.clearButton);
+        this.bottomPanel.Controls.Add(this.footerPanel);
+        this.bottomPanel.Controls.Add(this.arho);
         this.bottomPanel.Controls.Add(this.confirmButton);
         this.bottomPanel.Controls.Add(this.importButton);
         this.bottomPanel.Controls.Add(this.memoLabel);
@@ -942,6 +1036,7 @@ public sealed partial class RecordEditForm3 : XtraForm
         // headerPanel
         // 
         this.headerPanel.Controls.Add(this.notesMemo);
+        this.headerPanel.Controls.Add(this.optionsPanel);
         this.headerPanel.Controls.Add(this.addButton);
         this.headerPanel.Controls.Add(this.browseButton);
         this.headerPanel.Controls.Add(this.ownerLabel);
