@@ -146,44 +146,44 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         }
         if (!AppSettings.ShowCodeFields)
         {
-            codeCombo.Visible = false;
-            codeValueEdit.Visible = false;
-            codeLabel.Visible = false;
-            codeValueLabel.Visible = false;
+            statusEdit.Visible = false;
+            amountEdit.Visible = false;
+            balanceLabel.Visible = false;
+            paidLabel.Visible = false;
         }
-        infoMemo.BackColor = BackColor;
-        infoMemo.BorderStyle = BorderStyles.NoBorder;
+        notesMemo.BackColor = BackColor;
+        notesMemo.BorderStyle = BorderStyles.NoBorder;
         // The fee row is hidden, and the total row and its button move up into its place.
-        feeLabel.Visible = false;
-        removeButton.Visible = false;
-        feeEdit.Visible = false;
-        feeButton.Visible = false;
-        totalLabel.Top = feeLabel.Top;
-        totalEdit.Top = feeEdit.Top;
-        adjustButton.Top = feeButton.Top;
-        ValueConverter.ApplyStyle(headerPanel);
-        ValueConverter.ApplyStyle(printButton);
+        discountLabel.Visible = false;
+        clearButton.Visible = false;
+        discountAmountEdit.Visible = false;
+        applyDiscountButton.Visible = false;
+        discountCaption.Top = discountLabel.Top;
+        netTotalEdit.Top = discountAmountEdit.Top;
+        taxButton.Top = applyDiscountButton.Top;
+        ValueConverter.ApplyStyle(topPanel);
+        ValueConverter.ApplyStyle(deleteItemButton);
         ValueConverter.ApplyStyle(saveButton);
-        ValueConverter.ApplyStyle(deleteButton);
-        ValueConverter.ApplyStyle(historyButton);
+        ValueConverter.ApplyStyle(actionButton);
+        ValueConverter.ApplyStyle(editItemButton);
         ValueConverter.ApplyStyle(closeButton);
-        ValueConverter.ApplyAlternateStyle(linesView);
-        ValueConverter.ApplyColumnStyle(itemCodeColumn);
-        ValueConverter.ApplyColumnStyle(gridColumn7);
-        ValueConverter.ApplyColumnStyle(itemNameColumn);
+        ValueConverter.ApplyAlternateStyle(gridView);
+        ValueConverter.ApplyColumnStyle(codeColumn);
+        ValueConverter.ApplyColumnStyle(lotColumn);
+        ValueConverter.ApplyColumnStyle(editableColumn);
         ValueConverter.ApplyColumnStyle(unitColumn);
-        ValueConverter.ApplyColumnStyle(quantityColumn);
-        ValueConverter.ApplyColumnStyle(gridColumn12);
+        ValueConverter.ApplyColumnStyle(vatAmountColumn);
+        ValueConverter.ApplyColumnStyle(taxAmountColumn);
         ValueConverter.ApplyColumnStyle(priceColumn);
         ValueConverter.ApplyColumnStyle(batchColumn);
-        ValueConverter.ApplyColumnStyle(expiryColumn);
+        ValueConverter.ApplyColumnStyle(dueDateColumn);
         ValueConverter.ApplyColumnStyle(locationColumn);
         ValueConverter.ApplyColumnStyle(discountColumn);
-        ValueConverter.ApplyColumnStyle(discountAmountColumn);
+        ValueConverter.ApplyColumnStyle(taxColumn);
         ValueConverter.ApplyColumnStyle(amountColumn);
-        ValueConverter.ApplyColumnStyle(serialColumn);
-        ValueConverter.ApplyColumnStyle(extraColumn1);
-        ValueConverter.ApplyColumnStyle(extraColumn2);
+        ValueConverter.ApplyColumnStyle(widthColumn);
+        ValueConverter.ApplyColumnStyle(auxiliaryColumn);
+        ValueConverter.ApplyColumnStyle(ownerColumn);
     }
     /// <summary>
     /// Amount columns are typed decimal so totals sum numbers. Text columns are left as string.
@@ -265,43 +265,43 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 			case ValueConverter.EditMode.New:
                 // In New mode the delete button acts as a refresh, with the refresh icon and text.
                 // Print, history and import stay off until a record exists.
-                printButton.Enabled = false;
-                historyButton.Enabled = false;
-				deleteButton.Enabled = true;
+                deleteItemButton.Enabled = false;
+                editItemButton.Enabled = false;
+				actionButton.Enabled = true;
 				saveButton.Enabled = true;
-				importButton.Enabled = false;
-				deleteButton.Image = iResLib.Properties.Resources.refresh_16;
-                deleteButton.Text = StringTable.Get(1114684971);
+				exportButton.Enabled = false;
+				actionButton.Image = iResLib.Properties.Resources.refresh_16;
+                actionButton.Text = StringTable.Get(1114684971);
                 ValueConverter.ApplyStyle(this, 1, StringTable.Get(1115457894), StringTable.Get(1115019234), string.Empty);
                 SetReadOnly(false);
 				break;
 			case ValueConverter.EditMode.Edit:
-                printButton.Enabled = true;
-                historyButton.Enabled = true;
-				deleteButton.Enabled = true;
+                deleteItemButton.Enabled = true;
+                editItemButton.Enabled = true;
+				actionButton.Enabled = true;
 				saveButton.Enabled = true;
-				deleteButton.Image = iResLib.Properties.Resources.delete;
-                deleteButton.Text = StringTable.Get(1114676945);
+				actionButton.Image = iResLib.Properties.Resources.delete;
+                actionButton.Text = StringTable.Get(1114676945);
                 ValueConverter.ApplyStyle(this, 2, StringTable.Get(1115457805), StringTable.Get(1115019234), recordId);
 				break;
 			// Saved disables Save until MarkAsEdited moves the mode back to Edit.
 			case ValueConverter.EditMode.Saved:
-                printButton.Enabled = true;
-                historyButton.Enabled = true;
-				deleteButton.Enabled = true;
+                deleteItemButton.Enabled = true;
+                editItemButton.Enabled = true;
+				actionButton.Enabled = true;
 				saveButton.Enabled = false;
-				deleteButton.Image = iResLib.Properties.Resources.delete;
-                deleteButton.Text = StringTable.Get(1114676945);
+				actionButton.Image = iResLib.Properties.Resources.delete;
+                actionButton.Text = StringTable.Get(1114676945);
                 ValueConverter.ApplyStyle(this, 2, StringTable.Get(1115457805), StringTable.Get(1115019234), recordId);
 				break;
 			case ValueConverter.EditMode.View:
-                printButton.Enabled = true;
-                historyButton.Enabled = false;
-                deleteButton.Enabled = false;
+                deleteItemButton.Enabled = true;
+                editItemButton.Enabled = false;
+                actionButton.Enabled = false;
 				saveButton.Enabled = false;
-				importButton.Enabled = false;
-				deleteButton.Image = iResLib.Properties.Resources.refresh_16;
-                deleteButton.Text = StringTable.Get(1114684971);
+				exportButton.Enabled = false;
+				actionButton.Image = iResLib.Properties.Resources.refresh_16;
+                actionButton.Text = StringTable.Get(1114684971);
                 ValueConverter.ApplyStyle(this, 1, StringTable.Get(1115457894), StringTable.Get(1115019234), string.Empty);
                 // View clears the form first and then locks it. The clearing reloads lookups and
                 // the date, and that must not be undone after locking.
@@ -337,14 +337,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // roles get it with the flag on.
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor || AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Administrator)
         {
-            journalWriter.PopulateLookUpWithFlags(accountLookUp, string.Empty, true, false);
+            journalWriter.PopulateLookUpWithFlags(vendorLookup, string.Empty, true, false);
         }
         else
         {
-            journalWriter.PopulateLookUpWithFlags(accountLookUp, string.Empty, true, true);
+            journalWriter.PopulateLookUpWithFlags(vendorLookup, string.Empty, true, true);
         }
-        numberEdit.Text = string.Empty;
-		userEdit.EditValue = AppSettings.UserName;
+        codeEdit.Text = string.Empty;
+		paymentTermEdit.EditValue = AppSettings.UserName;
         // An editable date starts at the local clock. A locked date takes the server date, so it
         // comes from the server rather than the workstation.
         if (!dateEdit.Properties.ReadOnly)
@@ -356,57 +356,57 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             dateEdit.EditValue = priceCalculator.GetServerDate();
         }
         referenceEdit.EditValue = string.Empty;
-        partyLookUp.EditValue = string.Empty;
-		codeCombo.Text = string.Empty;
-		codeValueEdit.EditValue = 0m;
-		taxRateEdit.EditValue = 0m;
-		taxEdit.EditValue = 0m;
-		feeEdit.EditValue = 0m;
-        discountTotalEdit.EditValue = 0m;
-        remarkEdit.Text = string.Empty;
+        customerLookup.EditValue = string.Empty;
+		statusEdit.Text = string.Empty;
+		amountEdit.EditValue = 0m;
+		numericEdit.EditValue = 0m;
+		subtotalEdit.EditValue = 0m;
+		discountAmountEdit.EditValue = 0m;
+        discountEdit.EditValue = 0m;
+        referenceNumberEdit.Text = string.Empty;
 		// The grid is unbound while the table is rebuilt and re-bound below, after
 		// CreateLineTable.
-		linesGrid.DataSource = null;
-		branchEdit.EditValue = PermissionChecker.ChildSettings;
-		subtotalEdit.EditValue = 0m;
-        photoEdit.Image = null;
+		grid.DataSource = null;
+		amountEdit2.EditValue = PermissionChecker.ChildSettings;
+		quantitySumEdit.EditValue = 0m;
+        logoEdit.Image = null;
         rateValue = default(decimal);
 		statusCode = StringTable.Get(1114669486);
         rateCode = string.Empty;
         rateAmount = default(decimal);
 		ValueConverter.ShowStatus(UiHelper.EmptyText);
-		appData.FillCodeCombo(codeCombo);
-		appData.SetupLookUpFiltered(partyLookUp, StringTable.Get(1114699693));
-        appData.FillByMode(typeCombo, editMode, out typeComboEnabled);
+		appData.FillCodeCombo(statusEdit);
+		appData.SetupLookUpFiltered(customerLookup, StringTable.Get(1114699693));
+        appData.FillByMode(categoryComboBox, editMode, out typeComboEnabled);
 		CreateLineTable();
 		CreateEntryTable();
-		appData.FillStatusCombo(taxTypeCombo);
-		infoMemo.Text = string.Empty;
+		appData.FillStatusCombo(discountTypeEdit);
+		notesMemo.Text = string.Empty;
 		rowCounter = 0;
 		lastCode = string.Empty;
-		// This must come after FillByMode has refilled typeCombo.
-		selectedTypeText = typeCombo.Text;
-		optionPanel.Visible = AppSettings.ShowOptionPanel;
-		totalEdit.EditValue = 0m;
-		ValueConverter.ApplyStyle(taxEdit, true);
-		ValueConverter.ApplyStyle(totalEdit, true);
-		ValueConverter.ApplyQuantityFormat(codeValueEdit);
+		// This must come after FillByMode has refilled categoryComboBox.
+		selectedTypeText = categoryComboBox.Text;
+		summaryPanel.Visible = AppSettings.ShowOptionPanel;
+		netTotalEdit.EditValue = 0m;
 		ValueConverter.ApplyStyle(subtotalEdit, true);
-		ValueConverter.ApplyStyle(feeEdit, true);
-		ValueConverter.ApplyAlternateStyle(discountTotalEdit, true);
-		ValueConverter.ApplyDisplayStyle(taxRateEdit);
-		ValueConverter.ApplyAlternateStyle(amountRepository);
-        ValueConverter.ApplyDisplayStyle(rateRepository);
-        ValueConverter.ApplyAlternateStyle(quantityRepository);
+		ValueConverter.ApplyStyle(netTotalEdit, true);
+		ValueConverter.ApplyQuantityFormat(amountEdit);
+		ValueConverter.ApplyStyle(quantitySumEdit, true);
+		ValueConverter.ApplyStyle(discountAmountEdit, true);
+		ValueConverter.ApplyAlternateStyle(discountEdit, true);
+		ValueConverter.ApplyDisplayStyle(numericEdit);
+		ValueConverter.ApplyAlternateStyle(nameRepository);
+        ValueConverter.ApplyDisplayStyle(priceEditRepository);
+        ValueConverter.ApplyAlternateStyle(memoRepository);
         ValueConverter.ApplyPriceFormat(priceRepository);
-		ValueConverter.ApplyQuantityFormat(serialRepository);
-		ValueConverter.ApplyCostFormat(costColumn);
-		ValueConverter.ApplyCostFormat(gridColumn12);
-		ValueConverter.ApplyCostFormat(quantityColumn);
+		ValueConverter.ApplyQuantityFormat(codeRepository);
+		ValueConverter.ApplyCostFormat(departmentColumn);
+		ValueConverter.ApplyCostFormat(taxAmountColumn);
+		ValueConverter.ApplyCostFormat(vatAmountColumn);
 		ValueConverter.ApplyPriceFormat(discountColumn);
-        ValueConverter.ApplyDisplayStyle(discountAmountColumn);
+        ValueConverter.ApplyDisplayStyle(taxColumn);
 		ValueConverter.ApplyPriceFormat(amountColumn);
-		ValueConverter.ApplyQuantityFormat(serialColumn);
+		ValueConverter.ApplyQuantityFormat(widthColumn);
         if (editMode == ValueConverter.EditMode.New)
         {
             ValueConverter.ApplyAlternateStyle(dateEdit);
@@ -415,8 +415,8 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         {
             ValueConverter.ApplyStyle(dateEdit);
         }
-		linesGrid.DataSource = lineTable;
-		itemNameColumn.OptionsColumn.AllowEdit = true;
+		grid.DataSource = lineTable;
+		editableColumn.OptionsColumn.AllowEdit = true;
         totalMode = AppSettings.TotalMode.ToString();
         // Both branches set the same value, so the TaxSetting value does not affect totalMode
         // here.
@@ -430,15 +430,15 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         }
         // isDirty is cleared last, after every field above has been reset.
         isDirty = false;
-		serialColumn.Visible = AppSettings.ShowSerialColumn;
+		widthColumn.Visible = AppSettings.ShowSerialColumn;
         batchColumn.Visible = AppSettings.ShowBatchColumn;
-        expiryColumn.Visible = AppSettings.ShowExpiryColumn;
+        dueDateColumn.Visible = AppSettings.ShowExpiryColumn;
         locationColumn.Visible = AppSettings.ShowLocationColumn;
-        extraColumn1.Visible = AppSettings.ShowExtraColumns;
-        extraColumn2.Visible = AppSettings.ShowExtraColumns;
+        auxiliaryColumn.Visible = AppSettings.ShowExtraColumns;
+        ownerColumn.Visible = AppSettings.ShowExtraColumns;
         // Line discounts are not edited in the grid. The discount button handles them.
         discountColumn.OptionsColumn.AllowEdit = false;
-        discountAmountColumn.OptionsColumn.AllowEdit = false;
+        taxColumn.OptionsColumn.AllowEdit = false;
     }
 	private void SetReadOnly(bool readOnly)
 	{
@@ -446,11 +446,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // otherwise editable. readOnly only matters when the check fails.
         if (permissionChecker.HasAccess(StringTable.Get(1115457845), PermissionChecker.AccessLevel.ChangeNumber, true))
         {
-            numberEdit.Properties.ReadOnly = true;
+            codeEdit.Properties.ReadOnly = true;
         }
         else
         {
-            numberEdit.Properties.ReadOnly = readOnly;
+            codeEdit.Properties.ReadOnly = readOnly;
         }
         // The same rule applies to the date. ResetForm reads this ReadOnly flag to choose between
         // the local clock and the server date.
@@ -462,41 +462,41 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         {
             dateEdit.Properties.ReadOnly = readOnly;
         }
-        partyLookUp.Properties.ReadOnly = readOnly;
+        customerLookup.Properties.ReadOnly = readOnly;
 		// Unlocking also re-enables the party lookup, which CalculateTotals disables once lines
 		// exist. Locking leaves Enabled as it is and relies on ReadOnly.
-		if (!readOnly && !partyLookUp.Enabled)
+		if (!readOnly && !customerLookup.Enabled)
 		{
-			partyLookUp.Enabled = !readOnly;
+			customerLookup.Enabled = !readOnly;
 		}
-        codeCombo.Properties.ReadOnly = readOnly;
-		codeValueEdit.Properties.ReadOnly = readOnly;
-		typeCombo.Properties.ReadOnly = readOnly;
-		subtotalEdit.Properties.ReadOnly = readOnly;
-        totalEdit.Properties.ReadOnly = readOnly;
-        feeEdit.Properties.ReadOnly = readOnly;
-        remarkEdit.Properties.ReadOnly = readOnly;
+        statusEdit.Properties.ReadOnly = readOnly;
+		amountEdit.Properties.ReadOnly = readOnly;
+		categoryComboBox.Properties.ReadOnly = readOnly;
+		quantitySumEdit.Properties.ReadOnly = readOnly;
+        netTotalEdit.Properties.ReadOnly = readOnly;
+        discountAmountEdit.Properties.ReadOnly = readOnly;
+        referenceNumberEdit.Properties.ReadOnly = readOnly;
 		// The tax rate is never typed in, whatever readOnly is.
-		taxRateEdit.Properties.ReadOnly = true;
-		partyButton.Enabled = !readOnly;
-		selectButton.Enabled = !readOnly;
-		addButton.Enabled = !readOnly;
-		removeButton.Enabled = !readOnly;
-		accountLookUp.Enabled = !readOnly;
-		paymentCombo.Enabled = !readOnly;
+		numericEdit.Properties.ReadOnly = true;
+		addItemButton.Enabled = !readOnly;
+		printPreviewButton.Enabled = !readOnly;
+		copyButton.Enabled = !readOnly;
+		clearButton.Enabled = !readOnly;
+		vendorLookup.Enabled = !readOnly;
+		paymentEdit.Enabled = !readOnly;
         // When this check returns true, the fee, discount and adjust buttons stay disabled even in
         // edit.
         if (permissionChecker.HasAccess(StringTable.Get(1115366410), PermissionChecker.AccessLevel.Read, false))
         {
-            feeButton.Enabled = false;
-            discountButton.Enabled = false;
-            adjustButton.Enabled = false;
+            applyDiscountButton.Enabled = false;
+            roundButton.Enabled = false;
+            taxButton.Enabled = false;
         }
         else
         {
-            feeButton.Enabled = !readOnly;
-            discountButton.Enabled = !readOnly;
-            adjustButton.Enabled = !readOnly;
+            applyDiscountButton.Enabled = !readOnly;
+            roundButton.Enabled = !readOnly;
+            taxButton.Enabled = !readOnly;
         }
     }
     private void SetColumnFocus(bool allowFocus)
@@ -505,11 +505,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // allowFocus.
         if (AppSettings.AllowQuantityFocus)
         {
-            quantityColumn.OptionsColumn.AllowFocus = true;
+            vatAmountColumn.OptionsColumn.AllowFocus = true;
         }
         else
 		{
-			quantityColumn.OptionsColumn.AllowFocus = allowFocus;
+			vatAmountColumn.OptionsColumn.AllowFocus = allowFocus;
 		}
         if (AppSettings.AllowPriceFocus)
         {
@@ -529,19 +529,19 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         }
         if (AppSettings.AllowDiscountAmountFocus)
         {
-            discountAmountColumn.OptionsColumn.AllowFocus = true;
+            taxColumn.OptionsColumn.AllowFocus = true;
         }
         else
 		{
-			discountAmountColumn.OptionsColumn.AllowFocus = allowFocus;
+			taxColumn.OptionsColumn.AllowFocus = allowFocus;
 		}
         if (AppSettings.AllowSerialFocus)
         {
-            serialColumn.OptionsColumn.AllowFocus = true;
+            widthColumn.OptionsColumn.AllowFocus = true;
         }
         else
 		{
-            serialColumn.OptionsColumn.AllowFocus = allowFocus;
+            widthColumn.OptionsColumn.AllowFocus = allowFocus;
         }
     }
     private void MarkAsEdited()
@@ -575,14 +575,14 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     }
     private void LoadNextNumber()
     {
-        numberEdit.Text = cacheStore.ReadValue();
+        codeEdit.Text = cacheStore.ReadValue();
         // recordId is kept equal to the number shown in the field.
-        recordId = numberEdit.Text;
+        recordId = codeEdit.Text;
     }
     private void SetDefaultNumber()
     {
-        numberEdit.Text = StringTable.Get(1114699045);
-        recordId = numberEdit.Text;
+        codeEdit.Text = StringTable.Get(1114699045);
+        recordId = codeEdit.Text;
     }
     /// <summary>
     /// Rebuilds the header totals from the grid lines: subtotal, discount, tax by tax type,
@@ -590,7 +590,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void CalculateTotals()
     {
-        DataTable lines = (DataTable)linesGrid.DataSource;
+        DataTable lines = (DataTable)grid.DataSource;
         decimal subtotal = 0m;
         decimal lineTax = 0m;
         decimal taxAmount;
@@ -616,12 +616,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         }
         // The subtotal is rounded before tax is taken from it, so tax uses the displayed subtotal.
         subtotal = Math.Round(subtotal, AppSettings.SubtotalDecimals);
-        taxEdit.EditValue = 0m;
-        subtotalEdit.EditValue = subtotal;
-        discountTotalEdit.EditValue = discountTotal;
-        decimal fee = Convert.ToDecimal(feeEdit.EditValue);
+        subtotalEdit.EditValue = 0m;
+        quantitySumEdit.EditValue = subtotal;
+        discountEdit.EditValue = discountTotal;
+        decimal fee = Convert.ToDecimal(discountAmountEdit.EditValue);
         decimal amount = subtotal;
-        decimal taxRate = Convert.ToDecimal(taxRateEdit.EditValue);
+        decimal taxRate = Convert.ToDecimal(numericEdit.EditValue);
         // rateCode is cleared on every reset, so the 11/12 base applies only after something sets
         // that code for the current entry.
         if (rateCode == StringTable.Get(1114922723))
@@ -639,20 +639,20 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // In this tax type the tax shown is the sum of the per-line tax column, and the header
         // rate is forced to 0. The amount is not increased, so the total is the subtotal without
         // this tax.
-        if (taxTypeCombo.Text.Equals(StringTable.Get(1115022791)))
+        if (discountTypeEdit.Text.Equals(StringTable.Get(1115022791)))
         {
-            taxRateEdit.EditValue = 0m;
-            taxEdit.EditValue = Math.Round(lineTax, AppSettings.AmountDecimals);
+            numericEdit.EditValue = 0m;
+            subtotalEdit.EditValue = Math.Round(lineTax, AppSettings.AmountDecimals);
         }
-        else if (taxTypeCombo.Text.Equals(StringTable.Get(1114841010)))
+        else if (discountTypeEdit.Text.Equals(StringTable.Get(1114841010)))
         {
-            taxEdit.EditValue = taxAmount;
-            amount += Convert.ToDecimal(taxEdit.EditValue);
+            subtotalEdit.EditValue = taxAmount;
+            amount += Convert.ToDecimal(subtotalEdit.EditValue);
         }
         else
         {
-            taxRateEdit.EditValue = 0m;
-            taxEdit.EditValue = 0m;
+            numericEdit.EditValue = 0m;
+            subtotalEdit.EditValue = 0m;
         }
         // The fee is added to the total only when totalMode matches this value. Otherwise it is
         // left out.
@@ -666,7 +666,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         }
         // Earlier rounds use banker's rounding (2.5 to 2 at zero decimals), but the grand total
         // rounds halves away from zero (2.5 to 3).
-        totalEdit.EditValue = Math.Round(grandTotal, AppSettings.AmountDecimals, MidpointRounding.AwayFromZero);
+        netTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.AmountDecimals, MidpointRounding.AwayFromZero);
         // Recalculating counts as an edit, so a Saved entry drops back to Edit and Save is enabled
         // again.
         MarkAsEdited();
@@ -674,120 +674,120 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // the first line locks them, so lines are never priced under a different party or tax
         // type.
         bool noLines = rowCount <= 0;
-        partyLookUp.Enabled = noLines;
-        partyButton.Enabled = noLines;
-        taxTypeCombo.Enabled = noLines;
-        AppDataService.SetEditableByCount(typeCombo, typeComboEnabled, rowCount);
+        customerLookup.Enabled = noLines;
+        addItemButton.Enabled = noLines;
+        discountTypeEdit.Enabled = noLines;
+        AppDataService.SetEditableByCount(categoryComboBox, typeComboEnabled, rowCount);
     }
     private System.ComponentModel.IContainer components;
-    private DevExpress.XtraEditors.PanelControl headerPanel;
-    private Panel buttonPanel;
+    private DevExpress.XtraEditors.PanelControl topPanel;
+    private Panel mainPanel;
     private SimpleButton deleteButton;
     private SimpleButton closeButton;
     private SimpleButton saveButton;
-    private DevExpress.XtraGrid.GridControl linesGrid;
-	private GridView linesView;
-    private GridView detailView;
-    private GridView ledgerView;
+    private DevExpress.XtraGrid.GridControl grid;
+	private GridView gridView;
+    private GridView secondaryView;
+    private GridView tertiaryView;
     private DateEdit dateEdit;
-	private TextEdit numberEdit;
-    private ComboBoxEdit codeCombo;
+	private TextEdit codeEdit;
+    private ComboBoxEdit statusEdit;
 	private TextEdit noteEdit;
-    private TextEdit branchEdit;
-    private TextEdit totalEdit;
+    private TextEdit amountEdit2;
+    private TextEdit netTotalEdit;
 	private TextEdit subtotalEdit;
-    private LabelControl feeLabel;
+    private LabelControl captionLabel;
     private LabelControl subtotalLabel;
-	private GridColumn itemCodeColumn;
-    private GridColumn itemNameColumn;
+	private GridColumn codeColumn;
+    private GridColumn editableColumn;
     private GridColumn unitColumn;
-    private GridColumn quantityColumn;
+    private GridColumn vatAmountColumn;
     private GridColumn priceColumn;
     private GridColumn discountColumn;
-	private GridColumn discountAmountColumn;
+	private GridColumn taxColumn;
     private GridColumn amountColumn;
-    private SimpleButton partyButton;
-    private SimpleButton historyButton;
-    private SimpleButton printButton;
-	private SimpleButton addButton;
+    private SimpleButton addItemButton;
+    private SimpleButton editItemButton;
+    private SimpleButton deleteItemButton;
+	private SimpleButton copyButton;
 	private GridColumn remarkColumn;
     private GridColumn lineNoColumn;
-	private System.Windows.Forms.Timer clockTimer;
-	private PictureEdit photoEdit;
-	private TextEdit codeValueEdit;
-	private RepositoryItemTextEdit quantityRepository;
-	private RepositoryItemTextEdit rateRepository;
+	private System.Windows.Forms.Timer refreshTimer;
+	private PictureEdit logoEdit;
+	private TextEdit amountEdit;
+	private RepositoryItemTextEdit memoRepository;
+	private RepositoryItemTextEdit priceEditRepository;
 	private RepositoryItemTextEdit priceRepository;
-	private LabelControl totalLabel;
-	private TextEdit feeEdit;
-	private GridColumn costColumn;
-	private RepositoryItemTextEdit amountRepository;
-	private TextEdit userEdit;
-	private SimpleButton importButton;
-	private GridColumn idColumn;
-	private DevExpress.XtraEditors.LookUpEdit partyLookUp;
-	private GridColumn gridColumn1;
-	private Panel panel1;
-	private Panel panel2;
-	private Panel panel3;
-	private Panel optionPanel;
-	private LabelControl labelControl1;
-	private Panel panel4;
-	private LabelControl labelControl2;
-	private LabelControl labelControl3;
-	private LabelControl labelControl4;
-	private LabelControl codeValueLabel;
-	private LabelControl codeLabel;
-	private LabelControl labelControl5;
-	private LabelControl labelControl6;
-	private LabelControl labelControl7;
-	private GridColumn serialColumn;
-	private TextEdit remarkEdit;
-	private SimpleButton feeButton;
-	private RepositoryItemTextEdit serialRepository;
-	private LabelControl labelControl8;
-	private ComboBoxEdit typeCombo;
-	private RepositoryItemComboBox unitRepositoryCombo;
+	private LabelControl discountCaption;
+	private TextEdit discountAmountEdit;
+	private GridColumn departmentColumn;
+	private RepositoryItemTextEdit nameRepository;
+	private TextEdit paymentTermEdit;
+	private SimpleButton exportButton;
+	private GridColumn rowIdColumn;
+	private DevExpress.XtraEditors.LookUpEdit customerLookup;
+	private GridColumn approvalColumn;
+	private Panel footerPanel;
+	private Panel leftPanel;
+	private Panel rightPanel;
+	private Panel summaryPanel;
+	private LabelControl subtotalCaption;
+	private Panel separatorPanel;
+	private LabelControl grandTotalLabel;
+	private LabelControl infoLabel;
+	private LabelControl noteLabel;
+	private LabelControl paidLabel;
+	private LabelControl balanceLabel;
+	private LabelControl quantityLabel;
+	private LabelControl roundingLabel;
+	private LabelControl statusLabel;
+	private GridColumn widthColumn;
+	private TextEdit referenceNumberEdit;
+	private SimpleButton applyDiscountButton;
+	private RepositoryItemTextEdit codeRepository;
+	private LabelControl termsLabel;
+	private ComboBoxEdit categoryComboBox;
+	private RepositoryItemComboBox statusRepository;
 	private RepositoryItemTextEdit noteRepository;
-	private SimpleButton adjustButton;
+	private SimpleButton taxButton;
 	private SimpleButton discountButton;
-	private TextEdit taxEdit;
+	private TextEdit discountEdit;
 	private LabelControl taxLabel;
-	private SimpleButton removeButton;
-	private GridColumn gridColumn2;
-	private TextEdit discountTotalEdit;
+	private SimpleButton clearButton;
+	private GridColumn dependentColumn;
+	private TextEdit quantitySumEdit;
 	private LabelControl discountLabel;
-	private TextEdit taxRateEdit;
-	private GridColumn gridColumn3;
-	private MemoEdit infoMemo;
-	private SimpleButton selectButton;
+	private TextEdit numericEdit;
+	private GridColumn descriptionColumn;
+	private MemoEdit notesMemo;
+	private SimpleButton printPreviewButton;
 	private GridColumn batchColumn;
     private GridColumn locationColumn;
-	private LabelControl accountLabel;
-	private DevExpress.XtraEditors.LookUpEdit accountLookUp;
+	private LabelControl vendorLabel;
+	private DevExpress.XtraEditors.LookUpEdit vendorLookup;
 	private LabelControl paymentLabel;
-	private DevExpress.XtraEditors.ComboBoxEdit paymentCombo;
-	private SimpleButton simpleButton2;
-	private GridColumn gridColumn4;
-	private GridColumn gridColumn5;
-	private SimpleButton simpleButton3;
-	private LabelControl referenceLabel;
+	private DevExpress.XtraEditors.ComboBoxEdit paymentEdit;
+	private SimpleButton actionButton;
+	private GridColumn groupColumn;
+	private GridColumn heightColumn;
+	private SimpleButton roundButton;
+	private LabelControl issuedLabel;
 	private TextEdit referenceEdit;
-	private SimpleButton simpleButton4;
-	private GridColumn gridColumn6;
-	private GridColumn gridColumn7;
-	private DevExpress.XtraEditors.ComboBoxEdit taxTypeCombo;
-	private LabelControl taxTypeLabel;
-	private GridColumn gridColumn8;
-	private GridColumn gridColumn9;
-	private GridColumn gridColumn10;
-	private GridColumn gridColumn11;
-	private GridColumn gridColumn12;
-	private GridColumn expiryColumn;
-	private GridColumn gridColumn13;
-	private GridColumn extraColumn1;
-	private RepositoryItemDateEdit dateRepository;
-	private GridColumn extraColumn2;
-    private GridColumn gridColumn14;
-	private GridColumn gridColumn15;
+	private SimpleButton moveItemButton;
+	private GridColumn lengthColumn;
+	private GridColumn lotColumn;
+	private DevExpress.XtraEditors.ComboBoxEdit discountTypeEdit;
+	private LabelControl discountTypeLabel;
+	private GridColumn noteColumn;
+	private GridColumn projectColumn;
+	private GridColumn sequenceColumn;
+	private GridColumn sortColumn;
+	private GridColumn taxAmountColumn;
+	private GridColumn dueDateColumn;
+	private GridColumn statusColumn;
+	private GridColumn auxiliaryColumn;
+	private RepositoryItemDateEdit dueDateRepository;
+	private GridColumn ownerColumn;
+    private GridColumn vatColumn;
+	private GridColumn weightColumn;
 }

@@ -17,29 +17,29 @@ public sealed partial class DetailEditForm : XtraForm
             // For these two document types a permission check can force the field read-only
             // whatever readOnly says.
             if (this.catalog.hel (StringTable.ains (1115470297), PermissionChecker.AccessLevel.afvr, true))
-                this.akew.Properties.ReadOnly = true;
+                this.numberEdit.Properties.ReadOnly = true;
             else
-                this.akew.Properties.ReadOnly = readOnly;
+                this.numberEdit.Properties.ReadOnly = readOnly;
             if (this.catalog.hel (StringTable.ains (1115470297), PermissionChecker.AccessLevel.afvs, true))
-                this.akev.Properties.ReadOnly = true;
+                this.dateEdit.Properties.ReadOnly = true;
             else
-                this.akev.Properties.ReadOnly = readOnly;
+                this.dateEdit.Properties.ReadOnly = readOnly;
         }
         else if (this.documentType.Equals (DocumentTypes.afxx) || this.documentType.Equals (DocumentTypes.afxy))
         {
             if (this.catalog.hel (StringTable.ains (1115470293), PermissionChecker.AccessLevel.afvr, true))
-                this.akew.Properties.ReadOnly = true;
+                this.numberEdit.Properties.ReadOnly = true;
             else
-                this.akew.Properties.ReadOnly = readOnly;
+                this.numberEdit.Properties.ReadOnly = readOnly;
             if (this.catalog.hel (StringTable.ains (1115470293), PermissionChecker.AccessLevel.afvs, true))
-                this.akev.Properties.ReadOnly = true;
+                this.dateEdit.Properties.ReadOnly = true;
             else
-                this.akev.Properties.ReadOnly = readOnly;
+                this.dateEdit.Properties.ReadOnly = readOnly;
         }
         // These stay read-only in every state.
-        this.akge.Properties.ReadOnly = true;
-        this.akgn.Properties.ReadOnly = readOnly;
-        this.akex.Properties.ReadOnly = readOnly;
+        this.descriptionEdit.Properties.ReadOnly = true;
+        this.lookupEdit.Properties.ReadOnly = readOnly;
+        this.locationComboBox.Properties.ReadOnly = readOnly;
         this.advanceEdit.Properties.ReadOnly = readOnly;
         this.accountComboBox.Properties.ReadOnly = readOnly;
         this.countEdit.Properties.ReadOnly = readOnly;
@@ -314,13 +314,13 @@ public sealed partial class DetailEditForm : XtraForm
     private void LoadTextFromSource ()
     {
         // akcs keeps a copy of the loaded text alongside the field.
-        this.akew.Text = this.akby.ReadValue ();
-        this.akcs = this.akew.Text;
+        this.numberEdit.Text = this.akby.ReadValue ();
+        this.akcs = this.numberEdit.Text;
     }
     private void ClearText ()
     {
-        this.akew.Text = StringTable.ains (1114699045);
-        this.akcs = this.akew.Text;
+        this.numberEdit.Text = StringTable.ains (1114699045);
+        this.akcs = this.numberEdit.Text;
     }
     private void RecalculateTotals ()
     {
@@ -432,7 +432,7 @@ public sealed partial class DetailEditForm : XtraForm
         // credit applied is capped at the available limit.
         if (due - this.akdo <= 0)
         {
-            if (this.akge.Text.Equals (string.Empty) || covered == 0)
+            if (this.descriptionEdit.Text.Equals (string.Empty) || covered == 0)
             {
                 this.discountTotalEdit.EditValue = covered;
                 applied = covered;

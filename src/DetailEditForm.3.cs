@@ -64,61 +64,61 @@ public sealed partial class DetailEditForm : XtraForm
         int rowIndex;
         string errorText = string.Empty;
         status = -1;
-        docNo = this.docNoEdit.Text.Trim();
+        docNo = this.numberEdit.Text.Trim();
 
         // Must come before the field checks. A date before the allowed start stops the save with
         // message filled, and the other fields are not looked at.
-        if (!UiHelper.ValidateStartDate(this.docDateEdit.DateTime, showMessages, out message))
+        if (!UiHelper.ValidateStartDate(this.dateEdit.DateTime, showMessages, out message))
         {
             return result;
         }
 
         // *** check the document code ***
-        if (this.docNoEdit.Text.Trim().Equals(string.Empty))
+        if (this.numberEdit.Text.Trim().Equals(string.Empty))
         {
             msg = StringTable.GetString(1114699216);
             MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.docNoEdit.Focus();
+            this.numberEdit.Focus();
             // Writes the trimmed value back so the editor does not keep surrounding spaces after
             // the warning.
-            this.docNoEdit.EditValue = docNo;
+            this.numberEdit.EditValue = docNo;
             return result;
         }
 
-        if (this.docDateEdit.EditValue == null)
+        if (this.dateEdit.EditValue == null)
         {
             msg = StringTable.GetString(1114699253);
             MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.docDateEdit.Focus();
+            this.dateEdit.Focus();
             return result;
         }
 
         // Batch saves may have no party. Interactive saves must name one.
-        if (!this.batchMode && this.partyEdit.Text.Trim().Equals(string.Empty))
+        if (!this.batchMode && this.lookupEdit.Text.Trim().Equals(string.Empty))
         {
             msg = StringTable.GetString(1115366436);
             MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.partyEdit.Focus();
+            this.lookupEdit.Focus();
             return result;
         }
 
-        if (this.currencyEdit.EditValue == null)
+        if (this.locationComboBox.EditValue == null)
         {
             msg = StringTable.GetString(1114698445);
             MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.currencyEdit.Focus();
+            this.locationComboBox.Focus();
             return result;
         }
 
         // *** check there is at least one line in the grid ***
-        DataTable lines = (DataTable)this.detailGrid.DataSource;
+        DataTable lines = (DataTable)this.gridControl.DataSource;
         // A grid without a bound table and a grid with no rows get the same message. Both checks
         // are needed because Rows would throw on a null table.
         if (lines == null)
         {
             msg = StringTable.GetString(1114645555);
             MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.detailGrid.Focus();
+            this.gridControl.Focus();
             return result;
         }
 
@@ -126,7 +126,7 @@ public sealed partial class DetailEditForm : XtraForm
         {
             msg = StringTable.GetString(1114645555);
             MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            this.detailGrid.Focus();
+            this.gridControl.Focus();
             return result;
         }
 
@@ -170,15 +170,15 @@ public sealed partial class DetailEditForm : XtraForm
 
         // *** check the totals ***
         decimal paid = Convert.ToDecimal(this.paidEdit.EditValue);
-        decimal deposit = Convert.ToDecimal(this.depositEdit.EditValue);
+        decimal deposit = Convert.ToDecimal(this.adjustmentEdit.EditValue);
         decimal change = Convert.ToDecimal(this.changeEdit.EditValue);
         // netTotal comes from rateEdit and nonCash from totalEdit. Code below uses these names,
         // not the editor names.
         decimal netTotal = Convert.ToDecimal(this.rateEdit.EditValue);
-        decimal discount = Convert.ToDecimal(this.discountEdit.EditValue);
+        decimal discount = Convert.ToDecimal(this.valueEdit.EditValue);
         decimal nonCash = Convert.ToDecimal(this.totalEdit.EditValue);
-        decimal settlement = Convert.ToDecimal(this.settlementEdit.EditValue);
-        decimal rounding = Convert.ToDecimal(this.roundingEdit.EditValue);
+        decimal settlement = Convert.ToDecimal(this.discountTotalEdit.EditValue);
+        decimal rounding = Convert.ToDecimal(this.averageEdit.EditValue);
 
         // Round to the configured places before comparing, so fractions left over from line
         // arithmetic do not fail the checks. With 2 places, 99.995 rounds to 100.00 under the
@@ -232,13 +232,13 @@ public sealed partial class DetailEditForm : XtraForm
         }
 
         // *** check the minimum and maximum settlement ***
-        if (!this.batchMode && Convert.ToDecimal(this.settlementEdit.EditValue) != 0)
+        if (!this.batchMode && Convert.ToDecimal(this.discountTotalEdit.EditValue) != 0)
         {
             // The minimum settlement is enforced only when creating. Edits of saved documents may
             // keep an amount below it. A negative result from CheckMinimumSettlement means below
             // the minimum.
             if (this.editMode == ValueConverter.EditMode.New
-                && this.amountCalculator.CheckMinimumSettlement(this.settlementTypeEdit.Text, Convert.ToDecimal(this.settlementEdit.EditValue)) < 0)
+                && this.amountCalculator.CheckMinimumSettlement(this.settlementTypeEdit.Text, Convert.ToDecimal(this.discountTotalEdit.EditValue)) < 0)
             {
                 msg = StringTable.GetString(1115473470)
                     + this.settlementTypeEdit.Text
@@ -284,10 +284,10 @@ public sealed partial class DetailEditForm : XtraForm
             // When the typed code equals the reserved string from the table, a real code is loaded
             // into the editor first. docNo is re-read so every later write uses the loaded code,
             // not the reserved one.
-            if (this.docNoEdit.Text.Trim().ToUpper() == StringTable.GetString(1114698587))
+            if (this.numberEdit.Text.Trim().ToUpper() == StringTable.GetString(1114698587))
             {
                 this.LoadTextFromSource();
-                docNo = this.docNoEdit.Text.Trim();
+                docNo = this.numberEdit.Text.Trim();
             }
 
             // The code must be free in both the master table and the table named by
@@ -298,7 +298,7 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 msg = string.Format(StringTable.GetString(1114698582), docNo);
                 MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.docNoEdit.Focus();
+                this.numberEdit.Focus();
                 return result;
             }
 
@@ -307,14 +307,14 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 msg = string.Format(StringTable.GetString(1114698582), docNo);
                 MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.docNoEdit.Focus();
+                this.numberEdit.Focus();
                 return result;
             }
 
             // *** document date with the current time ***
-            if (!this.docDateEdit.Properties.ReadOnly)
+            if (!this.dateEdit.Properties.ReadOnly)
             {
-                docTime = new DateTime(this.docDateEdit.DateTime.Year, this.docDateEdit.DateTime.Month, this.docDateEdit.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
+                docTime = new DateTime(this.dateEdit.DateTime.Year, this.dateEdit.DateTime.Month, this.dateEdit.DateTime.Day, DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);
             }
             else
             {
@@ -332,21 +332,21 @@ public sealed partial class DetailEditForm : XtraForm
             insertWriter.SetValue(StringTable.GetString(1115361941), this.accountComboBox.EditValue);
             insertWriter.SetValue(StringTable.GetString(1114686090), docTime);
             insertWriter.SetValue(StringTable.GetString(1114682231), this.documentType);
-            insertWriter.SetValue(StringTable.GetString(1114698741), this.partyEdit.EditValue);
+            insertWriter.SetValue(StringTable.GetString(1114698741), this.lookupEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1115372528), this.settlementTypeEdit.EditValue);
-            insertWriter.SetValue(StringTable.GetString(1114641069), this.currencyEdit.EditValue);
+            insertWriter.SetValue(StringTable.GetString(1114641069), this.locationComboBox.EditValue);
             insertWriter.SetValue(StringTable.GetString(1114698528), this.advanceEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1114686122), this.notesEdit.EditValue.ToString());
             insertWriter.SetValue(StringTable.GetString(1115372513), this.taxAmount);
             insertWriter.SetValue(StringTable.GetString(1115372433), this.netAmount);
-            insertWriter.SetValue(StringTable.GetString(1114645807), this.subtotalEdit.EditValue);
-            insertWriter.SetValue(StringTable.GetString(1115417659), this.taxEdit.EditValue);
+            insertWriter.SetValue(StringTable.GetString(1114645807), this.sumEdit.EditValue);
+            insertWriter.SetValue(StringTable.GetString(1115417659), this.adjustEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1115473690), this.quantityEdit.EditValue);
-            insertWriter.SetValue(StringTable.GetString(1115077453), this.discountEdit.EditValue);
+            insertWriter.SetValue(StringTable.GetString(1115077453), this.valueEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1114760759), this.totalEdit.EditValue);
-            insertWriter.SetValue(StringTable.GetString(1115372422), this.roundingEdit.EditValue);
+            insertWriter.SetValue(StringTable.GetString(1115372422), this.averageEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1115372470), this.rateEdit.EditValue);
-            insertWriter.SetValue(StringTable.GetString(1114698696), this.userEdit.EditValue);
+            insertWriter.SetValue(StringTable.GetString(1114698696), this.requestNoEdit.EditValue);
             // The stored write time is the local clock, even when docTime came from the server.
             insertWriter.SetValue(StringTable.GetString(1114681700), DateTime.Now);
             insertWriter.SetValue(StringTable.GetString(1115473676), this.captionOne);
@@ -357,11 +357,11 @@ public sealed partial class DetailEditForm : XtraForm
             insertWriter.SetValue(StringTable.GetString(1114914816), this.captionSix);
             insertWriter.SetValue(StringTable.GetString(1115386592), this.captionSeven);
             insertWriter.SetValue(StringTable.GetString(1115418057), this.paidEdit.EditValue);
-            insertWriter.SetValue(StringTable.GetString(1115473697), this.depositEdit.EditValue);
+            insertWriter.SetValue(StringTable.GetString(1115473697), this.adjustmentEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1114914940), this.changeEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1115371607), this.extraEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1115417643), this.settlementAccount);
-            insertWriter.SetValue(StringTable.GetString(1115346981), this.settlementEdit.EditValue);
+            insertWriter.SetValue(StringTable.GetString(1115346981), this.discountTotalEdit.EditValue);
 
             // An empty due date is stored as today. Otherwise only the date part is stored.
             if (this.dueDateEdit.EditValue == null)
@@ -377,7 +377,7 @@ public sealed partial class DetailEditForm : XtraForm
             insertWriter.SetValue(StringTable.GetString(1114698692), AppSettings.CurrentUser);
             insertWriter.SetValue(StringTable.GetString(1115149258), this.amountEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1115149279), this.codeEdit.EditValue);
-            insertWriter.SetValue(StringTable.GetString(1114887335), this.paymentModeEdit.EditValue);
+            insertWriter.SetValue(StringTable.GetString(1114887335), this.typeComboBox.EditValue);
 
             // An empty tax code is written as a database null rather than an empty string.
             if (!string.IsNullOrEmpty(this.taxCode))
@@ -498,7 +498,7 @@ public sealed partial class DetailEditForm : XtraForm
                     {
                         useAverage = true;
                     }
-                    this.amountCalculator.PostComponentItems(itemCode, unitCode, ValueConverter.AsDecimal(row[StringTable.GetString(1114663786)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760780)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760946)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760883)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114761076)]), Convert.ToString(this.currencyEdit.EditValue), Convert.ToDecimal(this.advanceEdit.EditValue), useAverage, ref insertWriter);
+                    this.amountCalculator.PostComponentItems(itemCode, unitCode, ValueConverter.AsDecimal(row[StringTable.GetString(1114663786)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760780)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760946)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760883)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114761076)]), Convert.ToString(this.locationComboBox.EditValue), Convert.ToDecimal(this.advanceEdit.EditValue), useAverage, ref insertWriter);
                 }
 
                 rowIndex++;
@@ -521,19 +521,19 @@ public sealed partial class DetailEditForm : XtraForm
 
             // lastSettlementAmount keeps the amount just posted. A later edit reverses exactly
             // that amount before posting the new one.
-            if (Convert.ToDecimal(this.settlementEdit.EditValue) != 0)
+            if (Convert.ToDecimal(this.discountTotalEdit.EditValue) != 0)
             {
-                this.amountCalculator.PostSettlement(this.settlementTypeEdit.Text, Convert.ToDecimal(this.settlementEdit.EditValue), ref insertWriter);
-                this.lastSettlementAmount = Convert.ToDecimal(this.settlementEdit.EditValue);
+                this.amountCalculator.PostSettlement(this.settlementTypeEdit.Text, Convert.ToDecimal(this.discountTotalEdit.EditValue), ref insertWriter);
+                this.lastSettlementAmount = Convert.ToDecimal(this.discountTotalEdit.EditValue);
             }
 
             // The advance is posted only when dataDirty is set. The flag is cleared here, before
             // Commit, so a failed commit leaves it false.
             if (this.dataDirty.Equals(true))
             {
-                if (Convert.ToDecimal(this.depositEdit.EditValue) != 0)
+                if (Convert.ToDecimal(this.adjustmentEdit.EditValue) != 0)
                 {
-                    this.amountCalculator.PostAdvance(docNo, this.captionFive, docTime, this.documentType, Convert.ToDecimal(this.depositEdit.EditValue), this.partyEdit.EditValue.ToString(), this.descriptionEdit.EditValue.ToString(), StringTable.GetString(1115473874), ref insertWriter);
+                    this.amountCalculator.PostAdvance(docNo, this.captionFive, docTime, this.documentType, Convert.ToDecimal(this.adjustmentEdit.EditValue), this.lookupEdit.EditValue.ToString(), this.descriptionEdit.EditValue.ToString(), StringTable.GetString(1115473874), ref insertWriter);
                 }
                 this.dataDirty = false;
             }
@@ -544,8 +544,8 @@ public sealed partial class DetailEditForm : XtraForm
             // values above served only the checks.
             netTotal = Convert.ToDecimal(this.rateEdit.EditValue);
             paid = Convert.ToDecimal(this.paidEdit.EditValue);
-            deposit = Convert.ToDecimal(this.depositEdit.EditValue);
-            settlement = Convert.ToDecimal(this.settlementEdit.EditValue);
+            deposit = Convert.ToDecimal(this.adjustmentEdit.EditValue);
+            settlement = Convert.ToDecimal(this.discountTotalEdit.EditValue);
 
             // Paid is capped at what is left after settlement and deposit, so surplus cash is not
             // journalled as payment. Example: net 100, settlement 30, deposit 20, paid 60 gives a
@@ -558,7 +558,7 @@ public sealed partial class DetailEditForm : XtraForm
             // For the payment mode matching the table string, the non-cash amount is replaced by 0
             // or by nonCashTotal depending on ChangeOption. For other modes it stays the totalEdit
             // value read earlier.
-            if (this.paymentModeEdit.Text.Equals(StringTable.GetString(1115022791)))
+            if (this.typeComboBox.Text.Equals(StringTable.GetString(1115022791)))
             {
                 if (AppSettings.ChangeOption.Equals(StringTable.GetString(1114669486)))
                 {
@@ -600,7 +600,7 @@ public sealed partial class DetailEditForm : XtraForm
                                        string.Empty, 0m, string.Empty, 0,
                                        string.Empty, 0m, string.Empty, 0,
                                        docNo, StringTable.GetString(1114674994), docTime, StringTable.GetString(1114679482), notes,
-                                       Convert.ToString(this.descriptionEdit.EditValue), Convert.ToString(this.currencyEdit.EditValue), Convert.ToDecimal(this.advanceEdit.EditValue),
+                                       Convert.ToString(this.descriptionEdit.EditValue), Convert.ToString(this.locationComboBox.EditValue), Convert.ToDecimal(this.advanceEdit.EditValue),
                                        JournalWriter3.DefaultJournal, this.documentType, ref insertWriter);
 
             // A single Commit sends every queued statement. A non-zero status leaves the form
@@ -618,7 +618,7 @@ public sealed partial class DetailEditForm : XtraForm
                 // renames, account changes and date changes.
                 this.savedDocNo = docNo;
                 this.savedAccount = this.accountComboBox.Text;
-                this.lastDate = this.docDateEdit.DateTime;
+                this.lastDate = this.dateEdit.DateTime;
 
                 if (!this.batchMode)
                 {
@@ -683,14 +683,14 @@ public sealed partial class DetailEditForm : XtraForm
         {
             // On edit the reserved code is refused instead of being replaced, because the saved
             // document already has a real code.
-            if (this.docNoEdit.Text.Trim().ToUpper() == StringTable.GetString(1114698587))
+            if (this.numberEdit.Text.Trim().ToUpper() == StringTable.GetString(1114698587))
             {
                 msg = string.Format(StringTable.GetString(1114697783), docNo);
                 message = msg;
                 if (!this.batchMode)
                 {
                     MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.docNoEdit.Focus();
+                    this.numberEdit.Focus();
                 }
                 return result;
             }
@@ -716,7 +716,7 @@ public sealed partial class DetailEditForm : XtraForm
                 {
                     msg = string.Format(StringTable.GetString(1114698582), docNo);
                     MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.docNoEdit.Focus();
+                    this.numberEdit.Focus();
                     return result;
                 }
 
@@ -725,7 +725,7 @@ public sealed partial class DetailEditForm : XtraForm
                 {
                     msg = string.Format(StringTable.GetString(1114698582), docNo);
                     MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.docNoEdit.Focus();
+                    this.numberEdit.Focus();
                     return result;
                 }
 
@@ -735,15 +735,15 @@ public sealed partial class DetailEditForm : XtraForm
                 {
                     msg = string.Format(StringTable.GetString(1115378914), docNo);
                     MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    this.docNoEdit.Focus();
-                    this.docNoEdit.Text = this.savedDocNo;
+                    this.numberEdit.Focus();
+                    this.numberEdit.Text = this.savedDocNo;
                     return result;
                 }
             }
 
             // On edit the time comes from the date editor itself, so the stored time is kept
             // rather than replaced by the current clock.
-            docTime = new DateTime(this.docDateEdit.DateTime.Year, this.docDateEdit.DateTime.Month, this.docDateEdit.DateTime.Day, this.docDateEdit.DateTime.Hour, this.docDateEdit.DateTime.Minute, this.docDateEdit.DateTime.Second);
+            docTime = new DateTime(this.dateEdit.DateTime.Year, this.dateEdit.DateTime.Month, this.dateEdit.DateTime.Day, this.dateEdit.DateTime.Hour, this.dateEdit.DateTime.Minute, this.dateEdit.DateTime.Second);
 
             // Linked lines also block the save when FindEarlierAmount returns text for the new
             // date.
@@ -784,27 +784,27 @@ public sealed partial class DetailEditForm : XtraForm
             updateWriter.SetValue(StringTable.GetString(1114679816), docNo);
             updateWriter.SetValue(StringTable.GetString(1114686090), docTime);
             updateWriter.SetValue(StringTable.GetString(1114682231), this.documentType);
-            updateWriter.SetValue(StringTable.GetString(1114698741), this.partyEdit.EditValue);
+            updateWriter.SetValue(StringTable.GetString(1114698741), this.lookupEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1115372528), this.settlementTypeEdit.EditValue);
-            updateWriter.SetValue(StringTable.GetString(1114641069), this.currencyEdit.EditValue);
+            updateWriter.SetValue(StringTable.GetString(1114641069), this.locationComboBox.EditValue);
             updateWriter.SetValue(StringTable.GetString(1114698528), this.advanceEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1115361941), this.accountComboBox.EditValue);
             updateWriter.SetValue(StringTable.GetString(1114686122), this.notesEdit.EditValue.ToString());
             updateWriter.SetValue(StringTable.GetString(1115372513), this.taxAmount);
             updateWriter.SetValue(StringTable.GetString(1115372433), this.netAmount);
-            updateWriter.SetValue(StringTable.GetString(1114645807), this.subtotalEdit.EditValue);
-            updateWriter.SetValue(StringTable.GetString(1115417659), this.taxEdit.EditValue);
+            updateWriter.SetValue(StringTable.GetString(1114645807), this.sumEdit.EditValue);
+            updateWriter.SetValue(StringTable.GetString(1115417659), this.adjustEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1115473690), this.quantityEdit.EditValue);
-            updateWriter.SetValue(StringTable.GetString(1115077453), this.discountEdit.EditValue);
+            updateWriter.SetValue(StringTable.GetString(1115077453), this.valueEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1114760759), this.totalEdit.EditValue);
-            updateWriter.SetValue(StringTable.GetString(1115372422), this.roundingEdit.EditValue);
+            updateWriter.SetValue(StringTable.GetString(1115372422), this.averageEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1115372470), this.rateEdit.EditValue);
 
             // Batch edits keep the stored editing user and timestamp. Only interactive edits
             // refresh them.
             if (!this.batchMode)
             {
-                updateWriter.SetValue(StringTable.GetString(1114698111), this.userEdit.EditValue);
+                updateWriter.SetValue(StringTable.GetString(1114698111), this.requestNoEdit.EditValue);
                 updateWriter.SetValue(StringTable.GetString(1114681700), DateTime.Now);
             }
 
@@ -816,11 +816,11 @@ public sealed partial class DetailEditForm : XtraForm
             updateWriter.SetValue(StringTable.GetString(1114914816), this.captionSix);
             updateWriter.SetValue(StringTable.GetString(1115386592), this.captionSeven);
             updateWriter.SetValue(StringTable.GetString(1115418057), this.paidEdit.EditValue);
-            updateWriter.SetValue(StringTable.GetString(1115473697), this.depositEdit.EditValue);
+            updateWriter.SetValue(StringTable.GetString(1115473697), this.adjustmentEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1114914940), this.changeEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1115371607), this.extraEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1115417643), this.settlementAccount);
-            updateWriter.SetValue(StringTable.GetString(1115346981), this.settlementEdit.EditValue);
+            updateWriter.SetValue(StringTable.GetString(1115346981), this.discountTotalEdit.EditValue);
 
             if (this.dueDateEdit.EditValue == null)
             {
@@ -834,7 +834,7 @@ public sealed partial class DetailEditForm : XtraForm
             updateWriter.SetValue(StringTable.GetString(1115417890), this.paymentKind);
             updateWriter.SetValue(StringTable.GetString(1115149258), this.amountEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1115149279), this.codeEdit.EditValue);
-            updateWriter.SetValue(StringTable.GetString(1114887335), this.paymentModeEdit.EditValue);
+            updateWriter.SetValue(StringTable.GetString(1114887335), this.typeComboBox.EditValue);
 
             if (!string.IsNullOrEmpty(this.taxCode))
             {
@@ -1059,7 +1059,7 @@ public sealed partial class DetailEditForm : XtraForm
                             {
                                 useAverage = true;
                             }
-                            this.amountCalculator.PostComponentItems(newItemCode, newUnit, ValueConverter.AsDecimal(row[StringTable.GetString(1114663786)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760780)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760946)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760883)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114761076)]), Convert.ToString(this.currencyEdit.EditValue), Convert.ToDecimal(this.advanceEdit.EditValue), useAverage, ref updateWriter);
+                            this.amountCalculator.PostComponentItems(newItemCode, newUnit, ValueConverter.AsDecimal(row[StringTable.GetString(1114663786)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760780)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760946)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760883)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114761076)]), Convert.ToString(this.locationComboBox.EditValue), Convert.ToDecimal(this.advanceEdit.EditValue), useAverage, ref updateWriter);
                         }
                     }
                     else if (ValueConverter.AsString(row[StringTable.GetString(1114638846)]).Equals(StringTable.GetString(1114642196)))
@@ -1133,7 +1133,7 @@ public sealed partial class DetailEditForm : XtraForm
                             {
                                 useAverage = true;
                             }
-                            this.amountCalculator.PostComponentItems(itemCode, unitCode, ValueConverter.AsDecimal(row[StringTable.GetString(1114663786)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760780)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760946)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760883)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114761076)]), Convert.ToString(this.currencyEdit.EditValue), Convert.ToDecimal(this.advanceEdit.EditValue), useAverage, ref updateWriter);
+                            this.amountCalculator.PostComponentItems(itemCode, unitCode, ValueConverter.AsDecimal(row[StringTable.GetString(1114663786)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760780)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760946)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114760883)]), ValueConverter.AsDecimal(row[StringTable.GetString(1114761076)]), Convert.ToString(this.locationComboBox.EditValue), Convert.ToDecimal(this.advanceEdit.EditValue), useAverage, ref updateWriter);
                         }
                     }
                     else if (ValueConverter.AsString(row[StringTable.GetString(1114638846)]).Equals(StringTable.GetString(1115302977)))
@@ -1178,7 +1178,7 @@ public sealed partial class DetailEditForm : XtraForm
 
                         // Their postings get the new date only when the date or the code changed
                         // since the last save.
-                        if (!this.lastDate.Equals(this.docDateEdit.DateTime) || !this.savedDocNo.Equals(docNo))
+                        if (!this.lastDate.Equals(this.dateEdit.DateTime) || !this.savedDocNo.Equals(docNo))
                         {
                             this.amountCalculator.UpdateLineDate(docTime, lineNo, docNo, ref updateWriter);
                         }
@@ -1198,13 +1198,13 @@ public sealed partial class DetailEditForm : XtraForm
                 ReferenceUpdater2.RenameReferences(this.savedDocNo, docNo, ref updateWriter);
             }
 
-            if (Convert.ToDecimal(this.settlementEdit.EditValue) != 0)
+            if (Convert.ToDecimal(this.discountTotalEdit.EditValue) != 0)
             {
                 // The settlement saved last time is reversed before the current amount is posted.
                 // Example: last 40, now 50 posts -40 then +50, a net change of +10.
                 this.amountCalculator.PostSettlement(this.settlementTypeEdit.Text, this.lastSettlementAmount * decimal.MinusOne, ref updateWriter);
-                this.amountCalculator.PostSettlement(this.settlementTypeEdit.Text, Convert.ToDecimal(this.settlementEdit.EditValue), ref updateWriter);
-                this.lastSettlementAmount = Convert.ToDecimal(this.settlementEdit.EditValue);
+                this.amountCalculator.PostSettlement(this.settlementTypeEdit.Text, Convert.ToDecimal(this.discountTotalEdit.EditValue), ref updateWriter);
+                this.lastSettlementAmount = Convert.ToDecimal(this.discountTotalEdit.EditValue);
             }
 
             if (this.dataDirty.Equals(true))
@@ -1212,9 +1212,9 @@ public sealed partial class DetailEditForm : XtraForm
                 // Old advance postings are removed under the saved code before a new one is posted
                 // under docNo.
                 this.amountCalculator.RemoveAdvancePostings(this.savedDocNo, this.documentType, ref updateWriter);
-                if (Convert.ToDecimal(this.depositEdit.EditValue) != 0)
+                if (Convert.ToDecimal(this.adjustmentEdit.EditValue) != 0)
                 {
-                    this.amountCalculator.PostAdvance(docNo, this.captionFive, docTime, this.documentType, Convert.ToDecimal(this.depositEdit.EditValue), this.partyEdit.EditValue.ToString(), this.descriptionEdit.EditValue.ToString(), StringTable.GetString(1115473874), ref updateWriter);
+                    this.amountCalculator.PostAdvance(docNo, this.captionFive, docTime, this.documentType, Convert.ToDecimal(this.adjustmentEdit.EditValue), this.lookupEdit.EditValue.ToString(), this.descriptionEdit.EditValue.ToString(), StringTable.GetString(1115473874), ref updateWriter);
                 }
                 this.dataDirty = false;
             }
@@ -1228,8 +1228,8 @@ public sealed partial class DetailEditForm : XtraForm
             // *** journal postings ***
             netTotal = Convert.ToDecimal(this.rateEdit.EditValue);
             paid = Convert.ToDecimal(this.paidEdit.EditValue);
-            deposit = Convert.ToDecimal(this.depositEdit.EditValue);
-            settlement = Convert.ToDecimal(this.settlementEdit.EditValue);
+            deposit = Convert.ToDecimal(this.adjustmentEdit.EditValue);
+            settlement = Convert.ToDecimal(this.discountTotalEdit.EditValue);
 
             // The same cap on paid as for a new document.
             if (netTotal - settlement - deposit < paid)
@@ -1237,7 +1237,7 @@ public sealed partial class DetailEditForm : XtraForm
                 paid = netTotal - settlement - deposit;
             }
 
-            if (this.paymentModeEdit.Text.Equals(StringTable.GetString(1115022791)))
+            if (this.typeComboBox.Text.Equals(StringTable.GetString(1115022791)))
             {
                 if (AppSettings.ChangeOption.Equals(StringTable.GetString(1114669486)))
                 {
@@ -1274,7 +1274,7 @@ public sealed partial class DetailEditForm : XtraForm
                                        string.Empty, 0m, string.Empty, 0,
                                        string.Empty, 0m, string.Empty, 0,
                                        docNo, StringTable.GetString(1114674994), docTime, StringTable.GetString(1114679482), notes,
-                                       Convert.ToString(this.descriptionEdit.EditValue), Convert.ToString(this.currencyEdit.EditValue), Convert.ToDecimal(this.advanceEdit.EditValue),
+                                       Convert.ToString(this.descriptionEdit.EditValue), Convert.ToString(this.locationComboBox.EditValue), Convert.ToDecimal(this.advanceEdit.EditValue),
                                        JournalWriter3.DefaultJournal, this.documentType, ref updateWriter);
 
             // As for a new document, one Commit sends the whole edit batch. Unlike the new branch,
@@ -1292,7 +1292,7 @@ public sealed partial class DetailEditForm : XtraForm
 
                 this.savedDocNo = docNo;
                 this.savedAccount = this.accountComboBox.Text;
-                this.lastDate = this.docDateEdit.DateTime;
+                this.lastDate = this.dateEdit.DateTime;
 
                 if (!this.batchMode)
                 {
@@ -1319,7 +1319,7 @@ public sealed partial class DetailEditForm : XtraForm
                 // posting mode. It gets the code from the editor.
                 if (!this.batchMode && AppSettings.CurrentPostingMode == AppSettings.PostingMode.Standard)
                 {
-                    BackgroundSyncRunner syncRunner = new BackgroundSyncRunner(this.documentType, this.docNoEdit.Text, this);
+                    BackgroundSyncRunner syncRunner = new BackgroundSyncRunner(this.documentType, this.numberEdit.Text, this);
                     syncRunner.StartFullSync();
                 }
 

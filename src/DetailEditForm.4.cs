@@ -149,7 +149,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             tableName = StringTable.Get(1114928521);
             accountColumn = StringTable.Get(1114928560);
         }
-        voucherNo = voucherNoEdit.Text.Trim();
+        voucherNo = numberEdit.Text.Trim();
         // The decimal places setting is placed into the query text, so amounts come back at the
         // same precision that later rounding uses.
         sql = StringTable.Get(1115375323) + tableName + StringTable.Get(1115375444) + AppSettings.DecimalDigits.ToString() + StringTable.Get(1115375503) + accountColumn + StringTable.Get(1115374798) + tableName;
@@ -176,7 +176,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             // Lines with a zero or negative amount are skipped and use up no sequence number.
             if (amount > 0)
             {
-                if (cardTypeEdit.Text.Equals(StringTable.Get(1115022791)) && documentKind.Equals(StringTable.Get(1114680627)))
+                if (typeComboBox.Text.Equals(StringTable.Get(1115022791)) && documentKind.Equals(StringTable.Get(1114680627)))
                 {
                     // Tính phần giảm giá
                     decimal discount = System.Math.Round(ValueConverter.ToDecimal(line[StringTable.Get(1114833634)]), AppSettings.DecimalDigits, System.MidpointRounding.AwayFromZero);
@@ -200,7 +200,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 // selectedIndex is a form field raised before each posted line. Sequence numbers
                 // therefore keep counting across calls and across document kinds within one save.
                 selectedIndex++;
-                rowLoader.WriteDetailLinesA(account, amount, accountCode, selectedIndex, voucherNo, StringTable.Get(1114674994), postDate, StringTable.Get(1114679482), reference, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(currencyEdit.EditValue), System.Convert.ToDecimal(advanceEdit.EditValue), JournalWriter3.DefaultSource, string.Empty, ref writer);
+                rowLoader.WriteDetailLinesA(account, amount, accountCode, selectedIndex, voucherNo, StringTable.Get(1114674994), postDate, StringTable.Get(1114679482), reference, System.Convert.ToString(descriptionEdit.EditValue), System.Convert.ToString(locationComboBox.EditValue), System.Convert.ToDecimal(advanceEdit.EditValue), JournalWriter3.DefaultSource, string.Empty, ref writer);
             }
         }
     }
@@ -254,7 +254,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         }
         foreach (System.Data.DataRow row in detailTable.Rows)
         {
-            voucherNo = voucherNoEdit.Text.Trim();
+            voucherNo = numberEdit.Text.Trim();
             price = ValueConverter.ToDecimal(row[StringTable.Get(1114663786)]);
             if (ValueConverter.ToText(row[StringTable.Get(1114638846)]).Equals(StringTable.Get(1114642196)))
             {
@@ -317,22 +317,22 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         }
         if (header != null && header.Rows.Count > 0)
         {
-            voucherNoEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114679816)]);
+            numberEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114679816)]);
             descriptionEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114698511)]);
             customerCode = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115361941)]);
             accountComboBox.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115361941)]);
             dateEdit.EditValue = ValueConverter.ToDateValue(header.Rows[0][StringTable.Get(1114686090)]);
-            explanationEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114698741)]);
-            contractEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115372528)]);
-            currencyEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114641069)]);
+            lookupEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114698741)]);
+            settlementTypeEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115372528)]);
+            locationComboBox.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114641069)]);
             advanceEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114698528)]);
             notesEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114686122)]);
-            dueDaysEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114645807)]);
+            sumEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114645807)]);
             quantityEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115473690)]);
-            discountEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115417659)]);
+            adjustEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115417659)]);
             totalEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114760759)]);
             rateEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115372470)]);
-            vatAmountEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115372422)]);
+            averageEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115372422)]);
             captionOne = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115473676)]);
             captionTwo = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115372455)]);
             captionThree = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115386620)]);
@@ -342,7 +342,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             captionSeven = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115386592)]);
             captionEight = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115417643)]);
             paidEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115418057)]);
-            interestEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115473697)]);
+            adjustmentEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115473697)]);
             changeEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114914940)]);
             extraEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115371607)]);
             // A guid value is lowercased so its text always has one fixed case. Without a guid,
@@ -358,16 +358,16 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             }
             codeEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115149279)]);
             itemCode = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115149279)]);
-            cardTypeEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114887335)]);
+            typeComboBox.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114887335)]);
             statusText = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114773093)]);
             amountEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115149258)]);
             usedCardAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115149258)]);
-            balanceEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115346981)]);
+            discountTotalEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115346981)]);
             availableLimit = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115346981)]);
             // initialLimit keeps the stored balance before the deposit is added. With a balance of
             // 500 and a deposit of 200, initialLimit is 500 and availableLimit is 700.
             initialLimit = availableLimit;
-            depositAmount = amountCalculator.GetDeposit(contractEdit.Text);
+            depositAmount = amountCalculator.GetDeposit(settlementTypeEdit.Text);
             availableLimit = depositAmount + availableLimit;
             discountTotal = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115473697)]);
             if (!itemCode.Trim().Equals(string.Empty))
@@ -401,19 +401,19 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             decimal promotionPaid = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114914846)]);
             // Once any card or promotion amount has been paid, or a contract is set, the currency,
             // rate and payment controls are locked so the stored amounts stay as they are.
-            if (cardPaid + promotionPaid > 0 || !contractEdit.Text.Trim().Equals(string.Empty))
+            if (cardPaid + promotionPaid > 0 || !settlementTypeEdit.Text.Trim().Equals(string.Empty))
             {
-                explanationEdit.Properties.ReadOnly = true;
-                paymentButton.Enabled = false;
-                currencyEdit.Properties.ReadOnly = true;
+                lookupEdit.Properties.ReadOnly = true;
+                searchButton.Enabled = false;
+                locationComboBox.Properties.ReadOnly = true;
                 advanceEdit.Properties.ReadOnly = true;
                 refreshButton.Enabled = false;
             }
-            if (!contractEdit.Text.Trim().Equals(string.Empty))
+            if (!settlementTypeEdit.Text.Trim().Equals(string.Empty))
             {
                 refreshButton.Enabled = false;
-                explanationEdit.Properties.ReadOnly = true;
-                paymentButton.Enabled = false;
+                lookupEdit.Properties.ReadOnly = true;
+                searchButton.Enabled = false;
             }
             OnSelectionChanged(null, null);
             UpdateReferenceEnabled();
@@ -556,17 +556,17 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             totalAmount = 0;
             decimal usedAmount;
             usedAmount = 0;
-            explanationEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114698741)]);
-            currencyEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114641069)]);
+            lookupEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114698741)]);
+            locationComboBox.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114641069)]);
             advanceEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114698528)]);
             accountComboBox.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115361941)]);
             notesEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114686122)]);
-            dueDaysEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114645807)]);
+            sumEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114645807)]);
             quantityEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115473690)]);
-            discountEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115417659)]);
+            adjustEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115417659)]);
             totalEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114760759)]);
             rateEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115372470)]);
-            vatAmountEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115372422)]);
+            averageEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115372422)]);
             if (ValueConverter.ToNullableGuid(header.Rows[0][StringTable.Get(1115417916)]).HasValue)
             {
                 string kind = ValueConverter.ToGuid(header.Rows[0][StringTable.Get(1115417916)]).ToString();
@@ -576,7 +576,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             {
                 paymentKind = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115417890)]);
             }
-            cardTypeEdit.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114887335)]);
+            typeComboBox.EditValue = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114887335)]);
             amountEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115149258)]);
             statusText = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114773093)]);
             if (!string.IsNullOrEmpty(ValueConverter.ToText(header.Rows[0][StringTable.Get(1115417843)])))
@@ -587,8 +587,8 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             usedAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115347157)]);
             // The balance is the total minus the used amount. A total of 1000 with 300 used gives
             // 700, and that becomes both availableLimit and initialLimit.
-            balanceEdit.EditValue = totalAmount - usedAmount;
-            availableLimit = System.Convert.ToDecimal(balanceEdit.EditValue);
+            discountTotalEdit.EditValue = totalAmount - usedAmount;
+            availableLimit = System.Convert.ToDecimal(discountTotalEdit.EditValue);
             initialLimit = availableLimit;
             // Derived lines are loaded only when a header row exists. The rows are recomputed
             // afterwards.
@@ -694,7 +694,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             lineCode = ValueConverter.ToText(row[StringTable.Get(1114663675)]);
             unit = ValueConverter.ToText(row[StringTable.Get(1114663655)]);
-            price = amountCalculator.GetPrice(lineCode, unit, currencyEdit.Text, System.Convert.ToDecimal(advanceEdit.EditValue));
+            price = amountCalculator.GetPrice(lineCode, unit, locationComboBox.Text, System.Convert.ToDecimal(advanceEdit.EditValue));
             // The price is rounded half to even with Math.Round, while journal amounts round away
             // from zero, so a value ending in 5 can differ by one unit in the last place.
             price = System.Math.Round(price, AppSettings.DecimalDigits);

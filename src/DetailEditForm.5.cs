@@ -98,7 +98,7 @@ public sealed partial class DetailEditForm : XtraForm
 
     private void UpdateReferenceEnabled()
     {
-        if (this.akex.Text.Equals(AppSettings.NoneOption))
+        if (this.locationComboBox.Text.Equals(AppSettings.NoneOption))
         {
             this.advanceEdit.Enabled = false;
         }
@@ -129,7 +129,7 @@ public sealed partial class DetailEditForm : XtraForm
         }
         string str2 = string.Empty;
         string documentNo = this.akcs;
-        string str3 = this.akew.Text.Trim();
+        string str3 = this.numberEdit.Text.Trim();
         // Standard posting checks the stock lock. Chain posting checks the account lock for the
         // chosen account, except for company code 090200, which skips the check.
         if (AppSettings.CurrentPostingMode == AppSettings.PostingMode.Standard)
@@ -181,7 +181,7 @@ public sealed partial class DetailEditForm : XtraForm
         if (this.editMode == ValueConverter.EditMode.Browse)
         {
             ValueConverter.SetProgress(50);
-            if (this.akew.Text.Trim().ToUpper() != "(NEW)")
+            if (this.numberEdit.Text.Trim().ToUpper() != "(NEW)")
             {
                 this.akby.WriteValue(str3);
             }
@@ -207,7 +207,7 @@ public sealed partial class DetailEditForm : XtraForm
             num3 = 0M;
             this.dataAccess.Append("SELECT ");
             this.dataAccess.Append(" SUM(COALESCE(aConstraintCount, 0) * COALESCE(TDV002, 0)) AS aConstraintCount ", documentNo);
-            this.dataAccess.Append(" FROM PosPromotionGoodsT WHERE schoolcode = ", this.akge.Text);
+            this.dataAccess.Append(" FROM PosPromotionGoodsT WHERE schoolcode = ", this.descriptionEdit.Text);
             DataTable dtbl = null;
             if ((this.dataAccess.Execute("spSelfTSql01Q001", ref dtbl, true) == 0) && (dtbl != null))
             {
@@ -219,7 +219,7 @@ public sealed partial class DetailEditForm : XtraForm
                 // negative adjustment. For example, 3 × 2.5 gives −7.5.
                 if (num3 != 0M)
                 {
-                    this.amountCalculator.AdjustBalance(this.akge.Text, num3 * -1M, ref batchTable);
+                    this.amountCalculator.AdjustBalance(this.descriptionEdit.Text, num3 * -1M, ref batchTable);
                 }
             }
             ValueConverter.SetProgress(50);
@@ -247,7 +247,7 @@ public sealed partial class DetailEditForm : XtraForm
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Modify, this.documentType, "Copy_CheckDate", string.Empty, documentNo, NoOpHelper.AuditSource.Detail, PermissionChecker.ChildSettings, AppSettings.UserId, ValueConverter.GetMachineName(), AppSettings.StoreCode, DateTime.Now, AppInfo.ClientAddress, Application.ProductVersion, this.approvalNote);
                 }
                 this.CloseMatchingForms();
-                if (this.akew.Text.Trim().ToUpper() != "(NEW)")
+                if (this.numberEdit.Text.Trim().ToUpper() != "(NEW)")
                 {
                     this.akby.WriteValue(str3);
                 }
@@ -336,7 +336,7 @@ public sealed partial class DetailEditForm : XtraForm
         // puts the form back into Browse, reloads the record and clears the inputs.
         if ((this.editMode == ValueConverter.EditMode.Modify) || (this.editMode == ValueConverter.EditMode.Browse))
         {
-            MessageBox.Show(string.Format("單號{0}数据还未保存,不能撤銷.", this.akew.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
+            MessageBox.Show(string.Format("單號{0}数据还未保存,不能撤銷.", this.numberEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
         }
         else
         {
@@ -367,9 +367,9 @@ public sealed partial class DetailEditForm : XtraForm
         string documentNo = this.akcs;
         try
         {
-            selectedRow = this.akes.GetSelectedRows()[0];
-            str = this.akes.GetRowCellValue(selectedRow, "PromotionGoodsId").ToString();
-            itemId = this.akes.GetRowCellValue(selectedRow, "UnitId").ToString();
+            selectedRow = this.detailGridView.GetSelectedRows()[0];
+            str = this.detailGridView.GetRowCellValue(selectedRow, "PromotionGoodsId").ToString();
+            itemId = this.detailGridView.GetRowCellValue(selectedRow, "UnitId").ToString();
         }
         catch (Exception)
         {
@@ -388,11 +388,11 @@ public sealed partial class DetailEditForm : XtraForm
             }
             else if (MessageBox.Show(string.Format("確認要刪除{0}吗?", str), AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                this.akes.DeleteRow(selectedRow);
+                this.detailGridView.DeleteRow(selectedRow);
                 // After the delete, the same index is reselected so that the following row takes
                 // focus. The matching code rows are then removed from detailTable and the row numbers are
                 // renumbered.
-                this.akes.SelectRow(selectedRow);
+                this.detailGridView.SelectRow(selectedRow);
                 UiHelper.RemoveRowsMatchingCode(this.detailTable, itemId);
                 ValueConverter.RefreshRowNumbers((DataTable) this.gridControl.DataSource);
                 this.RecalculateTotals();
@@ -412,17 +412,17 @@ public sealed partial class DetailEditForm : XtraForm
         string str6 = string.Empty;
         try
         {
-            selectedRow = this.akes.GetSelectedRows()[0];
-            str = this.akes.GetRowCellValue(selectedRow, "PromotionGoodsId").ToString();
-            itemId = this.akes.GetRowCellValue(selectedRow, "UnitId").ToString();
-            this.akes.GetRowCellValue(selectedRow, "ChineseGoodsName").ToString();
-            str5 = this.akes.GetRowCellValue(selectedRow, "PromotionOption").ToString();
-            str6 = this.akes.GetRowCellValue(selectedRow, "STATUS").ToString();
-            num = (decimal) this.akes.GetRowCellValue(selectedRow, "ConstraintScale");
-            num6 = (decimal) this.akes.GetRowCellValue(selectedRow, "TDV002");
-            decimal num7 = (decimal) this.akes.GetRowCellValue(selectedRow, "aConstraintCount");
-            decimal num8 = (decimal) this.akes.GetRowCellValue(selectedRow, "LimitCount");
-            num4 = (decimal) this.akes.GetRowCellValue(selectedRow, "CostPrice");
+            selectedRow = this.detailGridView.GetSelectedRows()[0];
+            str = this.detailGridView.GetRowCellValue(selectedRow, "PromotionGoodsId").ToString();
+            itemId = this.detailGridView.GetRowCellValue(selectedRow, "UnitId").ToString();
+            this.detailGridView.GetRowCellValue(selectedRow, "ChineseGoodsName").ToString();
+            str5 = this.detailGridView.GetRowCellValue(selectedRow, "PromotionOption").ToString();
+            str6 = this.detailGridView.GetRowCellValue(selectedRow, "STATUS").ToString();
+            num = (decimal) this.detailGridView.GetRowCellValue(selectedRow, "ConstraintScale");
+            num6 = (decimal) this.detailGridView.GetRowCellValue(selectedRow, "TDV002");
+            decimal num7 = (decimal) this.detailGridView.GetRowCellValue(selectedRow, "aConstraintCount");
+            decimal num8 = (decimal) this.detailGridView.GetRowCellValue(selectedRow, "LimitCount");
+            num4 = (decimal) this.detailGridView.GetRowCellValue(selectedRow, "CostPrice");
         }
         catch (Exception)
         {
@@ -456,21 +456,21 @@ public sealed partial class DetailEditForm : XtraForm
         string str2 = string.Empty;
         try
         {
-            selectedRow = this.akes.GetSelectedRows()[0];
-            str = this.akes.GetRowCellValue(selectedRow, "PromotionGoodsId").ToString();
-            str2 = this.akes.GetRowCellValue(selectedRow, "Status").ToString();
-            this.akes.GetRowCellValue(selectedRow, "UnitId").ToString();
+            selectedRow = this.detailGridView.GetSelectedRows()[0];
+            str = this.detailGridView.GetRowCellValue(selectedRow, "PromotionGoodsId").ToString();
+            str2 = this.detailGridView.GetRowCellValue(selectedRow, "Status").ToString();
+            this.detailGridView.GetRowCellValue(selectedRow, "UnitId").ToString();
         }
         catch (Exception)
         {
         }
         if (selectedRow < 0)
         {
-            this.akfl.OptionsColumn.AllowEdit = true;
+            this.packingColumn.OptionsColumn.AllowEdit = true;
         }
         else
         {
-            this.akfl.OptionsColumn.AllowEdit = false;
+            this.packingColumn.OptionsColumn.AllowEdit = false;
         }
         if (this.canEdit)
         {
@@ -491,7 +491,7 @@ public sealed partial class DetailEditForm : XtraForm
         {
             this.copyButton.Enabled = false;
         }
-        this.akfl.OptionsColumn.AllowEdit = false;
+        this.packingColumn.OptionsColumn.AllowEdit = false;
         this.documentWriter.LoadPictureAndCaption(str, this.photoEdit, this.statusLabel);
         this.comboLookup.FillRepositoryByQuery(this.paymentRepository, str);
     }

@@ -120,7 +120,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 			// The total price is looked up again from the item, the price type and the advance
 			// value, so it replaces the value the tracker gave. A non-numeric advance value throws
 			// here, and this call has no catch.
-			totalPrice = amountCalculator.ComputeTotalPrice(itemCode, itemName, priceTypeEdit.Text,System.Convert.ToDecimal( advanceEdit.EditValue));
+			totalPrice = amountCalculator.ComputeTotalPrice(itemCode, itemName, locationComboBox.Text,System.Convert.ToDecimal( advanceEdit.EditValue));
 			totalPrice = System.Math.Round(totalPrice, AppSettings.AmountDecimals);
 			// The line price uses price times total price. For example, a total price of 12.5 and
 			// a price of 2 give 25, which ComputeAmount then applies to the amount and its base.
@@ -182,7 +182,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 				}
                 // Once a row has been created this way, the ItemCode column is locked against
                 // editing.
-                itemCodeColumn.OptionsColumn.AllowEdit = false;
+                packingColumn.OptionsColumn.AllowEdit = false;
                 detailGridView.SetRowCellValue(e.RowHandle, "STProfitBLBase", amountBase);
             }
 			else {

@@ -64,8 +64,8 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             // Any failure while reading the code or the focused column is swallowed and leaves the
             // code empty, so the handler exits instead of throwing inside the grid event.
-            code = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
-            fieldName = gridView.FocusedColumn.FieldName;
+            code = Convert.ToString(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
+            fieldName = detailGridView.FocusedColumn.FieldName;
         }
         catch (Exception ex)
         {
@@ -82,23 +82,23 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             unit = e.Value.ToString();
             // The price depends on item, unit, partner name and the advance field, so changing any
             // of those later does not refresh lines that were already filled here.
-            price = amountCalculator.GetUnitPrice(code, unit, partnerNameEdit.Text, Convert.ToDecimal(advanceEdit.EditValue));
+            price = amountCalculator.GetUnitPrice(code, unit, locationComboBox.Text, Convert.ToDecimal(advanceEdit.EditValue));
             // The price is rounded to the configured amount decimals before it is stored, e.g.
             // 12.3456 with 2 decimals becomes 12.35.
             price = Math.Round(price, AppSettings.AmountDecimals);
-            gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663786), price);
-            gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1115372032), StringTable.Get(1114674954));
-            decimal quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
-            decimal taxPercent = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
-            string taxType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)));
+            detailGridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663786), price);
+            detailGridView.SetRowCellValue(e.RowHandle, StringTable.Get(1115372032), StringTable.Get(1114674954));
+            decimal quantity = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114637804)));
+            decimal taxPercent = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760759)));
+            string taxType = Convert.ToString(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)));
             // The tax is computed from quantity, tax percent and tax type only. The price just set
             // is not passed in.
             decimal taxAmount = amountCalculator.GetTaxAmount(quantity, taxPercent, taxType);
-            gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), taxAmount);
+            detailGridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), taxAmount);
             // The factor turns one unit of the chosen kind into base units. OnValidateRow
             // multiplies it by the quantity.
             decimal factor = amountCalculator.GetUnitFactor(code, unit, 1);
-            gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1115372093), factor);
+            detailGridView.SetRowCellValue(e.RowHandle, StringTable.Get(1115372093), factor);
         }
         // Totals are recalculated for any column change on a line with a code, not only unit
         // changes.
@@ -123,16 +123,16 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         // rest stay at zero or empty, so an unreadable code also leads to rejection below.
         try
         {
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
-            price = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
-            discount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760780)));
-            lineKind = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114769599)));
-            code = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
+            quantity = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114698715)));
+            price = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663786)));
+            discount = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114760780)));
+            lineKind = Convert.ToString(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114769599)));
+            code = Convert.ToString(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663675)));
             // The value read here is discarded.
-            Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663655)));
-            itemName = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114679833)));
-            unitName = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114638846)));
-            factor = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1115372093)));
+            Convert.ToString(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114663655)));
+            itemName = Convert.ToString(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114679833)));
+            unitName = Convert.ToString(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114638846)));
+            factor = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, StringTable.Get(1115372093)));
         }
         catch (Exception ex)
         {
@@ -169,7 +169,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         quantity = Math.Abs(quantity);
         price = Math.Abs(price);
         discount = Math.Abs(discount);
-        gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114698715), quantity);
+        detailGridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114698715), quantity);
         ApplyFocusStates(true);
         isEditingRow = false;
         // A negative handle means the new-item row, so the code column is made editable again for
@@ -207,16 +207,16 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         string priceLevel = string.Empty;
         try
         {
-            fieldName = gridView.FocusedColumn.FieldName;
+            fieldName = detailGridView.FocusedColumn.FieldName;
             // The first selected row is taken as the current row. With no selection the index
             // throws and is swallowed, leaving rowHandle at -1.
-            rowHandle = gridView.GetSelectedRows()[0];
+            rowHandle = detailGridView.GetSelectedRows()[0];
             // These reads only act as a probe. Their results are discarded, and a null cell ends
             // the try block early.
-            gridView.GetRowCellValue(rowHandle, StringTable.Get(1114638846)).ToString();
-            gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663675)).ToString();
-            gridView.GetRowCellValue(rowHandle, StringTable.Get(1114679833)).ToString();
-            Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663786)).ToString());
+            detailGridView.GetRowCellValue(rowHandle, StringTable.Get(1114638846)).ToString();
+            detailGridView.GetRowCellValue(rowHandle, StringTable.Get(1114663675)).ToString();
+            detailGridView.GetRowCellValue(rowHandle, StringTable.Get(1114679833)).ToString();
+            Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, StringTable.Get(1114663786)).ToString());
         }
         catch (Exception ex)
         {
@@ -299,12 +299,12 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
                 // Only one price level uses the special price and records the level. Every other
                 // level, named or not, leaves the price at zero for later filling.
-                if (priceLevelEdit.Text.Equals(StringTable.Get(1115022791)))
+                if (typeComboBox.Text.Equals(StringTable.Get(1115022791)))
                 {
                     stateTracker.SetPrice(specialPrice);
                     stateTracker.SetPriceLevel(priceLevel);
                 }
-                else if (priceLevelEdit.Text.Equals(StringTable.Get(1114841010)))
+                else if (typeComboBox.Text.Equals(StringTable.Get(1114841010)))
                 {
                     stateTracker.SetPrice(0.0m);
                 }
@@ -372,9 +372,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     {
         // The amount is made positive and rounded before the percent is taken from it, so the
         // percent matches the stored amount.
-        discountAmountEdit.EditValue = Math.Round(Math.Abs(Convert.ToDecimal(discountAmountEdit.EditValue)), AppSettings.AmountDecimals);
-        decimal discountAmount = Convert.ToDecimal(discountAmountEdit.EditValue);
-        decimal baseAmount = Convert.ToDecimal(baseAmountEdit.EditValue);
+        valueEdit.EditValue = Math.Round(Math.Abs(Convert.ToDecimal(valueEdit.EditValue)), AppSettings.AmountDecimals);
+        decimal discountAmount = Convert.ToDecimal(valueEdit.EditValue);
+        decimal baseAmount = Convert.ToDecimal(countEdit.EditValue);
         if (discountAmount > 0 && baseAmount > 0)
         {
             decimal percent = discountAmount / baseAmount * 100;
@@ -383,7 +383,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         else
         {
             quantityEdit.EditValue = 0m;
-            discountAmountEdit.EditValue = 0m;
+            valueEdit.EditValue = 0m;
         }
         RecalculateTotals();
     }
@@ -398,13 +398,13 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private void RecalculateTax(object sender, EventArgs e)
     {
         quantityEdit.EditValue = Math.Abs(Convert.ToDecimal(quantityEdit.EditValue));
-        decimal discountAmount = Convert.ToDecimal(quantityEdit.EditValue) / 100 * Convert.ToDecimal(baseAmountEdit.EditValue);
-        discountAmountEdit.EditValue = Math.Round(discountAmount, AppSettings.AmountDecimals);
+        decimal discountAmount = Convert.ToDecimal(quantityEdit.EditValue) / 100 * Convert.ToDecimal(countEdit.EditValue);
+        valueEdit.EditValue = Math.Round(discountAmount, AppSettings.AmountDecimals);
         RecalculateTotals();
     }
     private void UpdateClockText(object sender, EventArgs e)
     {
-        clockLabel.Text = DateTime.Now.ToString(StringTable.Get(1114701816));
+        stateEdit.Text = DateTime.Now.ToString(StringTable.Get(1114701816));
     }
     /// <summary>
     /// Closing is blocked while CountMismatchedLines reports 1. For a new or edited document the
@@ -422,7 +422,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         }
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
         {
-            DialogResult answer = MessageBox.Show(string.Format(StringTable.Get(1114701815), documentNumberEdit.EditValue),
+            DialogResult answer = MessageBox.Show(string.Format(StringTable.Get(1114701815), numberEdit.EditValue),
                 AppInfo.Title,
                 MessageBoxButtons.YesNoCancel,
                 MessageBoxIcon.Question);
@@ -465,7 +465,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             {
                 comboLookup.SetupLookUpFiltered(lookupEdit, StringTable.Get(1114698946));
                 lookupEdit.EditValue = picker.GetSelectedValue();
-                partnerNameEdit.EditValue = comboLookup.GetDisplayName(picker.GetSelectedValue());
+                locationComboBox.EditValue = comboLookup.GetDisplayName(picker.GetSelectedValue());
             }
             else
             {
@@ -479,7 +479,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             {
                 comboLookup.SetupLookUpFiltered(lookupEdit, StringTable.Get(1114699693));
                 lookupEdit.EditValue = dialog.GetSelectedValue();
-                partnerNameEdit.EditValue = comboLookup.GetDisplayName(dialog.GetSelectedValue());
+                locationComboBox.EditValue = comboLookup.GetDisplayName(dialog.GetSelectedValue());
             }
             else
             {
@@ -493,7 +493,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             // The due date is the document date plus the whole days in the spin edit, e.g. 30 days
             // from the 1st gives the 31st. Errors are swallowed.
-            dueDateEdit.EditValue = documentDateEdit.DateTime.AddDays((int)daysSpinEdit.Value);
+            dueDateEdit.EditValue = dateEdit.DateTime.AddDays((int)daysSpinEdit.Value);
             RefreshIfPending();
         }
         catch (Exception ex)
@@ -507,7 +507,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             // Only the date parts are compared, so times of day cannot shift the count. A due date
             // earlier than the document date gives a negative day count.
-            TimeSpan span = dueDateEdit.DateTime.Date - documentDateEdit.DateTime.Date;
+            TimeSpan span = dueDateEdit.DateTime.Date - dateEdit.DateTime.Date;
             daysSpinEdit.Value = span.Days;
             RefreshIfPending();
         }
@@ -532,9 +532,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         total = Math.Round(total, AppSettings.AmountDecimals);
 
         paid = Convert.ToDecimal(paidEdit.EditValue);
-        card = Convert.ToDecimal(cardEdit.EditValue);
+        card = Convert.ToDecimal(discountTotalEdit.EditValue);
 
-        voucher = Convert.ToDecimal(voucherEdit.EditValue);
+        voucher = Convert.ToDecimal(adjustmentEdit.EditValue);
 
         if ((total - voucher - paid - card) > 0)
         {
@@ -573,7 +573,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             string code = dialog.GetSelectedCode();
             if (!code.Trim().Equals(string.Empty))
             {
-                referenceEdit.EditValue = code;
+                transferNoEdit.EditValue = code;
                 LoadHeaderFields(code);
             }
         }
@@ -601,7 +601,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         }
         decimal advance = 0;
         string unused = string.Empty;
-        comboLookup.GetInvoiceInfo(partnerNameEdit.Text, ref advance, ref captionSix, ref unused,
+        comboLookup.GetInvoiceInfo(locationComboBox.Text, ref advance, ref captionSix, ref unused,
             ref captionFour, ref unused);
         advanceEdit.EditValue = advance;
         RecalculateAmounts();
@@ -628,15 +628,15 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         int days = 0;
         decimal limit = 0;
         comboLookup.ReadRecordDetails(lookupEdit.EditValue.ToString(), out filter, out memo, out partnerName, out priceLevel, out extra, out days, out limit, out groupCode, out balanceAmount, out salesCode, out areaCode);
-        partnerNameEdit.EditValue = partnerName;
+        locationComboBox.EditValue = partnerName;
         memoEdit.Text = memo;
-        priceLevelEdit.EditValue = priceLevel;
+        typeComboBox.EditValue = priceLevel;
         reportFilter = filter;
         // The price level is read back right after it is assigned, so this check only fails if the
         // editor did not accept the value as given.
-        if (priceLevelEdit.EditValue != null)
+        if (typeComboBox.EditValue != null)
         {
-            if (priceLevelEdit.EditValue.ToString().Equals(priceLevel))
+            if (typeComboBox.EditValue.ToString().Equals(priceLevel))
             {
                 UpdateColumnVisibility(null, null);
             }
@@ -694,7 +694,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             e.Handled = true;
             notesEdit.Focus();
-            if (exportButton.Enabled)
+            if (abortButton.Enabled)
             {
                 ExportDetails(null, null);
             }
@@ -702,7 +702,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         if (e.KeyCode == Keys.F12)
         {
             e.Handled = true;
-            if (saveButton.Enabled)
+            if (printButton.Enabled)
             {
                 SaveClicked(null, null);
             }
@@ -711,7 +711,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             if (e.Control)
             {
-                if (printButton.Enabled)
+                if (removeButton.Enabled)
                 {
                     OpenReportDialog(null, null);
                 }
@@ -740,9 +740,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
         if (e.KeyCode == Keys.PageDown)
         {
-            if (!detailGrid.Focused)
+            if (!gridControl.Focused)
             {
-                detailGrid.Focus();
+                gridControl.Focus();
             }
             else
             {
@@ -752,7 +752,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
         if (e.KeyCode == Keys.PageUp)
         {
-            documentNumberEdit.Focus();
+            numberEdit.Focus();
         }
     }
     private void OnF3KeyDown(object sender, KeyEventArgs e)
@@ -1005,7 +1005,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private void OnInitNewRow(object sender, InitNewRowEventArgs e)
     {
         string fieldName = string.Empty;
-        fieldName = gridView.FocusedColumn.FieldName;
+        fieldName = detailGridView.FocusedColumn.FieldName;
         if (e.RowHandle < 0)
         {
             if (isValid == false)
@@ -1091,8 +1091,8 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
             try
             {
-                rowHandle = gridView.GetSelectedRows()[0];
-                code = gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663675)).ToString();
+                rowHandle = detailGridView.GetSelectedRows()[0];
+                code = detailGridView.GetRowCellValue(rowHandle, StringTable.Get(1114663675)).ToString();
 
             }
             catch (Exception ex)

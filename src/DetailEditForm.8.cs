@@ -34,21 +34,21 @@ public sealed partial class DetailEditForm : XtraForm
         {
             // Throws when no row is selected; the empty catch leaves every value at its default,
             // and the product id check below turns that into a message.
-            rowHandle = akes.GetSelectedRows()[0];
-            productId = akes.GetRowCellValue(rowHandle, "PRODUCT_ID").ToString();
-            productCode = akes.GetRowCellValue(rowHandle, "PRODUCT_CODE").ToString();
-            productStd = akes.GetRowCellValue(rowHandle, "PRODUCT_STD").ToString();
-            productUnit = akes.GetRowCellValue(rowHandle, "PRODUCT_UNIT").ToString();
-            qty = Convert.ToDecimal(akes.GetRowCellValue(rowHandle, "QTY"));
-            costPrice = Convert.ToDecimal(akes.GetRowCellValue(rowHandle, "COST_PRICE"));
-            discount1 = Convert.ToDecimal(akes.GetRowCellValue(rowHandle, "DIS_AMT1"));
-            discount2 = Convert.ToDecimal(akes.GetRowCellValue(rowHandle, "DIS_AMT2"));
-            discount3 = Convert.ToDecimal(akes.GetRowCellValue(rowHandle, "DIS_AMT3"));
-            cost = Convert.ToDecimal(akes.GetRowCellValue(rowHandle, "COST"));
-            totalBeforeVat = Convert.ToDecimal(akes.GetRowCellValue(rowHandle, "TOTBEFVAT"));
-            qtyPack = Convert.ToDecimal(akes.GetRowCellValue(rowHandle, "QTYPACK"));
-            unitName = akes.GetRowCellValue(rowHandle, "UNIT_NAME").ToString();
-            pricePack = Convert.ToDecimal(akes.GetRowCellValue(rowHandle, "PRICE_PACK"));
+            rowHandle = detailGridView.GetSelectedRows()[0];
+            productId = detailGridView.GetRowCellValue(rowHandle, "PRODUCT_ID").ToString();
+            productCode = detailGridView.GetRowCellValue(rowHandle, "PRODUCT_CODE").ToString();
+            productStd = detailGridView.GetRowCellValue(rowHandle, "PRODUCT_STD").ToString();
+            productUnit = detailGridView.GetRowCellValue(rowHandle, "PRODUCT_UNIT").ToString();
+            qty = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "QTY"));
+            costPrice = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "COST_PRICE"));
+            discount1 = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "DIS_AMT1"));
+            discount2 = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "DIS_AMT2"));
+            discount3 = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "DIS_AMT3"));
+            cost = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "COST"));
+            totalBeforeVat = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "TOTBEFVAT"));
+            qtyPack = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "QTYPACK"));
+            unitName = detailGridView.GetRowCellValue(rowHandle, "UNIT_NAME").ToString();
+            pricePack = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "PRICE_PACK"));
         }
         catch (Exception)
         {
@@ -66,7 +66,7 @@ public sealed partial class DetailEditForm : XtraForm
         record.eqq(documentType);
         record.eqo(productStd);
         record.eqp(note);
-        record.eqt(akgn.EditValue.ToString());
+        record.eqt(lookupEdit.EditValue.ToString());
         record.equ(productUnit);
         record.eqp(qty);
         record.eqq(costPrice);
@@ -86,44 +86,44 @@ public sealed partial class DetailEditForm : XtraForm
         // exactly as typed.
         if (record.aund() == 0)
         {
-            akes.SetRowCellValue(rowHandle, "PRODUCT_UNIT", record.eqo());
-            akes.SetRowCellValue(rowHandle, "QTY", record.aunc());
+            detailGridView.SetRowCellValue(rowHandle, "PRODUCT_UNIT", record.eqo());
+            detailGridView.SetRowCellValue(rowHandle, "QTY", record.aunc());
             // Price, discount and cost cells are set only when the record changed them, so
             // unchanged cells do not raise extra cell-changed events.
             if (costPrice != record.eqp())
             {
-                akes.SetRowCellValue(rowHandle, "COST_PRICE", record.eqp());
+                detailGridView.SetRowCellValue(rowHandle, "COST_PRICE", record.eqp());
             }
 
             if (discount1 != record.eqq())
             {
-                akes.SetRowCellValue(rowHandle, "DIS_AMT1", record.eqq());
+                detailGridView.SetRowCellValue(rowHandle, "DIS_AMT1", record.eqq());
             }
 
             if (discount2 != record.eqr())
             {
-                akes.SetRowCellValue(rowHandle, "DIS_AMT2", record.eqr());
+                detailGridView.SetRowCellValue(rowHandle, "DIS_AMT2", record.eqr());
             }
 
             if (discount3 != record.eqs())
             {
-                akes.SetRowCellValue(rowHandle, "DIS_AMT3", record.eqs());
+                detailGridView.SetRowCellValue(rowHandle, "DIS_AMT3", record.eqs());
             }
 
             if (cost != record.equ())
             {
-                akes.SetRowCellValue(rowHandle, "COST", record.equ());
+                detailGridView.SetRowCellValue(rowHandle, "COST", record.equ());
             }
 
             // Total before VAT, pack price and pack quantity are always written back, even when
             // unchanged.
-            akes.SetRowCellValue(rowHandle, "TOTBEFVAT", record.eqv());
-            akes.SetRowCellValue(rowHandle, "PRICE_PACK", record.eqw());
-            akes.SetRowCellValue(rowHandle, "QTYPACK", record.eqx());
+            detailGridView.SetRowCellValue(rowHandle, "TOTBEFVAT", record.eqv());
+            detailGridView.SetRowCellValue(rowHandle, "PRICE_PACK", record.eqw());
+            detailGridView.SetRowCellValue(rowHandle, "QTYPACK", record.eqx());
 
             // RefreshData runs only after the write-back, so the grid redraws once with all
             // corrected values.
-            akes.RefreshData();
+            detailGridView.RefreshData();
         }
     }
 
@@ -199,11 +199,11 @@ public sealed partial class DetailEditForm : XtraForm
         // editable; real rows lock it.
         if (e.FocusedRowHandle < 0)
         {
-            akfl.OptionsColumn.AllowEdit = true;
+            packingColumn.OptionsColumn.AllowEdit = true;
             return;
         }
 
-        akfl.OptionsColumn.AllowEdit = false;
+        packingColumn.OptionsColumn.AllowEdit = false;
     }
 
     /// <summary>
@@ -237,7 +237,7 @@ public sealed partial class DetailEditForm : XtraForm
                         qty = 1;
                     }
 
-                    akes.SetRowCellValue(rowHandle, fieldName, qty);
+                    detailGridView.SetRowCellValue(rowHandle, fieldName, qty);
                 }
 
                 // Outside that mode zero stays zero and only negatives are flipped, so -3 becomes
@@ -245,7 +245,7 @@ public sealed partial class DetailEditForm : XtraForm
                 if (qty < 0)
                 {
                     qty = Math.Abs(qty);
-                    akes.SetRowCellValue(rowHandle, fieldName, qty);
+                    detailGridView.SetRowCellValue(rowHandle, fieldName, qty);
                 }
             }
         }
@@ -260,7 +260,7 @@ public sealed partial class DetailEditForm : XtraForm
                 // set these flags.
                 akck = true;
                 isDirty = true;
-                akes.SetRowCellValue(rowHandle, fieldName, amount);
+                detailGridView.SetRowCellValue(rowHandle, fieldName, amount);
             }
         }
     }
@@ -289,7 +289,7 @@ public sealed partial class DetailEditForm : XtraForm
     {
         CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), captionFive,
             descriptionEdit.EditValue.ToString(),
-            akgn.EditValue.ToString()
+            lookupEdit.EditValue.ToString()
         );
 
         if (dialog.igz() == 1)
@@ -310,7 +310,7 @@ public sealed partial class DetailEditForm : XtraForm
         // The difference between the typed value and discountTotal is checked; on rejection the
         // value is reset and Alt+F4 is sent to the active window.
         decimal difference = Convert.ToDecimal(adjustmentEdit.EditValue) - discountTotal;
-        if (!amountCalculator.urd(akgn.EditValue.ToString(), difference, descriptionEdit.EditValue.ToString(), true))
+        if (!amountCalculator.urd(lookupEdit.EditValue.ToString(), difference, descriptionEdit.EditValue.ToString(), true))
         {
             SendKeys.Send("%{F4}");
             adjustmentEdit.EditValue = discountTotal;
@@ -432,7 +432,7 @@ public sealed partial class DetailEditForm : XtraForm
 
     private void PrintReport(object sender, EventArgs e)
     {
-        BalanceDialog dialog = new BalanceDialog(akgn.EditValue.ToString(), StringTable.ains(1114698946), reportFilter);
+        BalanceDialog dialog = new BalanceDialog(lookupEdit.EditValue.ToString(), StringTable.ains(1114698946), reportFilter);
         dialog.ShowAndGetResult();
     }
 
@@ -464,17 +464,17 @@ public sealed partial class DetailEditForm : XtraForm
             akiv.Visible = false;
             batchColumn.Visible = false;
             akix.Visible = false;
-            akil.Visible = AppSettings.aomq;
-            akik.Visible = AppSettings.aomr;
+            ptCountColumn.Visible = AppSettings.aomq;
+            reportIdColumn.Visible = AppSettings.aomr;
             colFreight.Visible = AppSettings.aoms;
             colInsurance.Visible = AppSettings.aona;
             colGrossValue.Visible = AppSettings.aomt;
             colNetValue.Visible = AppSettings.aomt;
-            akfl.OptionsColumn.AllowEdit = true;
+            packingColumn.OptionsColumn.AllowEdit = true;
 
             codeColumn.VisibleIndex = index;
             index++;
-            akfl.VisibleIndex = index;
+            packingColumn.VisibleIndex = index;
             index++;
             colCode.VisibleIndex = index;
             index++;
@@ -483,21 +483,21 @@ public sealed partial class DetailEditForm : XtraForm
             // same setting above.
             if (!AppSettings.aomq)
             {
-                akil.VisibleIndex = -1;
+                ptCountColumn.VisibleIndex = -1;
             }
             else
             {
-                akil.VisibleIndex = index;
+                ptCountColumn.VisibleIndex = index;
             }
             index++;
 
             if (!AppSettings.aomr)
             {
-                akik.VisibleIndex = -1;
+                reportIdColumn.VisibleIndex = -1;
             }
             else
             {
-                akik.VisibleIndex = index;
+                reportIdColumn.VisibleIndex = index;
             }
             index++;
 
@@ -583,15 +583,15 @@ public sealed partial class DetailEditForm : XtraForm
             akfo.Visible = false;
             akfr.Visible = false;
             akhe.Visible = false;
-            akil.Visible = false;
-            akik.Visible = false;
+            ptCountColumn.Visible = false;
+            reportIdColumn.Visible = false;
             colFreight.Visible = false;
             colInsurance.Visible = false;
 
-            akfl.OptionsColumn.AllowEdit = false;
+            packingColumn.OptionsColumn.AllowEdit = false;
 
             codeColumn.VisibleIndex = 0;
-            akfl.VisibleIndex = 1;
+            packingColumn.VisibleIndex = 1;
             colCode.VisibleIndex = 2;
             if (akeg)
             {
@@ -625,7 +625,7 @@ public sealed partial class DetailEditForm : XtraForm
 
     private void ShowSearchDialog(object sender, EventArgs e)
     {
-        ReportExportForm dialog = new ReportExportForm(akew.Text.Trim());
+        ReportExportForm dialog = new ReportExportForm(numberEdit.Text.Trim());
         dialog.ShowDialog();
     }
 
@@ -676,12 +676,12 @@ public sealed partial class DetailEditForm : XtraForm
             // dialog.
             try
             {
-                unitName = akes.GetRowCellValue(e.RowHandle, "UNIT_NAME").ToString();
-                baseAmount = Convert.ToDecimal(akes.GetRowCellValue(e.RowHandle, "TOTBEFVAT"));
-                quantity = Convert.ToDecimal(akes.GetRowCellValue(e.RowHandle, "PRICE_PACK"));
+                unitName = detailGridView.GetRowCellValue(e.RowHandle, "UNIT_NAME").ToString();
+                baseAmount = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, "TOTBEFVAT"));
+                quantity = Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, "PRICE_PACK"));
                 // The value is converted and discarded, so a non-numeric cell only ends this try
                 // block early.
-                Convert.ToDecimal(akes.GetRowCellValue(e.RowHandle, "QTYALL"));
+                Convert.ToDecimal(detailGridView.GetRowCellValue(e.RowHandle, "QTYALL"));
             }
             catch (Exception)
             {
@@ -696,12 +696,12 @@ public sealed partial class DetailEditForm : XtraForm
                 quantity = dialog.auto();
                 decimal amount = amountCalculator.ure(baseAmount, quantity, unitName);
 
-                akes.SetRowCellValue(e.RowHandle, "UNIT_NAME", unitName);
-                akes.SetRowCellValue(e.RowHandle, "PRICE_PACK", quantity);
+                detailGridView.SetRowCellValue(e.RowHandle, "UNIT_NAME", unitName);
+                detailGridView.SetRowCellValue(e.RowHandle, "PRICE_PACK", quantity);
                 // The dialog quantity is written to both PRICE_PACK and QTYALL.
-                akes.SetRowCellValue(e.RowHandle, "QTYALL", quantity);
+                detailGridView.SetRowCellValue(e.RowHandle, "QTYALL", quantity);
 
-                akes.SetRowCellValue(e.RowHandle, "SUM_AMT", amount);
+                detailGridView.SetRowCellValue(e.RowHandle, "SUM_AMT", amount);
                 RecalculateTotals();
             }
         }

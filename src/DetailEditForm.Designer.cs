@@ -31,7 +31,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         this.dateEdit = new DevExpress.XtraEditors.DateEdit();
         this.numberEdit = new DevExpress.XtraEditors.TextEdit();
         this.gridControl = new DevExpress.XtraGrid.GridControl();
-        this.gridView = new DevExpress.XtraGrid.Views.Grid.GridView();
+        this.detailGridView = new DevExpress.XtraGrid.Views.Grid.GridView();
         this.sortColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.idColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.ptCountColumn = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -65,6 +65,12 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         this.batchColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.percentRepository = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         this.realPartyColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.akfo = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.akfr = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.akgh = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.akhe = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.akiv = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.akix = new DevExpress.XtraGrid.Columns.GridColumn();
         this.unitRepository = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         this.itemNameColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.colGrossValue = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -73,6 +79,14 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         this.noteColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.statusColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.buttonPanel = new DevExpress.XtraEditors.PanelControl();
+        this.mainPanel = new DevExpress.XtraEditors.PanelControl();
+        this.commentEdit = new DevExpress.XtraEditors.TextEdit();
+        this.ownerEdit = new DevExpress.XtraEditors.TextEdit();
+        this.otherTaxEdit = new DevExpress.XtraEditors.TextEdit();
+        this.feeEdit = new DevExpress.XtraEditors.TextEdit();
+        this.settlementTypeEdit = new DevExpress.XtraEditors.TextEdit();
+        this.itemTypeEdit = new DevExpress.XtraEditors.TextEdit();
+        this.profitRateEdit = new DevExpress.XtraEditors.TextEdit();
         this.confirmButton = new DevExpress.XtraEditors.SimpleButton();
         this.deleteButton = new DevExpress.XtraEditors.SimpleButton();
         this.removeButton = new DevExpress.XtraEditors.SimpleButton();
@@ -160,7 +174,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.dateEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.numberEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.gridControl)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.gridView)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.detailGridView)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.remarkRepository)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.amountRepository)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.codeRepository)).BeginInit();
@@ -175,6 +189,15 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.dateRepository.VistaTimeProperties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.buttonPanel)).BeginInit();
         this.buttonPanel.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.mainPanel)).BeginInit();
+        this.mainPanel.SuspendLayout();
+        ((System.ComponentModel.ISupportInitialize)(this.commentEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.ownerEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.otherTaxEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.feeEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.settlementTypeEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.itemTypeEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.profitRateEdit.Properties)).BeginInit();
         this.savePanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.auxGridView)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.itemGridView)).BeginInit();
@@ -564,7 +587,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         // 
         this.gridControl.Dock = System.Windows.Forms.DockStyle.Fill;
         this.gridControl.Location = new System.Drawing.Point(0, 104);
-        this.gridControl.MainView = this.gridView;
+        this.gridControl.MainView = this.detailGridView;
         this.gridControl.Name = "gridControl";
         this.gridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
         this.codeRepository,
@@ -581,14 +604,14 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         this.gridControl.Size = new System.Drawing.Size(739, 136);
         this.gridControl.TabIndex = 1;
         this.gridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-        this.gridView});
+        this.detailGridView});
         this.gridControl.Enter += new System.EventHandler(this.OnFormDeactivate);
         this.gridControl.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDownDispatch);
         this.gridControl.Leave += new System.EventHandler(this.OnFormActivate);
         // 
-        // gridView
+        // detailGridView
         // 
-        this.gridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+        this.detailGridView.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
         this.sortColumn,
         this.idColumn,
         this.ptCountColumn,
@@ -613,31 +636,37 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         this.nonCoverColumn,
         this.batchColumn,
         this.realPartyColumn,
+        this.akfo,
+        this.akfr,
+        this.akgh,
+        this.akhe,
+        this.akiv,
+        this.akix,
         this.itemNameColumn,
         this.colGrossValue,
         this.colNetValue,
         this.noteColumn,
         this.statusColumn});
-        this.gridView.GridControl = this.gridControl;
-        this.gridView.Name = "gridView";
-        this.gridView.OptionsNavigation.AutoMoveRowFocus = false;
-        this.gridView.OptionsNavigation.UseTabKey = false;
-        this.gridView.OptionsSelection.MultiSelect = true;
-        this.gridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
-        this.gridView.OptionsView.ShowGroupPanel = false;
-        this.gridView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.OnRowCellClick);
-        this.gridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeCellValue);
-        this.gridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.OnPopupMenuShowing);
-        this.gridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.ApplyModeState);
-        this.gridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.OnInitNewRow);
-        this.gridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnFocusedRowChanged);
-        this.gridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnGridCellValueChanged);
-        this.gridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
-        this.gridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.OnInvalidRowException);
-        this.gridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.OnValidateRow);
-        this.gridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnRowObjectChanged);
-        this.gridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnNextKeyDown);
-        this.gridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.OnValidateEditor);
+        this.detailGridView.GridControl = this.gridControl;
+        this.detailGridView.Name = "detailGridView";
+        this.detailGridView.OptionsNavigation.AutoMoveRowFocus = false;
+        this.detailGridView.OptionsNavigation.UseTabKey = false;
+        this.detailGridView.OptionsSelection.MultiSelect = true;
+        this.detailGridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
+        this.detailGridView.OptionsView.ShowGroupPanel = false;
+        this.detailGridView.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.OnRowCellClick);
+        this.detailGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeCellValue);
+        this.detailGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.OnPopupMenuShowing);
+        this.detailGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.ApplyModeState);
+        this.detailGridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.OnInitNewRow);
+        this.detailGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.OnFocusedRowChanged);
+        this.detailGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnGridCellValueChanged);
+        this.detailGridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnCellValueChanged);
+        this.detailGridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.OnInvalidRowException);
+        this.detailGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.OnValidateRow);
+        this.detailGridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.OnRowObjectChanged);
+        this.detailGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnNextKeyDown);
+        this.detailGridView.ValidatingEditor += new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler(this.OnValidateEditor);
         // 
         // sortColumn
         // 
@@ -1094,6 +1123,101 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         this.statusColumn.Caption = "ช่อง";
         this.statusColumn.FieldName = "Pocket";
         this.statusColumn.Name = "ช่อง";
+        // 
+        // mainPanel
+        // 
+        this.mainPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+        this.mainPanel.Controls.Add(this.commentEdit);
+        this.mainPanel.Controls.Add(this.ownerEdit);
+        this.mainPanel.Controls.Add(this.otherTaxEdit);
+        this.mainPanel.Controls.Add(this.feeEdit);
+        this.mainPanel.Controls.Add(this.settlementTypeEdit);
+        this.mainPanel.Controls.Add(this.itemTypeEdit);
+        this.mainPanel.Controls.Add(this.profitRateEdit);
+        this.mainPanel.Location = new System.Drawing.Point(0, 0);
+        this.mainPanel.Name = "mainPanel";
+        this.mainPanel.Size = new System.Drawing.Size(490, 24);
+        this.mainPanel.TabIndex = 7;
+        this.mainPanel.Visible = false;
+        // 
+        // commentEdit
+        // 
+        this.commentEdit.Location = new System.Drawing.Point(3, 2);
+        this.commentEdit.Name = "commentEdit";
+        this.commentEdit.Size = new System.Drawing.Size(63, 20);
+        this.commentEdit.TabIndex = 0;
+        // 
+        // ownerEdit
+        // 
+        this.ownerEdit.Location = new System.Drawing.Point(72, 2);
+        this.ownerEdit.Name = "ownerEdit";
+        this.ownerEdit.Size = new System.Drawing.Size(63, 20);
+        this.ownerEdit.TabIndex = 1;
+        // 
+        // otherTaxEdit
+        // 
+        this.otherTaxEdit.Location = new System.Drawing.Point(141, 2);
+        this.otherTaxEdit.Name = "otherTaxEdit";
+        this.otherTaxEdit.Size = new System.Drawing.Size(63, 20);
+        this.otherTaxEdit.TabIndex = 2;
+        // 
+        // feeEdit
+        // 
+        this.feeEdit.Location = new System.Drawing.Point(210, 2);
+        this.feeEdit.Name = "feeEdit";
+        this.feeEdit.Size = new System.Drawing.Size(63, 20);
+        this.feeEdit.TabIndex = 3;
+        // 
+        // settlementTypeEdit
+        // 
+        this.settlementTypeEdit.Location = new System.Drawing.Point(279, 2);
+        this.settlementTypeEdit.Name = "settlementTypeEdit";
+        this.settlementTypeEdit.Size = new System.Drawing.Size(63, 20);
+        this.settlementTypeEdit.TabIndex = 4;
+        // 
+        // itemTypeEdit
+        // 
+        this.itemTypeEdit.Location = new System.Drawing.Point(348, 2);
+        this.itemTypeEdit.Name = "itemTypeEdit";
+        this.itemTypeEdit.Size = new System.Drawing.Size(63, 20);
+        this.itemTypeEdit.TabIndex = 5;
+        // 
+        // profitRateEdit
+        // 
+        this.profitRateEdit.Location = new System.Drawing.Point(417, 2);
+        this.profitRateEdit.Name = "profitRateEdit";
+        this.profitRateEdit.Size = new System.Drawing.Size(63, 20);
+        this.profitRateEdit.TabIndex = 6;
+        // 
+        // akfo
+        // 
+        this.akfo.Name = "akfo";
+        this.akfo.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        // 
+        // akfr
+        // 
+        this.akfr.Name = "akfr";
+        this.akfr.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        // 
+        // akgh
+        // 
+        this.akgh.Name = "akgh";
+        this.akgh.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        // 
+        // akhe
+        // 
+        this.akhe.Name = "akhe";
+        this.akhe.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        // 
+        // akiv
+        // 
+        this.akiv.Name = "akiv";
+        this.akiv.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
+        // 
+        // akix
+        // 
+        this.akix.Name = "akix";
+        this.akix.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
         // 
         // buttonPanel
         // 
@@ -1961,6 +2085,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         this.Controls.Add(this.photoPanel);
         this.Controls.Add(this.topPanel);
         this.Controls.Add(this.headerPanel);
+        this.Controls.Add(this.mainPanel);
         this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
         this.KeyPreview = true;
         this.Name = "DetailEditForm";
@@ -1990,7 +2115,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.dateEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.numberEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.gridControl)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.gridView)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.detailGridView)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.remarkRepository)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.amountRepository)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.codeRepository)).EndInit();
@@ -2005,6 +2130,15 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.dateRepository)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.buttonPanel)).EndInit();
         this.buttonPanel.ResumeLayout(false);
+        ((System.ComponentModel.ISupportInitialize)(this.commentEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.ownerEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.otherTaxEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.feeEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.settlementTypeEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.itemTypeEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.profitRateEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.mainPanel)).EndInit();
+        this.mainPanel.ResumeLayout(false);
         this.savePanel.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.auxGridView)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.itemGridView)).EndInit();
@@ -2035,94 +2169,21 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         this.ResumeLayout(false);
 
     }
-    private DevExpress.XtraEditors.SimpleButton abortButton;
-    private DevExpress.XtraEditors.TextEdit adjustEdit;
-    private DevExpress.XtraEditors.LabelControl adjustLabel;
     private DevExpress.XtraEditors.TextEdit adjustmentEdit;
-    private DevExpress.XtraGrid.Columns.GridColumn adminColumn;
-    private DevExpress.XtraEditors.SimpleButton agentButton;
     private DevExpress.XtraGrid.Views.Grid.GridView auxGridView;
-    private DevExpress.XtraEditors.TextEdit averageEdit;
-    private DevExpress.XtraEditors.SimpleButton categorySixButton;
-    private DevExpress.XtraGrid.Columns.GridColumn colUnit;
-    private DevExpress.XtraEditors.SimpleButton confirmButton;
-    private DevExpress.XtraEditors.TextEdit countEdit;
-    private DevExpress.XtraEditors.DateEdit dateEdit;
-    private DevExpress.XtraEditors.LabelControl discountLabel;
     private DevExpress.XtraEditors.TextEdit discountTotalEdit;
     private DevExpress.XtraGrid.GridControl gridControl;
-    private DevExpress.XtraGrid.Views.Grid.GridView gridView;
-    private DevExpress.XtraEditors.SimpleButton linkButton;
-    private DevExpress.XtraEditors.ComboBoxEdit locationComboBox;
-    private DevExpress.XtraEditors.LookUpEdit lookupEdit;
-    private DevExpress.XtraGrid.Columns.GridColumn nonCoverColumn;
-    private DevExpress.XtraEditors.LabelControl noteLabel;
-    private DevExpress.XtraEditors.TextEdit numberEdit;
-    private DevExpress.XtraGrid.Columns.GridColumn packingColumn;
-    private System.Windows.Forms.Panel photoPanel;
-    private DevExpress.XtraGrid.Columns.GridColumn ptCountColumn;
-    private DevExpress.XtraGrid.Columns.GridColumn realAmountColumn;
-    private DevExpress.XtraGrid.Columns.GridColumn realPartyColumn;
-    private DevExpress.XtraGrid.Columns.GridColumn remarkColumn;
-    private DevExpress.XtraEditors.SimpleButton removeButton;
-    private DevExpress.XtraGrid.Columns.GridColumn reportIdColumn;
     private DevExpress.XtraEditors.TextEdit requestNoEdit;
-    private DevExpress.XtraEditors.LabelControl requesterLabel;
     private System.Windows.Forms.Panel savePanel;
-    private DevExpress.XtraEditors.LabelControl secondCopyLabel;
-    private DevExpress.XtraGrid.Columns.GridColumn stampColumn;
     private DevExpress.XtraEditors.TextEdit stateEdit;
-    private DevExpress.XtraGrid.Columns.GridColumn strengthColumn;
-    private DevExpress.XtraEditors.TextEdit sumEdit;
     private DevExpress.XtraTab.XtraTabControl tabControl;
-    private System.Windows.Forms.Panel topPanel;
-    private DevExpress.XtraEditors.TextEdit transferNoEdit;
-    private DevExpress.XtraEditors.ComboBoxEdit typeComboBox;
-    private DevExpress.XtraEditors.TextEdit valueEdit;
-    private DevExpress.XtraGrid.Views.Grid.GridView akes;
-    private DevExpress.XtraEditors.TextEdit akev;
-    private DevExpress.XtraEditors.TextEdit akew;
-    private DevExpress.XtraEditors.TextEdit akex;
-    private DevExpress.XtraGrid.Columns.GridColumn akfl;
     private DevExpress.XtraGrid.Columns.GridColumn akfo;
     private DevExpress.XtraGrid.Columns.GridColumn akfr;
-    private DevExpress.XtraEditors.TextEdit akge;
     private DevExpress.XtraGrid.Columns.GridColumn akgh;
-    private DevExpress.XtraEditors.TextEdit akgn;
     private DevExpress.XtraGrid.Columns.GridColumn akhe;
-    private DevExpress.XtraGrid.Columns.GridColumn akik;
-    private DevExpress.XtraGrid.Columns.GridColumn akil;
     private DevExpress.XtraGrid.Columns.GridColumn akiv;
     private DevExpress.XtraGrid.Columns.GridColumn akix;
-    private DevExpress.XtraEditors.TextEdit balanceEdit;
-    private DevExpress.XtraEditors.TextEdit cardEdit;
-    private DevExpress.XtraEditors.TextEdit cardTypeEdit;
-    private DevExpress.XtraEditors.LabelControl clockLabel;
-    private DevExpress.XtraEditors.TextEdit contractEdit;
-    private DevExpress.XtraEditors.TextEdit currencyEdit;
-    private DevExpress.XtraEditors.TextEdit depositEdit;
-    private DevExpress.XtraGrid.GridControl detailGrid;
-    private DevExpress.XtraEditors.TextEdit discountAmountEdit;
-    private DevExpress.XtraEditors.DateEdit docDateEdit;
-    private DevExpress.XtraEditors.TextEdit docNoEdit;
-    private DevExpress.XtraEditors.DateEdit documentDateEdit;
-    private DevExpress.XtraEditors.TextEdit documentNumberEdit;
-    private DevExpress.XtraEditors.TextEdit dueDaysEdit;
-    private DevExpress.XtraEditors.TextEdit explanationEdit;
-    private DevExpress.XtraEditors.TextEdit interestEdit;
-    private DevExpress.XtraGrid.Columns.GridColumn itemCodeColumn;
     private DevExpress.XtraEditors.TextEdit itemTypeEdit;
-    private DevExpress.XtraEditors.TextEdit partnerNameEdit;
-    private DevExpress.XtraEditors.TextEdit partyEdit;
-    private DevExpress.XtraEditors.SimpleButton paymentButton;
-    private DevExpress.XtraEditors.TextEdit paymentModeEdit;
-    private DevExpress.XtraEditors.TextEdit priceLevelEdit;
-    private DevExpress.XtraEditors.TextEdit priceTypeEdit;
     private DevExpress.XtraEditors.TextEdit profitRateEdit;
-    private DevExpress.XtraEditors.TextEdit settlementEdit;
     private DevExpress.XtraEditors.TextEdit settlementTypeEdit;
-    private DevExpress.XtraEditors.TextEdit userEdit;
-    private DevExpress.XtraEditors.TextEdit vatAmountEdit;
-    private DevExpress.XtraEditors.TextEdit voucherEdit;
-    private DevExpress.XtraEditors.TextEdit voucherNoEdit;
 }

@@ -60,35 +60,35 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private System.ComponentModel.IContainer components;
     private PanelControl mainPanel;
     private DevExpress.XtraEditors.PanelControl buttonPanel;
-    private SimpleButton actionButton;
-    private SimpleButton closeButton;
+    private SimpleButton confirmButton;
+    private SimpleButton linkButton;
     private SimpleButton saveButton;
     private GridView detailGridView;
     private GridView itemGridView;
-    private DateEdit transactionDateEdit;
-    private TextEdit transactionNoEdit;
-    private ComboBoxEdit codeComboBox;
-    private TextEdit referenceEdit;
+    private DateEdit dateEdit;
+    private TextEdit numberEdit;
+    private ComboBoxEdit locationComboBox;
+    private TextEdit transferNoEdit;
     private TextEdit ownerEdit;
     private TextEdit amountEdit;
     private TextEdit quantityEdit;
     private TextEdit rateEdit;
     private TextEdit totalEdit;
-    private TextEdit subtotalEdit;
-    private TextEdit roundingEdit;
+    private TextEdit sumEdit;
+    private TextEdit averageEdit;
     private LabelControl grossLabel;
     private LabelControl codeLabel;
-    private LabelControl netLabel;
+    private LabelControl discountLabel;
     private LabelControl balanceLabel;
     private GridColumn codeColumn;
-    private GridColumn quantityColumn;
+    private GridColumn packingColumn;
     private GridColumn colCode;
     private GridColumn codeColumn2;
-    private GridColumn priceColumn;
+    private GridColumn realAmountColumn;
     private GridColumn colBaseCost;
     private GridColumn colSurcharge;
-    private GridColumn colTotal;
-    private SimpleButton okButton;
+    private GridColumn remarkColumn;
+    private SimpleButton abortButton;
     private SimpleButton printButton;
     private SimpleButton deleteButton;
     private SimpleButton cancelButton;
@@ -102,19 +102,19 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private RepositoryItemTextEdit priceRepository;
     private TextEdit commentEdit;
     private LabelControl addressLabel;
-    private TextEdit discountEdit;
+    private TextEdit valueEdit;
     private GridColumn sourceColumn;
     private RepositoryItemTextEdit amountRepository;
     private TextEdit descriptionEdit;
     private SimpleButton copyButton;
-    private GridColumn typeColumn;
+    private GridColumn colUnit;
     private SimpleButton refreshButton;
-    private LookUpEdit sourceLookUp;
+    private LookUpEdit lookupEdit;
     private GridColumn customerColumn;
     private Panel headerPanel;
     private Panel footerPanel;
-    private Panel leftPanel;
-    private Panel feePanel;
+    private Panel topPanel;
+    private Panel photoPanel;
     private LabelControl statusLabel;
     private Panel infoPanel;
     private LabelControl dueLabel;
@@ -126,7 +126,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private LabelControl vatLabel;
     private LabelControl balanceLabel2;
     private LabelControl statusLabel2;
-    private GridColumn storageColumn;
+    private GridColumn stampColumn;
     private TextEdit notesEdit;
     private SpinEdit daysSpinEdit;
     private DateEdit dueDateEdit;
@@ -148,36 +148,36 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     private RepositoryItemTextEdit remarkRepository;
     private SimpleButton calculateButton;
     private GridColumn unitColumn;
-    private TextEdit taxEdit;
-    private LabelControl taxLabel;
+    private TextEdit adjustEdit;
+    private LabelControl adjustLabel;
     private SimpleButton searchButton;
-    private GridColumn discountColumn;
+    private GridColumn adminColumn;
     private TextEdit otherTaxEdit;
-    private LabelControl otherTaxLabel;
-    private SimpleButton attachButton;
+    private LabelControl requesterLabel;
+    private SimpleButton categorySixButton;
     private MemoEdit memoEdit;
     private SimpleButton clearButton;
     private LabelControl memoLabel;
-    private GridColumn expiryColumn;
-    private GridColumn productionColumn;
-    private ComboBoxEdit taxTypeComboBox;
-    private LabelControl taxTypeLabel;
-    private GridColumn extraColumn;
-    private SimpleButton printPreviewButton;
+    private GridColumn reportIdColumn;
+    private GridColumn ptCountColumn;
+    private ComboBoxEdit typeComboBox;
+    private LabelControl noteLabel;
+    private GridColumn strengthColumn;
+    private SimpleButton removeButton;
     private LabelControl filterLabel;
     private TextEdit feeEdit;
-    private LabelControl feeLabel;
-    private SimpleButton viewItemButton;
+    private LabelControl secondCopyLabel;
+    private SimpleButton agentButton;
     private GridColumn colFreight;
-    private GridColumn lotColumn;
+    private GridColumn nonCoverColumn;
     private GridColumn batchColumn;
-    private GridColumn serialColumn;
+    private GridColumn realPartyColumn;
     private Panel bottomPanel;
     private XtraTabPage generalTab;
     private XtraTabPage historyTab;
     private LabelControl internalLabel;
     private SimpleButton addItemButton;
-    private TextEdit baseAmountEdit;
+    private TextEdit countEdit;
     private RepositoryItemTextEdit valueRepository;
     private RepositoryItemTextEdit percentRepository;
     private RepositoryItemTextEdit unitRepository;
@@ -312,7 +312,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         // hidden on every load, whatever the mode.
         if (!AppSettings.aoly)
         {
-            codeComboBox.Visible = false;
+            locationComboBox.Visible = false;
             advanceEdit.Visible = false;
             contactLabel.Visible = false;
             referenceLabel.Visible = false;
@@ -330,30 +330,30 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
         ValueConverter.aopc(mainPanel);
         ValueConverter.aopc(deleteButton);
-        ValueConverter.aopc(saveButton);
-        ValueConverter.aopc(actionButton);
+        ValueConverter.aopc(abortButton);
         ValueConverter.aopc(printButton);
-        ValueConverter.aopc(closeButton);
-        ValueConverter.aopc(viewItemButton);
-        ValueConverter.aopd(gridView);
+        ValueConverter.aopc(removeButton);
+        ValueConverter.aopc(saveButton);
+        ValueConverter.aopc(agentButton);
+        ValueConverter.aopd(detailGridView);
 
         ValueConverter.aopi(codeColumn);
-        ValueConverter.aopi(quantityColumn);
+        ValueConverter.aopi(packingColumn);
         ValueConverter.aopi(colCode);
         ValueConverter.aopi(sourceColumn);
         ValueConverter.aopi(codeColumn2);
         ValueConverter.aopi(colInsurance);
-        ValueConverter.aopi(priceColumn);
-        ValueConverter.aopi(expiryColumn);
+        ValueConverter.aopi(realAmountColumn);
+        ValueConverter.aopi(reportIdColumn);
         ValueConverter.aopi(colFreight);
-        ValueConverter.aopi(productionColumn);
+        ValueConverter.aopi(ptCountColumn);
         ValueConverter.aopi(colBaseCost);
         ValueConverter.aopi(colSurcharge);
-        ValueConverter.aopi(lotColumn);
+        ValueConverter.aopi(nonCoverColumn);
         ValueConverter.aopi(batchColumn);
-        ValueConverter.aopi(serialColumn);
-        ValueConverter.aopi(colTotal);
-        ValueConverter.aopi(storageColumn);
+        ValueConverter.aopi(realPartyColumn);
+        ValueConverter.aopi(remarkColumn);
+        ValueConverter.aopi(stampColumn);
         ValueConverter.aopi(colGrossValue);
         ValueConverter.aopi(colNetValue);
     }
@@ -436,63 +436,63 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 // A new document has nothing to delete, print, copy or view yet, so only save and
                 // the action button are enabled.
                 deleteButton.Enabled = false;
-                printButton.Enabled = false;
-                actionButton.Enabled = true;
-                saveButton.Enabled = true;
+                removeButton.Enabled = false;
+                printButton.Enabled = true;
+                abortButton.Enabled = true;
 
                 copyButton.Enabled = false;
-                viewItemButton.Enabled = false;
+                agentButton.Enabled = false;
 
-                actionButton.Image = iResLib.Properties.Resources.refresh_16;
+                printButton.Image = iResLib.Properties.Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115470086), StringTable.ains(1114692665), string.Empty);
-                actionButton.Text = StringTable.ains(1114684971);
+                printButton.Text = StringTable.ains(1114684971);
 
                 ApplyFieldStates(false);
 
                 break;
-            // The EDIT and VIEW cases differ only in saveButton, which VIEW turns off. VIEW also
+            // The EDIT and VIEW cases differ only in abortButton, which VIEW turns off. VIEW also
             // leaves copyButton as it was, the same as EDIT.
             case ValueConverter.EditMode.EDIT:
 
                 deleteButton.Enabled = true;
+                removeButton.Enabled = true;
                 printButton.Enabled = true;
-                actionButton.Enabled = true;
-                saveButton.Enabled = true;
+                abortButton.Enabled = true;
 
-                viewItemButton.Enabled = true;
-                actionButton.Image = iResLib.Properties.Resources.delete;
+                agentButton.Enabled = true;
+                printButton.Image = iResLib.Properties.Resources.delete;
                 ValueConverter.aopc(this, 2, StringTable.ains(1115470135), StringTable.ains(1114692665), documentNo);
-                actionButton.Text = StringTable.ains(1114676945);
+                printButton.Text = StringTable.ains(1114676945);
 
                 break;
             case ValueConverter.EditMode.VIEW:
 
                 deleteButton.Enabled = true;
+                removeButton.Enabled = true;
                 printButton.Enabled = true;
-                actionButton.Enabled = true;
-                saveButton.Enabled = false;
+                abortButton.Enabled = false;
 
-                viewItemButton.Enabled = true;
-                actionButton.Image = iResLib.Properties.Resources.delete;
+                agentButton.Enabled = true;
+                printButton.Image = iResLib.Properties.Resources.delete;
                 ValueConverter.aopc(this, 2, StringTable.ains(1115470135), StringTable.ains(1114692665), documentNo);
-                actionButton.Text = StringTable.ains(1114676945);
+                printButton.Text = StringTable.ains(1114676945);
 
                 break;
             // REFRESH resets the record and then locks the fields with ApplyFieldStates(true),
             // unlike ADD, which passes false. Only delete stays enabled.
             case ValueConverter.EditMode.REFRESH:
                 deleteButton.Enabled = true;
+                removeButton.Enabled = false;
                 printButton.Enabled = false;
-                actionButton.Enabled = false;
-                saveButton.Enabled = false;
+                abortButton.Enabled = false;
 
                 copyButton.Enabled = false;
-                viewItemButton.Enabled = false;
-                actionButton.Image = iResLib.Properties.Resources.refresh_16;
+                agentButton.Enabled = false;
+                printButton.Image = iResLib.Properties.Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115470086), StringTable.ains(1114692665), string.Empty);
                 ReloadRecord();
 
-                actionButton.Text = StringTable.ains(1114684971);
+                printButton.Text = StringTable.ains(1114684971);
 
                 ApplyFieldStates(true);
                 break;
@@ -529,30 +529,30 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         captionNine = rowLoader.avwd(StringTable.ains(1114688346));
         captionTen = rowLoader.avwd(StringTable.ains(1114688362));
 
-        transactionNoEdit.Text = string.Empty;
+        numberEdit.Text = string.Empty;
         descriptionEdit.EditValue = AppSettings.aogx;
         // An editable date field starts at the local clock time. A read-only one takes its value
         // from amountCalculator instead, so the user cannot change it and the value comes from
         // that calculator.
-        if (!transactionDateEdit.Properties.ReadOnly)
+        if (!dateEdit.Properties.ReadOnly)
         {
-            transactionDateEdit.EditValue = DateTime.Now;
+            dateEdit.EditValue = DateTime.Now;
         }
         else
         {
-            transactionDateEdit.EditValue = amountCalculator.urd();
+            dateEdit.EditValue = amountCalculator.urd();
         }
         commentEdit.EditValue = string.Empty;
-        sourceLookUp.EditValue = string.Empty;
-        codeComboBox.Text = string.Empty;
+        lookupEdit.EditValue = string.Empty;
+        locationComboBox.Text = string.Empty;
         advanceEdit.EditValue = 0m;
         quantityEdit.EditValue = 0m;
-        baseAmountEdit.EditValue = 0m;
-        subtotalEdit.EditValue = 0m;
+        countEdit.EditValue = 0m;
+        sumEdit.EditValue = 0m;
         amountEdit.EditValue = 0m;
         totalEdit.EditValue = 0m;
-        discountEdit.EditValue = 0m;
-        taxEdit.EditValue = 0m;
+        valueEdit.EditValue = 0m;
+        adjustEdit.EditValue = 0m;
         otherTaxEdit.EditValue = 0m;
         balanceAmount = 0m;
         dateSource = StringTable.ains(1114669486);
@@ -566,14 +566,14 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         notesEdit.Text = string.Empty;
         gridControl.DataSource = null;
         ownerEdit.EditValue = PermissionChecker.ChildSettings;
-        roundingEdit.EditValue = 0m;
+        averageEdit.EditValue = 0m;
 
         photoEdit.Image = null;
         itemCode = string.Empty;
         codeEdit.EditValue = string.Empty;
         memoEdit.Text = string.Empty;
         ValueConverter.aope(UiHelper.arsr);
-        comboLookup.FillCodeCombo(codeComboBox);
+        comboLookup.FillCodeCombo(locationComboBox);
 
         // Captions and the source lookup filter switch between two pairs of document types. Any
         // other type keeps whatever captions the designer set.
@@ -581,7 +581,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             typeLabel.Text = StringTable.ains(1114698961);
             captionLabel.Text = StringTable.ains(1115376530);
-            comboLookup.SetupLookUpFiltered(sourceLookUp, StringTable.ains(1114698946));
+            comboLookup.SetupLookUpFiltered(lookupEdit, StringTable.ains(1114698946));
 
             sourceColumn.Caption = StringTable.ains(1115376913);
         }
@@ -589,14 +589,14 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         {
             typeLabel.Text = StringTable.ains(1114699707);
             captionLabel.Text = StringTable.ains(1114689641);
-            comboLookup.SetupLookUpFiltered(sourceLookUp, StringTable.ains(1114699693));
+            comboLookup.SetupLookUpFiltered(lookupEdit, StringTable.ains(1114699693));
 
             sourceColumn.Caption = StringTable.ains(1115018918);
         }
 
         // FillByMode also sets autoFill through its out parameter, based on the current mode.
         comboLookup.FillByMode(accountComboBox, editMode, out autoFill);
-        comboLookup.FillStatusCombo(taxTypeComboBox);
+        comboLookup.FillStatusCombo(typeComboBox);
 
         // These tables must exist before itemRows is bound to the grid further down. The grid's
         // data source was set to null earlier so that it never shows the old table while it is
@@ -608,9 +608,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         // Remembers the account and the date as they stand right after the reset, to compare
         // against later changes.
         selectedAccount = accountComboBox.Text;
-        lastDate = transactionDateEdit.DateTime;
+        lastDate = dateEdit.DateTime;
 
-        feePanel.Visible = AppSettings.aolr;
+        photoPanel.Visible = AppSettings.aolr;
         // The due-days spinner starts from the configured default. The value is cast to decimal
         // because that is the type SpinEdit.Value expects.
         daysSpinEdit.Value = (decimal)AppSettings.aogy;
@@ -627,14 +627,14 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
         ValueConverter.aopg(advanceEdit);
         ValueConverter.aopd(quantityEdit);
-        ValueConverter.aopd(baseAmountEdit);
-        ValueConverter.aopc(subtotalEdit, true);
+        ValueConverter.aopd(countEdit);
+        ValueConverter.aopc(sumEdit, true);
         ValueConverter.aope(amountEdit);
         ValueConverter.aopc(totalEdit, true);
-        ValueConverter.aopd(taxEdit, true);
+        ValueConverter.aopd(adjustEdit, true);
         ValueConverter.aopc(otherTaxEdit, true);
-        ValueConverter.aopc(roundingEdit, true);
-        ValueConverter.aopc(discountEdit, true);
+        ValueConverter.aopc(averageEdit, true);
+        ValueConverter.aopc(valueEdit, true);
         ValueConverter.aopd(amountRepository);
         ValueConverter.aope(nameRepository);
         ValueConverter.aopd(codeRepository);
@@ -648,26 +648,26 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.aoph(colInsurance);
         ValueConverter.aopf(colBaseCost);
         ValueConverter.aope(colSurcharge);
-        ValueConverter.aope(lotColumn);
+        ValueConverter.aope(nonCoverColumn);
         ValueConverter.aope(batchColumn);
-        ValueConverter.aope(serialColumn);
-        ValueConverter.aopf(colTotal);
-        ValueConverter.aopg(storageColumn);
+        ValueConverter.aope(realPartyColumn);
+        ValueConverter.aopf(remarkColumn);
+        ValueConverter.aopg(stampColumn);
 
         // The date editor is set up one way in ADD mode and another way in every other mode.
         if (editMode == ValueConverter.EditMode.ADD)
         {
-            ValueConverter.aopd(transactionDateEdit);
+            ValueConverter.aopd(dateEdit);
         }
         else
         {
-            ValueConverter.aopc(transactionDateEdit);
+            ValueConverter.aopc(dateEdit);
         }
         ValueConverter.aopd(dueDateEdit);
 
         gridControl.DataSource = itemRows;
 
-        quantityColumn.OptionsColumn.AllowEdit = true;
+        packingColumn.OptionsColumn.AllowEdit = true;
         // This first value is always overwritten by the if/else that follows, so paymentKind ends
         // up as one of two fixed strings depending on the setting.
         paymentKind = AppSettings.aohx.ToString();
@@ -680,13 +680,13 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             paymentKind = StringTable.ains(1114679524);
         }
         canEdit = false;
-        storageColumn.Visible = AppSettings.aoma;
+        stampColumn.Visible = AppSettings.aoma;
         // The optional columns are set from the settings only while the general tab is selected.
         // On the other tabs they keep their current visibility until UpdateColumnVisibility runs.
         if (tabControl.SelectedTabPage == generalTab)
         {
-            productionColumn.Visible = AppSettings.aomq;
-            expiryColumn.Visible = AppSettings.aomr;
+            ptCountColumn.Visible = AppSettings.aomq;
+            reportIdColumn.Visible = AppSettings.aomr;
             colFreight.Visible = AppSettings.aoms;
             colInsurance.Visible = AppSettings.aona;
             colGrossValue.Visible = AppSettings.aomt;

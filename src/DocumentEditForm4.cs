@@ -51,99 +51,99 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     public string approvalCode = String.Empty;
 
     private IContainer components;
-    private PanelControl pCtl_Header;
-    private Panel panel1;
-    private SimpleButton sbRefresh;
-    private SimpleButton sbSendToKitchen;
-    private SimpleButton sbPrint;
-    private GridControl gridControl1;
-    private GridView gvOrder;
-    private GridView gridView2;
-    private GridView gridView3;
-    private DateEdit deTran;
-    private TextEdit teTranNo;
-    private ComboBoxEdit cbxCashier;
-    private TextEdit textEdit1;
-    private TextEdit teGrandTotal;
-    private TextEdit teServiceRate;
-    private TextEdit teServiceCharge;
-    private TextEdit teNetAmount;
-    private LabelControl labelControl1;
-    private LabelControl labelControl2;
-    private LabelControl labelControl3;
-    private GridColumn sName;
-    private GridColumn sQty;
-    private GridColumn sPrice;
-    private GridColumn sDiscPrice;
-    private GridColumn sDiscount;
-    private GridColumn sAmount;
-    private GridColumn sTagNo;
-    private GridColumn gcServingDateTime;
-    private SimpleButton sbApply;
-    private SimpleButton sbShowHotkeysEditor;
-    private SimpleButton sbPrintQuick;
-    private MemoEdit memRmk;
-    private SimpleButton sbKitchen;
-    private GridColumn gridColumn1;
-    private GridColumn gridColumn2;
-    private Timer timer1;
-    private PictureEdit picImage;
-    private TextEdit teCashierName;
-    private RepositoryItemTextEdit riPrice;
-    private RepositoryItemTextEdit riQty;
-    private RepositoryItemTextEdit riDiscount;
-    private RepositoryItemTextEdit riName;
-    private TextEdit teEndDayId;
-    private GridColumn gridColumn3;
-    private LookUpEdit lktCustomer;
-    private GridColumn gridColumn4;
-    private Panel panel2;
-    private Panel panel3;
-    private Panel panel4;
-    private Panel pnlKitchen;
-    private LabelControl labelControl4;
-    private Panel panel5;
-    private LabelControl labelControl5;
-    private LabelControl labelControl6;
-    private LabelControl labelControl7;
-    private LabelControl lbCashierName;
-    private LabelControl lbCashier;
-    private LabelControl labelControl8;
-    private LabelControl labelControl9;
-    private LabelControl labelControl10;
-    private GridColumn gcAdditionalQty;
-    private TextEdit teSubtotal;
-    private LabelControl labelControl11;
-    private DateEdit deDate;
-    private LabelControl labelControl12;
-    private ComboBoxEdit cbxServingOption;
-    private RepositoryItemTextEdit riDiscPrice;
-    private LabelControl labelControl13;
-    private ComboBoxEdit cbxStatus;
-    private RepositoryItemComboBox repositoryItemComboBox1;
-    private GridColumn coLineNo;
-    private RepositoryItemTextEdit riLineNo;
-    private TextEdit teTotalAmount;
-    private LabelControl labelControl14;
-    private SimpleButton sbDefaultOrderNo;
-    private LabelControl labelControl15;
-    private LabelControl labelControl16;
-    private TextEdit teTotalTax;
-    private MemoEdit memCashCustomerOrderNo;
-    private SimpleButton sbRemove;
-    private GridColumn oCommand;
-    private GridColumn sPrintKitchen;
-    private ComboBoxEdit cbxOrderType;
-    private LabelControl labelControl17;
-    private GridColumn gridColumn5;
-    private GridColumn gcKitchenPrintTime;
-    private GridColumn gridColumn6;
-    private GridColumn gcNonPrint;
-    private RepositoryItemDateEdit repositoryItemDateEdit1;
-    private GridColumn gcBillPrint;
-    private GridColumn gridColumn7;
-    private GridColumn gridColumn8;
-    private GridColumn gridColumn9;
+    private PanelControl topPanel;
+    private Panel footerPanel;
+    private SimpleButton actionButton;
+    private SimpleButton cancelButton;
+    private SimpleButton printButton;
+    private GridControl grid;
+    private GridView gridView;
+    private GridView summaryView;
+    private GridView taxView;
+    private DateEdit documentDateEdit;
+    private TextEdit codeEdit;
+    private ComboBoxEdit documentTypeCombo;
+    private TextEdit customerCodeEdit;
+    private TextEdit descriptionEdit;
+    private TextEdit amountEdit;
+    private TextEdit taxAmountEdit;
+    private TextEdit grossTotalEdit;
+    private LabelControl totalLabel;
+    private LabelControl quantityLabel;
+    private LabelControl valueLabel;
+    private GridColumn codeColumn;
+    private GridColumn descriptionColumn;
+    private GridColumn unitColumn;
+    private GridColumn unitPriceColumn;
+    private GridColumn dueColumn;
+    private GridColumn discountColumn;
+    private GridColumn taxColumn;
+    private GridColumn totalColumn;
+    private SimpleButton importButton;
+    private SimpleButton deleteButton;
+    private SimpleButton editButton;
+    private MemoEdit notesEdit;
+    private SimpleButton addButton;
+    private GridColumn lotColumn;
+    private GridColumn expiryColumn;
+    private Timer refreshTimer;
+    private PictureEdit imageEdit;
+    private TextEdit discountEdit2;
+    private RepositoryItemTextEdit amountRepository;
+    private RepositoryItemTextEdit unitRepository;
+    private RepositoryItemTextEdit descriptionRepository;
+    private RepositoryItemTextEdit codeRepository;
+    private TextEdit referenceEdit;
+    private GridColumn remarksColumn;
+    private LookUpEdit customerLookup;
+    private GridColumn supplierColumn;
+    private Panel leftPanel;
+    private Panel mainPanel;
+    private Panel rightPanel;
+    private Panel summaryPanel;
+    private LabelControl netTotalLabel;
+    private Panel linePanel;
+    private LabelControl notesLabel;
+    private LabelControl warehouseCaption;
+    private LabelControl customerCaption;
+    private LabelControl warehouseLabel;
+    private LabelControl customerLabel;
+    private LabelControl statusLabel;
+    private LabelControl dueDateLabel;
+    private LabelControl dateLabel;
+    private GridColumn batchColumn;
+    private TextEdit netTotalEdit;
+    private LabelControl typeLabel;
+    private DateEdit dueDateEdit;
+    private LabelControl numberLabel;
+    private ComboBoxEdit categoryEdit;
+    private RepositoryItemTextEdit priceRepository;
+    private LabelControl discountTypeLabel;
+    private ComboBoxEdit ownerEdit;
+    private RepositoryItemComboBox itemRepository;
+    private GridColumn vatColumn;
+    private RepositoryItemTextEdit quantityRepository;
+    private TextEdit discountEdit;
+    private LabelControl grossTotalLabel;
+    private SimpleButton printPreviewButton;
+    private LabelControl taxLabel;
+    private LabelControl discountLabel;
+    private TextEdit balanceEdit;
+    private MemoEdit memoEdit;
+    private SimpleButton searchButton;
+    private GridColumn quantityColumn;
+    private GridColumn priceColumn;
+    private ComboBoxEdit channelEdit;
+    private LabelControl imageLabel;
+    private GridColumn grossColumn;
+    private GridColumn lineNumberColumn;
+    private GridColumn commentColumn;
+    private GridColumn dateColumn;
+    private RepositoryItemDateEdit dateRepository;
+    private GridColumn rowStatusColumn;
+    private GridColumn costColumn;
+    private GridColumn weightColumn;
+    private GridColumn lastColumn;
 
     /// <summary>
     /// New-document constructor: the argument is the document type. The mode must be set before
@@ -188,7 +188,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void OnFormLoad(object sender, EventArgs e)
     {
-        // ResetForm clears teTranNo and rebuilds the grid tables, so it must run before the number
+        // ResetForm clears codeEdit and rebuilds the grid tables, so it must run before the number
         // is assigned or the document is loaded, or it would wipe them.
         ResetForm();
 
@@ -205,44 +205,44 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // values are still reset and filled by ResetForm.
         if (AppSettings.aoly == false)
         {
-            this.cbxCashier.Visible = false;
-            this.teCashierName.Visible = false;
-            this.lbCashier.Visible = false;
-            this.lbCashierName.Visible = false;
+            this.documentTypeCombo.Visible = false;
+            this.discountEdit2.Visible = false;
+            this.customerLabel.Visible = false;
+            this.warehouseLabel.Visible = false;
         }
 
         // IMPORTANT: defince border style from code
         // leave it here
-        this.memCashCustomerOrderNo.BackColor = this.BackColor;
-        this.memCashCustomerOrderNo.BorderStyle = BorderStyles.NoBorder;
+        this.memoEdit.BackColor = this.BackColor;
+        this.memoEdit.BorderStyle = BorderStyles.NoBorder;
 
-        ValueConverter.aopc(this.pCtl_Header);
-        ValueConverter.aopc(this.sbPrintQuick);
-        ValueConverter.aopc(this.sbPrint);
-        ValueConverter.aopc(this.sbRefresh);
-        ValueConverter.aopc(this.sbShowHotkeysEditor);
-        ValueConverter.aopc(this.sbSendToKitchen);
+        ValueConverter.aopc(this.topPanel);
+        ValueConverter.aopc(this.editButton);
+        ValueConverter.aopc(this.printButton);
+        ValueConverter.aopc(this.actionButton);
+        ValueConverter.aopc(this.deleteButton);
+        ValueConverter.aopc(this.cancelButton);
 
-        ValueConverter.aopd(this.gvOrder);
+        ValueConverter.aopd(this.gridView);
 
-        ValueConverter.aopi(this.sName);
-        ValueConverter.aopi(this.sQty);
-        ValueConverter.aopi(this.sPrice);
-        ValueConverter.aopi(this.sDiscPrice);
-        ValueConverter.aopi(this.coLineNo);
-        ValueConverter.aopi(this.sDiscount);
-        ValueConverter.aopi(this.oCommand);
-        ValueConverter.aopi(this.gcKitchenPrintTime);
-        ValueConverter.aopi(this.sPrintKitchen);
-        ValueConverter.aopi(this.sAmount);
-        ValueConverter.aopi(this.sTagNo);
+        ValueConverter.aopi(this.codeColumn);
+        ValueConverter.aopi(this.descriptionColumn);
+        ValueConverter.aopi(this.unitColumn);
+        ValueConverter.aopi(this.unitPriceColumn);
+        ValueConverter.aopi(this.vatColumn);
+        ValueConverter.aopi(this.dueColumn);
+        ValueConverter.aopi(this.quantityColumn);
+        ValueConverter.aopi(this.lineNumberColumn);
+        ValueConverter.aopi(this.priceColumn);
+        ValueConverter.aopi(this.discountColumn);
+        ValueConverter.aopi(this.taxColumn);
 
-        ValueConverter.aopi(this.gcServingDateTime);
+        ValueConverter.aopi(this.totalColumn);
 
-        ValueConverter.aopi(this.gcAdditionalQty);
-        ValueConverter.aopi(this.gcNonPrint);
+        ValueConverter.aopi(this.batchColumn);
+        ValueConverter.aopi(this.dateColumn);
 
-        ValueConverter.aopi(this.gcBillPrint);
+        ValueConverter.aopi(this.rowStatusColumn);
     }
 
     /// <summary>
@@ -307,56 +307,56 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         switch (mode)
         {
             case ValueConverter.EditMode.AddNew:
-                this.sbPrintQuick.Enabled = false;
-                this.sbShowHotkeysEditor.Enabled = false;
+                this.editButton.Enabled = false;
+                this.deleteButton.Enabled = false;
 
-                this.sbRefresh.Enabled = true;
-                this.sbPrint.Enabled = true;
-                this.sbDefaultOrderNo.Enabled = true;
-                this.sbRefresh.Image = iResLib.Properties.Resources.refresh_16;
+                this.actionButton.Enabled = true;
+                this.printButton.Enabled = true;
+                this.printPreviewButton.Enabled = true;
+                this.actionButton.Image = iResLib.Properties.Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115469391), StringTable.ains(1115019038), string.Empty);
-                this.sbRefresh.Text = StringTable.ains(1114684971); //Refresh
+                this.actionButton.Text = StringTable.ains(1114684971); //Refresh
                 SetReadOnly(false); //mode=false, read only = false
                 break;
             case ValueConverter.EditMode.Edit:
-                this.sbPrintQuick.Enabled = true;
-                this.sbShowHotkeysEditor.Enabled = true;
+                this.editButton.Enabled = true;
+                this.deleteButton.Enabled = true;
 
-                this.sbRefresh.Enabled = true;
-                this.sbPrint.Enabled = true;
-                this.sbDefaultOrderNo.Enabled = true;
-                this.sbRefresh.Image = iResLib.Properties.Resources.delete;
+                this.actionButton.Enabled = true;
+                this.printButton.Enabled = true;
+                this.printPreviewButton.Enabled = true;
+                this.actionButton.Image = iResLib.Properties.Resources.delete;
                 ValueConverter.aopc(this, 2, StringTable.ains(1115469416), StringTable.ains(1115019038), documentNo);
-                this.sbRefresh.Text = StringTable.ains(1114676945); //Delete
+                this.actionButton.Text = StringTable.ains(1114676945); //Delete
                 SetReadOnly(false);
                 break;
             case ValueConverter.EditMode.View:
-                this.sbPrintQuick.Enabled = true;
-                this.sbShowHotkeysEditor.Enabled = true;
+                this.editButton.Enabled = true;
+                this.deleteButton.Enabled = true;
 
-                this.sbRefresh.Enabled = true;
-                this.sbPrint.Enabled = false;
-                this.sbDefaultOrderNo.Enabled = true;
-                this.sbRefresh.Image = iResLib.Properties.Resources.delete;
+                this.actionButton.Enabled = true;
+                this.printButton.Enabled = false;
+                this.printPreviewButton.Enabled = true;
+                this.actionButton.Image = iResLib.Properties.Resources.delete;
                 ValueConverter.aopc(this, 2, StringTable.ains(1115469416), StringTable.ains(1115019038), documentNo);
-                this.sbRefresh.Text = StringTable.ains(1114676945); //Delete
+                this.actionButton.Text = StringTable.ains(1114676945); //Delete
                 SetReadOnly(false);
                 break;
             case ValueConverter.EditMode.Browse:
-                this.sbPrintQuick.Enabled = true;
-                this.sbShowHotkeysEditor.Enabled = false;
+                this.editButton.Enabled = true;
+                this.deleteButton.Enabled = false;
 
-                this.sbRefresh.Enabled = false;
-                this.sbPrint.Enabled = false;
-                this.sbDefaultOrderNo.Enabled = false;
-                this.sbRefresh.Image = iResLib.Properties.Resources.refresh_16;
+                this.actionButton.Enabled = false;
+                this.printButton.Enabled = false;
+                this.printPreviewButton.Enabled = false;
+                this.actionButton.Image = iResLib.Properties.Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115469391), StringTable.ains(1115019038), string.Empty);
 
-                // ResetForm runs before SetReadOnly(true). ResetForm chooses the deTran value from
-                // deTran's current read-only flag, so it sees the state the previous mode left.
+                // ResetForm runs before SetReadOnly(true). ResetForm chooses the documentDateEdit value from
+                // documentDateEdit's current read-only flag, so it sees the state the previous mode left.
                 ResetForm();
 
-                this.sbRefresh.Text = StringTable.ains(1114684971); //Refresh
+                this.actionButton.Text = StringTable.ains(1114684971); //Refresh
                 SetReadOnly(true); //mode=true, read only = true
 
                 ValueConverter.aope(UiHelper.arst);
@@ -372,118 +372,118 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         totalAmount = 0;
         totalTax = 0;
 
-        UiHelper.FillFixedPair(cbxServingOption);
-        cbxServingOption.EditValue = StringTable.ains(1114777200); // dine in
+        UiHelper.FillFixedPair(categoryEdit);
+        categoryEdit.EditValue = StringTable.ains(1114777200); // dine in
 
-        this.sbDefaultOrderNo.Visible = false;
+        this.printPreviewButton.Visible = false;
 
-        this.teTranNo.Text = string.Empty;
-        this.teEndDayId.EditValue = AppSettings.aogx; // current store endday
+        this.codeEdit.Text = string.Empty;
+        this.referenceEdit.EditValue = AppSettings.aogx; // current store endday
 
         // An editable date starts at the current time. A read-only date, for example when the user
         // lacks date-override permission, takes priceCalculator.urd() instead.
-        if (this.deTran.Properties.ReadOnly == false)
+        if (this.documentDateEdit.Properties.ReadOnly == false)
         {
-            this.deTran.EditValue = DateTime.Now;
+            this.documentDateEdit.EditValue = DateTime.Now;
         }
         else
         {
-            this.deTran.EditValue = priceCalculator.urd();
+            this.documentDateEdit.EditValue = priceCalculator.urd();
         }
 
-        this.deDate.EditValue = DateTime.Today;
+        this.dueDateEdit.EditValue = DateTime.Today;
 
-        this.lktCustomer.EditValue = String.Empty;
-        this.cbxCashier.Text = String.Empty;
+        this.customerLookup.EditValue = String.Empty;
+        this.documentTypeCombo.Text = String.Empty;
 
         this.taxOption = journalWriter.avwd(StringTable.ains(1114690132));
         this.extraOption = journalWriter.avwd(StringTable.ains(1114690164));
 
-        this.teCashierName.EditValue = 0m;
-        this.teServiceRate.EditValue = 0m;
-        this.teServiceCharge.EditValue = 0m;
+        this.discountEdit2.EditValue = 0m;
+        this.amountEdit.EditValue = 0m;
+        this.taxAmountEdit.EditValue = 0m;
         discountRate = 0;
         optionCode = StringTable.ains(1114669486);
-        this.memRmk.Text = String.Empty;
+        this.notesEdit.Text = String.Empty;
 
         // The grid stays unbound while the tables are recreated. It is rebound to the new
         // orderTable further down, and CalculateTotals returns early while the source is null.
-        this.gridControl1.DataSource = null;
+        this.grid.DataSource = null;
 
-        this.teGrandTotal.EditValue = PermissionChecker.heh;
-        this.picImage.Image = null;
+        this.descriptionEdit.EditValue = PermissionChecker.heh;
+        this.imageEdit.Image = null;
 
         ValueConverter.aope(UiHelper.arsr);
 
-        appData.FillCodeCombo(this.cbxCashier);
-        appData.SetupLookUpFiltered(this.lktCustomer, StringTable.ains(1114698946));
-        appData.FillByRole(this.cbxStatus, true);
-        appData.FillStatusCombo(this.cbxOrderType);
+        appData.FillCodeCombo(this.documentTypeCombo);
+        appData.SetupLookUpFiltered(this.customerLookup, StringTable.ains(1114698946));
+        appData.FillByRole(this.ownerEdit, true);
+        appData.FillStatusCombo(this.channelEdit);
 
         discountMode = string.Empty;
         this.pendingAmount = 0;
 
-        this.memCashCustomerOrderNo.Text = string.Empty;
+        this.memoEdit.Text = string.Empty;
         InitOrderTable();
         InitModifierTable(); //modifier
 
-        this.teSubtotal.EditValue = 0m;
-        this.teTotalAmount.EditValue = 0m;
-        this.teNetAmount.EditValue = 0m;
-        this.teTotalTax.EditValue = 0m;
+        this.netTotalEdit.EditValue = 0m;
+        this.discountEdit.EditValue = 0m;
+        this.grossTotalEdit.EditValue = 0m;
+        this.balanceEdit.EditValue = 0m;
 
-        pnlKitchen.Visible = AppSettings.aolr;
-        // Read only after FillByRole has filled cbxStatus, so it holds the combo's text after
+        summaryPanel.Visible = AppSettings.aolr;
+        // Read only after FillByRole has filled ownerEdit, so it holds the combo's text after
         // filling.
-        statusText = this.cbxStatus.Text;
+        statusText = this.ownerEdit.Text;
 
-        ValueConverter.aopc(teSubtotal, true);
-        ValueConverter.aopg(teCashierName);
-        ValueConverter.aope(teServiceRate);
-        ValueConverter.aopc(teServiceCharge, true);
-        ValueConverter.aopc(teNetAmount, true);
-        ValueConverter.aopd(teTotalAmount, true);
-        ValueConverter.aopd(teTotalTax, true);
+        ValueConverter.aopc(netTotalEdit, true);
+        ValueConverter.aopg(discountEdit2);
+        ValueConverter.aope(amountEdit);
+        ValueConverter.aopc(taxAmountEdit, true);
+        ValueConverter.aopc(grossTotalEdit, true);
+        ValueConverter.aopd(discountEdit, true);
+        ValueConverter.aopd(balanceEdit, true);
 
-        ValueConverter.aopd(riName);
-        ValueConverter.aope(riQty);
-        ValueConverter.aopd(riPrice);
+        ValueConverter.aopd(codeRepository);
+        ValueConverter.aope(unitRepository);
+        ValueConverter.aopd(amountRepository);
 
-        ValueConverter.aopf(riDiscount);
-        ValueConverter.aopg(riDiscPrice);
-        ValueConverter.aopd(riLineNo);
-        ValueConverter.aoph(sDiscPrice);
-        ValueConverter.aopf(sAmount);
-        ValueConverter.aope(sTagNo);
-        ValueConverter.aopf(gcServingDateTime);
-        ValueConverter.aopg(gcAdditionalQty);
+        ValueConverter.aopf(descriptionRepository);
+        ValueConverter.aopg(priceRepository);
+        ValueConverter.aopd(quantityRepository);
+        ValueConverter.aoph(unitPriceColumn);
+        ValueConverter.aopf(discountColumn);
+        ValueConverter.aope(taxColumn);
+        ValueConverter.aopf(totalColumn);
+        ValueConverter.aopg(batchColumn);
 
-        ValueConverter.aoph(coLineNo);
+        ValueConverter.aoph(vatColumn);
 
         if (mode == ValueConverter.EditMode.AddNew)
         {
-            ValueConverter.aopd(deTran);
+            ValueConverter.aopd(documentDateEdit);
         }
         else
         {
-            ValueConverter.aopc(deTran);
+            ValueConverter.aopc(documentDateEdit);
         }
 
         // Binds the freshly created orderTable. Any rows from the previous document are gone.
-        this.gridControl1.DataSource = this.orderTable;
-        this.sQty.OptionsColumn.AllowEdit = true;
+        this.grid.DataSource = this.orderTable;
+        this.descriptionColumn.OptionsColumn.AllowEdit = true;
 
         // Cleared only after every field has been filled, so the form starts out unmodified.
         hasChanges = false;
 
-        gcAdditionalQty.Visible = AppSettings.aoma;
-        sPrintKitchen.Visible = AppSettings.aomq;
-        oCommand.Visible = AppSettings.aomr;
+        batchColumn.Visible = AppSettings.aoma;
+        priceColumn.Visible = AppSettings.aomq;
+        quantityColumn.Visible = AppSettings.aomr;
 
-        gcKitchenPrintTime.Visible = AppSettings.aoms;
+        lineNumberColumn.Visible = AppSettings.aoms;
 
-        gcNonPrint.Visible = AppSettings.aomt;
-        gcBillPrint.Visible = AppSettings.aomt;
+        dateColumn.Visible = AppSettings.aomt;
+        rowStatusColumn.Visible = AppSettings.aomt;
 
         // Called last, after the column visibility flags above have been applied.
         UpdateEditorVisibility(null, null);
@@ -510,11 +510,11 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         // When hel returns true, the field is forced read-only whatever readOnly is.
         if (denied)
         {
-            this.teTranNo.Properties.ReadOnly = true;
+            this.codeEdit.Properties.ReadOnly = true;
         }
         else
         {
-            this.teTranNo.Properties.ReadOnly = readOnly;
+            this.codeEdit.Properties.ReadOnly = readOnly;
         }
 
         // Override date
@@ -530,31 +530,31 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         if (denied)
         {
-            this.deTran.Properties.ReadOnly = true;
+            this.documentDateEdit.Properties.ReadOnly = true;
         }
         else
         {
-            this.deTran.Properties.ReadOnly = readOnly;
+            this.documentDateEdit.Properties.ReadOnly = readOnly;
         }
 
-        this.lktCustomer.Properties.ReadOnly = readOnly;
-        this.cbxCashier.Properties.ReadOnly = readOnly;
-        this.teCashierName.Properties.ReadOnly = readOnly;
-        this.cbxStatus.Properties.ReadOnly = readOnly;
-        this.teNetAmount.Properties.ReadOnly = readOnly;
+        this.customerLookup.Properties.ReadOnly = readOnly;
+        this.documentTypeCombo.Properties.ReadOnly = readOnly;
+        this.discountEdit2.Properties.ReadOnly = readOnly;
+        this.ownerEdit.Properties.ReadOnly = readOnly;
+        this.grossTotalEdit.Properties.ReadOnly = readOnly;
         // The service rate and serving option are read-only in every mode.
-        this.teServiceRate.Properties.ReadOnly = true;
-        this.teServiceCharge.Properties.ReadOnly = readOnly;
-        this.teSubtotal.Properties.ReadOnly = readOnly;
-        this.memRmk.Properties.ReadOnly = readOnly;
-        this.cbxServingOption.Properties.ReadOnly = true;
-        this.deDate.Properties.ReadOnly = readOnly;
-        this.cbxOrderType.Properties.ReadOnly = readOnly;
+        this.amountEdit.Properties.ReadOnly = true;
+        this.taxAmountEdit.Properties.ReadOnly = readOnly;
+        this.netTotalEdit.Properties.ReadOnly = readOnly;
+        this.notesEdit.Properties.ReadOnly = readOnly;
+        this.categoryEdit.Properties.ReadOnly = true;
+        this.dueDateEdit.Properties.ReadOnly = readOnly;
+        this.channelEdit.Properties.ReadOnly = readOnly;
 
-        gridControl1.Enabled = (!readOnly);
-        sbKitchen.Enabled = (!readOnly);
-        sbApply.Enabled = (!readOnly);
-        sbRemove.Enabled = (!readOnly);
+        grid.Enabled = (!readOnly);
+        addButton.Enabled = (!readOnly);
+        importButton.Enabled = (!readOnly);
+        searchButton.Enabled = (!readOnly);
     }
 
     /// <summary>
@@ -562,32 +562,32 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void SetColumnFocus(bool allowFocus)
     {
-        this.coLineNo.OptionsColumn.AllowFocus = allowFocus;
+        this.vatColumn.OptionsColumn.AllowFocus = allowFocus;
 
         if (AppSettings.aolt)
-            this.sDiscPrice.OptionsColumn.AllowFocus = true;
+            this.unitPriceColumn.OptionsColumn.AllowFocus = true;
         else
-            this.sDiscPrice.OptionsColumn.AllowFocus = allowFocus;
+            this.unitPriceColumn.OptionsColumn.AllowFocus = allowFocus;
 
         if (AppSettings.aolu)
-            this.sDiscount.OptionsColumn.AllowFocus = true;
+            this.dueColumn.OptionsColumn.AllowFocus = true;
         else
-            this.sDiscount.OptionsColumn.AllowFocus = allowFocus;
+            this.dueColumn.OptionsColumn.AllowFocus = allowFocus;
 
         if (AppSettings.aolv)
-            this.sAmount.OptionsColumn.AllowFocus = true;
+            this.discountColumn.OptionsColumn.AllowFocus = true;
         else
-            this.sAmount.OptionsColumn.AllowFocus = allowFocus;
+            this.discountColumn.OptionsColumn.AllowFocus = allowFocus;
 
         if (AppSettings.aolw)
-            this.sTagNo.OptionsColumn.AllowFocus = true;
+            this.taxColumn.OptionsColumn.AllowFocus = true;
         else
-            this.sTagNo.OptionsColumn.AllowFocus = allowFocus;
+            this.taxColumn.OptionsColumn.AllowFocus = allowFocus;
 
         if (AppSettings.aolx)
-            this.gcAdditionalQty.OptionsColumn.AllowFocus = true;
+            this.batchColumn.OptionsColumn.AllowFocus = true;
         else
-            this.gcAdditionalQty.OptionsColumn.AllowFocus = allowFocus;
+            this.batchColumn.OptionsColumn.AllowFocus = allowFocus;
     }
 
     /// <summary>
@@ -620,18 +620,18 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// documentNo always mirrors the number shown in teTranNo.
+    /// documentNo always mirrors the number shown in codeEdit.
     /// </summary>
     private void AssignNewNumber()
     {
-        this.teTranNo.Text = cacheStore.ReadValue();
-        documentNo = this.teTranNo.Text;
+        this.codeEdit.Text = cacheStore.ReadValue();
+        documentNo = this.codeEdit.Text;
     }
 
     private void AssignDefaultNumber()
     {
-        this.teTranNo.Text = StringTable.ains(1114699045);
-        documentNo = this.teTranNo.Text;
+        this.codeEdit.Text = StringTable.ains(1114699045);
+        documentNo = this.codeEdit.Text;
     }
 
     /// <summary>
@@ -640,7 +640,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void CalculateTotals()
     {
-        DataTable table = (DataTable)this.gridControl1.DataSource;
+        DataTable table = (DataTable)this.grid.DataSource;
 
         decimal netTotal = 0;
         decimal baseAmount = 0;
@@ -682,22 +682,22 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
         // Net is rounded to aoha digits, while service amounts and the subtotal use aohd digits.
         netTotal = Math.Round(netTotal, AppSettings.aoha);
-        this.teNetAmount.EditValue = netTotal;
-        this.teTotalAmount.EditValue = this.totalAmount;
-        this.teTotalTax.EditValue = this.totalTax;
+        this.grossTotalEdit.EditValue = netTotal;
+        this.discountEdit.EditValue = this.totalAmount;
+        this.balanceEdit.EditValue = this.totalTax;
 
         baseAmount = netTotal;
 
         // Takeaway sets the rate to 0 and shows the summed per-line service, but the grand total
         // is the net amount alone.
-        if (this.cbxOrderType.Text.Equals(StringTable.ains(1115022791))) // takeaway
+        if (this.channelEdit.Text.Equals(StringTable.ains(1115022791))) // takeaway
         {
-            this.teServiceRate.EditValue = 0m;
-            this.teServiceCharge.EditValue = Math.Round(serviceTotal, AppSettings.aohd); // svc.
+            this.amountEdit.EditValue = 0m;
+            this.taxAmountEdit.EditValue = Math.Round(serviceTotal, AppSettings.aohd); // svc.
 
             grandTotal = baseAmount;
         }
-        else if (this.cbxOrderType.Text.Equals(StringTable.ains(1114841010))) // delivery
+        else if (this.channelEdit.Text.Equals(StringTable.ains(1114841010))) // delivery
         {
             if (discountMode == StringTable.ains(1114922723))
             {
@@ -705,32 +705,32 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 // 11.00 and the grand total is 131.00. Without this discount mode, the charge
                 // would be 12.00.
                 decimal chargeBase = Math.Round(0.9166666666666666666666666667m * baseAmount, AppSettings.aohd);
-                serviceCharge = Math.Round((Convert.ToDecimal(this.teServiceRate.EditValue) / 100) * chargeBase, AppSettings.aohd);
+                serviceCharge = Math.Round((Convert.ToDecimal(this.amountEdit.EditValue) / 100) * chargeBase, AppSettings.aohd);
             }
             else
             {
                 // The rate is a percentage, for example rate 10 on 200.00 gives 20.00.
-                serviceCharge = Math.Round((Convert.ToDecimal(this.teServiceRate.EditValue) / 100) * baseAmount, AppSettings.aohd);
+                serviceCharge = Math.Round((Convert.ToDecimal(this.amountEdit.EditValue) / 100) * baseAmount, AppSettings.aohd);
             }
 
-            this.teServiceCharge.EditValue = serviceCharge; // svc.
+            this.taxAmountEdit.EditValue = serviceCharge; // svc.
 
-            grandTotal = baseAmount + Convert.ToDecimal(this.teServiceCharge.EditValue);
+            grandTotal = baseAmount + Convert.ToDecimal(this.taxAmountEdit.EditValue);
         }
         else // default dine in
         {
             // Any order type other than takeaway or delivery, including empty text, lands here.
             // Takeaway and dine-in both overwrite the rate with 0, so delivery uses whatever rate
             // is set afterwards.
-            this.teServiceRate.EditValue = 0m;
-            this.teServiceCharge.EditValue = 0m;
+            this.amountEdit.EditValue = 0m;
+            this.taxAmountEdit.EditValue = 0m;
 
-            grandTotal = baseAmount + Convert.ToDecimal(this.teServiceCharge.EditValue);
+            grandTotal = baseAmount + Convert.ToDecimal(this.taxAmountEdit.EditValue);
         }
 
         // AwayFromZero here differs from the banker's rounding the other Math.Round calls use. For
         // example, 2.345 becomes 2.35 here but 2.34 with the default.
-        this.teSubtotal.EditValue = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+        this.netTotalEdit.EditValue = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
 
         // Any recalculation while viewing switches the form to Edit and reapplies the buttons.
         SwitchToEditMode(); // edit data mode

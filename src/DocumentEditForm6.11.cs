@@ -186,6 +186,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         this.listTab = new DevExpress.XtraTab.XtraTabPage();
         this.summaryPage = new DevExpress.XtraTab.XtraTabPage();
         this.warningLabel = new DevExpress.XtraEditors.LabelControl();
+        this.depositAccountEdit = new DevExpress.XtraEditors.TextEdit();
+        this.periodEdit = new DevExpress.XtraEditors.TextEdit();
+        this.creditAmountEdit = new DevExpress.XtraEditors.TextEdit();
+        this.cardNumberEdit = new DevExpress.XtraEditors.TextEdit();
+        this.taxCodeEdit = new DevExpress.XtraEditors.TextEdit();
+        this.priceGroupEdit = new DevExpress.XtraEditors.TextEdit();
+        this.priceInfoEdit = new DevExpress.XtraEditors.TextEdit();
         ((System.ComponentModel.ISupportInitialize)(this.sourceLookup.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.userEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.firstAmountEdit.Properties)).BeginInit();
@@ -228,6 +235,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.detailSearchEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.noteEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.ownerEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.depositAccountEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.periodEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.creditAmountEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.cardNumberEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.taxCodeEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.priceGroupEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.priceInfoEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.daysSpin.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.valueDate.Properties.VistaTimeProperties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.valueDate.Properties)).BeginInit();
@@ -1325,6 +1339,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         headerPanel.Controls.Add(addAttachmentButton);
         headerPanel.Controls.Add(noteEdit);
         headerPanel.Controls.Add(ownerEdit);
+        headerPanel.Controls.Add(depositAccountEdit);
+        headerPanel.Controls.Add(periodEdit);
+        headerPanel.Controls.Add(creditAmountEdit);
+        headerPanel.Controls.Add(cardNumberEdit);
+        headerPanel.Controls.Add(taxCodeEdit);
+        headerPanel.Controls.Add(priceGroupEdit);
+        headerPanel.Controls.Add(priceInfoEdit);
         headerPanel.Controls.Add(daysSpin);
         headerPanel.Controls.Add(valueDate);
         headerPanel.Controls.Add(dueDateLabel);
@@ -1494,6 +1515,49 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             ownerEdit.EditValueChanged += OnFieldChanged5;
             ownerEdit.Enter += OnEnterHint47;
         }
+        //
+        //depositAccountEdit
+        //
+        depositAccountEdit.Location = new System.Drawing.Point(285, 84);
+        depositAccountEdit.Size = new System.Drawing.Size(110, 20);
+        depositAccountEdit.TabIndex = 100;
+        //
+        //periodEdit
+        //
+        periodEdit.Location = new System.Drawing.Point(400, 84);
+        periodEdit.Size = new System.Drawing.Size(110, 20);
+        periodEdit.TabIndex = 101;
+        //
+        //creditAmountEdit
+        //
+        creditAmountEdit.Location = new System.Drawing.Point(285, 107);
+        creditAmountEdit.Size = new System.Drawing.Size(110, 20);
+        creditAmountEdit.TabIndex = 102;
+        //
+        //cardNumberEdit
+        //
+        cardNumberEdit.Location = new System.Drawing.Point(400, 107);
+        cardNumberEdit.Size = new System.Drawing.Size(110, 20);
+        cardNumberEdit.TabIndex = 103;
+        //
+        //taxCodeEdit
+        //
+        taxCodeEdit.Location = new System.Drawing.Point(285, 130);
+        taxCodeEdit.Size = new System.Drawing.Size(110, 20);
+        taxCodeEdit.TabIndex = 104;
+        //
+        //priceGroupEdit
+        //
+        priceGroupEdit.Location = new System.Drawing.Point(400, 33);
+        priceGroupEdit.Size = new System.Drawing.Size(110, 20);
+        priceGroupEdit.TabIndex = 105;
+        //
+        //priceInfoEdit
+        //
+        priceInfoEdit.Location = new System.Drawing.Point(400, 57);
+        priceInfoEdit.Size = new System.Drawing.Size(110, 20);
+        priceInfoEdit.TabIndex = 106;
+        priceInfoEdit.Enabled = false;
         //
         //daysSpin
         //
@@ -2357,6 +2421,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.detailSearchEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.noteEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.ownerEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.depositAccountEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.periodEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.creditAmountEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.cardNumberEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.taxCodeEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.priceGroupEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.priceInfoEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.daysSpin.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.valueDate.Properties.VistaTimeProperties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.valueDate.Properties)).EndInit();
@@ -2435,73 +2506,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.LabelControl userLabel;
     private DevExpress.XtraEditors.SimpleButton viewButton;
     private DevExpress.XtraEditors.LabelControl warningLabel;
-    private DevExpress.XtraEditors.SimpleButton advanceLookupButton;
-    private DevExpress.XtraEditors.SimpleButton advancePaymentButton;
-    private DevExpress.XtraEditors.SimpleButton appendButton;
-    private DevExpress.XtraEditors.TextEdit baseAmountEdit;
-    private DevExpress.XtraEditors.TextEdit branchEdit;
     private DevExpress.XtraEditors.TextEdit cardNumberEdit;
-    private DevExpress.XtraEditors.SimpleButton cardPaymentButton;
-    private DevExpress.XtraEditors.SimpleButton cashPaymentButton;
-    private DevExpress.XtraEditors.LabelControl clockLabel;
-    private DevExpress.XtraEditors.TextEdit contactEdit;
     private DevExpress.XtraEditors.TextEdit creditAmountEdit;
-    private DevExpress.XtraEditors.SimpleButton creditPaymentButton;
-    private DevExpress.XtraEditors.TextEdit daysEdit;
-    private DevExpress.XtraEditors.SimpleButton deleteItemButton;
     private DevExpress.XtraEditors.TextEdit depositAccountEdit;
-    private DevExpress.XtraEditors.SimpleButton depositPaymentButton;
-    private DevExpress.XtraGrid.Columns.GridColumn dimensionColumn1;
-    private DevExpress.XtraGrid.Columns.GridColumn dimensionColumn2;
-    private DevExpress.XtraEditors.TextEdit discountEdit;
-    private DevExpress.XtraEditors.TextEdit discountRateEdit;
-    private DevExpress.XtraEditors.PanelControl extraPanel;
-    private DevExpress.XtraEditors.TextEdit grossAmount;
-    private DevExpress.XtraEditors.TextEdit headerDiscountEdit;
-    private DevExpress.XtraGrid.Columns.GridColumn itemCodeColumn;
-    private DevExpress.XtraGrid.Columns.GridColumn itemColumn;
-    private DevExpress.XtraGrid.Columns.GridColumn itemNameColumn;
-    private DevExpress.XtraEditors.PanelControl itemPanel;
-    private DevExpress.XtraEditors.TextEdit linkedDocumentEdit;
-    private DevExpress.XtraEditors.SimpleButton locationButton;
-    private DevExpress.XtraEditors.SimpleButton lotButton;
-    private DevExpress.XtraEditors.TextEdit memoEdit;
-    private DevExpress.XtraEditors.TextEdit notesEdit;
-    private DevExpress.XtraGrid.Columns.GridColumn optionalColumn1;
-    private DevExpress.XtraGrid.Columns.GridColumn optionalColumn2;
-    private DevExpress.XtraGrid.Columns.GridColumn optionalColumn3;
-    private DevExpress.XtraGrid.Columns.GridColumn optionalColumn4;
-    private DevExpress.XtraEditors.TextEdit otherCostEdit;
-    private DevExpress.XtraEditors.TextEdit packageSizeEdit;
-    private DevExpress.XtraEditors.SimpleButton payButton;
-    private DevExpress.XtraEditors.TextEdit percentEdit;
     private DevExpress.XtraEditors.TextEdit periodEdit;
-    private DevExpress.XtraEditors.TextEdit priceEdit;
     private DevExpress.XtraEditors.TextEdit priceGroupEdit;
     private DevExpress.XtraEditors.TextEdit priceInfoEdit;
-    private DevExpress.XtraEditors.TextEdit productIdEdit;
-    private DevExpress.XtraEditors.TextEdit promoCodeEdit;
-    private DevExpress.XtraEditors.TextEdit receivedEdit;
-    private DevExpress.XtraEditors.TextEdit remarksEdit;
-    private DevExpress.XtraEditors.SimpleButton removeItemButton;
-    private DevExpress.XtraEditors.SimpleButton reportButton;
-    private DevExpress.XtraEditors.TextEdit salesmanEdit;
-    private DevExpress.XtraEditors.SimpleButton saveNoteButton;
-    private DevExpress.XtraEditors.TextEdit scanEdit;
-    private DevExpress.XtraEditors.TextEdit serviceChargeAmount;
-    private DevExpress.XtraEditors.SimpleButton serviceChargeButton;
-    private DevExpress.XtraEditors.LabelControl serviceChargeLabel;
-    private DevExpress.XtraEditors.TextEdit settingsEdit;
-    private DevExpress.XtraGrid.Columns.GridColumn shareColumn1;
-    private DevExpress.XtraGrid.Columns.GridColumn shareColumn2;
-    private DevExpress.XtraGrid.Columns.GridColumn shareColumn3;
     private DevExpress.XtraEditors.TextEdit taxCodeEdit;
-    private DevExpress.XtraEditors.TextEdit taxTypeEdit;
-    private DevExpress.XtraEditors.TextEdit termEdit;
-    private DevExpress.XtraEditors.TextEdit termNoteEdit;
-    private DevExpress.XtraEditors.TextEdit totalQuantityEdit;
-    private DevExpress.XtraEditors.SimpleButton transferPaymentButton;
-    private DevExpress.XtraGrid.Columns.GridColumn unitQuantityColumn;
-    private DevExpress.XtraEditors.SimpleButton voucherPaymentButton;
-    private DevExpress.XtraEditors.SimpleButton warehouseButton;
 }

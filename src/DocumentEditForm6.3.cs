@@ -215,10 +215,10 @@ public sealed partial class DocumentEditForm6 : XtraForm
         decimal change = System.Convert.ToDecimal(this.changeDue.EditValue);
         decimal due = System.Convert.ToDecimal(this.amountDue.EditValue);
         decimal paid = System.Convert.ToDecimal(this.paidAmount.EditValue);
-        decimal taxValue = System.Convert.ToDecimal(this.taxAmountEdit.EditValue);
+        decimal taxValue = System.Convert.ToDecimal(this.rateAmountEdit.EditValue);
         decimal adjustment = System.Convert.ToDecimal(this.adjustmentAmount.EditValue);
         decimal shortage = System.Convert.ToDecimal(this.shortageAmount.EditValue);
-        decimal otherCost = System.Convert.ToDecimal(this.otherCostEdit.EditValue);
+        decimal otherCost = System.Convert.ToDecimal(this.firstAmountEdit.EditValue);
         decimal credit = System.Convert.ToDecimal(this.creditAmountEdit.EditValue);
         // A negative amount due is rejected before any payment comparisons are made.
         if (due < 0M)
@@ -394,9 +394,9 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1114698741), this.sourceLookup.EditValue);
             // Empty optional header fields are left out of the insert, so those columns get their
             // database defaults.
-            if (!System.Convert.ToString(this.salesmanEdit.EditValue).Trim().Equals(string.Empty))
+            if (!System.Convert.ToString(this.warehouseLookup.EditValue).Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386425), this.salesmanEdit.EditValue);
+                writer.AddValue(StringTable.Get(1115386425), this.warehouseLookup.EditValue);
             }
             if (!this.extraAccount2.Trim().Equals(string.Empty))
             {
@@ -413,16 +413,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1115372528), this.depositAccountEdit.EditValue);
             writer.AddValue(StringTable.Get(1114681173), this.accountTypeEdit.EditValue);
             writer.AddValue(StringTable.Get(1114698528), this.extraAmountEdit.EditValue);
-            writer.AddValue(StringTable.Get(1114686122), this.remarksEdit.EditValue.ToString());
+            writer.AddValue(StringTable.Get(1114686122), this.noteMemo.EditValue.ToString());
             writer.AddValue(StringTable.Get(1115372513), this.shippingName);
             writer.AddValue(StringTable.Get(1115372433), this.shippingAddress);
             writer.AddValue(StringTable.Get(1114645807), this.subtotalEdit.EditValue);
-            writer.AddValue(StringTable.Get(1115417659), this.discountEdit.EditValue);
-            writer.AddValue(StringTable.Get(1115077453), this.taxAmountEdit.EditValue);
+            writer.AddValue(StringTable.Get(1115417659), this.ratePercentEdit.EditValue);
+            writer.AddValue(StringTable.Get(1115077453), this.rateAmountEdit.EditValue);
             writer.AddValue(StringTable.Get(1114760759), this.adjustmentAmount.EditValue);
-            writer.AddValue(StringTable.Get(1115372422), this.otherCostEdit.EditValue);
+            writer.AddValue(StringTable.Get(1115372422), this.firstAmountEdit.EditValue);
             writer.AddValue(StringTable.Get(1115372470), this.amountDue.EditValue);
-            writer.AddValue(StringTable.Get(1114698696), this.notesEdit.EditValue);
+            writer.AddValue(StringTable.Get(1114698696), this.customerEdit.EditValue);
             writer.AddValue(StringTable.Get(1114681700), DateTime.Now);
             writer.AddValue(StringTable.Get(1115473676), this.cashAccount);
             writer.AddValue(StringTable.Get(1115372455), this.taxAccount);
@@ -493,7 +493,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             // collected above.
             writer.AddValue(StringTable.Get(1114858985), this.sessionState.CalculateFee(saveTime, this.sourceLookup.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
             writer.AddValue(StringTable.Get(1115149258), this.discountPercent.EditValue);
-            writer.AddValue(StringTable.Get(1115149279), this.taxTypeEdit.EditValue);
+            writer.AddValue(StringTable.Get(1115149279), this.noteEdit.EditValue);
             writer.AddValue(StringTable.Get(1114887335), this.actionBox.EditValue);
             writer.AddValue(StringTable.Get(1115062668), this.salesType);
             writer.AddValue(StringTable.Get(1115434154), this.paymentType);
@@ -681,7 +681,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 taxValue = 0M;
             }
             string memo = string.Empty;
-            memo = this.remarksEdit.Text;
+            memo = this.noteMemo.Text;
             this.PostDistribution(ref writer, memo, StringTable.Get(1114680627), StringTable.Get(1114675130), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114689329), StringTable.Get(1114675178), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114927639), StringTable.Get(1114675130), saveTime);
@@ -906,9 +906,9 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1114852293), this.referenceEdit.EditValue);
             writer.AddValue(StringTable.Get(1114682231), this.documentType);
             writer.AddValue(StringTable.Get(1114698741), this.sourceLookup.EditValue);
-            if (!System.Convert.ToString(this.salesmanEdit.EditValue).Trim().Equals(string.Empty))
+            if (!System.Convert.ToString(this.warehouseLookup.EditValue).Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386425), this.salesmanEdit.EditValue);
+                writer.AddValue(StringTable.Get(1115386425), this.warehouseLookup.EditValue);
             }
             else
             {
@@ -942,18 +942,18 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1114681173), this.accountTypeEdit.EditValue);
             writer.AddValue(StringTable.Get(1114698528), this.extraAmountEdit.EditValue);
             writer.AddValue(StringTable.Get(1115362039), this.paymentMethodEdit.EditValue);
-            writer.AddValue(StringTable.Get(1114686122), this.remarksEdit.EditValue.ToString());
+            writer.AddValue(StringTable.Get(1114686122), this.noteMemo.EditValue.ToString());
             writer.AddValue(StringTable.Get(1115372513), this.shippingName);
             writer.AddValue(StringTable.Get(1115372433), this.shippingAddress);
             writer.AddValue(StringTable.Get(1114645807), this.subtotalEdit.EditValue);
-            writer.AddValue(StringTable.Get(1115417659), this.discountEdit.EditValue);
-            writer.AddValue(StringTable.Get(1115077453), this.taxAmountEdit.EditValue);
+            writer.AddValue(StringTable.Get(1115417659), this.ratePercentEdit.EditValue);
+            writer.AddValue(StringTable.Get(1115077453), this.rateAmountEdit.EditValue);
             writer.AddValue(StringTable.Get(1114760759), this.adjustmentAmount.EditValue);
-            writer.AddValue(StringTable.Get(1115372422), this.otherCostEdit.EditValue);
+            writer.AddValue(StringTable.Get(1115372422), this.firstAmountEdit.EditValue);
             writer.AddValue(StringTable.Get(1115372470), this.amountDue.EditValue);
             if (!this.isBatchMode)
             {
-                writer.AddValue(StringTable.Get(1114698111), this.notesEdit.EditValue);
+                writer.AddValue(StringTable.Get(1114698111), this.customerEdit.EditValue);
                 writer.AddValue(StringTable.Get(1114681700), DateTime.Now);
             }
             writer.AddValue(StringTable.Get(1115473676), this.cashAccount);
@@ -1035,7 +1035,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 writer.AddValue(StringTable.Get(1114858985), this.sessionState.CalculateFee(saveTime, this.sourceLookup.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
             }
             writer.AddValue(StringTable.Get(1115149258), this.discountPercent.EditValue);
-            writer.AddValue(StringTable.Get(1115149279), this.taxTypeEdit.EditValue);
+            writer.AddValue(StringTable.Get(1115149279), this.noteEdit.EditValue);
             writer.AddValue(StringTable.Get(1114887335), this.actionBox.EditValue);
             writer.AddValue(StringTable.Get(1115417643), this.priorityTag);
             writer.AddValue(StringTable.Get(1115346981), this.paidAmount.EditValue);
@@ -1453,7 +1453,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 taxValue = 0M;
             }
             string memo = string.Empty;
-            memo = this.remarksEdit.Text;
+            memo = this.noteMemo.Text;
             this.PostDistribution(ref writer, memo, StringTable.Get(1114680627), StringTable.Get(1114675130), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114689329), StringTable.Get(1114675178), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114927639), StringTable.Get(1114675130), saveTime);

@@ -43,7 +43,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.contactName = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386409)]);
             this.contactAddress = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386586)]);
             this.contactPhone = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386571)]);
-            this.contactEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386425)]);
+            this.warehouseLookup.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386425)]);
             this.originalContactCode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386425)]);
             this.originalContactName = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386409)]);
             this.originalContactAddress = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386586)]);
@@ -51,8 +51,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.referenceEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115372528)]);
             this.accountTypeEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114681173)]);
             this.extraAmountEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114698528)]);
-            this.notesEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114686122)]);
-            this.priceEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114645807)]);
+            this.customerEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114686122)]);
+            this.subtotalEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114645807)]);
             this.subtotalEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115417659)]);
             this.adjustmentAmount.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114760759)]);
             this.amountDue.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115372470)]);
@@ -79,7 +79,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.depositAmount.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115418057)]);
             this.advanceAmount.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115473697)]);
             this.changeDue.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114914940)]);
-            this.remarksEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115371607)]);
+            this.noteMemo.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115371607)]);
             // A non-null id in this column takes precedence over the text column. The id is stored
             // lower-cased so that comparisons on roundingKey do not depend on letter case.
             if (ValueConverter.ToNullableId(dtDoVeh.Rows[0][StringTable.Get(1115417916)]).HasValue)
@@ -130,7 +130,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.originalAmount = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115473697)]);
             this.originalChange = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114914940)]);
             this.periodEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114852293)]);
-            this.termEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115433407)]);
+            this.creditAmountEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115433407)]);
             this.lotNumber = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115077543)]);
             this.lotQuantity = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115077556)]);
             this.lotReference = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115417975)]);
@@ -205,10 +205,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             {
                 this.customerEdit.Properties.ReadOnly = true;
                 this.quickSearchEdit.Properties.ReadOnly = true;
-                this.addItemButton.Enabled = false;
+                this.printButton.Enabled = false;
                 this.accountTypeEdit.Properties.ReadOnly = true;
                 this.extraAmountEdit.Properties.ReadOnly = true;
-                this.deleteItemButton.Enabled = false;
+                this.searchButton.Enabled = false;
             }
             // Any non-blank reference also locks the customer and item editing, and disables the
             // lookup button. This check runs after the lock above, so either condition alone is
@@ -218,8 +218,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 this.lookupButton.Enabled = false;
                 this.customerEdit.Properties.ReadOnly = true;
                 this.quickSearchEdit.Properties.ReadOnly = true;
-                this.deleteItemButton.Enabled = false;
-                this.addItemButton.Enabled = false;
+                this.searchButton.Enabled = false;
+                this.printButton.Enabled = false;
             }
             // Raise the selection handler by hand with null arguments, so dependent controls
             // reflect the loaded row without a user click.
@@ -407,14 +407,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.contactName = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386409)]);
             this.contactAddress = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386586)]);
             this.contactPhone = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386571)]);
-            this.contactEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386425)]);
+            this.warehouseLookup.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386425)]);
             this.accountTypeEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114681173)]);
             this.extraAmountEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114698528)]);
             // The payment method here comes from a different column than the one LoadDocument
             // uses.
             this.paymentMethodEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115361941)]);
-            this.notesEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114686122)]);
-            this.priceEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114645807)]);
+            this.customerEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114686122)]);
+            this.subtotalEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114645807)]);
             this.subtotalEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115417659)]);
             this.adjustmentAmount.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114760759)]);
             this.amountDue.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115372470)]);

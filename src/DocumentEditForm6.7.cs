@@ -217,7 +217,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // field and cleared on the line, so it is not applied twice.
             if (_discountSource.Equals(_discountFromHeader))
             {
-                headerDiscountEdit.EditValue = _discount1;
+                discountPercent.EditValue = _discount1;
                 _discount1 = 0;
             }
             AccountPosting.ApplyPromotions(_itemCode, customerCode, _unitCode, GetSelectedDateTime(), _price, ref _discount1, ref _discount2, ref _discount3, ref _discount4, _priceGroup);
@@ -294,7 +294,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 }
                 // After a new line is filled in, the item column is locked, so changing the item
                 // requires a different path than editing this cell.
-                itemColumn.OptionsColumn.AllowEdit = false;
+                codeColumn.OptionsColumn.AllowEdit = false;
             }
             else
             {

@@ -122,7 +122,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // InitNewRow can lock it through SetColumnFocus(false).
         if (e.RowHandle < 0)
         {
-            GridOptionsColumn optionsColumn = this.itemCodeColumn.OptionsColumn;
+            GridOptionsColumn optionsColumn = this.codeColumn.OptionsColumn;
             optionsColumn.AllowEdit = true;
         }
         // isNewRow is cleared on every validation, so the next InitNewRow decides again whether
@@ -517,10 +517,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
     private void ComputePercentFromRate(object sender, System.EventArgs e)
     {
-        this.percentEdit.EditValue = System.Math.Abs(System.Convert.ToDecimal(this.percentEdit.EditValue));
+        this.ratePercentEdit.EditValue = System.Math.Abs(System.Convert.ToDecimal(this.ratePercentEdit.EditValue));
         // Rate amount equals percent / 100 times the base amount, rounded. Example: 5% of 240
         // gives 12.
-        decimal num = (System.Convert.ToDecimal(this.percentEdit.EditValue) / new decimal(100)) * System.Convert.ToDecimal(this.baseAmountEdit.EditValue);
+        decimal num = (System.Convert.ToDecimal(this.ratePercentEdit.EditValue) / new decimal(100)) * System.Convert.ToDecimal(this.subtotalEdit.EditValue);
         this.rateAmountEdit.EditValue = System.Math.Round(num, AppSettings.DecimalPlaces);
         this.RecalculateTotals2();
     }
@@ -541,18 +541,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     {
         this.rateAmountEdit.EditValue = System.Math.Abs(System.Convert.ToDecimal(this.rateAmountEdit.EditValue));
         decimal num = System.Convert.ToDecimal(this.rateAmountEdit.EditValue);
-        decimal num2 = System.Convert.ToDecimal(this.baseAmountEdit.EditValue);
+        decimal num2 = System.Convert.ToDecimal(this.subtotalEdit.EditValue);
         // The percent is derived only when both the rate amount and the base amount are positive,
         // which also rules out dividing by zero. Example: 12 out of 240 gives 5. Otherwise both
         // fields are reset to 0.
         if ((num > 0M) && (num2 > 0M))
         {
             decimal num3 = (num / num2) * new decimal(100);
-            this.percentEdit.EditValue = num3;
+            this.ratePercentEdit.EditValue = num3;
         }
         else
         {
-            this.percentEdit.EditValue = new decimal(0);
+            this.ratePercentEdit.EditValue = new decimal(0);
             this.rateAmountEdit.EditValue = new decimal(0);
         }
         this.RecalculateTotals2();
@@ -566,7 +566,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     {
         try
         {
-            this.clockLabel.Text = System.DateTime.Now.ToString(StringTable.GetString(1114701816));
+            this.referenceEdit.Text = System.DateTime.Now.ToString(StringTable.GetString(1114701816));
         }
         catch (System.Exception)
         {

@@ -420,7 +420,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void HideActionPanels(string pty)
     {
-        attachmentColumn.Visible = false;
+        archiveColumn.Visible = false;
         addAttachmentButton.Visible = false;
         statusLabel.Visible = false;
     }
@@ -485,7 +485,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             vatLabel.Visible = false;
         }
         // A new DataSession is created on every load and replaces the previous ownerView.
-        ownerView = new DataSession(sessionLabel);
+        ownerView = new DataSession(warningLabel);
         ownerView.ajod();
         // Giving the memo the form's background and no border makes it read as plain text rather
         // than as an input box.
@@ -494,12 +494,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopc(buttonPanel);
         ValueConverter.aopc(newButton);
         ValueConverter.aopc(refreshButton);
-        ValueConverter.aopc(actionButton);
+        ValueConverter.aopc(saveButton);
         ValueConverter.aopc(editButton);
-        ValueConverter.aopc(cancelButton);
+        ValueConverter.aopc(closeFormButton);
         ValueConverter.aopc(saveButton);
         // Applies to the grid view, then column by column. Columns not listed below, such as
-        // accountColumn or taxColumn, are not passed through aopi.
+        // supplierColumn or tagColumn, are not passed through aopi.
         ValueConverter.aopd(gridView);
         ValueConverter.aopi(lineNumberColumn);
         ValueConverter.aopi(codeColumn);
@@ -507,8 +507,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopi(batchColumn);
         ValueConverter.aopi(unitColumn);
         ValueConverter.aopi(versionColumn);
-        ValueConverter.aopi(quantityColumn);
-        ValueConverter.aopi(priceLevelColumn);
+        ValueConverter.aopi(qtyColumn);
+        ValueConverter.aopi(uomColumn);
         ValueConverter.aopi(approvedColumn);
         ValueConverter.aopi(costColumn);
         ValueConverter.aopi(priceColumn);
@@ -516,18 +516,18 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         ValueConverter.aopi(stockColumn);
         ValueConverter.aopi(lotColumn);
         ValueConverter.aopi(serialColumn);
-        ValueConverter.aopi(noteColumn);
+        ValueConverter.aopi(discountColumn);
         ValueConverter.aopi(extraColumn);
         ValueConverter.aopi(dueColumn);
         ValueConverter.aopi(effectiveColumn);
         // The amount and discount controls are shown only when the user passes this View-level
         // check. The third argument is false for this call.
         if (licenseChecker.hel(StringTable.ains(1115434682), PermissionChecker.AccessLevel.View, false)) {
-            discountLabel.Visible = true;
+            firstAmountLabel.Visible = true;
             approveButton.Visible = true;
-            discountValueEdit.Visible = true;
+            firstAmountEdit.Visible = true;
             pasteButton.Visible = true;
-            discountButton.Visible = true;
+            saveAdvanceButton.Visible = true;
             totalLabel.Visible = true;
             discountPercent.Visible = true;
             adjustmentAmount.Visible = true;
@@ -535,11 +535,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             reasonHintLabel.Visible = true;
             actionBox.Visible = true;
         } else {
-            discountLabel.Visible = false;
+            firstAmountLabel.Visible = false;
             approveButton.Visible = false;
-            discountValueEdit.Visible = false;
+            firstAmountEdit.Visible = false;
             pasteButton.Visible = false;
-            discountButton.Visible = false;
+            saveAdvanceButton.Visible = false;
             totalLabel.Visible = false;
             discountPercent.Visible = false;
             adjustmentAmount.Visible = false;
@@ -547,11 +547,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             reasonHintLabel.Visible = false;
             actionBox.Visible = false;
             // The last five controls in this branch are hidden without permission, but the granted
-            // branch does not set them. With permission, noteLabel, creditEdit, pickButton,
+            // branch does not set them. With permission, noteLabel, noteEdit, noteButton,
             // creditStatus and cancelNoteButton keep whatever visibility they already had.
             noteLabel.Visible = false;
-            creditEdit.Visible = false;
-            pickButton.Visible = false;
+            noteEdit.Visible = false;
+            noteButton.Visible = false;
             creditStatus.Visible = false;
             cancelNoteButton.Visible = false;
         }
@@ -664,9 +664,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         gridTable.Columns.Add(StringTable.ains(1114700248));
     }
     /// <summary>
-    /// Sets buttons, the action button's image and text, and the form caption from customerType.
+    /// Sets buttons, the save button's image and text, and the form caption from customerType.
     /// Edit and Amend differ only in refreshButton, which is disabled in Amend. Neither of them
-    /// touches addRowButton, addItemButton, removeButton or deleteRowButton, so those keep their
+    /// touches appendRowButton, printButton, removeButton or rejectButton, so those keep their
     /// previous state. An unknown mode falls to the default case and changes nothing.
     /// </summary>
     private void ApplyModeToControls()
@@ -675,20 +675,20 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             case ValueConverter.EditMode.New:
                 newButton.Enabled = false;
                 editButton.Enabled = false;
-                actionButton.Enabled = true;
-                refreshButton.Enabled = true;
-                addRowButton.Enabled = false;
-                addItemButton.Enabled = false;
-                removeButton.Enabled = false;
-                deleteRowButton.Enabled = false;
                 saveButton.Enabled = true;
-                pickButton.Enabled = true;
-                previewButton.Enabled = true;
-                actionButton.Image = iResLib.Properties.Resources.refresh_16;
+                refreshButton.Enabled = true;
+                appendRowButton.Enabled = false;
+                printButton.Enabled = false;
+                removeButton.Enabled = false;
+                rejectButton.Enabled = false;
+                saveButton.Enabled = true;
+                noteButton.Enabled = true;
+                printListButton.Enabled = true;
+                saveButton.Image = iResLib.Properties.Resources.refresh_16;
                 // New and View pass 1 with an empty document number, while Edit and Amend pass 2
                 // with documentNumber. The second string is the same in all four modes.
                 ValueConverter.aopc(this, 1, StringTable.ains(1115434819), StringTable.ains(1114643557), string.Empty);
-                actionButton.Text = StringTable.ains(1114684971);
+                saveButton.Text = StringTable.ains(1114684971);
                 // New calls SetEditState(false) and View calls SetEditState(true). Edit and Amend
                 // do not call it here; Edit gets SetEditState(false) later, in HandleFormLoad.
                 SetEditState(false);
@@ -696,46 +696,46 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             case ValueConverter.EditMode.Edit:
                 newButton.Enabled = true;
                 editButton.Enabled = true;
-                actionButton.Enabled = true;
+                saveButton.Enabled = true;
                 refreshButton.Enabled = true;
                 saveButton.Enabled = true;
-                pickButton.Enabled = false;
-                previewButton.Enabled = true;
-                actionButton.Image = iResLib.Properties.Resources.delete;
+                noteButton.Enabled = false;
+                printListButton.Enabled = true;
+                saveButton.Image = iResLib.Properties.Resources.delete;
                 ValueConverter.aopc(this, 2, StringTable.ains(1115434868), StringTable.ains(1114643557), documentNumber);
-                actionButton.Text = StringTable.ains(1114676945);
+                saveButton.Text = StringTable.ains(1114676945);
                 break;
             case ValueConverter.EditMode.Amend:
                 newButton.Enabled = true;
                 editButton.Enabled = true;
-                actionButton.Enabled = true;
+                saveButton.Enabled = true;
                 refreshButton.Enabled = false;
                 saveButton.Enabled = true;
-                pickButton.Enabled = false;
-                previewButton.Enabled = true;
-                actionButton.Image = iResLib.Properties.Resources.delete;
+                noteButton.Enabled = false;
+                printListButton.Enabled = true;
+                saveButton.Image = iResLib.Properties.Resources.delete;
                 ValueConverter.aopc(this, 2, StringTable.ains(1115434868), StringTable.ains(1114643557), documentNumber);
-                actionButton.Text = StringTable.ains(1114676945);
+                saveButton.Text = StringTable.ains(1114676945);
                 break;
-            // View is the only mode that disables save, preview and the action button together,
-            // and the only one that calls ResetForm. In this mode the action button shows the same
+            // View is the only mode that disables save and print together,
+            // and the only one that calls ResetForm. In this mode the save button shows the same
             // refresh image and text as in New.
             case ValueConverter.EditMode.View:
                 newButton.Enabled = true;
                 editButton.Enabled = false;
-                actionButton.Enabled = false;
-                refreshButton.Enabled = false;
-                addRowButton.Enabled = false;
-                addItemButton.Enabled = false;
-                removeButton.Enabled = false;
-                deleteRowButton.Enabled = false;
                 saveButton.Enabled = false;
-                pickButton.Enabled = false;
-                previewButton.Enabled = false;
-                actionButton.Image = iResLib.Properties.Resources.refresh_16;
+                refreshButton.Enabled = false;
+                appendRowButton.Enabled = false;
+                printButton.Enabled = false;
+                removeButton.Enabled = false;
+                rejectButton.Enabled = false;
+                saveButton.Enabled = false;
+                noteButton.Enabled = false;
+                printListButton.Enabled = false;
+                saveButton.Image = iResLib.Properties.Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115434819), StringTable.ains(1114643557), string.Empty);
                 ResetForm();
-                actionButton.Text = StringTable.ains(1114684971);
+                saveButton.Text = StringTable.ains(1114684971);
                 SetEditState(true);
                 // Called only in View mode, after ResetForm and SetEditState have run.
                 ValueConverter.aope(UiHelper.arst);
@@ -762,14 +762,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 // together with the attachment. They are unlocked again once the path is blank.
                 // For other alsy values their Enabled state is left as it was.
                 if (FeeCalculator.alsy == 2) {
-                    taxRateEdit.Enabled = false;
-                    taxAmountEdit.Enabled = false;
+                    ratePercentEdit.Enabled = false;
+                    rateAmountEdit.Enabled = false;
                 }
             } else {
                 addAttachmentButton.Enabled = true;
                 if (FeeCalculator.alsy == 2) {
-                    taxRateEdit.Enabled = true;
-                    taxAmountEdit.Enabled = true;
+                    ratePercentEdit.Enabled = true;
+                    rateAmountEdit.Enabled = true;
                 }
             }
         } else {

@@ -39,7 +39,7 @@ partial class DocumentEditForm6 {
         int pkgsize = 0;
         decimal productprice = 0;
 
-        AccountPosting.LoadCodeDetails(codeEdit.EditValue.ToString(), out barcode, out productid, out productname, out productunit,
+        AccountPosting.LoadCodeDetails(sourceLookup.EditValue.ToString(), out barcode, out productid, out productname, out productunit,
             out productpackage, out pkgsize, out productprice, out itemAttribute2, out itemAttribute1, out itemAttribute3, out vatCode,
             out sourceCode, out calcMode);
 
@@ -57,12 +57,12 @@ partial class DocumentEditForm6 {
             OnActionChanged(null, null);
         }
 
-        if (AppSettings.PriceCheckMode.Equals(StringTable.Get(1114674242)) && !codeEdit.EditValue.ToString().Trim().Equals(pendingReason.Trim())) {
+        if (AppSettings.PriceCheckMode.Equals(StringTable.Get(1114674242)) && !sourceLookup.EditValue.ToString().Trim().Equals(pendingReason.Trim())) {
             RecalculatePrices();
-            pendingReason = codeEdit.EditValue.ToString().Trim();
+            pendingReason = sourceLookup.EditValue.ToString().Trim();
         }
 
-        UpdateVendorFromCode(codeEdit.EditValue.ToString().Trim());
+        UpdateVendorFromCode(sourceLookup.EditValue.ToString().Trim());
 
         HandleStateReset();
     }
@@ -119,7 +119,7 @@ partial class DocumentEditForm6 {
                 break;
             case System.Windows.Forms.Keys.F11:
                 flag = false;
-                scanEdit.Focus();
+                noteMemo.Focus();
                 if (refreshButton.Enabled) {
                     OnRefreshClick(null, null);
                 }
@@ -132,7 +132,7 @@ partial class DocumentEditForm6 {
 
                 break;
             case System.Windows.Forms.Keys.P:
-                if (ctrl && reportButton.Enabled) {
+                if (ctrl && processButton.Enabled) {
                     OnReportClick(null, null);
                 }
 
@@ -143,8 +143,8 @@ partial class DocumentEditForm6 {
                     break;
                 }
 
-                scanEdit.Focus();
-                if (payButton.Enabled) {
+                noteMemo.Focus();
+                if (extraActionButton.Enabled) {
                     OnPaymentClick(null, null);
                 }
 
@@ -167,7 +167,7 @@ partial class DocumentEditForm6 {
 
                 break;
             case System.Windows.Forms.Keys.F4:
-                if (appendButton.Enabled) {
+                if (appendRowButton.Enabled) {
                     OnAppendRow(null, null);
                 }
 
@@ -482,7 +482,7 @@ partial class DocumentEditForm6 {
     private void OnStatusClick(object sender, System.EventArgs e) {
         decimal receivedamt = 0;
         try {
-            receivedamt = System.Convert.ToDecimal(receivedEdit.EditValue);
+            receivedamt = System.Convert.ToDecimal(rateAmountEdit.EditValue);
         } catch {
         }
 
@@ -563,9 +563,9 @@ partial class DocumentEditForm6 {
         string productpackage = string.Empty;
         string baseproductid = string.Empty;
 
-        string barcode = promoCodeEdit.EditValue.ToString().Trim().ToUpper();
+        string barcode = priceGroupEdit.EditValue.ToString().Trim().ToUpper();
 
-        AccountPosting.GetMultiPrice(codeEdit.EditValue.ToString(), productid, out tempbarcode, out tempmultiprice, out moneydiscount,
+        AccountPosting.GetMultiPrice(sourceLookup.EditValue.ToString(), productid, out tempbarcode, out tempmultiprice, out moneydiscount,
             out specialprice, out originalprice);
 
         if (tempbarcode.Equals(StringTable.Get(1114840527))) {
@@ -595,23 +595,23 @@ partial class DocumentEditForm6 {
 
                 if (isLocked) {
                     if (AppSettings.PriceSource.Equals(StringTable.Get(1114666542))) {
-                        uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                        uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                             accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue), StringTable.Get(1114666542));
                     } else if (AppSettings.PriceSource.Equals(StringTable.Get(1114674986))) {
-                        uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                        uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                             accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue), StringTable.Get(1114674986));
                     } else if (AppSettings.PriceSource.Equals(StringTable.Get(1114675074))) {
-                        uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                        uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                             accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue), StringTable.Get(1114675074));
                     } else if (AppSettings.PriceSource.Equals(StringTable.Get(1114675122))) {
-                        uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                        uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                             accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue), StringTable.Get(1114675122));
                     }
                 } else if (productpackage.Equals(string.Empty)) {
-                    uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                    uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                         accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 } else {
-                    uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                    uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                         accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue), productpackage);
                 }
 
@@ -690,29 +690,29 @@ partial class DocumentEditForm6 {
 
                 if (isLocked) {
                     if (AppSettings.PriceSource.Equals(StringTable.Get(1114666542))) {
-                        uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                        uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                             accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue), StringTable.Get(1114666542));
                     } else if (AppSettings.PriceSource.Equals(StringTable.Get(1114674986))) {
-                        uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                        uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                             accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue), StringTable.Get(1114674986));
                     } else if (AppSettings.PriceSource.Equals(StringTable.Get(1114675074))) {
-                        uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                        uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                             accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue), StringTable.Get(1114675074));
                     } else if (AppSettings.PriceSource.Equals(StringTable.Get(1114675122))) {
-                        uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                        uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                             accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue), StringTable.Get(1114675122));
                     }
                 } else if (productpackage.Equals(string.Empty)) {
-                    uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                    uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                         accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue));
                 } else {
-                    uprice = CalculationService.GetSalePrice(productid, codeEdit.EditValue.ToString(), baseproductid, productunit,
+                    uprice = CalculationService.GetSalePrice(productid, sourceLookup.EditValue.ToString(), baseproductid, productunit,
                         accountTypeEdit.Text, System.Convert.ToDecimal(rateEdit.EditValue), productpackage);
                 }
 
                 uprice = System.Math.Round(uprice, AppSettings.PriceDecimals);
 
-                AccountPosting.GetMultiPrice(codeEdit.EditValue.ToString(), productid, out tempbarcode, out tempmultiprice,
+                AccountPosting.GetMultiPrice(sourceLookup.EditValue.ToString(), productid, out tempbarcode, out tempmultiprice,
                     out moneydiscount, out specialprice, out originalprice);
 
                 AccountPosting.ApplyPromotion(productid, vatCode, baseproductid, GetSelectedDateTime(), uprice, ref tempmultiprice, ref moneydiscount,
@@ -774,9 +774,9 @@ partial class DocumentEditForm6 {
     private void OnCodeLeave(object sender, System.EventArgs e) {
         if (documentType.Equals(DocumentTypes.Invoice) || documentType.Equals(DocumentTypes.Order)) {
             if (AppSettings.PriceCheckMode.Equals(StringTable.Get(1114680445))) {
-                if (!codeEdit.EditValue.ToString().Trim().Equals(pendingReason.Trim())) {
+                if (!sourceLookup.EditValue.ToString().Trim().Equals(pendingReason.Trim())) {
                     RecalculatePrices();
-                    pendingReason = codeEdit.EditValue.ToString().Trim();
+                    pendingReason = sourceLookup.EditValue.ToString().Trim();
                 }
             }
         }
@@ -830,7 +830,7 @@ partial class DocumentEditForm6 {
         payment_khr.SetCustomerName(customerName);
         payment_khr.SetReference(referenceEdit.EditValue.ToString());
         try {
-            payment_khr.SetCode(codeEdit.EditValue.ToString());
+            payment_khr.SetCode(sourceLookup.EditValue.ToString());
         } catch (System.Exception) {
         }
 
@@ -872,7 +872,7 @@ partial class DocumentEditForm6 {
             taxCode = payment_khr.GetTaxCode();
             customerName = payment_khr.GetCustomerName();
 
-            codeEdit.EditValue = payment_khr.GetCode();
+            sourceLookup.EditValue = payment_khr.GetCode();
 
             valueDate.DateTime = payment_khr.GetValueDate();
 

@@ -348,7 +348,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             LoadDetailRows(documentNumber);
             LoadGridRows(documentNumber);
 
-            editMode = ValueConverter.EditMode.View;
+            editMode = ValueConverter.EditMode.Saved;
             ApplyEditMode();
             UpdateSelectionState(null, null);
             UpdateEnabledState();
@@ -664,12 +664,12 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Edit and View need edit permission first. Add mode only records the code and closes, queuing
+    /// Edit and Saved need edit permission first. New mode only records the code and clears, queuing
     /// no database writes.
     /// </summary>
     private void SaveRecord(Boolean showMessage)
     {
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Saved)
         {
             if (!permissionChecker.hel(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out ReferenceCode))
             {
@@ -697,11 +697,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         if (showMessage)
         {
-            if (editMode == ValueConverter.EditMode.Add)
+            if (editMode == ValueConverter.EditMode.New)
             {
                 message = String.Format(StringTable.ains(1115369465), displayCode);
             }
-            else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+            else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Saved)
             {
                 message = String.Format(StringTable.ains(1114827241), displayCode);
             }
@@ -712,20 +712,20 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        if (editMode == ValueConverter.EditMode.Add)
+        if (editMode == ValueConverter.EditMode.New)
         {
             ValueConverter.awcd(50);
             if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 cacheStore.WriteValue(displayCode);
             }
-            editMode = ValueConverter.EditMode.Closed;
+            editMode = ValueConverter.EditMode.View;
             ApplyEditMode();
             ValueConverter.awcd(100);
             return;
         }
 
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Saved)
         {
             String errorMessage = String.Empty;
             // All steps below are queued on one writer and run together by ojc(out errorMessage).
@@ -775,7 +775,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                     cacheStore.WriteValue(displayCode);
                 }
 
-                editMode = ValueConverter.EditMode.Closed;
+                editMode = ValueConverter.EditMode.View;
                 ApplyEditMode();
                 return;
             }

@@ -89,17 +89,17 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
         #region code
 
-        // Switching to edit mode is refused while the form is already adding or editing.
-        if (editMode == ValueConverter.EditMode.AddNew || editMode == ValueConverter.EditMode.Edit)
+        // Starting a new entry is refused while the form is already adding or editing.
+        if (editMode == ValueConverter.EditMode.New || editMode == ValueConverter.EditMode.Edit)
         {
             MessageBox.Show(String.Format(StringTable.Get(1114701672), codeEdit.EditValue), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
-        editMode = ValueConverter.EditMode.Edit;
+        editMode = ValueConverter.EditMode.New;
 
         // The form is reset before the mode buttons and the default number are applied, so they
-        // reflect the new Edit mode.
+        // reflect the New mode.
         ResetForm();
         ApplyEditMode();
         SetDefaultNumber();

@@ -159,7 +159,7 @@ public sealed partial class EntryEditForm : XtraForm
         // Add path. It validates the number, builds a single insert batch for the header, the
         // lines, the stock and cost effects, the payments and the journal, and then commits
         // everything with one call.
-        if (this.editMode == ValueConverter.EditMode.Add)
+        if (this.editMode == ValueConverter.EditMode.New)
         {
             // When the code equals the marker string, a number is taken from the numbering source,
             // and the new text is read back into code so every later write uses it.
@@ -432,7 +432,7 @@ public sealed partial class EntryEditForm : XtraForm
                     }
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                this.editMode = ValueConverter.EditMode.View;
+                this.editMode = ValueConverter.EditMode.Saved;
                 this.ApplyEditMode();
                 this.RefreshOpenEditors();
                 if (!this.isClosing)
@@ -919,7 +919,7 @@ public sealed partial class EntryEditForm : XtraForm
                     }
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                this.editMode = ValueConverter.EditMode.View;
+                this.editMode = ValueConverter.EditMode.Saved;
                 this.ApplyEditMode();
                 if (!this.isClosing)
                 {

@@ -65,7 +65,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.primaryTitle = this.lookUpPopulator.GetTitle(StringTable.Get(1114650439));
         this.secondaryTitle = this.lookUpPopulator.GetTitle(StringTable.Get(1114680187));
         this.descriptionEdit.Text = string.Empty;
-        this.branchEdit.EditValue = AppSettings.DefaultBranch;
+        this.userEdit.EditValue = AppSettings.DefaultBranch;
         // An editable date takes the local clock. A locked date takes the server date instead,
         // because the user cannot correct it.
         if (!this.documentDate.Properties.ReadOnly)
@@ -78,25 +78,25 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
         this.currentLocation = string.Empty;
         this.referenceEdit.EditValue = string.Empty;
-        this.linkedDocumentEdit.EditValue = string.Empty;
+        this.codeEdit.EditValue = string.Empty;
         this.sourceLookup.EditValue = string.Empty;
         this.quickSearchEdit.EditValue = string.Empty;
         this.accountTypeEdit.Text = string.Empty;
-        this.totalQuantityEdit.EditValue = 0M;
-        this.discountRateEdit.EditValue = 0M;
-        this.discountValueEdit.EditValue = 0M;
+        this.extraAmountEdit.EditValue = 0M;
+        this.ratePercentEdit.EditValue = 0M;
+        this.firstAmountEdit.EditValue = 0M;
         this.discountPercent.EditValue = 0M;
         this.adjustmentAmount.EditValue = 0M;
         this.rateAmountEdit.EditValue = 0M;
         this.shortageAmount.EditValue = 0M;
         this.paidAmount.EditValue = 0M;
-        this.serviceChargeAmount.EditValue = 0M;
-        this.memoEdit.Text = string.Empty;
+        this.rateEdit.EditValue = 0M;
+        this.noteMemo.Text = string.Empty;
         // The grid is unbound here while the lookups and editors are reset. It is bound to
         // itemTable again further down.
         this.itemGrid.DataSource = null;
-        this.settingsEdit.EditValue = PermissionChecker.ChildSettings;
-        this.grossAmount.EditValue = 0M;
+        this.customerEdit.EditValue = PermissionChecker.ChildSettings;
+        this.subtotalEdit.EditValue = 0M;
         this.itemPicture.Image = null;
         this.infoLabel.Text = string.Empty;
         this.pendingAmount = 0M;
@@ -171,7 +171,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.FillRelatedRows(null);
         this.warehouseCode = this.paymentMethodEdit.Text;
         this.originalDate = this.documentDate.DateTime;
-        this.extraPanel.Visible = AppSettings.ShowExtraPanel;
+        this.detailPanel.Visible = AppSettings.ShowExtraPanel;
         this.daysSpin.EditValue = (decimal) AppSettings.DefaultTermDays;
         this.sourceLookup.EditValue = AppSettings.DefaultLocation;
         // AppSettings.DefaultLocation must not be null, because ToString is called on it here and
@@ -199,16 +199,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
         ValueConverter.StyleAmount(this.depositAmount, true);
         ValueConverter.StyleAmount(this.advanceAmount, true);
         ValueConverter.StyleAmount(this.changeDue, true);
-        ValueConverter.StyleInteger(this.totalQuantityEdit);
-        ValueConverter.StyleQuantity(this.discountRateEdit);
-        ValueConverter.StyleAmount(this.discountValueEdit, true);
+        ValueConverter.StyleInteger(this.extraAmountEdit);
+        ValueConverter.StyleQuantity(this.ratePercentEdit);
+        ValueConverter.StyleAmount(this.firstAmountEdit, true);
         ValueConverter.StylePercent(this.discountPercent);
         ValueConverter.StyleAmount(this.adjustmentAmount, true);
-        ValueConverter.StyleAmount(this.grossAmount, true);
+        ValueConverter.StyleAmount(this.subtotalEdit, true);
         ValueConverter.StyleAmount(this.rateAmountEdit, true);
         ValueConverter.StyleQuantity(this.netAmount, true);
         ValueConverter.StyleAmount(this.paidAmount, true);
-        ValueConverter.StyleAmount(this.serviceChargeAmount, false);
+        ValueConverter.StyleAmount(this.rateEdit, false);
         ValueConverter.StyleQuantity(this.quantityEditor);
         ValueConverter.StyleQuantity(this.unitQuantityEditor);
         ValueConverter.StylePercent(this.percentEditor);
@@ -218,16 +218,16 @@ public sealed partial class DocumentEditForm6 : XtraForm
         ValueConverter.StylePrice(this.priceEditor3);
         ValueConverter.StylePrice(this.priceEditor4);
         ValueConverter.StyleInteger(this.countEditor);
-        ValueConverter.StyleDecimal(this.quantityColumn);
+        ValueConverter.StyleDecimal(this.qtyColumn);
         ValueConverter.StyleDecimal(this.packQuantityColumn);
-        ValueConverter.StyleDecimal(this.unitQuantityColumn);
-        ValueConverter.StyleDecimal(this.optionalColumn4);
+        ValueConverter.StyleDecimal(this.versionColumn);
+        ValueConverter.StyleDecimal(this.costColumn);
         ValueConverter.StylePrice(this.priceColumn);
         ValueConverter.StylePercent(this.discountColumn);
-        ValueConverter.StylePercent(this.shareColumn1);
-        ValueConverter.StylePercent(this.shareColumn2);
-        ValueConverter.StylePercent(this.shareColumn3);
-        ValueConverter.StylePrice(this.totalColumn);
+        ValueConverter.StylePercent(this.extraQtyColumn);
+        ValueConverter.StylePercent(this.lotColumn);
+        ValueConverter.StylePercent(this.serialColumn);
+        ValueConverter.StylePrice(this.amountColumn);
         ValueConverter.StyleInteger(this.extraColumn);
         // The style applied to the date depends on the edit mode, so editMode must already be set
         // before the reset.
@@ -240,7 +240,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             ValueConverter.StyleAmount(this.documentDate);
         }
         ValueConverter.StyleQuantity(this.valueDate);
-        this.itemCodeColumn.OptionsColumn.AllowEdit = true;
+        this.codeColumn.OptionsColumn.AllowEdit = true;
         this.itemGrid.DataSource = this.primaryTable;
         // The value taken from RoundingMode is always replaced by one of the three branches below,
         // which choose from PriceMode.
@@ -263,17 +263,17 @@ public sealed partial class DocumentEditForm6 : XtraForm
         // ArrangeColumns applies it again when the tab changes.
         if (this.detailTabs.SelectedTabPage == this.listTab)
         {
-            this.optionalColumn1.Visible = AppSettings.ShowOptionalColumn1;
-            this.optionalColumn2.Visible = AppSettings.ShowOptionalColumn2;
-            this.optionalColumn3.Visible = AppSettings.ShowOptionalColumn3;
-            this.optionalColumn4.Visible = AppSettings.ShowOptionalColumn4;
-            this.dimensionColumn1.Visible = AppSettings.ShowDimensionColumns;
-            this.dimensionColumn2.Visible = AppSettings.ShowDimensionColumns;
+            this.stockColumn.Visible = AppSettings.ShowOptionalColumn1;
+            this.approvedColumn.Visible = AppSettings.ShowOptionalColumn2;
+            this.batchColumn.Visible = AppSettings.ShowOptionalColumn3;
+            this.costColumn.Visible = AppSettings.ShowOptionalColumn4;
+            this.dueColumn.Visible = AppSettings.ShowDimensionColumns;
+            this.effectiveColumn.Visible = AppSettings.ShowDimensionColumns;
         }
         this.OnActionChanged(null, null);
         this.noteEdit.Visible = false;
         this.noteLabel.Visible = false;
-        this.saveNoteButton.Visible = false;
+        this.noteButton.Visible = false;
         this.creditStatus.Visible = false;
         this.cancelNoteButton.Visible = false;
         this.quickSearchEdit.Visible = false;
@@ -305,71 +305,71 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
         // The reference and linked-document fields are always locked here, whatever readOnly is.
         this.referenceEdit.Properties.ReadOnly = true;
-        this.linkedDocumentEdit.Properties.ReadOnly = true;
+        this.codeEdit.Properties.ReadOnly = true;
         this.sourceLookup.Properties.ReadOnly = readOnly;
         this.quickSearchEdit.Properties.ReadOnly = readOnly;
         this.warehouseLookup.Properties.ReadOnly = readOnly;
         this.accountTypeEdit.Properties.ReadOnly = readOnly;
-        this.totalQuantityEdit.Properties.ReadOnly = readOnly;
+        this.extraAmountEdit.Properties.ReadOnly = readOnly;
         this.paymentMethodEdit.Properties.ReadOnly = readOnly;
-        this.grossAmount.Properties.ReadOnly = readOnly;
-        this.discountRateEdit.Properties.ReadOnly = readOnly;
-        this.discountValueEdit.Properties.ReadOnly = readOnly;
+        this.subtotalEdit.Properties.ReadOnly = readOnly;
+        this.ratePercentEdit.Properties.ReadOnly = readOnly;
+        this.firstAmountEdit.Properties.ReadOnly = readOnly;
         this.discountPercent.Properties.ReadOnly = true;
         this.adjustmentAmount.Properties.ReadOnly = readOnly;
         this.amountDue.Properties.ReadOnly = readOnly;
         this.rateAmountEdit.Properties.ReadOnly = readOnly;
-        this.memoEdit.Properties.ReadOnly = readOnly;
+        this.noteMemo.Properties.ReadOnly = readOnly;
         this.actionBox.Properties.ReadOnly = readOnly;
         this.depositAmount.Properties.ReadOnly = readOnly;
         this.advanceAmount.Properties.ReadOnly = readOnly;
         this.changeDue.Properties.ReadOnly = true;
         this.valueDate.Properties.ReadOnly = readOnly;
         this.daysSpin.Properties.ReadOnly = readOnly;
-        this.termNoteEdit.Properties.ReadOnly = readOnly;
-        this.locationButton.Enabled = !readOnly;
-        this.addItemButton.Enabled = !readOnly;
-        this.removeItemButton.Enabled = !readOnly;
-        this.warehouseButton.Enabled = !readOnly;
+        this.ownerEdit.Properties.ReadOnly = readOnly;
+        this.pickDateButton.Enabled = !readOnly;
+        this.printButton.Enabled = !readOnly;
+        this.loadButton.Enabled = !readOnly;
+        this.closeButton.Enabled = !readOnly;
         this.importButton.Enabled = !readOnly;
         this.copyButton.Enabled = !readOnly;
         this.pasteButton.Enabled = !readOnly;
-        this.lotButton.Enabled = !readOnly;
-        this.advanceLookupButton.Enabled = !readOnly;
+        this.addLookupButton.Enabled = !readOnly;
+        this.placeholderButton.Enabled = !readOnly;
         this.warehouseLookup.Enabled = !readOnly;
         if (this.licenseChecker.IsRestricted(StringTable.Get(1115366410), PermissionChecker.AccessLevel.Default, false))
         {
-            this.cardPaymentButton.Enabled = false;
-            this.voucherPaymentButton.Enabled = false;
-            this.cashPaymentButton.Enabled = false;
-            this.creditPaymentButton.Enabled = false;
-            this.advancePaymentButton.Enabled = false;
-            this.transferPaymentButton.Enabled = false;
-            this.depositPaymentButton.Enabled = false;
-            this.serviceChargeButton.Enabled = false;
+            this.pasteButton.Enabled = false;
+            this.importButton.Enabled = false;
+            this.copyButton.Enabled = false;
+            this.viewButton.Enabled = false;
+            this.exportButton.Enabled = false;
+            this.exportPdfButton.Enabled = false;
+            this.emailButton.Enabled = false;
+            this.scanButton.Enabled = false;
         }
         else
         {
-            this.cardPaymentButton.Enabled = !readOnly;
-            this.voucherPaymentButton.Enabled = !readOnly;
-            this.cashPaymentButton.Enabled = !readOnly;
-            this.creditPaymentButton.Enabled = !readOnly;
-            this.advancePaymentButton.Enabled = !readOnly;
-            this.transferPaymentButton.Enabled = !readOnly;
-            this.depositPaymentButton.Enabled = !readOnly;
-            this.serviceChargeButton.Enabled = !readOnly;
+            this.pasteButton.Enabled = !readOnly;
+            this.importButton.Enabled = !readOnly;
+            this.copyButton.Enabled = !readOnly;
+            this.viewButton.Enabled = !readOnly;
+            this.exportButton.Enabled = !readOnly;
+            this.exportPdfButton.Enabled = !readOnly;
+            this.emailButton.Enabled = !readOnly;
+            this.scanButton.Enabled = !readOnly;
         }
         // Price, discount and share columns and the discount editors start out locked. Only the
         // two checks below unlock them, and each check also appends to permissionFlags.
         this.priceColumn.OptionsColumn.ReadOnly = true;
         this.discountColumn.OptionsColumn.ReadOnly = true;
-        this.shareColumn1.OptionsColumn.ReadOnly = true;
-        this.shareColumn2.OptionsColumn.ReadOnly = true;
-        this.shareColumn3.OptionsColumn.ReadOnly = true;
-        this.discountRateEdit.Properties.ReadOnly = true;
-        this.discountValueEdit.Properties.ReadOnly = true;
-        this.discountRateEdit.Enabled = false;
-        this.discountValueEdit.Enabled = false;
+        this.extraQtyColumn.OptionsColumn.ReadOnly = true;
+        this.lotColumn.OptionsColumn.ReadOnly = true;
+        this.serialColumn.OptionsColumn.ReadOnly = true;
+        this.ratePercentEdit.Properties.ReadOnly = true;
+        this.firstAmountEdit.Properties.ReadOnly = true;
+        this.ratePercentEdit.Enabled = false;
+        this.firstAmountEdit.Enabled = false;
         // permissionFlags is rebuilt from its start value on every call, so flags added in an
         // earlier call do not pile up.
         this.permissionFlags = StringTable.Get(1114669486);
@@ -377,13 +377,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
         if (this.licenseChecker.IsRestricted(StringTable.Get(1115387382), PermissionChecker.AccessLevel.Default, false))
         {
             this.discountColumn.OptionsColumn.ReadOnly = false;
-            this.shareColumn1.OptionsColumn.ReadOnly = false;
-            this.shareColumn2.OptionsColumn.ReadOnly = false;
-            this.shareColumn3.OptionsColumn.ReadOnly = false;
-            this.discountRateEdit.Properties.ReadOnly = false;
-            this.discountValueEdit.Properties.ReadOnly = false;
-            this.discountRateEdit.Enabled = true;
-            this.discountValueEdit.Enabled = true;
+            this.extraQtyColumn.OptionsColumn.ReadOnly = false;
+            this.lotColumn.OptionsColumn.ReadOnly = false;
+            this.serialColumn.OptionsColumn.ReadOnly = false;
+            this.ratePercentEdit.Properties.ReadOnly = false;
+            this.firstAmountEdit.Properties.ReadOnly = false;
+            this.ratePercentEdit.Enabled = true;
+            this.firstAmountEdit.Enabled = true;
             this.permissionFlags = this.permissionFlags + StringTable.Get(1114680445);
         }
         if (this.licenseChecker.IsRestricted(StringTable.Get(1115387290), PermissionChecker.AccessLevel.Default, false))
@@ -397,28 +397,28 @@ public sealed partial class DocumentEditForm6 : XtraForm
         if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Cashier)
         {
             this.advanceAmount.Enabled = false;
-            this.advancePaymentButton.Enabled = false;
-            this.advancePaymentButton.Visible = false;
+            this.exportButton.Enabled = false;
+            this.exportButton.Visible = false;
         }
         else if ((AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Clerk) || (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Viewer))
         {
             this.advanceAmount.Enabled = false;
-            this.cardPaymentButton.Enabled = false;
-            this.voucherPaymentButton.Enabled = false;
-            this.cashPaymentButton.Enabled = false;
-            this.creditPaymentButton.Enabled = true;
-            this.advancePaymentButton.Enabled = false;
-            this.transferPaymentButton.Enabled = false;
-            this.depositPaymentButton.Enabled = false;
-            this.serviceChargeButton.Enabled = false;
-            this.cardPaymentButton.Visible = false;
-            this.voucherPaymentButton.Visible = false;
-            this.cashPaymentButton.Visible = false;
-            this.creditPaymentButton.Visible = true;
-            this.advancePaymentButton.Visible = false;
-            this.transferPaymentButton.Visible = false;
-            this.depositPaymentButton.Visible = false;
-            this.serviceChargeButton.Visible = false;
+            this.pasteButton.Enabled = false;
+            this.importButton.Enabled = false;
+            this.copyButton.Enabled = false;
+            this.viewButton.Enabled = true;
+            this.exportButton.Enabled = false;
+            this.exportPdfButton.Enabled = false;
+            this.emailButton.Enabled = false;
+            this.scanButton.Enabled = false;
+            this.pasteButton.Visible = false;
+            this.importButton.Visible = false;
+            this.copyButton.Visible = false;
+            this.viewButton.Visible = true;
+            this.exportButton.Visible = false;
+            this.exportPdfButton.Visible = false;
+            this.emailButton.Visible = false;
+            this.scanButton.Visible = false;
         }
         // This check comes after the readOnly assignments and overrides them. When it returns
         // true, import stays enabled while the warehouse controls are disabled, even on a
@@ -427,9 +427,9 @@ public sealed partial class DocumentEditForm6 : XtraForm
         {
             this.importButton.Enabled = true;
             this.warehouseLookup.Enabled = false;
-            this.warehouseButton.Enabled = false;
+            this.closeButton.Enabled = false;
         }
-        this.itemPanel.Enabled = !readOnly;
+        this.toolbarPanel.Enabled = !readOnly;
         this.itemGrid.Enabled = !readOnly;
         // This runs last, so the service charge button's visibility follows the setting. It can
         // show the button again after the role block hid it.
@@ -440,15 +440,15 @@ public sealed partial class DocumentEditForm6 : XtraForm
     {
         if (AppSettings.ShowServiceCharge)
         {
-            this.serviceChargeLabel.Visible = true;
-            this.serviceChargeAmount.Visible = true;
-            this.serviceChargeButton.Visible = true;
+            this.rateLabel.Visible = true;
+            this.rateEdit.Visible = true;
+            this.scanButton.Visible = true;
         }
         else
         {
-            this.serviceChargeLabel.Visible = false;
-            this.serviceChargeAmount.Visible = false;
-            this.serviceChargeButton.Visible = false;
+            this.rateLabel.Visible = false;
+            this.rateEdit.Visible = false;
+            this.scanButton.Visible = false;
         }
     }
 
@@ -488,11 +488,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
     {
         if (AppSettings.FocusUnitQuantityColumn)
         {
-            this.unitQuantityColumn.OptionsColumn.AllowFocus = true;
+            this.versionColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            this.unitQuantityColumn.OptionsColumn.AllowFocus = allowFocus;
+            this.versionColumn.OptionsColumn.AllowFocus = allowFocus;
         }
         if (AppSettings.FocusUnitColumn)
         {
@@ -537,69 +537,69 @@ public sealed partial class DocumentEditForm6 : XtraForm
         if (this.detailTabs.SelectedTabPage == this.listTab)
         {
             int index = 0;
-            this.quantityColumn.Visible = true;
-            this.unitQuantityColumn.Visible = true;
+            this.qtyColumn.Visible = true;
+            this.versionColumn.Visible = true;
             this.priceColumn.Visible = true;
             this.unitColumn.Visible = true;
-            this.totalColumn.Visible = true;
+            this.amountColumn.Visible = true;
             this.extraColumn.Visible = true;
-            this.shareColumn1.Visible = false;
-            this.shareColumn2.Visible = false;
-            this.shareColumn3.Visible = false;
-            this.optionalColumn1.Visible = AppSettings.ShowOptionalColumn1;
-            this.optionalColumn2.Visible = AppSettings.ShowOptionalColumn2;
-            this.optionalColumn3.Visible = AppSettings.ShowOptionalColumn3;
-            this.optionalColumn4.Visible = AppSettings.ShowOptionalColumn4;
-            this.dimensionColumn1.Visible = AppSettings.ShowDimensionColumns;
-            this.dimensionColumn2.Visible = AppSettings.ShowDimensionColumns;
-            this.itemCodeColumn.OptionsColumn.AllowEdit = true;
+            this.extraQtyColumn.Visible = false;
+            this.lotColumn.Visible = false;
+            this.serialColumn.Visible = false;
+            this.stockColumn.Visible = AppSettings.ShowOptionalColumn1;
+            this.approvedColumn.Visible = AppSettings.ShowOptionalColumn2;
+            this.batchColumn.Visible = AppSettings.ShowOptionalColumn3;
+            this.costColumn.Visible = AppSettings.ShowOptionalColumn4;
+            this.dueColumn.Visible = AppSettings.ShowDimensionColumns;
+            this.effectiveColumn.Visible = AppSettings.ShowDimensionColumns;
+            this.codeColumn.OptionsColumn.AllowEdit = true;
             this.lineNumberColumn.VisibleIndex = index;
             index++;
-            this.itemCodeColumn.VisibleIndex = index;
+            this.codeColumn.VisibleIndex = index;
             index++;
-            this.itemNameColumn.VisibleIndex = index;
+            this.descriptionColumn.VisibleIndex = index;
             index++;
             // index moves forward whether or not the optional column is shown. A hidden column
             // therefore leaves its slot unused instead of shifting the columns after it.
             if (!AppSettings.ShowOptionalColumn1)
             {
-                this.optionalColumn1.VisibleIndex = -1;
+                this.stockColumn.VisibleIndex = -1;
             }
             else
             {
-                this.optionalColumn1.VisibleIndex = index;
+                this.stockColumn.VisibleIndex = index;
             }
             index++;
             if (!AppSettings.ShowOptionalColumn2)
             {
-                this.optionalColumn2.VisibleIndex = -1;
+                this.approvedColumn.VisibleIndex = -1;
             }
             else
             {
-                this.optionalColumn2.VisibleIndex = index;
+                this.approvedColumn.VisibleIndex = index;
             }
             index++;
             if (!AppSettings.ShowOptionalColumn3)
             {
-                this.optionalColumn3.VisibleIndex = -1;
+                this.batchColumn.VisibleIndex = -1;
             }
             else
             {
-                this.optionalColumn3.VisibleIndex = index;
+                this.batchColumn.VisibleIndex = index;
             }
             index++;
             if (!AppSettings.ShowOptionalColumn4)
             {
-                this.optionalColumn4.VisibleIndex = -1;
+                this.costColumn.VisibleIndex = -1;
             }
             else
             {
-                this.optionalColumn4.VisibleIndex = index;
+                this.costColumn.VisibleIndex = index;
             }
             index++;
-            this.quantityColumn.VisibleIndex = index;
+            this.qtyColumn.VisibleIndex = index;
             index++;
-            this.unitQuantityColumn.VisibleIndex = index;
+            this.versionColumn.VisibleIndex = index;
             index++;
             this.unitColumn.VisibleIndex = index;
             index++;
@@ -607,21 +607,21 @@ public sealed partial class DocumentEditForm6 : XtraForm
             index++;
             this.discountColumn.VisibleIndex = index;
             index++;
-            this.totalColumn.VisibleIndex = index;
+            this.amountColumn.VisibleIndex = index;
             index++;
-            this.shareColumn1.VisibleIndex = -1;
-            this.shareColumn2.VisibleIndex = -1;
-            this.shareColumn3.VisibleIndex = -1;
+            this.extraQtyColumn.VisibleIndex = -1;
+            this.lotColumn.VisibleIndex = -1;
+            this.serialColumn.VisibleIndex = -1;
             if (!AppSettings.ShowDimensionColumns)
             {
-                this.dimensionColumn1.VisibleIndex = -1;
-                this.dimensionColumn2.VisibleIndex = -1;
+                this.dueColumn.VisibleIndex = -1;
+                this.effectiveColumn.VisibleIndex = -1;
             }
             else
             {
-                this.dimensionColumn1.VisibleIndex = index;
+                this.dueColumn.VisibleIndex = index;
                 index++;
-                this.dimensionColumn2.VisibleIndex = index;
+                this.effectiveColumn.VisibleIndex = index;
                 index++;
             }
             // The flag is set before OnActionChanged is called so that the handler can tell this
@@ -631,37 +631,37 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
         else if (this.detailTabs.SelectedTabPage == this.summaryPage)
         {
-            this.quantityColumn.Visible = false;
-            this.unitQuantityColumn.Visible = false;
+            this.qtyColumn.Visible = false;
+            this.versionColumn.Visible = false;
             this.priceColumn.Visible = false;
             this.unitColumn.Visible = false;
-            this.totalColumn.Visible = false;
+            this.amountColumn.Visible = false;
             this.extraColumn.Visible = false;
-            this.shareColumn1.Visible = true;
-            this.shareColumn2.Visible = true;
-            this.shareColumn3.Visible = true;
-            this.optionalColumn1.Visible = false;
-            this.optionalColumn2.Visible = false;
-            this.optionalColumn3.Visible = false;
-            this.optionalColumn4.Visible = false;
-            this.itemCodeColumn.OptionsColumn.AllowEdit = false;
+            this.extraQtyColumn.Visible = true;
+            this.lotColumn.Visible = true;
+            this.serialColumn.Visible = true;
+            this.stockColumn.Visible = false;
+            this.approvedColumn.Visible = false;
+            this.batchColumn.Visible = false;
+            this.costColumn.Visible = false;
+            this.codeColumn.OptionsColumn.AllowEdit = false;
             // On the summary tab the positions are fixed numbers. Only the line, item, discount
             // and share columns get a slot; the quantity, price and total columns are taken out
             // with -1.
             this.lineNumberColumn.VisibleIndex = 0;
-            this.itemCodeColumn.VisibleIndex = 1;
-            this.itemNameColumn.VisibleIndex = 2;
+            this.codeColumn.VisibleIndex = 1;
+            this.descriptionColumn.VisibleIndex = 2;
             this.discountColumn.VisibleIndex = 3;
-            this.shareColumn1.VisibleIndex = 4;
-            this.shareColumn2.VisibleIndex = 5;
-            this.shareColumn3.VisibleIndex = 6;
-            this.dimensionColumn1.Visible = false;
-            this.dimensionColumn2.Visible = false;
-            this.quantityColumn.VisibleIndex = -1;
-            this.unitQuantityColumn.VisibleIndex = -1;
+            this.extraQtyColumn.VisibleIndex = 4;
+            this.lotColumn.VisibleIndex = 5;
+            this.serialColumn.VisibleIndex = 6;
+            this.dueColumn.Visible = false;
+            this.effectiveColumn.Visible = false;
+            this.qtyColumn.VisibleIndex = -1;
+            this.versionColumn.VisibleIndex = -1;
             this.unitColumn.VisibleIndex = -1;
             this.priceColumn.VisibleIndex = -1;
-            this.totalColumn.VisibleIndex = -1;
+            this.amountColumn.VisibleIndex = -1;
         }
     }
 
@@ -814,7 +814,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         {
             if (this.discountIsPercent == 1)
             {
-                this.discountAmount = (this.discountBase / 100M) * (Convert.ToDecimal(this.grossAmount.EditValue) - Convert.ToDecimal(this.discountValueEdit.EditValue));
+                this.discountAmount = (this.discountBase / 100M) * (Convert.ToDecimal(this.subtotalEdit.EditValue) - Convert.ToDecimal(this.firstAmountEdit.EditValue));
             }
             else
             {
@@ -825,7 +825,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         {
             if (this.taxIsPercent == 1)
             {
-                this.taxAmount = (this.taxBase / 100M) * (Convert.ToDecimal(this.grossAmount.EditValue) - Convert.ToDecimal(this.discountValueEdit.EditValue));
+                this.taxAmount = (this.taxBase / 100M) * (Convert.ToDecimal(this.subtotalEdit.EditValue) - Convert.ToDecimal(this.firstAmountEdit.EditValue));
             }
             else
             {
@@ -836,7 +836,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         {
             if (this.feeIsPercent == 1)
             {
-                this.feeAmount = (this.feeBase / 100M) * (Convert.ToDecimal(this.grossAmount.EditValue) - Convert.ToDecimal(this.discountValueEdit.EditValue));
+                this.feeAmount = (this.feeBase / 100M) * (Convert.ToDecimal(this.subtotalEdit.EditValue) - Convert.ToDecimal(this.firstAmountEdit.EditValue));
             }
             else
             {
@@ -847,7 +847,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         {
             if (this.chargeIsPercent == 1)
             {
-                this.chargeAmount = (this.chargeBase / 100M) * (Convert.ToDecimal(this.grossAmount.EditValue) - Convert.ToDecimal(this.discountValueEdit.EditValue));
+                this.chargeAmount = (this.chargeBase / 100M) * (Convert.ToDecimal(this.subtotalEdit.EditValue) - Convert.ToDecimal(this.firstAmountEdit.EditValue));
             }
             else
             {
