@@ -627,15 +627,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         DataRow row;
         // The code is placed into a filter expression as is, so a quote in it would break the
         // Select.
-        DataRow[] found = this.summaryTable.Select(StringTable.ains(1115303012) + kodebrg + StringTable.ains(1114670149));
+        DataRow[] found = this.scheduleHistoryTable.Select(StringTable.ains(1115303012) + kodebrg + StringTable.ains(1114670149));
 
         if (found.Length == 0)
         {
-            row = this.summaryTable.NewRow();
+            row = this.scheduleHistoryTable.NewRow();
             row[StringTable.ains(1115326819)] = kodebrg;
             row[StringTable.ains(1115302935)] = localamount;
 
-            this.summaryTable.Rows.Add(row);
+            this.scheduleHistoryTable.Rows.Add(row);
         }
         else
         {

@@ -352,49 +352,49 @@ public sealed partial class BillingForm : XtraForm
 		// hidden.
 		if (!AppSettings.aoly)
 		{
-			this.comboBoxEdit1.Visible = false;
-			this.textEditEx8.Visible = false;
-			this.labelControl11.Visible = false;
-			this.labelControl10.Visible = false;
+			this.statusCombo.Visible = false;
+			this.rateEdit.Visible = false;
+			this.balanceLabel.Visible = false;
+			this.discountLabel.Visible = false;
 		}
 
 		// The description memo takes the form's background and loses its border, so it reads as a
 		// label.
-		this.txtMoTa.BackColor = this.BackColor;
-		this.txtMoTa.BorderStyle = BorderStyles.NoBorder;
+		this.memoEdit.BackColor = this.BackColor;
+		this.memoEdit.BorderStyle = BorderStyles.NoBorder;
 
 
 		#region SetButton
-		ValueConverter.aopc(this.panel2);
-		ValueConverter.aopc(this.btLuu);
-		ValueConverter.aopc(this.btBanHangA5);
-		ValueConverter.aopc(this.btXoaBo);
-		ValueConverter.aopc(this.btPhieuTamTinh);
-		ValueConverter.aopc(this.simpleButton9);
-		ValueConverter.aopc(this.simpleButton1);
+		ValueConverter.aopc(this.topPanel);
+		ValueConverter.aopc(this.deleteButton);
+		ValueConverter.aopc(this.addLineButton);
+		ValueConverter.aopc(this.previewButton);
+		ValueConverter.aopc(this.editButton);
+		ValueConverter.aopc(this.cancelButton);
+		ValueConverter.aopc(this.newButton);
 
-		ValueConverter.aopd(this.gridView2);
+		ValueConverter.aopd(this.gridView);
 
-		ValueConverter.aopi(this.colIdsp);
-		ValueConverter.aopi(this.colTenSanPham);
-		ValueConverter.aopi(this.colMaHangHoa);
-		ValueConverter.aopi(this.colDVT);
-		ValueConverter.aopi(this.colSoLuong);
-		ValueConverter.aopi(this.colDonGia);
-		ValueConverter.aopi(this.colThanhTien);
-		ValueConverter.aopi(this.colTenThue);
-		ValueConverter.aopi(this.colInvoiceSeriesIDVAT55);
-		ValueConverter.aopi(this.colInvoiceNoVAT);
-		ValueConverter.aopi(this.colInvoiceSeriesIdVAT);
-		ValueConverter.aopi(this.colChietKhau);
-		ValueConverter.aopi(this.colCKSauThue);
-		ValueConverter.aopi(this.colTenSanPham_1);
-		ValueConverter.aopi(this.colTenSanPham_2);
-		ValueConverter.aopi(this.colTenSanPham_3);
-		ValueConverter.aopi(this.colGhiChuSanPham);
-		ValueConverter.aopi(this.colSourceModuleVAT);
-		ValueConverter.aopi(this.colIssuedDateVAT);
-		ValueConverter.aopi(this.colExchangeRate);
+		ValueConverter.aopi(this.codeColumn);
+		ValueConverter.aopi(this.nameColumn2);
+		ValueConverter.aopi(this.amountColumn);
+		ValueConverter.aopi(this.unitColumn);
+		ValueConverter.aopi(this.lineColumn);
+		ValueConverter.aopi(this.nameColumn);
+		ValueConverter.aopi(this.categoryColumn);
+		ValueConverter.aopi(this.priceColumn);
+		ValueConverter.aopi(this.groupColumn);
+		ValueConverter.aopi(this.endColumn);
+		ValueConverter.aopi(this.weightColumn);
+		ValueConverter.aopi(this.amountColumn2);
+		ValueConverter.aopi(this.amountColumn3);
+		ValueConverter.aopi(this.discountColumn2);
+		ValueConverter.aopi(this.totalColumn);
+		ValueConverter.aopi(this.netColumn);
+		ValueConverter.aopi(this.discountColumn);
+		ValueConverter.aopi(this.approvalColumn);
+		ValueConverter.aopi(this.createdColumn);
+		ValueConverter.aopi(this.updatedColumn);
 		#endregion
 	}
 
@@ -534,51 +534,51 @@ public sealed partial class BillingForm : XtraForm
 		switch (this.editMode)
 		{
 		case ValueConverter.EditMode.MoiHoaDon:
-			this.btLuu.Enabled = false;
-			this.btPhieuTamTinh.Enabled = false;
-			this.btXoaBo.Enabled = true;
-			this.btBanHangA5.Enabled = true;
-			this.btBanHangA4.Enabled = false;
-			this.btTraLai.Enabled = false;
-			this.btXoaBo.Image = (Image)iResLib.Properties.Resources.refresh_16;
+			this.deleteButton.Enabled = false;
+			this.editButton.Enabled = false;
+			this.previewButton.Enabled = true;
+			this.addLineButton.Enabled = true;
+			this.deleteButton2.Enabled = false;
+			this.previewButton2.Enabled = false;
+			this.previewButton.Image = (Image)iResLib.Properties.Resources.refresh_16;
 			ValueConverter.aopc(this, 1, StringTable.ains(1115441480), StringTable.ains(1115441535), string.Empty);
-			this.btXoaBo.Text = StringTable.ains(1114684971);
+			this.previewButton.Text = StringTable.ains(1114684971);
 			this.SetEditorsReadOnly(false);
 			return;
-		// The saved and cancelled branches leave btBanHangA4 and btTraLai untouched, so those two
+		// The saved and cancelled branches leave deleteButton2 and previewButton2 untouched, so those two
 		// keep whatever state they had before.
 		case ValueConverter.EditMode.HoaDonDaLuu:
-			this.btLuu.Enabled = true;
-			this.btPhieuTamTinh.Enabled = true;
-			this.btXoaBo.Enabled = true;
-			this.btBanHangA5.Enabled = true;
-			this.btXoaBo.Image = (Image)iResLib.Properties.Resources.delete;
+			this.deleteButton.Enabled = true;
+			this.editButton.Enabled = true;
+			this.previewButton.Enabled = true;
+			this.addLineButton.Enabled = true;
+			this.previewButton.Image = (Image)iResLib.Properties.Resources.delete;
 			ValueConverter.aopc(this, 2, StringTable.ains(1115441436), StringTable.ains(1115441535), this.documentId);
-			this.btXoaBo.Text = StringTable.ains(1114676945);
+			this.previewButton.Text = StringTable.ains(1114676945);
 			return;
 		case ValueConverter.EditMode.HoaDonHuy:
-			this.btLuu.Enabled = true;
-			this.btPhieuTamTinh.Enabled = true;
-			this.btXoaBo.Enabled = true;
-			this.btBanHangA5.Enabled = false;
-			this.btXoaBo.Image = (Image)iResLib.Properties.Resources.delete;
+			this.deleteButton.Enabled = true;
+			this.editButton.Enabled = true;
+			this.previewButton.Enabled = true;
+			this.addLineButton.Enabled = false;
+			this.previewButton.Image = (Image)iResLib.Properties.Resources.delete;
 			ValueConverter.aopc(this, 2, StringTable.ains(1115441436), StringTable.ains(1115441535), this.documentId);
-			this.btXoaBo.Text = StringTable.ains(1114676945);
+			this.previewButton.Text = StringTable.ains(1114676945);
 			return;
 		case ValueConverter.EditMode.HoaDonTraHang:
-			this.btLuu.Enabled = true;
-			this.btPhieuTamTinh.Enabled = false;
-			this.btXoaBo.Enabled = false;
-			this.btBanHangA5.Enabled = false;
-			this.btBanHangA4.Enabled = false;
-			this.btTraLai.Enabled = false;
-			this.btXoaBo.Image = (Image)iResLib.Properties.Resources.refresh_16;
+			this.deleteButton.Enabled = true;
+			this.editButton.Enabled = false;
+			this.previewButton.Enabled = false;
+			this.addLineButton.Enabled = false;
+			this.deleteButton2.Enabled = false;
+			this.previewButton2.Enabled = false;
+			this.previewButton.Image = (Image)iResLib.Properties.Resources.refresh_16;
 			ValueConverter.aopc(this, 1, StringTable.ains(1115441480), StringTable.ains(1115441535), string.Empty);
 			// Reset runs before SetEditorsReadOnly(true), so it still sees the editors' previous
 			// read-only state, including the check that picks the date source. It also writes
 			// history unless skipHistory is set.
 			this.ResetForm();
-			this.btXoaBo.Text = StringTable.ains(1114684971);
+			this.previewButton.Text = StringTable.ains(1114684971);
 			this.SetEditorsReadOnly(true);
 			ValueConverter.aope(UiHelper.arst);
 			return;
@@ -588,29 +588,29 @@ public sealed partial class BillingForm : XtraForm
 	/// <summary>
 	/// With no customer id, lines can be added at the bottom of the grid and the product code is
 	/// editable. With an id, new rows and code editing are shut off, and product search moves from
-	/// btnTimSanPham to btTTSPtomay.
+	/// addRowButton to removeRowButton.
 	/// </summary>
 	private void UpdateProductEntryState()
 	{
 		// The text is trimmed first, so an id made only of spaces counts as empty.
-		if (this.txtidkh.Text.Trim().Equals(string.Empty))
+		if (this.customerEdit.Text.Trim().Equals(string.Empty))
 		{
-			this.gridView2.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
-			this.btnTimSanPham.Enabled = true;
-			this.btTTSPtomay.Enabled = false;
-			this.leTenSanPham.Enabled = true;
-			this.simpleButton2.Enabled = true;
-			this.colMaHangHoa.OptionsColumn.AllowEdit = true;
-			this.colMaHangHoa.OptionsColumn.AllowFocus = true;
+			this.gridView.OptionsView.NewItemRowPosition = NewItemRowPosition.Bottom;
+			this.addRowButton.Enabled = true;
+			this.removeRowButton.Enabled = false;
+			this.categoryLookUp.Enabled = true;
+			this.addButton.Enabled = true;
+			this.amountColumn.OptionsColumn.AllowEdit = true;
+			this.amountColumn.OptionsColumn.AllowFocus = true;
 			return;
 		}
-		this.gridView2.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
-		this.btnTimSanPham.Enabled = false;
-		this.btTTSPtomay.Enabled = true;
-		this.leTenSanPham.Enabled = true;
-		this.simpleButton2.Enabled = true;
-		this.colMaHangHoa.OptionsColumn.AllowEdit = false;
-		this.colMaHangHoa.OptionsColumn.AllowFocus = false;
+		this.gridView.OptionsView.NewItemRowPosition = NewItemRowPosition.None;
+		this.addRowButton.Enabled = false;
+		this.removeRowButton.Enabled = true;
+		this.categoryLookUp.Enabled = true;
+		this.addButton.Enabled = true;
+		this.amountColumn.OptionsColumn.AllowEdit = false;
+		this.amountColumn.OptionsColumn.AllowFocus = false;
 	}
 
 	/// <summary>
@@ -644,37 +644,37 @@ public sealed partial class BillingForm : XtraForm
 		this.setting10 = this.journalWriter.avwd(StringTable.ains(1114688346));
 		this.setting11 = this.journalWriter.avwd(StringTable.ains(1114688130));
 		this.setting12 = this.journalWriter.avwd(StringTable.ains(1114688159));
-		this.textEdit1.Text = string.Empty;
-		this.textEdit3.EditValue = AppSettings.aogx;
+		this.codeEdit.Text = string.Empty;
+		this.codeEdit2.EditValue = AppSettings.aogx;
 
 		// An editable date starts at the local clock. A read-only date takes its value from
 		// priceCalculator.urd() instead, so the user cannot pick a date that is then locked.
-		if (!this.dtNgay.Properties.ReadOnly)
+		if (!this.dateEdit.Properties.ReadOnly)
 		{
-			this.dtNgay.EditValue = DateTime.Now;
+			this.dateEdit.EditValue = DateTime.Now;
 		}
 		else
 		{
-			this.dtNgay.EditValue = this.priceCalculator.urd();
+			this.dateEdit.EditValue = this.priceCalculator.urd();
 		}
 
-		this.leTenSanPham.EditValue = string.Empty;
-		this.comboBoxEdit1.Text = string.Empty;
-		this.txtidkh.EditValue = string.Empty;
-		this.textEditEx8.EditValue = new decimal(0);
-		this.textEditEx9.EditValue = new decimal(0);
-		this.textEditEx10.EditValue = new decimal(0);
-		this.textEditEx7.EditValue = new decimal(0);
-		this.textEditEx11.EditValue = new decimal(0);
-		this.textEdit26.EditValue = new decimal(0);
-		this.textEdit27.EditValue = new decimal(0);
-		this.textEditEx12.Text = string.Empty;
+		this.categoryLookUp.EditValue = string.Empty;
+		this.statusCombo.Text = string.Empty;
+		this.customerEdit.EditValue = string.Empty;
+		this.rateEdit.EditValue = new decimal(0);
+		this.percentEdit.EditValue = new decimal(0);
+		this.amountEdit2.EditValue = new decimal(0);
+		this.amountEdit.EditValue = new decimal(0);
+		this.discountAmount2.EditValue = new decimal(0);
+		this.amountEdit3.EditValue = new decimal(0);
+		this.cashEdit.EditValue = new decimal(0);
+		this.noteEdit.Text = string.Empty;
 		// The grid is unbound before the tables are rebuilt, so it never shows a table that is
 		// about to be replaced. It is rebound to the new linesTable further down.
-		this.dgvTMPHD.DataSource = null;
-		this.txtHinhThuc.EditValue = PermissionChecker.heh;
-		this.txtTongHang.EditValue = new decimal(0);
-		this.picImage.Image = null;
+		this.invoiceGrid.DataSource = null;
+		this.statusEdit.EditValue = PermissionChecker.heh;
+		this.paidEdit.EditValue = new decimal(0);
+		this.picturePreview.Image = null;
 		this.selectedText1 = string.Empty;
 		this.selectedText2 = string.Empty;
 		this.selectedText3 = string.Empty;
@@ -684,18 +684,18 @@ public sealed partial class BillingForm : XtraForm
 		this.typeAmount3 = 0m;
 		this.typeAmount4 = 0m;
 		this.editCount = 0;
-		this.txtMoTa.Text = string.Empty;
+		this.memoEdit.Text = string.Empty;
 		this.currentAmount = 0m;
 		this.codeText = StringTable.ains(1114669486);
 		this.pendingText = string.Empty;
 		this.extraAmount = 0m;
 		ValueConverter.aope(UiHelper.arsr);
-		this.appDataService.FillCodeCombo(this.comboBoxEdit1);
-		this.appDataService.SetupLookUpFiltered(this.leTenSanPham, StringTable.ains(1114699693));
-		this.appDataService.SetupLookUpFiltered(this.cboNhanVien, StringTable.ains(1114840329));
+		this.appDataService.FillCodeCombo(this.statusCombo);
+		this.appDataService.SetupLookUpFiltered(this.categoryLookUp, StringTable.ains(1114699693));
+		this.appDataService.SetupLookUpFiltered(this.categoryLookUp2, StringTable.ains(1114840329));
 		// Fills the kind combo for the current mode and reports through modeEnabled.
-		this.appDataService.FillByMode(this.cboloaiphieu, this.editMode, out this.modeEnabled);
-		this.appDataService.FillStatusCombo(this.cboKho);
+		this.appDataService.FillByMode(this.kindEdit, this.editMode, out this.modeEnabled);
+		this.appDataService.FillStatusCombo(this.discountTypeCombo);
 		this.BuildLinesTable();
 		this.BuildSerialTable();
 		this.BuildSerialDetailTable();
@@ -704,67 +704,67 @@ public sealed partial class BillingForm : XtraForm
 		// The baseline kind and date are captured only after the combos are refilled and the date
 		// is set, so they hold the post-reset values. Customer and amount restart at empty and
 		// zero.
-		this.originalKind = this.cboloaiphieu.Text;
-		this.originalDate = this.dtNgay.DateTime;
+		this.originalKind = this.kindEdit.Text;
+		this.originalDate = this.dateEdit.DateTime;
 		this.originalCustomer = string.Empty;
 		this.originalAmount = 0m;
-		this.panelChietKhauChung2.Visible = AppSettings.aolr;
-		this.txtChietKhauChung3.EditValue = 0m;
-		this.txtNoVanChuyen.EditValue = 0m;
-		this.txtChietKhauChung5.EditValue = 0m;
-		this.txtChietKhauChung4.EditValue = 0m;
-		ValueConverter.aopc(this.txtChietKhauChung3, true);
-		ValueConverter.aopc(this.txtChietKhauChung5, true);
-		ValueConverter.aopc(this.txtChietKhauChung4, true);
-		ValueConverter.aopc(this.txtNoVanChuyen, true);
-		ValueConverter.aopg(this.textEditEx8);
-		ValueConverter.aopd(this.textEditEx9);
-		ValueConverter.aopc(this.textEditEx10, true);
-		ValueConverter.aope(this.textEditEx7);
-		ValueConverter.aopc(this.textEditEx11, true);
-		ValueConverter.aopd(this.textEdit27, true);
-		ValueConverter.aopc(this.txtTongHang, true);
-		ValueConverter.aopc(this.textEdit26, true);
-		ValueConverter.aopd(this.repositoryItemTextEdit4);
-		ValueConverter.aope(this.repositoryItemTextEdit2);
-		ValueConverter.aopd(this.repositoryItemTextEdit1);
-		ValueConverter.aopf(this.repositoryItemTextEdit3);
-		ValueConverter.aopf(this.repositoryItemTextEdit7);
-		ValueConverter.aopf(this.repositoryItemTextEdit8);
-		ValueConverter.aopf(this.repositoryItemTextEdit9);
-		ValueConverter.aopg(this.repositoryItemTextEdit5);
-		ValueConverter.aoph(this.colSoLuong);
-		ValueConverter.aoph(this.colDonGia);
-		ValueConverter.aoph(this.colThanhTien);
-		ValueConverter.aopf(this.colChietKhau);
-		ValueConverter.aope(this.colCKSauThue);
-		ValueConverter.aope(this.colTenSanPham_1);
-		ValueConverter.aope(this.colTenSanPham_2);
-		ValueConverter.aope(this.colTenSanPham_3);
-		ValueConverter.aopf(this.colGhiChuSanPham);
-		ValueConverter.aopg(this.colSourceModuleVAT);
+		this.summaryPanel.Visible = AppSettings.aolr;
+		this.discountEdit.EditValue = 0m;
+		this.balanceEdit.EditValue = 0m;
+		this.handlingEdit.EditValue = 0m;
+		this.paidEdit2.EditValue = 0m;
+		ValueConverter.aopc(this.discountEdit, true);
+		ValueConverter.aopc(this.handlingEdit, true);
+		ValueConverter.aopc(this.paidEdit2, true);
+		ValueConverter.aopc(this.balanceEdit, true);
+		ValueConverter.aopg(this.rateEdit);
+		ValueConverter.aopd(this.percentEdit);
+		ValueConverter.aopc(this.amountEdit2, true);
+		ValueConverter.aope(this.amountEdit);
+		ValueConverter.aopc(this.discountAmount2, true);
+		ValueConverter.aopd(this.cashEdit, true);
+		ValueConverter.aopc(this.paidEdit, true);
+		ValueConverter.aopc(this.amountEdit3, true);
+		ValueConverter.aopd(this.textRepository);
+		ValueConverter.aope(this.quantityRepository);
+		ValueConverter.aopd(this.moneyRepository);
+		ValueConverter.aopf(this.priceRepository);
+		ValueConverter.aopf(this.discountRepository);
+		ValueConverter.aopf(this.totalRepository);
+		ValueConverter.aopf(this.netRepository);
+		ValueConverter.aopg(this.descriptionRepository);
+		ValueConverter.aoph(this.lineColumn);
+		ValueConverter.aoph(this.nameColumn);
+		ValueConverter.aoph(this.categoryColumn);
+		ValueConverter.aopf(this.amountColumn2);
+		ValueConverter.aope(this.amountColumn3);
+		ValueConverter.aope(this.discountColumn2);
+		ValueConverter.aope(this.totalColumn);
+		ValueConverter.aope(this.netColumn);
+		ValueConverter.aopf(this.discountColumn);
+		ValueConverter.aopg(this.approvalColumn);
 		// Which setup the date editor gets depends on whether this is a new invoice.
 		if (this.editMode == ValueConverter.EditMode.MoiHoaDon)
 		{
-			ValueConverter.aopd(this.dtNgay);
+			ValueConverter.aopd(this.dateEdit);
 		}
 		else
 		{
-			ValueConverter.aopc(this.dtNgay);
+			ValueConverter.aopc(this.dateEdit);
 		}
-		this.colMaHangHoa.OptionsColumn.AllowEdit = true;
+		this.amountColumn.OptionsColumn.AllowEdit = true;
 		// Rebinding happens only after every table has been rebuilt.
-		this.dgvTMPHD.DataSource = this.linesTable;
+		this.invoiceGrid.DataSource = this.linesTable;
 		this.statusText = StringTable.ains(1114675993);
 		this.hasChanges = false;
-		this.colSourceModuleVAT.Visible = AppSettings.aoma;
-		this.colInvoiceSeriesIdVAT.Visible = AppSettings.aomq;
-		this.colInvoiceSeriesIDVAT55.Visible = AppSettings.aomr;
-		this.colInvoiceNoVAT.Visible = AppSettings.aoms;
-		this.colIssuedDateVAT.Visible = AppSettings.aomt;
+		this.approvalColumn.Visible = AppSettings.aoma;
+		this.weightColumn.Visible = AppSettings.aomq;
+		this.groupColumn.Visible = AppSettings.aomr;
+		this.endColumn.Visible = AppSettings.aoms;
+		this.createdColumn.Visible = AppSettings.aomt;
 		// The exchange-rate column follows the same setting as the issued-date column, so both are
 		// always shown or hidden together.
-		this.colExchangeRate.Visible = AppSettings.aomt;
+		this.updatedColumn.Visible = AppSettings.aomt;
 		// This runs last, so the kind-change handler sees the rebuilt tables, the bound grid and
 		// the reset totals.
 		this.OnKindChanged(null, null);
@@ -836,5 +836,4 @@ public sealed partial class BillingForm : XtraForm
 	private string remarks;
 	private bool skipValidation;
 	private string sourceName;
-	private System.Data.DataTable summaryTable;
 }

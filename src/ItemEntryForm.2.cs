@@ -41,10 +41,10 @@ public sealed partial class ItemEntryForm : XtraForm
     num1 = 0;
     // With no line table there is nothing to compare, so the check passes instead of reporting a
     // mismatch.
-    if (this.akoy == null)
+    if (this.itemsTable == null)
       return 0;
     str1 = StringTable.ains(1115371967);
-    foreach (DataRow dataRow in (InternalDataCollectionBase) this.akoy.Rows)
+    foreach (DataRow dataRow in (InternalDataCollectionBase) this.itemsTable.Rows)
     {
       // Only lines whose type column equals this one value are checked. Every other line is
       // skipped and can never cause a mismatch.
@@ -488,7 +488,7 @@ public sealed partial class ItemEntryForm : XtraForm
     {
       for (index = 0; index < dataTable.Rows.Count; ++index)
       {
-        row = this.akoy.NewRow();
+        row = this.itemsTable.NewRow();
         // itemCount keeps the largest numeric code seen, so the next new line can be numbered
         // after it.
         num2 = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114679833)])));
@@ -548,14 +548,14 @@ public sealed partial class ItemEntryForm : XtraForm
           // Repriced rows are marked with a distinct state so that saving writes them back.
           row[StringTable.ains(1114638846)] = (object) StringTable.ains(1114642200);
         }
-        this.akoy.Rows.Add(row);
+        this.itemsTable.Rows.Add(row);
         if (num2 > this.itemCount)
           this.itemCount = num2;
       }
     }
     // The grid is bound only after all rows are added, and the totals are then computed once over
     // the full table.
-    this.entryGrid.DataSource = (object) this.akoy;
+    this.entryGrid.DataSource = (object) this.itemsTable;
     this.RecalculateTotals();
     dataTable = (DataTable) null;
   }

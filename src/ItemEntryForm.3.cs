@@ -386,9 +386,9 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             amQuantity = currentLine.aumq();
             discountPercent = currentLine.aums();
 
-            // count starts from the number of rows in akoy and is bumped once below, giving this
+            // count starts from the number of rows in itemsTable and is bumped once below, giving this
             // line the next index.
-            count = ValueConverter.awci(akoy);
+            count = ValueConverter.awci(itemsTable);
 
             decimal knewVatRate = decimal.One;
 

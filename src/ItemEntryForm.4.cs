@@ -698,16 +698,16 @@ public sealed partial class ItemEntryForm : XtraForm
 	{
 		if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
 		{
-			this.aksw.Visible = true;
+			this.postageColumn.Visible = true;
 			this.discountRateEdit.Enabled = false;
 			int index = this.anchorColumn.VisibleIndex;
 			// Keeps the extra column directly to the right of anchorColumn, wherever that column
 			// currently sits.
-			this.aksw.VisibleIndex = index + 1;
+			this.postageColumn.VisibleIndex = index + 1;
 		}
 		else if (this.discountTypeEdit.Text.Equals(StringTable.ains(1114841010)))
 		{
-			this.aksw.Visible = false;
+			this.postageColumn.Visible = false;
 			this.discountRateEdit.Enabled = true;
 			if (this.calcBasis.Equals(StringTable.ains(1114674298)))
 			{
@@ -721,7 +721,7 @@ public sealed partial class ItemEntryForm : XtraForm
 		}
 		else
 		{
-			this.aksw.Visible = false;
+			this.postageColumn.Visible = false;
 			this.discountRateEdit.Enabled = false;
 		}
 		this.RecalculateRows();

@@ -77,6 +77,8 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         this.dueDateColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.courierTypeColumn = new DevExpress.XtraGrid.Columns.GridColumn();
         this.classColumn = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.gridColumn19 = new DevExpress.XtraGrid.Columns.GridColumn();
+        this.gridColumn20 = new DevExpress.XtraGrid.Columns.GridColumn();
         this.amountRepository = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
         this.headerPanel = new DevExpress.XtraEditors.PanelControl();
         this.confirmButton = new DevExpress.XtraEditors.SimpleButton();
@@ -1451,5 +1453,4 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraGrid.Columns.GridColumn vatColumn;
     private DevExpress.XtraGrid.Columns.GridColumn warehouseColumn;
     private DevExpress.XtraGrid.Columns.GridColumn weightClassColumn;
-    private DevExpress.XtraGrid.Columns.GridColumn aksw;
 }

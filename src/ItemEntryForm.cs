@@ -243,43 +243,43 @@ public sealed partial class ItemEntryForm : XtraForm
         }
         if (!AppSettings.aoly)
         {
-            this.cmbCode.Visible = false;
-            this.txtCodeValue.Visible = false;
-            this.lblCode.Visible = false;
-            this.lblCodeValue.Visible = false;
+            this.modeCombo.Visible = false;
+            this.amountEdit.Visible = false;
+            this.operatorLabel.Visible = false;
+            this.statusLabel.Visible = false;
         }
-        this.lblOtherCost.Visible = false;
-        this.btnExtra.Visible = false;
-        this.txtOtherCost.Visible = false;
-        this.btnOtherCost.Visible = false;
+        this.chargeLabel.Visible = false;
+        this.pickButton.Visible = false;
+        this.chargeEdit.Visible = false;
+        this.periodButton.Visible = false;
         // The other-cost row is hidden above, so the grand total row takes its place. This reads
         // the hidden controls' positions, so it must follow their layout.
-        this.lblGrandTotal.Top = this.lblOtherCost.Top;
-        this.txtGrandTotal.Top = this.txtOtherCost.Top;
-        this.btnGrandTotal.Top = this.btnOtherCost.Top;
-        ValueConverter.aopc(this.panelTop);
-        ValueConverter.aopc(this.btnPrint);
-        ValueConverter.aopc(this.btnSaveNew);
-        ValueConverter.aopc(this.btnReset);
-        ValueConverter.aopc(this.btnSave);
-        ValueConverter.aopc(this.btnClose);
-        ValueConverter.aopd(this.gridViewItems);
-        ValueConverter.aopi(this.gridColumn1);
+        this.discountCaption.Top = this.chargeLabel.Top;
+        this.prepaidEdit.Top = this.chargeEdit.Top;
+        this.extraButton.Top = this.periodButton.Top;
+        ValueConverter.aopc(this.headerPanel);
+        ValueConverter.aopc(this.confirmButton);
+        ValueConverter.aopc(this.deleteButton);
+        ValueConverter.aopc(this.actionButton);
+        ValueConverter.aopc(this.editItemButton);
+        ValueConverter.aopc(this.cancelButton);
+        ValueConverter.aopd(this.gridView);
+        ValueConverter.aopi(this.itemCodeColumn);
         ValueConverter.aopi(this.gridColumn19);
-        ValueConverter.aopi(this.gridColumn2);
-        ValueConverter.aopi(this.gridColumn3);
-        ValueConverter.aopi(this.gridColumn4);
+        ValueConverter.aopi(this.keyColumn);
+        ValueConverter.aopi(this.nameColumn);
+        ValueConverter.aopi(this.unitPriceColumn);
         ValueConverter.aopi(this.gridColumn20);
-        ValueConverter.aopi(this.gridColumn5);
-        ValueConverter.aopi(this.gridColumn15);
-        ValueConverter.aopi(this.gridColumn23);
-        ValueConverter.aopi(this.gridColumn16);
-        ValueConverter.aopi(this.gridColumn6);
-        ValueConverter.aopi(this.gridColumn7);
-        ValueConverter.aopi(this.gridColumn8);
-        ValueConverter.aopi(this.gridColumn13);
-        ValueConverter.aopi(this.gridColumn25);
-        ValueConverter.aopi(this.gridColumn26);
+        ValueConverter.aopi(this.discountColumn);
+        ValueConverter.aopi(this.vatColumn);
+        ValueConverter.aopi(this.costColumn);
+        ValueConverter.aopi(this.unitColumn);
+        ValueConverter.aopi(this.lineTotalColumn);
+        ValueConverter.aopi(this.taxColumn);
+        ValueConverter.aopi(this.anchorColumn);
+        ValueConverter.aopi(this.postageColumn);
+        ValueConverter.aopi(this.reviewColumn);
+        ValueConverter.aopi(this.dueDateColumn);
     }
 
     /// <summary>
@@ -377,50 +377,50 @@ public sealed partial class ItemEntryForm : XtraForm
         switch (this.mode)
         {
             case ValueConverter.EditMode.New:
-                this.btnPrint.Enabled = false;
-                this.btnSave.Enabled = false;
-                this.btnReset.Enabled = true;
-                this.btnSaveNew.Enabled = true;
-                this.btnApprove.Enabled = false;
-                this.btnReset.Image = Resources.refresh_16;
+                this.confirmButton.Enabled = false;
+                this.editItemButton.Enabled = false;
+                this.actionButton.Enabled = true;
+                this.deleteButton.Enabled = true;
+                this.editButton.Enabled = false;
+                this.actionButton.Image = Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115378786), StringTable.ains(1115019205), string.Empty);
-                this.btnReset.Text = StringTable.ains(1114684971);
+                this.actionButton.Text = StringTable.ains(1114684971);
                 this.SetReadOnly(false);
                 return;
 
             case ValueConverter.EditMode.Edit:
-                this.btnPrint.Enabled = true;
-                this.btnSave.Enabled = true;
-                this.btnReset.Enabled = true;
-                this.btnSaveNew.Enabled = true;
-                this.btnReset.Image = Resources.delete;
+                this.confirmButton.Enabled = true;
+                this.editItemButton.Enabled = true;
+                this.actionButton.Enabled = true;
+                this.deleteButton.Enabled = true;
+                this.actionButton.Image = Resources.delete;
                 ValueConverter.aopc(this, 2, StringTable.ains(1115378696), StringTable.ains(1115019205), this.entryCode);
-                this.btnReset.Text = StringTable.ains(1114676945);
+                this.actionButton.Text = StringTable.ains(1114676945);
                 return;
 
             case ValueConverter.EditMode.Modified:
-                this.btnPrint.Enabled = true;
-                this.btnSave.Enabled = true;
-                this.btnReset.Enabled = true;
+                this.confirmButton.Enabled = true;
+                this.editItemButton.Enabled = true;
+                this.actionButton.Enabled = true;
                 // Modified differs from Edit only in disabling Save-new.
-                this.btnSaveNew.Enabled = false;
-                this.btnReset.Image = Resources.delete;
+                this.deleteButton.Enabled = false;
+                this.actionButton.Image = Resources.delete;
                 ValueConverter.aopc(this, 2, StringTable.ains(1115378696), StringTable.ains(1115019205), this.entryCode);
-                this.btnReset.Text = StringTable.ains(1114676945);
+                this.actionButton.Text = StringTable.ains(1114676945);
                 return;
 
             case ValueConverter.EditMode.View:
-                this.btnPrint.Enabled = true;
-                this.btnSave.Enabled = false;
-                this.btnReset.Enabled = false;
-                this.btnSaveNew.Enabled = false;
-                this.btnApprove.Enabled = false;
-                this.btnReset.Image = Resources.refresh_16;
+                this.confirmButton.Enabled = true;
+                this.editItemButton.Enabled = false;
+                this.actionButton.Enabled = false;
+                this.deleteButton.Enabled = false;
+                this.editButton.Enabled = false;
+                this.actionButton.Image = Resources.refresh_16;
                 ValueConverter.aopc(this, 1, StringTable.ains(1115378786), StringTable.ains(1115019205), string.Empty);
                 // View clears the form before locking it, so no earlier entry's data stays
                 // visible.
                 this.ResetForm();
-                this.btnReset.Text = StringTable.ains(1114684971);
+                this.actionButton.Text = StringTable.ains(1114684971);
                 this.SetReadOnly(true);
                 ValueConverter.aope(UiHelper.arst);
                 return;
@@ -447,33 +447,33 @@ public sealed partial class ItemEntryForm : XtraForm
         {
             this.taxAccount = this.journalWriter.avwd(StringTable.ains(1114680833));
         }
-        this.txtCode.Text = string.Empty;
-        this.txtBranch.EditValue = AppSettings.aogx;
+        this.codeEdit.Text = string.Empty;
+        this.progressiveEdit.EditValue = AppSettings.aogx;
         // This reads the read-only state left by the last SetReadOnly call. OnFormLoad resets the
         // form before calling SetReadOnly, so the previous state picks the date source.
-        this.dateEntry.EditValue = this.dateEntry.Properties.ReadOnly ? ((object) this.priceCalculator.urd()) : ((object) DateTime.Now);
-        this.lookUpPartner.EditValue = string.Empty;
-        this.cmbCode.Text = string.Empty;
-        this.txtCodeValue.EditValue = new decimal(0);
-        this.txtTaxPercent.EditValue = new decimal(0);
-        this.txtTaxAmount.EditValue = new decimal(0);
-        this.txtOtherCost.EditValue = new decimal(0);
-        this.txtRemarks.Text = string.Empty;
+        this.dateEdit.EditValue = this.dateEdit.Properties.ReadOnly ? ((object) this.priceCalculator.urd()) : ((object) DateTime.Now);
+        this.accountEdit.EditValue = string.Empty;
+        this.modeCombo.Text = string.Empty;
+        this.amountEdit.EditValue = new decimal(0);
+        this.discountRateEdit.EditValue = new decimal(0);
+        this.commissionEdit.EditValue = new decimal(0);
+        this.chargeEdit.EditValue = new decimal(0);
+        this.noteEdit.Text = string.Empty;
         // Unbind first so the grid does not stay attached to the old items table while the tables
         // are rebuilt.
-        this.gridItems.DataSource = null;
-        this.txtUser.EditValue = PermissionChecker.heh;
-        this.txtSubtotal.EditValue = new decimal(0);
-        this.picStatus.Image = null;
+        this.entryGrid.DataSource = null;
+        this.currencyEdit.EditValue = PermissionChecker.heh;
+        this.totalEdit.EditValue = new decimal(0);
+        this.itemPicture.Image = null;
         ValueConverter.aope(UiHelper.arsr);
         // docTypeEditable is filled here and later decides, with the row count, whether the doc
         // type stays editable.
-        this.appData.FillByMode(this.cmbDocType, this.mode, out this.docTypeEditable);
-        this.appData.FillCodeCombo(this.cmbCode);
-        this.appData.SetupLookUpFiltered(this.lookUpPartner, StringTable.ains(1114698946));
-        this.lookUpPartner.Enabled = true;
-        this.btnLookup.Enabled = true;
-        this.appData.FillStatusCombo(this.cmbTaxType);
+        this.appData.FillByMode(this.accountCombo, this.mode, out this.docTypeEditable);
+        this.appData.FillCodeCombo(this.modeCombo);
+        this.appData.SetupLookUpFiltered(this.accountEdit, StringTable.ains(1114698946));
+        this.accountEdit.Enabled = true;
+        this.addItemButton.Enabled = true;
+        this.appData.FillStatusCombo(this.discountTypeEdit);
         this.CreateItemsTable();
         this.CreateTaxDetailTable();
         this.CreateSubItemsTable();
@@ -481,7 +481,7 @@ public sealed partial class ItemEntryForm : XtraForm
         // Must follow the table rebuild so the sub-items are loaded into the new table.
         this.LoadSubItems(null);
         // Read after the combo is refilled so it holds the current mode's first text.
-        this.docTypeText = this.cmbDocType.Text;
+        this.docTypeText = this.accountCombo.Text;
         this.referenceCode = string.Empty;
         this.referenceAmount = 0M;
         this.balanceAmount = 0M;
@@ -489,51 +489,51 @@ public sealed partial class ItemEntryForm : XtraForm
         this.detailRowCount = 0;
         this.taxMode = string.Empty;
         this.taxAdjustment = 0M;
-        this.panelTotals.Visible = AppSettings.aolr;
-        this.txtGrandTotal.EditValue = new decimal(0);
-        ValueConverter.aopc(this.txtGrandTotal, true);
-        ValueConverter.aopg(this.txtCodeValue);
-        ValueConverter.aope(this.txtTaxPercent);
-        ValueConverter.aopc(this.txtTaxAmount, true);
-        ValueConverter.aopc(this.txtSubtotal, true);
-        ValueConverter.aopc(this.txtOtherCost, true);
-        ValueConverter.aopd(this.repositoryItemTextEdit4);
-        ValueConverter.aope(this.repositoryItemTextEdit2);
-        ValueConverter.aopd(this.repositoryItemTextEdit1);
-        ValueConverter.aopf(this.repositoryItemTextEdit3);
-        ValueConverter.aopg(this.repositoryItemTextEdit5);
+        this.picturePanel.Visible = AppSettings.aolr;
+        this.prepaidEdit.EditValue = new decimal(0);
+        ValueConverter.aopc(this.prepaidEdit, true);
+        ValueConverter.aopg(this.amountEdit);
+        ValueConverter.aope(this.discountRateEdit);
+        ValueConverter.aopc(this.commissionEdit, true);
+        ValueConverter.aopc(this.totalEdit, true);
+        ValueConverter.aopc(this.chargeEdit, true);
+        ValueConverter.aopd(this.amountRepository);
+        ValueConverter.aope(this.noteRepository);
+        ValueConverter.aopd(this.costRepository);
+        ValueConverter.aopf(this.sourceRepository);
+        ValueConverter.aopg(this.descriptionRepository);
         ValueConverter.aoph(this.gridColumn20);
-        ValueConverter.aoph(this.gridColumn4);
-        ValueConverter.aopf(this.gridColumn6);
-        ValueConverter.aope(this.gridColumn7);
-        ValueConverter.aopf(this.gridColumn8);
-        ValueConverter.aopg(this.gridColumn13);
+        ValueConverter.aoph(this.unitPriceColumn);
+        ValueConverter.aopf(this.lineTotalColumn);
+        ValueConverter.aope(this.taxColumn);
+        ValueConverter.aopf(this.anchorColumn);
+        ValueConverter.aopg(this.postageColumn);
         if (this.mode == ValueConverter.EditMode.New)
         {
-            ValueConverter.aopd(this.dateEntry);
+            ValueConverter.aopd(this.dateEdit);
         }
         else
         {
-            ValueConverter.aopc(this.dateEntry);
+            ValueConverter.aopc(this.dateEdit);
         }
         // Bound only after CreateItemsTable, so the grid always shows the table created by this
         // reset.
-        this.gridItems.DataSource = this.itemsTable;
-        this.gridColumn2.OptionsColumn.AllowEdit = true;
+        this.entryGrid.DataSource = this.itemsTable;
+        this.keyColumn.OptionsColumn.AllowEdit = true;
         this.totalMode = AppSettings.aohx.ToString();
         this.totalMode = StringTable.ains(1114675993);
         this.isDirty = false;
-        this.gridColumn13.Visible = AppSettings.aoma;
-        this.gridColumn16.Visible = AppSettings.aomq;
-        this.gridColumn15.Visible = AppSettings.aomr;
-        this.gridColumn23.Visible = AppSettings.aoms;
-        this.gridColumn25.Visible = AppSettings.aomt;
-        this.gridColumn26.Visible = AppSettings.aomt;
+        this.postageColumn.Visible = AppSettings.aoma;
+        this.unitColumn.Visible = AppSettings.aomq;
+        this.vatColumn.Visible = AppSettings.aomr;
+        this.costColumn.Visible = AppSettings.aoms;
+        this.reviewColumn.Visible = AppSettings.aomt;
+        this.dueDateColumn.Visible = AppSettings.aomt;
         // Runs after the column visibility settings. The two AllowEdit lines below run after it,
         // so those columns stay non-editable whatever the layout step sets.
         this.UpdateModeLayout(null, null);
-        this.gridColumn6.OptionsColumn.AllowEdit = false;
-        this.gridColumn7.OptionsColumn.AllowEdit = false;
+        this.lineTotalColumn.OptionsColumn.AllowEdit = false;
+        this.taxColumn.OptionsColumn.AllowEdit = false;
     }
 
     /// <summary>
@@ -543,55 +543,55 @@ public sealed partial class ItemEntryForm : XtraForm
     {
         if (this.permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.EditNumber, true))
         {
-            this.txtCode.Properties.ReadOnly = true;
+            this.codeEdit.Properties.ReadOnly = true;
         }
         else
         {
-            this.txtCode.Properties.ReadOnly = readOnly;
+            this.codeEdit.Properties.ReadOnly = readOnly;
         }
         if (this.permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.EditDate, true))
         {
-            this.dateEntry.Properties.ReadOnly = true;
+            this.dateEdit.Properties.ReadOnly = true;
         }
         else
         {
-            this.dateEntry.Properties.ReadOnly = readOnly;
+            this.dateEdit.Properties.ReadOnly = readOnly;
         }
-        this.lookUpPartner.Properties.ReadOnly = readOnly;
+        this.accountEdit.Properties.ReadOnly = readOnly;
         // Unlocking re-enables the partner lookup, but locking leaves Enabled unchanged and relies
         // on ReadOnly alone.
-        if (!readOnly && !this.lookUpPartner.Enabled)
+        if (!readOnly && !this.accountEdit.Enabled)
         {
-            this.lookUpPartner.Enabled = !readOnly;
+            this.accountEdit.Enabled = !readOnly;
         }
-        this.cmbCode.Properties.ReadOnly = readOnly;
-        this.txtCodeValue.Properties.ReadOnly = readOnly;
-        this.btnLookup.Enabled = !readOnly;
-        this.cmbTaxType.Properties.ReadOnly = readOnly;
-        this.cmbDocType.Properties.ReadOnly = readOnly;
-        this.txtSubtotal.Properties.ReadOnly = readOnly;
+        this.modeCombo.Properties.ReadOnly = readOnly;
+        this.amountEdit.Properties.ReadOnly = readOnly;
+        this.addItemButton.Enabled = !readOnly;
+        this.discountTypeEdit.Properties.ReadOnly = readOnly;
+        this.accountCombo.Properties.ReadOnly = readOnly;
+        this.totalEdit.Properties.ReadOnly = readOnly;
         // The tax percent is never typed by hand, even in an unlocked form.
-        this.txtTaxPercent.Properties.ReadOnly = true;
-        this.txtTaxAmount.Properties.ReadOnly = readOnly;
-        this.txtGrandTotal.Properties.ReadOnly = readOnly;
-        this.txtOtherCost.Properties.ReadOnly = readOnly;
-        this.txtRemarks.Properties.ReadOnly = readOnly;
-        this.btnAddItem.Enabled = !readOnly;
+        this.discountRateEdit.Properties.ReadOnly = true;
+        this.commissionEdit.Properties.ReadOnly = readOnly;
+        this.prepaidEdit.Properties.ReadOnly = readOnly;
+        this.chargeEdit.Properties.ReadOnly = readOnly;
+        this.noteEdit.Properties.ReadOnly = readOnly;
+        this.printTestButton.Enabled = !readOnly;
         // While this permission check is true, the cost buttons stay disabled in every mode.
         if (this.permissions.hel(StringTable.ains(1115366410), PermissionChecker.AccessLevel.View, false))
         {
-            this.btnOtherCost.Enabled = false;
-            this.btnGrandTotal.Enabled = false;
-            this.btnExtraCost.Enabled = false;
+            this.periodButton.Enabled = false;
+            this.extraButton.Enabled = false;
+            this.copyButton.Enabled = false;
         }
         else
         {
-            this.btnOtherCost.Enabled = !readOnly;
-            this.btnGrandTotal.Enabled = !readOnly;
-            this.btnExtraCost.Enabled = !readOnly;
+            this.periodButton.Enabled = !readOnly;
+            this.extraButton.Enabled = !readOnly;
+            this.copyButton.Enabled = !readOnly;
         }
-        this.btnExtra.Enabled = !readOnly;
-        this.gridItems.Enabled = !readOnly;
+        this.pickButton.Enabled = !readOnly;
+        this.entryGrid.Enabled = !readOnly;
     }
 
     /// <summary>
@@ -601,42 +601,42 @@ public sealed partial class ItemEntryForm : XtraForm
     {
         if (AppSettings.aolt)
         {
-            this.gridColumn4.OptionsColumn.AllowFocus = true;
+            this.unitPriceColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            this.gridColumn4.OptionsColumn.AllowFocus = allowFocus;
+            this.unitPriceColumn.OptionsColumn.AllowFocus = allowFocus;
         }
         if (AppSettings.aolu)
         {
-            this.gridColumn5.OptionsColumn.AllowFocus = true;
+            this.discountColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            this.gridColumn5.OptionsColumn.AllowFocus = allowFocus;
+            this.discountColumn.OptionsColumn.AllowFocus = allowFocus;
         }
         if (AppSettings.aolv)
         {
-            this.gridColumn6.OptionsColumn.AllowFocus = true;
+            this.lineTotalColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            this.gridColumn6.OptionsColumn.AllowFocus = allowFocus;
+            this.lineTotalColumn.OptionsColumn.AllowFocus = allowFocus;
         }
         if (AppSettings.aolw)
         {
-            this.gridColumn7.OptionsColumn.AllowFocus = true;
+            this.taxColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            this.gridColumn7.OptionsColumn.AllowFocus = allowFocus;
+            this.taxColumn.OptionsColumn.AllowFocus = allowFocus;
         }
         if (AppSettings.aolx)
         {
-            this.gridColumn13.OptionsColumn.AllowFocus = true;
+            this.postageColumn.OptionsColumn.AllowFocus = true;
             return;
         }
-        this.gridColumn13.OptionsColumn.AllowFocus = allowFocus;
+        this.postageColumn.OptionsColumn.AllowFocus = allowFocus;
     }
 
     private void SwitchToEditMode()
@@ -674,21 +674,21 @@ public sealed partial class ItemEntryForm : XtraForm
     /// </summary>
     private void ReadStoredCode()
     {
-        this.txtCode.Text = this.cacheStore.ReadValue();
-        this.entryCode = this.txtCode.Text;
+        this.codeEdit.Text = this.cacheStore.ReadValue();
+        this.entryCode = this.codeEdit.Text;
     }
 
     private void SetDefaultCode()
     {
-        this.txtCode.Text = StringTable.ains(1114699045);
-        this.entryCode = this.txtCode.Text;
+        this.codeEdit.Text = StringTable.ains(1114699045);
+        this.entryCode = this.codeEdit.Text;
     }
 
     private void RecalculateTotals()
     {
         // The grid's data source must be a DataTable or null. Any other type makes this cast
         // throw.
-        DataTable dataSource = (DataTable) this.gridItems.DataSource;
+        DataTable dataSource = (DataTable) this.entryGrid.DataSource;
         decimal subtotal = 0M;
         decimal lineTaxTotal = 0M;
         int count = 0;
@@ -709,9 +709,9 @@ public sealed partial class ItemEntryForm : XtraForm
             }
             // The subtotal is rounded to the aoha precision, while tax and grand total use aohd.
             subtotal = Math.Round(subtotal, AppSettings.aoha);
-            this.txtSubtotal.EditValue = subtotal;
+            this.totalEdit.EditValue = subtotal;
             decimal total = subtotal;
-            decimal otherCost = Convert.ToDecimal(this.txtOtherCost.EditValue);
+            decimal otherCost = Convert.ToDecimal(this.chargeEdit.EditValue);
             decimal taxAmount = 0M;
             if (this.taxMode == StringTable.ains(1114922723))
             {
@@ -721,30 +721,30 @@ public sealed partial class ItemEntryForm : XtraForm
                 decimal taxBase = Math.Round(0.9166666666666666666666666667m * total, AppSettings.aohd);
                 // This percent-based amount is computed for every tax type but used only in the
                 // second branch below.
-                taxAmount = Math.Round((Convert.ToDecimal(this.txtTaxPercent.EditValue) / 100M) * taxBase, AppSettings.aohd);
+                taxAmount = Math.Round((Convert.ToDecimal(this.discountRateEdit.EditValue) / 100M) * taxBase, AppSettings.aohd);
             }
             else
             {
-                taxAmount = Math.Round((Convert.ToDecimal(this.txtTaxPercent.EditValue) / 100M) * total, AppSettings.aohd);
+                taxAmount = Math.Round((Convert.ToDecimal(this.discountRateEdit.EditValue) / 100M) * total, AppSettings.aohd);
             }
             // The tax type picks the tax source. One type takes the summed line taxes with the
             // percent zeroed. One adds the percent-based amount to the total. Any other type
             // zeroes both.
-            if (this.cmbTaxType.Text.Equals(StringTable.ains(1115022791)))
+            if (this.discountTypeEdit.Text.Equals(StringTable.ains(1115022791)))
             {
-                this.txtTaxPercent.EditValue = new decimal(0);
-                this.txtTaxAmount.EditValue = Math.Round(lineTaxTotal, AppSettings.aohd);
+                this.discountRateEdit.EditValue = new decimal(0);
+                this.commissionEdit.EditValue = Math.Round(lineTaxTotal, AppSettings.aohd);
             }
-            else if (this.cmbTaxType.Text.Equals(StringTable.ains(1114841010)))
+            else if (this.discountTypeEdit.Text.Equals(StringTable.ains(1114841010)))
             {
-                this.txtTaxAmount.EditValue = taxAmount;
-                total += Convert.ToDecimal(this.txtTaxAmount.EditValue);
+                this.commissionEdit.EditValue = taxAmount;
+                total += Convert.ToDecimal(this.commissionEdit.EditValue);
             }
             else
             {
-                this.txtTaxPercent.EditValue = new decimal(0);
-                this.txtTaxAmount.EditValue = new decimal(0);
-                total += Convert.ToDecimal(this.txtTaxAmount.EditValue);
+                this.discountRateEdit.EditValue = new decimal(0);
+                this.commissionEdit.EditValue = new decimal(0);
+                total += Convert.ToDecimal(this.commissionEdit.EditValue);
             }
             decimal grandTotal = 0M;
             // Other cost is added only when totalMode holds this value. Otherwise the grand total
@@ -759,29 +759,28 @@ public sealed partial class ItemEntryForm : XtraForm
             }
             // Once the grid has any row, the doc type, partner, lookup and tax type are locked.
             // They unlock when the grid is emptied.
-            AppDataService.SetEditableByCount(this.cmbDocType, this.docTypeEditable, count);
+            AppDataService.SetEditableByCount(this.accountCombo, this.docTypeEditable, count);
             if (count > 0)
             {
-                this.lookUpPartner.Enabled = false;
-                this.btnLookup.Enabled = false;
-                this.cmbTaxType.Enabled = false;
+                this.accountEdit.Enabled = false;
+                this.addItemButton.Enabled = false;
+                this.discountTypeEdit.Enabled = false;
             }
             else
             {
-                this.lookUpPartner.Enabled = true;
-                this.btnLookup.Enabled = true;
-                this.cmbTaxType.Enabled = true;
+                this.accountEdit.Enabled = true;
+                this.addItemButton.Enabled = true;
+                this.discountTypeEdit.Enabled = true;
             }
             // Only this rounding uses AwayFromZero. The other Math.Round calls round halves to
             // even. Example: 2.345 at two decimals becomes 2.35 here, but 2.34 with the default
             // mode.
-            this.txtGrandTotal.EditValue = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
+            this.prepaidEdit.EditValue = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
             // A recalculation moves Modified back to Edit and reapplies the button states, which
             // enables Save-new again.
             this.SwitchToEditMode();
         }
     }
-    private System.Data.DataTable akoy;
     private bool akpe;
     private string akpr;
     private decimal balance;
