@@ -187,12 +187,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         this.summaryPage = new DevExpress.XtraTab.XtraTabPage();
         this.warningLabel = new DevExpress.XtraEditors.LabelControl();
         this.depositAccountEdit = new DevExpress.XtraEditors.TextEdit();
-        this.periodEdit = new DevExpress.XtraEditors.TextEdit();
         this.creditAmountEdit = new DevExpress.XtraEditors.TextEdit();
         this.cardNumberEdit = new DevExpress.XtraEditors.TextEdit();
         this.taxCodeEdit = new DevExpress.XtraEditors.TextEdit();
         this.priceGroupEdit = new DevExpress.XtraEditors.TextEdit();
         this.priceInfoEdit = new DevExpress.XtraEditors.TextEdit();
+        this.serviceChargeAmount = new DevExpress.XtraEditors.TextEdit();
         ((System.ComponentModel.ISupportInitialize)(this.sourceLookup.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.userEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.firstAmountEdit.Properties)).BeginInit();
@@ -236,12 +236,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.noteEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.ownerEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.depositAccountEdit.Properties)).BeginInit();
-        ((System.ComponentModel.ISupportInitialize)(this.periodEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.creditAmountEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.cardNumberEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.taxCodeEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.priceGroupEdit.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.priceInfoEdit.Properties)).BeginInit();
+        ((System.ComponentModel.ISupportInitialize)(this.serviceChargeAmount.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.daysSpin.Properties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.valueDate.Properties.VistaTimeProperties)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.valueDate.Properties)).BeginInit();
@@ -1340,12 +1340,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         headerPanel.Controls.Add(noteEdit);
         headerPanel.Controls.Add(ownerEdit);
         headerPanel.Controls.Add(depositAccountEdit);
-        headerPanel.Controls.Add(periodEdit);
         headerPanel.Controls.Add(creditAmountEdit);
         headerPanel.Controls.Add(cardNumberEdit);
         headerPanel.Controls.Add(taxCodeEdit);
         headerPanel.Controls.Add(priceGroupEdit);
         headerPanel.Controls.Add(priceInfoEdit);
+        headerPanel.Controls.Add(serviceChargeAmount);
         headerPanel.Controls.Add(daysSpin);
         headerPanel.Controls.Add(valueDate);
         headerPanel.Controls.Add(dueDateLabel);
@@ -1522,12 +1522,6 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         depositAccountEdit.Size = new System.Drawing.Size(110, 20);
         depositAccountEdit.TabIndex = 100;
         //
-        //periodEdit
-        //
-        periodEdit.Location = new System.Drawing.Point(400, 84);
-        periodEdit.Size = new System.Drawing.Size(110, 20);
-        periodEdit.TabIndex = 101;
-        //
         //creditAmountEdit
         //
         creditAmountEdit.Location = new System.Drawing.Point(285, 107);
@@ -1536,28 +1530,34 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         //
         //cardNumberEdit
         //
-        cardNumberEdit.Location = new System.Drawing.Point(400, 107);
+        cardNumberEdit.Location = new System.Drawing.Point(400, 84);
         cardNumberEdit.Size = new System.Drawing.Size(110, 20);
-        cardNumberEdit.TabIndex = 103;
+        cardNumberEdit.TabIndex = 101;
         //
         //taxCodeEdit
         //
-        taxCodeEdit.Location = new System.Drawing.Point(285, 130);
+        taxCodeEdit.Location = new System.Drawing.Point(400, 107);
         taxCodeEdit.Size = new System.Drawing.Size(110, 20);
-        taxCodeEdit.TabIndex = 104;
+        taxCodeEdit.TabIndex = 103;
         //
         //priceGroupEdit
         //
         priceGroupEdit.Location = new System.Drawing.Point(400, 33);
         priceGroupEdit.Size = new System.Drawing.Size(110, 20);
-        priceGroupEdit.TabIndex = 105;
+        priceGroupEdit.TabIndex = 104;
         //
         //priceInfoEdit
         //
         priceInfoEdit.Location = new System.Drawing.Point(400, 57);
         priceInfoEdit.Size = new System.Drawing.Size(110, 20);
-        priceInfoEdit.TabIndex = 106;
+        priceInfoEdit.TabIndex = 105;
         priceInfoEdit.Enabled = false;
+        //
+        //serviceChargeAmount
+        //
+        serviceChargeAmount.Location = new System.Drawing.Point(285, 130);
+        serviceChargeAmount.Size = new System.Drawing.Size(110, 20);
+        serviceChargeAmount.TabIndex = 106;
         //
         //daysSpin
         //
@@ -2422,12 +2422,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         ((System.ComponentModel.ISupportInitialize)(this.noteEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.ownerEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.depositAccountEdit.Properties)).EndInit();
-        ((System.ComponentModel.ISupportInitialize)(this.periodEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.creditAmountEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.cardNumberEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.taxCodeEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.priceGroupEdit.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.priceInfoEdit.Properties)).EndInit();
+        ((System.ComponentModel.ISupportInitialize)(this.serviceChargeAmount.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.daysSpin.Properties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.valueDate.Properties.VistaTimeProperties)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.valueDate.Properties)).EndInit();
@@ -2509,8 +2509,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     private DevExpress.XtraEditors.TextEdit cardNumberEdit;
     private DevExpress.XtraEditors.TextEdit creditAmountEdit;
     private DevExpress.XtraEditors.TextEdit depositAccountEdit;
-    private DevExpress.XtraEditors.TextEdit periodEdit;
     private DevExpress.XtraEditors.TextEdit priceGroupEdit;
     private DevExpress.XtraEditors.TextEdit priceInfoEdit;
     private DevExpress.XtraEditors.TextEdit taxCodeEdit;
+    private DevExpress.XtraEditors.TextEdit serviceChargeAmount;
 }

@@ -386,7 +386,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.Begin();
             writer.SetCommand(RecordWriter3.BatchAction.Insert, this.headerTable);
             writer.AddValue(StringTable.Get(1114679816), documentNo);
-            writer.AddValue(StringTable.Get(1114852293), this.referenceEdit.EditValue);
+            writer.AddValue(StringTable.Get(1114852293), this.codeEdit.EditValue);
             writer.AddValue(StringTable.Get(1114698511), this.userEdit.EditValue);
             writer.AddValue(StringTable.Get(1115362039), this.paymentMethodEdit.EditValue);
             writer.AddValue(StringTable.Get(1114686090), saveTime);
@@ -903,7 +903,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.SetCommand(RecordWriter3.BatchAction.Update, this.headerTable);
             writer.AddValue(StringTable.Get(1114679816), documentNo);
             writer.AddValue(StringTable.Get(1114686090), saveTime);
-            writer.AddValue(StringTable.Get(1114852293), this.referenceEdit.EditValue);
+            writer.AddValue(StringTable.Get(1114852293), this.codeEdit.EditValue);
             writer.AddValue(StringTable.Get(1114682231), this.documentType);
             writer.AddValue(StringTable.Get(1114698741), this.sourceLookup.EditValue);
             if (!System.Convert.ToString(this.warehouseLookup.EditValue).Trim().Equals(string.Empty))

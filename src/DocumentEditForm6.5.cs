@@ -48,12 +48,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.originalContactName = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386409)]);
             this.originalContactAddress = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386586)]);
             this.originalContactPhone = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386571)]);
-            this.referenceEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115372528)]);
+            this.depositAccountEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115372528)]);
             this.accountTypeEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114681173)]);
             this.extraAmountEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114698528)]);
-            this.customerEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114686122)]);
+            this.noteMemo.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114686122)]);
             this.subtotalEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114645807)]);
-            this.subtotalEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115417659)]);
+            this.ratePercentEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115417659)]);
             this.adjustmentAmount.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114760759)]);
             this.amountDue.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115372470)]);
             this.actionBox.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114887335)]);
@@ -79,7 +79,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.depositAmount.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115418057)]);
             this.advanceAmount.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115473697)]);
             this.changeDue.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114914940)]);
-            this.noteMemo.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115371607)]);
+            this.cardNumberEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115371607)]);
             // A non-null id in this column takes precedence over the text column. The id is stored
             // lower-cased so that comparisons on roundingKey do not depend on letter case.
             if (ValueConverter.ToNullableId(dtDoVeh.Rows[0][StringTable.Get(1115417916)]).HasValue)
@@ -121,7 +121,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.paidTotal = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115346981)]);
             // Take this snapshot before the carry-over is added below.
             this.originalPaid = this.paidTotal;
-            this.carryOver = CalculationService.GetCarryOver(this.referenceEdit.Text);
+            this.carryOver = CalculationService.GetCarryOver(this.codeEdit.Text);
             // The paid total combines the stored paid amount with the carry-over for the current
             // reference text. originalPaid is taken on the previous line, before the carry-over is
             // added, so it keeps only the stored figure. A paid amount of 300 with a carry-over of
@@ -129,7 +129,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.paidTotal = this.carryOver + this.paidTotal;
             this.originalAmount = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115473697)]);
             this.originalChange = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114914940)]);
-            this.periodEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114852293)]);
+            this.codeEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114852293)]);
             this.creditAmountEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115433407)]);
             this.lotNumber = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115077543)]);
             this.lotQuantity = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115077556)]);
@@ -213,7 +213,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // Any non-blank reference also locks the customer and item editing, and disables the
             // lookup button. This check runs after the lock above, so either condition alone is
             // enough.
-            if (!this.referenceEdit.Text.Trim().Equals(string.Empty))
+            if (!this.codeEdit.Text.Trim().Equals(string.Empty))
             {
                 this.lookupButton.Enabled = false;
                 this.customerEdit.Properties.ReadOnly = true;
@@ -413,9 +413,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // The payment method here comes from a different column than the one LoadDocument
             // uses.
             this.paymentMethodEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115361941)]);
-            this.customerEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114686122)]);
+            this.noteMemo.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114686122)]);
             this.subtotalEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114645807)]);
-            this.subtotalEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115417659)]);
+            this.ratePercentEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115417659)]);
             this.adjustmentAmount.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1114760759)]);
             this.amountDue.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115372470)]);
             if (ValueConverter.ToNullableId(dtDoVeh.Rows[0][StringTable.Get(1115417916)]).HasValue)

@@ -749,7 +749,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // An empty or blank selection leaves the reference and the loaded fields as they were.
             if (!str.Trim().Equals(string.Empty))
             {
-                this.referenceEdit.EditValue = str;
+                this.codeEdit.EditValue = str;
                 this.LoadSummaryFields(str);
                 this.LoadHeader(str, true);
             }

@@ -828,7 +828,7 @@ partial class DocumentEditForm6 {
         payment_khr.SetCostCenterName(costCenterName);
         payment_khr.SetTaxCode(taxCode);
         payment_khr.SetCustomerName(customerName);
-        payment_khr.SetReference(referenceEdit.EditValue.ToString());
+        payment_khr.SetReference(codeEdit.EditValue.ToString());
         try {
             payment_khr.SetCode(sourceLookup.EditValue.ToString());
         } catch (System.Exception) {

@@ -90,7 +90,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.rateAmountEdit.EditValue = 0M;
         this.shortageAmount.EditValue = 0M;
         this.paidAmount.EditValue = 0M;
-        this.rateEdit.EditValue = 0M;
+        this.serviceChargeAmount.EditValue = 0M;
         this.noteMemo.Text = string.Empty;
         // The grid is unbound here while the lookups and editors are reset. It is bound to
         // itemTable again further down.
@@ -208,7 +208,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         ValueConverter.StyleAmount(this.rateAmountEdit, true);
         ValueConverter.StyleQuantity(this.netAmount, true);
         ValueConverter.StyleAmount(this.paidAmount, true);
-        ValueConverter.StyleAmount(this.rateEdit, false);
+        ValueConverter.StyleAmount(this.serviceChargeAmount, false);
         ValueConverter.StyleQuantity(this.quantityEditor);
         ValueConverter.StyleQuantity(this.unitQuantityEditor);
         ValueConverter.StylePercent(this.percentEditor);
@@ -441,13 +441,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
         if (AppSettings.ShowServiceCharge)
         {
             this.rateLabel.Visible = true;
-            this.rateEdit.Visible = true;
+            this.serviceChargeAmount.Visible = true;
             this.scanButton.Visible = true;
         }
         else
         {
             this.rateLabel.Visible = false;
-            this.rateEdit.Visible = false;
+            this.serviceChargeAmount.Visible = false;
             this.scanButton.Visible = false;
         }
     }
