@@ -293,9 +293,9 @@ public sealed partial class DetailEditForm : XtraForm
     /// </summary>
     private void RefreshIfPending ()
     {
-        if (this.editMode == ValueConverter.EditMode.akii)
+        if (this.editMode == ValueConverter.EditMode.VIEW)
         {
-            this.editMode = ValueConverter.EditMode.akih;
+            this.editMode = ValueConverter.EditMode.EDIT;
             this.ApplyModeButtons ();
         }
     }
@@ -314,7 +314,7 @@ public sealed partial class DetailEditForm : XtraForm
     private void LoadTextFromSource ()
     {
         // akcs keeps a copy of the loaded text alongside the field.
-        this.numberEdit.Text = this.akby.ReadValue ();
+        this.numberEdit.Text = this.recordCache.ReadValue ();
         this.akcs = this.numberEdit.Text;
     }
     private void ClearText ()

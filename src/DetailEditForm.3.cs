@@ -31,7 +31,7 @@ public sealed partial class DetailEditForm : XtraForm
             // Editing a saved sale needs the edit permission. Batch runs and forms that already
             // hold permissionGranted skip the prompt. HasPermission may fill approvalNote, and
             // that note is written to the master row and the audit entry later.
-            if (this.editMode == ValueConverter.EditMode.Edit && !this.batchMode && !this.permissionGranted
+            if (this.editMode == ValueConverter.EditMode.EDIT && !this.batchMode && !this.permissionGranted
                 && !this.catalog.HasPermission(StringTable.GetString(1115470297), PermissionChecker.AccessLevel.Edit, true, out this.approvalNote))
             {
                 // Refused here means no other check runs and no message text is returned.
@@ -42,7 +42,7 @@ public sealed partial class DetailEditForm : XtraForm
         {
             // Returns are checked on every edit, with no batch or permissionGranted bypass as
             // sales have.
-            if (this.editMode == ValueConverter.EditMode.Edit
+            if (this.editMode == ValueConverter.EditMode.EDIT
                 && !this.catalog.HasPermission(StringTable.GetString(1115470293), PermissionChecker.AccessLevel.Edit, true, out this.approvalNote))
             {
                 return result;
@@ -136,7 +136,7 @@ public sealed partial class DetailEditForm : XtraForm
             // On edit the account is only checked again when it differs from the one saved last
             // time. An unchanged account that has since become invalid is kept. If savedAccount is
             // empty the check is skipped entirely.
-            if (this.editMode == ValueConverter.EditMode.Edit)
+            if (this.editMode == ValueConverter.EditMode.EDIT)
             {
                 if (this.savedAccount != string.Empty && this.accountComboBox.EditValue.ToString() != this.savedAccount)
                 {
@@ -237,7 +237,7 @@ public sealed partial class DetailEditForm : XtraForm
             // The minimum settlement is enforced only when creating. Edits of saved documents may
             // keep an amount below it. A negative result from CheckMinimumSettlement means below
             // the minimum.
-            if (this.editMode == ValueConverter.EditMode.New
+            if (this.editMode == ValueConverter.EditMode.ADD
                 && this.amountCalculator.CheckMinimumSettlement(this.settlementTypeEdit.Text, Convert.ToDecimal(this.discountTotalEdit.EditValue)) < 0)
             {
                 msg = StringTable.GetString(1115473470)
@@ -279,7 +279,7 @@ public sealed partial class DetailEditForm : XtraForm
         docTime = DateTime.Now;
         rowIndex = 0;
 
-        if (this.editMode == ValueConverter.EditMode.New)
+        if (this.editMode == ValueConverter.EditMode.ADD)
         {
             // When the typed code equals the reserved string from the table, a real code is loaded
             // into the editor first. docNo is re-read so every later write uses the loaded code,
@@ -641,9 +641,9 @@ public sealed partial class DetailEditForm : XtraForm
                     MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
-                // The form switches to browse mode only after a successful commit. On failure it
+                // The form switches to VIEW mode only after a successful commit. On failure it
                 // stays in its current mode so the user can retry.
-                this.editMode = ValueConverter.EditMode.Browse;
+                this.editMode = ValueConverter.EditMode.VIEW;
                 this.ApplyModeButtons();
                 this.CloseMatchingForms();
 
@@ -665,7 +665,7 @@ public sealed partial class DetailEditForm : XtraForm
                 // against the same code rather than inserting again.
                 if (status == -2)
                 {
-                    this.editMode = ValueConverter.EditMode.Edit;
+                    this.editMode = ValueConverter.EditMode.EDIT;
                 }
 
                 result = 1;
@@ -679,7 +679,7 @@ public sealed partial class DetailEditForm : XtraForm
                 message = errorText;
             }
         }
-        else if (this.editMode == ValueConverter.EditMode.Edit)
+        else if (this.editMode == ValueConverter.EditMode.EDIT)
         {
             // On edit the reserved code is refused instead of being replaced, because the saved
             // document already has a real code.
@@ -702,7 +702,7 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 msg = string.Format(StringTable.GetString(1114697974), this.savedDocNo);
                 MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                this.editMode = ValueConverter.EditMode.Empty;
+                this.editMode = ValueConverter.EditMode.REFRESH;
                 this.ApplyModeButtons();
                 return result;
             }
@@ -1323,7 +1323,7 @@ public sealed partial class DetailEditForm : XtraForm
                     syncRunner.StartFullSync();
                 }
 
-                this.editMode = ValueConverter.EditMode.Browse;
+                this.editMode = ValueConverter.EditMode.VIEW;
                 this.ApplyModeButtons();
 
                 // Unlike the new branch, batch edits do not close matching forms.

@@ -219,8 +219,8 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         string sql = string.Empty;
         lineKey = string.Empty;
         // Stored lines that no longer appear among the sub rows are deleted first, but only in
-        // Insert mode.
-        if (editMode == ValueConverter.EditMode.Insert)
+        // EDIT mode.
+        if (editMode == ValueConverter.EditMode.EDIT)
         {
             voucherNo = voucherId.Trim();
             sql = StringTable.Get(1115374823);
@@ -294,7 +294,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Fills the header fields, sub rows and item rows of a stored voucher, then switches the form
-    /// to Edit mode.
+    /// to VIEW mode.
     /// </summary>
     private void LoadVoucher(string voucherKey)
     {
@@ -394,8 +394,8 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             LoadSubLines(voucherKey);
             LoadLineItems(voucherKey);
             // The mode is set only after both tables are loaded, and ApplyModeButtons then
-            // reflects Edit.
-            editMode = ValueConverter.EditMode.Edit;
+            // reflects VIEW.
+            editMode = ValueConverter.EditMode.VIEW;
             ApplyModeButtons();
             decimal cardPaid = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114914924)]);
             decimal promotionPaid = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1114914846)]);

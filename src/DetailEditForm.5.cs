@@ -110,10 +110,10 @@ public sealed partial class DetailEditForm : XtraForm
 
     private void SaveChanges(bool confirm)
     {
-        // Permission is asked only for modify and insert. In browse mode the save goes on without
+        // Permission is asked only for EDIT and Insert. In ADD mode the save goes on without
         // a permission check. Document types other than the status and stocktaking kinds are not
         // checked here.
-        if ((this.editMode == ValueConverter.EditMode.Modify) || (this.editMode == ValueConverter.EditMode.Insert))
+        if ((this.editMode == ValueConverter.EditMode.EDIT) || (this.editMode == ValueConverter.EditMode.Insert))
         {
             if (this.documentType.Equals(DocumentTypes.Status) || this.documentType.Equals(DocumentTypes.StatusUpdate))
             {
@@ -163,11 +163,11 @@ public sealed partial class DetailEditForm : XtraForm
         }
         if (confirm)
         {
-            if (this.editMode == ValueConverter.EditMode.Browse)
+            if (this.editMode == ValueConverter.EditMode.ADD)
             {
                 str2 = string.Format("該促銷單{0}已新增成功,修改是否保存", str3);
             }
-            else if ((this.editMode == ValueConverter.EditMode.Modify) || (this.editMode == ValueConverter.EditMode.Insert))
+            else if ((this.editMode == ValueConverter.EditMode.EDIT) || (this.editMode == ValueConverter.EditMode.Insert))
             {
                 str2 = string.Format("該促銷單{0}已修改成功,修改是否保存", str3);
             }
@@ -176,21 +176,21 @@ public sealed partial class DetailEditForm : XtraForm
                 return;
             }
         }
-        // In browse mode nothing is written to the database. Only the document number and item
-        // code are recorded, and the form is marked Saved.
-        if (this.editMode == ValueConverter.EditMode.Browse)
+        // In ADD mode nothing is written to the database. Only the document number and item
+        // code are recorded, and the form is marked VIEW.
+        if (this.editMode == ValueConverter.EditMode.ADD)
         {
             ValueConverter.SetProgress(50);
             if (this.numberEdit.Text.Trim().ToUpper() != "(NEW)")
             {
-                this.akby.WriteValue(str3);
+                this.recordCache.WriteValue(str3);
             }
-            this.akch.WriteValue(this.itemCode);
-            this.editMode = ValueConverter.EditMode.Saved;
+            this.defaultCache.WriteValue(this.itemCode);
+            this.editMode = ValueConverter.EditMode.VIEW;
             this.ApplyModeButtons();
             ValueConverter.SetProgress(100);
         }
-        else if ((this.editMode == ValueConverter.EditMode.Modify) || (this.editMode == ValueConverter.EditMode.Insert))
+        else if ((this.editMode == ValueConverter.EditMode.EDIT) || (this.editMode == ValueConverter.EditMode.Insert))
         {
             ValueConverter.SetProgress(30);
             decimal num3;
@@ -249,10 +249,10 @@ public sealed partial class DetailEditForm : XtraForm
                 this.CloseMatchingForms();
                 if (this.numberEdit.Text.Trim().ToUpper() != "(NEW)")
                 {
-                    this.akby.WriteValue(str3);
+                    this.recordCache.WriteValue(str3);
                 }
-                this.akch.WriteValue(this.itemCode);
-                this.editMode = ValueConverter.EditMode.Saved;
+                this.defaultCache.WriteValue(this.itemCode);
+                this.editMode = ValueConverter.EditMode.VIEW;
                 this.ApplyModeButtons();
                 ValueConverter.SetProgress(100);
                 this.RefreshOpenForms();
@@ -332,15 +332,15 @@ public sealed partial class DetailEditForm : XtraForm
         {
             return;
         }
-        // Only a document that is in neither Modify nor Browse mode can be reverted. Reverting
-        // puts the form back into Browse, reloads the record and clears the inputs.
-        if ((this.editMode == ValueConverter.EditMode.Modify) || (this.editMode == ValueConverter.EditMode.Browse))
+        // Only a document that is in neither EDIT nor ADD mode can be reverted. Reverting
+        // puts the form back into ADD, reloads the record and clears the inputs.
+        if ((this.editMode == ValueConverter.EditMode.EDIT) || (this.editMode == ValueConverter.EditMode.ADD))
         {
             MessageBox.Show(string.Format("單號{0}数据还未保存,不能撤銷.", this.numberEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
         }
         else
         {
-            this.editMode = ValueConverter.EditMode.Browse;
+            this.editMode = ValueConverter.EditMode.ADD;
             this.ReloadRecord();
             this.ApplyModeButtons();
             this.ClearText();

@@ -420,7 +420,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             e.Cancel = true;
             return;
         }
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.EDIT || editMode == ValueConverter.EditMode.ADD)
         {
             DialogResult answer = MessageBox.Show(string.Format(StringTable.Get(1114701815), numberEdit.EditValue),
                 AppInfo.Title,
@@ -439,7 +439,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 e.Cancel = true;
                 return;
             }
-            else if (answer == DialogResult.No && editMode == ValueConverter.EditMode.New)
+            else if (answer == DialogResult.No && editMode == ValueConverter.EditMode.ADD)
             {
                 // For a new record, No still runs SaveChanges, without its questions. No on an
                 // edited record closes without saving.

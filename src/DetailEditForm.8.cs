@@ -385,7 +385,7 @@ public sealed partial class DetailEditForm : XtraForm
         // A code is generated only once; an existing non-blank code is kept.
         if (itemCode.Trim().Equals(String.Empty))
         {
-            itemCode = akch.ReadValue();
+            itemCode = defaultCache.ReadValue();
             codeEdit.Text = itemCode;
             RefreshIfPending();
         }

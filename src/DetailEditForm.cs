@@ -700,8 +700,6 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         generateButton.Visible = false;
         isAutoComplete = false;
     }
-    private CacheEntryStore akby;
-    private CacheEntryStore akch;
     private bool akck;
     private bool akcl;
     private string akcs;

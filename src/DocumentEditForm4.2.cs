@@ -25,13 +25,13 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, true);
         // The save stops here when the access check fails. No message is shown in this method, so
         // any prompt has to come from the checker itself.
-        if (!checker.arqd(this.detailCommand, StringTable.ains(1114684745), StringTable.ains(1114687429), this.documentKind)) return;
+        if (!checker.arqd(this.detailCommand, StringTable.ains(1114684745), StringTable.ains(1114687429), this.documentType)) return;
         // Only edits need the extra modify permission. The two document kinds listed are checked
         // against a different permission key than all the others. On success, approvalCode is
         // filled in and later written to the header and the audit log.
         if (this.mode == ValueConverter.EditMode.Edit)
         {
-            if (this.documentKind.Equals(DocumentTypes.afzo) || this.documentKind.Equals(DocumentTypes.afzp))
+            if (this.documentType.Equals(DocumentTypes.afzo) || this.documentType.Equals(DocumentTypes.afzp))
             {
                 if (!this.permissions.hel(StringTable.ains(1114981772), PermissionChecker.AccessLevel.Modify, true, out this.approvalCode)) return;
             }
@@ -165,7 +165,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ctr.ojd(StringTable.ains(1114698511), ((DevExpress.XtraEditors.BaseEdit)this.descriptionEdit).EditValue);
             ctr.ojd(StringTable.ains(1115361941), ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue);
             ctr.ojd(StringTable.ains(1114686090), dtmTime);
-            ctr.ojd(StringTable.ains(1114682231), documentKind);
+            ctr.ojd(StringTable.ains(1114682231), documentType);
             ctr.ojd(StringTable.ains(1115367531), ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue);
             ctr.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).Text));
             ctr.ojd(StringTable.ains(1114698741), ((DevExpress.XtraEditors.BaseEdit)this.customerLookup).EditValue);
@@ -286,13 +286,13 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             }
 
             // Here a result of 0 means the stored header no longer exists. The form switches to
-            // Deleted mode instead of writing to a missing row.
+            // Browse mode (emptied and read-only) instead of writing to a missing row.
             ckd = this.dataGateway.aocl(this.detailCommand, StringTable.ains(1114679816), this.documentNo);
 
             if (ckd == 0)
             {
                 MessageBox.Show(string.Format(StringTable.ains(1114697974), this.documentNo), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                this.mode = ValueConverter.EditMode.Deleted;
+                this.mode = ValueConverter.EditMode.Browse;
                 ApplyMode();
                 return;
             }
@@ -326,7 +326,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ctr.ojc(RecordWriter3.BatchAction.Update, this.detailCommand);
             ctr.ojd(StringTable.ains(1114679816), txBH);
             ctr.ojd(StringTable.ains(1114686090), dtmTime);
-            ctr.ojd(StringTable.ains(1114682231), documentKind);
+            ctr.ojd(StringTable.ains(1114682231), documentType);
             ctr.ojd(StringTable.ains(1115367531), ((DevExpress.XtraEditors.BaseEdit)this.dueDateEdit).EditValue);
             ctr.ojd(StringTable.ains(1115361941), ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue);
             ctr.ojd(StringTable.ains(1114700248), UiHelper.MapLevel(((DevExpress.XtraEditors.BaseEdit)this.categoryEdit).Text));

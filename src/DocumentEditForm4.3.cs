@@ -226,7 +226,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // The two extra-hours document kinds are checked against one permission key and every
             // other kind against another. approvalCode from this check is later written into the
             // audit entry.
-            if (documentKind.Equals(DocumentTypes.ExtraHours) || documentKind.Equals(DocumentTypes.ExtraHoursClaim))
+            if (documentType.Equals(DocumentTypes.ExtraHours) || documentType.Equals(DocumentTypes.ExtraHoursClaim))
             {
                 if (!permissions.CheckAccess(StringTable.Get(1114981772), PermissionChecker.AccessLevel.Edit, true, out approvalCode))
                 {
@@ -350,7 +350,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
     void OnNewClick(object sender, EventArgs e)
     {
-        if (documentKind.Equals(DocumentTypes.ExtraHours) || documentKind.Equals(DocumentTypes.ExtraHoursClaim))
+        if (documentType.Equals(DocumentTypes.ExtraHours) || documentType.Equals(DocumentTypes.ExtraHoursClaim))
         {
             if (!permissions.CheckAccess(StringTable.Get(1114981772), PermissionChecker.AccessLevel.Add, true, out approvalCode))
             {

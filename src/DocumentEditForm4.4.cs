@@ -110,7 +110,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
                 // The document kind decides the price scope. Primary and secondary documents look
                 // up sales data, and every other kind looks up purchase data.
-                if (documentKind.Equals(DocumentTypes.Primary) || documentKind.Equals(DocumentTypes.Secondary))
+                if (documentType.Equals(DocumentTypes.Primary) || documentType.Equals(DocumentTypes.Secondary))
                     vtScope = ValueConverter.SearchScope.Sales;
                 else
                     vtScope = ValueConverter.SearchScope.Purchase;
@@ -305,7 +305,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         }
         void OpenDetailsDialog(object sender, EventArgs e)
         {
-            ReportDialog va = new ReportDialog(documentNo.Trim(), documentKind);
+            ReportDialog va = new ReportDialog(documentNo.Trim(), documentType);
             va.SetFileName(StringTable.Get(1115368714));
             va.ShowDialog();
         }
@@ -824,7 +824,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // follow this exact pairing. The write-back below reads them through the same members,
             // so keep the two blocks in step.
             vRecord = new EntryRecord(vsLineId, vsItemCode, channelEdit.EditValue.ToString());
-            vRecord.Kind(documentKind);
+            vRecord.Kind(documentType);
             vRecord.Description(vsBatch);
             vRecord.Quantity(vsEmpty);
             vRecord.Customer(customerLookup.EditValue.ToString());

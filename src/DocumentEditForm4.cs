@@ -743,7 +743,6 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     private string costCode;
     private decimal defaultPrice;
     private string detailCommand;
-    private string documentKind;
     private decimal firstAmount;
     private decimal grandTotal;
     private bool isGridReady;
