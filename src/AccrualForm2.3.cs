@@ -24,9 +24,9 @@ partial class AccrualForm2
         errMesg = string.Empty;
 
         // The edit permission is checked only for interactive edits; batch runs and callers that
-        // set skipAccessCheck bypass it. On refusal the reason is left in StatusMessage, which is
+        // set skipPrompt bypass it. On refusal the reason is left in StatusMessage, which is
         // later stored on the header and in the audit entry.
-        if (editMode == ValueConverter.EditMode.Edit && !isBatchMode && !skipAccessCheck
+        if (editMode == ValueConverter.EditMode.Edit && !reloadRequested && !skipPrompt
             && !permissionChecker.HasAccess(StringTable.Get(1115474719), PermissionChecker.AccessLevel.Edit, true, out StatusMessage)) return ret;
 
         // The lock is taken before any validation, and nothing in this method releases it, so
@@ -116,7 +116,7 @@ partial class AccrualForm2
         {
             returnstr = StringTable.Get(1115474118);
             errMesg = returnstr;
-            if (!isBatchMode)
+            if (!reloadRequested)
             {
                 MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 creditEdit.Focus();
@@ -125,7 +125,7 @@ partial class AccrualForm2
         }
 
         // check if the selected code is known
-        if (!isBatchMode)
+        if (!reloadRequested)
         {
             // In edit mode the code is looked up again only when the combo differs from the value
             // loaded with the record, so an unchanged code is not re-validated. An empty
@@ -184,7 +184,7 @@ partial class AccrualForm2
         R = ValidateRowTotals(false);
         if (R == 1)
         {
-            if (isBatchMode)
+            if (reloadRequested)
             {
                 returnstr = StringTable.Get(1115372339);
                 errMesg = returnstr;
@@ -192,7 +192,7 @@ partial class AccrualForm2
             return ret;
         }
 
-        if (!isBatchMode)
+        if (!reloadRequested)
         {
             // An unmapped ledger account stops the save before the transaction is built, so the
             // voucher is never posted against a blank account. Batch mode skips this check.
@@ -210,7 +210,7 @@ partial class AccrualForm2
         DateTime currDateTime = DateTime.Now;
         int linectr = 0;
         string referenceText;
-        if (!isBatchMode)
+        if (!reloadRequested)
         {
             ValueConverter.SetProgress(10);
         }
@@ -300,8 +300,8 @@ partial class AccrualForm2
             // The flag column is always written as false on save, in both modes.
             jh.AddValue(StringTable.Get(1115474394), false);
             jh.AddValue(StringTable.Get(1114686122), referenceEdit.EditValue.ToString());
-            jh.AddValue(StringTable.Get(1115372513), sourceCode);
-            jh.AddValue(StringTable.Get(1115372433), sourceName);
+            jh.AddValue(StringTable.Get(1115372513), acoo);
+            jh.AddValue(StringTable.Get(1115372433), acop);
             jh.AddValue(StringTable.Get(1114645807), grossTotalEdit.EditValue);
             jh.AddValue(StringTable.Get(1115417659), amountBox.EditValue);
             jh.AddValue(StringTable.Get(1115077453), advanceEdit.EditValue);
@@ -312,17 +312,17 @@ partial class AccrualForm2
             // The timestamp column records the workstation clock at save time, separately from the
             // posting date currDateTime.
             jh.AddValue(StringTable.Get(1114681700), DateTime.Now);
-            jh.AddValue(StringTable.Get(1115473676), advanceAccount);
-            jh.AddValue(StringTable.Get(1115372455), discountAccount);
-            jh.AddValue(StringTable.Get(1115386620), vatAccount);
-            jh.AddValue(StringTable.Get(1115461971), creditAccount);
-            jh.AddValue(StringTable.Get(1115473727), cashDiscountAccount);
-            jh.AddValue(StringTable.Get(1114914816), allocatedAccount);
-            jh.AddValue(StringTable.Get(1115386592), roundingAmount);
+            jh.AddValue(StringTable.Get(1115473676), initialCountText);
+            jh.AddValue(StringTable.Get(1115372455), previousCode);
+            jh.AddValue(StringTable.Get(1115386620), acoi);
+            jh.AddValue(StringTable.Get(1115461971), defaultKey);
+            jh.AddValue(StringTable.Get(1115473727), accountCode1);
+            jh.AddValue(StringTable.Get(1114914816), accountCode2);
+            jh.AddValue(StringTable.Get(1115386592), acom);
             jh.AddValue(StringTable.Get(1115418057), creditEdit.EditValue);
             jh.AddValue(StringTable.Get(1115473697), reopenDateEdit.EditValue);
             jh.AddValue(StringTable.Get(1114914940), cardDateEdit.EditValue);
-            jh.AddValue(StringTable.Get(1115417890), roundingAccount);
+            jh.AddValue(StringTable.Get(1115417890), lastError);
             jh.AddValue(StringTable.Get(1114698692), AppSettings.BranchCode);
             jh.AddValue(StringTable.Get(1115149258), balanceBox.EditValue);
             jh.AddValue(StringTable.Get(1114887335), actionCombo.EditValue);
@@ -334,9 +334,9 @@ partial class AccrualForm2
             }
             jh.AddValue(StringTable.Get(1115303207), documentType);
             // An empty remark is written as an explicit null rather than an empty string.
-            if (!string.IsNullOrEmpty(remarkCode))
+            if (!string.IsNullOrEmpty(selectedAccount))
             {
-                jh.AddValue(StringTable.Get(1114773093), remarkCode);
+                jh.AddValue(StringTable.Get(1114773093), selectedAccount);
             }
             else
             {
@@ -351,7 +351,7 @@ partial class AccrualForm2
             jh.EndCommand();
             #endregion
 
-            if (!isBatchMode)
+            if (!reloadRequested)
             {
                 ValueConverter.SetProgress(20);
             }
@@ -426,7 +426,7 @@ partial class AccrualForm2
                 }
 
                 linectr++;
-                if (!isBatchMode)
+                if (!reloadRequested)
                 {
                     // Progress for the line loop runs from 20 to 80 in proportion to lines done.
                     // For example, line 3 of 6 reports about 50.
@@ -452,7 +452,7 @@ partial class AccrualForm2
             {
                 if (Convert.ToDecimal(reopenDateEdit.EditValue) != decimal.Zero)
                 {
-                    amountCalculator.PostDiscount(documentNumber, cashDiscountAccount, currDateTime, companyCode, Convert.ToDecimal(reopenDateEdit.EditValue),
+                    amountCalculator.PostDiscount(documentNumber, accountCode1, currDateTime, companyCode, Convert.ToDecimal(reopenDateEdit.EditValue),
                         branchLookup.EditValue.ToString(), socketEdit.EditValue.ToString(), StringTable.Get(1115474379),
                         ref jh);
                 }
@@ -483,13 +483,13 @@ partial class AccrualForm2
             // use are passed empty with zero, so adding an account means filling a spare slot
             // rather than changing the signature.
             ledgerPoster.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
-                discountAccount, discountAmt, StringTable.Get(1114675130), 0,
-                vatAccount, vatAmt, StringTable.Get(1114675178), 0,
-                roundingAccount, roundingAmount, StringTable.Get(1114675130), 0,
-                advanceAccount, advanceAmt, StringTable.Get(1114675178), 0,
-                creditAccount, creditAmt, StringTable.Get(1114675178), 0,
-                allocatedAccount, allocatedAmt, StringTable.Get(1114675178), 0,
-                cashDiscountAccount, cashDiscAmt, StringTable.Get(1114675178), 0,
+                previousCode, discountAmt, StringTable.Get(1114675130), 0,
+                acoi, vatAmt, StringTable.Get(1114675178), 0,
+                lastError, acom, StringTable.Get(1114675130), 0,
+                initialCountText, advanceAmt, StringTable.Get(1114675178), 0,
+                defaultKey, creditAmt, StringTable.Get(1114675178), 0,
+                accountCode2, allocatedAmt, StringTable.Get(1114675178), 0,
+                accountCode1, cashDiscAmt, StringTable.Get(1114675178), 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
@@ -506,7 +506,7 @@ partial class AccrualForm2
             jh = null;
             if (R == 0)
             {
-                if (!isBatchMode)
+                if (!reloadRequested)
                 {
                     // The audit entry is written only after a successful commit and only in
                     // interactive mode.
@@ -520,7 +520,7 @@ partial class AccrualForm2
                 savedComboValue = itemCountCombo.Text;
                 acoe = workDateEdit.DateTime;
                 savedDocumentNumber = documentNumber;
-                if (!isBatchMode)
+                if (!reloadRequested)
                 {
                     LoadHeader(documentNumber);
                 }
@@ -529,7 +529,7 @@ partial class AccrualForm2
                 errMesg = returnstr;
                 if (showMessage)
                 {
-                    if (!isBatchMode)
+                    if (!reloadRequested)
                     {
                         string postingNote = dataService.BuildYearWarning(currDateTime);
                         if (postingNote != string.Empty)
@@ -542,7 +542,7 @@ partial class AccrualForm2
                 editMode = ValueConverter.EditMode.View;
                 ApplyModeState();
                 RefreshOpenReports();
-                if (!isBatchMode)
+                if (!reloadRequested)
                 {
                     ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
@@ -574,7 +574,7 @@ partial class AccrualForm2
             {
                 returnstr = string.Format(StringTable.Get(1114697783), documentNumber);
                 errMesg = returnstr;
-                if (!isBatchMode)
+                if (!reloadRequested)
                 {
                     MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     docNoEdit.Focus();
@@ -661,8 +661,8 @@ partial class AccrualForm2
             jhctrl.AddValue(StringTable.Get(1114698528), amountEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1115474394), false);
             jhctrl.AddValue(StringTable.Get(1114686122), referenceEdit.EditValue.ToString());
-            jhctrl.AddValue(StringTable.Get(1115372513), sourceCode);
-            jhctrl.AddValue(StringTable.Get(1115372433), sourceName);
+            jhctrl.AddValue(StringTable.Get(1115372513), acoo);
+            jhctrl.AddValue(StringTable.Get(1115372433), acop);
             jhctrl.AddValue(StringTable.Get(1114645807), grossTotalEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1115417659), amountBox.EditValue);
             jhctrl.AddValue(StringTable.Get(1115077453), advanceEdit.EditValue);
@@ -671,32 +671,32 @@ partial class AccrualForm2
             jhctrl.AddValue(StringTable.Get(1115372470), recordDate1Edit.EditValue);
             // The currency and timestamp columns are updated only interactively, so a batch save
             // keeps the stored values.
-            if (!isBatchMode)
+            if (!reloadRequested)
             {
                 jhctrl.AddValue(StringTable.Get(1114698111), currencyEdit.EditValue);
                 jhctrl.AddValue(StringTable.Get(1114681700), DateTime.Now);
             }
-            jhctrl.AddValue(StringTable.Get(1115473676), advanceAccount);
-            jhctrl.AddValue(StringTable.Get(1115372455), discountAccount);
-            jhctrl.AddValue(StringTable.Get(1115386620), vatAccount);
-            jhctrl.AddValue(StringTable.Get(1115461971), creditAccount);
-            jhctrl.AddValue(StringTable.Get(1115473727), cashDiscountAccount);
-            jhctrl.AddValue(StringTable.Get(1114914816), allocatedAccount);
-            jhctrl.AddValue(StringTable.Get(1115386592), roundingAmount);
+            jhctrl.AddValue(StringTable.Get(1115473676), initialCountText);
+            jhctrl.AddValue(StringTable.Get(1115372455), previousCode);
+            jhctrl.AddValue(StringTable.Get(1115386620), acoi);
+            jhctrl.AddValue(StringTable.Get(1115461971), defaultKey);
+            jhctrl.AddValue(StringTable.Get(1115473727), accountCode1);
+            jhctrl.AddValue(StringTable.Get(1114914816), accountCode2);
+            jhctrl.AddValue(StringTable.Get(1115386592), acom);
             jhctrl.AddValue(StringTable.Get(1115418057), creditEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1115473697), reopenDateEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1114914940), cardDateEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1115149258), balanceBox.EditValue);
             jhctrl.AddValue(StringTable.Get(1114887335), actionCombo.EditValue);
-            jhctrl.AddValue(StringTable.Get(1115417890), roundingAccount);
+            jhctrl.AddValue(StringTable.Get(1115417890), lastError);
             if (!codeNameBox.Text.Trim().Equals(string.Empty))
             {
                 jhctrl.AddValue(StringTable.Get(1115378684), codeNameBox.Text);
             }
             jhctrl.AddValue(StringTable.Get(1115303207), documentType);
-            if (!string.IsNullOrEmpty(remarkCode))
+            if (!string.IsNullOrEmpty(selectedAccount))
             {
-                jhctrl.AddValue(StringTable.Get(1114773093), remarkCode);
+                jhctrl.AddValue(StringTable.Get(1114773093), selectedAccount);
             }
             else
             {
@@ -712,7 +712,7 @@ partial class AccrualForm2
             jhctrl.EndCommand();
             #endregion
 
-            if (!isBatchMode)
+            if (!reloadRequested)
             {
                 ValueConverter.SetProgress(20);
             }
@@ -771,7 +771,7 @@ partial class AccrualForm2
                         jhctrl.EndCommand();
 
                         linectr++;
-                        if (!isBatchMode)
+                        if (!reloadRequested)
                         {
                             // This progress call reports up to 20 for removals, so the bar stays
                             // at the start of the range while deleted lines are handled.
@@ -853,7 +853,7 @@ partial class AccrualForm2
                                 itemCountCombo.Text, newUnit, decimal.MinusOne * newQty, newCost, rowCompany, true, ref jhctrl);
                             // For modified rows, the accrual item is reposted only in interactive
                             // mode.
-                            if (itemType.Equals(StringTable.Get(1114674954)) && !isBatchMode)
+                            if (itemType.Equals(StringTable.Get(1114674954)) && !reloadRequested)
                             {
                                 amountCalculator.PostAccrualItem(rowKey, documentNumber, currDateTime, companyCode, rowCompany,
                                     itemCountCombo.EditValue.ToString(), newItemCode, newQty, newUnit, newCost, ref jhctrl);
@@ -983,7 +983,7 @@ partial class AccrualForm2
                     }
 
                     linectr++;
-                    if (!isBatchMode)
+                    if (!reloadRequested)
                     {
                         ValueConverter.ReportProgress((decimal)details.Rows.Count, linectr, 20, 80);
                     }
@@ -1010,7 +1010,7 @@ partial class AccrualForm2
                 amountCalculator.RemoveDiscount(savedDocumentNumber, companyCode, ref jhctrl);
                 if (Convert.ToDecimal(reopenDateEdit.EditValue) != decimal.Zero)
                 {
-                    amountCalculator.PostDiscount(documentNumber, cashDiscountAccount, currDateTime, companyCode, Convert.ToDecimal(reopenDateEdit.EditValue),
+                    amountCalculator.PostDiscount(documentNumber, accountCode1, currDateTime, companyCode, Convert.ToDecimal(reopenDateEdit.EditValue),
                         branchLookup.EditValue.ToString(), socketEdit.EditValue.ToString(), StringTable.Get(1115474379),
                         ref jhctrl);
                 }
@@ -1038,13 +1038,13 @@ partial class AccrualForm2
             PostLedgerLines(ref jhctrl, referenceText, StringTable.Get(1114927652), StringTable.Get(1114675130), currDateTime);
 
             ledgerPoster.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
-                discountAccount, discountAmt, StringTable.Get(1114675130), 0,
-                vatAccount, vatAmt, StringTable.Get(1114675178), 0,
-                roundingAccount, roundingAmount, StringTable.Get(1114675130), 0,
-                advanceAccount, advanceAmt, StringTable.Get(1114675178), 0,
-                creditAccount, creditAmt, StringTable.Get(1114675178), 0,
-                allocatedAccount, allocatedAmt, StringTable.Get(1114675178), 0,
-                cashDiscountAccount, cashDiscAmt, StringTable.Get(1114675178), 0,
+                previousCode, discountAmt, StringTable.Get(1114675130), 0,
+                acoi, vatAmt, StringTable.Get(1114675178), 0,
+                lastError, acom, StringTable.Get(1114675130), 0,
+                initialCountText, advanceAmt, StringTable.Get(1114675178), 0,
+                defaultKey, creditAmt, StringTable.Get(1114675178), 0,
+                accountCode2, allocatedAmt, StringTable.Get(1114675178), 0,
+                accountCode1, cashDiscAmt, StringTable.Get(1114675178), 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
@@ -1057,7 +1057,7 @@ partial class AccrualForm2
             jhctrl = null;
             if (R == 0)
             {
-                if (!isBatchMode)
+                if (!reloadRequested)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, companyCode, StringTable.Get(1115477734), string.Empty, documentNumber,
                         NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.BranchCode, ValueConverter.GetWorkstation(),
@@ -1067,7 +1067,7 @@ partial class AccrualForm2
                 savedComboValue = itemCountCombo.Text;
                 acoe = workDateEdit.DateTime;
                 savedDocumentNumber = documentNumber;
-                if (!isBatchMode)
+                if (!reloadRequested)
                 {
                     LoadHeader(documentNumber);
                 }
@@ -1076,7 +1076,7 @@ partial class AccrualForm2
                 errMesg = returnstr;
                 if (showMessage)
                 {
-                    if (!isBatchMode)
+                    if (!reloadRequested)
                     {
                         string postingNote = dataService.BuildYearWarning(currDateTime);
                         if (postingNote != string.Empty)
@@ -1091,15 +1091,15 @@ partial class AccrualForm2
                 ApplyModeState();
                 // Reports are refreshed only interactively, unlike the add path, which refreshes
                 // them in both modes.
-                if (!isBatchMode)
+                if (!reloadRequested)
                 {
                     RefreshOpenReports();
                 }
-                if (!isBatchMode)
+                if (!reloadRequested)
                 {
                     ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
-                if (!isBatchMode)
+                if (!reloadRequested)
                 {
                     ValueConverter.SetProgress(100);
                 }

@@ -437,7 +437,7 @@ public sealed partial class AccrualForm2 : XtraForm
             {
                 decimal _sql17 = _sql05 * _sql02;
 
-                DetailForm _sql18 = new DetailForm(_sql28, _sql15, null, _sql16, locationCode, _sql21, _sql17, companyCode, _sql13, allocationTable, detailTable);
+                DetailForm _sql18 = new DetailForm(_sql28, _sql15, null, _sql16, acoa, _sql21, _sql17, companyCode, _sql13, allocationTable, detailTable);
                 _sql18.afxd(((Control)itemCountCombo).Text);
                 _sql18.ShowDialog();
             }
@@ -598,7 +598,7 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void OpenDetailDialog(object @as, EventArgs by)
     {
-        ReportDialog _sql02 = new ReportDialog(locationCode, companyCode);
+        ReportDialog _sql02 = new ReportDialog(acoa, companyCode);
         _sql02.SetFileName(StringTable.ains(1115471898)); 
         _sql02.ShowDialog();
     }

@@ -273,11 +273,11 @@ public sealed partial class AccrualForm2 : XtraForm
         // lines accumulate on the same document.
         if (this.entries == null)
         {
-            saver = new InvoiceSaver(this.editMode, this.companyCode, this.acof);
+            saver = new InvoiceSaver(this.editMode, this.companyCode, this.documentType);
         }
         else
         {
-            saver = new InvoiceSaver(this.entries, StringTable.ains(1115476076), this.editMode, this.companyCode, this.acof);
+            saver = new InvoiceSaver(this.entries, StringTable.ains(1115476076), this.editMode, this.companyCode, this.documentType);
         }
         saver.ssh(this.codeNameBox.EditValue.ToString().Trim());
         saver.ssf(this.branchLookup.EditValue.ToString());

@@ -45,7 +45,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // The adjustment percent and the balance field are always read-only. They are filled by
         // RefreshTotals.
         adjustmentBox.Properties.ReadOnly = true;
-        taxAmountEdit.Properties.ReadOnly = readOnly;
+        netAmountEdit.Properties.ReadOnly = readOnly;
 
         discountEdit.Properties.ReadOnly = readOnly;
         amountEdit2.Properties.ReadOnly = readOnly;
@@ -57,7 +57,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         depositEdit.Properties.ReadOnly = true;
         dueDateEdit.Properties.ReadOnly = readOnly;
         percentEdit.Properties.ReadOnly = readOnly;
-        referenceEdit.Properties.ReadOnly = readOnly;
+        interestEdit.Properties.ReadOnly = readOnly;
 
         deleteButton.Enabled = !readOnly;
         customerButton.Enabled = !readOnly;
@@ -89,7 +89,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // adsd.
         if (permissionChecker.hel(StringTable.ains(1115387331), PermissionChecker.AccessLevel.None, false))
         {
-            quantityColumn.OptionsColumn.ReadOnly = true;
+            priceColumn.OptionsColumn.ReadOnly = true;
             amountColumn.OptionsColumn.ReadOnly = true;
             discountColumn.OptionsColumn.ReadOnly = true;
             lotColumn.OptionsColumn.ReadOnly = true;
@@ -116,13 +116,13 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             if (permissionChecker.hel(StringTable.ains(1115387290), PermissionChecker.AccessLevel.None, false))
             {
-                quantityColumn.OptionsColumn.ReadOnly = false;
+                priceColumn.OptionsColumn.ReadOnly = false;
                 adsd += StringTable.ains(1114674242);
             }
         }
         else
         {
-            quantityColumn.OptionsColumn.ReadOnly = false;
+            priceColumn.OptionsColumn.ReadOnly = false;
             amountColumn.OptionsColumn.ReadOnly = false;
             discountColumn.OptionsColumn.ReadOnly = false;
             lotColumn.OptionsColumn.ReadOnly = false;
@@ -170,11 +170,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // When a setting flag is set, that column stays focusable regardless of allowFocus.
         if (AppSettings.aolt)
         {
-            advy.OptionsColumn.AllowFocus = true;
+            quantityColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            advy.OptionsColumn.AllowFocus = allowFocus;
+            quantityColumn.OptionsColumn.AllowFocus = allowFocus;
         }
         if (AppSettings.aolu)
         {
@@ -186,11 +186,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         }
         if (AppSettings.aolv)
         {
-            quantityColumn.OptionsColumn.AllowFocus = true;
+            priceColumn.OptionsColumn.AllowFocus = true;
         }
         else
         {
-            quantityColumn.OptionsColumn.AllowFocus = allowFocus;
+            priceColumn.OptionsColumn.AllowFocus = allowFocus;
         }
         if (AppSettings.aolw)
         {
@@ -444,9 +444,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         rowCount = 0;
         adjustmentTotal = 0;
         matchedTotal = 0;
-        adud = 0;
-        adue = 0;
-        aduf = 0;
+        extraAmountOne = 0;
+        extraAmountTwo = 0;
+        extraAmountThree = 0;
 
         if (table == null)
         {
@@ -459,9 +459,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             try
             {
                 rowTotal += ValueConverter.awct(row[StringTable.ains(1114637804)]);
-                adud += ValueConverter.awct(row[StringTable.ains(1114698715)]);
-                aduf += ValueConverter.awct(row[StringTable.ains(1114913713)]);
-                adue += ValueConverter.awct(row[StringTable.ains(1115372148)]);
+                extraAmountOne += ValueConverter.awct(row[StringTable.ains(1114698715)]);
+                extraAmountThree += ValueConverter.awct(row[StringTable.ains(1114913713)]);
+                extraAmountTwo += ValueConverter.awct(row[StringTable.ains(1115372148)]);
 
                 if (ValueConverter.awcr(row[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674242)))
                 {
@@ -480,7 +480,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         rowTotal = Math.Round(rowTotal, AppSettings.aoha);
 
         baseAmountEdit2.EditValue = rowTotal;
-        creditEdit.EditValue = adud;
+        feeEdit.EditValue = extraAmountOne;
         netAmount = rowTotal - Math.Round(Convert.ToDecimal(discountAmountEdit.EditValue), AppSettings.aohd);
         extraAmount = Convert.ToDecimal(amountEdit2.EditValue);
         // Default adjustment is the percent box applied to the net after the document discount.
@@ -493,8 +493,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             // per-row adjustments instead. netAmount is not increased here, unlike the other two
             // branches.
             adjustmentBox.EditValue = 0m;
-            taxAmountEdit.EditValue = Math.Round(adjustmentTotal, AppSettings.aohd);
-            adsy = Math.Round(matchedTotal, AppSettings.aohd);
+            netAmountEdit.EditValue = Math.Round(adjustmentTotal, AppSettings.aohd);
+            totalAmount = Math.Round(matchedTotal, AppSettings.aohd);
         }
         else if (methodCombo.Text.Equals(StringTable.ains(1114841010)))
         {
@@ -511,19 +511,19 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             {
                 adjustment = Math.Round(Convert.ToDecimal(adjustmentBox.EditValue) / 100 * netAmount, AppSettings.aohd);
             }
-            taxAmountEdit.EditValue = adjustment;
+            netAmountEdit.EditValue = adjustment;
             // Adds the adjustment back from the edit control rather than from the local, so the
             // total uses the value as the editor holds it after assignment.
-            netAmount = netAmount + Convert.ToDecimal(taxAmountEdit.EditValue);
+            netAmount = netAmount + Convert.ToDecimal(netAmountEdit.EditValue);
         }
         else
         {
             adjustmentBox.EditValue = 0m;
-            taxAmountEdit.EditValue = 0m;
-            netAmount = netAmount + Convert.ToDecimal(taxAmountEdit.EditValue);
+            netAmountEdit.EditValue = 0m;
+            netAmount = netAmount + Convert.ToDecimal(netAmountEdit.EditValue);
         }
 
-        if (adug.Equals(StringTable.ains(1114679524)))
+        if (statusText.Equals(StringTable.ains(1114679524)))
         {
             grandTotal = netAmount + extraAmount;
         }
@@ -536,7 +536,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         // elsewhere.
         grandTotal = Math.Round(grandTotal, AppSettings.aohd, MidpointRounding.AwayFromZero);
         discountEdit.EditValue = grandTotal;
-        feeTotalEdit.EditValue = aduf;
+        feeTotalEdit.EditValue = extraAmountThree;
         paid = Convert.ToDecimal(handlingEdit.EditValue) + creditAmount + reserveAmount;
         discount = Convert.ToDecimal(discountBox.EditValue);
         // A discount that reaches or exceeds the grand total is capped at the grand total. Any
@@ -685,10 +685,10 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                     }
                     if (effect > 0)
                     {
-                        // adsa numbers the ledger lines and is advanced before each write, so the
+                        // currentRowIndex numbers the ledger lines and is advanced before each write, so the
                         // sequence continues across calls.
-                        adsa++;
-                        this.journalWriter.ajzj(account, effect, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(currencyEdit.EditValue)
+                        currentRowIndex++;
+                        this.journalWriter.ajzj(account, effect, documentNo, currentRowIndex, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(statusEdit.EditValue)
                                      , Convert.ToString(rateCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty
                                      , ref writer);
                     }
@@ -710,8 +710,8 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                         }
                     }
 
-                    adsa++;
-                    this.journalWriter.ajzj(account, amount, documentNo, adsa, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(currencyEdit.EditValue)
+                    currentRowIndex++;
+                    this.journalWriter.ajzj(account, amount, documentNo, currentRowIndex, code, StringTable.ains(1114674994), documentDate, StringTable.ains(1114679482), description, Convert.ToString(statusEdit.EditValue)
                                  , Convert.ToString(rateCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, string.Empty
                                  , ref writer);
                 }

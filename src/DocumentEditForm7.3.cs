@@ -20,15 +20,15 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // The permission prompt runs only when editing, not in silent mode, and not already
         // confirmed. The out value authorizationNote is written into the header and the audit
         // entry further down.
-        if (currentMode == ValueConverter.EditMode.Edit && !silentMode && !accessConfirmed && !permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Modify, true, out authorizationNote))
+        if (editMode == ValueConverter.EditMode.Edit && !silentMode && !readOnlyMode && !permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Modify, true, out authorizationNote))
         {
             return result;
         }
 
         // The document-type access check runs in every mode, including new documents and silent
         // saves.
-        AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, currentUser);
-        if (!accessChecker.arqd(defaultStatus, StringTable.ains(1114684745), StringTable.ains(1114687429), documentType))
+        AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, isStandalone);
+        if (!accessChecker.arqd(defaultStatus, StringTable.ains(1114684745), StringTable.ains(1114687429), sourceKey))
         {
             return result;
         }
@@ -77,11 +77,11 @@ public sealed partial class DocumentEditForm7 : XtraForm
             return result;
         }
 
-        if (currencyEdit.EditValue == null)
+        if (rateCombo.EditValue == null)
         {
             message = StringTable.ains(1114698445);
             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-            currencyEdit.Focus();
+            rateCombo.Focus();
             return result;
         }
 
@@ -128,17 +128,17 @@ public sealed partial class DocumentEditForm7 : XtraForm
         paidAmount = 0;
 
         handlingAmount = Convert.ToDecimal(handlingEdit.EditValue);
-        paidAmount = Convert.ToDecimal(feeEdit.EditValue);
+        paidAmount = Convert.ToDecimal(depositEdit.EditValue);
         decimal discountAmount = Convert.ToDecimal(discountEdit.EditValue);
 
         decimal discountBoxAmount = Convert.ToDecimal(discountBox.EditValue);
         Convert.ToDecimal(discountAmountEdit.EditValue);
-        decimal costAmount = Convert.ToDecimal(costEdit.EditValue);
-        decimal deductionAmount = Convert.ToDecimal(deductionEdit.EditValue);
+        decimal costAmount = Convert.ToDecimal(netAmountEdit.EditValue);
+        decimal deductionAmount = Convert.ToDecimal(balanceDueEdit.EditValue);
         decimal secondAmount = Convert.ToDecimal(amountEdit2.EditValue);
 
         decimal feeTotal = Convert.ToDecimal(feeTotalEdit.EditValue);
-        decimal totalAmount = Convert.ToDecimal(totalEdit.EditValue);
+        decimal totalAmount = Convert.ToDecimal(feeEdit.EditValue);
 
         // Stops the save when the discount exceeds the sum of the handling, paid, credit, reserve
         // and discount-box amounts. For example, 10 + 20 + 0 + 0 + 5 = 35 against a discount of 40
@@ -174,7 +174,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
         // A total of zero or below is rejected. The check reads the editor again, not the rounded
         // value.
-        if (Convert.ToDecimal(totalEdit.EditValue) <= 0)
+        if (Convert.ToDecimal(feeEdit.EditValue) <= 0)
         {
             message = string.Format(StringTable.ains(1115380253), code);
             MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -202,7 +202,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
         // New document: the header and every line are inserted into a single batch, then posted
         // and committed together.
-        if (currentMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.New)
         {
             // A placeholder code asks for a generated number. The code is read again because
             // LoadDocumentNumber writes it into the editor.
@@ -252,38 +252,38 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             writer.ojc(RecordWriter3.BatchAction.Insert, defaultStatus);
             writer.ojd(StringTable.ains(1114679816), code);
-            writer.ojd(StringTable.ains(1114698511), descriptionEdit.EditValue);
+            writer.ojd(StringTable.ains(1114698511), statusEdit.EditValue);
             writer.ojd(StringTable.ains(1115362039), categoryCombo.EditValue);
 
             writer.ojd(StringTable.ains(1114686090), documentDate);
-            writer.ojd(StringTable.ains(1114682231), documentType);
+            writer.ojd(StringTable.ains(1114682231), sourceKey);
             writer.ojd(StringTable.ains(1114698741), customerLookup.EditValue);
-            writer.ojd(StringTable.ains(1114681173), currencyEdit.EditValue);
+            writer.ojd(StringTable.ains(1114681173), rateCombo.EditValue);
             writer.ojd(StringTable.ains(1114698528), amountEdit.EditValue);
             writer.ojd(StringTable.ains(1114686122), accountEdit.EditValue.ToString());
-            writer.ojd(StringTable.ains(1115372513), sourceReference);
-            writer.ojd(StringTable.ains(1115372433), sourceKind);
+            writer.ojd(StringTable.ains(1115372513), extraAmountOne);
+            writer.ojd(StringTable.ains(1115372433), extraAmountTwo);
             writer.ojd(StringTable.ains(1114645807), baseAmountEdit2.EditValue);
             writer.ojd(StringTable.ains(1115417659), baseAmountEdit.EditValue);
             writer.ojd(StringTable.ains(1115077453), discountAmountEdit.EditValue);
-            writer.ojd(StringTable.ains(1114760759), costEdit.EditValue);
+            writer.ojd(StringTable.ains(1114760759), netAmountEdit.EditValue);
             writer.ojd(StringTable.ains(1115372422), amountEdit2.EditValue);
             writer.ojd(StringTable.ains(1115372470), discountEdit.EditValue);
             writer.ojd(StringTable.ains(1114698696), typeEdit.EditValue);
 
             writer.ojd(StringTable.ains(1114681700), DateTime.Now);
-            writer.ojd(StringTable.ains(1115372455), costAccount);
-            writer.ojd(StringTable.ains(1115386620), amountAccount);
-            writer.ojd(StringTable.ains(1115461971), handlingAccount);
-            writer.ojd(StringTable.ains(1114914816), paidAccount);
-            writer.ojd(StringTable.ains(1115461955), secondaryAccount);
+            writer.ojd(StringTable.ains(1115372455), accountTwo);
+            writer.ojd(StringTable.ains(1115386620), accountThree);
+            writer.ojd(StringTable.ains(1115461971), accountFour);
+            writer.ojd(StringTable.ains(1114914816), accountFive);
+            writer.ojd(StringTable.ains(1115461955), accountSix);
             writer.ojd(StringTable.ains(1115386592), accountSeven);
-            writer.ojd(StringTable.ains(1115462003), creditAccount);
+            writer.ojd(StringTable.ains(1115462003), accountEight);
             writer.ojd(StringTable.ains(1115461987), extraReference);
             writer.ojd(StringTable.ains(1115418057), handlingEdit.EditValue);
-            writer.ojd(StringTable.ains(1114914940), feeEdit.EditValue);
+            writer.ojd(StringTable.ains(1114914940), depositEdit.EditValue);
 
-            writer.ojd(StringTable.ains(1115371607), referenceEdit.EditValue);
+            writer.ojd(StringTable.ains(1115371607), interestEdit.EditValue);
 
             // With no due date entered, today's date is stored.
             if (dueDateEdit.EditValue == null)
@@ -299,8 +299,8 @@ public sealed partial class DocumentEditForm7 : XtraForm
             else
                 writer.ojd(StringTable.ains(1115386559), null);
 
-            if (!groupNote.Trim().Equals(string.Empty))
-                writer.ojd(StringTable.ains(1115386532), groupNote);
+            if (!otherGroup.Trim().Equals(string.Empty))
+                writer.ojd(StringTable.ains(1115386532), otherGroup);
             else
                 writer.ojd(StringTable.ains(1115386532), null);
 
@@ -386,7 +386,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 // entry.
                 if (stockFlag.Equals(StringTable.ains(1114674954)))
                 {
-                    priceCalculator.ure(detailKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]), documentType, rowType, categoryCombo.EditValue.ToString(),
+                    priceCalculator.ure(detailKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
                         ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]), ValueConverter.awct(detailRow[StringTable.ains(1114698715)]),
                         ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                 }
@@ -401,9 +401,9 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             // When the code differs from the last saved one, references are moved to the new code
             // in the same batch.
-            if (!savedCode.Equals(code))
+            if (!recordId.Equals(code))
             {
-                primaryCache.alvk(savedCode, code, ref writer);
+                primaryCache.alvk(recordId, code, ref writer);
             }
 
             // Detail rows saved by this helper join the same batch before any posting.
@@ -412,7 +412,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
             // in the editor, while the posting uses the reduced cost, for example 100 - 15 = 85.
             if (methodCombo.Text.Equals(StringTable.ains(1115022791)))
             {
-                costAmount -= methodAdjustment;
+                costAmount -= this.totalAmount;
             }
 
             string accountText = string.Empty;
@@ -426,14 +426,14 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
             // The handling account is posted net of the deduction. For example, handling 50 with
             // deduction 8 posts 42.
-            journalWriter.ajzj(string.Empty, 0, string.Empty, ref postingSequence, costAccount, costAmount, StringTable.ains(1114675130), 0, amountAccount, secondAmount, StringTable.ains(1114675178),
-                0, statusText, accountSeven, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, handlingAccount, handlingAmount - deductionAmount, StringTable.ains(1114675178),
-                0, paidAccount, paidAmount, StringTable.ains(1114675178), 0, creditAccount, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
-                string.Empty, 0, string.Empty, 0, offsetAccount, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
-                StringTable.ains(1114679482), accountText, Convert.ToString(descriptionEdit.EditValue),
-                Convert.ToString(currencyEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, documentType, ref writer);
+            journalWriter.ajzj(string.Empty, 0, string.Empty, ref currentRowIndex, accountTwo, costAmount, StringTable.ains(1114675130), 0, accountThree, secondAmount, StringTable.ains(1114675178),
+                0, statusText, accountSeven, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, accountFour, handlingAmount - deductionAmount, StringTable.ains(1114675178),
+                0, accountFive, paidAmount, StringTable.ains(1114675178), 0, accountEight, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
+                string.Empty, 0, string.Empty, 0, accountNine, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
+                StringTable.ains(1114679482), accountText, Convert.ToString(statusEdit.EditValue),
+                Convert.ToString(rateCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, sourceKey, ref writer);
             // The posting sequence is reset so the next save starts numbering again.
-            postingSequence = 0;
+            currentRowIndex = 0;
             // Commits the whole batch. Status 0 means success, and errorText carries the failure
             // text otherwise.
             status = writer.ojc(out errorText);
@@ -451,8 +451,8 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 // The saved code and category are updated only after a successful commit. Later
                 // saves compare against these values.
-                savedCode = code;
-                savedCategory = categoryCombo.Text;
+                recordId = code;
+                categoryText = categoryCombo.Text;
 
                 // Reloads from the database so the form shows the stored values, including
                 // generated keys.
@@ -479,7 +479,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 // The form switches to view mode only on success. On failure the current mode is
                 // kept.
-                currentMode = ValueConverter.EditMode.View;
+                editMode = ValueConverter.EditMode.View;
 
                 ConfigureForMode();
                 RefreshOpenForms();
@@ -491,7 +491,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 // A status of -2 puts the form back into edit mode so the user can save again.
                 if (status == -2)
                 {
-                    currentMode = ValueConverter.EditMode.Edit;
+                    editMode = ValueConverter.EditMode.Edit;
                 }
 
                 message = string.Format(StringTable.ains(1115366870), code);
@@ -510,7 +510,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         {
             // Edit: the header is updated, the line items are reconciled against the stored rows,
             // and the register and balance are rebuilt.
-            if (currentMode == ValueConverter.EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.Edit)
             {
                 // The placeholder code is not accepted when editing, because numbers are generated
                 // only for new documents.
@@ -524,21 +524,21 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 // A status of 0 here means the record under the saved code no longer exists. The
                 // form is closed instead of saving.
-                status = DataAccess2.aocl(defaultStatus, StringTable.ains(1114679816), savedCode);
+                status = DataAccess2.aocl(defaultStatus, StringTable.ains(1114679816), recordId);
 
                 if (status == 0)
                 {
-                    message = string.Format(StringTable.ains(1114697974), savedCode);
+                    message = string.Format(StringTable.ains(1114697974), recordId);
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
-                    currentMode = ValueConverter.EditMode.Closed;
+                    editMode = ValueConverter.EditMode.Closed;
                     ConfigureForMode();
                     return result;
                 }
 
                 // Renaming must find the new code free in both tables and must pass the check on
                 // the details. Otherwise the old code is restored in the editor.
-                if (!code.Equals(savedCode))
+                if (!code.Equals(recordId))
                 {
 
                     status = DataAccess2.aocl(defaultStatus, StringTable.ains(1114679816), code);
@@ -565,7 +565,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         message = string.Format(StringTable.ains(1115378914), code);
                         MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         codeEdit.Focus();
-                        codeEdit.Text = savedCode;
+                        codeEdit.Text = recordId;
                         return result;
                     }
                 }
@@ -581,34 +581,34 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 writer.ojc(RecordWriter3.BatchAction.Update, defaultStatus);
                 writer.ojd(StringTable.ains(1114679816), code);
                 writer.ojd(StringTable.ains(1114686090), documentDate);
-                writer.ojd(StringTable.ains(1114682231), documentType);
+                writer.ojd(StringTable.ains(1114682231), sourceKey);
                 writer.ojd(StringTable.ains(1114698741), customerLookup.EditValue);
-                writer.ojd(StringTable.ains(1114681173), currencyEdit.EditValue);
+                writer.ojd(StringTable.ains(1114681173), rateCombo.EditValue);
                 writer.ojd(StringTable.ains(1114698528), amountEdit.EditValue);
                 writer.ojd(StringTable.ains(1115362039), categoryCombo.EditValue);
                 writer.ojd(StringTable.ains(1114686122), accountEdit.EditValue.ToString());
-                writer.ojd(StringTable.ains(1115372513), sourceReference);
-                writer.ojd(StringTable.ains(1115372433), sourceKind);
+                writer.ojd(StringTable.ains(1115372513), extraAmountOne);
+                writer.ojd(StringTable.ains(1115372433), extraAmountTwo);
                 writer.ojd(StringTable.ains(1114645807), baseAmountEdit2.EditValue);
                 writer.ojd(StringTable.ains(1115417659), baseAmountEdit.EditValue);
                 writer.ojd(StringTable.ains(1115077453), discountAmountEdit.EditValue);
-                writer.ojd(StringTable.ains(1114760759), costEdit.EditValue);
+                writer.ojd(StringTable.ains(1114760759), netAmountEdit.EditValue);
                 writer.ojd(StringTable.ains(1115372422), amountEdit2.EditValue);
                 writer.ojd(StringTable.ains(1115372470), discountEdit.EditValue);
                 writer.ojd(StringTable.ains(1114698111), typeEdit.EditValue);
                 writer.ojd(StringTable.ains(1114681700), DateTime.Now);
 
-                writer.ojd(StringTable.ains(1115372455), costAccount);
-                writer.ojd(StringTable.ains(1115386620), amountAccount);
-                writer.ojd(StringTable.ains(1115461971), handlingAccount);
-                writer.ojd(StringTable.ains(1114914816), paidAccount);
-                writer.ojd(StringTable.ains(1115461955), secondaryAccount);
+                writer.ojd(StringTable.ains(1115372455), accountTwo);
+                writer.ojd(StringTable.ains(1115386620), accountThree);
+                writer.ojd(StringTable.ains(1115461971), accountFour);
+                writer.ojd(StringTable.ains(1114914816), accountFive);
+                writer.ojd(StringTable.ains(1115461955), accountSix);
                 writer.ojd(StringTable.ains(1115386592), accountSeven);
-                writer.ojd(StringTable.ains(1115462003), creditAccount);
+                writer.ojd(StringTable.ains(1115462003), accountEight);
                 writer.ojd(StringTable.ains(1115461987), extraReference);
                 writer.ojd(StringTable.ains(1115418057), handlingEdit.EditValue);
-                writer.ojd(StringTable.ains(1114914940), feeEdit.EditValue);
-                writer.ojd(StringTable.ains(1115371607), referenceEdit.EditValue);
+                writer.ojd(StringTable.ains(1114914940), depositEdit.EditValue);
+                writer.ojd(StringTable.ains(1115371607), interestEdit.EditValue);
 
                 if (dueDateEdit.EditValue == null)
                     writer.ojd(StringTable.ains(1115367395), DateTime.Today);
@@ -623,8 +623,8 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 else
                     writer.ojd(StringTable.ains(1115386559), null);
 
-                if (!groupNote.Trim().Equals(string.Empty))
-                    writer.ojd(StringTable.ains(1115386532), groupNote);
+                if (!otherGroup.Trim().Equals(string.Empty))
+                    writer.ojd(StringTable.ains(1115386532), otherGroup);
                 else
                     writer.ojd(StringTable.ains(1115386532), null);
 
@@ -645,7 +645,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 // The update is matched on the saved code, so renaming rewrites the existing row
                 // instead of creating a new one.
-                writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), savedCode, string.Empty);
+                writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), recordId, string.Empty);
 
                 writer.ojf();
 
@@ -760,7 +760,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                         if (stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            priceCalculator.ure(lineKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114887505)]), documentType, rowType, categoryCombo.EditValue.ToString(),
+                            priceCalculator.ure(lineKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114887505)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
                                 ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]), newQuantity, ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                         }
                     }
@@ -809,7 +809,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                         if (stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            priceCalculator.ure(newKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]), documentType, rowType, categoryCombo.EditValue.ToString(),
+                            priceCalculator.ure(newKey, code, ValueConverter.awcr(detailRow[StringTable.ains(1114679833)]), sourceKey, rowType, categoryCombo.EditValue.ToString(),
                                 ValueConverter.awcr(detailRow[StringTable.ains(1114663675)]), ValueConverter.awct(detailRow[StringTable.ains(1114698715)]), ValueConverter.awcr(detailRow[StringTable.ains(1114663655)]), conversion, ref writer);
                         }
                     }
@@ -827,9 +827,9 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                         // This state writes no detail row. It reposts stock only for the two
                         // listed document types, and only for stock rows.
-                        if ((documentType.Equals(DocumentTypes.afzg) || documentType.Equals(DocumentTypes.afzh)) && stockFlag.Equals(StringTable.ains(1114674954)))
+                        if ((sourceKey.Equals(DocumentTypes.afzg) || sourceKey.Equals(DocumentTypes.afzh)) && stockFlag.Equals(StringTable.ains(1114674954)))
                         {
-                            priceCalculator.ure(rowKey, code, sourceKey, documentType, rowType, categoryCombo.EditValue.ToString(), productCode,
+                            priceCalculator.ure(rowKey, code, sourceKey, this.sourceKey, rowType, categoryCombo.EditValue.ToString(), productCode,
                                 quantity, unitCode, conversion, ref writer);
                         }
                     }
@@ -858,21 +858,21 @@ public sealed partial class DocumentEditForm7 : XtraForm
                     ValueConverter.awcd(100);
                 }
 
-                if (!savedCode.Equals(code))
+                if (!recordId.Equals(code))
                 {
-                    primaryCache.alvk(savedCode, code, ref writer);
+                    primaryCache.alvk(recordId, code, ref writer);
                 }
 
                 SaveDetailRows(ref writer);
                 // The balance and register entries under the saved code are cleared before
                 // reposting, so the amounts below replace the old ones rather than add to them.
-                reportService.WriteDetailSection(savedCode, ref writer);
+                reportService.WriteDetailSection(recordId, ref writer);
 
-                journalWriter.ajzj(savedCode, ref writer);
+                journalWriter.ajzj(recordId, ref writer);
 
                 if (methodCombo.Text.Equals(StringTable.ains(1115022791)))
                 {
-                    costAmount -= methodAdjustment;
+                    costAmount -= this.totalAmount;
                 }
 
                 string accountText = string.Empty;
@@ -880,13 +880,13 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1114689329), StringTable.ains(1114675178), documentDate);
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1115338168), StringTable.ains(1114675130), documentDate);
                 PostPaymentLines(ref writer, accountText, StringTable.ains(1114927692), StringTable.ains(1114675130), documentDate);
-                journalWriter.ajzj(string.Empty, 0, string.Empty, ref postingSequence, costAccount, costAmount, StringTable.ains(1114675130), 0, amountAccount, secondAmount, StringTable.ains(1114675178),
-                    0, statusText, accountSeven, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, handlingAccount, handlingAmount - deductionAmount, StringTable.ains(1114675178),
-                    0, paidAccount, paidAmount, StringTable.ains(1114675178), 0, creditAccount, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
-                    string.Empty, 0, string.Empty, 0, offsetAccount, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
-                    StringTable.ains(1114679482), accountText, Convert.ToString(descriptionEdit.EditValue),
-                    Convert.ToString(currencyEdit.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, documentType, ref writer);
-                postingSequence = 0;
+                journalWriter.ajzj(string.Empty, 0, string.Empty, ref currentRowIndex, accountTwo, costAmount, StringTable.ains(1114675130), 0, accountThree, secondAmount, StringTable.ains(1114675178),
+                    0, statusText, accountSeven, StringTable.ains(1114675130), 0, string.Empty, 0, string.Empty, 0, accountFour, handlingAmount - deductionAmount, StringTable.ains(1114675178),
+                    0, accountFive, paidAmount, StringTable.ains(1114675178), 0, accountEight, creditAmount, StringTable.ains(1114675178), 0, extraReference, reserveAmount, StringTable.ains(1114675178), 0,
+                    string.Empty, 0, string.Empty, 0, accountNine, secondAmount, StringTable.ains(1114675130), 0, (string)null, 0, (string)null, 0, code, StringTable.ains(1114674994), documentDate,
+                    StringTable.ains(1114679482), accountText, Convert.ToString(statusEdit.EditValue),
+                    Convert.ToString(rateCombo.EditValue), Convert.ToDecimal(amountEdit.EditValue), JournalWriter3.SettingKeyFour, sourceKey, ref writer);
+                currentRowIndex = 0;
 
                 status = writer.ojc(out errorText);
 
@@ -900,8 +900,8 @@ public sealed partial class DocumentEditForm7 : XtraForm
                              Application.ProductVersion, authorizationNote);
                     }
 
-                    savedCode = code;
-                    savedCategory = categoryCombo.Text;
+                    recordId = code;
+                    categoryText = categoryCombo.Text;
 
                     LoadRecord(code);
 
@@ -925,7 +925,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
 
-                    currentMode = ValueConverter.EditMode.View;
+                    editMode = ValueConverter.EditMode.View;
 
                     ConfigureForMode();
                     RefreshOpenForms();

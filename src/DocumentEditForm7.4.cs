@@ -135,7 +135,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void SaveDetailRows(ref RecordWriter3 oDb)
 	{
-		if (this.silentMode && !this.rebuildMode)
+		if (this.silentMode && !this.readOnlyMode)
 		{
 			return;
 		}
@@ -144,7 +144,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		string sSubTransId = string.Empty;
 		// In rebuild mode each detail row's earlier record is deleted by its barcode before it is
 		// written again, so repeated rebuilds do not leave duplicates.
-		if (this.rebuildMode)
+		if (this.readOnlyMode)
 		{
 			foreach (DataRow dr in this.detailTable.Rows)
 			{
@@ -154,17 +154,17 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				oDb.ojf();
 			}
 		}
-		sTransId = this.documentId;
+		sTransId = this.recordId;
 		// New documents get the ledger step and the journal call before their rows are written,
 		// which keeps the order used on delete.
 		if (this.editMode == ValueConverter.EditMode.Add_New)
 		{
 			this.BuildLedgerEntries(sTransId, ref oDb);
-			priceCalculator.urk(sTransId, this.locationCode, StringTable.ains(1114675194), ref oDb);
+			priceCalculator.urk(sTransId, this.sourceKey, StringTable.ains(1114675194), ref oDb);
 		}
 		foreach (DataRow dr in this.detailTable.Rows)
 		{
-			// The transaction number comes from the code box here rather than documentId, so a
+			// The transaction number comes from the code box here rather than recordId, so a
 			// renumbered document posts its rows under the displayed code.
 			sTransId = this.codeEdit.Text.Trim();
 			sBarcode = ValueConverter.awcr(dr[StringTable.ains(1115342924)]);
@@ -174,14 +174,14 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			if (ValueConverter.awcr(dr[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
 			{
 				sSubTransId = sTransId + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-				priceCalculator.ure(sBarcode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.locationCode, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ref oDb);
-				priceCalculator.urd(sSubTransId, sTransId, ValueConverter.awcr(dr[StringTable.ains(1114679833)]), this.locationCode, null, this.categoryCombo.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
+				priceCalculator.ure(sBarcode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.sourceKey, ValueConverter.awcr(dr[StringTable.ains(1114679816)]), ref oDb);
+				priceCalculator.urd(sSubTransId, sTransId, ValueConverter.awcr(dr[StringTable.ains(1114679833)]), this.sourceKey, null, this.categoryCombo.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
 			}
 			else
 			{
 				sSubTransId = ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
-				priceCalculator.ure(sBarcode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.locationCode, ValueConverter.awcr(dr[StringTable.ains(1115466765)]), ref oDb);
-				priceCalculator.urd(sSubTransId, sTransId, ValueConverter.awcr(dr[StringTable.ains(1115390203)]), this.locationCode, null, this.categoryCombo.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
+				priceCalculator.ure(sBarcode, ValueConverter.awcr(dr[StringTable.ains(1114663675)]), sSubTransId, sTransId, this.sourceKey, ValueConverter.awcr(dr[StringTable.ains(1115466765)]), ref oDb);
+				priceCalculator.urd(sSubTransId, sTransId, ValueConverter.awcr(dr[StringTable.ains(1115390203)]), this.sourceKey, null, this.categoryCombo.EditValue.ToString(), ValueConverter.awcr(dr[StringTable.ains(1114663675)]), ValueConverter.awct(dr[StringTable.ains(1114663786)]), null, sBarcode, ref oDb);
 			}
 		}
 	}
@@ -206,17 +206,17 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		if (dt != null && dt.Rows.Count > 0)
 		{
 			DataRow header = dt.Rows[0];
-			this.codeEdit.EditValue = this.documentId;
-			this.referenceEdit.EditValue = ValueConverter.awcr(header[StringTable.ains(1114698511)]);
+			this.codeEdit.EditValue = this.recordId;
+			this.statusEdit.EditValue = ValueConverter.awcr(header[StringTable.ains(1114698511)]);
 			this.categoryCombo.EditValue = ValueConverter.awcr(header[StringTable.ains(1115362039)]);
 			this.dateEdit.EditValue = ValueConverter.aopc(header[StringTable.ains(1114686090)]);
 			this.customerLookup.EditValue = ValueConverter.awcr(header[StringTable.ains(1114698741)]);
-			this.paymentTermEdit.EditValue = ValueConverter.awcr(header[StringTable.ains(1114681173)]);
+			this.rateCombo.EditValue = ValueConverter.awcr(header[StringTable.ains(1114681173)]);
 			this.amountEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1114698528)]);
 			this.accountEdit.EditValue = ValueConverter.awcr(header[StringTable.ains(1114686122)]);
 			this.baseAmountEdit2.EditValue = ValueConverter.awct(header[StringTable.ains(1114645807)]);
 			this.baseAmountEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1115417659)]);
-			this.taxEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1114760759)]);
+			this.netAmountEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1114760759)]);
 			this.discountEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1115372470)]);
 			this.methodCombo.EditValue = ValueConverter.awcr(header[StringTable.ains(1114887335)]);
 			this.amountEdit2.EditValue = ValueConverter.awct(header[StringTable.ains(1115372422)]);
@@ -224,17 +224,17 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			this.amountTwo = ValueConverter.awct(header[StringTable.ains(1115386727)]);
 			this.amountThree = ValueConverter.awct(header[StringTable.ains(1115386645)]);
 			this.amountFour = ValueConverter.awct(header[StringTable.ains(1115386627)]);
-			this.referenceOne = ValueConverter.awcr(header[StringTable.ains(1115372455)]);
-			this.referenceTwo = ValueConverter.awcr(header[StringTable.ains(1115386620)]);
-			this.referenceThree = ValueConverter.awcr(header[StringTable.ains(1115461971)]);
-			this.referenceFour = ValueConverter.awcr(header[StringTable.ains(1114914816)]);
-			this.referenceFive = ValueConverter.awcr(header[StringTable.ains(1115461955)]);
-			this.referenceSix = ValueConverter.awcr(header[StringTable.ains(1115386592)]);
-			this.referenceSeven = ValueConverter.awcr(header[StringTable.ains(1115462003)]);
+			this.accountTwo = ValueConverter.awcr(header[StringTable.ains(1115372455)]);
+			this.accountThree = ValueConverter.awcr(header[StringTable.ains(1115386620)]);
+			this.accountFour = ValueConverter.awcr(header[StringTable.ains(1115461971)]);
+			this.accountFive = ValueConverter.awcr(header[StringTable.ains(1114914816)]);
+			this.accountSix = ValueConverter.awcr(header[StringTable.ains(1115461955)]);
+			this.accountSeven = ValueConverter.awcr(header[StringTable.ains(1115386592)]);
+			this.accountEight = ValueConverter.awcr(header[StringTable.ains(1115462003)]);
 			this.extraReference = ValueConverter.awcr(header[StringTable.ains(1115461987)]);
 			this.handlingEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1115418057)]);
-			this.feeEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1114914940)]);
-			this.remarksEdit.EditValue = ValueConverter.awcr(header[StringTable.ains(1115371607)]);
+			this.depositEdit.EditValue = ValueConverter.awct(header[StringTable.ains(1114914940)]);
+			this.interestEdit.EditValue = ValueConverter.awcr(header[StringTable.ains(1115371607)]);
 
 			// A typed status value wins and is lowered to lower case; otherwise the text column is
 			// used unchanged.
@@ -251,9 +251,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			this.reserveAmount = ValueConverter.awct(header[StringTable.ains(1115386499)]);
 			// Total charges are handling + fee + credit + reserve, for example 10 + 5 + 2 + 3 =
 			// 20. Both edit values must already hold decimals, which the lines above ensure.
-			this.totalCharges = Convert.ToDecimal(this.handlingEdit.EditValue) + Convert.ToDecimal(this.feeEdit.EditValue) + this.creditAmount + this.reserveAmount;
+			this.depositAmount = Convert.ToDecimal(this.handlingEdit.EditValue) + Convert.ToDecimal(this.depositEdit.EditValue) + this.creditAmount + this.reserveAmount;
 			this.firstGroup = ValueConverter.awcr(header[StringTable.ains(1115386559)]);
-			this.fourthGroup = ValueConverter.awcr(header[StringTable.ains(1115386532)]);
+			this.otherGroup = ValueConverter.awcr(header[StringTable.ains(1115386532)]);
 			this.secondGroup = ValueConverter.awcr(header[StringTable.ains(1115386710)]);
 			this.thirdGroup = ValueConverter.awcr(header[StringTable.ains(1115389562)]);
 			this.lastCode = this.customerLookup.EditValue.ToString();
@@ -308,9 +308,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			{
 				this.customerLookup.Properties.ReadOnly = true;
 				this.customerButton.Enabled = false;
-				this.paymentTermEdit.Properties.ReadOnly = true;
+				this.rateCombo.Properties.ReadOnly = true;
 				this.amountEdit.Properties.ReadOnly = true;
-				this.paymentButton.Enabled = false;
+				this.clearCustomerButton.Enabled = false;
 			}
 			this.OnGridSelectionChanged(null, null);
 			this.UpdateDeleteButtonState();
@@ -348,7 +348,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				{
 					newRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
 				}
-				else if (this.rebuildMode)
+				else if (this.readOnlyMode)
 				{
 					newRow[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
 				}
@@ -508,7 +508,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void UpdateDeleteButtonState()
 	{
-		if (this.paymentTermEdit.Text.Equals(AppSettings.aogz))
+		if (this.rateCombo.Text.Equals(AppSettings.aogz))
 		{
 			this.amountEdit.Enabled = false;
 			return;
@@ -579,7 +579,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			}
 		}
 		string msg = string.Empty;
-		string sCode = this.documentId.Trim();
+		string sCode = this.recordId.Trim();
 		string sTransNo = this.codeEdit.Text.Trim();
 		ValueConverter.awcd(0);
 		// A result of 2 from the balance check stops the delete before any prompt or write.
@@ -611,7 +611,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			{
 				primaryCache.alvk(sTransNo);
 			}
-			this.detailBinding.alvk(this.formKey);
+			this.detailBinding.alvk(this.lastName);
 			this.editMode = ValueConverter.EditMode.View;
 			this.ConfigureForMode();
 			ValueConverter.awcd(100);
@@ -629,12 +629,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			journalWriter.ajzj(sCode, ref oDb);
 			ValueConverter.awcd(50);
 			this.BuildLedgerEntries(sCode, ref oDb);
-			priceCalculator.urk(sCode, this.locationCode, StringTable.ains(1114675194), ref oDb);
+			priceCalculator.urk(sCode, this.sourceKey, StringTable.ains(1114675194), ref oDb);
 			// Linked postings are reversed by writing the negative of each stored amount, so 150
 			// is offset by -150.
 			this.WriteLinkedEntries(sCode, ref oDb);
 			ValueConverter.awcd(60);
-			oDb.ojc(RecordWriter3.BatchAction.Delete, this.detailTableName);
+			oDb.ojc(RecordWriter3.BatchAction.Delete, this.defaultType);
 			oDb.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)sCode, string.Empty);
 			oDb.ojf();
 			ValueConverter.awcd(80);
@@ -657,7 +657,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				{
 					primaryCache.alvk(sTransNo);
 				}
-				this.detailBinding.alvk(this.formKey);
+				this.detailBinding.alvk(this.lastName);
 				this.editMode = ValueConverter.EditMode.View;
 				this.ConfigureForMode();
 				ValueConverter.awcd(100);
@@ -768,9 +768,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			this.itemGridView.GetRowCellValue(index, StringTable.ains(1114769580)).ToString();
 			sSelectedName = this.itemGridView.GetRowCellValue(index, StringTable.ains(1114682231)).ToString();
 			sUnit = this.itemGridView.GetRowCellValue(index, StringTable.ains(1114663655)).ToString();
-			this.itemInfo.eia(sSelectedCode);
-			this.itemInfo.eie(sUnit);
-			this.itemInfo.eil(sSelectedName);
+			this.previousLine.eia(sSelectedCode);
+			this.previousLine.eie(sUnit);
+			this.previousLine.eil(sSelectedName);
 		}
 		catch (Exception) { }
 		// Totals deferred earlier are refreshed once here and the flag is cleared.

@@ -613,7 +613,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 Convert.ToDateTime(dateEdit.EditValue), ref _pst, ref entry, ref _expire, ref _imge, ref _tax);
 
             // A result of 0 or 1 means the item was found. Its details are cached in adub and
-            // aduc, and OnCellValueChanged reads them back when the code cell is set. Any other
+            // previousLine, and OnCellValueChanged reads them back when the code cell is set. Any other
             // result rejects the value and clears the cell.
             if (_in == 0 || _in == 1)
             {
@@ -637,9 +637,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
                 adub.eip(_imge);
 
 
-                aduc.eia(_code);
-                aduc.eie(_unit);
-                aduc.eil(_loc);
+                previousLine.eia(_code);
+                previousLine.eie(_unit);
+                previousLine.eil(_loc);
 
                 // The cached rate must match the rule used in OnCellValueChanged: only the first
                 // method keeps the looked-up rate and tax class.

@@ -698,12 +698,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
     {
         ChoiceDialog dialog = new ChoiceDialog(false);
 
-        dialog.SetSelectedValue(adug);
+        dialog.SetSelectedValue(statusText);
         dialog.SetNote(accountEight);
 
         if (dialog.ShowAndGetResult() == 1)
         {
-            adug = dialog.GetSelectedValue();
+            statusText = dialog.GetSelectedValue();
             accountEight = dialog.GetNote();
 
             RefreshTotals();
@@ -905,15 +905,15 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         reserveAmount = data.avim();
 
         // The total is the sum of handling, net due, credit and reserve as read from the data.
-        adtt = Convert.ToDecimal(handlingEdit.EditValue) + Convert.ToDecimal(depositEdit.EditValue) + creditAmount + reserveAmount;
+        depositAmount = Convert.ToDecimal(handlingEdit.EditValue) + Convert.ToDecimal(depositEdit.EditValue) + creditAmount + reserveAmount;
 
         secondGroup = data.wqc();
         thirdGroup = data.wqd();
 
         firstGroup = data.wpz();
-        adty = data.wqa();
+        otherGroup = data.wqa();
 
-        adsu = data.wpu();
+        accountEight = data.wpu();
         accountFive = data.wpt();
         extraReference = data.wpv();
         accountFour = data.wpp();

@@ -1637,13 +1637,4 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	private DevExpress.XtraGrid.Columns.GridColumn tagColumn;
 	private DevExpress.XtraEditors.LabelControl typeLabel;
 	private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit unitRepository;
-	private DevExpress.XtraGrid.Columns.GridColumn advy;
-	private DevExpress.XtraEditors.TextEdit costEdit;
-	private DevExpress.XtraEditors.TextEdit deductionEdit;
-	private DevExpress.XtraEditors.TextEdit descriptionEdit;
-	private DevExpress.XtraEditors.SimpleButton paymentButton;
-	private DevExpress.XtraEditors.TextEdit paymentTermEdit;
-	private DevExpress.XtraEditors.TextEdit remarksEdit;
-	private DevExpress.XtraEditors.TextEdit taxEdit;
-	private DevExpress.XtraEditors.TextEdit totalEdit;
 }

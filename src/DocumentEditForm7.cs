@@ -59,7 +59,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private bool hasChanges;
     private decimal adjustmentAmount;
     private bool typeEnabled;
-    private bool openedExternally;
+    private bool silentMode;
     private bool readOnlyMode;
     private decimal commissionAmount;
     private IContainer components;
@@ -222,7 +222,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private string otherGroup = string.Empty;
     private string thirdGroup = string.Empty;
     private bool autoCalculate = true;
-    private LineItem currentLine = new LineItem();
+    private LineItem adub = new LineItem();
     private LineItem previousLine = new LineItem();
     private string precisionText = StringTable.Get(1114675993);
     private string lastCode = string.Empty;
@@ -330,13 +330,13 @@ public sealed partial class DocumentEditForm7 : XtraForm
         ValueConverter.StyleColumnHeader(editColumn);
         ValueConverter.StyleColumnHeader(dateColumn);
         ValueConverter.StyleColumnHeader(unitColumn);
-        ValueConverter.StyleColumnHeader(itemColumn);
+        ValueConverter.StyleColumnHeader(quantityColumn);
         ValueConverter.StyleColumnHeader(colorColumn);
         ValueConverter.StyleColumnHeader(nameColumn);
         ValueConverter.StyleColumnHeader(projectColumn);
         ValueConverter.StyleColumnHeader(issuedColumn);
         ValueConverter.StyleColumnHeader(departmentColumn);
-        ValueConverter.StyleColumnHeader(quantityColumn);
+        ValueConverter.StyleColumnHeader(priceColumn);
         ValueConverter.StyleColumnHeader(amountColumn);
         ValueConverter.StyleColumnHeader(discountColumn);
         ValueConverter.StyleColumnHeader(lotColumn);
@@ -357,7 +357,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         ApplyState(null, null);
         // Cleared only after the state is applied, so the reload runs with whatever external flag
         // was set before this call.
-        openedExternally = false;
+        silentMode = false;
     }
 
     public void ApplyReadOnly()
@@ -365,7 +365,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         isStandalone = false;
         // Both flags are set before ApplyState runs so the reload already sees the form as
         // external and read-only.
-        openedExternally = true;
+        silentMode = true;
         readOnlyMode = true;
         ApplyState(null, null);
     }
@@ -380,7 +380,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // fills it.
         result = string.Empty;
         editMode = ValueConverter.EditMode.UpdateRecord;
-        openedExternally = true;
+        silentMode = true;
         return SaveDocument(false, out result);
     }
     #endregion //End of Public Methods
@@ -577,7 +577,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         extraReference = journalWriter.FindIisValue(StringTable.Get(1114691437));
         accountNine = journalWriter.FindIisValue(StringTable.Get(1114688130));
         codeEdit.Text = string.Empty;
-        currencyEdit.EditValue = AppSettings.DefaultCurrency;
+        statusEdit.EditValue = AppSettings.DefaultCurrency;
         // An editable date starts at the local clock; a read-only date takes the server date so
         // the value cannot drift from the workstation time.
         if (!dateEdit.Properties.ReadOnly)
@@ -595,7 +595,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         baseAmountEdit.EditValue = 0m;
         discountAmountEdit.EditValue = 0m;
         adjustmentBox.EditValue = 0m;
-        taxAmountEdit.EditValue = 0m;
+        netAmountEdit.EditValue = 0m;
         amountEdit2.EditValue = 0m;
         balanceDueEdit.EditValue = 0m;
         discountBox.EditValue = 0m;
@@ -646,7 +646,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         discountEdit.EditValue = 0m;
         depositEdit.EditValue = 0m;
         handlingEdit.EditValue = 0m;
-        creditEdit.EditValue = 0m;
+        feeEdit.EditValue = 0m;
         depositAmount = default(decimal);
         creditAmount = default(decimal);
         reserveAmount = default(decimal);
@@ -661,30 +661,30 @@ public sealed partial class DocumentEditForm7 : XtraForm
         ValueConverter.FormatQuantityEdit(baseAmountEdit);
         ValueConverter.FormatAmountEdit(discountAmountEdit, true);
         ValueConverter.FormatCurrencyEdit(adjustmentBox);
-        ValueConverter.FormatAmountEdit(taxAmountEdit, true);
+        ValueConverter.FormatAmountEdit(netAmountEdit, true);
         ValueConverter.FormatAmountEdit(baseAmountEdit2, true);
         ValueConverter.FormatAmountEdit(amountEdit2, true);
-        ValueConverter.FormatPercentEdit(creditEdit, true);
+        ValueConverter.FormatPercentEdit(feeEdit, true);
         ValueConverter.FormatPercentEdit(discountBox, true);
         ValueConverter.FormatPercentEdit(feeTotalEdit, true);
-        ValueConverter.FormatQuantityRepository(costRepository);
+        ValueConverter.FormatQuantityRepository(unitRepository);
         ValueConverter.FormatCurrencyRepository(priceRepository);
         ValueConverter.FormatQuantityRepository(quantityRepository);
-        ValueConverter.FormatDecimalRepository(percentRepository);
+        ValueConverter.FormatDecimalRepository(amountRepository);
         ValueConverter.FormatDecimalRepository(expiryRepository);
         ValueConverter.FormatDecimalRepository(lotRepository);
         ValueConverter.FormatDecimalRepository(serialRepository);
         ValueConverter.FormatNumberRepository(searchRepository);
         ValueConverter.FormatQuantityColumn(unitColumn);
-        ValueConverter.FormatQuantityColumn(itemColumn);
-        ValueConverter.FormatDecimalColumn(quantityColumn);
+        ValueConverter.FormatQuantityColumn(quantityColumn);
+        ValueConverter.FormatDecimalColumn(priceColumn);
         ValueConverter.FormatCurrencyColumn(amountColumn);
         ValueConverter.FormatCurrencyColumn(discountColumn);
         ValueConverter.FormatCurrencyColumn(lotColumn);
         ValueConverter.FormatCurrencyColumn(expiryColumn);
         ValueConverter.FormatDecimalColumn(anchorColumn);
         ValueConverter.FormatNumberColumn(detailColumn);
-        ValueConverter.FormatQuantityColumn(categoryColumn);
+        ValueConverter.FormatQuantityColumn(groupColumn);
         ValueConverter.FormatQuantityColumn(subcategoryColumn);
         ValueConverter.FormatQuantityColumn(colorColumn);
         // Only a new document gets an editable date and an editable amount column; every other
@@ -710,15 +710,15 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // shows a half-built schema.
         itemGrid.DataSource = itemTable;
         // The decimal-places setting is overwritten by both branches below, so only the
-        // amount-mode choice decides the final precisionText.
-        precisionText = AppSettings.DecimalPlaces.ToString();
+        // amount-mode choice decides the final statusText.
+        statusText = AppSettings.DecimalPlaces.ToString();
         if (AppSettings.AmountMode.Equals(StringTable.Get(1114669486)))
         {
-            precisionText = StringTable.Get(1114675993);
+            statusText = StringTable.Get(1114675993);
         }
         else
         {
-            precisionText = StringTable.Get(1114679524);
+            statusText = StringTable.Get(1114679524);
         }
         // Cleared after all default values are written, so the assignments above do not count as
         // user edits.
@@ -737,60 +737,15 @@ public sealed partial class DocumentEditForm7 : XtraForm
         OnModeChanged(null, null);
     }
     #endregion //End of Methods
-    private bool accessConfirmed;
-    private int adsa;
     private bool adsc;
     private string adsd;
-    private decimal adsy;
-    private decimal adtt;
-    private LineItem adub;
-    private LineItem aduc;
-    private decimal adud;
-    private decimal adue;
-    private decimal aduf;
     private bool adul;
     private bool adum;
     private bool adus;
-    private string adsu;
-    private string adty;
-    private string adug;
     private decimal adun;
     private string adup;
-    private string amountAccount;
     public string authorizationNote;
     private string authorizedUser;
-    private string costAccount;
-    private string creditAccount;
-    private ValueConverter.EditMode currentMode;
-    private string currentUser;
-    private string detailTableName;
-    private string documentId;
-    private string documentType;
-    private string formKey;
-    private string fourthGroup;
-    private string groupNote;
-    private string handlingAccount;
     private bool isLoaded;
-    private LineItem itemInfo;
-    private string locationCode;
-    private decimal methodAdjustment;
-    private string offsetAccount;
-    private string paidAccount;
-    private int postingSequence;
-    private bool rebuildMode;
-    private string referenceFive;
-    private string referenceFour;
-    private string referenceOne;
-    private string referenceSeven;
-    private string referenceSix;
-    private string referenceThree;
-    private string referenceTwo;
-    private string savedCategory;
-    private string savedCode;
-    private string secondaryAccount;
-    private bool silentMode;
-    private string sourceKind;
-    private string sourceReference;
-    private decimal totalCharges;
     private bool totalsPending;
 }

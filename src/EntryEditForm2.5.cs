@@ -380,7 +380,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
 			// Width fills the space between the memo's left edge and the side panel with a 10 px
 			// margin, and the expand button sits 90 px left of the memo's right edge. Any
 			// exception during layout is ignored.
-			memoEdit.Width = base.Width - memoEdit.Left - sidePanel.Width - 10;
+			memoEdit.Width = base.Width - memoEdit.Left - infoPanel.Width - 10;
 			btnExpandRemarks.Location = new Point(memoEdit.Right - 90, 15);
 		}
 		catch (Exception)

@@ -1224,5 +1224,4 @@ public sealed partial class EntryEditForm2 : XtraForm
     private System.Windows.Forms.Panel infoPanel;
     private TextEdit numberEdit;
     private SimpleButton reportButton;
-    private DevExpress.XtraEditors.PanelControl sidePanel;
 }

@@ -275,7 +275,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
         ValueConverter.ApplyStyle(btnDelete);
         ValueConverter.ApplyStyle(btnEdit);
         ValueConverter.ApplyStyle(btnConfirm);
-        ValueConverter.ApplyStyle(saveButton);
+        ValueConverter.ApplyStyle(reportButton);
         ValueConverter.ApplyStyle(closeButton);            
         ValueConverter.ApplyFormat(gridView);
         
@@ -304,7 +304,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
             quantityColumn.Visible = true;
             amountColumn.Visible = true;
             anchorColumn.Visible = true;
-            grossTotalLabel.Visible = true;
+            grossTotalCaption.Visible = true;
             grossTotalEdit.Visible = true;
             documentNumberLabel.Visible = true;
             batchEdit.Visible = true;
@@ -337,12 +337,12 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
             // totals aligned without gaps.
             commissionTotalEdit.Left = grossTotalEdit.Left + 3;
             bonusTotalEdit.Left = batchEdit.Left + 3;
-            taxCaption.Left = grossTotalLabel.Left;
+            taxCaption.Left = grossTotalCaption.Left;
             subtotalCaption.Left = documentNumberLabel.Left;
             quantityColumn.Visible = false;
             amountColumn.Visible = false;
             anchorColumn.Visible = false;
-            grossTotalLabel.Visible = false;
+            grossTotalCaption.Visible = false;
             grossTotalEdit.Visible = false;
             documentNumberLabel.Visible = false;
             batchEdit.Visible = false;
@@ -425,7 +425,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
         {
             case ValueConverter.EditMode.Add:
                 btnDelete.Enabled = false;
-                saveButton.Enabled = false;
+                reportButton.Enabled = false;
                 btnConfirm.Enabled = true;
                 btnEdit.Enabled = true;
                 reloadButton.Enabled = true;
@@ -437,7 +437,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
                 break;
             case ValueConverter.EditMode.Browse:
                 btnDelete.Enabled = true;
-                saveButton.Enabled = true;
+                reportButton.Enabled = true;
                 btnConfirm.Enabled = true;
                 btnEdit.Enabled = true;
                 reloadButton.Enabled = true;
@@ -449,7 +449,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
                 break;
             case ValueConverter.EditMode.Edit:
                 btnDelete.Enabled = true;
-                saveButton.Enabled = true;
+                reportButton.Enabled = true;
                 btnConfirm.Enabled = true;
                 btnEdit.Enabled = false;
                 reloadButton.Enabled = true;
@@ -461,7 +461,7 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
                 break;
             case ValueConverter.EditMode.Find:
                 btnDelete.Enabled = true;
-                saveButton.Enabled = false;
+                reportButton.Enabled = false;
                 btnConfirm.Enabled = false;
                 btnEdit.Enabled = false;
                 reloadButton.Enabled = false;

@@ -3401,12 +3401,4 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         ResumeLayout(false);
     }
     #endregion
-    private DevExpress.XtraEditors.SimpleButton addItemButton;
-    private DevExpress.XtraEditors.SimpleButton clearButton;
-    private DevExpress.XtraEditors.TextEdit recordIdEdit;
-    private DevExpress.XtraEditors.TextEdit recordKeyEdit;
-    private DevExpress.XtraEditors.TextEdit rowIdEdit;
-    private DevExpress.XtraEditors.TextEdit rowStateEdit;
-    private DevExpress.XtraEditors.TextEdit totalEditPrimary;
-    private DevExpress.XtraEditors.TextEdit totalEditSecondary;
 }

@@ -105,7 +105,7 @@ public sealed partial class RecordEditForm4
             rangeTextEdit.EditValue = ValueConverter.ToDecimal(result.Rows[0][StringTable.Get(1114773209)]);
             endAmountEdit.EditValue = ValueConverter.ToDecimal(result.Rows[0][StringTable.Get(1114773196)]);
             // Both editors show the same stored column.
-            totalEditSecondary.EditValue = ValueConverter.ToDecimal(result.Rows[0][StringTable.Get(1114773196)]);
+            noteEditA.EditValue = ValueConverter.ToDecimal(result.Rows[0][StringTable.Get(1114773196)]);
             // The mode selector is locked once an existing record is shown, so its value stays
             // fixed for the loaded record.
             modeGroup.Enabled = false;
@@ -601,18 +601,18 @@ public sealed partial class RecordEditForm4
                     categoryComboBox.EditValue = ValueConverter.ToText(source[StringTable.Get(1114663403)]);
                     adjustmentEdit.EditValue = ValueConverter.ToNumeric(source[StringTable.Get(1114783287)]);
                     codeEdit.EditValue = ValueConverter.ToText(source[StringTable.Get(1114663370)]);
-                    rowIdEdit.EditValue = ValueConverter.ToText(source[StringTable.Get(1114644440)]);
+                    valueEditD.EditValue = ValueConverter.ToText(source[StringTable.Get(1114644440)]);
                     amountEdit3.EditValue = ValueConverter.ToDecimal(source[StringTable.Get(1114666534)]);
                     amountEdit2.EditValue = ValueConverter.ToDecimal(source[StringTable.Get(1114783266)]);
                     // In New mode the row state shown here is cleared instead of showing the
                     // new-record state.
                     if (editMode == ValueConverter.EditMode.New)
                     {
-                        rowStateEdit.EditValue = string.Empty;
+                        valueEditC.EditValue = string.Empty;
                     }
                     else
                     {
-                        rowStateEdit.EditValue = rowState;
+                        valueEditC.EditValue = rowState;
                     }
                     codeCopyEdit.EditValue = categoryComboBox.EditValue;
                     // Default owner and code are copied only for these three record kinds, and the
@@ -702,20 +702,20 @@ public sealed partial class RecordEditForm4
         switch (editMode)
         {
             case ValueConverter.EditMode.New:
-                clearButton.Enabled = true;
-                addItemButton.Enabled = true;
+                cancelButton.Enabled = true;
+                saveButton.Enabled = true;
                 break;
             case ValueConverter.EditMode.Edit:
-                clearButton.Enabled = true;
-                addItemButton.Enabled = true;
+                cancelButton.Enabled = true;
+                saveButton.Enabled = true;
                 break;
             case ValueConverter.EditMode.View:
-                clearButton.Enabled = false;
-                addItemButton.Enabled = false;
+                cancelButton.Enabled = false;
+                saveButton.Enabled = false;
                 break;
             case ValueConverter.EditMode.Delete:
-                clearButton.Enabled = false;
-                addItemButton.Enabled = false;
+                cancelButton.Enabled = false;
+                saveButton.Enabled = false;
                 break;
             default:
                 break;

@@ -91,9 +91,9 @@ public sealed partial class RecordEditForm4 : XtraForm
 
         if (mode.Equals(StringTable.ains(1114666542)))
         {
-            // An empty record id field means the record is not yet stored; only then is
+            // An empty row state field means the record is not yet stored; only then is
             // detailRowCount bumped.
-            bool isNew = recordIdEdit.Text.Equals(string.Empty);
+            bool isNew = valueEditC.Text.Equals(string.Empty);
             if (isNew)
             {
                 detailRowCount++;
@@ -101,7 +101,7 @@ public sealed partial class RecordEditForm4 : XtraForm
             string code = codeEdit2.Text.Trim();
             // A fresh key is built on every save from the site code, the trimmed code and the
             // current tick count, so an update also rewrites the stored key; the old key in
-            // recordKeyEdit is what the update matches on.
+            // valueEditD is what the update matches on.
             string recordKey = AppSettings.aogx + separator + code + separator
                 + DateTime.Now.Ticks.ToString() + StringTable.ains(1114771656);
 
@@ -136,7 +136,7 @@ public sealed partial class RecordEditForm4 : XtraForm
             os.ojd(StringTable.ains(1114681700), DateTime.Now);
             if (!isNew)
             {
-                os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), recordKeyEdit.Text);
+                os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), valueEditD.Text);
             }
             os.ojf();
 

@@ -661,8 +661,8 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             total += ValueConverter.awct(rom1[StringTable.ains(1114637804)]);
         }
 
-        totalEditPrimary.EditValue = total;
-        totalEditSecondary.EditValue = total;
+        noteEditB.EditValue = total;
+        noteEditA.EditValue = total;
 
         // The total is copied into the amount box only in this one mode and only while the flag is
         // unchecked.
@@ -822,14 +822,14 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         {
             case Keys.F11:
                 e.Handled = true;
-                // F11 saves only while the add button is enabled, which ties the shortcut to the
+                // F11 saves only while the save button is enabled, which ties the shortcut to the
                 // same enabled state as that button.
-                if (addItemButton.Enabled)
+                if (saveButton.Enabled)
                     OnSaveClick(null, null);
                 break;
             case Keys.F12:
                 e.Handled = true;
-                if (clearButton.Enabled)
+                if (cancelButton.Enabled)
                     OnClearClick(null, null);
                 break;
             case Keys.End:

@@ -766,15 +766,15 @@ public sealed partial class RecordEditForm4 : XtraForm
         this.groupLookup.EditValue = string.Empty;
         this.categoryComboBox.EditValue = string.Empty;
         this.secondaryCombo.Text = string.Empty;
-        // The numeric editors get a decimal zero, while adjustmentEdit gets an int zero. EditValue
-        // keeps whichever boxed type it is given.
+        // The numeric editors get a decimal zero, the same value the designer gives them, so a
+        // fresh form raises no change handler here before the tables below exist.
         this.amountEdit3.EditValue = 0m;
         this.amountEdit2.EditValue = 0m;
         this.amountEdit.EditValue = 0m;
         this.noteEditA.EditValue = 0m;
         this.rangeTextEdit.EditValue = 0m;
         this.endAmountEdit.EditValue = 0m;
-        this.adjustmentEdit.EditValue = 0;
+        this.adjustmentEdit.EditValue = 0m;
         this.amountEdit4.EditValue = 0m;
         this.activeCheck.Checked = false;
         this.flagOneCheck.Checked = false;

@@ -473,7 +473,7 @@ public sealed partial class CommissionForm : XtraForm {
         // override or discard it.
         decimal al = Math.Round(Convert.ToDecimal(this.AmountEditor.EditValue)/100*ax, AppSettings.aohd);
         if(this.StatusCombo.Text.Equals(StringTable.ains(1115022791))) {
-            this.AmountEditor.EditValue = 0;
+            this.AmountEditor.EditValue = 0m;
             // In this branch the rate is cleared and tax becomes the sum of the per-line tax
             // column, not a percentage of the total.
             this.TaxEditor.EditValue = Math.Round(awtaxamt,AppSettings.aohd);
@@ -490,7 +490,7 @@ public sealed partial class CommissionForm : XtraForm {
             // leaves ax untouched, and the last branch adds zero.
             ax += Convert.ToDecimal(this.TaxEditor.EditValue);
         } else {
-            this.AmountEditor.EditValue = 0;
+            this.AmountEditor.EditValue = 0m;
             this.TaxEditor.EditValue = 0;
             ax+= Convert.ToDecimal(this.TaxEditor.EditValue);
         }
