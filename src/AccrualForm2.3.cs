@@ -32,7 +32,7 @@ partial class AccrualForm2
         // The lock is taken before any validation, and nothing in this method releases it, so
         // every return path below, including the validation failures, leaves the lock as TryLock
         // set it.
-        AccessChecker4 lockChecker = new AccessChecker4(ConfigValues.Session, lockKey);
+        AccessChecker4 lockChecker = new AccessChecker4(ConfigValues.Session, promptOnReload);
         if (!lockChecker.TryLock(auditUser, StringTable.Get(1114684745), StringTable.Get(1114687429), companyCode)) return ret;
 
         returnstr = string.Empty;
@@ -129,10 +129,10 @@ partial class AccrualForm2
         {
             // In edit mode the code is looked up again only when the combo differs from the value
             // loaded with the record, so an unchanged code is not re-validated. An empty
-            // savedComboValue skips the lookup entirely.
+            // initialCountText skips the lookup entirely.
             if (editMode == ValueConverter.EditMode.Edit)
             {
-                if (savedComboValue != string.Empty && itemCountCombo.EditValue.ToString() != savedComboValue)
+                if (initialCountText != string.Empty && itemCountCombo.EditValue.ToString() != initialCountText)
                 {
                     bool codeExists = dataService.IsStatusPositiveAlt(itemCountCombo.EditValue.ToString());
 
@@ -312,13 +312,13 @@ partial class AccrualForm2
             // The timestamp column records the workstation clock at save time, separately from the
             // posting date currDateTime.
             jh.AddValue(StringTable.Get(1114681700), DateTime.Now);
-            jh.AddValue(StringTable.Get(1115473676), initialCountText);
-            jh.AddValue(StringTable.Get(1115372455), previousCode);
-            jh.AddValue(StringTable.Get(1115386620), acoi);
-            jh.AddValue(StringTable.Get(1115461971), defaultKey);
-            jh.AddValue(StringTable.Get(1115473727), accountCode1);
-            jh.AddValue(StringTable.Get(1114914816), accountCode2);
-            jh.AddValue(StringTable.Get(1115386592), acom);
+            jh.AddValue(StringTable.Get(1115473676), accountCode1);
+            jh.AddValue(StringTable.Get(1115372455), accountCode2);
+            jh.AddValue(StringTable.Get(1115386620), accountCode3);
+            jh.AddValue(StringTable.Get(1115461971), accountCode4);
+            jh.AddValue(StringTable.Get(1115473727), accountCode5);
+            jh.AddValue(StringTable.Get(1114914816), accountCode6);
+            jh.AddValue(StringTable.Get(1115386592), accountCode7);
             jh.AddValue(StringTable.Get(1115418057), creditEdit.EditValue);
             jh.AddValue(StringTable.Get(1115473697), reopenDateEdit.EditValue);
             jh.AddValue(StringTable.Get(1114914940), cardDateEdit.EditValue);
@@ -332,7 +332,7 @@ partial class AccrualForm2
             {
                 jh.AddValue(StringTable.Get(1115378684), codeNameBox.Text);
             }
-            jh.AddValue(StringTable.Get(1115303207), documentType);
+            jh.AddValue(StringTable.Get(1115303207), defaultKey);
             // An empty remark is written as an explicit null rather than an empty string.
             if (!string.IsNullOrEmpty(selectedAccount))
             {
@@ -452,7 +452,7 @@ partial class AccrualForm2
             {
                 if (Convert.ToDecimal(reopenDateEdit.EditValue) != decimal.Zero)
                 {
-                    amountCalculator.PostDiscount(documentNumber, accountCode1, currDateTime, companyCode, Convert.ToDecimal(reopenDateEdit.EditValue),
+                    amountCalculator.PostDiscount(documentNumber, accountCode5, currDateTime, companyCode, Convert.ToDecimal(reopenDateEdit.EditValue),
                         branchLookup.EditValue.ToString(), socketEdit.EditValue.ToString(), StringTable.Get(1115474379),
                         ref jh);
                 }
@@ -483,13 +483,13 @@ partial class AccrualForm2
             // use are passed empty with zero, so adding an account means filling a spare slot
             // rather than changing the signature.
             ledgerPoster.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
-                previousCode, discountAmt, StringTable.Get(1114675130), 0,
-                acoi, vatAmt, StringTable.Get(1114675178), 0,
-                lastError, acom, StringTable.Get(1114675130), 0,
-                initialCountText, advanceAmt, StringTable.Get(1114675178), 0,
-                defaultKey, creditAmt, StringTable.Get(1114675178), 0,
-                accountCode2, allocatedAmt, StringTable.Get(1114675178), 0,
-                accountCode1, cashDiscAmt, StringTable.Get(1114675178), 0,
+                accountCode2, discountAmt, StringTable.Get(1114675130), 0,
+                accountCode3, vatAmt, StringTable.Get(1114675178), 0,
+                lastError, accountCode7, StringTable.Get(1114675130), 0,
+                accountCode1, advanceAmt, StringTable.Get(1114675178), 0,
+                accountCode4, creditAmt, StringTable.Get(1114675178), 0,
+                accountCode6, allocatedAmt, StringTable.Get(1114675178), 0,
+                accountCode5, cashDiscAmt, StringTable.Get(1114675178), 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
@@ -517,7 +517,7 @@ partial class AccrualForm2
 
                 // The saved values are recorded so the next edit can tell which code, date and
                 // number changed.
-                savedComboValue = itemCountCombo.Text;
+                initialCountText = itemCountCombo.Text;
                 acoe = workDateEdit.DateTime;
                 savedDocumentNumber = documentNumber;
                 if (!reloadRequested)
@@ -676,13 +676,13 @@ partial class AccrualForm2
                 jhctrl.AddValue(StringTable.Get(1114698111), currencyEdit.EditValue);
                 jhctrl.AddValue(StringTable.Get(1114681700), DateTime.Now);
             }
-            jhctrl.AddValue(StringTable.Get(1115473676), initialCountText);
-            jhctrl.AddValue(StringTable.Get(1115372455), previousCode);
-            jhctrl.AddValue(StringTable.Get(1115386620), acoi);
-            jhctrl.AddValue(StringTable.Get(1115461971), defaultKey);
-            jhctrl.AddValue(StringTable.Get(1115473727), accountCode1);
-            jhctrl.AddValue(StringTable.Get(1114914816), accountCode2);
-            jhctrl.AddValue(StringTable.Get(1115386592), acom);
+            jhctrl.AddValue(StringTable.Get(1115473676), accountCode1);
+            jhctrl.AddValue(StringTable.Get(1115372455), accountCode2);
+            jhctrl.AddValue(StringTable.Get(1115386620), accountCode3);
+            jhctrl.AddValue(StringTable.Get(1115461971), accountCode4);
+            jhctrl.AddValue(StringTable.Get(1115473727), accountCode5);
+            jhctrl.AddValue(StringTable.Get(1114914816), accountCode6);
+            jhctrl.AddValue(StringTable.Get(1115386592), accountCode7);
             jhctrl.AddValue(StringTable.Get(1115418057), creditEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1115473697), reopenDateEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1114914940), cardDateEdit.EditValue);
@@ -693,7 +693,7 @@ partial class AccrualForm2
             {
                 jhctrl.AddValue(StringTable.Get(1115378684), codeNameBox.Text);
             }
-            jhctrl.AddValue(StringTable.Get(1115303207), documentType);
+            jhctrl.AddValue(StringTable.Get(1115303207), defaultKey);
             if (!string.IsNullOrEmpty(selectedAccount))
             {
                 jhctrl.AddValue(StringTable.Get(1114773093), selectedAccount);
@@ -753,7 +753,7 @@ partial class AccrualForm2
 
                         if (AppSettings.StockPosting == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.PostStockMovement(ValueConverter.ToStr(savedRow[StringTable.Get(1114663675)]), savedComboValue,
+                            amountCalculator.PostStockMovement(ValueConverter.ToStr(savedRow[StringTable.Get(1114663675)]), initialCountText,
                                 ValueConverter.ToStr(savedRow[StringTable.Get(1114663655)]), ValueConverter.ToDecimal(savedRow[StringTable.Get(1114698715)]),
                                 ValueConverter.ToDecimal(savedRow[StringTable.Get(1114959212)]), rowCompany, false, ref jhctrl);
                             amountCalculator.RemoveAccrualItem(rowKey, ValueConverter.ToStr(savedRow[StringTable.Get(1114679816)]),
@@ -763,7 +763,7 @@ partial class AccrualForm2
                         {
                             string originalItemCode = ValueConverter.ToStr(original[StringTable.Get(1114663675)]);
                             string originalUnit = ValueConverter.ToStr(original[StringTable.Get(1114663655)]);
-                            amountCalculator.ReverseSummaryMovement(rowKey, documentNumber, sourceDoc, savedComboValue, originalItemCode, originalQty, originalUnit, ref jhctrl);
+                            amountCalculator.ReverseSummaryMovement(rowKey, documentNumber, sourceDoc, initialCountText, originalItemCode, originalQty, originalUnit, ref jhctrl);
                         }
 
                         jhctrl.StartCommand(RecordWriter3.BatchAction.Delete, cleanupQuery);
@@ -849,7 +849,7 @@ partial class AccrualForm2
 
                         if (AppSettings.StockPosting == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.AdjustStockMovement(oldItemCode, savedComboValue, oldUnit, oldQty, oldCost,
+                            amountCalculator.AdjustStockMovement(oldItemCode, initialCountText, oldUnit, oldQty, oldCost,
                                 itemCountCombo.Text, newUnit, decimal.MinusOne * newQty, newCost, rowCompany, true, ref jhctrl);
                             // For modified rows, the accrual item is reposted only in interactive
                             // mode.
@@ -862,7 +862,7 @@ partial class AccrualForm2
                         else if (AppSettings.StockPosting == AppSettings.PostingMode.Summary)
                         {
                             amountCalculator.AdjustSummaryMovement(rowKey, documentNumber, ValueConverter.ToStr(dr[StringTable.Get(1115303027)]), newItemCode,
-                                savedComboValue, oldQty, oldUnit, itemCountCombo.EditValue.ToString(), newQty, newUnit, ref jhctrl);
+                                initialCountText, oldQty, oldUnit, itemCountCombo.EditValue.ToString(), newQty, newUnit, ref jhctrl);
                         }
                     }
                     else if (rowState.Equals(StringTable.Get(1114642196)))     // new row
@@ -960,7 +960,7 @@ partial class AccrualForm2
 
                         if (AppSettings.StockPosting == AppSettings.PostingMode.Standard)
                         {
-                            amountCalculator.AdjustStockMovement(oldItemCode, savedComboValue, oldUnit, oldQty, oldCost,
+                            amountCalculator.AdjustStockMovement(oldItemCode, initialCountText, oldUnit, oldQty, oldCost,
                                 itemCountCombo.Text, newUnit, decimal.MinusOne * newQty, newCost, rowCompany, true, ref jhctrl);
                         }
 
@@ -1010,7 +1010,7 @@ partial class AccrualForm2
                 amountCalculator.RemoveDiscount(savedDocumentNumber, companyCode, ref jhctrl);
                 if (Convert.ToDecimal(reopenDateEdit.EditValue) != decimal.Zero)
                 {
-                    amountCalculator.PostDiscount(documentNumber, accountCode1, currDateTime, companyCode, Convert.ToDecimal(reopenDateEdit.EditValue),
+                    amountCalculator.PostDiscount(documentNumber, accountCode5, currDateTime, companyCode, Convert.ToDecimal(reopenDateEdit.EditValue),
                         branchLookup.EditValue.ToString(), socketEdit.EditValue.ToString(), StringTable.Get(1115474379),
                         ref jhctrl);
                 }
@@ -1038,13 +1038,13 @@ partial class AccrualForm2
             PostLedgerLines(ref jhctrl, referenceText, StringTable.Get(1114927652), StringTable.Get(1114675130), currDateTime);
 
             ledgerPoster.WriteEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref postingSequence,
-                previousCode, discountAmt, StringTable.Get(1114675130), 0,
-                acoi, vatAmt, StringTable.Get(1114675178), 0,
-                lastError, acom, StringTable.Get(1114675130), 0,
-                initialCountText, advanceAmt, StringTable.Get(1114675178), 0,
-                defaultKey, creditAmt, StringTable.Get(1114675178), 0,
-                accountCode2, allocatedAmt, StringTable.Get(1114675178), 0,
-                accountCode1, cashDiscAmt, StringTable.Get(1114675178), 0,
+                accountCode2, discountAmt, StringTable.Get(1114675130), 0,
+                accountCode3, vatAmt, StringTable.Get(1114675178), 0,
+                lastError, accountCode7, StringTable.Get(1114675130), 0,
+                accountCode1, advanceAmt, StringTable.Get(1114675178), 0,
+                accountCode4, creditAmt, StringTable.Get(1114675178), 0,
+                accountCode6, allocatedAmt, StringTable.Get(1114675178), 0,
+                accountCode5, cashDiscAmt, StringTable.Get(1114675178), 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
                 string.Empty, decimal.Zero, string.Empty, 0,
@@ -1064,7 +1064,7 @@ partial class AccrualForm2
                         AppSettings.DatabaseName, DateTime.Now, AppInfo.HostName, Application.ProductVersion, StatusMessage);
                 }
 
-                savedComboValue = itemCountCombo.Text;
+                initialCountText = itemCountCombo.Text;
                 acoe = workDateEdit.DateTime;
                 savedDocumentNumber = documentNumber;
                 if (!reloadRequested)

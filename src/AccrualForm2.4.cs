@@ -565,8 +565,8 @@ public sealed partial class AccrualForm2 : XtraForm
 			this.socketEdit.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698511)]);
 			this.workDateEdit.EditValue = ValueConverter.aopc(table.Rows[0][StringTable.ains(1114686090)]);
 			this.branchLookup.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114698741)]);
-			this.cleanupQuery = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
-			// The same column fills both cleanupQuery and the combo, so the two start out equal.
+			this.initialCountText = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
+			// The same column fills both initialCountText and the combo, so the two start out equal.
 			this.itemCountCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115361941)]);
 			this.currencyCombo.EditValue = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114681173)]);
 			this.amountEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114698528)]);
@@ -588,12 +588,12 @@ public sealed partial class AccrualForm2 : XtraForm
 			{
 				this.lastError = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115417890)]);
 			}
-			this.initialCountText = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473676)]);
-			this.previousCode = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115372455)]);
-			this.acoi = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386620)]);
-			this.defaultKey = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461971)]);
-			this.accountCode1 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473727)]);
-			this.accountCode2 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114914816)]);
+			this.accountCode1 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473676)]);
+			this.accountCode2 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115372455)]);
+			this.accountCode3 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115386620)]);
+			this.accountCode4 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115461971)]);
+			this.accountCode5 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1115473727)]);
+			this.accountCode6 = ValueConverter.awcr(table.Rows[0][StringTable.ains(1114914816)]);
 			this.creditEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115418057)]);
 			this.reopenDateEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1115473697)]);
 			this.cardDateEdit.EditValue = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914940)]);

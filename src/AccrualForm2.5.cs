@@ -259,7 +259,7 @@ public sealed partial class AccrualForm2 : XtraForm
             if (AppSettings.aoop == AppSettings.PostingMode.Detailed)
             {
                 amountCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114644440)]), documentId, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ref writer);
-                amountCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114663214)]), cleanupQuery, ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awct(row[StringTable.ains(1114959212)]), ValueConverter.awcr(row[StringTable.ains(1114682231)]), false, ref writer);
+                amountCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1114663214)]), initialCountText, ValueConverter.awcr(row[StringTable.ains(1114663403)]), ValueConverter.awct(row[StringTable.ains(1114679962)]), ValueConverter.awct(row[StringTable.ains(1114959212)]), ValueConverter.awcr(row[StringTable.ains(1114682231)]), false, ref writer);
             }
             else if (AppSettings.aoop == AppSettings.PostingMode.Summary)
             {

@@ -198,54 +198,54 @@ public sealed partial class AccrualForm2 : XtraForm
 
     private void EditNoteOne(object sender, EventArgs e)
     {
-        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381392), this.initialCountText);
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381392), this.accountCode1);
         // The stored note changes only when the dialog returns 1. Any other result keeps the old
         // value.
         if (lookupForm.ShowAndGetResult() == 1)
         {
-            this.initialCountText = lookupForm.GetSelectedValue();
+            this.accountCode1 = lookupForm.GetSelectedValue();
             this.ReturnToEditMode();
         }
     }
 
     private void EditNoteTwo(object sender, EventArgs e)
     {
-        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381422), this.previousCode);
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381422), this.accountCode2);
         if (lookupForm.ShowAndGetResult() == 1)
         {
-            this.previousCode = lookupForm.GetSelectedValue();
+            this.accountCode2 = lookupForm.GetSelectedValue();
             this.ReturnToEditMode();
         }
     }
 
     private void EditNoteThree(object sender, EventArgs e)
     {
-        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381625), this.acoi);
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115381625), this.accountCode3);
         if (lookupForm.ShowAndGetResult() == 1)
         {
-            this.acoi = lookupForm.GetSelectedValue();
+            this.accountCode3 = lookupForm.GetSelectedValue();
             this.ReturnToEditMode();
         }
     }
 
     private void EditNoteFour(object sender, EventArgs e)
     {
-        LookupForm lookupForm = new LookupForm(StringTable.ains(1115471874), this.defaultKey);
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115471874), this.accountCode4);
         // This lookup is filtered by the current role label before it is shown.
         lookupForm.SetFilterValue(UiHelper.GetRoleLabel());
         if (lookupForm.ShowAndGetResult() == 1)
         {
-            this.defaultKey = lookupForm.GetSelectedValue();
+            this.accountCode4 = lookupForm.GetSelectedValue();
             this.ReturnToEditMode();
         }
     }
 
     private void EditNoteFive(object sender, EventArgs e)
     {
-        LookupForm lookupForm = new LookupForm(StringTable.ains(1115383229), this.accountCode2);
+        LookupForm lookupForm = new LookupForm(StringTable.ains(1115383229), this.accountCode6);
         if (lookupForm.ShowAndGetResult() == 1)
         {
-            this.accountCode2 = lookupForm.GetSelectedValue();
+            this.accountCode6 = lookupForm.GetSelectedValue();
             this.ReturnToEditMode();
         }
     }
@@ -273,11 +273,11 @@ public sealed partial class AccrualForm2 : XtraForm
         // lines accumulate on the same document.
         if (this.entries == null)
         {
-            saver = new InvoiceSaver(this.editMode, this.companyCode, this.documentType);
+            saver = new InvoiceSaver(this.editMode, this.companyCode, this.defaultKey);
         }
         else
         {
-            saver = new InvoiceSaver(this.entries, StringTable.ains(1115476076), this.editMode, this.companyCode, this.documentType);
+            saver = new InvoiceSaver(this.entries, StringTable.ains(1115476076), this.editMode, this.companyCode, this.defaultKey);
         }
         saver.ssh(this.codeNameBox.EditValue.ToString().Trim());
         saver.ssf(this.branchLookup.EditValue.ToString());
@@ -517,12 +517,12 @@ public sealed partial class AccrualForm2 : XtraForm
     {
         ChoiceDialog dialog = new ChoiceDialog(false);
         dialog.SetSelectedValue(this.lastError);
-        dialog.SetNote(this.acom);
+        dialog.SetNote(this.accountCode7);
         dialog.SetOptionsEnabled(false);
         if (dialog.ShowAndGetResult() == 1)
         {
             this.lastError = dialog.GetSelectedValue();
-            this.acom = dialog.GetNote();
+            this.accountCode7 = dialog.GetNote();
             this.RecalculateTotals();
             this.ReturnToEditMode();
         }
@@ -784,10 +784,10 @@ public sealed partial class AccrualForm2 : XtraForm
     private void EditRate(object sender, EventArgs e)
     {
         // Confirming sets isPosting, which marks that the rate was changed through this dialog.
-        CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), this.accountCode1, ((object) this.socketEdit.EditValue).ToString(), ((object) this.branchLookup.EditValue).ToString());
+        CodeDialog dialog = new CodeDialog(StringTable.ains(1115472027), this.accountCode5, ((object) this.socketEdit.EditValue).ToString(), ((object) this.branchLookup.EditValue).ToString());
         if (dialog.igz() == 1)
         {
-            this.accountCode1 = dialog.auri();
+            this.accountCode5 = dialog.auri();
             this.ReturnToEditMode();
             this.isPosting = true;
         }

@@ -184,7 +184,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     void RefreshOpenViews()
     {
         // While validation is skipped, open record lists are not reloaded.
-        if (skipValidation)
+        if (isSilent)
         {
             return;
         }
@@ -529,8 +529,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             discountAmount2.EditValue = 0;
             netAmount += Convert.ToDecimal(discountAmount2.EditValue);
         }
-        // amountEdit3 is added to the total only when defaultCaption matches this value.
-        if (defaultCaption.Equals("1169217872916_Z210D62CF1A310032"))
+        // amountEdit3 is added to the total only when statusText matches this value.
+        if (statusText.Equals("1169217872916_Z210D62CF1A310032"))
         {
             total = netAmount + extraAmount;
         }
@@ -572,6 +572,6 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             addButton.Enabled = true;
             discountTypeCombo.Enabled = true;
         }
-        AppDataService.SetEditableByCount(kindEdit, hasDefault, rowCount);
+        AppDataService.SetEditableByCount(kindEdit, modeEnabled, rowCount);
     }
 }

@@ -39,11 +39,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // The Modify permission is asked for only on edits, and not when validation is skipped or
         // the save is forced. The out value lands in ReportPath, which is written to the header
         // only when it is non-empty.
-        if ((this.editMode == ValueConverter.EditMode.Edit) && (!this.skipValidation && !this.isForced))
+        if ((this.editMode == ValueConverter.EditMode.Edit) && (!this.isSilent && !this.isForced))
             if (!this.permissionChecker.RequestPermission(StringTable.Get(1115440990), PermissionChecker.AccessLevel.Modify, true, out this.ReportPath)) return -1;
 
-        AccessChecker4 access = new AccessChecker4(ConfigValues.Session, this.isFirstLoad);
-        if (!access.CheckAccess(this.batchKeyA, StringTable.Get(1114684745), StringTable.Get(1114687429), this.companyCode)) return -1;
+        AccessChecker4 access = new AccessChecker4(ConfigValues.Session, this.isInteractive);
+        if (!access.CheckAccess(this.historyKey, StringTable.Get(1114684745), StringTable.Get(1114687429), this.entryCode)) return -1;
 
         msg = string.Empty;
 
@@ -128,13 +128,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
 
         // The balance editor must match GetPendingTotal() after the same rounding. The message is
-        // copied to the out parameter so that a caller running with skipValidation still learns
+        // copied to the out parameter so that a caller running with isSilent still learns
         // why nothing was saved.
         if (Math.Round(Convert.ToDecimal(this.balanceEdit.EditValue), AppSettings.AmountDecimals) != Math.Round(this.GetPendingTotal(), AppSettings.AmountDecimals))
         {
             msg = StringTable.Get(1115439749);
             message = msg;
-            if (!this.skipValidation)
+            if (!this.isSilent)
             {
                 MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.newButton.Focus();
@@ -142,8 +142,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             return -1;
         }
 
-        // All location and party checks are skipped when skipValidation is set.
-        if (!this.skipValidation)
+        // All location and party checks are skipped when isSilent is set.
+        if (!this.isSilent)
         {
             if (this.editMode == ValueConverter.EditMode.Edit)
             {
@@ -291,7 +291,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        if (!this.skipValidation)
+        if (!this.isSilent)
         {
             ValueConverter.ShowProgress(10);
         }
@@ -344,7 +344,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             status = this.CheckQuantities(false);
             if (status == 1)
             {
-                if (this.skipValidation)
+                if (this.isSilent)
                 {
                     msg = StringTable.Get(1115372339);
                     message = msg;
@@ -357,7 +357,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
         // A non-empty name from ValidateRows means the pending table is locked, and its name is shown
         // to the user. This check is skipped when validation is skipped.
-        if (!this.skipValidation)
+        if (!this.isSilent)
         {
             ext = this.reportService.ValidateRows(this.scheduleTable, StringTable.Get(1114913729));
 
@@ -404,8 +404,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 docCode = this.codeEdit.Text.Trim();
             }
 
-            // A new code must be unused both in batchKeyA and in sourceName.
-            status = DataAccess4.Exists(this.batchKeyA, StringTable.Get(1114679816), docCode);
+            // A new code must be unused both in historyKey and in keyText3.
+            status = DataAccess4.Exists(this.historyKey, StringTable.Get(1114679816), docCode);
 
             if (status == 1)
             {
@@ -415,7 +415,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 return -1;
             }
 
-            status = DataAccess4.Exists(this.sourceName, StringTable.Get(1114679816), docCode);
+            status = DataAccess4.Exists(this.keyText3, StringTable.Get(1114679816), docCode);
 
             if (status == 1)
             {
@@ -447,7 +447,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
 
             // This period check uses documentKey, the previously loaded key, and not docCode.
-            msg = this.appDataService.FindEarlierRecord(this.documentKey, dt, this.companyCode);
+            msg = this.appDataService.FindEarlierRecord(this.documentKey, dt, this.entryCode);
 
             if (msg != string.Empty)
             {
@@ -461,7 +461,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             dacs.Begin();
 
-            dacs.StartCommand(RecordWriter3.BatchAction.Insert, this.batchKeyA);
+            dacs.StartCommand(RecordWriter3.BatchAction.Insert, this.historyKey);
 
             dacs.AddField(StringTable.Get(1114679816), docCode);
 
@@ -471,7 +471,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             dacs.AddField(StringTable.Get(1114686090), dt);
 
-            dacs.AddField(StringTable.Get(1114682231), this.companyCode);
+            dacs.AddField(StringTable.Get(1114682231), this.entryCode);
 
             dacs.AddField(StringTable.Get(1114698741), this.categoryLookUp.EditValue);
 
@@ -522,23 +522,23 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             dacs.AddField(StringTable.Get(1114681700), DateTime.Now);
 
-            dacs.AddField(StringTable.Get(1115473676), this.groupCode);
+            dacs.AddField(StringTable.Get(1115473676), this.setting1);
 
-            dacs.AddField(StringTable.Get(1115372455), this.categoryCode);
+            dacs.AddField(StringTable.Get(1115372455), this.setting2);
 
-            dacs.AddField(StringTable.Get(1115386620), this.currencyCode2);
+            dacs.AddField(StringTable.Get(1115386620), this.setting3);
 
-            dacs.AddField(StringTable.Get(1115461971), this.dateFormat);
+            dacs.AddField(StringTable.Get(1115461971), this.setting4);
 
-            dacs.AddField(StringTable.Get(1115473727), this.currentCode);
+            dacs.AddField(StringTable.Get(1115473727), this.setting5);
 
-            dacs.AddField(StringTable.Get(1114914816), this.costCentreCode);
+            dacs.AddField(StringTable.Get(1114914816), this.setting6);
 
-            dacs.AddField(StringTable.Get(1115461955), this.printerName);
+            dacs.AddField(StringTable.Get(1115461955), this.setting7);
 
-            dacs.AddField(StringTable.Get(1115434017), this.pageSize);
+            dacs.AddField(StringTable.Get(1115434017), this.setting8);
 
-            dacs.AddField(StringTable.Get(1115386592), this.contactNote);
+            dacs.AddField(StringTable.Get(1115386592), this.setting9);
 
             dacs.AddField(StringTable.Get(1115418057), this.handlingEdit.EditValue);
 
@@ -554,7 +554,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             dacs.AddField(StringTable.Get(1115386627), this.balanceAmount);
 
-            dacs.AddField(StringTable.Get(1115417890), this.defaultCaption);
+            dacs.AddField(StringTable.Get(1115417890), this.statusText);
 
             dacs.AddField(StringTable.Get(1114698692), AppSettings.CurrentUser);
 
@@ -571,7 +571,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 dacs.AddField(StringTable.Get(1115378684), this.customerEdit.Text);
             }
 
-            dacs.AddField(StringTable.Get(1115303207), this.branchCode);
+            dacs.AddField(StringTable.Get(1115303207), this.keyText6);
 
             if (!(string.IsNullOrEmpty(this.calculationMethod)))
             {
@@ -590,7 +590,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             dacs.EndCommand();
 
-            if (!this.skipValidation) ValueConverter.ShowProgress(20);
+            if (!this.isSilent) ValueConverter.ShowProgress(20);
 
             foreach (DataRow dro in dtb.Rows)
             {
@@ -609,7 +609,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // prefix (see the key built for inserted lines below).
                 string lineKey = docCode + ValueConverter.ToText(dro[StringTable.Get(1114679833)]);
 
-                dacs.StartCommand(RecordWriter3.BatchAction.Insert, this.batchKeyB);
+                dacs.StartCommand(RecordWriter3.BatchAction.Insert, this.keyText2);
 
                 dacs.AddField(StringTable.Get(1114679833), lineKey);
 
@@ -674,7 +674,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // single entry per line. Any other mode posts nothing per line.
                 if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Direct)
                 {
-                    EntryCalculator.PostCost(lineKey, docCode, dt, this.companyCode, this.kindEdit.EditValue.ToString(), ValueConverter.ToText(dro[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(dro[StringTable.Get(1114698715)]), ValueConverter.ToText(dro[StringTable.Get(1114663655)]), lineNet, lineCost, rate, cost, ref dacs);
+                    EntryCalculator.PostCost(lineKey, docCode, dt, this.entryCode, this.kindEdit.EditValue.ToString(), ValueConverter.ToText(dro[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(dro[StringTable.Get(1114698715)]), ValueConverter.ToText(dro[StringTable.Get(1114663655)]), lineNet, lineCost, rate, cost, ref dacs);
 
                     EntryCalculator.PostStock(itemCode, this.kindEdit.Text, unit, qty, cost, lineCompany, false, ref dacs);
                 }
@@ -682,12 +682,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 {
                     string batchRef = ValueConverter.ToText(dro[StringTable.Get(1115303027)]);
 
-                    EntryCalculator.PostEntry(lineKey, docCode, batchRef, dt, this.companyCode, this.kindEdit.Text, ValueConverter.ToText(dro[StringTable.Get(1114663214)]), ValueConverter.ToDecimal(dro[StringTable.Get(1114698715)]), ValueConverter.ToText(dro[StringTable.Get(1114663655)]), lineNet, lineCost, rate, ref dacs);
+                    EntryCalculator.PostEntry(lineKey, docCode, batchRef, dt, this.entryCode, this.kindEdit.Text, ValueConverter.ToText(dro[StringTable.Get(1114663214)]), ValueConverter.ToDecimal(dro[StringTable.Get(1114698715)]), ValueConverter.ToText(dro[StringTable.Get(1114663655)]), lineNet, lineCost, rate, ref dacs);
                 }
 
                 i++;
 
-                if (!this.skipValidation)
+                if (!this.isSilent)
                 {
                     // The line loop advances the progress display from 20 to 80.
                     ValueConverter.UpdateProgress(dtb.Rows.Count, i, 20, 80);
@@ -710,7 +710,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 if (Convert.ToDecimal(this.paidEdit2.EditValue) != 0)
                 {
-                    EntryCalculator.PostPayment(docCode, this.currentCode, dt, this.companyCode, Convert.ToDecimal(this.paidEdit2.EditValue), this.categoryLookUp.EditValue.ToString(), this.codeEdit2.EditValue.ToString(), StringTable.Get(1115440107), ref dacs);
+                    EntryCalculator.PostPayment(docCode, this.setting5, dt, this.entryCode, Convert.ToDecimal(this.paidEdit2.EditValue), this.categoryLookUp.EditValue.ToString(), this.codeEdit2.EditValue.ToString(), StringTable.Get(1115440107), ref dacs);
                 }
                 this.isDirty = false;
             }
@@ -724,22 +724,22 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             this.PostAccountEntries(ref dacs, note, StringTable.Get(1114927692), StringTable.Get(1114675178), dt);
 
-            if (!this.skipValidation)
+            if (!this.isSilent)
             {
                 this.UpdateLevelAmounts(ref dacs);
             }
 
             // lineIndex is passed by reference and advanced between the calls. It is reset to 0
             // afterwards, so each save starts numbering its entries at 0.
-            this.journalWriter.ajzj(string.Empty, 0, string.Empty, ref this.lineIndex, this.categoryCode, dscd, StringTable.Get(1114675178), 0, this.currencyCode2, dxt, StringTable.Get(1114675178), 0, this.defaultCaption, this.contactNote, StringTable.Get(1114675130), 0, this.groupCode, dsca, StringTable.Get(1114675130), 0, this.dateFormat, handling, StringTable.Get(1114675130), 0, this.costCentreCode, balance, StringTable.Get(1114675130), 0, this.currentCode, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.logoPath, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.companyCode, ref dacs);
+            this.journalWriter.ajzj(string.Empty, 0, string.Empty, ref this.lineIndex, this.setting2, dscd, StringTable.Get(1114675178), 0, this.setting3, dxt, StringTable.Get(1114675178), 0, this.statusText, this.setting9, StringTable.Get(1114675130), 0, this.setting1, dsca, StringTable.Get(1114675130), 0, this.setting4, handling, StringTable.Get(1114675130), 0, this.setting6, balance, StringTable.Get(1114675130), 0, this.setting5, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.setting11, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.entryCode, ref dacs);
 
             this.lineIndex++;
 
             // The amount for this entry is the sum of the four stored amount fields.
-            this.journalWriter.ajzj(this.printerName, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
+            this.journalWriter.ajzj(this.setting7, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
             this.lineIndex++;
 
-            this.journalWriter.ajzj(this.pageSize, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
+            this.journalWriter.ajzj(this.setting8, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref dacs);
             this.lineIndex = 0;
 
             // Commit returns 0 on success and puts the failure text in error.
@@ -750,14 +750,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             if (status == 0)
             {
                 // The audit record is written only for interactive saves.
-                if (!this.skipValidation) NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.companyCode, StringTable.Get(1115440102), string.Empty, docCode, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.CurrentUser, ValueConverter.GetMachineName(), AppSettings.WorkstationId, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.ReportPath);
+                if (!this.isSilent) NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.entryCode, StringTable.Get(1115440102), string.Empty, docCode, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.CurrentUser, ValueConverter.GetMachineName(), AppSettings.WorkstationId, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.ReportPath);
 
                 // For approvers the approval is recorded after the commit has succeeded.
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Approver)
                 {
                     SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
 
-                    approval.RecordApproval(this.companyCode, this.editMode, docCode, docCode);
+                    approval.RecordApproval(this.entryCode, this.editMode, docCode, docCode);
                 }
 
                 // These fields are what the next edit compares against, so they are updated only
@@ -766,7 +766,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 this.locationCode = this.kindEdit.Text;
                 this.recordDate = this.dateEdit.DateTime;
 
-                if (!this.skipValidation) this.LoadDocument(docCode);
+                if (!this.isSilent) this.LoadDocument(docCode);
 
                 msg = string.Format(StringTable.Get(1114697822), docCode);
 
@@ -774,7 +774,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 if (showMessages)
                 {
-                    if (!this.skipValidation)
+                    if (!this.isSilent)
                     {
                         // The period warning is appended to the success message and does not block
                         // the save.
@@ -790,7 +790,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 this.RefreshOpenViews();
 
-                if (!this.skipValidation)
+                if (!this.isSilent)
                 {
                     ValueConverter.SetStatus(UiHelper.LocalizedText19);
                 }
@@ -820,7 +820,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // The save stops when the approval step is cancelled.
             SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
 
-            if (approval.CheckApproval(this, this.companyCode, this.editMode, this.documentKey) == SessionStateHolder.ApprovalResult.Cancelled) return -1;
+            if (approval.CheckApproval(this, this.entryCode, this.editMode, this.documentKey) == SessionStateHolder.ApprovalResult.Cancelled) return -1;
 
             // The placeholder code is not accepted when editing.
             if (this.codeEdit.Text.Trim().ToUpper() == StringTable.Get(1114698587))
@@ -833,7 +833,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             }
 
             // If the record no longer exists, the form is reset to no mode and the save stops.
-            status = DataAccess4.Exists(this.batchKeyA, StringTable.Get(1114679816), this.documentKey);
+            status = DataAccess4.Exists(this.historyKey, StringTable.Get(1114679816), this.documentKey);
 
             if (status == 0)
             {
@@ -852,7 +852,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // and the editor is set back to the stored key.
             if (!docCode.Equals(this.documentKey))
             {
-                status = DataAccess4.Exists(this.batchKeyA, StringTable.Get(1114679816), docCode);
+                status = DataAccess4.Exists(this.historyKey, StringTable.Get(1114679816), docCode);
 
                 if (status == 1)
                 {
@@ -861,7 +861,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     this.codeEdit.Focus();
                     return -1;
                 }
-                status = DataAccess4.Exists(this.sourceName, StringTable.Get(1114679816), docCode);
+                status = DataAccess4.Exists(this.keyText3, StringTable.Get(1114679816), docCode);
                 if (status == 1)
                 {
                     msg = string.Format(StringTable.Get(1114698582), docCode);
@@ -896,7 +896,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
             }
 
-            msg = this.appDataService.FindEarlierRecord(this.documentKey, dt, this.companyCode);
+            msg = this.appDataService.FindEarlierRecord(this.documentKey, dt, this.entryCode);
             if (msg != string.Empty)
             {
                 message = msg; if (showMessages) MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -907,13 +907,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             daud.Begin();
 
-            daud.StartCommand(RecordWriter3.BatchAction.Update, this.batchKeyA);
+            daud.StartCommand(RecordWriter3.BatchAction.Update, this.historyKey);
 
             daud.AddField(StringTable.Get(1114679816), docCode);
 
             daud.AddField(StringTable.Get(1114686090), dt);
 
-            daud.AddField(StringTable.Get(1114682231), this.companyCode);
+            daud.AddField(StringTable.Get(1114682231), this.entryCode);
 
             daud.AddField(StringTable.Get(1114698741), this.categoryLookUp.EditValue);
 
@@ -957,30 +957,30 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             daud.AddField(StringTable.Get(1115372470), this.discountEdit.EditValue);
 
             // These two fields are written only on interactive saves.
-            if (!this.skipValidation)
+            if (!this.isSilent)
             {
                 daud.AddField(StringTable.Get(1114698111), this.statusEdit.EditValue);
 
                 daud.AddField(StringTable.Get(1114681700), DateTime.Now);
             }
 
-            daud.AddField(StringTable.Get(1115473676), this.groupCode);
+            daud.AddField(StringTable.Get(1115473676), this.setting1);
 
-            daud.AddField(StringTable.Get(1115372455), this.categoryCode);
+            daud.AddField(StringTable.Get(1115372455), this.setting2);
 
-            daud.AddField(StringTable.Get(1115386620), this.currencyCode2);
+            daud.AddField(StringTable.Get(1115386620), this.setting3);
 
-            daud.AddField(StringTable.Get(1115461971), this.dateFormat);
+            daud.AddField(StringTable.Get(1115461971), this.setting4);
 
-            daud.AddField(StringTable.Get(1115473727), this.currentCode);
+            daud.AddField(StringTable.Get(1115473727), this.setting5);
 
-            daud.AddField(StringTable.Get(1114914816), this.costCentreCode);
+            daud.AddField(StringTable.Get(1114914816), this.setting6);
 
-            daud.AddField(StringTable.Get(1115461955), this.printerName);
+            daud.AddField(StringTable.Get(1115461955), this.setting7);
 
-            daud.AddField(StringTable.Get(1115434017), this.pageSize);
+            daud.AddField(StringTable.Get(1115434017), this.setting8);
 
-            daud.AddField(StringTable.Get(1115386592), this.contactNote);
+            daud.AddField(StringTable.Get(1115386592), this.setting9);
 
             daud.AddField(StringTable.Get(1115418057), this.handlingEdit.EditValue);
 
@@ -996,11 +996,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             daud.AddField(StringTable.Get(1115386627), this.balanceAmount);
 
-            daud.AddField(StringTable.Get(1115417890), this.defaultCaption);
+            daud.AddField(StringTable.Get(1115417890), this.statusText);
 
             // The fee is recalculated only when the save is neither forced nor silent. Otherwise
             // the stored fee stays as it was.
-            if ((!this.isForced) && (!this.skipValidation))
+            if ((!this.isForced) && (!this.isSilent))
             {
                 daud.AddField(StringTable.Get(1114858985), (this.feeCalculator.CalculateFee(dt, this.categoryLookUp.EditValue.ToString(), Convert.ToDecimal(this.discountEdit.EditValue), sl)) * decimal.MinusOne);
             }
@@ -1014,7 +1014,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 daud.AddField(StringTable.Get(1115378684), this.customerEdit.Text);
             }
 
-            daud.AddField(StringTable.Get(1115303207), this.branchCode);
+            daud.AddField(StringTable.Get(1115303207), this.keyText6);
 
             if (!(string.IsNullOrEmpty(this.calculationMethod)))
             {
@@ -1036,7 +1036,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             daud.EndCommand();
 
-            if (!this.skipValidation) ValueConverter.ShowProgress(20);
+            if (!this.isSilent) ValueConverter.ShowProgress(20);
 
             string query = StringTable.Get(1115441412);
 
@@ -1075,7 +1075,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                         {
                             EntryCalculator.PostStock(ValueConverter.ToText(oldRow[StringTable.Get(1114663675)]), this.locationCode, ValueConverter.ToText(oldRow[StringTable.Get(1114663655)]), decimal.MinusOne * ValueConverter.ToDecimal(oldRow[StringTable.Get(1114698715)]), ValueConverter.ToDecimal(oldRow[StringTable.Get(1114959212)]), oldCompany, false, ref daud);
 
-                            EntryCalculator.PostReversal(oldLineKey, docCode, this.currencyCode, PriceCalculator3.PostingKind.Removal, ref daud);
+                            EntryCalculator.PostReversal(oldLineKey, docCode, this.entryCode, PriceCalculator3.PostingKind.Removal, ref daud);
                         }
                         else if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Batch)
                         {
@@ -1094,7 +1094,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                             EntryCalculator.PostEntry(oldCustomer, oldLineKey, docCode, this.locationCode, oldItem, oldAmount, oldGroup, oldNet, oldCost, ref daud);
                         }
 
-                        daud.StartCommand(RecordWriter3.BatchAction.Delete, this.batchKeyB);
+                        daud.StartCommand(RecordWriter3.BatchAction.Delete, this.keyText2);
                         daud.AddCondition(StringTable.Get(1114679833), StringTable.Get(1114673589), oldLineKey, string.Empty);
                         daud.EndCommand();
                     }
@@ -1128,7 +1128,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                         decimal newCost = ValueConverter.ToDecimal(row[StringTable.Get(1114959212)]);
                         decimal oldCost = ValueConverter.ToDecimal(dr[StringTable.Get(1114959212)]);
 
-                        daud.StartCommand(RecordWriter3.BatchAction.Update, this.batchKeyB);
+                        daud.StartCommand(RecordWriter3.BatchAction.Update, this.keyText2);
                         daud.AddField(StringTable.Get(1114679833), lineKey);
                         daud.AddField(StringTable.Get(1114679816), docCode);
                         daud.AddField(StringTable.Get(1114698683), ValueConverter.ToInt(row[StringTable.Get(1114698683)]));
@@ -1168,7 +1168,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                         if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Direct)
                         {
-                            EntryCalculator.RepostCost(lineKey, docCode, dt, this.companyCode, this.kindEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), lineNet, lineCost, rate, newCost, ref daud);
+                            EntryCalculator.RepostCost(lineKey, docCode, dt, this.entryCode, this.kindEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), lineNet, lineCost, rate, newCost, ref daud);
 
                             // This overload takes the old line at a negated quantity together with
                             // the new item, unit, quantity and cost, so one call moves stock from
@@ -1197,7 +1197,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                         // keep the key as stored and are matched without a prefix.
                         string newLineKey = docCode + ValueConverter.ToText(row[StringTable.Get(1114679833)]);
 
-                        daud.StartCommand(RecordWriter3.BatchAction.Insert, this.batchKeyB);
+                        daud.StartCommand(RecordWriter3.BatchAction.Insert, this.keyText2);
                         daud.AddField(StringTable.Get(1114679833), newLineKey);
                         daud.AddField(StringTable.Get(1114698683), ValueConverter.ToInt(row[StringTable.Get(1114698683)]));
                         daud.AddField(StringTable.Get(1114679816), docCode);
@@ -1236,13 +1236,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                         if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Direct)
                         {
-                            EntryCalculator.PostCost(newLineKey, docCode, dt, this.companyCode, this.kindEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), lineNet, lineCost, rate, cost, ref daud);
+                            EntryCalculator.PostCost(newLineKey, docCode, dt, this.entryCode, this.kindEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), lineNet, lineCost, rate, cost, ref daud);
 
                             EntryCalculator.PostStock(itemCode, this.kindEdit.Text, unit, qty, cost, lineCompany, false, ref daud);
                         }
                         else if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Batch)
                         {
-                            EntryCalculator.PostEntry(newLineKey, docCode, ValueConverter.ToText(row[StringTable.Get(1115303027)]), dt, this.companyCode, this.kindEdit.Text, ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), lineNet, lineCost, rate, ref daud);
+                            EntryCalculator.PostEntry(newLineKey, docCode, ValueConverter.ToText(row[StringTable.Get(1115303027)]), dt, this.entryCode, this.kindEdit.Text, ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), lineNet, lineCost, rate, ref daud);
                         }
                     }
                     else if (ValueConverter.ToText(row[StringTable.Get(1114638846)]).Equals(StringTable.Get(1115302977)))
@@ -1251,7 +1251,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                         if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Direct)
                         {
-                            EntryCalculator.PostCost(lineKey, docCode, dt, this.companyCode, this.kindEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), ValueConverter.ToDecimal(row[StringTable.Get(1114663786)]), ValueConverter.ToDecimal(row[StringTable.Get(1114887407)]), Convert.ToDecimal(this.percentEdit.EditValue), cost, ref daud);
+                            EntryCalculator.PostCost(lineKey, docCode, dt, this.entryCode, this.kindEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), ValueConverter.ToDecimal(row[StringTable.Get(1114663786)]), ValueConverter.ToDecimal(row[StringTable.Get(1114887407)]), Convert.ToDecimal(this.percentEdit.EditValue), cost, ref daud);
                         }
                         else if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Batch)
                         {
@@ -1260,7 +1260,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                             decimal rate = Convert.ToDecimal(this.percentEdit.EditValue);
                             string batchRef = ValueConverter.ToText(row[StringTable.Get(1115346733)]);
 
-                            EntryCalculator.PostEntry(batchRef, docCode, ValueConverter.ToText(row[StringTable.Get(1115303027)]), dt, this.companyCode, this.kindEdit.Text, ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), lineNet, lineCost, rate, ref daud);
+                            EntryCalculator.PostEntry(batchRef, docCode, ValueConverter.ToText(row[StringTable.Get(1115303027)]), dt, this.entryCode, this.kindEdit.Text, ValueConverter.ToText(row[StringTable.Get(1114663214)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), lineNet, lineCost, rate, ref daud);
                         }
                     }
                     else
@@ -1277,7 +1277,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                         decimal newCost = ValueConverter.ToDecimal(row[StringTable.Get(1114959212)]);
                         decimal oldCost = ValueConverter.ToDecimal(oldRow[StringTable.Get(1114959212)]);
 
-                        daud.StartCommand(RecordWriter3.BatchAction.Update, this.batchKeyB);
+                        daud.StartCommand(RecordWriter3.BatchAction.Update, this.keyText2);
                         daud.AddField(StringTable.Get(1114679833), lineKey);
                         daud.AddField(StringTable.Get(1114698683), ValueConverter.ToInt(row[StringTable.Get(1114698683)]));
                         daud.AddCondition(StringTable.Get(1114679833), StringTable.Get(1114673589), lineKey, string.Empty);
@@ -1297,14 +1297,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                         {
                             if (lineState.Equals(StringTable.Get(1114674954)) && AppSettings.ActivePostingMode == AppSettings.PostingMode.Direct)
                             {
-                                EntryCalculator.RepostCost(lineKey, docCode, dt, this.companyCode, this.kindEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), ValueConverter.ToDecimal(row[StringTable.Get(1114663786)]), ValueConverter.ToDecimal(row[StringTable.Get(1114887407)]), Convert.ToDecimal(this.percentEdit.EditValue), newCost, ref daud);
+                                EntryCalculator.RepostCost(lineKey, docCode, dt, this.entryCode, this.kindEdit.EditValue.ToString(), ValueConverter.ToText(row[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(row[StringTable.Get(1114698715)]), ValueConverter.ToText(row[StringTable.Get(1114663655)]), ValueConverter.ToDecimal(row[StringTable.Get(1114663786)]), ValueConverter.ToDecimal(row[StringTable.Get(1114887407)]), Convert.ToDecimal(this.percentEdit.EditValue), newCost, ref daud);
                             }
                         }
                     }
 
                     i++;
 
-                    if (!this.skipValidation)
+                    if (!this.isSilent)
                     {
                         ValueConverter.UpdateProgress(dtb.Rows.Count, i, 20, 80);
                     }
@@ -1326,16 +1326,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // paid amount is non-zero.
             if (this.isDirty.Equals(true))
             {
-                EntryCalculator.RemovePayments(this.documentKey, this.companyCode, ref daud);
+                EntryCalculator.RemovePayments(this.documentKey, this.entryCode, ref daud);
 
                 if (Convert.ToDecimal(this.paidEdit2.EditValue) != 0)
                 {
-                    EntryCalculator.PostPayment(docCode, this.currentCode, dt, this.companyCode, Convert.ToDecimal(this.paidEdit2.EditValue), this.categoryLookUp.EditValue.ToString(), this.codeEdit2.EditValue.ToString(), StringTable.Get(1115440107), ref daud);
+                    EntryCalculator.PostPayment(docCode, this.setting5, dt, this.entryCode, Convert.ToDecimal(this.paidEdit2.EditValue), this.categoryLookUp.EditValue.ToString(), this.codeEdit2.EditValue.ToString(), StringTable.Get(1115440107), ref daud);
                 }
                 this.isDirty = false;
             }
 
-            if (!this.skipValidation)
+            if (!this.isSilent)
             {
                 ValueConverter.ShowProgress(100);
             }
@@ -1351,20 +1351,20 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             this.PostAccountEntries(ref daud, note, StringTable.Get(1114927692), StringTable.Get(1114675178), dt);
 
-            if (!this.skipValidation)
+            if (!this.isSilent)
             {
                 this.UpdateLevelAmounts(ref daud);
             }
 
-            this.journalWriter.ajzj(string.Empty, 0, string.Empty, ref this.lineIndex, this.categoryCode, dscd, StringTable.Get(1114675178), 0, this.currencyCode2, dxt, StringTable.Get(1114675178), 0, this.defaultCaption, this.contactNote, StringTable.Get(1114675130), 0, this.groupCode, dsca, StringTable.Get(1114675130), 0, this.dateFormat, handling, StringTable.Get(1114675130), 0, this.costCentreCode, balance, StringTable.Get(1114675130), 0, this.currentCode, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.logoPath, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.companyCode, ref daud);
+            this.journalWriter.ajzj(string.Empty, 0, string.Empty, ref this.lineIndex, this.setting2, dscd, StringTable.Get(1114675178), 0, this.setting3, dxt, StringTable.Get(1114675178), 0, this.statusText, this.setting9, StringTable.Get(1114675130), 0, this.setting1, dsca, StringTable.Get(1114675130), 0, this.setting4, handling, StringTable.Get(1114675130), 0, this.setting6, balance, StringTable.Get(1114675130), 0, this.setting5, paid, StringTable.Get(1114675130), 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, string.Empty, 0, this.setting11, dxt, StringTable.Get(1114675178), 0, null, 0, null, 0, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, this.entryCode, ref daud);
 
             this.lineIndex++;
 
-            this.journalWriter.ajzj(this.printerName, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
+            this.journalWriter.ajzj(this.setting7, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675130), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
 
             this.lineIndex++;
 
-            this.journalWriter.ajzj(this.pageSize, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
+            this.journalWriter.ajzj(this.setting8, this.baseAmount + this.discountAmount + this.level3Amount + this.balanceAmount, StringTable.Get(1114675178), this.lineIndex, docCode, StringTable.Get(1114674994), dt, StringTable.Get(1114679482), note, Convert.ToString(this.codeEdit2.EditValue), Convert.ToString(this.statusCombo.EditValue), Convert.ToDecimal(this.rateEdit.EditValue), JournalWriter3.DefaultJournal, string.Empty, ref daud);
 
             this.lineIndex = 0;
 
@@ -1374,18 +1374,18 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
             if (status == 0)
             {
-                if (!this.skipValidation) NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.companyCode, StringTable.Get(1115439443), string.Empty, docCode, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.CurrentUser, ValueConverter.GetMachineName(), AppSettings.WorkstationId, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.ReportPath);
+                if (!this.isSilent) NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.entryCode, StringTable.Get(1115439443), string.Empty, docCode, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.CurrentUser, ValueConverter.GetMachineName(), AppSettings.WorkstationId, DateTime.Now, AppInfo.ApplicationName, Application.ProductVersion, this.ReportPath);
 
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Approver)
                 {
-                    approval.RecordApproval(this.companyCode, this.editMode, docCode, this.documentKey);
+                    approval.RecordApproval(this.entryCode, this.editMode, docCode, this.documentKey);
                 }
 
                 this.documentKey = docCode;
                 this.locationCode = this.kindEdit.Text;
                 this.recordDate = this.dateEdit.DateTime;
 
-                if (!this.skipValidation) this.LoadDocument(docCode);
+                if (!this.isSilent) this.LoadDocument(docCode);
 
                 msg = string.Format(StringTable.Get(1114697822), docCode);
 
@@ -1393,7 +1393,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 if (showMessages)
                 {
-                    if (!this.skipValidation)
+                    if (!this.isSilent)
                     {
                         string warning = this.appDataService.BuildYearWarning(dt);
 
@@ -1402,13 +1402,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                if (!this.skipValidation)
+                if (!this.isSilent)
                 {
                     if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Direct)
                     {
                         // A background sync starts only after a successful interactive commit
                         // under Direct posting.
-                        BackgroundSyncRunner sync = new BackgroundSyncRunner(this.currencyCode, this.codeEdit.Text, this);
+                        BackgroundSyncRunner sync = new BackgroundSyncRunner(this.entryCode, this.codeEdit.Text, this);
                         sync.StartFullSync();
                     }
                 }
@@ -1417,15 +1417,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 this.ApplyEditMode();
 
-                if (!this.skipValidation) this.RefreshOpenViews();
+                if (!this.isSilent) this.RefreshOpenViews();
 
-                if (!this.skipValidation)
+                if (!this.isSilent)
                 {
                     ValueConverter.SetStatus(UiHelper.LocalizedText19);
                 }
 
                 result = 0;
-                if (!this.skipValidation)
+                if (!this.isSilent)
                 {
                     ValueConverter.ShowProgress(100);
                 }

@@ -94,7 +94,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     // For the second entry type, the account is replaced by the kind's account
                     // when UseKindAccount is set or the company is the default one.
                     if ((AppSettings.UseKindAccount && entryType.Equals(StringTable.Get(1114680627))) ||
-                        (companyCode.Equals(DocumentTypes.Default) && entryType.Equals(StringTable.Get(1114680627))))
+                        (entryCode.Equals(DocumentTypes.Default) && entryType.Equals(StringTable.Get(1114680627))))
                     {
                         account = journalWriter.QueryRelatedString(kindEdit.EditValue.ToString());
                     }
@@ -233,10 +233,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         decimal amount;
         string query = string.Empty;
         amount = default(decimal);
-        dataAccess.SetProcedure(StringTable.Get(1115439601));
-        dataAccess.AddParameter(StringTable.Get(1115474940), documentId);
+        queryRunner.SetProcedure(StringTable.Get(1115439601));
+        queryRunner.AddParameter(StringTable.Get(1115474940), documentId);
         DataTable entries = null;
-        if (dataAccess.Fill(StringTable.Get(1114678444), ref entries, true) > 0)
+        if (queryRunner.Fill(StringTable.Get(1114678444), ref entries, true) > 0)
         {
             return;
         }
@@ -248,8 +248,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // Each saved entry is reversed by adding its amount times -1, to both the running
             // balance and the period balance. The two calls must stay paired so the two balances
             // agree.
-            reportService.WriteStatusReport(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
-            reportService.WriteBalanceReport(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
+            reportService.WriteStatusReport(accountCode, keyText4, amount * decimal.MinusOne, decimal.Zero, ref writer);
+            reportService.WriteBalanceReport(accountCode, keyText4, amount * decimal.MinusOne, decimal.Zero, ref writer);
         }
 
         // The command below is sent after the loop, so it receives the account code and amount of
@@ -289,8 +289,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // before the insert and update pass below, so every saved account is settled once.
             if (ValueConverter.FindRowIndex(scheduleTable, StringTable.Get(1115326819), accountCode) == -1)
             {
-                reportService.WriteStatusReport(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
-                reportService.WriteBalanceReport(accountCode, ledgerCode, amount * decimal.MinusOne, decimal.Zero, ref writer);
+                reportService.WriteStatusReport(accountCode, keyText4, amount * decimal.MinusOne, decimal.Zero, ref writer);
+                reportService.WriteBalanceReport(accountCode, keyText4, amount * decimal.MinusOne, decimal.Zero, ref writer);
                 writer.Begin(RecordWriter3.BatchAction.Delete, StringTable.Get(1115401695));
                 writer.AddCondition(StringTable.Get(1115378521), StringTable.Get(1114673589), key, StringTable.Get(1114745452));
                 writer.AddCondition(StringTable.Get(1115326819), StringTable.Get(1114673589), accountCode, string.Empty);
@@ -304,12 +304,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             amount = ValueConverter.ToDecimal(pending[StringTable.Get(1115326738)]);
             key = number;
             // TryGetPendingAmount runs a separate stored-procedure read for each account, through
-            // dataAccess rather than writer. A false result means no stored row exists, so the
+            // queryRunner rather than writer. A false result means no stored row exists, so the
             // full amount is added to the balances and a new row is inserted.
             if (!TryGetPendingAmount(key, accountCode, ref previousAmount))
             {
-                reportService.WriteStatusReport(accountCode, ledgerCode, amount, decimal.Zero, ref writer);
-                reportService.WriteBalanceReport(accountCode, ledgerCode, amount, decimal.Zero, ref writer);
+                reportService.WriteStatusReport(accountCode, keyText4, amount, decimal.Zero, ref writer);
+                reportService.WriteBalanceReport(accountCode, keyText4, amount, decimal.Zero, ref writer);
                 writer.Begin(RecordWriter3.BatchAction.Insert, StringTable.Get(1115401695));
                 writer.AddParameter(StringTable.Get(1115378521), key);
                 writer.AddParameter(StringTable.Get(1115326819), accountCode);
@@ -322,8 +322,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // against a new 200 adds 50, and a new 120 adds -30. The stored row is then
                 // overwritten with the new full amount.
                 difference = amount - previousAmount;
-                reportService.WriteStatusReport(accountCode, ledgerCode, difference, decimal.Zero, ref writer);
-                reportService.WriteBalanceReport(accountCode, ledgerCode, difference, decimal.Zero, ref writer);
+                reportService.WriteStatusReport(accountCode, keyText4, difference, decimal.Zero, ref writer);
+                reportService.WriteBalanceReport(accountCode, keyText4, difference, decimal.Zero, ref writer);
                 writer.Begin(RecordWriter3.BatchAction.Update, StringTable.Get(1115401695));
                 writer.AddParameter(StringTable.Get(1115378519), amount);
                 writer.AddCondition(StringTable.Get(1115378521), StringTable.Get(1114673589), key, StringTable.Get(1114745452));
@@ -397,13 +397,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
 
         // Returns 0 when there are no mismatches or the user accepts them, and 1 otherwise.
-        // Without confirm, the warning is shown only when skipValidation is off, and the result is
+        // Without confirm, the warning is shown only when isSilent is off, and the result is
         // still 1.
         if (mismatchCount > 0)
         {
             if (!confirm)
             {
-                if (!skipValidation)
+                if (!isSilent)
                 {
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -513,7 +513,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 lineKey = ValueConverter.ToText(savedLine[StringTable.Get(1115342924)]);
                 if (ValueConverter.FindRowIndex(lineTable, StringTable.Get(1115342924), lineKey) == -1)
                 {
-                    priceCalculator.RemoveLine(lineKey, ValueConverter.ToText(savedLine[StringTable.Get(1114663675)]), ValueConverter.ToText(savedLine[StringTable.Get(1114679833)]), currencyCode,
+                    priceCalculator.RemoveLine(lineKey, ValueConverter.ToText(savedLine[StringTable.Get(1114663675)]), ValueConverter.ToText(savedLine[StringTable.Get(1114679833)]), entryCode,
                         ref writer);
                 }
             }
@@ -540,7 +540,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // New lines get the document code as a prefix, while re-posted and updated lines
                 // keep their stored line code as is.
                 lineCode = documentCode + ValueConverter.ToText(line[StringTable.Get(1114679833)]);
-                priceCalculator.PostLine(ValueConverter.ToText(line[StringTable.Get(1115342924)]), ValueConverter.ToText(line[StringTable.Get(1114663675)]), lineCode, documentCode, currencyCode,
+                priceCalculator.PostLine(ValueConverter.ToText(line[StringTable.Get(1115342924)]), ValueConverter.ToText(line[StringTable.Get(1114663675)]), lineCode, documentCode, entryCode,
                     System.Convert.ToString(kindEdit.EditValue), ValueConverter.ToDecimal(line[StringTable.Get(1114663786)]), ref writer);
             }
             else if (ValueConverter.ToText(line[StringTable.Get(1114638846)]).Equals(StringTable.Get(1115299487)))
@@ -560,7 +560,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     writer.Execute();
                 }
 
-                priceCalculator.PostLine(ValueConverter.ToText(line[StringTable.Get(1115342924)]), ValueConverter.ToText(line[StringTable.Get(1114663675)]), lineCode, documentCode, currencyCode,
+                priceCalculator.PostLine(ValueConverter.ToText(line[StringTable.Get(1115342924)]), ValueConverter.ToText(line[StringTable.Get(1114663675)]), lineCode, documentCode, entryCode,
                     System.Convert.ToString(kindEdit.EditValue), ValueConverter.ToDecimal(line[StringTable.Get(1114663786)]), ref writer);
                 priceCalculator.PostLineLink(lineCode, ValueConverter.ToText(line[StringTable.Get(1115342924)]), ValueConverter.ToText(line[StringTable.Get(1114663675)]), documentCode, ref writer);
             }
@@ -568,7 +568,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 lineCode = ValueConverter.ToText(line[StringTable.Get(1114679833)]);
                 priceCalculator.UpdateLine(ValueConverter.ToText(line[StringTable.Get(1115342924)]), ValueConverter.ToText(line[StringTable.Get(1114663675)]), lineCode, documentKey, documentCode,
-                    currencyCode, System.Convert.ToString(kindEdit.EditValue), ValueConverter.ToDecimal(line[StringTable.Get(1114663786)]), ref writer);
+                    entryCode, System.Convert.ToString(kindEdit.EditValue), ValueConverter.ToDecimal(line[StringTable.Get(1114663786)]), ref writer);
             }
         }
     }
@@ -576,13 +576,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     private bool TryGetPendingAmount(string documentNo, string accountCode, ref decimal amount)
     {
         bool found = false;
-        dataAccess.SetProcedure(StringTable.Get(1115442697));
-        dataAccess.AddParameter(StringTable.Get(1115378653), documentNo);
-        dataAccess.AddParameter(StringTable.Get(1115378636), accountCode);
+        queryRunner.SetProcedure(StringTable.Get(1115442697));
+        queryRunner.AddParameter(StringTable.Get(1115378653), documentNo);
+        queryRunner.AddParameter(StringTable.Get(1115378636), accountCode);
         System.Data.DataTable result = null;
         // A positive Fill result or a null table both report "not found" and leave amount
         // unchanged. Only the first matching row is read.
-        if (dataAccess.Fill(StringTable.Get(1114678444), ref result, true) > 0)
+        if (queryRunner.Fill(StringTable.Get(1114678444), ref result, true) > 0)
         {
             return found;
         }
@@ -618,10 +618,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadDocument(string documentId)
     {
-        dataAccess.SetProcedure(StringTable.Get(1115386249));
-        dataAccess.AddParameter(StringTable.Get(1114698231), documentId);
+        queryRunner.SetProcedure(StringTable.Get(1115386249));
+        queryRunner.AddParameter(StringTable.Get(1114698231), documentId);
         System.Data.DataTable header = null;
-        if (dataAccess.Fill(StringTable.Get(1114678444), ref header, true) > 0)
+        if (queryRunner.Fill(StringTable.Get(1114678444), ref header, true) > 0)
         {
             return;
         }
@@ -629,11 +629,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // The form is reset only after the header read succeeds, so a failed read leaves the
         // current screen untouched.
         ResetForm();
-        // Access is registered for the document only on the first load, while isInitialized is
-        // false.
-        if (!isInitialized)
+        // Access is registered for the document unless LoadRecords or ForceReload set
+        // skipHistory.
+        if (!skipHistory)
         {
-            appDataService.SaveHistory(documentId, batchKeyA, true, ValueConverter.GetCurrentUser(), PermissionChecker.ChildSettings);
+            appDataService.SaveHistory(documentId, historyKey, true, ValueConverter.GetCurrentUser(), PermissionChecker.ChildSettings);
         }
 
         if (header != null && header.Rows.Count > 0)
@@ -673,26 +673,26 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             level3Amount = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115386645)]);
             balanceAmount = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115386627)]);
 
-            groupCode = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115473676)]);
-            categoryCode = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115372455)]);
-            currencyCode2 = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115386620)]);
-            dateFormat = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115461971)]);
-            currentCode = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115473727)]);
-            costCentreCode = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114914816)]);
-            printerName = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115461955)]);
-            pageSize = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115434017)]);
-            contactNote = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115386592)]);
+            setting1 = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115473676)]);
+            setting2 = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115372455)]);
+            setting3 = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115386620)]);
+            setting4 = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115461971)]);
+            setting5 = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115473727)]);
+            setting6 = ValueConverter.ToText(header.Rows[0][StringTable.Get(1114914816)]);
+            setting7 = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115461955)]);
+            setting8 = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115434017)]);
+            setting9 = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115386592)]);
 
             // A GUID caption is stored in lower case. When there is no GUID, the text column is
             // used instead.
             if (ValueConverter.ToNullableGuid(header.Rows[0][StringTable.Get(1115417916)]).HasValue)
             {
                 string captionId = ValueConverter.ToGuid(header.Rows[0][StringTable.Get(1115417916)]).ToString();
-                defaultCaption = captionId.ToLower();
+                statusText = captionId.ToLower();
             }
             else
             {
-                defaultCaption = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115417890)]);
+                statusText = ValueConverter.ToText(header.Rows[0][StringTable.Get(1115417890)]);
             }
 
             handlingEdit.EditValue = ValueConverter.ToDecimal(header.Rows[0][StringTable.Get(1115418057)]);
@@ -735,10 +735,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     {
         DataTable items; int index; DataRow newRow; int number = 0; string defaultText; decimal defaultAmount; defaultAmount = default(decimal);
         decimal defaultValue; defaultValue = default(decimal); defaultText = string.Empty;
-        dataAccess.SetProcedure(StringTable.Get(1115442943));
-        dataAccess.AddParameter(StringTable.Get(1114698231), documentId);
+        queryRunner.SetProcedure(StringTable.Get(1115442943));
+        queryRunner.AddParameter(StringTable.Get(1114698231), documentId);
         items = null;
-        if (dataAccess.Fill(StringTable.Get(1114678444), ref items, true) > 0)
+        if (queryRunner.Fill(StringTable.Get(1114678444), ref items, true) > 0)
         {
             return;
         }
@@ -815,10 +815,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
     private void GetItemDetails(string itemId, ref decimal price, ref string unit, ref decimal factor)
     {
-        dataAccess.SetProcedure(StringTable.Get(1115460697));
-        dataAccess.AddParameter(StringTable.Get(1115344292), itemId);
+        queryRunner.SetProcedure(StringTable.Get(1115460697));
+        queryRunner.AddParameter(StringTable.Get(1115344292), itemId);
         DataTable details = null;
-        if (dataAccess.Fill(StringTable.Get(1114678444), ref details, true) > 0)
+        if (queryRunner.Fill(StringTable.Get(1114678444), ref details, true) > 0)
         {
             return;
         }
@@ -833,10 +833,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
     private void LoadSourceLines(string documentId)
     {
-        dataAccess.SetProcedure(StringTable.Get(1115443154));
-        dataAccess.AddParameter(StringTable.Get(1115344292), documentId);
+        queryRunner.SetProcedure(StringTable.Get(1115443154));
+        queryRunner.AddParameter(StringTable.Get(1115344292), documentId);
         DataTable lines = null;
-        if (dataAccess.Fill(StringTable.Get(1114678444), ref lines, true) > 0)
+        if (queryRunner.Fill(StringTable.Get(1114678444), ref lines, true) > 0)
         {
             return;
         }

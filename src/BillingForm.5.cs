@@ -13,16 +13,16 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     void LoadLines(string localid)
     {
         #region SetupOnly
-        dataAccess.aocl(StringTable.ains(1115460959));
+        queryRunner.aocl(StringTable.ains(1115460959));
 
-        dataAccess.aocl(StringTable.ains(1114698231), localid);
-        dataAccess.aocl(StringTable.ains(1114839342), this.companyCode);
+        queryRunner.aocl(StringTable.ains(1114698231), localid);
+        queryRunner.aocl(StringTable.ains(1114839342), this.entryCode);
 
         DataTable existDT = null;
 
         // A positive result ends the load before the line table is rebuilt, so the existing lines
         // stay as they were.
-        if (dataAccess.aocl(StringTable.ains(1114796805), ref existDT, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114796805), ref existDT, true) > 0)
         {
             return;
         }
@@ -53,15 +53,15 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     void LoadEntries(string localid)
     {
         #region SetUpPrice
-        dataAccess.aocl(StringTable.ains(1115442257));
+        queryRunner.aocl(StringTable.ains(1115442257));
 
-        dataAccess.aocl(StringTable.ains(1114698231), localid);
+        queryRunner.aocl(StringTable.ains(1114698231), localid);
 
         DataTable existDT = null;
 
         // The same result rule holds here: a positive value means the read failed and the entry
         // table is left untouched.
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
 
         BuildInvoiceSerialTable();
         if (existDT != null)
@@ -95,14 +95,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     void LoadTotals(string localid)
     {
         #region SetUpPrice
-        dataAccess.aocl(StringTable.ains(1115442332));
-        dataAccess.aocl(StringTable.ains(1115378653), localid);
+        queryRunner.aocl(StringTable.ains(1115442332));
+        queryRunner.aocl(StringTable.ains(1115378653), localid);
 
         DataTable existDT = null;
 
         // Unlike the other loaders there is no null check on the result, so a zero return must
         // come with a table.
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
         BuildScheduleTable();
         // The pending amount is reset here and rebuilt from the rows below, so reloading never
         // adds to an earlier total.
@@ -313,14 +313,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         string localssno = this.codeEdit.Text.Trim();
 
         // In local posting mode a nonzero check result stops saving without a message.
-        if (AppSettings.aoop == AppSettings.PostingMode.local && priceCalculator.ure(string.Empty, localidref, this.currencyCode, string.Empty) != 0)
+        if (AppSettings.aoop == AppSettings.PostingMode.local && priceCalculator.ure(string.Empty, localidref, this.entryCode, string.Empty) != 0)
         {
             return;
         }
 
         // A result of 2 blocks saving of an existing document; the message appears only when
         // verification is requested.
-        if (this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.avgg(localidref, this.companyCode) == 2)
+        if (this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.avgg(localidref, this.entryCode) == 2)
         {
             if (localverification)
             {
@@ -389,13 +389,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             {
                 // The reversal in local mode is queued before the old records are removed, so it
                 // still sees them.
-                priceCalculator.urd(string.Empty, localidref, this.companyCode, PriceCalculator3.PostingKind.Reverse, ref sptj);
+                priceCalculator.urd(string.Empty, localidref, this.entryCode, PriceCalculator3.PostingKind.Reverse, ref sptj);
             }
 
             journalWriter.ajzj(localidref, ref sptj);
 
-            priceCalculator.urf(localidref, this.companyCode, ref sptj);
-            priceCalculator.ure(localidref, this.companyCode, ref sptj);
+            priceCalculator.urf(localidref, this.entryCode, ref sptj);
+            priceCalculator.ure(localidref, this.entryCode, ref sptj);
             // Ledger reversal goes in before the line entries are rewritten, matching the later
             // write order.
             WriteLedgerEntries(localidref, ref sptj);
@@ -403,12 +403,12 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             WriteLineEntries(localidref, ref sptj);
             ValueConverter.awcd(60);
 
-            sptj.ojc(RecordWriter3.BatchAction.NonQuery, this.batchKeyB);
+            sptj.ojc(RecordWriter3.BatchAction.NonQuery, this.keyText2);
             sptj.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), localidref, string.Empty);
             sptj.ojf();
 
             ValueConverter.awcd(80);
-            sptj.ojc(RecordWriter3.BatchAction.NonQuery, this.batchKeyA);
+            sptj.ojc(RecordWriter3.BatchAction.NonQuery, this.historyKey);
             sptj.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), localidref, string.Empty);
             sptj.ojf();
 
@@ -422,9 +422,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             if (hasil == 0)
             {
                 #region Log
-                if (!this.skipValidation)
+                if (!this.isSilent)
                 {
-                    NoOpHelper.aayf(NoOpHelper.AuditAction.Update, this.companyCode, StringTable.ains(1115440909), string.Empty, localidref,
+                    NoOpHelper.aayf(NoOpHelper.AuditAction.Update, this.entryCode, StringTable.ains(1115440909), string.Empty, localidref,
                                             NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now,
                                             AppInfo.ahlr, Application.ProductVersion, this.ReportPath);
                 }
@@ -464,14 +464,14 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         currqty = 0M;
 
         #region Snippet: checking-nullexist
-        dataAccess.aocl(StringTable.ains(1115439681));
-        dataAccess.aocl(StringTable.ains(1115378653), localidref);
+        queryRunner.aocl(StringTable.ains(1115439681));
+        queryRunner.aocl(StringTable.ains(1115378653), localidref);
 
         DataTable existDT = null;
 
         // A positive result skips the reversal and the delete that follows, so nothing for this
         // document is queued.
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref existDT, true) > 0) { return; }
         #endregion Snippet: checking-nullexist
         foreach (DataRow row in existDT.Rows)
         {
@@ -479,8 +479,8 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             currqty = ValueConverter.awct(row[StringTable.ains(1115378519)]);
             // Quantities are negated to reverse the earlier postings; example: a stored 5 posts -5
             // to both status and balance.
-            this.reportService.WriteStatusReport(localkodebrg, this.ledgerCode, currqty * -1, 0M, ref sptj);
-            this.reportService.WriteBalanceReport(localkodebrg, this.ledgerCode, currqty * -1, 0M, ref sptj);
+            this.reportService.WriteStatusReport(localkodebrg, this.keyText4, currqty * -1, 0M, ref sptj);
+            this.reportService.WriteBalanceReport(localkodebrg, this.keyText4, currqty * -1, 0M, ref sptj);
         }
 
         // The delete is queued after the reversals, inside the same batch.
@@ -687,7 +687,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         }
 
         // A result of 2 means the line cannot be deleted from a saved document.
-        if(this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.urg(localidref, localkodebrg, localsn, this.companyCode) == 2)
+        if(this.documentKey.Trim().ToUpper() != StringTable.ains(1114698587) && priceCalculator.urg(localidref, localkodebrg, localsn, this.entryCode) == 2)
         {
             MessageBox.Show(string.Format(StringTable.ains(1115374050), localkodebrg), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
@@ -766,7 +766,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         decimal localhpp = this.priceCalculator.urd(localppn, localsebelumppn);
 
         #region FormEditcurr_harga
-        LineEditorForm ehpp = new LineEditorForm(localkodebrg, localsn, null, localsebelumppn, this.currencyCode, localsd, localhpp, this.lineTable);
+        LineEditorForm ehpp = new LineEditorForm(localkodebrg, localsn, null, localsebelumppn, this.entryCode, localsd, localhpp, this.lineTable);
         ehpp.ShowDialog();
 
         if (ehpp.avkd())

@@ -551,7 +551,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 this.LoadLines(batchKey);
                 lineTotal = unitFactor * quantity;
                 decimal lineAmount = this.priceCalculator.urd(price, lineTotal);
-                LineEditorForm editor = new LineEditorForm(code, lineKey, null, lineTotal, this.currencyCode, status, lineAmount, this.lineTable);
+                LineEditorForm editor = new LineEditorForm(code, lineKey, null, lineTotal, this.entryCode, status, lineAmount, this.lineTable);
                 editor.ShowDialog();
             }
         }

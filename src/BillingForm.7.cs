@@ -104,7 +104,7 @@ public sealed partial class BillingForm : XtraForm
 
         // Every close that is not cancelled records history and calls ValueConverter.aope,
         // including a close where the user answered No.
-        appDataService.SaveHistory(documentKey, batchKeyA, false, string.Empty, string.Empty);
+        appDataService.SaveHistory(documentKey, historyKey, false, string.Empty, string.Empty);
         ValueConverter.aope(UiHelper.arsr);
     }
 
@@ -220,7 +220,7 @@ public sealed partial class BillingForm : XtraForm
 
         // strBrcd is passed twice by ref, so whatever the call writes to the later parameter is
         // the value it holds afterwards.
-        appDataService.GetInvoiceInfo(statusCombo.Text, ref dclBal, ref strBrcd, ref costCentreCode, ref dateFormat, ref strBrcd);
+        appDataService.GetInvoiceInfo(statusCombo.Text, ref dclBal, ref strBrcd, ref setting6, ref setting4, ref strBrcd);
         rateEdit.EditValue = dclBal;
         RecalculateLines();
     }
@@ -565,51 +565,51 @@ public sealed partial class BillingForm : XtraForm
 
     private void OnEditGroupCode(object sender, EventArgs e)
     {
-        LookupForm frmMct = new LookupForm(StringTable.ains(1115436008), groupCode);
+        LookupForm frmMct = new LookupForm(StringTable.ains(1115436008), setting1);
         if (frmMct.ShowAndGetResult() == 1)
         {
-            groupCode = frmMct.GetSelectedValue();
+            setting1 = frmMct.GetSelectedValue();
             ResetViewMode();
         }
     }
 
     private void OnEditCategoryCode(object sender, EventArgs e)
     {
-        LookupForm frmMct = new LookupForm(StringTable.ains(1115387992), categoryCode);
+        LookupForm frmMct = new LookupForm(StringTable.ains(1115387992), setting2);
         if (frmMct.ShowAndGetResult() == 1)
         {
-            categoryCode = frmMct.GetSelectedValue();
+            setting2 = frmMct.GetSelectedValue();
             ResetViewMode();
         }
     }
 
     private void OnEditRegionCode(object sender, EventArgs e)
     {
-        LookupForm frmMct = new LookupForm(StringTable.ains(1115388019), currencyCode2);
+        LookupForm frmMct = new LookupForm(StringTable.ains(1115388019), setting3);
         if (frmMct.ShowAndGetResult() == 1)
         {
-            currencyCode2 = frmMct.GetSelectedValue();
+            setting3 = frmMct.GetSelectedValue();
             ResetViewMode();
         }
     }
 
     private void OnEditWarehouseCode(object sender, EventArgs e)
     {
-        LookupForm frmMct = new LookupForm(StringTable.ains(1115463993), dateFormat);
+        LookupForm frmMct = new LookupForm(StringTable.ains(1115463993), setting4);
         frmMct.SetFilterValue(UiHelper.GetRoleLabel());
         if (frmMct.ShowAndGetResult() == 1)
         {
-            dateFormat = frmMct.GetSelectedValue();
+            setting4 = frmMct.GetSelectedValue();
             ResetViewMode();
         }
     }
 
     private void OnEditCostCentreCode(object sender, EventArgs e)
     {
-        LookupForm frmMct = new LookupForm(StringTable.ains(1115464148), costCentreCode);
+        LookupForm frmMct = new LookupForm(StringTable.ains(1115464148), setting6);
         if (frmMct.ShowAndGetResult() == 1)
         {
-            costCentreCode = frmMct.GetSelectedValue();
+            setting6 = frmMct.GetSelectedValue();
             ResetViewMode();
         }
     }
@@ -695,11 +695,11 @@ public sealed partial class BillingForm : XtraForm
         // so lines accumulate.
         if (scheduleTable == null)
         {
-            frmM = new InvoiceSaver(editMode, companyCode, branchCode);
+            frmM = new InvoiceSaver(editMode, entryCode, keyText6);
         }
         else
         {
-            frmM = new InvoiceSaver(scheduleTable, StringTable.ains(1115476076), editMode, companyCode, branchCode);
+            frmM = new InvoiceSaver(scheduleTable, StringTable.ains(1115476076), editMode, entryCode, keyText6);
         }
 
         frmM.ssh(customerEdit.EditValue.ToString().Trim());
@@ -737,7 +737,7 @@ public sealed partial class BillingForm : XtraForm
         ContactEditorForm fze = new ContactEditorForm();
         // akok, akol and akom are each called twice, with a string and then with an amount,
         // so they are overloads that set different fields.
-        fze.akon(printerName);
+        fze.akon(setting7);
         fze.SetCode(customerName);
         fze.akok(contactName);
         fze.akol(contactPhone);
@@ -748,7 +748,7 @@ public sealed partial class BillingForm : XtraForm
         fze.akom(balanceAmount);
         if (fze.avwr() == 1)
         {
-            printerName = fze.akon();
+            setting7 = fze.akon();
             customerName = fze.GetCode();
             contactName = fze.akok();
             contactPhone = fze.akol();
@@ -772,13 +772,13 @@ public sealed partial class BillingForm : XtraForm
     private void OnEditNote(object sender, EventArgs e)
     {
         ChoiceDialog frmBase = new ChoiceDialog(false);
-        frmBase.SetSelectedValue(defaultCaption);
-        frmBase.SetNote(contactNote);
+        frmBase.SetSelectedValue(statusText);
+        frmBase.SetNote(setting9);
         frmBase.SetOptionsEnabled(false);
         if (frmBase.ShowAndGetResult() == 1)
         {
-            defaultCaption = frmBase.GetSelectedValue();
-            contactNote = frmBase.GetNote();
+            statusText = frmBase.GetSelectedValue();
+            setting9 = frmBase.GetNote();
             UpdateSummary();
 
             ResetViewMode();
@@ -886,7 +886,7 @@ public sealed partial class BillingForm : XtraForm
             return;
         }
 
-        CustomerEditorDialog frmSR = new CustomerEditorDialog(customerEdit.Text, companyCode);
+        CustomerEditorDialog frmSR = new CustomerEditorDialog(customerEdit.Text, entryCode);
         if (frmSR.avka() == 1)
         {
             AddLineFromCode(frmSR.ymz(), frmSR.yna());
@@ -910,14 +910,14 @@ public sealed partial class BillingForm : XtraForm
             return;
         }
 
-        dataAccess.aocl(StringTable.ains(1115344559));
-        dataAccess.aocl(StringTable.ains(1114869133), strBrcd);
+        queryRunner.aocl(StringTable.ains(1115344559));
+        queryRunner.aocl(StringTable.ains(1114869133), strBrcd);
 
         dts = null;
 
         // A positive return from the query means failure, and the method then returns without
         // refreshing the summary.
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref dts, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref dts, true) > 0)
         {
             return;
         }
@@ -973,12 +973,12 @@ public sealed partial class BillingForm : XtraForm
         string strDht;
         int intCt = 0;
 
-        dataAccess.aocl(StringTable.ains(1115441826));
-        dataAccess.aocl(StringTable.ains(1114869133), strPrint);
+        queryRunner.aocl(StringTable.ains(1115441826));
+        queryRunner.aocl(StringTable.ains(1114869133), strPrint);
 
         dts = null;
 
-        if (dataAccess.aocl(StringTable.ains(1114678444), ref dts, true) > 0)
+        if (queryRunner.aocl(StringTable.ains(1114678444), ref dts, true) > 0)
         {
             return;
         }

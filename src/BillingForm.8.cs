@@ -105,11 +105,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 		// An empty lookup result falls back to the default cost centre.
 		if (name != String.Empty)
 		{
-			this.costCentreCode = name;
+			this.setting6 = name;
 		}
 		else
 		{
-			this.costCentreCode = this.defaultValue;
+			this.setting6 = this.savedSetting6;
 		}
 	}
 
@@ -192,10 +192,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
 	private void OnEditCodeClick(object sender, EventArgs e)
 	{
-		CodeDialog dialog = new CodeDialog(StringTable.ains(1115435495), this.currentCode, this.codeEdit2.EditValue.ToString(), this.categoryLookUp.EditValue.ToString());
+		CodeDialog dialog = new CodeDialog(StringTable.ains(1115435495), this.setting5, this.codeEdit2.EditValue.ToString(), this.categoryLookUp.EditValue.ToString());
 		if (dialog.igz() == 1)
 		{
-			this.currentCode = dialog.auri();
+			this.setting5 = dialog.auri();
 			this.ResetViewMode();
 			this.isDirty = true;
 		}

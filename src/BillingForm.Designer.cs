@@ -1599,6 +1599,5 @@ public sealed partial class BillingForm : XtraForm
 	private GridColumn updatedColumn;
 	private GridColumn vendorColumn;
 	private GridColumn weightColumn;
-	private string defaultCaption;
 	private string lastGroup;
 }

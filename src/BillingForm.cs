@@ -773,35 +773,18 @@ public sealed partial class BillingForm : XtraForm
 	private decimal balanceAmount { get { return this.typeAmount4; } set { this.typeAmount4 = value; } }
 	private decimal baseAmount { get { return this.typeAmount1; } set { this.typeAmount1 = value; } }
 	private decimal baseRate;
-	private string batchKeyA;
-	private string batchKeyB;
-	private string branchCode;
 	private string calculationMethod;
-	private string categoryCode;
-	private string companyCode;
 	private string contactEmail { get { return this.selectedText4; } set { this.selectedText4 = value; } }
 	private string contactName { get { return this.selectedText2; } set { this.selectedText2 = value; } }
-	private string contactNote;
 	private string contactPhone { get { return this.selectedText3; } set { this.selectedText3 = value; } }
-	private string costCentreCode;
-	private string currencyCode;
-	private string currencyCode2;
-	private string currentCode;
 	private string customerName { get { return this.selectedText1; } set { this.selectedText1 = value; } }
-	private QueryRunner dataAccess;
-	private string dateFormat;
 	private string defaultStatus;
-	private string defaultValue;
 	private decimal discountAmount { get { return this.typeAmount2; } set { this.typeAmount2 = value; } }
 	private string documentKey;
 	private int errorCount { get { return this.typeCount4; } set { this.typeCount4 = value; } }
 	private decimal exchangeRate;
-	private string groupCode;
 	private bool hasChanges2;
-	private bool hasDefault;
 	private bool isDirty;
-	private bool isFirstLoad;
-	private bool isInitialized;
 	private DataTable itemTable { get { return this.linesTable; } set { this.linesTable = value; } }
 	private DataTable itemTable2 { get { return this.serialDetailTable; } set { this.serialDetailTable = value; } }
 	private ValueConverter.ViewMode jar;
@@ -810,7 +793,6 @@ public sealed partial class BillingForm : XtraForm
 	private string lastSearch;
 	private string lastSort;
 	private decimal lastTotal;
-	private string ledgerCode;
 	private int level1Basis { get { return this.typeCount5; } set { this.typeCount5 = value; } }
 	private int level1Mode { get { return this.typeCount1; } set { this.typeCount1 = value; } }
 	private int level2Basis { get { return this.typeCount6; } set { this.typeCount6 = value; } }
@@ -826,14 +808,9 @@ public sealed partial class BillingForm : XtraForm
 	private int lineIndex;
 	private DataTable lineTable { get { return this.serialTable; } set { this.serialTable = value; } }
 	private string locationCode;
-	private string logoPath;
 	private int mainRowCount;
-	private string pageSize;
 	private decimal pendingAmount;
-	private string printerName;
 	private string rateKind;
 	private DateTime recordDate;
 	private string remarks;
-	private bool skipValidation;
-	private string sourceName;
 }

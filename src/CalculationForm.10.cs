@@ -159,7 +159,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     return nResult;
                 }
 
-                nResultQuery = dataClient.RecordExists(historyTable, StringTable.GetText(1114679816), (object)sTodBarcode);
+                nResultQuery = dataClient.RecordExists(errorMessage, StringTable.GetText(1114679816), (object)sTodBarcode);
 
                 if (nResultQuery == 1)
                 {
@@ -238,7 +238,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 dbExecute.AddField(StringTable.GetText(1114698528), (object)rateEdit.EditValue);
                 dbExecute.AddField(StringTable.GetText(1114686122), (object)descriptionEdit.EditValue.ToString());
 
-                dbExecute.AddField(StringTable.GetText(1115372513), (object)sPosName);
+                dbExecute.AddField(StringTable.GetText(1115372513), (object)totalAmount);
                 dbExecute.AddField(StringTable.GetText(1115372433), (object)totalAmount2);
 
                 dbExecute.AddField(StringTable.GetText(1114645807), (object)baseEdit.EditValue);
@@ -299,7 +299,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     dbExecute.AddField(StringTable.GetText(1115434128), (object)null);
                 }
                 dbExecute.AddField(StringTable.GetText(1115386710), (object)chargeCode2);
-                dbExecute.AddField(StringTable.GetText(1115386745), (object)te_CqAmount);
+                dbExecute.AddField(StringTable.GetText(1115386745), (object)chargeCode4);
                 dbExecute.AddField(StringTable.GetText(1115434118), (object)chargeCode6);
 
                 dbExecute.AddField(StringTable.GetText(1115386729), (object)unitCost);
@@ -315,9 +315,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 dbExecute.AddField(StringTable.GetText(1114887335), (object)typeCombo.EditValue);
                 dbExecute.AddField(StringTable.GetText(1115062668), (object)recordName);
                 dbExecute.AddField(StringTable.GetText(1115077472), (object)amountEdit3.EditValue);
-                dbExecute.AddField(StringTable.GetText(1115077543), (object)sDiscountCode);
-                dbExecute.AddField(StringTable.GetText(1115077556), (object)decDiscountRate);
-                dbExecute.AddField(StringTable.GetText(1115417975), (object)sDiscountMode);
+                dbExecute.AddField(StringTable.GetText(1115077543), (object)linkedCode);
+                dbExecute.AddField(StringTable.GetText(1115077556), (object)linkedAmount);
+                dbExecute.AddField(StringTable.GetText(1115417975), (object)linkedType);
                 if (!string.IsNullOrEmpty(basisCode))
                 {
                     dbExecute.AddField(StringTable.GetText(1114773093), (object)basisCode);
@@ -452,10 +452,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // For this discount code, the discount is also recorded as a separate payment
                 // under the document number plus a fixed suffix. This keeps it apart from the
                 // transfer payment above.
-                if (decDiscountRate > 0 && sDiscountCode.Equals(StringTable.GetText(1114680445)))
+                if (linkedAmount > 0 && linkedCode.Equals(StringTable.GetText(1114680445)))
                 {
                     sDiscountDoc = sTodBarcode + StringTable.GetText(1115434326);
-                    priceCalculator.PostPayment(sDiscountDoc, headerField4, dtSave, auditModule, decDiscountRate, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115437157), ref dbExecute);
+                    priceCalculator.PostPayment(sDiscountDoc, headerField4, dtSave, auditModule, linkedAmount, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115437157), ref dbExecute);
                 }
 
                 // For this document type, the amount paired with headerField1 in the journal call
@@ -502,8 +502,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     headerField7, chargeAmount4, StringTable.GetText(1114675178), 0,
                     headerField8, chargeAmount5, StringTable.GetText(1114675178), 0,
                     headerField4, chargeAmount2, StringTable.GetText(1114675178), 0,
-                    adjustmentAccount, dDiscount, StringTable.GetText(1114675130), 0,
-                    offsetAccount, dDiscount, string.Empty, 0,
+                    offsetAccount, dDiscount, StringTable.GetText(1114675130), 0,
+                    memoAccount, dDiscount, string.Empty, 0,
                     sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.SettingKeyTwo, auditModule, ref dbExecute);
@@ -519,45 +519,45 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // Each discount code posts a balanced pair of entries: the discount on one side
                 // and the same amount on the opposite side. A reference is attached only when the
                 // account requires one.
-                if (decDiscountRate > 0)
+                if (linkedAmount > 0)
                 {
-                    if (sDiscountCode.Equals(StringTable.GetText(1114680445)))
+                    if (linkedCode.Equals(StringTable.GetText(1114680445)))
                     {
                         sReference = string.Empty;
                         if (recordLoader.ContainsIiwKey(periodCode))
                         {
-                            sReference = transferReference;
+                            sReference = creditNote;
                         }
                         // The line number is advanced before each entry so that neither entry
                         // reuses a number.
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
-                            periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
+                            periodCode, StringTable.GetText(1114675178), linkedAmount, 0m,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref dbExecute);
                         journalLineNo++;
                         sReference = string.Empty;
                         if (recordLoader.ContainsIiwKey(headerField4))
                         {
-                            sReference = transferReference;
+                            sReference = creditNote;
                         }
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
-                            headerField4, StringTable.GetText(1114675130), 0m, decDiscountRate,
+                            headerField4, StringTable.GetText(1114675130), 0m, linkedAmount,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref dbExecute);
                     }
-                    else if (sDiscountCode.Equals(StringTable.GetText(1114674242)))
+                    else if (linkedCode.Equals(StringTable.GetText(1114674242)))
                     {
                         sReference = string.Empty;
                         if (recordLoader.ContainsIiwKey(periodCode))
                         {
-                            sReference = discountReference;
+                            sReference = debitNote;
                         }
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
-                            periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
+                            periodCode, StringTable.GetText(1114675178), linkedAmount, 0m,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref dbExecute);
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
-                            sDiscountMode, StringTable.GetText(1114675130), 0m, decDiscountRate,
+                            linkedType, StringTable.GetText(1114675130), 0m, linkedAmount,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, string.Empty, ref dbExecute);
                     }
                 }
@@ -652,7 +652,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         return nResult;
                     }
 
-                    nResultQuery = dataClient.RecordExists(historyTable, StringTable.GetText(1114679816), (object)sTodBarcode);
+                    nResultQuery = dataClient.RecordExists(errorMessage, StringTable.GetText(1114679816), (object)sTodBarcode);
 
                     if (nResultQuery == 1)
                     {
@@ -739,7 +739,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 _sqlDb.AddField(StringTable.GetText(1114698528), (object)rateEdit.EditValue);
                 _sqlDb.AddField(StringTable.GetText(1115362039), (object)categoryCombo2.EditValue);
                 _sqlDb.AddField(StringTable.GetText(1114686122), (object)descriptionEdit.EditValue.ToString());
-                _sqlDb.AddField(StringTable.GetText(1115372513), (object)sPosName);
+                _sqlDb.AddField(StringTable.GetText(1115372513), (object)totalAmount);
                 _sqlDb.AddField(StringTable.GetText(1115372433), (object)totalAmount2);
                 _sqlDb.AddField(StringTable.GetText(1114645807), (object)baseEdit.EditValue);
                 _sqlDb.AddField(StringTable.GetText(1115417659), (object)amountEdit.EditValue);
@@ -817,7 +817,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 }
 
                 _sqlDb.AddField(StringTable.GetText(1115386710), (object)chargeCode2);
-                _sqlDb.AddField(StringTable.GetText(1115386745), (object)te_CqAmount);
+                _sqlDb.AddField(StringTable.GetText(1115386745), (object)chargeCode4);
                 _sqlDb.AddField(StringTable.GetText(1115434118), (object)chargeCode6);
                 _sqlDb.AddField(StringTable.GetText(1115386729), (object)unitCost);
                 _sqlDb.AddField(StringTable.GetText(1115386727), (object)unitPrice);
@@ -829,9 +829,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 _sqlDb.AddField(StringTable.GetText(1114887335), (object)typeCombo.EditValue);
                 _sqlDb.AddField(StringTable.GetText(1115062668), (object)recordName);
                 _sqlDb.AddField(StringTable.GetText(1115077472), (object)amountEdit3.EditValue);
-                _sqlDb.AddField(StringTable.GetText(1115077543), (object)sDiscountCode);
-                _sqlDb.AddField(StringTable.GetText(1115077556), (object)decDiscountRate);
-                _sqlDb.AddField(StringTable.GetText(1115417975), (object)sDiscountMode);
+                _sqlDb.AddField(StringTable.GetText(1115077543), (object)linkedCode);
+                _sqlDb.AddField(StringTable.GetText(1115077556), (object)linkedAmount);
+                _sqlDb.AddField(StringTable.GetText(1115417975), (object)linkedType);
                 if (!string.IsNullOrEmpty(basisCode))
                 {
                     _sqlDb.AddField(StringTable.GetText(1114773093), (object)basisCode);
@@ -1172,10 +1172,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     paymentChanged = false;
                 }
 
-                if (decDiscountRate > 0 && sDiscountCode.Equals(StringTable.GetText(1114680445)))
+                if (linkedAmount > 0 && linkedCode.Equals(StringTable.GetText(1114680445)))
                 {
                     sDiscountDoc = sTodBarcode + StringTable.GetText(1115434326);
-                    priceCalculator.PostPayment(sDiscountDoc, headerField4, dtSave, auditModule, decDiscountRate, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115437157), ref _sqlDb);
+                    priceCalculator.PostPayment(sDiscountDoc, headerField4, dtSave, auditModule, linkedAmount, customerLookup.EditValue.ToString(), codeEdit2.EditValue.ToString(), StringTable.GetText(1115437157), ref _sqlDb);
                 }
 
                 // The journal stored under the old number is deleted and then rebuilt in full
@@ -1215,8 +1215,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     headerField7, chargeAmount4, StringTable.GetText(1114675178), 0,
                     headerField8, chargeAmount5, StringTable.GetText(1114675178), 0,
                     headerField4, chargeAmount2, StringTable.GetText(1114675178), 0,
-                    adjustmentAccount, dDiscount, StringTable.GetText(1114675130), 0,
-                    offsetAccount, dDiscount, string.Empty, 0,
+                    offsetAccount, dDiscount, StringTable.GetText(1114675130), 0,
+                    memoAccount, dDiscount, string.Empty, 0,
                     sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.SettingKeyTwo, auditModule, ref _sqlDb);
@@ -1229,43 +1229,43 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue),
                     JournalWriter3.SettingKeyTwo, string.Empty, ref _sqlDb);
 
-                if (decDiscountRate > 0)
+                if (linkedAmount > 0)
                 {
-                    if (sDiscountCode.Equals(StringTable.GetText(1114680445)))
+                    if (linkedCode.Equals(StringTable.GetText(1114680445)))
                     {
                         sReference = string.Empty;
                         if (recordLoader.ContainsIiwKey(periodCode))
                         {
-                            sReference = transferReference;
+                            sReference = creditNote;
                         }
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
-                            periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
+                            periodCode, StringTable.GetText(1114675178), linkedAmount, 0m,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref _sqlDb);
                         journalLineNo++;
                         sReference = string.Empty;
                         if (recordLoader.ContainsIiwKey(headerField4))
                         {
-                            sReference = transferReference;
+                            sReference = creditNote;
                         }
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
-                            headerField4, StringTable.GetText(1114675130), 0m, decDiscountRate,
+                            headerField4, StringTable.GetText(1114675130), 0m, linkedAmount,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref _sqlDb);
                     }
-                    else if (sDiscountCode.Equals(StringTable.GetText(1114674242)))
+                    else if (linkedCode.Equals(StringTable.GetText(1114674242)))
                     {
                         sReference = string.Empty;
                         if (recordLoader.ContainsIiwKey(periodCode))
                         {
-                            sReference = discountReference;
+                            sReference = debitNote;
                         }
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
-                            periodCode, StringTable.GetText(1114675178), decDiscountRate, 0m,
+                            periodCode, StringTable.GetText(1114675178), linkedAmount, 0m,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, sReference, ref _sqlDb);
                         journalLineNo++;
                         recordLoader.WriteRecord(journalLineNo, sTodBarcode, StringTable.GetText(1114674994), dtSave, StringTable.GetText(1114679482), sJournalDesc,
-                            sDiscountMode, StringTable.GetText(1114675130), 0m, decDiscountRate,
+                            linkedType, StringTable.GetText(1114675130), 0m, linkedAmount,
                             Convert.ToString(codeEdit2.EditValue), StringTable.GetText(1114679479), 1m, JournalWriter3.SettingKeyTwo, string.Empty, ref _sqlDb);
                     }
                 }

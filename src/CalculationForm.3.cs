@@ -40,7 +40,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             return vwResult;
         }
 
-        AccessChecker4 vwAccess = new AccessChecker4(ConfigValues.Session, accessKey);
+        AccessChecker4 vwAccess = new AccessChecker4(ConfigValues.Session, isFirstLoad);
         if (!vwAccess.CanSave(createLogTitle, StringTable.Get(1114684745), StringTable.Get(1114687429), auditModule))
         {
             return vwResult;
@@ -203,7 +203,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
         // The deposit, credit, discount, rebate and other amounts together may not exceed the
         // gross. Example: gross 100 with 60 + 50 is rejected.
-        decimal vwPaidTotal = depositAmount + creditAmount + discountAmount + rebateAmount + otherAmount;
+        decimal vwPaidTotal = chargeAmount2 + chargeAmount3 + chargeAmount4 + chargeAmount5 + chargeAmount6;
         if (vwPaidTotal > vwGross)
         {
             vwMsg = StringTable.Get(1115434994);
@@ -211,7 +211,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             return vwResult;
         }
         // A fully covered total leaves no room for a voucher, so any voucher amount is rejected.
-        if (vwPaidTotal == vwGross && voucherAmount > decimal.Zero)
+        if (vwPaidTotal == vwGross && chargeAmount1 > decimal.Zero)
         {
             vwMsg = StringTable.Get(1115434994);
             MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -222,17 +222,17 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             decimal vwCreditLimit = binder.GetAmountByCode(customerLookup.EditValue.ToString());
             // A credit limit of zero means no limit.
-            if (creditAmount > vwCreditLimit && vwCreditLimit != decimal.Zero)
+            if (chargeAmount3 > vwCreditLimit && vwCreditLimit != decimal.Zero)
             {
                 vwMsg = StringTable.Get(1115434914);
                 MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return vwResult;
             }
-            if (creditAmount > decimal.Zero)
+            if (chargeAmount3 > decimal.Zero)
             {
                 // Only the increase over originalChargeAmount is checked against the customer. A result
                 // of 0 or more aborts without a message here.
-                if (validator.ValidateAmount(customerLookup.EditValue.ToString(), creditAmount - originalChargeAmount) >= 0)
+                if (validator.ValidateAmount(customerLookup.EditValue.ToString(), chargeAmount3 - originalChargeAmount) >= 0)
                 {
                     return vwResult;
                 }
@@ -245,9 +245,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return vwResult;
         }
-        // The upper bound uses limitAmount. The zero check just before it repeats the earlier
+        // The upper bound uses totalAmount. The zero check just before it repeats the earlier
         // negative check but also rejects zero.
-        if (vwGross > limitAmount)
+        if (vwGross > totalAmount)
         {
             vwMsg = StringTable.Get(1115461887);
             MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -255,7 +255,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         }
         // A save is refused when the amount already paid against this code exceeds the new credit
         // amount.
-        if (!isExempt && validator.GetThreshold(vwCode) > creditAmount)
+        if (!isExempt && validator.GetThreshold(vwCode) > chargeAmount3)
         {
             vwMsg = StringTable.Get(1115380276);
             MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -309,7 +309,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 return vwResult;
             }
             // The code must be unused in both the live and archive tables.
-            vwCheck = dataClient.CheckExists(archiveTable, StringTable.Get(1114679816), vwCode);
+            vwCheck = dataClient.CheckExists(errorMessage, StringTable.Get(1114679816), vwCode);
             if (vwCheck == 1)
             {
                 vwMsg = string.Format(StringTable.Get(1114698582), vwCode);
@@ -378,7 +378,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             vwInsert.AddValue(StringTable.Get(1114681173), categoryCombo.EditValue);
             vwInsert.AddValue(StringTable.Get(1114698528), rateEdit.EditValue);
             vwInsert.AddValue(StringTable.Get(1114686122), descriptionEdit.EditValue.ToString());
-            vwInsert.AddValue(StringTable.Get(1115372513), totalAmount1);
+            vwInsert.AddValue(StringTable.Get(1115372513), totalAmount);
             vwInsert.AddValue(StringTable.Get(1115372433), totalAmount2);
             vwInsert.AddValue(StringTable.Get(1114645807), baseEdit.EditValue);
             vwInsert.AddValue(StringTable.Get(1115417659), amountEdit.EditValue);
@@ -390,54 +390,54 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // This is the modified time on the client clock, which is separate from the document
             // time.
             vwInsert.AddValue(StringTable.Get(1114681700), DateTime.Now);
-            vwInsert.AddValue(StringTable.Get(1115473676), salesAccount);
-            vwInsert.AddValue(StringTable.Get(1115372455), commissionAccount);
-            vwInsert.AddValue(StringTable.Get(1115386620), adjustmentAccount);
+            vwInsert.AddValue(StringTable.Get(1115473676), headerField1);
+            vwInsert.AddValue(StringTable.Get(1115372455), headerField2);
+            vwInsert.AddValue(StringTable.Get(1115386620), headerField3);
             vwInsert.AddValue(StringTable.Get(1115461971), periodCode);
-            vwInsert.AddValue(StringTable.Get(1115473727), depositAccount);
+            vwInsert.AddValue(StringTable.Get(1115473727), headerField4);
             vwInsert.AddValue(StringTable.Get(1114914816), ratePeriod);
-            vwInsert.AddValue(StringTable.Get(1115461955), costAccount);
-            vwInsert.AddValue(StringTable.Get(1115434017), stockAccount);
-            vwInsert.AddValue(StringTable.Get(1115462003), discountAccount);
-            vwInsert.AddValue(StringTable.Get(1115461987), rebateAccount);
-            vwInsert.AddValue(StringTable.Get(1115434197), otherAccount);
+            vwInsert.AddValue(StringTable.Get(1115461955), headerField5);
+            vwInsert.AddValue(StringTable.Get(1115434017), headerField6);
+            vwInsert.AddValue(StringTable.Get(1115462003), headerField7);
+            vwInsert.AddValue(StringTable.Get(1115461987), headerField8);
+            vwInsert.AddValue(StringTable.Get(1115434197), headerField9);
             vwInsert.AddValue(StringTable.Get(1115386592), headerField10);
             vwInsert.AddValue(StringTable.Get(1115434182), descriptionText);
-            vwInsert.AddValue(StringTable.Get(1115418057), voucherAmount);
-            vwInsert.AddValue(StringTable.Get(1115473697), depositAmount);
-            vwInsert.AddValue(StringTable.Get(1114914940), creditAmount);
-            vwInsert.AddValue(StringTable.Get(1115386516), discountAmount);
-            vwInsert.AddValue(StringTable.Get(1115386499), rebateAmount);
-            vwInsert.AddValue(StringTable.Get(1115434208), otherAmount);
+            vwInsert.AddValue(StringTable.Get(1115418057), chargeAmount1);
+            vwInsert.AddValue(StringTable.Get(1115473697), chargeAmount2);
+            vwInsert.AddValue(StringTable.Get(1114914940), chargeAmount3);
+            vwInsert.AddValue(StringTable.Get(1115386516), chargeAmount4);
+            vwInsert.AddValue(StringTable.Get(1115386499), chargeAmount5);
+            vwInsert.AddValue(StringTable.Get(1115434208), chargeAmount6);
             vwInsert.AddValue(StringTable.Get(1115367395), dueDate.Date);
             // An empty reference code is stored as null, not as blank text.
-            if (!refCode1.Trim().Equals(string.Empty))
+            if (!chargeCode1.Trim().Equals(string.Empty))
             {
-                vwInsert.AddValue(StringTable.Get(1115386559), refCode1);
+                vwInsert.AddValue(StringTable.Get(1115386559), chargeCode1);
             }
             else
             {
                 vwInsert.AddValue(StringTable.Get(1115386559), null);
             }
-            if (!refCode2.Trim().Equals(string.Empty))
+            if (!chargeCode3.Trim().Equals(string.Empty))
             {
-                vwInsert.AddValue(StringTable.Get(1115386532), refCode2);
+                vwInsert.AddValue(StringTable.Get(1115386532), chargeCode3);
             }
             else
             {
                 vwInsert.AddValue(StringTable.Get(1115386532), null);
             }
-            if (!refCode3.Trim().Equals(string.Empty))
+            if (!chargeCode5.Trim().Equals(string.Empty))
             {
-                vwInsert.AddValue(StringTable.Get(1115434128), refCode3);
+                vwInsert.AddValue(StringTable.Get(1115434128), chargeCode5);
             }
             else
             {
                 vwInsert.AddValue(StringTable.Get(1115434128), null);
             }
-            vwInsert.AddValue(StringTable.Get(1115386710), refValue1);
-            vwInsert.AddValue(StringTable.Get(1115386745), refValue2);
-            vwInsert.AddValue(StringTable.Get(1115434118), refValue3);
+            vwInsert.AddValue(StringTable.Get(1115386710), chargeCode2);
+            vwInsert.AddValue(StringTable.Get(1115386745), chargeCode4);
+            vwInsert.AddValue(StringTable.Get(1115434118), chargeCode6);
             vwInsert.AddValue(StringTable.Get(1115386729), unitCost);
             vwInsert.AddValue(StringTable.Get(1115386727), unitPrice);
             vwInsert.AddValue(StringTable.Get(1115386645), markupValue);
@@ -453,9 +453,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             vwInsert.AddValue(StringTable.Get(1115434154), batchId);
             vwInsert.AddValue(StringTable.Get(1115077472), amountEdit3.EditValue);
             vwInsert.AddValue(StringTable.Get(1114852293), modeEdit.EditValue);
-            vwInsert.AddValue(StringTable.Get(1115077543), paymentMethod);
-            vwInsert.AddValue(StringTable.Get(1115077556), paymentAmount);
-            vwInsert.AddValue(StringTable.Get(1115417975), paymentAccount);
+            vwInsert.AddValue(StringTable.Get(1115077543), linkedCode);
+            vwInsert.AddValue(StringTable.Get(1115077556), linkedAmount);
+            vwInsert.AddValue(StringTable.Get(1115417975), linkedType);
             if (!string.IsNullOrEmpty(basisCode))
             {
                 vwInsert.AddValue(StringTable.Get(1114773093), basisCode);
@@ -581,9 +581,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // deposit just clears the pending flag.
             if (depositPending.Equals(true))
             {
-                if (depositAmount != decimal.Zero)
+                if (chargeAmount2 != decimal.Zero)
                 {
-                    priceCalculator.WriteEntry(vwCode, depositAccount, vwDocTime, auditModule, depositAmount, customerLookup.EditValue.ToString(),
+                    priceCalculator.WriteEntry(vwCode, headerField4, vwDocTime, auditModule, chargeAmount2, customerLookup.EditValue.ToString(),
                         codeEdit2.EditValue.ToString(), StringTable.Get(1115443795), ref vwInsert);
                 }
                 depositPending = false;
@@ -591,10 +591,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
             // The payment entry is written only for the payment method matched here. The other
             // method produces ledger lines only.
-            if (paymentAmount > decimal.Zero && paymentMethod.Equals(StringTable.Get(1114680445)))
+            if (linkedAmount > decimal.Zero && linkedCode.Equals(StringTable.Get(1114680445)))
             {
                 string vwPaymentKey = vwCode + StringTable.Get(1115434326);
-                priceCalculator.WriteEntry(vwPaymentKey, depositAccount, vwDocTime, auditModule, paymentAmount, customerLookup.EditValue.ToString(),
+                priceCalculator.WriteEntry(vwPaymentKey, headerField4, vwDocTime, auditModule, linkedAmount, customerLookup.EditValue.ToString(),
                     codeEdit2.EditValue.ToString(), StringTable.Get(1115437157), ref vwInsert);
             }
 
@@ -608,15 +608,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // The voucher usage is capped at what remains after the deposit. Example: gross 100,
             // deposit 30 and voucher 90 give a usage of 70. A voucher of 50 is used in full.
             vwVoucherUsed = decimal.Zero;
-            if (voucherAmount > decimal.Zero)
+            if (chargeAmount1 > decimal.Zero)
             {
-                if (vwGross - depositAmount >= voucherAmount)
+                if (vwGross - chargeAmount2 >= chargeAmount1)
                 {
-                    vwVoucherUsed = voucherAmount;
+                    vwVoucherUsed = chargeAmount1;
                 }
-                if (vwGross - depositAmount < voucherAmount)
+                if (vwGross - chargeAmount2 < chargeAmount1)
                 {
-                    vwVoucherUsed = vwGross - depositAmount;
+                    vwVoucherUsed = vwGross - chargeAmount2;
                 }
             }
 
@@ -635,15 +635,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // shared by all of them. The adjustment amount appears three times: against the
             // adjustment, offset and memo accounts.
             recordLoader.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref lineCounter,
-                commissionAccount, vwCommission, StringTable.Get(1114675130), 0,
-                adjustmentAccount, vwAdjustment, StringTable.Get(1114675178), 0,
+                headerField2, vwCommission, StringTable.Get(1114675130), 0,
+                headerField3, vwAdjustment, StringTable.Get(1114675178), 0,
                 regimeCode, headerField10, StringTable.Get(1114675130), 0,
-                salesAccount, vwAmount2, StringTable.Get(1114675178), 0,
+                headerField1, vwAmount2, StringTable.Get(1114675178), 0,
                 periodCode, vwVoucherUsed, StringTable.Get(1114675178), 0,
-                ratePeriod, creditAmount, StringTable.Get(1114675178), 0,
-                discountAccount, discountAmount, StringTable.Get(1114675178), 0,
-                rebateAccount, rebateAmount, StringTable.Get(1114675178), 0,
-                depositAccount, depositAmount, StringTable.Get(1114675178), 0,
+                ratePeriod, chargeAmount3, StringTable.Get(1114675178), 0,
+                headerField7, chargeAmount4, StringTable.Get(1114675178), 0,
+                headerField8, chargeAmount5, StringTable.Get(1114675178), 0,
+                headerField4, chargeAmount2, StringTable.Get(1114675178), 0,
                 offsetAccount, vwAdjustment, StringTable.Get(1114675130), 0,
                 memoAccount, vwAdjustment, string.Empty, 0,
                 vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
@@ -654,7 +654,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // Every ledger line after WriteLedgerSet takes the next number from the shared
             // lineCounter, which WriteLedgerSet itself advances by reference.
             lineCounter++;
-            recordLoader.WriteDetailLinesA(otherAccount, otherAmount, StringTable.Get(1114675178), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
+            recordLoader.WriteDetailLinesA(headerField9, chargeAmount6, StringTable.Get(1114675178), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
                 Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwInsert);
             lineCounter++;
@@ -664,19 +664,19 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             lineCounter++;
             // The same four-part sum is posted to the cost and stock accounts on opposite sides,
             // so these two lines cancel each other out.
-            recordLoader.WriteDetailLinesA(costAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675178), lineCounter, vwCode,
+            recordLoader.WriteDetailLinesA(headerField5, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675178), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
                 Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwInsert);
             lineCounter++;
-            recordLoader.WriteDetailLinesA(stockAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675130), lineCounter, vwCode,
+            recordLoader.WriteDetailLinesA(headerField6, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675130), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
                 Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwInsert);
 
-            if (paymentAmount > decimal.Zero)
+            if (linkedAmount > decimal.Zero)
             {
-                if (paymentMethod.Equals(StringTable.Get(1114680445)))
+                if (linkedCode.Equals(StringTable.Get(1114680445)))
                 {
-                    vwDebit = paymentAmount;
+                    vwDebit = linkedAmount;
                     vwCredit = decimal.Zero;
                     vwNote = string.Empty;
                     if (recordLoader.ContainsIiwKey(periodCode))
@@ -689,20 +689,20 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwInsert);
 
                     vwDebit = decimal.Zero;
-                    vwCredit = paymentAmount;
+                    vwCredit = linkedAmount;
                     lineCounter++;
                     vwNote = string.Empty;
-                    if (recordLoader.ContainsIiwKey(depositAccount))
+                    if (recordLoader.ContainsIiwKey(headerField4))
                     {
                         vwNote = creditNote;
                     }
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
-                        depositAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
+                        headerField4, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwInsert);
                 }
-                else if (paymentMethod.Equals(StringTable.Get(1114674242)))
+                else if (linkedCode.Equals(StringTable.Get(1114674242)))
                 {
-                    vwDebit = paymentAmount;
+                    vwDebit = linkedAmount;
                     vwCredit = decimal.Zero;
                     vwNote = string.Empty;
                     if (recordLoader.ContainsIiwKey(periodCode))
@@ -715,10 +715,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwInsert);
 
                     vwDebit = decimal.Zero;
-                    vwCredit = paymentAmount;
+                    vwCredit = linkedAmount;
                     lineCounter++;
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
-                        paymentAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
+                        linkedType, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.SettingKeyTwo, string.Empty, ref vwInsert);
                 }
             }
@@ -850,7 +850,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     codeEdit.Focus();
                     return vwResult;
                 }
-                vwCheck = dataClient.CheckExists(archiveTable, StringTable.Get(1114679816), vwCode);
+                vwCheck = dataClient.CheckExists(errorMessage, StringTable.Get(1114679816), vwCode);
                 if (vwCheck == 1)
                 {
                     vwMsg = string.Format(StringTable.Get(1114698582), vwCode);
@@ -959,7 +959,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             vwUpdate.AddValue(StringTable.Get(1114698528), rateEdit.EditValue);
             vwUpdate.AddValue(StringTable.Get(1115362039), categoryCombo2.EditValue);
             vwUpdate.AddValue(StringTable.Get(1114686122), descriptionEdit.EditValue.ToString());
-            vwUpdate.AddValue(StringTable.Get(1115372513), totalAmount1);
+            vwUpdate.AddValue(StringTable.Get(1115372513), totalAmount);
             vwUpdate.AddValue(StringTable.Get(1115372433), totalAmount2);
             vwUpdate.AddValue(StringTable.Get(1114645807), baseEdit.EditValue);
             vwUpdate.AddValue(StringTable.Get(1115417659), amountEdit.EditValue);
@@ -973,19 +973,19 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 vwUpdate.AddValue(StringTable.Get(1114698111), codeTextBox.EditValue);
                 vwUpdate.AddValue(StringTable.Get(1114681700), DateTime.Now);
             }
-            vwUpdate.AddValue(StringTable.Get(1115473676), salesAccount);
-            vwUpdate.AddValue(StringTable.Get(1115372455), commissionAccount);
-            vwUpdate.AddValue(StringTable.Get(1115386620), adjustmentAccount);
+            vwUpdate.AddValue(StringTable.Get(1115473676), headerField1);
+            vwUpdate.AddValue(StringTable.Get(1115372455), headerField2);
+            vwUpdate.AddValue(StringTable.Get(1115386620), headerField3);
             vwUpdate.AddValue(StringTable.Get(1115461971), periodCode);
-            vwUpdate.AddValue(StringTable.Get(1115473727), depositAccount);
+            vwUpdate.AddValue(StringTable.Get(1115473727), headerField4);
             vwUpdate.AddValue(StringTable.Get(1114914816), ratePeriod);
-            vwUpdate.AddValue(StringTable.Get(1115461955), costAccount);
-            vwUpdate.AddValue(StringTable.Get(1115434017), stockAccount);
-            vwUpdate.AddValue(StringTable.Get(1115462003), discountAccount);
-            vwUpdate.AddValue(StringTable.Get(1115461987), rebateAccount);
-            if (!otherAccount.Trim().Equals(string.Empty))
+            vwUpdate.AddValue(StringTable.Get(1115461955), headerField5);
+            vwUpdate.AddValue(StringTable.Get(1115434017), headerField6);
+            vwUpdate.AddValue(StringTable.Get(1115462003), headerField7);
+            vwUpdate.AddValue(StringTable.Get(1115461987), headerField8);
+            if (!headerField9.Trim().Equals(string.Empty))
             {
-                vwUpdate.AddValue(StringTable.Get(1115434197), otherAccount);
+                vwUpdate.AddValue(StringTable.Get(1115434197), headerField9);
             }
             else
             {
@@ -1000,40 +1000,40 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 vwUpdate.AddValue(StringTable.Get(1115434182), null);
             }
             vwUpdate.AddValue(StringTable.Get(1115386592), headerField10);
-            vwUpdate.AddValue(StringTable.Get(1115418057), voucherAmount);
-            vwUpdate.AddValue(StringTable.Get(1115473697), depositAmount);
-            vwUpdate.AddValue(StringTable.Get(1114914940), creditAmount);
-            vwUpdate.AddValue(StringTable.Get(1115386516), discountAmount);
-            vwUpdate.AddValue(StringTable.Get(1115386499), rebateAmount);
-            vwUpdate.AddValue(StringTable.Get(1115434208), otherAmount);
+            vwUpdate.AddValue(StringTable.Get(1115418057), chargeAmount1);
+            vwUpdate.AddValue(StringTable.Get(1115473697), chargeAmount2);
+            vwUpdate.AddValue(StringTable.Get(1114914940), chargeAmount3);
+            vwUpdate.AddValue(StringTable.Get(1115386516), chargeAmount4);
+            vwUpdate.AddValue(StringTable.Get(1115386499), chargeAmount5);
+            vwUpdate.AddValue(StringTable.Get(1115434208), chargeAmount6);
             vwUpdate.AddValue(StringTable.Get(1115367395), dueDate.Date);
-            if (!refCode1.Trim().Equals(string.Empty))
+            if (!chargeCode1.Trim().Equals(string.Empty))
             {
-                vwUpdate.AddValue(StringTable.Get(1115386559), refCode1);
+                vwUpdate.AddValue(StringTable.Get(1115386559), chargeCode1);
             }
             else
             {
                 vwUpdate.AddValue(StringTable.Get(1115386559), null);
             }
-            if (!refCode2.Trim().Equals(string.Empty))
+            if (!chargeCode3.Trim().Equals(string.Empty))
             {
-                vwUpdate.AddValue(StringTable.Get(1115386532), refCode2);
+                vwUpdate.AddValue(StringTable.Get(1115386532), chargeCode3);
             }
             else
             {
                 vwUpdate.AddValue(StringTable.Get(1115386532), null);
             }
-            if (!refCode3.Trim().Equals(string.Empty))
+            if (!chargeCode5.Trim().Equals(string.Empty))
             {
-                vwUpdate.AddValue(StringTable.Get(1115434128), refCode3);
+                vwUpdate.AddValue(StringTable.Get(1115434128), chargeCode5);
             }
             else
             {
                 vwUpdate.AddValue(StringTable.Get(1115434128), null);
             }
-            vwUpdate.AddValue(StringTable.Get(1115386710), refValue1);
-            vwUpdate.AddValue(StringTable.Get(1115386745), refValue2);
-            vwUpdate.AddValue(StringTable.Get(1115434118), refValue3);
+            vwUpdate.AddValue(StringTable.Get(1115386710), chargeCode2);
+            vwUpdate.AddValue(StringTable.Get(1115386745), chargeCode4);
+            vwUpdate.AddValue(StringTable.Get(1115434118), chargeCode6);
             vwUpdate.AddValue(StringTable.Get(1115386729), unitCost);
             vwUpdate.AddValue(StringTable.Get(1115386727), unitPrice);
             vwUpdate.AddValue(StringTable.Get(1115386645), markupValue);
@@ -1052,9 +1052,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             vwUpdate.AddValue(StringTable.Get(1115434154), batchId);
             vwUpdate.AddValue(StringTable.Get(1115077472), amountEdit3.EditValue);
             vwUpdate.AddValue(StringTable.Get(1114852293), modeEdit.EditValue);
-            vwUpdate.AddValue(StringTable.Get(1115077543), paymentMethod);
-            vwUpdate.AddValue(StringTable.Get(1115077556), paymentAmount);
-            vwUpdate.AddValue(StringTable.Get(1115417975), paymentAccount);
+            vwUpdate.AddValue(StringTable.Get(1115077543), linkedCode);
+            vwUpdate.AddValue(StringTable.Get(1115077556), linkedAmount);
+            vwUpdate.AddValue(StringTable.Get(1115417975), linkedType);
             if (!string.IsNullOrEmpty(basisCode))
             {
                 vwUpdate.AddValue(StringTable.Get(1114773093), basisCode);
@@ -1416,9 +1416,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 // rewrites it under the current code. When the deposit is now zero, only the
                 // delete happens.
                 priceCalculator.DeleteEntry(codeValue, auditModule, StringTable.Get(1115443795), ref vwUpdate);
-                if (depositAmount != decimal.Zero)
+                if (chargeAmount2 != decimal.Zero)
                 {
-                    priceCalculator.WriteEntry(vwCode, depositAccount, vwDocTime, auditModule, depositAmount, customerLookup.EditValue.ToString(),
+                    priceCalculator.WriteEntry(vwCode, headerField4, vwDocTime, auditModule, chargeAmount2, customerLookup.EditValue.ToString(),
                         codeEdit2.EditValue.ToString(), StringTable.Get(1115443795), ref vwUpdate);
                 }
                 depositPending = false;
@@ -1429,10 +1429,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // payment method or clearing the amount leaves no orphan entry.
             string vwOldPaymentKey = codeValue + StringTable.Get(1115434326);
             priceCalculator.DeleteEntry(vwOldPaymentKey, auditModule, StringTable.Get(1115437157), ref vwUpdate);
-            if (paymentAmount > decimal.Zero && paymentMethod.Equals(StringTable.Get(1114680445)))
+            if (linkedAmount > decimal.Zero && linkedCode.Equals(StringTable.Get(1114680445)))
             {
                 string vwPaymentKey = vwCode + StringTable.Get(1115434326);
-                priceCalculator.WriteEntry(vwPaymentKey, depositAccount, vwDocTime, auditModule, paymentAmount, customerLookup.EditValue.ToString(),
+                priceCalculator.WriteEntry(vwPaymentKey, headerField4, vwDocTime, auditModule, linkedAmount, customerLookup.EditValue.ToString(),
                     codeEdit2.EditValue.ToString(), StringTable.Get(1115437157), ref vwUpdate);
             }
 
@@ -1457,15 +1457,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             }
 
             vwVoucherUsed = decimal.Zero;
-            if (voucherAmount > decimal.Zero)
+            if (chargeAmount1 > decimal.Zero)
             {
-                if (vwGross - depositAmount >= voucherAmount)
+                if (vwGross - chargeAmount2 >= chargeAmount1)
                 {
-                    vwVoucherUsed = voucherAmount;
+                    vwVoucherUsed = chargeAmount1;
                 }
-                if (vwGross - depositAmount < voucherAmount)
+                if (vwGross - chargeAmount2 < chargeAmount1)
                 {
-                    vwVoucherUsed = vwGross - depositAmount;
+                    vwVoucherUsed = vwGross - chargeAmount2;
                 }
             }
 
@@ -1481,15 +1481,15 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             }
 
             recordLoader.WriteEntryLinesWithTax(string.Empty, decimal.Zero, string.Empty, ref lineCounter,
-                commissionAccount, vwCommission, StringTable.Get(1114675130), 0,
-                adjustmentAccount, vwAdjustment, StringTable.Get(1114675178), 0,
+                headerField2, vwCommission, StringTable.Get(1114675130), 0,
+                headerField3, vwAdjustment, StringTable.Get(1114675178), 0,
                 regimeCode, headerField10, StringTable.Get(1114675130), 0,
-                salesAccount, vwAmount2, StringTable.Get(1114675178), 0,
+                headerField1, vwAmount2, StringTable.Get(1114675178), 0,
                 periodCode, vwVoucherUsed, StringTable.Get(1114675178), 0,
-                ratePeriod, creditAmount, StringTable.Get(1114675178), 0,
-                discountAccount, discountAmount, StringTable.Get(1114675178), 0,
-                rebateAccount, rebateAmount, StringTable.Get(1114675178), 0,
-                depositAccount, depositAmount, StringTable.Get(1114675178), 0,
+                ratePeriod, chargeAmount3, StringTable.Get(1114675178), 0,
+                headerField7, chargeAmount4, StringTable.Get(1114675178), 0,
+                headerField8, chargeAmount5, StringTable.Get(1114675178), 0,
+                headerField4, chargeAmount2, StringTable.Get(1114675178), 0,
                 offsetAccount, vwAdjustment, StringTable.Get(1114675130), 0,
                 memoAccount, vwAdjustment, string.Empty, 0,
                 vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
@@ -1498,7 +1498,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
             vwNote = string.Empty;
             lineCounter++;
-            recordLoader.WriteDetailLinesA(otherAccount, otherAmount, StringTable.Get(1114675178), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
+            recordLoader.WriteDetailLinesA(headerField9, chargeAmount6, StringTable.Get(1114675178), lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime,
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
                 Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwUpdate);
             lineCounter++;
@@ -1506,19 +1506,19 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue), Convert.ToString(categoryCombo.EditValue),
                 Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwUpdate);
             lineCounter++;
-            recordLoader.WriteDetailLinesA(costAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675178), lineCounter, vwCode,
+            recordLoader.WriteDetailLinesA(headerField5, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675178), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
                 Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwUpdate);
             lineCounter++;
-            recordLoader.WriteDetailLinesA(stockAccount, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675130), lineCounter, vwCode,
+            recordLoader.WriteDetailLinesA(headerField6, unitCost + unitPrice + markupValue + taxValue, StringTable.Get(1114675130), lineCounter, vwCode,
                 StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription, Convert.ToString(codeEdit2.EditValue),
                 Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(rateEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref vwUpdate);
 
-            if (paymentAmount > decimal.Zero)
+            if (linkedAmount > decimal.Zero)
             {
-                if (paymentMethod.Equals(StringTable.Get(1114680445)))
+                if (linkedCode.Equals(StringTable.Get(1114680445)))
                 {
-                    vwDebit = paymentAmount;
+                    vwDebit = linkedAmount;
                     vwCredit = decimal.Zero;
                     vwNote = string.Empty;
                     if (recordLoader.ContainsIiwKey(periodCode))
@@ -1531,20 +1531,20 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwUpdate);
 
                     vwDebit = decimal.Zero;
-                    vwCredit = paymentAmount;
+                    vwCredit = linkedAmount;
                     vwNote = string.Empty;
-                    if (recordLoader.ContainsIiwKey(depositAccount))
+                    if (recordLoader.ContainsIiwKey(headerField4))
                     {
                         vwNote = creditNote;
                     }
                     lineCounter++;
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
-                        depositAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
+                        headerField4, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwUpdate);
                 }
-                else if (paymentMethod.Equals(StringTable.Get(1114674242)))
+                else if (linkedCode.Equals(StringTable.Get(1114674242)))
                 {
-                    vwDebit = paymentAmount;
+                    vwDebit = linkedAmount;
                     vwCredit = decimal.Zero;
                     vwNote = string.Empty;
                     if (recordLoader.ContainsIiwKey(periodCode))
@@ -1557,10 +1557,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         decimal.One, JournalWriter3.SettingKeyTwo, vwNote, ref vwUpdate);
 
                     vwDebit = decimal.Zero;
-                    vwCredit = paymentAmount;
+                    vwCredit = linkedAmount;
                     lineCounter++;
                     recordLoader.WriteRecord(lineCounter, vwCode, StringTable.Get(1114674994), vwDocTime, StringTable.Get(1114679482), vwDescription,
-                        paymentAccount, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
+                        linkedType, StringTable.Get(1114675130), vwDebit, vwCredit, Convert.ToString(codeEdit2.EditValue), StringTable.Get(1114679479),
                         decimal.One, JournalWriter3.SettingKeyTwo, string.Empty, ref vwUpdate);
                 }
             }

@@ -392,7 +392,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
   /// </summary>
   private void UpdateChargeValues( ref RecordWriter3 writer )
   {
-    if ( costMode == 5 )
+    if ( costMethod == 5 )
     {
       if ( costBasis == 1 )
       {
@@ -410,7 +410,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       }
     }
 
-    if ( priceMode == 5 )
+    if ( priceMethod == 5 )
     {
       if ( priceBasis == 1 )
       {
@@ -426,7 +426,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       }
     }
 
-    if ( markupMode == 5 )
+    if ( markupMethod == 5 )
     {
       if ( markupBasis == 1 )
       {
@@ -442,7 +442,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       }
     }
 
-    if ( taxMode == 5 )
+    if ( taxMethod == 5 )
     {
       if ( taxBasis == 1 )
       {
@@ -704,7 +704,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     // no row was found.
     hasPending = false;
     InitializeNewRecord();
-    if ( !skipAuditLog )
+    if ( !isFiltered )
     {
       binder.SaveHistory(code, createLogTitle, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
     }

@@ -973,8 +973,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         }
     }
     /// <summary>
-    /// Falls back to defaultRatePeriod when no rate code is found, so ratePeriod is never left as
-    /// an empty string from this lookup.
+    /// Falls back to ratePeriod2, the configured rate period, when no rate code is found, so
+    /// ratePeriod is never left as an empty string from this lookup.
     /// </summary>
     private void LoadCodeValue(string cch)
     {
@@ -985,7 +985,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            ratePeriod = defaultRatePeriod;
+            ratePeriod = ratePeriod2;
         }
     }
 }

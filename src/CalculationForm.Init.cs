@@ -13,8 +13,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void InitializeNewRecord()
     {
-        // The log load is skipped when suppressLog is set.
-        if (!suppressLog)
+        // The log load is skipped when isFiltered is set (a reload).
+        if (!isFiltered)
         {
             binder.SaveHistory(codeValue, createLogTitle, false, string.Empty, string.Empty);
         }
@@ -136,7 +136,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         cashAmount = 0;
         dueAmount = 0;
         refundAmount = 0;
-        creditAmount = 0;
+        chargeAmount3 = 0;
         balanceAmount = 0;
         paymentNote = string.Empty;
         cardNumber = string.Empty;
@@ -677,7 +677,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         OverlayManager.SetOverlayPaid(paidAmount);
         OverlayManager.SetOverlayDue(dueAmount);
         OverlayManager.SetOverlayRefund(refundAmount);
-        OverlayManager.SetOverlayCredit(creditAmount);
+        OverlayManager.SetOverlayCredit(chargeAmount3);
         OverlayManager.SetOverlayBalance(balanceAmount);
         OverlayManager.SetOverlayFee(feeAmount);
         OverlayManager.SetOverlayLimit(Math.Abs(difference));

@@ -714,16 +714,13 @@ public sealed partial class CalculationForm : XtraForm
 			amountEdit2.Enabled = !hasBatch;
 		}
 	}
-	private string accessKey;
 	private string accountCurrency;
-	private string adjustmentAccount;
 	private int amount1;
 	private decimal amount2;
 	private decimal amount3;
 	private decimal amount4;
 	private decimal amount5;
 	private decimal amount6;
-	private string archiveTable;
 	private string availablePrice;
 	private string availablePrice2;
 	private int balanceAmount;
@@ -755,10 +752,8 @@ public sealed partial class CalculationForm : XtraForm
 	private string chequeNumber;
 	private string classCode;
 	private bool codeDate;
-	private string commissionAccount;
 	private decimal commissionPercent;
 	private string contactId;
-	private string costAccount;
 	private int costBasis { get { return this.rowOffset; } set { this.rowOffset = value; } }
 	private decimal costRate { get { return this.unitPrice3; } set { this.unitPrice3 = value; } }
 	private decimal priceRate { get { return this.lineTotal; } set { this.lineTotal = value; } }
@@ -766,20 +761,11 @@ public sealed partial class CalculationForm : XtraForm
 	private decimal taxRate { get { return this.grossAmount; } set { this.grossAmount = value; } }
 	private string costDivisor;
 	private int costMethod { get { return this.pageSize; } set { this.pageSize = value; } }
-	private int costMode;
-	private decimal creditAmount;
 	private string creditNote;
 	private string debitNote;
-	private int decDiscountRate;
 	private string decimalSetting;
 	private string defaultCustomerSetting;
-	private string defaultRatePeriod;
-	private string depositAccount;
-	private decimal depositAmount;
 	private bool depositPending;
-	private string discountAccount;
-	private decimal discountAmount;
-	private string discountReference;
 	private System.DateTime documentDate;
 	private int dueAmount;
 	private string extraCode1;
@@ -798,10 +784,8 @@ public sealed partial class CalculationForm : XtraForm
 	private string headerField7;
 	private string headerField8;
 	private string headerField9;
-	private string historyTable;
 	private bool isModified;
 	private int journalLineNo;
-	private decimal limitAmount;
 	private int lineCounter;
 	private int lineNumber;
 	private decimal linkedAmount;
@@ -812,7 +796,6 @@ public sealed partial class CalculationForm : XtraForm
 	private string marginSetting;
 	private int markupBasis { get { return this.sortIndex; } set { this.sortIndex = value; } }
 	private int markupMethod { get { return this.firstRow; } set { this.firstRow = value; } }
-	private int markupMode;
 	private string memoAccount;
 	private string note1;
 	private string note2;
@@ -825,13 +808,8 @@ public sealed partial class CalculationForm : XtraForm
 	private string operationType;
 	private decimal originalChargeAmount;
 	private int originalLevel;
-	private string otherAccount;
-	private decimal otherAmount;
 	private int paidAmount;
-	private string paymentAccount;
-	private decimal paymentAmount;
 	private bool paymentChanged;
-	private string paymentMethod;
 	private string paymentMode;
 	private string paymentNote;
 	private decimal pendingAmount;
@@ -841,7 +819,6 @@ public sealed partial class CalculationForm : XtraForm
 	private string priceCaption;
 	private string priceDivisor;
 	private int priceMethod { get { return this.maxRows; } set { this.maxRows = value; } }
-	private int priceMode;
 	private string priceRepository;
 	private string priceRepository2;
 	private string priceRepository3;
@@ -851,32 +828,16 @@ public sealed partial class CalculationForm : XtraForm
 	private string quantityRepository2;
 	private string ratePeriod2;
 	private string rateRepository;
-	private string rebateAccount;
-	private decimal rebateAmount;
-	private string refCode1;
-	private string refCode2;
-	private string refCode3;
-	private decimal refValue1;
-	private decimal refValue2;
-	private decimal refValue3;
 	private string referenceValue = string.Empty;
 	private int refundAmount;
 	private decimal regimeAmount;
 	private string remarkText;
-	private string sDiscountCode;
-	private string sDiscountMode;
-	private string sPosName;
-	private string salesAccount;
 	private System.DateTime savedDate;
 	private bool searchFocused;
 	private string settingsEdit;
-	private bool skipAuditLog;
 	private System.DateTime sourceDate;
-	private string stockAccount;
-	private bool suppressLog;
 	private int taxBasis { get { return this.focusIndex; } set { this.focusIndex = value; } }
 	private int taxMethod { get { return this.lastRow; } set { this.lastRow = value; } }
-	private int taxMode;
 	private decimal teCashDiscAmt;
 	private decimal teChangeValue;
 	private string teChequeAmt;
@@ -893,16 +854,12 @@ public sealed partial class CalculationForm : XtraForm
 	private decimal teTotalAmount;
 	private int teTransferAmt;
 	private string teTransferNo;
-	private decimal te_CqAmount;
 	private string te_CqBank;
 	private string te_CqBankAccount;
 	private string te_CqBranch;
 	private string te_CqDate;
 	private string te_CqNo;
-	private decimal totalAmount1;
-	private string transferReference;
 	private string typeCode;
-	private decimal voucherAmount;
 	private string voucherNumber;
 	private string welcomeMessage;
 }

@@ -22,7 +22,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		// Edit mode needs edit permission unless the save comes from another caller
 		// (IsExternalCall) or is forced. New records are not checked here. A failed check returns
 		// -1, meaning nothing was written.
-		if (formMode == ValueConverter.EditMode.Edit && IsExternalCall == false && IsForced == false && Defaults.HasPermission(StringTable.Get(1115387347), PermissionChecker.AccessLevel.Edit, true, out Title) == false)
+		if (formMode == ValueConverter.EditMode.Transaksi && IsExternalCall == false && IsForced == false && Defaults.HasPermission(StringTable.Get(1115387347), PermissionChecker.AccessLevel.Edit, true, out Title) == false)
 		{
 			return result;
 		}
@@ -115,7 +115,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 		// CHECK TAI KHOAN
 
-		if (formMode == ValueConverter.EditMode.Edit)
+		if (formMode == ValueConverter.EditMode.Transaksi)
 		{
 			// PaymentCombo.EditValue is dereferenced without a null guard in both modes, so a
 			// payment value is required at this point.
@@ -300,7 +300,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			rateList.Add(rateTier);
 		}
 
-		if (formMode == ValueConverter.EditMode.Add)
+		if (formMode == ValueConverter.EditMode.Tampil)
 		{
 			// CHECK CHUNG TU
 
@@ -653,9 +653,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 					}
 					System.Windows.Forms.MessageBox.Show(message, AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 				}
-				// After a save, the form goes to View mode, and the next edit compares against the
+				// After a save, the form goes to Ubah mode, and the next edit compares against the
 				// values just stored.
-				formMode = ValueConverter.EditMode.View;
+				formMode = ValueConverter.EditMode.Ubah;
 				ApplyModeButtons();
 				RefreshOpenForms();
 				if (IsExternalCall == false)
@@ -670,7 +670,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 				// update path instead of inserting again.
 				if (status == (-2))
 				{
-					formMode = ValueConverter.EditMode.Edit;
+					formMode = ValueConverter.EditMode.Transaksi;
 				}
 				message = string.Format(StringTable.Get(1115366870), documentNo);
 				// On failure, resultMessage carries the writer's raw error text, not the formatted
@@ -684,7 +684,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			}
 		}
 		// UPDATE
-		else if (formMode == ValueConverter.EditMode.Edit)
+		else if (formMode == ValueConverter.EditMode.Transaksi)
 		{
 			var needIndex = true;
 			var removedRows = false;
@@ -705,13 +705,13 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			}
 
 			// A status of 0 means the loaded record no longer exists under its original number.
-			// The form is marked Deleted instead of saving.
+			// The form is cleared (Hapus) instead of saving.
 			status = ClientService.CheckExists(SaveKey, StringTable.Get(1114679816), RecordId);
 			if (status == 0)
 			{
 				message = string.Format(StringTable.Get(1114697974), RecordId);
 				System.Windows.Forms.MessageBox.Show(message, AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-				formMode = ValueConverter.EditMode.Deleted;
+				formMode = ValueConverter.EditMode.Hapus;
 				ApplyModeButtons();
 				return result;
 			}
@@ -1315,7 +1315,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 					System.Windows.Forms.MessageBox.Show(message, AppInfo.Caption, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
 				}
 
-				formMode = ValueConverter.EditMode.View;
+				formMode = ValueConverter.EditMode.Ubah;
 				ApplyModeButtons();
 				// Unlike Add mode, open forms are refreshed only for interactive saves.
 				if (IsExternalCall == false)

@@ -166,7 +166,7 @@ public sealed partial class CommissionForm : XtraForm
 
         // Only a new record queues removal rows, when the setting is 0, and then the header
         // posting, before any line postings are written.
-        if (formMode == ValueConverter.EditMode.AddNew)
+        if (formMode == ValueConverter.EditMode.Tampil)
         {
             code = RecordId;
 
@@ -476,7 +476,7 @@ public sealed partial class CommissionForm : XtraForm
             LoadDetailRows(recordId);
             LoadSummaryRows(recordId);
             LoadEntryRows(recordId);
-            formMode = ValueConverter.EditMode.Edit;
+            formMode = ValueConverter.EditMode.Transaksi;
             ApplyModeButtons();
 
             decimal settledAmount = ValueConverter.awct(row[StringTable.ains(1114914924)]);

@@ -225,8 +225,8 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 	void SaveRecord(bool confirm)
 	{
-		// The edit permission is checked only for Edit and Tambah. Saving in Baru mode skips it.
-		if (formMode == ValueConverter.EditMode.Edit || formMode == ValueConverter.EditMode.Tambah) {
+		// The edit permission is checked only for Transaksi and Ubah. Tampil mode skips it.
+		if (formMode == ValueConverter.EditMode.Transaksi || formMode == ValueConverter.EditMode.Ubah) {
 			if (!this.Defaults.CheckAccess(StringTable.Get(1115387347), PermissionChecker.AccessLevel.Edit, true, out this.Title)) {
 				return;
 			}
@@ -244,15 +244,15 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		}
 
 		if (confirm) {
-			if (this.formMode == ValueConverter.EditMode.Baru)
+			if (this.formMode == ValueConverter.EditMode.Tampil)
 				message = string.Format(StringTable.Get(1115369465), name);
-			else if (formMode == ValueConverter.EditMode.Edit || formMode == ValueConverter.EditMode.Tambah)
+			else if (formMode == ValueConverter.EditMode.Transaksi || formMode == ValueConverter.EditMode.Ubah)
 				message = string.Format(StringTable.Get(1114827241), name);
 
 			if (MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
 		}
 
-		if (this.formMode == ValueConverter.EditMode.Baru) {
+		if (this.formMode == ValueConverter.EditMode.Tampil) {
 			ValueConverter.SetProgress(50);
 
 			if (this.nameEdit.Text.Trim().ToUpper() != StringTable.Get(1114698587)) {
@@ -261,11 +261,11 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 			this.ExtraSource.WriteValue(this.Memo);
 
-			formMode = ValueConverter.EditMode.Diam;
+			formMode = ValueConverter.EditMode.Hapus;
 			this.ApplyModeButtons();
 
 			ValueConverter.SetProgress(100);
-		} else if (formMode == ValueConverter.EditMode.Edit || formMode == ValueConverter.EditMode.Tambah) {
+		} else if (formMode == ValueConverter.EditMode.Transaksi || formMode == ValueConverter.EditMode.Ubah) {
 			// In Edit and Tambah mode every reversal, posting and delete below is queued on one
 			// writer. Nothing runs until Execute, so the whole save succeeds or fails as one
 			// batch.
@@ -324,7 +324,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 				this.ExtraSource.WriteValue(this.Memo);
 
-				formMode = ValueConverter.EditMode.Diam;
+				formMode = ValueConverter.EditMode.Hapus;
 				this.ApplyModeButtons();
 
 				ValueConverter.SetProgress(100);
@@ -426,10 +426,10 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 		// A new entry cannot be started while a record is being edited or created. The user is
 		// only shown a message.
-		if (this.formMode == ValueConverter.EditMode.Edit || this.formMode == ValueConverter.EditMode.Baru) {
+		if (this.formMode == ValueConverter.EditMode.Transaksi || this.formMode == ValueConverter.EditMode.Tampil) {
 			MessageBox.Show(string.Format(StringTable.Get(1114701672), this.nameEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
 		} else {
-			this.formMode = ValueConverter.EditMode.Baru;
+			this.formMode = ValueConverter.EditMode.Tampil;
 			this.ResetFields();
 			this.ApplyModeButtons();
 			this.ResetText();

@@ -227,7 +227,7 @@ public sealed partial class CommissionForm : XtraForm
             
             // Price and net amount are read only in Revise or Edit mode; in other modes they stay
             // at zero.
-            if (formMode == ValueConverter.EditMode.Revise || formMode == ValueConverter.EditMode.Edit)
+            if (formMode == ValueConverter.EditMode.Revise || formMode == ValueConverter.EditMode.Transaksi)
             {
                 price = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
                 netAmount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114760780)));
@@ -357,7 +357,7 @@ public sealed partial class CommissionForm : XtraForm
         else if (fieldName.Equals(StringTable.ains(1114663786)) || fieldName.Equals(StringTable.ains(1114760780)) || fieldName.Equals(StringTable.ains(1114760946)) || fieldName.Equals(StringTable.ains(1114760883)) || fieldName.Equals(StringTable.ains(1114761076)))
         {
             IsEditable = true;
-            if (formMode == ValueConverter.EditMode.Revise || formMode == ValueConverter.EditMode.Edit)
+            if (formMode == ValueConverter.EditMode.Revise || formMode == ValueConverter.EditMode.Transaksi)
             {
                 Subtotal = price;
                 NetAmount = netAmount;
@@ -467,7 +467,7 @@ public sealed partial class CommissionForm : XtraForm
 
         
 
-        if (formMode == ValueConverter.EditMode.Edit || formMode == ValueConverter.EditMode.New)
+        if (formMode == ValueConverter.EditMode.Transaksi || formMode == ValueConverter.EditMode.Tampil)
         {
             System.Windows.Forms.DialogResult result = MessageBox.Show(string.Format(StringTable.ains(1114701815), nameEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes keeps the form open and hands over to the save path instead of closing.
@@ -486,7 +486,7 @@ public sealed partial class CommissionForm : XtraForm
             {
                 // No in New mode still calls SaveRecord with false before closing; in Edit mode
                 // the changes are dropped.
-                if (formMode == ValueConverter.EditMode.New)
+                if (formMode == ValueConverter.EditMode.Tampil)
                 {
                     SaveRecord(false);
                 }

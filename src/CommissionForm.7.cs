@@ -512,7 +512,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     System.DateTime GetEntryDateTime()
     {
         System.DateTime entryTime;
-        if (formMode == ValueConverter.EditMode.Add)
+        if (formMode == ValueConverter.EditMode.Tampil)
         {
             // A new entry takes its date from the editor and the current wall-clock time, so
             // entries saved on the same day still sort by time. An existing entry keeps the stored

@@ -31,12 +31,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         int li_rtnValue = -1;
 
-        // The modify-rights prompt runs only for an interactive edit that has not already been
-        // approved. A successful check fills approverId, and that value is later written to the
-        // header and the audit entry.
+        // The modify-rights prompt runs only for an interactive edit, not for a save from
+        // StartEditing or a ReloadWithFlags load. A successful check fills approverId, and that
+        // value is later written to the header and the audit entry.
         if (editMode == ValueConverter.EditMode.Edit
-            && !isBatchMode
-            && !isApproved)
+            && !suppressRefresh
+            && !isReload)
         {
             if (permissionChecker.CheckAccess(StringTable.Get(1115525633),
                         PermissionChecker.AccessLevel.Modify,
@@ -47,7 +47,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             }
         }
 
-        AccessChecker4 cidrm_query = new AccessChecker4(ConfigValues.Session, accessContext);
+        AccessChecker4 cidrm_query = new AccessChecker4(ConfigValues.Session, isInitialLoad);
         // This check covers every mode, batch included. A refusal returns -1 with message left
         // empty.
         if (cidrm_query.CanSave(reportName,
@@ -136,7 +136,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // In batch mode the owner authorization is skipped completely. In Edit mode it runs only
         // when the owner differs from the one saved last time, so an unchanged owner stays valid
         // even if its rights were removed later.
-        if (isBatchMode == false)
+        if (suppressRefresh == false)
         {
             if (editMode == ValueConverter.EditMode.Edit)
             {
@@ -172,7 +172,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
             }
         }
 
-        if (isBatchMode == false)
+        if (suppressRefresh == false)
         {
             ValueConverter.SetProgress(10);
         }
@@ -182,7 +182,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
         li_rtv = ValidateRows(false);
         if (li_rtv == 1)
         {
-            if (isBatchMode == true)
+            if (suppressRefresh == true)
             {
                 ls_temp = StringTable.Get(1115372339);
                 message = ls_temp;
@@ -293,12 +293,12 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                        remarkEdit.EditValue.ToString());
 
             okSave.SetValue(StringTable.Get(1115372513),
-                totalQty);
+                quantityTotal);
             okSave.SetValue(StringTable.Get(1115372433),
-                totalAmount);
+                valueTotal);
 
             okSave.SetValue(StringTable.Get(1115525838),
-                totalCount);
+                targetTotal);
 
             okSave.SetValue(StringTable.Get(1114645807),
                        rateEdit.EditValue);
@@ -346,7 +346,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
 
             okSave.End();
 
-            if (isBatchMode == false)
+            if (suppressRefresh == false)
             {
                 ValueConverter.SetProgress(20);
             }
@@ -402,7 +402,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                     );
 
                 li_cnt = li_cnt + 1;
-                if (isBatchMode == false)
+                if (suppressRefresh == false)
                 {
                     // Progress for new lines is spread over the range from 20 to 80 in proportion
                     // to the number of rows processed.
@@ -457,7 +457,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
 
             if (li_rtv == 0)
             {
-                if (isBatchMode == false)
+                if (suppressRefresh == false)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentSave
                            , currentMode
@@ -480,7 +480,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                 documentNumber = ls_old_dp;
                 algy = statusFilterComboBox.Text;
 
-                if (isBatchMode == false)
+                if (suppressRefresh == false)
                 {
                     LoadRecord(ls_old_dp);
                 }
@@ -489,7 +489,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                 message = ls_temp;
                 if (showMessage == true)
                 {
-                    if (isBatchMode == false)
+                    if (suppressRefresh == false)
                     {
                         ls_workout_new = AccountPosting.GetPeriodNotice(ldt_now);
                         if (ls_workout_new != string.Empty)
@@ -506,7 +506,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                 ApplyModeButtons();
                 RefreshOpenChildForms();
 
-                if (isBatchMode == false)
+                if (suppressRefresh == false)
                 {
                     ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
@@ -540,7 +540,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
             {
                 ls_temp = string.Format(StringTable.Get(1114697783), ls_old_dp);
                 message = ls_temp;
-                if (isBatchMode == false)
+                if (suppressRefresh == false)
                 {
                     MessageBox.Show(ls_temp, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     codeEdit.Focus();
@@ -644,12 +644,12 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                        remarkEdit.EditValue.ToString());
 
             okQry.SetValue(StringTable.Get(1115372513),
-                totalQty);
+                quantityTotal);
             okQry.SetValue(StringTable.Get(1115372433),
-                totalAmount);
+                valueTotal);
 
             okQry.SetValue(StringTable.Get(1115525838),
-                      totalCount);
+                      targetTotal);
 
             okQry.SetValue(StringTable.Get(1114645807),
                       rateEdit.EditValue);
@@ -658,7 +658,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                       rateEdit.EditValue);
 
             // Batch saves leave these two header columns unchanged.
-            if (isBatchMode == false)
+            if (suppressRefresh == false)
             {
                 okQry.SetValue(StringTable.Get(1114698111),
                   statusTextEdit.EditValue);
@@ -685,7 +685,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
 
             okQry.End();
 
-            if (isBatchMode == false)
+            if (suppressRefresh == false)
             {
                 ValueConverter.SetProgress(20);
             }
@@ -752,7 +752,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                         okQry.End();
 
                         li_cnt = li_cnt + 1;
-                        if (isBatchMode == false)
+                        if (suppressRefresh == false)
                         {
                             // The progress for deletions stays at 20 because the width passed is
                             // 20 and the start is 20.
@@ -891,7 +891,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                     }
 
                     li_cnt = li_cnt + 1;
-                    if (isBatchMode == false)
+                    if (suppressRefresh == false)
                     {
                         ValueConverter.StepProgress((decimal)(ldt_dtl.Rows.Count), li_cnt, 20, 80);
                     }
@@ -900,7 +900,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
 
             ldt_saved = null;
 
-            if (isBatchMode == false)
+            if (suppressRefresh == false)
             {
                 ValueConverter.SetProgress(100);
             }
@@ -958,7 +958,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
 
             if (li_rtv == 0)
             {
-                if (isBatchMode == false)
+                if (suppressRefresh == false)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.DocumentSave
                            , currentMode
@@ -977,7 +977,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                 }
                 documentNumber = ls_old_dp;
                 algy = statusFilterComboBox.Text;
-                if (isBatchMode == false)
+                if (suppressRefresh == false)
                 {
                     LoadRecord(ls_old_dp);
                 }
@@ -986,7 +986,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                 message = ls_temp;
                 if (showMessage == true)
                 {
-                    if (isBatchMode == false)
+                    if (suppressRefresh == false)
                     {
                         ls_workout_new = AccountPosting.GetPeriodNotice(ldt_now);
                         if (ls_workout_new != string.Empty)
@@ -999,17 +999,17 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
 
                 editMode = ValueConverter.EditMode.View;
                 ApplyModeButtons();
-                if (isBatchMode == false)
+                if (suppressRefresh == false)
                 {
                     RefreshOpenChildForms();
                 }
 
-                if (isBatchMode == false)
+                if (suppressRefresh == false)
                 {
                     ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
 
-                if (isBatchMode == false)
+                if (suppressRefresh == false)
                 {
                     ValueConverter.SetProgress(100);
                 }

@@ -18,11 +18,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         int parentQuantity = 0;
         decimal factor = 0;
 
-        if (algi == null) { return 0; }
+        if (mainTable == null) { return 0; }
 
         message = StringTable.ains(1115371967);
 
-        foreach (DataRow dr in algi.Rows)
+        foreach (DataRow dr in mainTable.Rows)
         {
             quantity = 0;
             parentQuantity = 0;
@@ -58,12 +58,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             }
 
             // Only this line state, and only in the two document modes checked below, causes the
-            // child lines in algl to be checked against their parent.
+            // child lines in detailTable to be checked against their parent.
             if (ValueConverter.awcr(dr[StringTable.ains(1114682231)]).Equals(StringTable.ains(1114674298)))
             {
                 if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
                 {
-                    foreach (DataRow dr1 in algl.Rows)
+                    foreach (DataRow dr1 in detailTable.Rows)
                     {
                         // The quantity is reset for each child row. A child that fails the match
                         // then cannot carry over a value from the previous row.
@@ -110,9 +110,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             if (!askToCancel)
             {
-                // When aliq is set, the warning is not shown but the result is still 1, so saving
+                // When suppressRefresh is set, the warning is not shown but the result is still 1, so saving
                 // stops with no message.
-                if (!aliq)
+                if (!suppressRefresh)
                 {
                     System.Windows.Forms.MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -202,9 +202,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         string parentCode = string.Empty;
         string itemCode = string.Empty;
 
-        // When alir is set, each bonusTable row is first deleted by its unique code, so the rows
+        // When isReload is set, each bonusTable row is first deleted by its unique code, so the rows
         // re-posted below do not duplicate them.
-        if (alir)
+        if (isReload)
         {
             foreach (object dr in bonusTable.Rows)
             {
@@ -327,7 +327,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// First removes the stored lines that are no longer in algl, undoing their stock and cost
+    /// First removes the stored lines that are no longer in detailTable, undoing their stock and cost
     /// effect. Then posts every current line according to its flag. A failed load of the stored
     /// lines stops the whole method before any line is posted.
     /// </summary>
@@ -354,9 +354,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             string costType = ValueConverter.awcr(dr[StringTable.ains(1115389434)]);
             decimal unitCost = ValueConverter.awct(dr[StringTable.ains(1114959212)]);
 
-            // A stored line whose code is missing from algl was deleted in the form. Its effect is
+            // A stored line whose code is missing from detailTable was deleted in the form. Its effect is
             // undone, and then its row is deleted.
-            if (ValueConverter.aopd(algl, StringTable.ains(1114679833), code) == -1)
+            if (ValueConverter.aopd(detailTable, StringTable.ains(1114679833), code) == -1)
             {
                 DataRow existing = ValueConverter.awcl(existingRows, StringTable.ains(1114679833), code);
                 decimal existingQuantity = ValueConverter.awct(existing[StringTable.ains(1114698715)]);
@@ -388,13 +388,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // used to load the stored lines.
         number = codeEdit.Text.Trim();
 
-        foreach (DataRow line in algl.Rows)
+        foreach (DataRow line in detailTable.Rows)
         {
             code = ValueConverter.awcr(line[StringTable.ains(1114679833)]);
             string parentCode = ValueConverter.awcr(line[StringTable.ains(1115390203)]);
-            // rate and label come from the parent line in algi. Every quantity below is scaled by
+            // rate and label come from the parent line in mainTable. Every quantity below is scaled by
             // this rate, for example 5 × rate 12 = 60 base units.
-            UiHelper.ReadAmountAndLabel(algi, parentCode, ref rate, ref label);
+            UiHelper.ReadAmountAndLabel(mainTable, parentCode, ref rate, ref label);
             string kind = ValueConverter.awcr(line[StringTable.ains(1114700248)]);
             string flag = ValueConverter.awcr(line[StringTable.ains(1114638846)]);
 

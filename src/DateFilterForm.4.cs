@@ -31,9 +31,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		// true on the last line.
 		alib = false;
 		ClearForm();
-		if (!alit)
+		if (!skipHistory)
 		{
-			// History is written before the header fields are filled, and only while alit is
+			// History is written before the header fields are filled, and only while skipHistory is
 			// false.
 			appDataService.SaveHistory(recordId, reportName, true, ValueConverter.aopd(), PermissionChecker.heh);
 		}
@@ -146,7 +146,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		alib = true;
 	}
 	/// <summary>
-	/// Rebuilds algi from the stored detail lines and binds it to the grid. Totals are recalculated
+	/// Rebuilds mainTable from the stored detail lines and binds it to the grid. Totals are recalculated
 	/// only after every row has been added.
 	/// </summary>
 	private void LoadDetailRows(string recordId)
@@ -164,19 +164,19 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			for (int i = 0; i < therTable.Rows.Count; i++)
 			{
-				DataRow dataRow = algi.NewRow();
+				DataRow dataRow = mainTable.NewRow();
 				// The stored line identifier is converted to an integer so that mainRowCount can
 				// track the largest one. Convert.ToInt32 throws if the awcc result cannot be
 				// converted.
 				lineNumber = Convert.ToInt32(ValueConverter.awcc(ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)])));
 				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
-				// The row status depends on aliq and alir. It only differs when both are true, and
+				// The row status depends on suppressRefresh and isReload. It only differs when both are true, and
 				// in every other case it gets the same default marker.
-				if (!aliq)
+				if (!suppressRefresh)
 				{
 					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
 				}
-				else if (alir)
+				else if (isReload)
 				{
 					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
 				}
@@ -219,7 +219,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
 				dataRow[StringTable.ains(1114887458)] = ValueConverter.aopc(therTable.Rows[i][StringTable.ains(1114887458)]);
 				dataRow[StringTable.ains(1114771203)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114771203)]);
-				algi.Rows.Add(dataRow);
+				mainTable.Rows.Add(dataRow);
 				// mainRowCount only ever grows here, so it ends at the highest line number loaded.
 				if (lineNumber > mainRowCount)
 				{
@@ -227,7 +227,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				}
 			}
 		}
-		gridControl.DataSource = algi;
+		gridControl.DataSource = mainTable;
 		RecalculateTotals();
 		therTable = null;
 	}
@@ -325,7 +325,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		}
 	}
 	/// <summary>
-	/// Turns the source document's lines into new rows in algi. Each row gets a fresh identifier,
+	/// Turns the source document's lines into new rows in mainTable. Each row gets a fresh identifier,
 	/// keeps a link to its source line, and may get ledger entries.
 	/// </summary>
 	private void BuildJournalRows(string recordId)
@@ -356,7 +356,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				decimal quantity = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115374515)]);
 				decimal discountPercent = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114760780)]);
 				string lineId = StringTable.ains(1114678098) + extraInfoEdit.Text + StringTable.ains(1114678098) + DateTime.Now.Ticks + StringTable.ains(1114678098) + mainRowCount;
-				DataRow dataRow = algi.NewRow();
+				DataRow dataRow = mainTable.NewRow();
 				dataRow[StringTable.ains(1114679833)] = lineId;
 				// New rows get a status marker different from the one used for loaded rows.
 				// RecalculateMethod keeps this marker in place.
@@ -395,7 +395,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
 				dataRow[StringTable.ains(1114887458)] = ValueConverter.aopc(therTable.Rows[i][StringTable.ains(1114887458)]);
 				dataRow[StringTable.ains(1114771203)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114771203)]);
-				algi.Rows.Add(dataRow);
+				mainTable.Rows.Add(dataRow);
 				// Ledger entries are generated only in the two document modes, and only for lines
 				// of one kind. They are linked through lineId to the row just added.
 				if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
@@ -407,12 +407,12 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				}
 			}
 		}
-		gridControl.DataSource = algi;
+		gridControl.DataSource = mainTable;
 		RecalculateTotals();
 		therTable = null;
 	}
 	/// <summary>
-	/// Refills algl from the ledger rows saved for this record and currentMode.
+	/// Refills detailTable from the ledger rows saved for this record and currentMode.
 	/// </summary>
 	private void LoadLedgerRows(string recordId)
 	{
@@ -429,14 +429,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		{
 			for (int i = 0; i < therTable.Rows.Count; i++)
 			{
-				DataRow dataRow = algl.NewRow();
+				DataRow dataRow = detailTable.NewRow();
 				dataRow[StringTable.ains(1114679833)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1114679833)]);
 				dataRow[StringTable.ains(1115390203)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115390203)]);
-				if (!aliq)
+				if (!suppressRefresh)
 				{
 					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
 				}
-				else if (alir)
+				else if (isReload)
 				{
 					dataRow[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
 				}
@@ -461,13 +461,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]);
 				dataRow[StringTable.ains(1114700248)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115470988)]);
 				dataRow[StringTable.ains(1115372093)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1115372093)]);
-				algl.Rows.Add(dataRow);
+				detailTable.Rows.Add(dataRow);
 			}
 		}
 		therTable = null;
 	}
 	/// <summary>
-	/// Adds ledger rows to algl for one source line and links each of them to lineId, the
+	/// Adds ledger rows to detailTable for one source line and links each of them to lineId, the
 	/// identifier of the generated detail row.
 	/// </summary>
 	private void AddLedgerEntry(string recordId, string sourceId, string lineId, string entryType)
@@ -490,7 +490,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// random 0 to 999 ms, and the loop index. The index keeps the identifiers distinct
 				// inside one call.
 				string entryId = StringTable.ains(1114678098) + extraInfoEdit.Text + StringTable.ains(1114678098) + code + StringTable.ains(1114678098) + DateTime.Now.AddMilliseconds((double)random.Next(1000)).Ticks + StringTable.ains(1114678098) + i;
-				DataRow dataRow = algl.NewRow();
+				DataRow dataRow = detailTable.NewRow();
 				dataRow[StringTable.ains(1114679833)] = entryId;
 				dataRow[StringTable.ains(1115390203)] = lineId;
 				// Both status columns get the marker for new rows.
@@ -509,7 +509,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				dataRow[StringTable.ains(1114637804)] = ValueConverter.awct(therTable.Rows[i][StringTable.ains(1114637804)]);
 				dataRow[StringTable.ains(1114700248)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115470988)]);
 				dataRow[StringTable.ains(1115372093)] = ValueConverter.awcr(therTable.Rows[i][StringTable.ains(1115372093)]);
-				algl.Rows.Add(dataRow);
+				detailTable.Rows.Add(dataRow);
 			}
 		}
 		therTable = null;
@@ -569,7 +569,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 		}
 		if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
 		{
-			foreach (DataRow dataRow2 in algl.Rows)
+			foreach (DataRow dataRow2 in detailTable.Rows)
 			{
 				dataRow2.BeginEdit();
 				code = ValueConverter.awcr(dataRow2[StringTable.ains(1114773296)]);

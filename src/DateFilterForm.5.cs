@@ -143,8 +143,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
-                // The audit entry is written only when aliq is false.
-                if (this.aliq == false)
+                // The audit entry is written only when suppressRefresh is false.
+                if (this.suppressRefresh == false)
                 {
                     NoOpHelper.aayf(NoOpHelper.AuditAction.Transfer, this.currentMode, StringTable.ains(1115529133), string.Empty, documentId, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(),
                                     AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, approverId);
@@ -290,7 +290,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Copies the source rows into algl. lineNo starts at 1 and grows by one, so each row gets a
+    /// Copies the source rows into detailTable. lineNo starts at 1 and grows by one, so each row gets a
     /// different trans key.
     /// </summary>
     private void LoadLines(string documentId, string customer)
@@ -320,7 +320,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // Asks priceCalculator for the factor of stockId and unitId, starting from 1m.
             decimal factor = this.priceCalculator.urd(stockId, unitId, 1m);
 
-            newRow = this.algl.NewRow();
+            newRow = this.detailTable.NewRow();
 
             newRow[StringTable.ains(1114663675)] = documentId;
             newRow[StringTable.ains(1114769599)] = ValueConverter.awcr(source[StringTable.ains(1114769599)]);
@@ -338,7 +338,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             newRow[StringTable.ains(1114700248)] = productId;
             newRow[StringTable.ains(1115372093)] = factor;
 
-            this.algl.Rows.Add(newRow);
+            this.detailTable.Rows.Add(newRow);
             lineNo += 1;
         }
     }
@@ -447,14 +447,14 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             this.gridView.DeleteRow(rowHandle);
             this.gridView.SelectRow(rowHandle);
 
-            // Rows with that status flag also update bonusTable and algl by trans key, but only
+            // Rows with that status flag also update bonusTable and detailTable by trans key, but only
             // for types afyb and afyc. Rows with any other flag remove their matching bonus rows.
             if (statusFlag.Equals(StringTable.ains(1114674298)))
             {
                 if (this.currentMode.Equals(DocumentTypes.afyb) || this.currentMode.Equals(DocumentTypes.afyc))
                 {
-                    UiHelper.ApplyConfirmedRows(this.bonusTable, this.algl, transKey);
-                    UiHelper.RemoveMatchingRows(this.algl, transKey);
+                    UiHelper.ApplyConfirmedRows(this.bonusTable, this.detailTable, transKey);
+                    UiHelper.RemoveMatchingRows(this.detailTable, transKey);
                 }
             }
             else
@@ -603,7 +603,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         // with qty 2 gives 24.
         baseQty = this.priceCalculator.urf(itemCode, unitId) * qty;
 
-        ItemEntryForm2 entryForm = new ItemEntryForm2(this.algl, this.bonusTable, this.pendingCopyTable, transKey, itemCode, code, this.currentMode, lookupValue,
+        ItemEntryForm2 entryForm = new ItemEntryForm2(this.detailTable, this.bonusTable, this.pendingCopyTable, transKey, itemCode, code, this.currentMode, lookupValue,
             this.priceTypeComboBox.Text, rate, baseQty, unitName, hasRemain);
 
         entryForm.SetNoteText(this.statusFilterComboBox.Text);
@@ -619,7 +619,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Loads the selected row into alid and turns editing and the editLineButton button on or off. When
+    /// Loads the selected row into previousItem and turns editing and the editLineButton button on or off. When
     /// reading fails, rowHandle may stay -1, and then the column is allowed to be edited.
     /// </summary>
     private void OnSelectionChanged(object sender, DevExpress.Data.SelectionChangedEventArgs e)
@@ -641,9 +641,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1114769789)).ToString();
             Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle, StringTable.ains(1115526562)));
 
-            this.alid.eia(itemCode);
-            this.alid.eie(unitId);
-            this.alid.eil(statusFlag);
+            this.previousItem.eia(itemCode);
+            this.previousItem.eie(unitId);
+            this.previousItem.eil(statusFlag);
         }
         catch (Exception)
         {

@@ -43,34 +43,34 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
         if (e.Column.FieldName.Equals(StringTable.ains(1114663675)))
         {
-            itemCode = alic.aumi();
-            itemName = alic.eid();
-            cashCode = alic.eie();
-            itemType = alic.eih();
+            itemCode = currentItem.aumi();
+            itemName = currentItem.eid();
+            cashCode = currentItem.eie();
+            itemType = currentItem.eih();
 
             // In afyb and afyc modes the price comes from aumj and the price-level lookup below is
             // skipped.
             if (currentMode.Equals(DocumentTypes.afyb) ||
                 currentMode.Equals(DocumentTypes.afyc))
             {
-                itemPrice = alic.aumj();
+                itemPrice = currentItem.aumj();
             }
             else
             {
-                itemPrice = alic.auml();
+                itemPrice = currentItem.auml();
             }
 
-            taxValue = alic.eil();
-            taxName = alic.eif();
-            taxCode = alic.eig();
-            alic.eic();
-            itemGroup = alic.eii();
-            priceType = alic.eij();
+            taxValue = currentItem.eil();
+            taxName = currentItem.eif();
+            taxCode = currentItem.eig();
+            currentItem.eic();
+            itemGroup = currentItem.eii();
+            priceType = currentItem.eij();
 
             // Only the first modeComboBox text fetches a tax amount; every other text leaves tax at zero.
             if (modeComboBox.Text.Equals(StringTable.ains(1115022791)))
             {
-                itemTaxAmount = alic.aump();
+                itemTaxAmount = currentItem.aump();
                 itemToBasePrice = 0;
             }
             else if (modeComboBox.Text.Equals(StringTable.ains(1114841010)))
@@ -84,10 +84,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 itemToBasePrice = 0;
             }
 
-            alic.eia();
+            currentItem.eia();
 
             // Assign counter
-            counter = ValueConverter.awci(algi);
+            counter = ValueConverter.awci(mainTable);
 
             itemQty = 1;
             try

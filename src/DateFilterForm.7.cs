@@ -115,7 +115,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     {
         decimal total;
         total = default(decimal);
-        foreach (System.Data.DataRow row in lineTable.Rows)
+        foreach (System.Data.DataRow row in detailTable.Rows)
         {
             if (ValueConverter.awcr(row[StringTable.ains(1115390203)]).Equals(code))
             {
@@ -198,7 +198,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             {
                 e.ErrorText = UiHelper.arsh;
                 e.Valid = false;
-                lookupItem.eia();
+                previousItem.eia();
                 return;
             }
             result = -1;
@@ -218,48 +218,48 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // Both 0 and 1 count as a found item and end with the same cell value.
             if (result == 0 || result == 1)
             {
-                lineItem.eia(resolvedCode);
-                lineItem.eic(description);
-                lineItem.eid(unitName);
-                lineItem.eie(lineKey);
-                lineItem.eih(categoryName);
+                currentItem.eia(resolvedCode);
+                currentItem.eic(description);
+                currentItem.eid(unitName);
+                currentItem.eie(lineKey);
+                currentItem.eih(categoryName);
                 // These modes store the looked-up price through a different setter than the other
                 // modes.
                 if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
                 {
-                    lineItem.eia(price);
+                    currentItem.eia(price);
                 }
                 else
                 {
-                    lineItem.eib(price);
+                    currentItem.eib(price);
                 }
-                lineItem.eil(taxCode);
-                lineItem.eii(extraText);
-                lineItem.eij(groupName);
+                currentItem.eil(taxCode);
+                currentItem.eii(extraText);
+                currentItem.eij(groupName);
                 // The item's discount rate is carried over only in one price mode. Every other
                 // mode starts the line at zero discount.
                 if (modeComboBox.Text.Equals(StringTable.ains(1115022791)))
                 {
-                    lineItem.eif(discountRate);
+                    currentItem.eif(discountRate);
                 }
                 else if (modeComboBox.Text.Equals(StringTable.ains(1114841010)))
                 {
-                    lineItem.eif(decimal.Zero);
+                    currentItem.eif(decimal.Zero);
                 }
                 else
                 {
-                    lineItem.eif(decimal.Zero);
+                    currentItem.eif(decimal.Zero);
                 }
                 // The lookup item must hold the new code, key and tax code before the stock check
                 // below, which reads them back from it.
-                lookupItem.eia(resolvedCode);
-                lookupItem.eie(lineKey);
-                lookupItem.eil(taxCode);
-                lineItem.eif(noteA);
-                lineItem.eig(noteB);
+                previousItem.eia(resolvedCode);
+                previousItem.eie(lineKey);
+                previousItem.eil(taxCode);
+                currentItem.eif(noteA);
+                currentItem.eig(noteB);
                 // Stock is checked for one unit at the moment the item is picked. On failure the
                 // editor stays invalid and a keystroke is queued to move focus.
-                if (!priceCalculator.CheckStock(lookupItem.aumi(), decimal.One, lookupItem.eie(), statusFilterComboBox.Text, lookupItem.eil(), editMode, stockLimit))
+                if (!priceCalculator.CheckStock(previousItem.aumi(), decimal.One, previousItem.eie(), statusFilterComboBox.Text, previousItem.eil(), editMode, stockLimit))
                 {
                     System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                     e.Valid = false;
@@ -286,7 +286,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         {
             // Quantity is checked against the same stock rule, using the row's stock limit read
             // above. A null value skips the check.
-            if (e.Value != null && !priceCalculator.CheckStock(lookupItem.aumi(), System.Convert.ToDecimal(e.Value), lookupItem.eie(), statusFilterComboBox.Text, lookupItem.eil(), editMode, stockLimit))
+            if (e.Value != null && !priceCalculator.CheckStock(previousItem.aumi(), System.Convert.ToDecimal(e.Value), previousItem.eie(), statusFilterComboBox.Text, previousItem.eil(), editMode, stockLimit))
             {
                 System.Windows.Forms.SendKeys.Send(StringTable.ains(1114641750));
                 e.Valid = false;

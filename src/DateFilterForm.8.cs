@@ -42,7 +42,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     private DateTime GetSelectedDateTime()
     {
         DateTime result;
-        if (entryMode == ValueConverter.EditMode.Add)
+        if (editMode == ValueConverter.EditMode.New)
         {
             // New records keep the chosen day and take the current hour, minute and second; the
             // milliseconds are zero.

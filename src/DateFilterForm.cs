@@ -936,9 +936,6 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         return this.SaveRecord(true, out str);
     }
     #endregion
-    private string accessContext;
-    private System.Data.DataTable algi;
-    private System.Data.DataTable algl;
     private int algn;
     private string algy;
     private string alha;
@@ -949,32 +946,18 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
     private string alhy;
     private string alia;
     private bool alib;
-    private LineItem alic;
-    private LineItem alid;
     private string alih;
     private string alij;
     private bool alio;
     private bool alip;
-    private bool aliq;
-    private bool alir;
-    private bool alit;
     private bool amountEdited;
     private string approverId;
-    private ValueConverter.EditMode entryMode;
-    private bool isApproved;
-    private bool isBatchMode;
     private int journalLineNo;
     private string labelTargetText;
     private string lastLookupValue;
-    private LineItem lineItem;
-    private System.Data.DataTable lineTable;
-    private LineItem lookupItem;
     private string noteText;
     private bool pendingRecalculation;
     private DevExpress.XtraEditors.CheckEdit postingDateCheck;
     private bool postingFlag;
     private string savedPartyCode;
-    private decimal totalAmount;
-    private int totalCount;
-    private decimal totalQty;
 }

@@ -28,10 +28,10 @@ public sealed partial class DetailEditForm : XtraForm
         // *** check the user may change this kind of document ***
         if (this.documentType.Equals(DocumentTypes.CashSale) || this.documentType.Equals(DocumentTypes.CreditSale))
         {
-            // Editing a saved sale needs the edit permission. Batch runs and forms that already
-            // hold permissionGranted skip the prompt. HasPermission may fill approvalNote, and
+            // Editing a saved sale needs the edit permission. Forced reloads (forceReload) and
+            // bulk refreshes (skipStockCheck) skip the prompt. HasPermission may fill approvalNote, and
             // that note is written to the master row and the audit entry later.
-            if (this.editMode == ValueConverter.EditMode.EDIT && !this.batchMode && !this.permissionGranted
+            if (this.editMode == ValueConverter.EditMode.EDIT && !this.forceReload && !this.skipStockCheck
                 && !this.catalog.HasPermission(StringTable.GetString(1115470297), PermissionChecker.AccessLevel.Edit, true, out this.approvalNote))
             {
                 // Refused here means no other check runs and no message text is returned.
@@ -40,7 +40,7 @@ public sealed partial class DetailEditForm : XtraForm
         }
         else if (this.documentType.Equals(DocumentTypes.CashReturn) || this.documentType.Equals(DocumentTypes.CreditReturn))
         {
-            // Returns are checked on every edit, with no batch or permissionGranted bypass as
+            // Returns are checked on every edit, with no forceReload or skipStockCheck bypass as
             // sales have.
             if (this.editMode == ValueConverter.EditMode.EDIT
                 && !this.catalog.HasPermission(StringTable.GetString(1115470293), PermissionChecker.AccessLevel.Edit, true, out this.approvalNote))
@@ -50,8 +50,8 @@ public sealed partial class DetailEditForm : XtraForm
         }
 
         // The role check runs after the document-type checks, so a user needs both to save.
-        AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, this.userRole);
-        if (!accessChecker.CanSave(this.masterTable, StringTable.GetString(1114684745), StringTable.GetString(1114687429), this.documentType))
+        AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, this.confirmSave);
+        if (!accessChecker.CanSave(this.historyKey, StringTable.GetString(1114684745), StringTable.GetString(1114687429), this.documentType))
         {
             return result;
         }
@@ -94,7 +94,7 @@ public sealed partial class DetailEditForm : XtraForm
         }
 
         // Batch saves may have no party. Interactive saves must name one.
-        if (!this.batchMode && this.lookupEdit.Text.Trim().Equals(string.Empty))
+        if (!this.forceReload && this.lookupEdit.Text.Trim().Equals(string.Empty))
         {
             msg = StringTable.GetString(1115366436);
             MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -131,7 +131,7 @@ public sealed partial class DetailEditForm : XtraForm
         }
 
         // *** check the account ***
-        if (!this.batchMode)
+        if (!this.forceReload)
         {
             // On edit the account is only checked again when it differs from the one saved last
             // time. An unchanged account that has since become invalid is kept. If savedAccount is
@@ -224,7 +224,7 @@ public sealed partial class DetailEditForm : XtraForm
 
         // The save is refused when the limit returned for this document is above the change
         // amount. Batch runs skip this check.
-        if (!this.batchMode && BalanceService2.GetChangeLimit(docNo) > change)
+        if (!this.forceReload && BalanceService2.GetChangeLimit(docNo) > change)
         {
             msg = StringTable.GetString(1115380276);
             MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -232,7 +232,7 @@ public sealed partial class DetailEditForm : XtraForm
         }
 
         // *** check the minimum and maximum settlement ***
-        if (!this.batchMode && Convert.ToDecimal(this.discountTotalEdit.EditValue) != 0)
+        if (!this.forceReload && Convert.ToDecimal(this.discountTotalEdit.EditValue) != 0)
         {
             // The minimum settlement is enforced only when creating. Edits of saved documents may
             // keep an amount below it. A negative result from CheckMinimumSettlement means below
@@ -266,7 +266,7 @@ public sealed partial class DetailEditForm : XtraForm
         status = this.CountMismatchedLines(false);
         if (status == 1)
         {
-            if (this.batchMode)
+            if (this.forceReload)
             {
                 msg = StringTable.GetString(1115372339);
                 message = msg;
@@ -293,7 +293,7 @@ public sealed partial class DetailEditForm : XtraForm
             // The code must be free in both the master table and the table named by
             // tertiaryConfigKey. A status of 1 means found and stops the save before any row is
             // queued.
-            status = this.dataAccess.RecordExists(this.masterTable, StringTable.GetString(1114679816), docNo);
+            status = this.dataAccess.RecordExists(this.historyKey, StringTable.GetString(1114679816), docNo);
             if (status == 1)
             {
                 msg = string.Format(StringTable.GetString(1114698582), docNo);
@@ -326,7 +326,7 @@ public sealed partial class DetailEditForm : XtraForm
             // Reset clears anything queued earlier on this writer, so the batch starts with the
             // master insert.
             insertWriter.Reset();
-            insertWriter.Prepare(RecordWriter3.BatchAction.Insert, this.masterTable);
+            insertWriter.Prepare(RecordWriter3.BatchAction.Insert, this.historyKey);
             insertWriter.SetValue(StringTable.GetString(1114679816), docNo);
             insertWriter.SetValue(StringTable.GetString(1114698511), this.descriptionEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1115361941), this.accountComboBox.EditValue);
@@ -360,7 +360,7 @@ public sealed partial class DetailEditForm : XtraForm
             insertWriter.SetValue(StringTable.GetString(1115473697), this.adjustmentEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1114914940), this.changeEdit.EditValue);
             insertWriter.SetValue(StringTable.GetString(1115371607), this.extraEdit.EditValue);
-            insertWriter.SetValue(StringTable.GetString(1115417643), this.settlementAccount);
+            insertWriter.SetValue(StringTable.GetString(1115417643), this.captionEight);
             insertWriter.SetValue(StringTable.GetString(1115346981), this.discountTotalEdit.EditValue);
 
             // An empty due date is stored as today. Otherwise only the date part is stored.
@@ -380,9 +380,9 @@ public sealed partial class DetailEditForm : XtraForm
             insertWriter.SetValue(StringTable.GetString(1114887335), this.typeComboBox.EditValue);
 
             // An empty tax code is written as a database null rather than an empty string.
-            if (!string.IsNullOrEmpty(this.taxCode))
+            if (!string.IsNullOrEmpty(this.statusText))
             {
-                insertWriter.SetValue(StringTable.GetString(1114773093), this.taxCode);
+                insertWriter.SetValue(StringTable.GetString(1114773093), this.statusText);
             }
             else
             {
@@ -400,7 +400,7 @@ public sealed partial class DetailEditForm : XtraForm
             // batch.
             insertWriter.Queue();
 
-            if (!this.batchMode)
+            if (!this.forceReload)
             {
                 ValueConverter.SetProgress(20);
             }
@@ -502,7 +502,7 @@ public sealed partial class DetailEditForm : XtraForm
                 }
 
                 rowIndex++;
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     // Progress moves between 20 and 80 percent while lines are processed, after
                     // the 20 set once the header is queued.
@@ -588,7 +588,7 @@ public sealed partial class DetailEditForm : XtraForm
             // PostJournal takes fixed groups of account, amount, side and index. The three empty
             // groups with zero amounts fill slots this document does not use. The order of the
             // groups decides which caption each amount is posted under.
-            this.rowLoader.WriteEntryLinesByMode(this.settlementAccount, settlement, StringTable.GetString(1114675130), ref this.selectedIndex,
+            this.rowLoader.WriteEntryLinesByMode(this.captionEight, settlement, StringTable.GetString(1114675130), ref this.selectedIndex,
                                        this.captionTwo, nonCash, StringTable.GetString(1114675178), 0,
                                        this.captionThree, rounding, StringTable.GetString(1114675178), 0,
                                        this.paymentKind, this.captionSeven, StringTable.GetString(1114675130), 0,
@@ -609,7 +609,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             if (status == 0)
             {
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.documentType, StringTable.GetString(1115473869), string.Empty, docNo, NoOpHelper.AuditSource.New, PermissionChecker.ChildSettings, AppSettings.CurrentUser, ValueConverter.GetMachineName(), AppSettings.Workstation, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.approvalNote);
                 }
@@ -620,7 +620,7 @@ public sealed partial class DetailEditForm : XtraForm
                 this.savedAccount = this.accountComboBox.Text;
                 this.lastDate = this.dateEdit.DateTime;
 
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     this.LoadVoucher(docNo);
                 }
@@ -630,7 +630,7 @@ public sealed partial class DetailEditForm : XtraForm
 
                 if (showMessages)
                 {
-                    if (!this.batchMode)
+                    if (!this.forceReload)
                     {
                         string periodWarning = this.comboLookup.BuildYearWarning(docTime);
                         if (periodWarning != string.Empty)
@@ -647,14 +647,14 @@ public sealed partial class DetailEditForm : XtraForm
                 this.ApplyModeButtons();
                 this.CloseMatchingForms();
 
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     ValueConverter.SetStatus(UiHelper.LocalizedText19);
                 }
 
                 result = 0;
 
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     this.RefreshOpenForms();
                 }
@@ -687,7 +687,7 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 msg = string.Format(StringTable.GetString(1114697783), docNo);
                 message = msg;
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.numberEdit.Focus();
@@ -697,7 +697,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             // The saved document must still exist. When it does not, the form is emptied so no
             // update is attempted against a missing row.
-            status = this.dataAccess.RecordExists(this.masterTable, StringTable.GetString(1114679816), this.savedDocNo);
+            status = this.dataAccess.RecordExists(this.historyKey, StringTable.GetString(1114679816), this.savedDocNo);
             if (status == 0)
             {
                 msg = string.Format(StringTable.GetString(1114697974), this.savedDocNo);
@@ -711,7 +711,7 @@ public sealed partial class DetailEditForm : XtraForm
             // document.
             if (!docNo.Equals(this.savedDocNo))
             {
-                status = this.dataAccess.RecordExists(this.masterTable, StringTable.GetString(1114679816), docNo);
+                status = this.dataAccess.RecordExists(this.historyKey, StringTable.GetString(1114679816), docNo);
                 if (status == 1)
                 {
                     msg = string.Format(StringTable.GetString(1114698582), docNo);
@@ -780,7 +780,7 @@ public sealed partial class DetailEditForm : XtraForm
             // The master update is queued first. Its WHERE uses savedDocNo so a rename changes the
             // key of the existing row.
             updateWriter.Reset();
-            updateWriter.Prepare(RecordWriter3.BatchAction.Update, this.masterTable);
+            updateWriter.Prepare(RecordWriter3.BatchAction.Update, this.historyKey);
             updateWriter.SetValue(StringTable.GetString(1114679816), docNo);
             updateWriter.SetValue(StringTable.GetString(1114686090), docTime);
             updateWriter.SetValue(StringTable.GetString(1114682231), this.documentType);
@@ -802,7 +802,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             // Batch edits keep the stored editing user and timestamp. Only interactive edits
             // refresh them.
-            if (!this.batchMode)
+            if (!this.forceReload)
             {
                 updateWriter.SetValue(StringTable.GetString(1114698111), this.requestNoEdit.EditValue);
                 updateWriter.SetValue(StringTable.GetString(1114681700), DateTime.Now);
@@ -819,7 +819,7 @@ public sealed partial class DetailEditForm : XtraForm
             updateWriter.SetValue(StringTable.GetString(1115473697), this.adjustmentEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1114914940), this.changeEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1115371607), this.extraEdit.EditValue);
-            updateWriter.SetValue(StringTable.GetString(1115417643), this.settlementAccount);
+            updateWriter.SetValue(StringTable.GetString(1115417643), this.captionEight);
             updateWriter.SetValue(StringTable.GetString(1115346981), this.discountTotalEdit.EditValue);
 
             if (this.dueDateEdit.EditValue == null)
@@ -836,9 +836,9 @@ public sealed partial class DetailEditForm : XtraForm
             updateWriter.SetValue(StringTable.GetString(1115149279), this.codeEdit.EditValue);
             updateWriter.SetValue(StringTable.GetString(1114887335), this.typeComboBox.EditValue);
 
-            if (!string.IsNullOrEmpty(this.taxCode))
+            if (!string.IsNullOrEmpty(this.statusText))
             {
-                updateWriter.SetValue(StringTable.GetString(1114773093), this.taxCode);
+                updateWriter.SetValue(StringTable.GetString(1114773093), this.statusText);
             }
             else
             {
@@ -856,7 +856,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             status = 0;
 
-            if (!this.batchMode)
+            if (!this.forceReload)
             {
                 ValueConverter.SetProgress(20);
             }
@@ -931,7 +931,7 @@ public sealed partial class DetailEditForm : XtraForm
                         updateWriter.Where(StringTable.GetString(1114679833), StringTable.GetString(1114673589), savedLineNo, string.Empty);
                         updateWriter.Queue();
 
-                        if (!this.batchMode)
+                        if (!this.forceReload)
                         {
                             // This passes the same value 20 as both range bounds and does not
                             // increase rowIndex.
@@ -1185,7 +1185,7 @@ public sealed partial class DetailEditForm : XtraForm
                     }
 
                     rowIndex++;
-                    if (!this.batchMode)
+                    if (!this.forceReload)
                     {
                         ValueConverter.UpdateProgress(lines.Rows.Count, rowIndex, 20, 80);
                     }
@@ -1262,7 +1262,7 @@ public sealed partial class DetailEditForm : XtraForm
 
             this.PostEntryLines(ref updateWriter, notes, StringTable.GetString(1114927652), StringTable.GetString(1114675178), docTime);
 
-            this.rowLoader.WriteEntryLinesByMode(this.settlementAccount, settlement, StringTable.GetString(1114675130), ref this.selectedIndex,
+            this.rowLoader.WriteEntryLinesByMode(this.captionEight, settlement, StringTable.GetString(1114675130), ref this.selectedIndex,
                                        this.captionTwo, nonCash, StringTable.GetString(1114675178), 0,
                                        this.captionThree, rounding, StringTable.GetString(1114675178), 0,
                                        this.paymentKind, this.captionSeven, StringTable.GetString(1114675130), 0,
@@ -1285,7 +1285,7 @@ public sealed partial class DetailEditForm : XtraForm
             {
                 result = 0;
 
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.documentType, StringTable.GetString(1115473054), string.Empty, docNo, NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.CurrentUser, ValueConverter.GetMachineName(), AppSettings.Workstation, DateTime.Now, AppInfo.ModuleName, Application.ProductVersion, this.approvalNote);
                 }
@@ -1294,7 +1294,7 @@ public sealed partial class DetailEditForm : XtraForm
                 this.savedAccount = this.accountComboBox.Text;
                 this.lastDate = this.dateEdit.DateTime;
 
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     this.LoadVoucher(docNo);
                 }
@@ -1304,7 +1304,7 @@ public sealed partial class DetailEditForm : XtraForm
 
                 if (showMessages)
                 {
-                    if (!this.batchMode)
+                    if (!this.forceReload)
                     {
                         string periodWarning = this.comboLookup.BuildYearWarning(docTime);
                         if (periodWarning != string.Empty)
@@ -1317,7 +1317,7 @@ public sealed partial class DetailEditForm : XtraForm
 
                 // A background sync starts only after a successful interactive edit in standard
                 // posting mode. It gets the code from the editor.
-                if (!this.batchMode && AppSettings.CurrentPostingMode == AppSettings.PostingMode.Standard)
+                if (!this.forceReload && AppSettings.CurrentPostingMode == AppSettings.PostingMode.Standard)
                 {
                     BackgroundSyncRunner syncRunner = new BackgroundSyncRunner(this.documentType, this.numberEdit.Text, this);
                     syncRunner.StartFullSync();
@@ -1327,22 +1327,22 @@ public sealed partial class DetailEditForm : XtraForm
                 this.ApplyModeButtons();
 
                 // Unlike the new branch, batch edits do not close matching forms.
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     this.CloseMatchingForms();
                 }
 
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     ValueConverter.SetStatus(UiHelper.LocalizedText19);
                 }
 
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     ValueConverter.SetProgress(100);
                 }
 
-                if (!this.batchMode)
+                if (!this.forceReload)
                 {
                     this.RefreshOpenForms();
                 }

@@ -222,7 +222,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         // EDIT mode.
         if (editMode == ValueConverter.EditMode.EDIT)
         {
-            voucherNo = voucherId.Trim();
+            voucherNo = documentNo.Trim();
             sql = StringTable.Get(1115374823);
             System.Data.DataTable savedLines = null;
             writer.Prepare(RecordWriter3.BatchAction.Clear);
@@ -243,9 +243,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 }
             }
         }
-        // For a contract, every sub row is forced into the contract state, so each one goes
+        // In a bulk refresh (skipStockCheck), every sub row is forced into the contract state, so each one goes
         // through the contract branch below.
-        if (isContract)
+        if (skipStockCheck)
         {
             foreach (object subRow in detailTable.Rows)
             {
@@ -266,7 +266,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             else if (ValueConverter.ToText(row[StringTable.Get(1114638846)]).Equals(StringTable.Get(1115299487)))
             {
                 cardCode = ValueConverter.ToText(row[StringTable.Get(1114679833)]);
-                if (isContract)
+                if (skipStockCheck)
                 {
                     lineKey = ValueConverter.ToText(row[StringTable.Get(1115342924)]);
                     // For a contract line, the two statements run right away, ahead of
@@ -286,8 +286,8 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
             else
             {
                 cardCode = ValueConverter.ToText(row[StringTable.Get(1114679833)]);
-                // Service lines receive both voucherId and the voucher number shown on screen.
-                amountCalculator.SaveServiceLine(ValueConverter.ToText(row[StringTable.Get(1115342924)]), ValueConverter.ToText(row[StringTable.Get(1114663675)]), cardCode, voucherId, voucherNo, documentType, System.Convert.ToString(accountComboBox.EditValue), price, ref writer);
+                // Service lines receive both documentNo and the voucher number shown on screen.
+                amountCalculator.SaveServiceLine(ValueConverter.ToText(row[StringTable.Get(1115342924)]), ValueConverter.ToText(row[StringTable.Get(1114663675)]), cardCode, documentNo, voucherNo, documentType, System.Convert.ToString(accountComboBox.EditValue), price, ref writer);
             }
         }
     }
@@ -311,9 +311,9 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
         // prices from being repriced while the fields are being filled.
         autoSave = false;
         ReloadRecord();
-        if (!skipLinks)
+        if (!skipHistory)
         {
-            comboLookup.SaveHistory(voucherKey, linkKey, true, ValueConverter.DefaultValue(), PermissionChecker.ChildSettings);
+            comboLookup.SaveHistory(voucherKey, historyKey, true, ValueConverter.DefaultValue(), PermissionChecker.ChildSettings);
         }
         if (header != null && header.Rows.Count > 0)
         {
@@ -447,7 +447,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 // highest number already in use.
                 rowNumber = System.Convert.ToInt32(ValueConverter.ExtractNumber(ValueConverter.ToText(lines.Rows[index][StringTable.Get(1114679833)])));
                 newRow[StringTable.Get(1114679833)] = ValueConverter.ToText(lines.Rows[index][StringTable.Get(1114679833)]);
-                if (!isContract)
+                if (!skipStockCheck)
                 {
                     newRow[StringTable.Get(1114638846)] = StringTable.Get(1114641560);
                 }

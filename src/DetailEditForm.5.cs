@@ -233,7 +233,7 @@ public sealed partial class DetailEditForm : XtraForm
             batchTable.AddCondition("WHERE", "ChainStore", documentNo, string.Empty);
             batchTable.Flush();
             ValueConverter.SetProgress(80);
-            batchTable.Begin(RecordWriter3.BatchAction.Update, this.masterTable);
+            batchTable.Begin(RecordWriter3.BatchAction.Update, this.historyKey);
             batchTable.AddCondition("WHERE", "ChainStore", documentNo, string.Empty);
             batchTable.Flush();
             int result = batchTable.Commit(out str4);

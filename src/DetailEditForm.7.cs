@@ -446,7 +446,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 SaveChanges(false);
             }
         }
-        comboLookup.SaveHistory(documentId, userId, false, string.Empty, string.Empty);
+        comboLookup.SaveHistory(documentNo, historyKey, false, string.Empty, string.Empty);
         ValueConverter.SetStatusText(UiHelper.LocalizedText16);
     }
 
@@ -580,7 +580,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
     }
     private void OpenReportDialog(object sender, EventArgs e)
     {
-        ReportDialog dialog = new ReportDialog(documentId, documentType);
+        ReportDialog dialog = new ReportDialog(documentNo, documentType);
         dialog.SetFileName(StringTable.Get(1115471898));
         dialog.ShowDialog();
     }

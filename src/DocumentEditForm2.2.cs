@@ -23,7 +23,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         // In edit mode the permission check is skipped while a reload is pending or in bulk mode.
         // The out argument also refreshes LastReference, which is written to the header and the
         // audit log further down.
-        if (closeMode == ValueConverter.EditMode.Edit && !isReloadPending && !isBulkMode && !accessChecker.hel(StringTable.ains(1115372279), PermissionChecker.AccessLevel.Edit, true, out LastReference))
+        if (closeMode == ValueConverter.EditMode.ADDITIONAL && !isReloadPending && !isBulkMode && !accessChecker.hel(StringTable.ains(1115372279), PermissionChecker.AccessLevel.Edit, true, out LastReference))
         {
             return result;
         }
@@ -113,7 +113,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         // has since become invalid can still be saved unchanged.
         if (!isReloadPending)
         {
-            if (closeMode == ValueConverter.EditMode.Edit)
+            if (closeMode == ValueConverter.EditMode.ADDITIONAL)
             {
                 // paymentCombo.EditValue must not be null here, since ToString is called on it.
                 if ((discountTypeText != string.Empty) && (paymentCombo.EditValue.ToString() != discountTypeText))
@@ -194,7 +194,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
         if (!isReloadPending)
             ValueConverter.awcd(10);
 
-        if (closeMode == ValueConverter.EditMode.Add)
+        if (closeMode == ValueConverter.EditMode.INSERT)
         {
             // The number matches the placeholder constant, so a real number is fetched and entryNo
             // re-read before the duplicate checks use it.
@@ -470,7 +470,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                closeMode = ValueConverter.EditMode.Browse;
+                closeMode = ValueConverter.EditMode.UPDATE;
 
                 ApplyModeState();
 
@@ -487,7 +487,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 // instead of inserting it again.
                 if (flag == -2)
                 {
-                    closeMode = ValueConverter.EditMode.Edit;
+                    closeMode = ValueConverter.EditMode.ADDITIONAL;
                 }
 
                 result = 1;
@@ -501,7 +501,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             }
 
         }
-        else if (closeMode == ValueConverter.EditMode.Edit)
+        else if (closeMode == ValueConverter.EditMode.ADDITIONAL)
         {
             // A placeholder number cannot be saved over an existing document.
             if (codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
@@ -524,7 +524,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 message = string.Format(StringTable.ains(1114697974), documentNumber);
                 MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                closeMode = ValueConverter.EditMode.Cleared;
+                closeMode = ValueConverter.EditMode.DELETE;
                 ApplyModeState();
                 return result;
             }
@@ -1034,7 +1034,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                     runner.StartFullSync();
                 }
 
-                closeMode = ValueConverter.EditMode.Browse;
+                closeMode = ValueConverter.EditMode.UPDATE;
 
                 ApplyModeState();
 

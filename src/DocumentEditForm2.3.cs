@@ -231,7 +231,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
         barcode = String.Empty;
 
-        if (closeMode.Equals(ValueConverter.EditMode.Edit))
+        if (closeMode.Equals(ValueConverter.EditMode.ADDITIONAL))
         {
             referenceID = documentNumber.Trim();
 
@@ -423,9 +423,9 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             LoadDetails(reference);
             LoadItems(reference);
 
-            // The mode is set to View only after both tables are loaded, so ApplyModeState sees
-            // the loaded data.
-            closeMode = ValueConverter.EditMode.View;
+            // The mode is set to UPDATE (saved) only after both tables are loaded, so ApplyModeState
+            // sees the loaded data.
+            closeMode = ValueConverter.EditMode.UPDATE;
             ApplyModeState();
 
             decimal settledAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914924)]);
@@ -807,9 +807,9 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
     private void SaveRecord(bool showPrompt)
     {
 
-        if (closeMode.Equals(ValueConverter.EditMode.Edit) || closeMode.Equals(ValueConverter.EditMode.View))
+        if (closeMode.Equals(ValueConverter.EditMode.ADDITIONAL) || closeMode.Equals(ValueConverter.EditMode.UPDATE))
         {
-            // Edit and View both require delete permission before anything else runs.
+            // ADDITIONAL and UPDATE both require delete permission before anything else runs.
             // LastReference is filled here and passed to the audit record later.
             if (!accessChecker.hel(StringTable.ains(1115372279), PermissionChecker.AccessLevel.Delete, true, out LastReference))
                 return;
@@ -854,11 +854,11 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
         if (showPrompt)
         {
-            if (closeMode.Equals(ValueConverter.EditMode.New))
+            if (closeMode.Equals(ValueConverter.EditMode.INSERT))
             {
                 message = string.Format(StringTable.ains(1115369465), code);
             }
-            else if (closeMode.Equals(ValueConverter.EditMode.Edit) || closeMode.Equals(ValueConverter.EditMode.View))
+            else if (closeMode.Equals(ValueConverter.EditMode.ADDITIONAL) || closeMode.Equals(ValueConverter.EditMode.UPDATE))
             {
                 message = string.Format(StringTable.ains(1114827241), code);
             }
@@ -870,7 +870,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
 
         // In New mode nothing is written to the database here. The code is stored and the form
         // goes back to Idle.
-        if (closeMode.Equals(ValueConverter.EditMode.New))
+        if (closeMode.Equals(ValueConverter.EditMode.INSERT))
         {
             ValueConverter.awcd(50);
             if (codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -878,11 +878,11 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                 documentReader.WriteValue(code);
             }
             //End Edit Mode
-            closeMode = ValueConverter.EditMode.Idle;
+            closeMode = ValueConverter.EditMode.DELETE;
             ApplyModeState();
             ValueConverter.awcd(100);
         }
-        else if (closeMode.Equals(ValueConverter.EditMode.Edit) || closeMode.Equals(ValueConverter.EditMode.View))
+        else if (closeMode.Equals(ValueConverter.EditMode.ADDITIONAL) || closeMode.Equals(ValueConverter.EditMode.UPDATE))
         {
             String error = string.Empty;
 
@@ -931,7 +931,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                     documentReader.WriteValue(code);
                 }
                 //End Edit Mode
-                closeMode = ValueConverter.EditMode.Idle;
+                closeMode = ValueConverter.EditMode.DELETE;
                 ApplyModeState();
             }
             else

@@ -12,15 +12,15 @@ public sealed partial class DocumentEditForm2 : XtraForm
         if (!accessChecker.CheckAccess(StringTable.GetString(1115372279), PermissionChecker.AccessLevel.Write, true, out LastReference))
             return;
 
-        // Entering edit mode is refused while the form is already in view or edit mode, and the
-        // code in codeEdit is shown in the message.
-        if (closeMode == ValueConverter.EditMode.View || closeMode == ValueConverter.EditMode.Edit)
+        // A new document is refused while one is already being edited or created, and the code in
+        // codeEdit is shown in the message.
+        if (closeMode == ValueConverter.EditMode.ADDITIONAL || closeMode == ValueConverter.EditMode.INSERT)
         {
             MessageBox.Show(string.Format(StringTable.GetString(1114701672), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
-        closeMode = ValueConverter.EditMode.Edit;
+        closeMode = ValueConverter.EditMode.INSERT;
         ResetFields();
         ApplyModeState();
         SetDefaultText();

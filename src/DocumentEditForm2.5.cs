@@ -136,7 +136,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
             e.Cancel = true;
             return;
         }
-        if (closeMode == ValueConverter.EditMode.Edit || closeMode == ValueConverter.EditMode.New) {
+        if (closeMode == ValueConverter.EditMode.ADDITIONAL || closeMode == ValueConverter.EditMode.INSERT) {
             DialogResult answer = MessageBox.Show(string.Format("Nomor dokumen {0} belum disimpan" + Environment.NewLine + "Simpan  sekarang?", codeEdit.EditValue),
                 AppInfo.AppTitle, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes) {
@@ -153,7 +153,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
             }
             // No on a new document still calls SaveRecord(false) before closing. What that call
             // stores is decided there.
-            if (answer == DialogResult.No && closeMode == ValueConverter.EditMode.New) {
+            if (answer == DialogResult.No && closeMode == ValueConverter.EditMode.INSERT) {
                 SaveRecord(false);
             }
         }

@@ -19,7 +19,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		// always sees the mode the form was opened in.
 		ValueConverter.EditMode currentMode = loadMode;
 		//VERIFIKASI IJIN USER LEVEL//
-		if (currentMode == ValueConverter.EditMode.EDIT)
+		if (currentMode == ValueConverter.EditMode.Edit)
 		{
 			if (documentType.Equals(DocumentTypes.afzu) || documentType.Equals(DocumentTypes.afzv))
 			{
@@ -140,7 +140,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		}
 
 		//validasi data kode cust dan plu sebelum disimpan
-		if (loadMode == ValueConverter.EditMode.EDIT)
+		if (loadMode == ValueConverter.EditMode.Edit)
 		{
 			// In EDIT mode the customer code is checked again only when it differs from the loaded
 			// value. An unchanged code is assumed to be already registered.
@@ -296,7 +296,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 		counter = 0;
 		ValueConverter.awcd(10);
 
-		if (loadMode == ValueConverter.EditMode.INPUT)
+		if (loadMode == ValueConverter.EditMode.New)
 		{
 			// The placeholder text is replaced by a generated number first, and billNo is read
 			// back. This way the duplicate checks below test the real number.
@@ -510,20 +510,20 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				MessageBox.Show(args, AppInfo.ahln,
 					MessageBoxButtons.OK,
 					MessageBoxIcon.Information);
-				// After a successful save the form switches to VIEW, so another click on save
+				// After a successful save the form switches to Modified, so another click on save
 				// cannot insert the same bill twice.
-				loadMode = ValueConverter.EditMode.VIEW;
+				loadMode = ValueConverter.EditMode.Modified;
 				this.ApplyModeState();
 				this.RefreshOpenForms();
 				ValueConverter.aope(UiHelper.arsu);
 			}
 			else //Bila Gagal Simpan
 			{
-				// Only result -2 switches the form to EDIT. Every other failure keeps INPUT mode
+				// Only result -2 switches the form to EDIT. Every other failure keeps New mode
 				// for a retry.
 				if (result == -2)
 				{
-					loadMode = ValueConverter.EditMode.EDIT; //kembali ke EDIT
+					loadMode = ValueConverter.EditMode.Edit; //kembali ke EDIT
 				}
 				args = String.Format("BillNo : {0} Gagal Disimpan ! \nKeterangan : {1}", billNo, errorText);
 				MessageBox.Show(args, AppInfo.ahln,
@@ -531,7 +531,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 					MessageBoxIcon.Warning);
 			}
 		}
-		else if (loadMode == ValueConverter.EditMode.EDIT)
+		else if (loadMode == ValueConverter.EditMode.Edit)
 		{
 			//PERINGATAN PERUBAHAN//
 			{
@@ -556,7 +556,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				//cek duplikat
 				//cek kevalidan bill no ketika di edit, jangan sampai double data
 				result = dataAccess.aocl(bindingKey, "bill_no", NameText);
-				// If the bill being edited no longer exists, the form switches to NEW instead of
+				// If the bill being edited no longer exists, the form is cleared (View) instead of
 				// updating nothing.
 				if (result == 0)
 				{
@@ -564,7 +564,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 					MessageBox.Show(args, AppInfo.ahln,
 						MessageBoxButtons.OK,
 						MessageBoxIcon.Warning);
-					loadMode = ValueConverter.EditMode.NEW;
+					loadMode = ValueConverter.EditMode.View;
 					this.ApplyModeState();
 					return;
 				}
@@ -863,7 +863,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 					}
 					MessageBox.Show(args, AppInfo.ahln,
 						MessageBoxButtons.OK, MessageBoxIcon.Information);
-					loadMode = ValueConverter.EditMode.VIEW;
+					loadMode = ValueConverter.EditMode.Modified;
 					this.ApplyModeState();
 					this.RefreshOpenForms();
 					ValueConverter.aope(UiHelper.arsu);

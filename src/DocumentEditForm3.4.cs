@@ -219,7 +219,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			this.LoadDetailRows(documentNo);
 			decimal linkedAmount = ValueConverter.awct(header.Rows[0][StringTable.ains(1115468808)]);
 			// The lock is tested against the mode the form was opened in. It must run before the
-			// mode is switched to View below, or it could never match Edit.
+			// mode is switched to Modified below, or it could never match Edit.
 			bool locked = this.loadMode == ValueConverter.EditMode.Edit && linkedAmount > 0m;
 			if (locked)
 			{
@@ -234,8 +234,8 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				((DevExpress.XtraEditors.Repository.RepositoryItem)this.DeductionEdit.Properties).ReadOnly = true;
 				this.scanButton.Enabled = false;
 			}
-			// After loading, the form always ends in View mode, whatever mode it was opened in.
-			this.loadMode = ValueConverter.EditMode.View;
+			// After loading, the form always ends in Modified mode, whatever mode it was opened in.
+			this.loadMode = ValueConverter.EditMode.Modified;
 			this.ApplyModeState();
 			this.OnSelectionChanged(null, null);
 			this.LoadDocument2(documentNo);
@@ -562,7 +562,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 		string documentNo, name;
 		DataTable existing;
 		SessionStateHolder approval;
-		bool editing = this.loadMode == ValueConverter.EditMode.Edit || this.loadMode == ValueConverter.EditMode.View;
+		bool editing = this.loadMode == ValueConverter.EditMode.Edit || this.loadMode == ValueConverter.EditMode.Modified;
 		if (editing)
 		{
 			// For these two document types, delete permission must be granted before anything else
@@ -603,7 +603,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				message = string.Format(StringTable.ains(1114647629), name);
 			}
-			else if (this.loadMode == ValueConverter.EditMode.Edit || this.loadMode == ValueConverter.EditMode.View)
+			else if (this.loadMode == ValueConverter.EditMode.Edit || this.loadMode == ValueConverter.EditMode.Modified)
 			{
 				message = string.Format(StringTable.ains(1114647581), name);
 			}
@@ -624,12 +624,12 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			{
 				this.Localizer.alvk(name);
 			}
-			this.loadMode = ValueConverter.EditMode.Idle;
+			this.loadMode = ValueConverter.EditMode.View;
 			this.ApplyModeState();
 			ValueConverter.awcd(100);
 			return;
 		}
-		bool isStored = this.loadMode == ValueConverter.EditMode.Edit || this.loadMode == ValueConverter.EditMode.View;
+		bool isStored = this.loadMode == ValueConverter.EditMode.Edit || this.loadMode == ValueConverter.EditMode.Modified;
 		if (isStored)
 		{
 			approval = new SessionStateHolder(ConfigValues.Session);
@@ -685,7 +685,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 				{
 					this.Localizer.alvk(name);
 				}
-				this.loadMode = ValueConverter.EditMode.Idle;
+				this.loadMode = ValueConverter.EditMode.View;
 				this.ApplyModeState();
 				ValueConverter.awcd(100);
 				return;

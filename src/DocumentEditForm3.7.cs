@@ -183,7 +183,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             // This read only throws if the cell is null; the catch then skips loading the price
             // and rate below.
             gridView.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
-            if (loadMode == ValueConverter.EditMode.DetailEdit || loadMode == ValueConverter.EditMode.MasterInsert)
+            if (loadMode == ValueConverter.EditMode.DetailEdit || loadMode == ValueConverter.EditMode.Edit)
             {
                 price = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
                 rate = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114760780)));
@@ -288,9 +288,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
         if (fieldName.Equals(StringTable.ains(1114663786)) || fieldName.Equals(StringTable.ains(1114760780)))
         {
             isRecalculating = true;
-            if (loadMode == ValueConverter.EditMode.DetailEdit || loadMode == ValueConverter.EditMode.MasterInsert)
+            if (loadMode == ValueConverter.EditMode.DetailEdit || loadMode == ValueConverter.EditMode.Edit)
             {
-                // Only DetailEdit and MasterInsert modes keep the prior price and rate; itemCode
+                // Only DetailEdit and Edit modes keep the prior price and rate; itemCode
                 // is still empty at this point.
                 previousAmount = price;
                 previousRate = rate;
@@ -497,7 +497,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
     private void OnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
-        if (loadMode == ValueConverter.EditMode.MasterInsert || loadMode == ValueConverter.EditMode.MasterEdit)
+        if (loadMode == ValueConverter.EditMode.Edit || loadMode == ValueConverter.EditMode.New)
         {
             DialogResult answer = MessageBox.Show(string.Format(StringTable.ains(1114701815), NameEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             // Yes: save through SaveEntry, then cancel the close so the form remains open.
@@ -514,9 +514,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                 return;
             }
 
-            // No in MasterEdit mode still calls SaveDocument(false); in MasterInsert mode a No
+            // No in New mode still calls SaveDocument(false); in Edit mode a No
             // answer saves nothing.
-            if (answer == DialogResult.No && loadMode == ValueConverter.EditMode.MasterEdit)
+            if (answer == DialogResult.No && loadMode == ValueConverter.EditMode.New)
             {
                 SaveDocument(false);
             }

@@ -25,7 +25,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
         AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, true);
         // The save stops here when the access check fails. No message is shown in this method, so
         // any prompt has to come from the checker itself.
-        if (!checker.arqd(this.detailCommand, StringTable.ains(1114684745), StringTable.ains(1114687429), this.documentType)) return;
+        if (!checker.arqd(this.listKey1, StringTable.ains(1114684745), StringTable.ains(1114687429), this.documentType)) return;
         // Only edits need the extra modify permission. The two document kinds listed are checked
         // against a different permission key than all the others. On success, approvalCode is
         // filled in and later written to the header and the audit log.
@@ -125,9 +125,9 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 txBH = ((DevExpress.XtraEditors.BaseEdit)this.codeEdit).Text.Trim();
             }
             // A result of 1 means the number already exists. The number is checked against both
-            // detailCommand and messageText, so it must be unused in both before an insert goes
+            // listKey1 and listKey3, so it must be unused in both before an insert goes
             // ahead.
-            ckd = this.dataGateway.aocl(this.detailCommand, StringTable.ains(1114679816), txBH);
+            ckd = this.dataGateway.aocl(this.listKey1, StringTable.ains(1114679816), txBH);
 
             if (ckd == 1)
             {
@@ -135,7 +135,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 ((System.Windows.Forms.Control)(this.codeEdit)).Focus();
                 return;
             }
-            ckd = this.dataGateway.aocl(this.messageText, StringTable.ains(1114679816), txBH);
+            ckd = this.dataGateway.aocl(this.listKey3, StringTable.ains(1114679816), txBH);
 
             if (ckd == 1)
             {
@@ -160,7 +160,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // ctr.ojc(out voe), so the header and its lines succeed or fail together.
             ctr.ojd();
 
-            ctr.ojc(RecordWriter3.BatchAction.Insert, this.detailCommand);
+            ctr.ojc(RecordWriter3.BatchAction.Insert, this.listKey1);
             ctr.ojd(StringTable.ains(1114679816), txBH);
             ctr.ojd(StringTable.ains(1114698511), ((DevExpress.XtraEditors.BaseEdit)this.descriptionEdit).EditValue);
             ctr.ojd(StringTable.ains(1115361941), ((DevExpress.XtraEditors.BaseEdit)this.ownerEdit).EditValue);
@@ -172,8 +172,8 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ctr.ojd(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue);
             ctr.ojd(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue);
             ctr.ojd(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue.ToString());
-            ctr.ojd(StringTable.ains(1115372513), firstAmount);
-            ctr.ojd(StringTable.ains(1115469358), secondAmount);
+            ctr.ojd(StringTable.ains(1115372513), totalAmount);
+            ctr.ojd(StringTable.ains(1115469358), totalTax);
             ctr.ojd(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue);
             ctr.ojd(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue);
             ctr.ojd(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue);
@@ -209,7 +209,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 // number A1 with grid key 3 gives A13. Lines saved this way carry the document
                 // number inside their own key.
                 string qSort = txBH + ValueConverter.awcr(ksDr[StringTable.ains(1114679833)]);
-                ctr.ojc(RecordWriter3.BatchAction.Insert, captionText);
+                ctr.ojc(RecordWriter3.BatchAction.Insert, listKey2);
                 ctr.ojd(StringTable.ains(1114679833), qSort);
                 ctr.ojd(StringTable.ains(1114698683), ValueConverter.awcu(ksDr[StringTable.ains(1114698683)]));
                 ctr.ojd(StringTable.ains(1114679816), txBH);
@@ -287,7 +287,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
             // Here a result of 0 means the stored header no longer exists. The form switches to
             // Browse mode (emptied and read-only) instead of writing to a missing row.
-            ckd = this.dataGateway.aocl(this.detailCommand, StringTable.ains(1114679816), this.documentNo);
+            ckd = this.dataGateway.aocl(this.listKey1, StringTable.ains(1114679816), this.documentNo);
 
             if (ckd == 0)
             {
@@ -300,7 +300,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // always match its own row.
             if (!txBH.Equals(this.documentNo))
             {
-                ckd = this.dataGateway.aocl(this.detailCommand, StringTable.ains(1114679816), txBH);
+                ckd = this.dataGateway.aocl(this.listKey1, StringTable.ains(1114679816), txBH);
 
                 if (ckd == 1)
                 {
@@ -308,7 +308,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                     ((System.Windows.Forms.Control)(this.codeEdit)).Focus();
                     return;
                 }
-                ckd = this.dataGateway.aocl(this.messageText, StringTable.ains(1114679816), txBH);
+                ckd = this.dataGateway.aocl(this.listKey3, StringTable.ains(1114679816), txBH);
 
                 if (ckd == 1)
                 {
@@ -323,7 +323,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ctr = new RecordWriter3();
             ctr.ojd();
 
-            ctr.ojc(RecordWriter3.BatchAction.Update, this.detailCommand);
+            ctr.ojc(RecordWriter3.BatchAction.Update, this.listKey1);
             ctr.ojd(StringTable.ains(1114679816), txBH);
             ctr.ojd(StringTable.ains(1114686090), dtmTime);
             ctr.ojd(StringTable.ains(1114682231), documentType);
@@ -334,8 +334,8 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ctr.ojd(StringTable.ains(1114681173), ((DevExpress.XtraEditors.BaseEdit)this.documentTypeCombo).EditValue);
             ctr.ojd(StringTable.ains(1114698528), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit2).EditValue);
             ctr.ojd(StringTable.ains(1114686122), ((DevExpress.XtraEditors.BaseEdit)this.notesEdit).EditValue.ToString());
-            ctr.ojd(StringTable.ains(1115372513), firstAmount);
-            ctr.ojd(StringTable.ains(1115469358), secondAmount);
+            ctr.ojd(StringTable.ains(1115372513), totalAmount);
+            ctr.ojd(StringTable.ains(1115469358), totalTax);
             ctr.ojd(StringTable.ains(1114645807), ((DevExpress.XtraEditors.BaseEdit)this.discountEdit).EditValue);
             ctr.ojd(StringTable.ains(1114760759), ((DevExpress.XtraEditors.BaseEdit)this.taxAmountEdit).EditValue);
             ctr.ojd(StringTable.ains(1115372470), ((DevExpress.XtraEditors.BaseEdit)this.netTotalEdit).EditValue);
@@ -364,7 +364,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             ctr.ojf();
             #region 添加业务明细
             ValueConverter.awcd(20);
-            string netEditSql = StringTable.ains(1115469545) + this.captionText + StringTable.ains(1114642255);
+            string netEditSql = StringTable.ains(1115469545) + this.listKey2 + StringTable.ains(1114642255);
             snDt = null;
             #region 删除原明细
             ctr.ojc(RecordWriter3.BatchAction.Query);
@@ -388,7 +388,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                     // deletion. Lines the user removed disappear in the same batch.
                     if (ValueConverter.aopd(cliDt, StringTable.ains(1114679833), netSpm) == -1)
                     {
-                        ctr.ojc(RecordWriter3.BatchAction.Delete, this.captionText); // 删除明细表
+                        ctr.ojc(RecordWriter3.BatchAction.Delete, this.listKey2); // 删除明细表
                         ctr.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), netSpm, string.Empty);
                         ctr.ojf();
 
@@ -416,7 +416,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                         #region 更新记录
                         decimal yjb = ValueConverter.awct(currDr[StringTable.ains(1114959212)]);
 
-                        ctr.ojc(RecordWriter3.BatchAction.Update, this.captionText);
+                        ctr.ojc(RecordWriter3.BatchAction.Update, this.listKey2);
                         // An updated line keeps its grid key unchanged. Only new lines get the
                         // document-number prefix.
                         ctr.ojd(StringTable.ains(1114679833), ef);
@@ -456,7 +456,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
 
                         // New lines use the same prefixed key format as in add mode.
                         string qSort = txBH + ValueConverter.awcr(currDr[StringTable.ains(1114679833)]);
-                        ctr.ojc(RecordWriter3.BatchAction.Insert, this.captionText);
+                        ctr.ojc(RecordWriter3.BatchAction.Insert, this.listKey2);
                         ctr.ojd(StringTable.ains(1114679833), qSort);
                         ctr.ojd(StringTable.ains(1114698683), ValueConverter.awcu(currDr[StringTable.ains(1114698683)]));
                         ctr.ojd(StringTable.ains(1114679816), txBH);
@@ -488,7 +488,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                     {
                         // Rows that are neither edited nor new still get this single column
                         // rewritten, so every grid row is touched on each save.
-                        ctr.ojc(RecordWriter3.BatchAction.Update, this.captionText);
+                        ctr.ojc(RecordWriter3.BatchAction.Update, this.listKey2);
                         ctr.ojd(StringTable.ains(1114679833), ef);
                         ctr.ojd(StringTable.ains(1114698683), ValueConverter.awcu(currDr[StringTable.ains(1114698683)]));
                         ctr.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), ef, string.Empty);

@@ -299,12 +299,12 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // and detail commands below are added to that same writer, so they run in one Execute.
             journalWriter.WriteHeader(number, ref writer);
 
-            writer.AddCommand(RecordWriter3.BatchAction.Update, captionText);
+            writer.AddCommand(RecordWriter3.BatchAction.Update, listKey2);
             writer.AddCondition(StringTable.Get(1114679816), StringTable.Get(1114673589), number, string.Empty);
             writer.EndCommand();
 
             ValueConverter.SetProgress(60);
-            writer.AddCommand(RecordWriter3.BatchAction.Update, detailCommand);
+            writer.AddCommand(RecordWriter3.BatchAction.Update, listKey1);
             writer.AddCondition(StringTable.Get(1114679816), StringTable.Get(1114673589), number, string.Empty);
             writer.EndCommand();
             // A result of 0 means success. Any other value keeps the form in its edit mode and

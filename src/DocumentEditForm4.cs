@@ -739,17 +739,12 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
     private string accountCode;
     private string attachmentName;
     private string barcode;
-    private string captionText;
     private string costCode;
     private decimal defaultPrice;
-    private string detailCommand;
-    private decimal firstAmount;
     private decimal grandTotal;
     private bool isGridReady;
     private bool isLoaded;
     private string lastSearch;
     private int maxSequence;
-    private string messageText;
     private string originalOwner;
-    private decimal secondAmount;
 }

@@ -211,16 +211,16 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// A document in Add mode moves to Edit after a recalculation, so a later save is treated as an
+    /// A saved document moves to edit mode after a change, so a later save is treated as an
     /// edit. None mode is left untouched.
     /// </summary>
     private void ResetWorkflowState()
     {
         if (dateMode != ValueConverter.EditMode.None)
         {
-            if (dateMode == ValueConverter.EditMode.Add)
+            if (dateMode == ValueConverter.EditMode.mode_hapus)
             {
-                dateMode = ValueConverter.EditMode.Edit;
+                dateMode = ValueConverter.EditMode.mode_edit;
                 ApplyModeState();
             }
         }

@@ -24,7 +24,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         // The rights check runs only when editing, and is skipped while the form is closing or
         // reloading. It also fills licenseToken, which is later written to the header only when it
         // is not empty.
-        if (dateMode == ValueConverter.EditMode.Sua && !isClosing && !forceReload && !formatter.CheckPermission(StringTable.Get(1115459159), PermissionChecker.AccessLevel.Sua, true, out licenseToken))
+        if (dateMode == ValueConverter.EditMode.mode_edit && !isClosing && !forceReload && !formatter.CheckPermission(StringTable.Get(1115459159), PermissionChecker.AccessLevel.Sua, true, out licenseToken))
         {
             return result;
         }
@@ -157,7 +157,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         {
             keys.Add(ValueConverter.ToStr(dataRow[StringTable.Get(1114663675)]) + StringTable.Get(1114675228) + ValueConverter.ToStr(dataRow[StringTable.Get(1114663403)]) + StringTable.Get(1114675228) + ValueConverter.ToDecimal(dataRow[StringTable.Get(1114679962)]).ToString());
         }
-        if (dateMode == ValueConverter.EditMode.Them)
+        if (dateMode == ValueConverter.EditMode.mode_baru)
         {
             // A number equal to the placeholder text is replaced by a freshly loaded number, and
             // docNo is re-read so every later step uses the new one.
@@ -400,7 +400,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 }
                 // A successful save puts the form into view mode and refreshes other open forms
                 // and the list.
-                dateMode = ValueConverter.EditMode.Xem;
+                dateMode = ValueConverter.EditMode.mode_hapus;
                 ApplyModeState();
                 RefreshOpenForms();
                 ValueConverter.ShowStatus(UiHelper.LocalizedText19);
@@ -412,7 +412,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 // the edit branch.
                 if (status == -2)
                 {
-                    dateMode = ValueConverter.EditMode.Sua;
+                    dateMode = ValueConverter.EditMode.mode_edit;
                 }
                 text = string.Format(StringTable.Get(1115366870), docNo);
                 message = error;
@@ -423,7 +423,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 return 1;
             }
         }
-        else if (dateMode == ValueConverter.EditMode.Sua)
+        else if (dateMode == ValueConverter.EditMode.mode_edit)
         {
             // The placeholder number is not accepted when editing an existing document.
             if (((Control)documentNumberEdit).Text.Trim().ToUpper() == StringTable.Get(1114698587))
@@ -440,7 +440,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
             {
                 text = string.Format(StringTable.Get(1114697974), documentNumber);
                 MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                dateMode = ValueConverter.EditMode.Khong;
+                dateMode = ValueConverter.EditMode.mode_selesai;
                 ApplyModeState();
                 return result;
             }
@@ -807,7 +807,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     }
                     MessageBox.Show(text, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                dateMode = ValueConverter.EditMode.Xem;
+                dateMode = ValueConverter.EditMode.mode_hapus;
                 ApplyModeState();
                 RefreshOpenForms();
                 ValueConverter.ShowStatus(UiHelper.LocalizedText19);

@@ -204,7 +204,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm
         // When editing an existing document, the prior ledger entries are loaded and the document
         // is reprocessed before the new lines are written. Without this step, saving an edit would
         // add to the stale entries.
-        if (dateMode == ValueConverter.EditMode.Edit)
+        if (dateMode == ValueConverter.EditMode.mode_edit)
         {
             LoadLedgerEntries(tempItemKode, ref sq);
             amountCalculator.urk(tempItemKode, defaultUnit, StringTable.ains(1114675194), ref sq);

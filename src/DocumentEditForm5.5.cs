@@ -26,7 +26,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
     {
         // Only Edit and Revise need the edit permission here. New mode skips the check and, below,
         // writes no batch at all.
-        if (this.dateMode == ValueConverter.EditMode.Edit || this.dateMode == ValueConverter.EditMode.Revise)
+        if (this.dateMode == ValueConverter.EditMode.mode_edit || this.dateMode == ValueConverter.EditMode.mode_hapus)
         {
             if (!this.formatter.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Edit, true, out this.licenseToken))
             {
@@ -45,11 +45,11 @@ public sealed partial class DocumentEditForm5 : XtraForm
         }
         if (confirm)
         {
-            if (this.dateMode == ValueConverter.EditMode.New)
+            if (this.dateMode == ValueConverter.EditMode.mode_baru)
             {
                 text = string.Format(StringTable.ains(1115369465), text2);
             }
-            else if (this.dateMode == ValueConverter.EditMode.Edit || this.dateMode == ValueConverter.EditMode.Revise)
+            else if (this.dateMode == ValueConverter.EditMode.mode_edit || this.dateMode == ValueConverter.EditMode.mode_hapus)
             {
                 text = string.Format(StringTable.ains(1114827241), text2);
             }
@@ -60,7 +60,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         }
         // New mode only stores the document number and account code in the models and switches to
         // View. Nothing is posted to the database on this path.
-        if (this.dateMode == ValueConverter.EditMode.New)
+        if (this.dateMode == ValueConverter.EditMode.mode_baru)
         {
             ValueConverter.awcd(50);
             // The number is written back only when the edited text, upper-cased, differs from this
@@ -70,12 +70,12 @@ public sealed partial class DocumentEditForm5 : XtraForm
                 this.documentModel.WriteValue(text2);
             }
             this.secondaryDocumentModel.WriteValue(this.accountCode);
-            this.dateMode = ValueConverter.EditMode.View;
+            this.dateMode = ValueConverter.EditMode.mode_selesai;
             this.ApplyModeState();
             ValueConverter.awcd(100);
             return;
         }
-        if (this.dateMode == ValueConverter.EditMode.Edit || this.dateMode == ValueConverter.EditMode.Revise)
+        if (this.dateMode == ValueConverter.EditMode.mode_edit || this.dateMode == ValueConverter.EditMode.mode_hapus)
         {
             // One writer collects every statement for this save. The document, ledger entries,
             // unit amounts and ledger lines are all queued before anything runs, so they succeed
@@ -123,7 +123,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
                     this.documentModel.WriteValue(text2);
                 }
                 this.secondaryDocumentModel.WriteValue(this.accountCode);
-                this.dateMode = ValueConverter.EditMode.View;
+                this.dateMode = ValueConverter.EditMode.mode_selesai;
                 this.ApplyModeState();
                 ValueConverter.awcd(100);
                 return;
@@ -186,14 +186,14 @@ public sealed partial class DocumentEditForm5 : XtraForm
         }
         // A new record is refused only in Edit and New modes. View and Revise go on to reset the
         // form.
-        if (this.dateMode == ValueConverter.EditMode.Edit || this.dateMode == ValueConverter.EditMode.New)
+        if (this.dateMode == ValueConverter.EditMode.mode_edit || this.dateMode == ValueConverter.EditMode.mode_baru)
         {
             MessageBox.Show(string.Format(StringTable.ains(1114701672), this.documentNumberEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
         // The form is reset before the mode changes to New, so ApplyModeState sees a cleared form.
         this.ResetForm();
-        this.dateMode = ValueConverter.EditMode.New;
+        this.dateMode = ValueConverter.EditMode.mode_baru;
         this.ApplyModeState();
         this.ClearDocumentNumber();
         this.documentNumberEdit.Focus();

@@ -141,7 +141,7 @@ public sealed partial class DocumentEditForm5 : XtraForm
         // In Add mode the date comes from the editor and the time of day from the clock. For
         // example, a chosen day plus a current time of 14:07:33 gives that day at 14:07:33. In
         // other modes the editor value is used as it stands.
-        if (dateMode == ValueConverter.EditMode.Add)
+        if (dateMode == ValueConverter.EditMode.mode_baru)
         {
             time = new DateTime(documentDateEdit.DateTime.Year, documentDateEdit.DateTime.Month, documentDateEdit.DateTime.Day,
                 DateTime.Now.Hour, DateTime.Now.Minute, DateTime.Now.Second);

@@ -102,9 +102,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     {
         decimal result;
         result = 0m;
-        // When adge is set, the editor value is returned as entered and the rounding setting is
+        // When isEditing is set, the editor value is returned as entered and the rounding setting is
         // ignored.
-        if (this.adge)
+        if (this.isEditing)
         {
             result = System.Convert.ToDecimal(this.rateEdit.EditValue);
             return result;

@@ -210,7 +210,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 changeDue.EditValue = dueTotal - paidValue - prepaidTotal;
             }
-            else if (!adge || !isAmending)
+            else if (!isEditing || !isAmending)
             {
                 if (customerType == ValueConverter.EditMode.Giavon || customerType == ValueConverter.EditMode.Khuyenmai)
                 {

@@ -22,15 +22,15 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.pendingTotal = 0M;
         // Authorization is asked only for an interactive edit. Batch runs and amendments skip it.
         // A granted key is stored in licenseKey and written with the header.
-        if ((this.customerType == ValueConverter.EditMode.Edit) && !this.isBatchMode && !this.isAmending)
+        if ((this.customerType == ValueConverter.EditMode.Edit) && !this.isEditing && !this.isAmending)
         {
             if (!this.licenseChecker.Authorize(StringTable.Get(1115425490), PermissionChecker.AccessLevel.Edit, true, out this.licenseKey))
             {
                 return result;
             }
         }
-        AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, this.accessGroup);
-        if (!accessChecker.CanSave(this.headerTable, StringTable.Get(1114684745), StringTable.Get(1114687429), this.documentType))
+        AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, this.isFirstLoad);
+        if (!accessChecker.CanSave(this.preferredUomKey, StringTable.Get(1114684745), StringTable.Get(1114687429), this.userName))
         {
             return result;
         }
@@ -85,7 +85,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
-        if (!this.isBatchMode)
+        if (!this.isEditing)
         {
             if (this.customerType == ValueConverter.EditMode.Edit)
             {
@@ -103,46 +103,46 @@ public sealed partial class DocumentEditForm6 : XtraForm
                         return result;
                     }
                 }
-                if ((this.extraAccount1 != string.Empty) && (this.originalAccount1 != this.extraAccount1))
+                if ((this.contactCode != string.Empty) && (this.originalContactCode != this.contactCode))
                 {
-                    bool account1Active = AccountPosting.IsAccountActive(this.extraAccount1);
+                    bool account1Active = AccountPosting.IsAccountActive(this.contactCode);
                     message = string.Empty;
                     if (!account1Active)
                     {
-                        message = StringTable.Get(1115386492) + this.extraAccount1 + StringTable.Get(1115372361);
+                        message = StringTable.Get(1115386492) + this.contactCode + StringTable.Get(1115372361);
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
-                if ((this.extraAccount2 != string.Empty) && (this.originalAccount2 != this.extraAccount2))
+                if ((this.contactName != string.Empty) && (this.originalContactName != this.contactName))
                 {
-                    bool account2Active = AccountPosting.IsAccountActive(this.extraAccount2);
+                    bool account2Active = AccountPosting.IsAccountActive(this.contactName);
                     message = string.Empty;
                     if (!account2Active)
                     {
-                        message = StringTable.Get(1115386492) + this.extraAccount2 + StringTable.Get(1115372361);
+                        message = StringTable.Get(1115386492) + this.contactName + StringTable.Get(1115372361);
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
-                if ((this.extraAccount3 != string.Empty) && (this.originalAccount3 != this.extraAccount3))
+                if ((this.contactAddress != string.Empty) && (this.originalContactAddress != this.contactAddress))
                 {
-                    bool account3Active = AccountPosting.IsAccountActive(this.extraAccount3);
+                    bool account3Active = AccountPosting.IsAccountActive(this.contactAddress);
                     message = string.Empty;
                     if (!account3Active)
                     {
-                        message = StringTable.Get(1115386492) + this.extraAccount3 + StringTable.Get(1115372361);
+                        message = StringTable.Get(1115386492) + this.contactAddress + StringTable.Get(1115372361);
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
-                if ((this.extraAccount4 != string.Empty) && (this.originalAccount4 != this.extraAccount4))
+                if ((this.contactPhone != string.Empty) && (this.originalContactPhone != this.contactPhone))
                 {
-                    bool account4Active = AccountPosting.IsAccountActive(this.extraAccount4);
+                    bool account4Active = AccountPosting.IsAccountActive(this.contactPhone);
                     message = string.Empty;
                     if (!account4Active)
                     {
-                        message = StringTable.Get(1115386492) + this.extraAccount4 + StringTable.Get(1115372361);
+                        message = StringTable.Get(1115386492) + this.contactPhone + StringTable.Get(1115372361);
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
@@ -160,53 +160,53 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return result;
                 }
-                if (this.extraAccount1 != string.Empty)
+                if (this.contactCode != string.Empty)
                 {
-                    bool account1Active = AccountPosting.IsAccountActive(this.extraAccount1);
+                    bool account1Active = AccountPosting.IsAccountActive(this.contactCode);
                     message = string.Empty;
                     if (!account1Active)
                     {
-                        message = StringTable.Get(1115386492) + this.extraAccount1 + StringTable.Get(1115372361);
+                        message = StringTable.Get(1115386492) + this.contactCode + StringTable.Get(1115372361);
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
-                if (this.extraAccount2 != string.Empty)
+                if (this.contactName != string.Empty)
                 {
-                    bool account2Active = AccountPosting.IsAccountActive(this.extraAccount2);
+                    bool account2Active = AccountPosting.IsAccountActive(this.contactName);
                     message = string.Empty;
                     if (!account2Active)
                     {
-                        message = StringTable.Get(1115386492) + this.extraAccount2 + StringTable.Get(1115372361);
+                        message = StringTable.Get(1115386492) + this.contactName + StringTable.Get(1115372361);
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
-                if (this.extraAccount3 != string.Empty)
+                if (this.contactAddress != string.Empty)
                 {
-                    bool account3Active = AccountPosting.IsAccountActive(this.extraAccount3);
+                    bool account3Active = AccountPosting.IsAccountActive(this.contactAddress);
                     message = string.Empty;
                     if (!account3Active)
                     {
-                        message = StringTable.Get(1115386492) + this.extraAccount3 + StringTable.Get(1115372361);
+                        message = StringTable.Get(1115386492) + this.contactAddress + StringTable.Get(1115372361);
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
-                if (this.extraAccount4 != string.Empty)
+                if (this.contactPhone != string.Empty)
                 {
-                    bool account4Active = AccountPosting.IsAccountActive(this.extraAccount4);
+                    bool account4Active = AccountPosting.IsAccountActive(this.contactPhone);
                     message = string.Empty;
                     if (!account4Active)
                     {
-                        message = StringTable.Get(1115386492) + this.extraAccount4 + StringTable.Get(1115372361);
+                        message = StringTable.Get(1115386492) + this.contactPhone + StringTable.Get(1115372361);
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return result;
                     }
                 }
             }
         }
-        if (!this.isBatchMode)
+        if (!this.isEditing)
         {
             ValueConverter.SetProgress(10);
         }
@@ -254,7 +254,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
-        if (!this.isBatchMode)
+        if (!this.isEditing)
         {
             decimal creditLimit = AccountPosting.GetCreditLimit(this.sourceLookup.EditValue.ToString());
             // A credit limit of zero means no limit is checked.
@@ -268,7 +268,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 // Only the increase over the previously saved change is checked. For example,
                 // change 300 with 200 saved before checks 100.
-                decimal creditUsed = change - this.previousChangeDue;
+                decimal creditUsed = change - this.originalChange;
                 if (this.validationService.ValidateAmount(this.sourceLookup.EditValue.ToString(), creditUsed) >= 0)
                 {
                     return result;
@@ -277,13 +277,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
         }
         // The document is rejected when the amount already paid against it exceeds the new change
         // value.
-        if (!this.isBatchMode && (this.validationService.GetThreshold(documentNo) > change))
+        if (!this.isEditing && (this.validationService.GetThreshold(documentNo) > change))
         {
             message = StringTable.Get(1115380276);
             MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return result;
         }
-        if (!this.isBatchMode && (System.Convert.ToDecimal(this.paidAmount.EditValue) != 0M))
+        if (!this.isEditing && (System.Convert.ToDecimal(this.paidAmount.EditValue) != 0M))
         {
             // The balance check runs only for new documents. Edits adjust the balance by the
             // difference later on.
@@ -308,7 +308,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             status = this.ValidateAllocations(false);
             if (status == 1)
             {
-                if (this.isBatchMode)
+                if (this.isEditing)
                 {
                     message = StringTable.Get(1115372339);
                     resultMessage = message;
@@ -340,7 +340,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 documentNo = this.descriptionEdit.Text.Trim();
             }
             // The number must be free in both the live table and the archive table.
-            status = DataAccess.CheckExists(this.headerTable, StringTable.Get(1114679816), documentNo);
+            status = DataAccess.CheckExists(this.preferredUomKey, StringTable.Get(1114679816), documentNo);
             if (status == 1)
             {
                 message = string.Format(StringTable.Get(1114698582), documentNo);
@@ -348,7 +348,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 this.descriptionEdit.Focus();
                 return result;
             }
-            status = DataAccess.CheckExists(this.archiveTable, StringTable.Get(1114679816), documentNo);
+            status = DataAccess.CheckExists(this.uomKey, StringTable.Get(1114679816), documentNo);
             if (status == 1)
             {
                 message = string.Format(StringTable.Get(1114698582), documentNo);
@@ -384,13 +384,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             writer = new RecordWriter3();
             writer.Begin();
-            writer.SetCommand(RecordWriter3.BatchAction.Insert, this.headerTable);
+            writer.SetCommand(RecordWriter3.BatchAction.Insert, this.preferredUomKey);
             writer.AddValue(StringTable.Get(1114679816), documentNo);
             writer.AddValue(StringTable.Get(1114852293), this.codeEdit.EditValue);
             writer.AddValue(StringTable.Get(1114698511), this.userEdit.EditValue);
             writer.AddValue(StringTable.Get(1115362039), this.paymentMethodEdit.EditValue);
             writer.AddValue(StringTable.Get(1114686090), saveTime);
-            writer.AddValue(StringTable.Get(1114682231), this.documentType);
+            writer.AddValue(StringTable.Get(1114682231), this.userName);
             writer.AddValue(StringTable.Get(1114698741), this.sourceLookup.EditValue);
             // Empty optional header fields are left out of the insert, so those columns get their
             // database defaults.
@@ -398,17 +398,17 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 writer.AddValue(StringTable.Get(1115386425), this.warehouseLookup.EditValue);
             }
-            if (!this.extraAccount2.Trim().Equals(string.Empty))
+            if (!this.contactName.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386409), this.extraAccount2);
+                writer.AddValue(StringTable.Get(1115386409), this.contactName);
             }
-            if (!this.extraAccount3.Trim().Equals(string.Empty))
+            if (!this.contactAddress.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386586), this.extraAccount3);
+                writer.AddValue(StringTable.Get(1115386586), this.contactAddress);
             }
-            if (!this.extraAccount4.Trim().Equals(string.Empty))
+            if (!this.contactPhone.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386571), this.extraAccount4);
+                writer.AddValue(StringTable.Get(1115386571), this.contactPhone);
             }
             writer.AddValue(StringTable.Get(1115372528), this.depositAccountEdit.EditValue);
             writer.AddValue(StringTable.Get(1114681173), this.accountTypeEdit.EditValue);
@@ -426,7 +426,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1114681700), DateTime.Now);
             writer.AddValue(StringTable.Get(1115473676), this.cashAccount);
             writer.AddValue(StringTable.Get(1115372455), this.taxAccount);
-            writer.AddValue(StringTable.Get(1115386620), this.otherCostAccount);
+            writer.AddValue(StringTable.Get(1115386620), this.thirdCode);
             writer.AddValue(StringTable.Get(1115461971), this.receivableAccount);
             writer.AddValue(StringTable.Get(1115473727), this.customerName);
             writer.AddValue(StringTable.Get(1114914816), this.vendorName);
@@ -455,33 +455,33 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1115386516), this.voucherAmount);
             writer.AddValue(StringTable.Get(1115386499), this.discountTotal);
             writer.AddValue(StringTable.Get(1115434208), this.pointsAmount);
-            if (!this.voucherCode.Trim().Equals(string.Empty))
+            if (!this.statusCode.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386559), this.voucherCode);
+                writer.AddValue(StringTable.Get(1115386559), this.statusCode);
             }
             else
             {
                 writer.AddValue(StringTable.Get(1115386559), null);
             }
-            if (!this.cardCode.Trim().Equals(string.Empty))
+            if (!this.categoryCode.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386532), this.cardCode);
+                writer.AddValue(StringTable.Get(1115386532), this.categoryCode);
             }
             else
             {
                 writer.AddValue(StringTable.Get(1115386532), null);
             }
-            if (!this.pointsCode.Trim().Equals(string.Empty))
+            if (!this.groupCode.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115434128), this.pointsCode);
+                writer.AddValue(StringTable.Get(1115434128), this.groupCode);
             }
             else
             {
                 writer.AddValue(StringTable.Get(1115434128), null);
             }
-            writer.AddValue(StringTable.Get(1115386710), this.voucherNote);
-            writer.AddValue(StringTable.Get(1115386745), this.cardNote);
-            writer.AddValue(StringTable.Get(1115434118), this.pointsNote);
+            writer.AddValue(StringTable.Get(1115386710), this.typeCode);
+            writer.AddValue(StringTable.Get(1115386745), this.classCode);
+            writer.AddValue(StringTable.Get(1115434118), this.sourceCode);
             writer.AddValue(StringTable.Get(1115386729), this.discountAmount);
             writer.AddValue(StringTable.Get(1115386727), this.serviceAmount);
             writer.AddValue(StringTable.Get(1115386645), this.feeAmount);
@@ -501,7 +501,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1115077472), this.creditAmountEdit.EditValue);
             writer.AddValue(StringTable.Get(1115077543), this.lotNumber);
             writer.AddValue(StringTable.Get(1115077556), this.downPayment);
-            writer.AddValue(StringTable.Get(1115417975), this.downPaymentAccount);
+            writer.AddValue(StringTable.Get(1115417975), this.lotReference);
             if (!string.IsNullOrEmpty(this.calcMode))
             {
                 writer.AddValue(StringTable.Get(1114773093), this.calcMode);
@@ -563,7 +563,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 writer.AddValue(StringTable.Get(1114698643), this.licenseKey);
             }
             writer.Queue();
-            if (!this.isBatchMode)
+            if (!this.isEditing)
             {
                 ValueConverter.SetProgress(20);
             }
@@ -572,7 +572,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 this.WriteHeaderRecord(this.sourceLookup.EditValue.ToString(), documentNo, ref writer);
             }
-            if (!this.isBatchMode)
+            if (!this.isEditing)
             {
                 ValueConverter.SetProgress(20);
             }
@@ -587,7 +587,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 // example, "A1" and "001" give "A1001".
                 string lineNo = documentNo + ValueConverter.ToStr(line[StringTable.Get(1114679833)]);
                 decimal cost = ValueConverter.ToDecimal(line[StringTable.Get(1115372093)]);
-                writer.SetCommand(RecordWriter3.BatchAction.Insert, this.detailTable);
+                writer.SetCommand(RecordWriter3.BatchAction.Insert, this.preferredUomKey2);
                 writer.AddValue(StringTable.Get(1114679833), lineNo);
                 writer.AddValue(StringTable.Get(1114698683), ValueConverter.ToInt(line[StringTable.Get(1114698683)]));
                 writer.AddValue(StringTable.Get(1114679816), documentNo);
@@ -628,7 +628,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     CalculationService.UpdateWarehouseStock(itemCode, this.paymentMethodEdit.Text, unit, -1M * quantity, cost, lineType, true, ref writer);
                     if (costing.Equals(StringTable.Get(1114674954)))
                     {
-                        CalculationService.WriteStockCard(lineNo, documentNo, saveTime, this.documentType, lineType, this.paymentMethodEdit.EditValue.ToString(), ValueConverter.ToStr(line[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(line[StringTable.Get(1114698715)]), ValueConverter.ToStr(line[StringTable.Get(1114663655)]), cost, ref writer);
+                        CalculationService.WriteStockCard(lineNo, documentNo, saveTime, this.userName, lineType, this.paymentMethodEdit.EditValue.ToString(), ValueConverter.ToStr(line[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(line[StringTable.Get(1114698715)]), ValueConverter.ToStr(line[StringTable.Get(1114663655)]), cost, ref writer);
                     }
                 }
                 else if (AppSettings.PostingMethod == AppSettings.PostingMode.Fifo)
@@ -636,7 +636,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     CalculationService.WriteFifoOut(lineNo, documentNo, this.paymentMethodEdit.Text, lineType, itemCode, quantity, unit, ref writer);
                 }
                 progress++;
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     ValueConverter.StepProgress(rows.Rows.Count, progress, 20, 80);
                 }
@@ -663,7 +663,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 if (System.Convert.ToDecimal(this.advanceAmount.EditValue) != 0M)
                 {
-                    CalculationService.WriteReceivable(documentNo, this.customerName, saveTime, this.documentType, System.Convert.ToDecimal(this.advanceAmount.EditValue), this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434331), ref writer);
+                    CalculationService.WriteReceivable(documentNo, this.customerName, saveTime, this.userName, System.Convert.ToDecimal(this.advanceAmount.EditValue), this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434331), ref writer);
                 }
                 this.isDirty = false;
             }
@@ -672,7 +672,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             if ((this.downPayment > 0M) && this.lotNumber.Equals(StringTable.Get(1114680445)))
             {
                 string downPaymentNo = documentNo + StringTable.Get(1115434326);
-                CalculationService.WriteReceivable(downPaymentNo, this.customerName, saveTime, this.documentType, this.downPayment, this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434304), ref writer);
+                CalculationService.WriteReceivable(downPaymentNo, this.customerName, saveTime, this.userName, this.downPayment, this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434304), ref writer);
             }
             // When this action is chosen, tax is zeroed before the journalWriter lines are built, so no
             // tax line amount is posted.
@@ -686,13 +686,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
             this.PostDistribution(ref writer, memo, StringTable.Get(1114689329), StringTable.Get(1114675178), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114927639), StringTable.Get(1114675130), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114927692), StringTable.Get(1114675130), saveTime);
-            if (!this.isBatchMode)
+            if (!this.isEditing)
             {
                 this.WriteAllocationTotals(ref writer);
             }
             // PostJournal advances entrySequence through ref. Each PostLine and PostEntry below
             // increments it first, so every line gets a distinct number.
-            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingKey, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, this.documentType, ref writer);
+            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.thirdCode, otherCost, StringTable.Get(1114675178), 0, this.roundingKey, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, this.userName, ref writer);
             string subAccount = string.Empty;
             this.entrySequence++;
             this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
@@ -716,7 +716,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     subAccount = string.Empty;
                     if (this.journalWriter.ContainsIiwKey(this.receivableAccount))
                     {
-                        subAccount = this.receivableSubAccount;
+                        subAccount = this.creditNote;
                     }
                     this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
@@ -725,7 +725,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     subAccount = string.Empty;
                     if (this.journalWriter.ContainsIiwKey(this.customerName))
                     {
-                        subAccount = this.receivableSubAccount;
+                        subAccount = this.creditNote;
                     }
                     this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                 }
@@ -739,13 +739,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     subAccount = string.Empty;
                     if (this.journalWriter.ContainsIiwKey(this.receivableAccount))
                     {
-                        subAccount = this.customerSubAccount;
+                        subAccount = this.debitNote;
                     }
                     this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.lotReference, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
                 }
             }
             // Nothing queued above reaches the database before this call. An early return after
@@ -758,21 +758,21 @@ public sealed partial class DocumentEditForm6 : XtraForm
             this.entrySequence = 0;
             if (status == 0)
             {
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     // The audit record is written only for interactive saves, and only after
                     // Execute succeeds.
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.documentType, StringTable.Get(1115434365), string.Empty, documentNo, NoOpHelper.AuditSource.NewRecord, PermissionChecker.ChildSettings, AppSettings.UserId, ValueConverter.GetComputerName(), AppSettings.StationId, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.licenseKey);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.userName, StringTable.Get(1115434365), string.Empty, documentNo, NoOpHelper.AuditSource.NewRecord, PermissionChecker.ChildSettings, AppSettings.UserId, ValueConverter.GetComputerName(), AppSettings.StationId, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.licenseKey);
                 }
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Branch)
                 {
                     SessionStateHolder sessionState = new SessionStateHolder(ConfigValues.Session);
-                    sessionState.LogChange(this.documentType, this.customerType, documentNo, documentNo);
+                    sessionState.LogChange(this.userName, this.customerType, documentNo, documentNo);
                 }
                 this.documentNumber = documentNo;
                 this.warehouseCode = this.paymentMethodEdit.Text;
                 this.documentDateValue = this.documentDate.DateTime;
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     this.LoadDocument(documentNo);
                 }
@@ -780,7 +780,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 resultMessage = message;
                 if (showMessages)
                 {
-                    if (!this.isBatchMode)
+                    if (!this.isEditing)
                     {
                         string notice = AccountPosting.GetPeriodNotice(saveTime);
                         if (notice != string.Empty)
@@ -793,12 +793,12 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 this.customerType = ValueConverter.EditMode.View;
                 this.ApplyModeToControls();
                 this.RefreshOpenForms();
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
                 result = 0;
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     this.CloseMatchingForms();
                 }
@@ -824,7 +824,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             bool rowsEdited = false;
             SessionStateHolder sessionState = new SessionStateHolder(ConfigValues.Session);
             // A cancelled approval returns 0, the same value as a successful save.
-            if (sessionState.RequestApproval(this, this.documentType, this.customerType, this.documentNumber) == SessionStateHolder.ApprovalResult.Cancelled)
+            if (sessionState.RequestApproval(this, this.userName, this.customerType, this.documentNumber) == SessionStateHolder.ApprovalResult.Cancelled)
             {
                 return 0;
             }
@@ -834,14 +834,14 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 message = string.Format(StringTable.Get(1114697783), documentNo);
                 resultMessage = message;
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.descriptionEdit.Focus();
                 }
                 return result;
             }
-            status = DataAccess.CheckExists(this.headerTable, StringTable.Get(1114679816), this.documentNumber);
+            status = DataAccess.CheckExists(this.preferredUomKey, StringTable.Get(1114679816), this.documentNumber);
             // A result of 0 means the stored document no longer exists. The form is put into None
             // mode and the save is stopped.
             if (status == 0)
@@ -857,7 +857,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             // field.
             if (!documentNo.Equals(this.documentNumber))
             {
-                status = DataAccess.CheckExists(this.headerTable, StringTable.Get(1114679816), documentNo);
+                status = DataAccess.CheckExists(this.preferredUomKey, StringTable.Get(1114679816), documentNo);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.Get(1114698582), documentNo);
@@ -865,7 +865,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     this.descriptionEdit.Focus();
                     return result;
                 }
-                status = DataAccess.CheckExists(this.archiveTable, StringTable.Get(1114679816), documentNo);
+                status = DataAccess.CheckExists(this.uomKey, StringTable.Get(1114679816), documentNo);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.Get(1114698582), documentNo);
@@ -900,11 +900,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
             }
             writer = new RecordWriter3();
             writer.Begin();
-            writer.SetCommand(RecordWriter3.BatchAction.Update, this.headerTable);
+            writer.SetCommand(RecordWriter3.BatchAction.Update, this.preferredUomKey);
             writer.AddValue(StringTable.Get(1114679816), documentNo);
             writer.AddValue(StringTable.Get(1114686090), saveTime);
             writer.AddValue(StringTable.Get(1114852293), this.codeEdit.EditValue);
-            writer.AddValue(StringTable.Get(1114682231), this.documentType);
+            writer.AddValue(StringTable.Get(1114682231), this.userName);
             writer.AddValue(StringTable.Get(1114698741), this.sourceLookup.EditValue);
             if (!System.Convert.ToString(this.warehouseLookup.EditValue).Trim().Equals(string.Empty))
             {
@@ -914,25 +914,25 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 writer.AddValue(StringTable.Get(1115386425), null);
             }
-            if (!this.extraAccount2.Trim().Equals(string.Empty))
+            if (!this.contactName.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386409), this.extraAccount2);
+                writer.AddValue(StringTable.Get(1115386409), this.contactName);
             }
             else
             {
                 writer.AddValue(StringTable.Get(1115386409), null);
             }
-            if (!this.extraAccount3.Trim().Equals(string.Empty))
+            if (!this.contactAddress.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386586), this.extraAccount3);
+                writer.AddValue(StringTable.Get(1115386586), this.contactAddress);
             }
             else
             {
                 writer.AddValue(StringTable.Get(1115386586), null);
             }
-            if (!this.extraAccount4.Trim().Equals(string.Empty))
+            if (!this.contactPhone.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386571), this.extraAccount4);
+                writer.AddValue(StringTable.Get(1115386571), this.contactPhone);
             }
             else
             {
@@ -951,14 +951,14 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1114760759), this.adjustmentAmount.EditValue);
             writer.AddValue(StringTable.Get(1115372422), this.firstAmountEdit.EditValue);
             writer.AddValue(StringTable.Get(1115372470), this.amountDue.EditValue);
-            if (!this.isBatchMode)
+            if (!this.isEditing)
             {
                 writer.AddValue(StringTable.Get(1114698111), this.customerEdit.EditValue);
                 writer.AddValue(StringTable.Get(1114681700), DateTime.Now);
             }
             writer.AddValue(StringTable.Get(1115473676), this.cashAccount);
             writer.AddValue(StringTable.Get(1115372455), this.taxAccount);
-            writer.AddValue(StringTable.Get(1115386620), this.otherCostAccount);
+            writer.AddValue(StringTable.Get(1115386620), this.thirdCode);
             writer.AddValue(StringTable.Get(1115461971), this.receivableAccount);
             writer.AddValue(StringTable.Get(1115473727), this.customerName);
             writer.AddValue(StringTable.Get(1114914816), this.vendorName);
@@ -998,39 +998,39 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1115386516), this.voucherAmount);
             writer.AddValue(StringTable.Get(1115386499), this.discountTotal);
             writer.AddValue(StringTable.Get(1115434208), this.pointsAmount);
-            if (!this.voucherCode.Trim().Equals(string.Empty))
+            if (!this.statusCode.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386559), this.voucherCode);
+                writer.AddValue(StringTable.Get(1115386559), this.statusCode);
             }
             else
             {
                 writer.AddValue(StringTable.Get(1115386559), null);
             }
-            if (!this.cardCode.Trim().Equals(string.Empty))
+            if (!this.categoryCode.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115386532), this.cardCode);
+                writer.AddValue(StringTable.Get(1115386532), this.categoryCode);
             }
             else
             {
                 writer.AddValue(StringTable.Get(1115386532), null);
             }
-            if (!this.pointsCode.Trim().Equals(string.Empty))
+            if (!this.groupCode.Trim().Equals(string.Empty))
             {
-                writer.AddValue(StringTable.Get(1115434128), this.pointsCode);
+                writer.AddValue(StringTable.Get(1115434128), this.groupCode);
             }
             else
             {
                 writer.AddValue(StringTable.Get(1115434128), null);
             }
-            writer.AddValue(StringTable.Get(1115386710), this.voucherNote);
-            writer.AddValue(StringTable.Get(1115386745), this.cardNote);
-            writer.AddValue(StringTable.Get(1115434118), this.pointsNote);
+            writer.AddValue(StringTable.Get(1115386710), this.typeCode);
+            writer.AddValue(StringTable.Get(1115386745), this.classCode);
+            writer.AddValue(StringTable.Get(1115434118), this.sourceCode);
             writer.AddValue(StringTable.Get(1115386729), this.discountAmount);
             writer.AddValue(StringTable.Get(1115386727), this.serviceAmount);
             writer.AddValue(StringTable.Get(1115386645), this.feeAmount);
             writer.AddValue(StringTable.Get(1115386627), this.roundingAmount);
             writer.AddValue(StringTable.Get(1115417890), this.roundingKey);
-            if (!this.isAmending && !this.isBatchMode)
+            if (!this.isAmending && !this.isEditing)
             {
                 writer.AddValue(StringTable.Get(1114858985), this.sessionState.CalculateFee(saveTime, this.sourceLookup.EditValue.ToString(), System.Convert.ToDecimal(this.amountDue.EditValue), tiers));
             }
@@ -1044,7 +1044,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer.AddValue(StringTable.Get(1115077472), this.creditAmountEdit.EditValue);
             writer.AddValue(StringTable.Get(1115077543), this.lotNumber);
             writer.AddValue(StringTable.Get(1115077556), this.downPayment);
-            writer.AddValue(StringTable.Get(1115417975), this.downPaymentAccount);
+            writer.AddValue(StringTable.Get(1115417975), this.lotReference);
             if (!string.IsNullOrEmpty(this.calcMode))
             {
                 writer.AddValue(StringTable.Get(1114773093), this.calcMode);
@@ -1109,7 +1109,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
             // row.
             writer.AddCondition(StringTable.Get(1114679816), StringTable.Get(1114673589), this.documentNumber, string.Empty);
             writer.Queue();
-            if (!this.isBatchMode)
+            if (!this.isEditing)
             {
                 ValueConverter.SetProgress(20);
             }
@@ -1160,12 +1160,12 @@ public sealed partial class DocumentEditForm6 : XtraForm
                             // figures the line was stored with.
                             CalculationService.ReverseFifoOut(lineNo, documentNo, this.warehouseCode, savedItem, savedQuantity, savedUnit, savedFactor, ref writer);
                         }
-                        writer.SetCommand(RecordWriter3.BatchAction.Delete, this.detailTable);
+                        writer.SetCommand(RecordWriter3.BatchAction.Delete, this.preferredUomKey2);
                         writer.AddCondition(StringTable.Get(1114679833), StringTable.Get(1114673589), lineNo, string.Empty);
                         writer.Queue();
                         rowsRemoved = true;
                         progress++;
-                        if (!this.isBatchMode)
+                        if (!this.isEditing)
                         {
                             ValueConverter.StepProgress(rows.Rows.Count, progress, 20, 20);
                         }
@@ -1196,7 +1196,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                         string lineType = ValueConverter.ToStr(line[StringTable.Get(1114682231)]);
                         string costing = ValueConverter.ToStr(line[StringTable.Get(1114769599)]);
                         decimal newCost = ValueConverter.ToDecimal(line[StringTable.Get(1114959212)]);
-                        writer.SetCommand(RecordWriter3.BatchAction.Update, this.detailTable);
+                        writer.SetCommand(RecordWriter3.BatchAction.Update, this.preferredUomKey2);
                         writer.AddValue(StringTable.Get(1114679833), lineNo);
                         writer.AddValue(StringTable.Get(1114679816), documentNo);
                         writer.AddValue(StringTable.Get(1114698683), ValueConverter.ToInt(line[StringTable.Get(1114698683)]));
@@ -1233,7 +1233,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                         // Passes both the saved and the new quantity so the stock update can apply
                         // the difference rather than the whole amount.
                         CalculationService.UpdateStock(ValueConverter.ToStr(savedRow[StringTable.Get(1115372050)]), this.depositAccountEdit.Text, savedItem, newQuantity, savedQuantity, newQuantity, ref writer);
-                        if (this.documentType.Equals(DocumentTypes.Sale) || this.documentType.Equals(DocumentTypes.Delivery))
+                        if (this.userName.Equals(DocumentTypes.Sale) || this.userName.Equals(DocumentTypes.Delivery))
                         {
                             // Stock is only reworked when quantity, unit or cost changed. When all
                             // three are equal, the stored movement is left as it was.
@@ -1245,9 +1245,9 @@ public sealed partial class DocumentEditForm6 : XtraForm
                                     // the document and books the new quantity, negated as
                                     // outgoing, into the warehouse selected now.
                                     CalculationService.MoveWarehouseStock(savedItem, this.warehouseCode, savedUnit, savedQuantity, savedCost, this.paymentMethodEdit.Text, newUnit, -1M * newQuantity, newCost, lineType, true, ref writer);
-                                    if (costing.Equals(StringTable.Get(1114674954)) && !this.isBatchMode)
+                                    if (costing.Equals(StringTable.Get(1114674954)) && !this.isEditing)
                                     {
-                                        CalculationService.WriteStockCard(ValueConverter.ToStr(line[StringTable.Get(1114679833)]), documentNo, saveTime, this.documentType, lineType, this.paymentMethodEdit.EditValue.ToString(), ValueConverter.ToStr(line[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(line[StringTable.Get(1114698715)]), ValueConverter.ToStr(line[StringTable.Get(1114663655)]), newCost, ref writer);
+                                        CalculationService.WriteStockCard(ValueConverter.ToStr(line[StringTable.Get(1114679833)]), documentNo, saveTime, this.userName, lineType, this.paymentMethodEdit.EditValue.ToString(), ValueConverter.ToStr(line[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(line[StringTable.Get(1114698715)]), ValueConverter.ToStr(line[StringTable.Get(1114663655)]), newCost, ref writer);
                                     }
                                 }
                                 else if (AppSettings.PostingMethod == AppSettings.PostingMode.Fifo)
@@ -1275,7 +1275,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                         // document number followed by the grid's line value.
                         string newLineNo = documentNo + ValueConverter.ToStr(line[StringTable.Get(1114679833)]);
                         decimal cost = ValueConverter.ToDecimal(line[StringTable.Get(1115372093)]);
-                        writer.SetCommand(RecordWriter3.BatchAction.Insert, this.detailTable);
+                        writer.SetCommand(RecordWriter3.BatchAction.Insert, this.preferredUomKey2);
                         writer.AddValue(StringTable.Get(1114679833), newLineNo);
                         writer.AddValue(StringTable.Get(1114698683), ValueConverter.ToInt(line[StringTable.Get(1114698683)]));
                         writer.AddValue(StringTable.Get(1114679816), documentNo);
@@ -1310,14 +1310,14 @@ public sealed partial class DocumentEditForm6 : XtraForm
                         writer.Queue();
                         // In edit mode, stock movements for added lines are written only for Sale
                         // and Delivery document types.
-                        if (this.documentType.Equals(DocumentTypes.Sale) || this.documentType.Equals(DocumentTypes.Delivery))
+                        if (this.userName.Equals(DocumentTypes.Sale) || this.userName.Equals(DocumentTypes.Delivery))
                         {
                             if (AppSettings.PostingMethod == AppSettings.PostingMode.Average)
                             {
                                 CalculationService.UpdateWarehouseStock(itemCode, this.paymentMethodEdit.Text, unit, -1M * quantity, cost, lineType, true, ref writer);
                                 if (costing.Equals(StringTable.Get(1114674954)))
                                 {
-                                    CalculationService.WriteStockCard(newLineNo, documentNo, saveTime, this.documentType, lineType, this.paymentMethodEdit.EditValue.ToString(), ValueConverter.ToStr(line[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(line[StringTable.Get(1114698715)]), ValueConverter.ToStr(line[StringTable.Get(1114663655)]), cost, ref writer);
+                                    CalculationService.WriteStockCard(newLineNo, documentNo, saveTime, this.userName, lineType, this.paymentMethodEdit.EditValue.ToString(), ValueConverter.ToStr(line[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(line[StringTable.Get(1114698715)]), ValueConverter.ToStr(line[StringTable.Get(1114663655)]), cost, ref writer);
                                 }
                             }
                             else if (AppSettings.PostingMethod == AppSettings.PostingMode.Fifo)
@@ -1336,9 +1336,9 @@ public sealed partial class DocumentEditForm6 : XtraForm
                         string costing = ValueConverter.ToStr(line[StringTable.Get(1114769599)]);
                         string currentLineNo = ValueConverter.ToStr(line[StringTable.Get(1114679833)]);
                         decimal cost = ValueConverter.ToDecimal(line[StringTable.Get(1114959212)]);
-                        if ((this.documentType.Equals(DocumentTypes.Sale) || this.documentType.Equals(DocumentTypes.Delivery)) && costing.Equals(StringTable.Get(1114674954)))
+                        if ((this.userName.Equals(DocumentTypes.Sale) || this.userName.Equals(DocumentTypes.Delivery)) && costing.Equals(StringTable.Get(1114674954)))
                         {
-                            CalculationService.WriteStockCard(currentLineNo, documentNo, saveTime, this.documentType, lineType, this.paymentMethodEdit.EditValue.ToString(), itemCode, quantity, unit, cost, ref writer);
+                            CalculationService.WriteStockCard(currentLineNo, documentNo, saveTime, this.userName, lineType, this.paymentMethodEdit.EditValue.ToString(), itemCode, quantity, unit, cost, ref writer);
                         }
                     }
                     else
@@ -1355,7 +1355,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                         decimal newCost = ValueConverter.ToDecimal(line[StringTable.Get(1114959212)]);
                         // An unchanged line only gets its order value updated, with the condition
                         // on its existing key.
-                        writer.SetCommand(RecordWriter3.BatchAction.Update, this.detailTable);
+                        writer.SetCommand(RecordWriter3.BatchAction.Update, this.preferredUomKey2);
                         writer.AddValue(StringTable.Get(1114679833), lineNo);
                         writer.AddValue(StringTable.Get(1114698683), ValueConverter.ToInt(line[StringTable.Get(1114698683)]));
                         writer.AddCondition(StringTable.Get(1114679833), StringTable.Get(1114673589), lineNo, string.Empty);
@@ -1367,7 +1367,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                         {
                             postEntries = false;
                         }
-                        if (this.documentType.Equals(DocumentTypes.Sale) || this.documentType.Equals(DocumentTypes.Delivery))
+                        if (this.userName.Equals(DocumentTypes.Sale) || this.userName.Equals(DocumentTypes.Delivery))
                         {
                             // The line is moved only when the warehouse selection differs from the
                             // one loaded with the document.
@@ -1379,23 +1379,23 @@ public sealed partial class DocumentEditForm6 : XtraForm
                             // the journalWriter to be reposted, even when the line itself is unchanged.
                             if (!this.documentDate.Equals(this.documentDate.DateTime) || !this.documentNumber.Equals(this.descriptionEdit.Text))
                             {
-                                if (costing.Equals(StringTable.Get(1114674954)) && (AppSettings.PostingMethod == AppSettings.PostingMode.Average) && !this.isBatchMode)
+                                if (costing.Equals(StringTable.Get(1114674954)) && (AppSettings.PostingMethod == AppSettings.PostingMode.Average) && !this.isEditing)
                                 {
-                                    CalculationService.WriteStockCard(ValueConverter.ToStr(line[StringTable.Get(1114679833)]), documentNo, saveTime, this.documentType, lineType, this.paymentMethodEdit.EditValue.ToString(), ValueConverter.ToStr(line[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(line[StringTable.Get(1114698715)]), ValueConverter.ToStr(line[StringTable.Get(1114663655)]), newCost, ref writer);
+                                    CalculationService.WriteStockCard(ValueConverter.ToStr(line[StringTable.Get(1114679833)]), documentNo, saveTime, this.userName, lineType, this.paymentMethodEdit.EditValue.ToString(), ValueConverter.ToStr(line[StringTable.Get(1114663675)]), ValueConverter.ToDecimal(line[StringTable.Get(1114698715)]), ValueConverter.ToStr(line[StringTable.Get(1114663655)]), newCost, ref writer);
                                 }
                                 postEntries = true;
                             }
                         }
                     }
                     progress++;
-                    if (!this.isBatchMode)
+                    if (!this.isEditing)
                     {
                         ValueConverter.StepProgress(rows.Rows.Count, progress, 20, 80);
                     }
                 }
             }
             savedRows = null;
-            if (!this.isBatchMode)
+            if (!this.isEditing)
             {
                 ValueConverter.SetProgress(100);
             }
@@ -1426,21 +1426,21 @@ public sealed partial class DocumentEditForm6 : XtraForm
             {
                 // The old advance receivable is removed under the stored number and rewritten
                 // under the possibly new number.
-                CalculationService.DeleteReceivable(this.documentNumber, this.documentType, StringTable.Get(1115434331), ref writer);
+                CalculationService.DeleteReceivable(this.documentNumber, this.userName, StringTable.Get(1115434331), ref writer);
                 if (System.Convert.ToDecimal(this.advanceAmount.EditValue) != 0M)
                 {
-                    CalculationService.WriteReceivable(documentNo, this.customerName, saveTime, this.documentType, System.Convert.ToDecimal(this.advanceAmount.EditValue), this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434331), ref writer);
+                    CalculationService.WriteReceivable(documentNo, this.customerName, saveTime, this.userName, System.Convert.ToDecimal(this.advanceAmount.EditValue), this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434331), ref writer);
                 }
                 this.isDirty = false;
             }
             // The down payment receivable from the stored number is always deleted. It is written
             // again only when there is a down payment and lotNumber matches the first variant.
             string oldDownPaymentNo = this.documentNumber + StringTable.Get(1115434326);
-            CalculationService.DeleteReceivable(oldDownPaymentNo, this.documentType, StringTable.Get(1115434304), ref writer);
+            CalculationService.DeleteReceivable(oldDownPaymentNo, this.userName, StringTable.Get(1115434304), ref writer);
             if ((this.downPayment > 0M) && this.lotNumber.Equals(StringTable.Get(1114680445)))
             {
                 string newDownPaymentNo = documentNo + StringTable.Get(1115434326);
-                CalculationService.WriteReceivable(newDownPaymentNo, this.customerName, saveTime, this.documentType, this.downPayment, this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434304), ref writer);
+                CalculationService.WriteReceivable(newDownPaymentNo, this.customerName, saveTime, this.userName, this.downPayment, this.sourceLookup.EditValue.ToString(), this.userEdit.EditValue.ToString(), StringTable.Get(1115434304), ref writer);
             }
             // Existing entries, links and journalWriter lines are removed under the stored number before
             // everything is reposted under documentNo. This keeps a rename from leaving rows
@@ -1458,13 +1458,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
             this.PostDistribution(ref writer, memo, StringTable.Get(1114689329), StringTable.Get(1114675178), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114927639), StringTable.Get(1114675130), saveTime);
             this.PostDistribution(ref writer, memo, StringTable.Get(1114927692), StringTable.Get(1114675130), saveTime);
-            if (!this.isBatchMode)
+            if (!this.isEditing)
             {
                 this.WriteAllocationTotals(ref writer);
             }
             // Same journalWriter layout as the add path, so an edited document ends up with the same set
             // of lines a new one would get.
-            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.otherCostAccount, otherCost, StringTable.Get(1114675178), 0, this.roundingKey, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, this.documentType, ref writer);
+            this.journalWriter.WriteEntryLinesWithTax(this.priorityTag, paid, StringTable.Get(1114675178), ref this.entrySequence, this.taxAccount, adjustment, StringTable.Get(1114675130), 0, this.thirdCode, otherCost, StringTable.Get(1114675178), 0, this.roundingKey, this.roundingValue, StringTable.Get(1114675130), 0, this.cashAccount, taxValue, StringTable.Get(1114675178), 0, this.receivableAccount, deposit - shortage, StringTable.Get(1114675178), 0, this.vendorName, change, StringTable.Get(1114675178), 0, this.voucherAccount, this.voucherAmount, StringTable.Get(1114675178), 0, this.discountAccount, this.discountTotal, StringTable.Get(1114675178), 0, this.customerName, advance, StringTable.Get(1114675178), 0, this.taxOffsetAccount, otherCost, StringTable.Get(1114675130), 0, this.taxPayableAccount, otherCost, string.Empty, 0, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, this.userName, ref writer);
             string subAccount = string.Empty;
             this.entrySequence++;
             this.journalWriter.WriteDetailLinesA(this.costCenterName, this.pointsAmount, StringTable.Get(1114675178), this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, System.Convert.ToString(this.userEdit.EditValue), System.Convert.ToString(this.accountTypeEdit.EditValue), System.Convert.ToDecimal(this.extraAmountEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref writer);
@@ -1486,7 +1486,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     subAccount = string.Empty;
                     if (this.journalWriter.ContainsIiwKey(this.receivableAccount))
                     {
-                        subAccount = this.receivableSubAccount;
+                        subAccount = this.creditNote;
                     }
                     this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
@@ -1495,7 +1495,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     subAccount = string.Empty;
                     if (this.journalWriter.ContainsIiwKey(this.customerName))
                     {
-                        subAccount = this.customerSubAccount;
+                        subAccount = this.debitNote;
                     }
                     this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.customerName, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                 }
@@ -1509,13 +1509,13 @@ public sealed partial class DocumentEditForm6 : XtraForm
                     subAccount = string.Empty;
                     if (this.journalWriter.ContainsIiwKey(this.receivableAccount))
                     {
-                        subAccount = this.customerSubAccount;
+                        subAccount = this.debitNote;
                     }
                     this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.receivableAccount, StringTable.Get(1114675178), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                     debit = 0M;
                     creditValue = this.downPayment;
                     this.entrySequence++;
-                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.downPaymentAccount, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
+                    this.journalWriter.WriteRecord(this.entrySequence, documentNo, StringTable.Get(1114674994), saveTime, StringTable.Get(1114679482), memo, this.lotReference, StringTable.Get(1114675130), debit, creditValue, System.Convert.ToString(this.userEdit.EditValue), StringTable.Get(1114679479), 1M, JournalWriter3.SettingKeyTwo, subAccount, ref writer);
                 }
             }
             // In this path the sequence is reset before Execute, because no further journalWriter lines
@@ -1525,22 +1525,22 @@ public sealed partial class DocumentEditForm6 : XtraForm
             writer = null;
             if (status == 0)
             {
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
-                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.documentType, StringTable.Get(1115433522), string.Empty, documentNo, NoOpHelper.AuditSource.EditedRecord, PermissionChecker.ChildSettings, AppSettings.UserId, ValueConverter.GetComputerName(), AppSettings.StationId, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.licenseKey);
+                    NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Save, this.userName, StringTable.Get(1115433522), string.Empty, documentNo, NoOpHelper.AuditSource.EditedRecord, PermissionChecker.ChildSettings, AppSettings.UserId, ValueConverter.GetComputerName(), AppSettings.StationId, DateTime.Now, AppInfo.AppName, Application.ProductVersion, this.licenseKey);
                 }
                 if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Branch)
                 {
                     // Passes the new number and the stored number so the change log can link the
                     // rename.
-                    sessionState.LogChange(this.documentType, this.customerType, documentNo, this.documentNumber);
+                    sessionState.LogChange(this.userName, this.customerType, documentNo, this.documentNumber);
                 }
                 // The stored number, warehouse and date are updated only after a successful
                 // Execute. A failed save keeps the old values for the next attempt.
                 this.documentNumber = documentNo;
                 this.warehouseCode = this.paymentMethodEdit.Text;
                 this.documentDateValue = this.documentDate.DateTime;
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     this.LoadDocument(documentNo);
                 }
@@ -1548,7 +1548,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 resultMessage = message;
                 if (showMessages)
                 {
-                    if (!this.isBatchMode)
+                    if (!this.isEditing)
                     {
                         string notice = AccountPosting.GetPeriodNotice(saveTime);
                         if (notice != string.Empty)
@@ -1560,20 +1560,20 @@ public sealed partial class DocumentEditForm6 : XtraForm
                 }
                 this.customerType = ValueConverter.EditMode.View;
                 this.ApplyModeToControls();
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     this.RefreshOpenForms();
                 }
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     ValueConverter.ShowStatus(UiHelper.LocalizedText19);
                 }
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     ValueConverter.SetProgress(100);
                 }
                 result = 0;
-                if (!this.isBatchMode)
+                if (!this.isEditing)
                 {
                     this.CloseMatchingForms();
                 }

@@ -22,7 +22,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 {
     #region fills
     /// <summary>
-    /// Returns 0 when saving may go on and 1 when it should stop. A null adbe counts as nothing to
+    /// Returns 0 when saving may go on and 1 when it should stop. A null primaryTable counts as nothing to
     /// check and returns 0.
     /// </summary>
     private int ValidateAllocations(bool askToContinue)
@@ -40,11 +40,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         lineCount = 0;
         quantity = 0;
         mismatchCount = 0;
-        if (adbe == null)
+        if (primaryTable == null)
             return 0;
         message = StringTable.ains(1115371967);
 
-        foreach (DataRow row in adbe.Rows)
+        foreach (DataRow row in primaryTable.Rows)
         {
             quantity = 0;
             itemCode = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
@@ -80,11 +80,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
         if (mismatchCount > 0)
         {
-            // Without a prompt, a mismatch always stops the save. When adge is set the warning is
+            // Without a prompt, a mismatch always stops the save. When isEditing is set the warning is
             // not shown, but the result is still 1.
             if (!askToContinue)
             {
-                if (!adge)
+                if (!isEditing)
                 {
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
@@ -152,8 +152,8 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private int PostEntries(ref RecordWriter3 batch)
     {
-        // When adge is set and the document is not being amended, nothing is posted.
-        if (adge && (!isAmending))
+        // When isEditing is set and the document is not being amended, nothing is posted.
+        if (isEditing && (!isAmending))
         {
             return 0;
         }
@@ -213,15 +213,15 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             else
             {
                 // A new document may only hold lines with the status above. Any other status shows
-                // the line's status next to the item's status from adbe and ends with -1.
+                // the line's status next to the item's status from primaryTable and ends with -1.
                 if (customerType == ValueConverter.EditMode.New)
                 {
                     string itemStatus = string.Empty;
 
-                    // Without adbe, the item status shown in the warning stays empty.
-                    if (adbe != null)
+                    // Without primaryTable, the item status shown in the warning stays empty.
+                    if (primaryTable != null)
                     {
-                        itemStatus = ValueConverter.awcr(ValueConverter.awcl(adbe, StringTable.ains(1115433692), ValueConverter.awcr(row[StringTable.ains(1114663675)]))[StringTable.ains(1114638846)]);
+                        itemStatus = ValueConverter.awcr(ValueConverter.awcl(primaryTable, StringTable.ains(1115433692), ValueConverter.awcr(row[StringTable.ains(1114663675)]))[StringTable.ains(1114638846)]);
                     }
 
                     MessageBox.Show(StringTable.ains(1115433675) + ValueConverter.awcr(row[StringTable.ains(1114638846)]) + StringTable.ains(1115433634) + itemStatus, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

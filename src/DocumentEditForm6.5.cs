@@ -23,11 +23,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         // row is found. If a query fails, the method returns early with isReady unchanged.
         this.isReady = false;
         this.ResetForm();
-        if (!suppressPosting)
+        if (!reloadRequested)
         {
-            // Posting is prepared for the document as of today's date unless suppressPosting is
+            // Posting is prepared for the document as of today's date unless reloadRequested is
             // set. It runs before any field is filled.
-            AccountPosting.Prepare(doId, this.postingContext, true, ValueConverter.CurrentDate(), PermissionChecker.ChildSettings);
+            AccountPosting.Prepare(doId, this.preferredUomKey, true, ValueConverter.CurrentDate(), PermissionChecker.ChildSettings);
         }
         // Only the first row is used. With no rows, the form stays in its reset state and only
         // isReady is restored.
@@ -64,14 +64,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.serviceAmount = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115386627)]);
             this.insuranceId = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115473676)]);
             this.insuranceOther = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115372455)]);
-            this.agentId = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386620)]);
+            this.thirdCode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386620)]);
             this.agentBranchId = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115461971)]);
             this.customerName = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115473727)]);
             this.vendorName = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114914816)]);
             this.supplierId = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115461955)]);
-            this.subsidiaryId = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115434017)]);
-            this.dealerId = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386592)]);
-            this.leasingId = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115462003)]);
+            this.chargeOffsetAccount = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115434017)]);
+            this.roundingValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115386592)]);
+            this.voucherAccount = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115462003)]);
             this.collectorId = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115461987)]);
             this.costCenterName = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115434197)]);
             this.colorId = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115434182)]);
@@ -132,7 +132,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.codeEdit.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114852293)]);
             this.creditAmountEdit.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115433407)]);
             this.lotNumber = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115077543)]);
-            this.lotQuantity = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115077556)]);
+            this.downPayment = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115077556)]);
             this.lotReference = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115417975)]);
             this.creditStatus.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115430712)]);
             this.originalCreditStatus = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115430712)]);
@@ -163,7 +163,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // UpdateAttachmentButtons runs after the header fields and dates are set, and before the
             // shortage check and total recalculation.
             this.UpdateAttachmentButtons();
-            this.approvalCode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115062668)]);
+            this.salesType = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115062668)]);
             decimal dueValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115372470)]);
             decimal depositValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115418057)]);
             // The shortage fields are shown only when the deposit strictly exceeds the amount due,
@@ -386,13 +386,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
     }
     /// <summary>
     /// LoadSummaryFields refills the customer, contact, price and payment fields from a query
-    /// filtered by both the document and branchCode. It then rebuilds the item rows as new lines.
+    /// filtered by both the document and userName. It then rebuilds the item rows as new lines.
     /// </summary>
     private void LoadSummaryFields(string doId)
     {
         DataAccess.Query(StringTable.Get(1115389713));
         DataAccess.Query(StringTable.Get(1114698231), doId);
-        DataAccess.Query(StringTable.Get(1114667188), this.branchCode);
+        DataAccess.Query(StringTable.Get(1114667188), this.userName);
         DataTable dtDoVeh = null;
         if (DataAccess.Query(StringTable.Get(1114678444), ref dtDoVeh, true) > 0)
         {
@@ -439,11 +439,11 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             this.actionBox.EditValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114887335)]);
             this.calcMode = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1114773093)]);
             this.discountPercent.EditValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115149258)]);
-            // The dealer is replaced only when this column holds non-empty text. Otherwise the
-            // current dealerId is kept.
+            // roundingValue is replaced only when this column holds non-empty text. Otherwise the
+            // current value is kept.
             if (!string.IsNullOrEmpty(ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115417843)])))
             {
-                this.dealerId = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115417843)]);
+                this.roundingValue = ValueConverter.ToText(dtDoVeh.Rows[0][StringTable.Get(1115417843)]);
             }
             totalValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115346981)]);
             reductionValue = ValueConverter.ToDecimal(dtDoVeh.Rows[0][StringTable.Get(1115347157)]);

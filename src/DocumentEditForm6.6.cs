@@ -107,7 +107,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 		qty = 0;
 		// Nothing is recalculated until the flag is set, so loading rows or changing header fields
 		// before then leaves stored prices untouched.
-		if (! adfo) return;
+		if (! isReady) return;
 		// The enabled state of the rate editor is refreshed even when the grid has no data source,
 		// because the check on dt comes after it.
 		UpdateVatEnabled();
@@ -170,16 +170,16 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			if (actionBox.Text.Equals(StringTable.ains(1115022791))) {
 				baseAmount = ValueConverter.awct(dr1[StringTable.ains(1114637804)]);
 				taxAmount = 0;
-				// The tax rate and code come from one of four sources chosen by taxType; the final
+				// The tax rate and code come from one of four sources chosen by defaultFlag; the final
 				// branch uses the configured default rate and code.
-				if (taxType.Equals(StringTable.ains(1114680445))) {
+				if (defaultFlag.Equals(StringTable.ains(1114680445))) {
 					rate = priceCalculator.urd(itemCode, out taxCode);
 					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
-				} else if (taxType.Equals(StringTable.ains(1114674242))) {
-					rate = taxRate;
+				} else if (defaultFlag.Equals(StringTable.ains(1114674242))) {
+					rate = selectedRate;
 					taxCode = calcMode;
 					taxAmount = priceCalculator.ure(baseAmount, rate, taxCode);
-				} else if (taxType.Equals(StringTable.ains(1114674298))) {
+				} else if (defaultFlag.Equals(StringTable.ains(1114674298))) {
 					string code;
 					rate = priceCalculator.ure(userEdit.Text, out code);
 					taxCode = code;
@@ -310,9 +310,9 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
 			c1 = null;
 			if (rcode == 0) {
 				priceCalculator.urk(statusText);
-				if (! adge) {
+				if (! isEditing) {
 					// The audit record is written only after the batch succeeded, and is skipped
-					// when adge is set.
+					// when isEditing is set.
 					NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, userName, StringTable.ains(1115435578), string.Empty, docNo, NoOpHelper.AuditSource.Document, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, licenseKey);
 				}
 				if (AppSettings.CurrentLicenseLevel == AppSettings.UserRole.Supervisor) {

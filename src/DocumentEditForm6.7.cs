@@ -96,40 +96,40 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
         #region CellValueChanged
 
-        // Item-code branch: the item details come from currentItem, not from e.Value, so
-        // currentItem must already point at the chosen item when this event fires.
+        // Item-code branch: the item details come from lineItems, not from e.Value, so
+        // lineItems must already point at the chosen item when this event fires.
         if (e.Column.FieldName.Equals(_colItemCode))
         {
-            _itemCode = currentItem.GetItemCode();
-            _barcode = currentItem.GetBarcode();
-            _unitCode = currentItem.GetUnitCode();
-            _itemName = currentItem.GetItemName();
-            _price = currentItem.GetPrice();
-            _itemType = currentItem.GetItemType();
-            _groupCode = currentItem.GetGroupCode();
-            _brandCode = currentItem.GetBrandCode();
-            currentItem.GetCategory();
-            _location = currentItem.GetLocation();
-            _shelf = currentItem.GetShelf();
-            _note = currentItem.GetNote();
-            _unitRate = currentItem.GetUnitRate();
+            _itemCode = lineItems.GetItemCode();
+            _barcode = lineItems.GetBarcode();
+            _unitCode = lineItems.GetUnitCode();
+            _itemName = lineItems.GetItemName();
+            _price = lineItems.GetPrice();
+            _itemType = lineItems.GetItemType();
+            _groupCode = lineItems.GetGroupCode();
+            _brandCode = lineItems.GetBrandCode();
+            lineItems.GetCategory();
+            _location = lineItems.GetLocation();
+            _shelf = lineItems.GetShelf();
+            _note = lineItems.GetNote();
+            _unitRate = lineItems.GetUnitRate();
 
             // The tax rate and mode are chosen only for the sale action. Every other action gives
             // a line with no tax. _taxAmount is reset here and computed later, once the final
             // price is known.
             if (actionBox.Text.Equals(_actionSale))
             {
-                if (taxType.Equals(_optionOne))
+                if (defaultFlag.Equals(_optionOne))
                 {
-                    _taxRate = currentItem.GetTaxRate();
-                    _taxMode = currentItem.GetTaxMode();
+                    _taxRate = lineItems.GetTaxRate();
+                    _taxMode = lineItems.GetTaxMode();
                 }
-                else if (taxType.Equals(_optionTwo))
+                else if (defaultFlag.Equals(_optionTwo))
                 {
-                    _taxRate = taxRate;
+                    _taxRate = selectedRate;
                     _taxMode = calcMode;
                 }
-                else if (taxType.Equals(_optionThree))
+                else if (defaultFlag.Equals(_optionThree))
                 {
                     string _mode;
                     _taxRate = CalculationService.GetTaxRate(taxCodeEdit.Text, out _mode);
@@ -155,10 +155,10 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 _taxMode = string.Empty;
             }
 
-            currentItem.Refresh();
-            // _lineNo starts from lastLineNo and is only incremented for a brand-new row, so a new
+            lineItems.Refresh();
+            // _lineNo starts from lastRowNumber and is only incremented for a brand-new row, so a new
             // line gets the next number after the last one.
-            _lineNo = ValueConverter.ToInt32(lastLineNo);
+            _lineNo = ValueConverter.ToInt32(lastRowNumber);
             _qty = 1;
             // When the scanned code is valid its amount replaces the quantity. Otherwise the quantity
             // already in the row is kept. A failure here leaves _qty at 1 and _existingLineNo at
@@ -185,7 +185,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
 
             // While isLocked is set, the price is looked up only when the configured price mode is
             // one of the four known modes. Any other mode keeps the item's own price from
-            // currentItem.
+            // lineItems.
             if (isLocked)
             {
                 if (AppSettings.PriceMode.Equals(_priceMode1) || AppSettings.PriceMode.Equals(_priceMode2)

@@ -103,7 +103,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             if (this.isNewRow)
             {
                 decimal baseQuantity = unitFactor * quantity;
-                DetailForm detailForm = new DetailForm(itemCode, itemName, null, this.documentNumber, baseQuantity, this.storeCode, locationCode, this.entryRowsTable, this.entryDetailsTable);
+                DetailForm detailForm = new DetailForm(itemCode, itemName, null, this.documentNumber, baseQuantity, this.userName, locationCode, this.entryRowsTable, this.lineTable);
                 detailForm.SetPaymentMethod(this.paymentMethodEdit.Text);
                 detailForm.ShowDialog();
             }
@@ -217,7 +217,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 // the stored, rounded price.
                 price = System.Math.Round(price, AppSettings.DecimalPlaces);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
-                AccountPosting.CalculateLineValues(itemCode, this.documentType, unit, this.GetSelectedDateTime(), price, ref amount1, ref amount2, ref amount3, ref amount4, priceGroup);
+                AccountPosting.CalculateLineValues(itemCode, this.userName, unit, this.GetSelectedDateTime(), price, ref amount1, ref amount2, ref amount3, ref amount4, priceGroup);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114760780), amount1);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114760946), amount2);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114760883), amount3);
@@ -255,7 +255,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 }
                 price = System.Math.Round(price, AppSettings.DecimalPlaces);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114663786), price);
-                AccountPosting.CalculateLineValues(itemCode, this.documentType, unit, this.GetSelectedDateTime(), price, ref amount1, ref amount2, ref amount3, ref amount4, priceGroup);
+                AccountPosting.CalculateLineValues(itemCode, this.userName, unit, this.GetSelectedDateTime(), price, ref amount1, ref amount2, ref amount3, ref amount4, priceGroup);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114760780), amount1);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114760946), amount2);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114760883), amount3);
@@ -392,39 +392,39 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             // other result clears the value and rejects the edit.
             if (result == 0 || result == 1)
             {
-                this.itemDetails.SetCode(code);
-                this.itemDetails.SetName(name);
-                this.itemDetails.SetAlias(alias);
-                this.itemDetails.SetUnit(unit);
-                this.itemDetails.SetCategory(category);
-                this.itemDetails.SetPrice(price);
-                this.itemDetails.SetWarehouse(warehouse);
-                this.itemDetails.SetBrand(brand);
-                this.itemDetails.SetGroup(group);
-                this.itemDetails.SetSupplier(supplier);
+                this.lineItems.SetCode(code);
+                this.lineItems.SetName(name);
+                this.lineItems.SetAlias(alias);
+                this.lineItems.SetUnit(unit);
+                this.lineItems.SetCategory(category);
+                this.lineItems.SetPrice(price);
+                this.lineItems.SetWarehouse(warehouse);
+                this.lineItems.SetBrand(brand);
+                this.lineItems.SetGroup(group);
+                this.lineItems.SetSupplier(supplier);
                 // The looked-up discount is applied only for one action. Every other action sets
                 // the discount to 0.
                 if (this.actionBox.Text.Equals(StringTable.GetString(1115022791)))
                 {
-                    this.itemDetails.SetDiscount(discount);
-                    this.itemDetails.SetDiscountNote(discountNote);
+                    this.lineItems.SetDiscount(discount);
+                    this.lineItems.SetDiscountNote(discountNote);
                 }
                 else if (this.actionBox.Text.Equals(StringTable.GetString(1114841010)))
                 {
-                    this.itemDetails.SetDiscount(0M);
+                    this.lineItems.SetDiscount(0M);
                 }
                 else
                 {
-                    this.itemDetails.SetDiscount(0M);
+                    this.lineItems.SetDiscount(0M);
                 }
                 this.selectionState.SetCode(code);
                 this.selectionState.SetUnit(unit);
                 this.selectionState.SetWarehouse(warehouse);
                 this.selectionState.SetPrice(price);
-                this.itemDetails.SetDiscountType(discountType);
-                this.itemDetails.SetTaxCode(taxCode);
+                this.lineItems.SetDiscountType(discountType);
+                this.lineItems.SetTaxCode(taxCode);
                 // Stock is checked for a quantity of one at selection time. A failure rejects the
-                // code, but itemDetails and selectionState already hold the new item.
+                // code, but lineItems and selectionState already hold the new item.
                 if (!CalculationService.CheckStock(this.selectionState.GetItemId(), decimal.One, this.selectionState.GetUnit(), this.paymentMethodEdit.Text, this.selectionState.GetWarehouse(), this.customerType, reservedQuantity))
                 {
                     System.Windows.Forms.SendKeys.Send(StringTable.GetString(1114641750));
@@ -612,13 +612,13 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
                 }
                 else
                 {
-                    CalculationService.ReleaseLock(this.lockKey);
+                    CalculationService.ReleaseLock(this.statusText);
                 }
             }
         }
         // This point is reached for No, and for any mode other than Edit or New, and releases the
         // document before the status is reset.
-        AccountPosting.ReleaseDocument(this.documentNumber, this.documentKind, false, string.Empty, string.Empty);
+        AccountPosting.ReleaseDocument(this.documentNumber, this.preferredUomKey, false, string.Empty, string.Empty);
         ValueConverter.SetStatus(UiHelper.EmptyText);
     }
 
@@ -744,7 +744,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
         }
         else
         {
-            LookupForm4 lookupForm = new LookupForm4(this.sourceLookup.EditValue.ToString(), this.storeCode);
+            LookupForm4 lookupForm = new LookupForm4(this.sourceLookup.EditValue.ToString(), this.userName);
             string str = lookupForm.SelectDocument();
             // An empty or blank selection leaves the reference and the loaded fields as they were.
             if (!str.Trim().Equals(string.Empty))

@@ -166,7 +166,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
             return;
         }
         EntryRecord entry = new EntryRecord(lineId, itemCode, actionBox.EditValue.ToString());
-        entry.eqv(documentType);
+        entry.eqv(userName);
         entry.eqq(userName);
         entry.eqo(itemName);
         entry.eqp(batchCode);
@@ -232,12 +232,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         } else if (actionBox.Text.Equals(StringTable.ains(1114841010))) {
             extraColumn.Visible = false;
             discountPercent.Enabled = true;
-            // When taxType matches the configured value, the percent is computed by priceCalculator.ure, which
-            // also updates calcMode. Otherwise the stored taxRate is shown.
-            if (taxType.Equals(StringTable.ains(1114674298))) {
+            // When defaultFlag matches the configured value, the percent is computed by priceCalculator.ure, which
+            // also updates calcMode. Otherwise the stored selectedRate is shown.
+            if (defaultFlag.Equals(StringTable.ains(1114674298))) {
                 discountPercent.EditValue = priceCalculator.ure(userEdit.Text, out calcMode);
             } else {
-                discountPercent.EditValue = taxRate;
+                discountPercent.EditValue = selectedRate;
             }
         } else {
             extraColumn.Visible = false;

@@ -1,6 +1,6 @@
 partial class DocumentEditForm6 {
     private void OnReportClick(object sender, System.EventArgs e) {
-        ReportDialog form = new ReportDialog(documentNumber.Trim(), documentType);
+        ReportDialog form = new ReportDialog(documentNumber.Trim(), userName);
         form.SetFileName(StringTable.Get(1115484488));
         form.ShowDialog();
     }
@@ -486,7 +486,7 @@ partial class DocumentEditForm6 {
         } catch {
         }
 
-        if (!string.IsNullOrEmpty(issuedNumber) && receivedamt > 0) {
+        if (!string.IsNullOrEmpty(statusText) && receivedamt > 0) {
             UpdatePercentage(null, null);
         } else {
             ComputePercentFromRate(null, null);
@@ -772,7 +772,7 @@ partial class DocumentEditForm6 {
     }
 
     private void OnCodeLeave(object sender, System.EventArgs e) {
-        if (documentType.Equals(DocumentTypes.Invoice) || documentType.Equals(DocumentTypes.Order)) {
+        if (userName.Equals(DocumentTypes.Invoice) || userName.Equals(DocumentTypes.Order)) {
             if (AppSettings.PriceCheckMode.Equals(StringTable.Get(1114680445))) {
                 if (!sourceLookup.EditValue.ToString().Trim().Equals(pendingReason.Trim())) {
                     RecalculatePrices();
@@ -806,7 +806,7 @@ partial class DocumentEditForm6 {
 
         //Payment
         DocumentData payment_khr = new DocumentData();
-        payment_khr.SetDocumentType(documentType);
+        payment_khr.SetDocumentType(userName);
         payment_khr.SetDepositAmount(System.Convert.ToDecimal(depositAmount.EditValue));
         payment_khr.SetAdvanceAmount(System.Convert.ToDecimal(advanceAmount.EditValue));
         payment_khr.SetChangeDue(System.Convert.ToDecimal(changeDue.EditValue));
@@ -842,7 +842,7 @@ partial class DocumentEditForm6 {
         payment_khr.SetAltQuantity(altQuantity);
         payment_khr.SetLotDescription(lotDescription);
         payment_khr.CustomerType = customerType;
-        payment_khr.PartnerType = partnerType;
+        payment_khr.PartnerType = partyKind;
 
         int i = payment_khr.ShowAndGetResult();
         if (i == 1) {

@@ -212,11 +212,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
     private void ResetFormModeIfPending()
     {
-        // Only the Pending mode is moved to Edit. ConfigureForMode then reapplies the layout for
-        // the new mode.
-        if (editMode != ValueConverter.EditMode.None && editMode == ValueConverter.EditMode.Pending)
+        // Only a saved (posted) document is moved to update mode by a change. ConfigureForMode
+        // then reapplies the layout for the new mode.
+        if (editMode != ValueConverter.EditMode.None && editMode == ValueConverter.EditMode.PostedRecord)
         {
-            editMode = ValueConverter.EditMode.Edit;
+            editMode = ValueConverter.EditMode.UpdateRecord;
             ConfigureForMode();
         }
         return;

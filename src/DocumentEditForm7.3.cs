@@ -20,7 +20,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         // The permission prompt runs only when editing, not in silent mode, and not already
         // confirmed. The out value authorizationNote is written into the header and the audit
         // entry further down.
-        if (editMode == ValueConverter.EditMode.Edit && !silentMode && !readOnlyMode && !permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Modify, true, out authorizationNote))
+        if (editMode == ValueConverter.EditMode.UpdateRecord && !silentMode && !readOnlyMode && !permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Modify, true, out authorizationNote))
         {
             return result;
         }
@@ -202,7 +202,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
         // New document: the header and every line are inserted into a single batch, then posted
         // and committed together.
-        if (editMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.NewRecord)
         {
             // A placeholder code asks for a generated number. The code is read again because
             // LoadDocumentNumber writes it into the editor.
@@ -479,7 +479,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
                 // The form switches to view mode only on success. On failure the current mode is
                 // kept.
-                editMode = ValueConverter.EditMode.View;
+                editMode = ValueConverter.EditMode.PostedRecord;
 
                 ConfigureForMode();
                 RefreshOpenForms();
@@ -491,7 +491,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 // A status of -2 puts the form back into edit mode so the user can save again.
                 if (status == -2)
                 {
-                    editMode = ValueConverter.EditMode.Edit;
+                    editMode = ValueConverter.EditMode.UpdateRecord;
                 }
 
                 message = string.Format(StringTable.ains(1115366870), code);
@@ -510,7 +510,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
         {
             // Edit: the header is updated, the line items are reconciled against the stored rows,
             // and the register and balance are rebuilt.
-            if (editMode == ValueConverter.EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.UpdateRecord)
             {
                 // The placeholder code is not accepted when editing, because numbers are generated
                 // only for new documents.
@@ -531,7 +531,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                     message = string.Format(StringTable.ains(1114697974), recordId);
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
-                    editMode = ValueConverter.EditMode.Closed;
+                    editMode = ValueConverter.EditMode.ReadOnly;
                     ConfigureForMode();
                     return result;
                 }
@@ -925,7 +925,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                         MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
 
-                    editMode = ValueConverter.EditMode.View;
+                    editMode = ValueConverter.EditMode.PostedRecord;
 
                     ConfigureForMode();
                     RefreshOpenForms();

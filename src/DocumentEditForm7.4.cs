@@ -157,7 +157,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		sTransId = this.recordId;
 		// New documents get the ledger step and the journal call before their rows are written,
 		// which keeps the order used on delete.
-		if (this.editMode == ValueConverter.EditMode.Add_New)
+		if (this.editMode == ValueConverter.EditMode.NewRecord)
 		{
 			this.BuildLedgerEntries(sTransId, ref oDb);
 			priceCalculator.urk(sTransId, this.sourceKey, StringTable.ains(1114675194), ref oDb);
@@ -297,7 +297,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 			this.LoadGridRows(sCode);
 			// Edit mode is set only after the rows are in place, so ConfigureForMode works on the
 			// loaded document.
-			this.editMode = ValueConverter.EditMode.Edit;
+			this.editMode = ValueConverter.EditMode.UpdateRecord;
 			this.ConfigureForMode();
 
 			decimal mPaidOne = ValueConverter.awct(header[StringTable.ains(1114914924)]);
@@ -571,7 +571,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void SaveRecord(bool bConfirm)
 	{
-		if (this.editMode == ValueConverter.EditMode.Add_New || this.editMode == ValueConverter.EditMode.Edit)
+		if (this.editMode == ValueConverter.EditMode.PostedRecord || this.editMode == ValueConverter.EditMode.UpdateRecord)
 		{
 			if (!permissionChecker.hel(StringTable.ains(1115459159), PermissionChecker.AccessLevel.Delete, true, out this.authorizedUser))
 			{
@@ -589,11 +589,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 		}
 		if (bConfirm)
 		{
-			if (this.editMode == ValueConverter.EditMode.Browsing)
+			if (this.editMode == ValueConverter.EditMode.NewRecord)
 			{
 				msg = string.Format(StringTable.ains(1115369465), sTransNo);
 			}
-			else if (this.editMode == ValueConverter.EditMode.Add_New || this.editMode == ValueConverter.EditMode.Edit)
+			else if (this.editMode == ValueConverter.EditMode.PostedRecord || this.editMode == ValueConverter.EditMode.UpdateRecord)
 			{
 				msg = string.Format(StringTable.ains(1114827241), sTransNo);
 			}
@@ -602,9 +602,9 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				return;
 			}
 		}
-		// In browse mode nothing is in the database yet, so only references and bindings are
+		// For a new document nothing is in the database yet, so only references and bindings are
 		// released.
-		if (this.editMode == ValueConverter.EditMode.Browsing)
+		if (this.editMode == ValueConverter.EditMode.NewRecord)
 		{
 			ValueConverter.awcd(50);
 			if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
@@ -612,12 +612,12 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 				primaryCache.alvk(sTransNo);
 			}
 			this.detailBinding.alvk(this.lastName);
-			this.editMode = ValueConverter.EditMode.View;
+			this.editMode = ValueConverter.EditMode.ReadOnly;
 			this.ConfigureForMode();
 			ValueConverter.awcd(100);
 			return;
 		}
-		if (this.editMode == ValueConverter.EditMode.Add_New || this.editMode == ValueConverter.EditMode.Edit)
+		if (this.editMode == ValueConverter.EditMode.PostedRecord || this.editMode == ValueConverter.EditMode.UpdateRecord)
 		{
 			// Every step below goes into one batch committed by the final call, in this order:
 			// reverse postings, ledger entries, linked entries, detail rows, then the header.
@@ -658,7 +658,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 					primaryCache.alvk(sTransNo);
 				}
 				this.detailBinding.alvk(this.lastName);
-				this.editMode = ValueConverter.EditMode.View;
+				this.editMode = ValueConverter.EditMode.ReadOnly;
 				this.ConfigureForMode();
 				ValueConverter.awcd(100);
 				return;

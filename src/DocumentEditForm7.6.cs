@@ -56,7 +56,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.UpdateRecord || editMode == ValueConverter.EditMode.NewRecord)
         {
             // Yes runs ResolveStatus and keeps the form open. Cancel keeps the form open. No lets
             // the form close, and a new document is first passed to SaveRecord with false.
@@ -74,7 +74,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             }
             else if (result == DialogResult.No)
             {
-                if (editMode == ValueConverter.EditMode.New)
+                if (editMode == ValueConverter.EditMode.NewRecord)
                 {
                     SaveRecord(false);
                 }
@@ -955,7 +955,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         // A document that is already being edited or created must be finished before a new one can
         // start.
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.UpdateRecord || editMode == ValueConverter.EditMode.NewRecord)
         {
             MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
 
@@ -964,7 +964,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
         // The mode is set to New before loading and configuring, because both steps depend on the
         // mode.
-        editMode = ValueConverter.EditMode.New;
+        editMode = ValueConverter.EditMode.NewRecord;
 
         LoadFormData();
         ConfigureForMode();

@@ -12,7 +12,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
     private DateTime GetSelectedDate()
     {
         DateTime result;
-        if (this.editMode == ValueConverter.EditMode.Add)
+        if (this.editMode == ValueConverter.EditMode.NewRecord)
         {
             // In Add mode the picked day is kept but the time of day comes from the clock at save,
             // so new entries carry a real time. In edit mode the stored value is kept unchanged.

@@ -25,7 +25,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             return result;
         }
 
-        AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, operatorId);
+        AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, showGrid);
         if (!checker.arqd(finalizeKey, StringTable.ains(1114684745), StringTable.ains(1114687429), categoryCode))
         {
             return result;
@@ -180,10 +180,10 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 docNo = referenceEdit.Text.Trim();
             }
 
-            // A number taken in either the live table (finalizeKey) or the archive table
-            // (archiveKey) is refused. A document could otherwise reuse a number that only exists
-            // in the archive.
-            if (dataGateway.aocl(finalizeKey, StringTable.ains(1114679816), docNo) == 1 || dataGateway.aocl(archiveKey, StringTable.ains(1114679816), docNo) == 1)
+            // A number taken in either the live table (finalizeKey) or the table named by
+            // connectionKey is refused. A document could otherwise reuse a number that only exists
+            // in that table.
+            if (dataGateway.aocl(finalizeKey, StringTable.ains(1114679816), docNo) == 1 || dataGateway.aocl(connectionKey, StringTable.ains(1114679816), docNo) == 1)
             {
                 strMsg = string.Format(StringTable.ains(1114698582), docNo);
                 MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -548,7 +548,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // document.
             if (!docNo.Equals(documentId))
             {
-                if (dataGateway.aocl(finalizeKey, StringTable.ains(1114679816), docNo) == 1 || dataGateway.aocl(archiveKey, StringTable.ains(1114679816), docNo) == 1)
+                if (dataGateway.aocl(finalizeKey, StringTable.ains(1114679816), docNo) == 1 || dataGateway.aocl(connectionKey, StringTable.ains(1114679816), docNo) == 1)
                 {
                     strMsg = string.Format(StringTable.ains(1114698582), docNo);
                     MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

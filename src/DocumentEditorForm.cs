@@ -704,8 +704,6 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
     }
 
-    private string archiveKey;
     private string customerGroup;
-    private string operatorId;
     private bool web;
 }

@@ -7,7 +7,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Returns 1 when at least one checked line's expected count differs from its linked detail
     /// rows, and 0 otherwise. It also returns 0 when there is no item table. The warning is built
-    /// for every mismatch but shown only when the form is not closing.
+    /// for every mismatch but shown only when the form is not reloaded in place (isEmbedded).
     /// </summary>
     private int CheckAmountMismatches()
     {
@@ -51,7 +51,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
         // when at least one line was counted.
         if (mismatchCount > 0)
         {
-            if (!isClosing)
+            if (!isEmbedded)
             {
                 MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
@@ -196,11 +196,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// When closing outside copy mode, nothing is queued.
+    /// For an in-place reload (isEmbedded) that is not a reload as new (isInnerForm), nothing is queued.
     /// </summary>
     private void SaveDetailRows(ref RecordWriter3 writer)
     {
-        if (isClosing && !isCopyMode)
+        if (isEmbedded && !isInnerForm)
         {
             return;
         }
@@ -221,9 +221,9 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             priceCalculator.ure(documentCode, referenceId, ref writer);
         }
 
-        // Copy mode gives every detail row the same state first. The loop below therefore always
+        // A reload as new (isInnerForm) gives every detail row the same state first. The loop below therefore always
         // takes the branch that queues deletes for each entry id before rewriting it.
-        if (isCopyMode)
+        if (isInnerForm)
         {
             foreach (DataRow row in entryTable.Rows)
             {
@@ -248,7 +248,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
             else if (rowState.Equals(StringTable.ains(1115299487)))
             {
                 lineKey = ValueConverter.awcr(row[StringTable.ains(1114679833)]);
-                if (isCopyMode)
+                if (isInnerForm)
                 {
                     // Two deletes are queued per copied row: one keyed by entry id, and one keyed
                     // by entry id plus line key. Each is closed with ojf before the next one
@@ -357,7 +357,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Rebuilds the item table from stored lines and marks each line as loaded, or with the copy
-    /// state in copy mode. itemCount is raised to the highest line number parsed from the line ids.
+    /// state for a reload as new (isInnerForm). itemCount is raised to the highest line number parsed from the line ids.
     /// It is never lowered here.
     /// </summary>
     private void LoadGridRows(String documentNumber)
@@ -388,7 +388,7 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
                 row[StringTable.ains(1114679833)] = ValueConverter.awcr(source[StringTable.ains(1114679833)]);
                 row[StringTable.ains(1114638846)] = StringTable.ains(1114641560);
-                if (isCopyMode)
+                if (isInnerForm)
                 {
                     row[StringTable.ains(1114638846)] = StringTable.ains(1115302977);
                 }
@@ -760,10 +760,10 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
 
             if (result == 0)
             {
-                if (!isClosing)
+                if (!isEmbedded)
                 {
                     // The audit entry is written only on success and only when the form is not
-                    // closing.
+                    // reloaded in place (isEmbedded).
                     NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, String.Empty, StringTable.ains(1115460904), String.Empty, documentCode, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ReferenceCode);
                 }
 

@@ -11,7 +11,7 @@ public sealed partial class EntryEditForm : XtraForm
     /// <summary>
     /// Returns -1 when validation stops the save before anything is written, 0 when the batch
     /// commits, and 1 when the batch is built but its commit fails. resultMessage carries the text
-    /// meant for a caller that runs with showMessages off, such as the closing path.
+    /// meant for a caller that runs with showMessages off, such as the in-place reload path (isEmbedded).
     /// </summary>
     private int SaveRecord(bool showMessages, out string resultMessage)
     {
@@ -21,16 +21,16 @@ public sealed partial class EntryEditForm : XtraForm
         RecordWriter3 insertWriter;
         string code;
         int result = -1;
-        // In Edit mode, the permission check runs only when the form is not closing and the record
-        // is not a copy. The check also fills ReferenceCode, which the header and the audit entry
+        // In Edit mode, the permission check runs only when the form is not reloaded in place
+        // (isEmbedded) nor reloaded as new (isInnerForm). The check also fills ReferenceCode, which the header and the audit entry
         // later write out.
-        if (((this.editMode == ValueConverter.EditMode.Edit) && !this.isClosing) && (!this.isCopyMode && !this.permissionChecker.hel(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out this.ReferenceCode)))
+        if (((this.editMode == ValueConverter.EditMode.Edit) && !this.isEmbedded) && (!this.isInnerForm && !this.permissionChecker.hel(StringTable.ains(1115457845), PermissionChecker.AccessLevel.Edit, true, out this.ReferenceCode)))
         {
             return result;
         }
-        // The access checker gets the session and the isNew flag, so new and existing records can
-        // get different access results from it.
-        AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, this.isNew);
+        // The access checker gets the session and the isStandalone flag, which ReloadAsNew clears,
+        // so a refusal is shown only for a standalone form.
+        AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, this.isStandalone);
         if (!accessChecker.arqd(this.historyKey, StringTable.ains(1114684745), StringTable.ains(1114687429), this.referenceId))
         {
             return result;
@@ -94,10 +94,10 @@ public sealed partial class EntryEditForm : XtraForm
             this.grid.Focus();
             return result;
         }
-        // The party check is skipped when the form is closing. In Edit mode it runs only when the
+        // The party check is skipped when the form is reloaded in place (isEmbedded). In Edit mode it runs only when the
         // party has changed from lastPartyId, so a saved record whose party has since gone
         // inactive can still be saved unchanged.
-        if (!this.isClosing)
+        if (!this.isEmbedded)
         {
             if (this.editMode == ValueConverter.EditMode.Edit)
             {
@@ -137,12 +137,12 @@ public sealed partial class EntryEditForm : XtraForm
         Convert.ToDecimal(this.netTotalEdit.EditValue);
         subtotal = Convert.ToDecimal(this.subtotalEdit.EditValue);
         discountAmount = Convert.ToDecimal(this.discountAmountEdit.EditValue);
-        // A status of 1 means the amounts do not agree and the save stops. On the closing path the
+        // A status of 1 means the amounts do not agree and the save stops. On the in-place reload path the
         // message goes back only through resultMessage, because no dialog is shown there.
         status = this.CheckAmountMismatches();
         if (status == 1)
         {
-            if (this.isClosing)
+            if (this.isEmbedded)
             {
                 message = StringTable.ains(1115372339);
                 resultMessage = message;
@@ -152,7 +152,7 @@ public sealed partial class EntryEditForm : XtraForm
         // postingDate gets a placeholder value here. Each mode sets it again before any write.
         postingDate = DateTime.Now;
         int processed = 0;
-        if (!this.isClosing)
+        if (!this.isEmbedded)
         {
             ValueConverter.awcd(10);
         }
@@ -169,7 +169,7 @@ public sealed partial class EntryEditForm : XtraForm
                 code = this.codeEdit.Text.Trim();
             }
             // The number must be unused both in the main table and in the table named by
-            // sourcePrefix. A match in either one stops the save before anything is written.
+            // typeKey. A match in either one stops the save before anything is written.
             status = this.queryRunner.aocl(this.historyKey, StringTable.ains(1114679816), code);
             if (status == 1)
             {
@@ -178,7 +178,7 @@ public sealed partial class EntryEditForm : XtraForm
                 this.codeEdit.Focus();
                 return result;
             }
-            status = this.queryRunner.aocl(this.sourcePrefix, StringTable.ains(1114679816), code);
+            status = this.queryRunner.aocl(this.typeKey, StringTable.ains(1114679816), code);
             if (status == 1)
             {
                 message = string.Format(StringTable.ains(1114698582), code);
@@ -213,7 +213,7 @@ public sealed partial class EntryEditForm : XtraForm
                     return result;
                 }
             }
-            // A non-empty message from this table check stops the save. On the closing path that
+            // A non-empty message from this table check stops the save. On the in-place reload path that
             // message is returned only through resultMessage.
             message = this.appData.BuildRateMessageByType(table, postingDate, StringTable.ains(1114680248));
             if (message != string.Empty)
@@ -239,8 +239,8 @@ public sealed partial class EntryEditForm : XtraForm
             insertWriter.ojd(StringTable.ains(1114681173), this.statusEdit.EditValue);
             insertWriter.ojd(StringTable.ains(1114698528), this.amountEdit.EditValue);
             insertWriter.ojd(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
-            insertWriter.ojd(StringTable.ains(1115372513), this.totalQuantity);
-            insertWriter.ojd(StringTable.ains(1115372433), this.totalValue);
+            insertWriter.ojd(StringTable.ains(1115372513), this.discountTotal);
+            insertWriter.ojd(StringTable.ains(1115372433), this.grossTotal);
             insertWriter.ojd(StringTable.ains(1114645807), this.discountEdit.EditValue);
             insertWriter.ojd(StringTable.ains(1114760759), this.subtotalEdit.EditValue);
             insertWriter.ojd(StringTable.ains(1115372422), this.discountAmountEdit.EditValue);
@@ -280,7 +280,7 @@ public sealed partial class EntryEditForm : XtraForm
                 insertWriter.ojd(StringTable.ains(1114698643), this.ReferenceCode);
             }
             insertWriter.ojf();
-            if (!this.isClosing)
+            if (!this.isEmbedded)
             {
                 ValueConverter.awcd(20);
             }
@@ -361,7 +361,7 @@ public sealed partial class EntryEditForm : XtraForm
                     this.priceCalculator.urd(stockLineId, code, location, postingDate, this.referenceId, this.categoryComboBox.Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), netPrice, cost, 0M, ref insertWriter);
                 }
                 processed++;
-                if (!this.isClosing)
+                if (!this.isEmbedded)
                 {
                     // Progress goes from 20 to 80 in step with the rows. For example, 5 of 10 rows
                     // report about 50.
@@ -403,7 +403,7 @@ public sealed partial class EntryEditForm : XtraForm
             insertWriter = null;
             if (status == 0)
             {
-                if (!this.isClosing)
+                if (!this.isEmbedded)
                 {
                     NoOpHelper.aayf(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115458045), string.Empty, code, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ReferenceCode);
                 }
@@ -412,17 +412,17 @@ public sealed partial class EntryEditForm : XtraForm
                 this.recordId = code;
                 this.lastPartyId = this.categoryComboBox.Text;
                 result = 0;
-                if (!this.isClosing)
+                if (!this.isEmbedded)
                 {
                     // Reloading from the store replaces the grid with saved data, which resets the
-                    // row states used by the Edit path. This is skipped when closing.
+                    // row states used by the Edit path. This is skipped for an in-place reload (isEmbedded).
                     this.LoadRecord(code);
                 }
                 message = string.Format(StringTable.ains(1114697822), code);
                 resultMessage = message;
                 if (showMessages)
                 {
-                    if (!this.isClosing)
+                    if (!this.isEmbedded)
                     {
                         string warning = this.appData.BuildYearWarning(postingDate);
                         if (warning != string.Empty)
@@ -435,7 +435,7 @@ public sealed partial class EntryEditForm : XtraForm
                 this.editMode = ValueConverter.EditMode.Saved;
                 this.ApplyEditMode();
                 this.RefreshOpenEditors();
-                if (!this.isClosing)
+                if (!this.isEmbedded)
                 {
                     ValueConverter.aope(UiHelper.arsu);
                 }
@@ -467,7 +467,7 @@ public sealed partial class EntryEditForm : XtraForm
             {
                 message = string.Format(StringTable.ains(1114697783), code);
                 resultMessage = message;
-                if (!this.isClosing)
+                if (!this.isEmbedded)
                 {
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.codeEdit.Focus();
@@ -497,7 +497,7 @@ public sealed partial class EntryEditForm : XtraForm
                     this.codeEdit.Focus();
                     return result;
                 }
-                status = this.queryRunner.aocl(this.sourcePrefix, StringTable.ains(1114679816), code);
+                status = this.queryRunner.aocl(this.typeKey, StringTable.ains(1114679816), code);
                 if (status == 1)
                 {
                     message = string.Format(StringTable.ains(1114698582), code);
@@ -554,15 +554,15 @@ public sealed partial class EntryEditForm : XtraForm
             updateWriter.ojd(StringTable.ains(1114698528), this.amountEdit.EditValue);
             updateWriter.ojd(StringTable.ains(1115362039), this.categoryComboBox.EditValue);
             updateWriter.ojd(StringTable.ains(1114686122), this.noteEdit.EditValue.ToString());
-            updateWriter.ojd(StringTable.ains(1115372513), this.totalQuantity);
-            updateWriter.ojd(StringTable.ains(1115372433), this.totalValue);
+            updateWriter.ojd(StringTable.ains(1115372513), this.discountTotal);
+            updateWriter.ojd(StringTable.ains(1115372433), this.grossTotal);
             updateWriter.ojd(StringTable.ains(1114645807), this.discountEdit.EditValue);
             updateWriter.ojd(StringTable.ains(1114760759), this.subtotalEdit.EditValue);
             updateWriter.ojd(StringTable.ains(1115372422), this.discountAmountEdit.EditValue);
             updateWriter.ojd(StringTable.ains(1115372470), this.netTotalEdit.EditValue);
-            // The payment term and timestamp are written only when not closing. The payment term
+            // The payment term and timestamp are written only when not reloaded in place (isEmbedded). The payment term
             // here uses a different column than the one the Add path writes.
-            if (!this.isClosing)
+            if (!this.isEmbedded)
             {
                 updateWriter.ojd(StringTable.ains(1114698111), this.paymentTermEdit.EditValue);
                 updateWriter.ojd(StringTable.ains(1114681700), DateTime.Now);
@@ -595,7 +595,7 @@ public sealed partial class EntryEditForm : XtraForm
             // that may have been renamed.
             updateWriter.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), this.recordId, string.Empty);
             updateWriter.ojf();
-            if (!this.isClosing)
+            if (!this.isEmbedded)
             {
                 ValueConverter.awcd(20);
             }
@@ -654,7 +654,7 @@ public sealed partial class EntryEditForm : XtraForm
                         updateWriter.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), lineId, string.Empty);
                         updateWriter.ojf();
                         processed++;
-                        if (!this.isClosing)
+                        if (!this.isEmbedded)
                         {
                             // Removal progress stays inside the 20 band.
                             ValueConverter.aopc((decimal) table.Rows.Count, processed, 20, 20);
@@ -857,7 +857,7 @@ public sealed partial class EntryEditForm : XtraForm
                         }
                     }
                     processed++;
-                    if (!this.isClosing)
+                    if (!this.isEmbedded)
                     {
                         ValueConverter.aopc((decimal) table.Rows.Count, processed, 20, 80);
                     }
@@ -894,14 +894,14 @@ public sealed partial class EntryEditForm : XtraForm
             updateWriter = null;
             if (status == 0)
             {
-                if (!this.isClosing)
+                if (!this.isEmbedded)
                 {
                     NoOpHelper.aayf(NoOpHelper.AuditAction.Transaction, this.referenceId, StringTable.ains(1115461294), string.Empty, code, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.ReferenceCode);
                 }
                 result = 0;
                 this.recordId = code;
                 this.lastPartyId = this.categoryComboBox.Text;
-                if (!this.isClosing)
+                if (!this.isEmbedded)
                 {
                     this.LoadRecord(code);
                 }
@@ -909,7 +909,7 @@ public sealed partial class EntryEditForm : XtraForm
                 resultMessage = message;
                 if (showMessages)
                 {
-                    if (!this.isClosing)
+                    if (!this.isEmbedded)
                     {
                         string warning = this.appData.BuildYearWarning(postingDate);
                         if (warning != string.Empty)
@@ -921,15 +921,15 @@ public sealed partial class EntryEditForm : XtraForm
                 }
                 this.editMode = ValueConverter.EditMode.Saved;
                 this.ApplyEditMode();
-                if (!this.isClosing)
+                if (!this.isEmbedded)
                 {
                     this.RefreshOpenEditors();
                 }
-                if (!this.isClosing)
+                if (!this.isEmbedded)
                 {
                     ValueConverter.aope(UiHelper.arsu);
                 }
-                if (!this.isClosing)
+                if (!this.isEmbedded)
                 {
                     ValueConverter.awcd(100);
                 }
@@ -956,9 +956,6 @@ public sealed partial class EntryEditForm : XtraForm
     private string dateMode;
     private decimal del;
     private bool gridDirty;
-    private bool isClosing;
-    private bool isCopyMode;
-    private bool isNew;
     private bool isReady;
     private int itemCount;
     private string lastDocument;
@@ -966,8 +963,5 @@ public sealed partial class EntryEditForm : XtraForm
     private string lastSearch;
     private int lineCounter;
     private string ownerName;
-    private string sourcePrefix;
     private string taxCode;
-    private decimal totalQuantity;
-    private decimal totalValue;
 }

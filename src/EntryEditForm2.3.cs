@@ -85,7 +85,7 @@ public sealed partial class EntryEditForm2 : XtraForm
         decimal paidAmount = ValueConverter.awct(row[StringTable.ains(1115468808)]);
         // A recorded payment freezes the customer, code, mode and amount inputs, because those
         // feed values that a payment already depends on.
-        if (editMode == ValueConverter.EditMode.Edit && paidAmount > decimal.Zero)
+        if (editMode == ValueConverter.EditMode.Browse && paidAmount > decimal.Zero)
         {
             customerLookUp.Properties.ReadOnly = true;
             addButton.Enabled = false;
@@ -98,9 +98,9 @@ public sealed partial class EntryEditForm2 : XtraForm
             applyButton.Enabled = false;
         }
 
-        // The form always ends in View mode, whatever mode it started in, so the lock above only
-        // takes effect for a load that began in Edit.
-        editMode = ValueConverter.EditMode.View;
+        // The form always ends in Edit (the loaded view), whatever mode it started in, so the lock above only
+        // takes effect for a load that began in Browse.
+        editMode = ValueConverter.EditMode.Edit;
         ApplyEditMode();
         // Called with nulls to set the column edit rights and picture for the first selected row
         // without waiting for a user click.
@@ -313,7 +313,7 @@ public sealed partial class EntryEditForm2 : XtraForm
         // leaves it where it stopped.
         ValueConverter.awcd(0);
 
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+        if (editMode == ValueConverter.EditMode.Browse || editMode == ValueConverter.EditMode.Edit)
         {
             if (entryType.Equals(DocumentTypes.afzo) || entryType.Equals(DocumentTypes.afzp))
             {
@@ -341,11 +341,11 @@ public sealed partial class EntryEditForm2 : XtraForm
 
         if (confirm)
         {
-            if (editMode == ValueConverter.EditMode.New)
+            if (editMode == ValueConverter.EditMode.Add)
             {
                 message = string.Format(StringTable.ains(1114647629), code);
             }
-            else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+            else if (editMode == ValueConverter.EditMode.Browse || editMode == ValueConverter.EditMode.Edit)
             {
                 message = string.Format(StringTable.ains(1114647581), code);
             }
@@ -356,8 +356,8 @@ public sealed partial class EntryEditForm2 : XtraForm
         }
 
         // A new, unsaved entry has nothing stored, so it is only abandoned and the form goes back
-        // to Idle.
-        if (editMode == ValueConverter.EditMode.New)
+        // to Find (cleared and locked).
+        if (editMode == ValueConverter.EditMode.Add)
         {
             ValueConverter.awcd(50);
             // Unless the code equals the fixed placeholder value, it is handed back to the
@@ -366,13 +366,13 @@ public sealed partial class EntryEditForm2 : XtraForm
             {
                 itemNavigator.WriteValue(code);
             }
-            editMode = ValueConverter.EditMode.Idle;
+            editMode = ValueConverter.EditMode.Find;
             ApplyEditMode();
             ValueConverter.awcd(100);
             return;
         }
 
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+        if (editMode == ValueConverter.EditMode.Browse || editMode == ValueConverter.EditMode.Edit)
         {
             ValueConverter.awcd(30);
             string error = string.Empty;
@@ -401,7 +401,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 {
                     itemNavigator.WriteValue(code);
                 }
-                editMode = ValueConverter.EditMode.Idle;
+                editMode = ValueConverter.EditMode.Find;
                 ApplyEditMode();
                 ValueConverter.awcd(100);
                 return;
@@ -435,14 +435,14 @@ public sealed partial class EntryEditForm2 : XtraForm
 
         // A new entry cannot start while another is being edited or created; the user is asked to
         // finish it first.
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.Browse || editMode == ValueConverter.EditMode.Add)
         {
             MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
         ResetForm();
-        editMode = ValueConverter.EditMode.New;
+        editMode = ValueConverter.EditMode.Add;
         ApplyEditMode();
         UseNewDocumentNumber();
     }

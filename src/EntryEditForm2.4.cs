@@ -596,7 +596,7 @@ public sealed partial class EntryEditForm2 : XtraForm
     /// </summary>
     private void ConfirmFormClose(object sender, FormClosingEventArgs e)
     {
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.Browse || editMode == ValueConverter.EditMode.Add)
         {
             DialogResult answer = MessageBox.Show(string.Format(StringTable.GetString(1114701815), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == DialogResult.Yes)
@@ -610,7 +610,7 @@ public sealed partial class EntryEditForm2 : XtraForm
                 e.Cancel = true;
                 return;
             }
-            if (answer == DialogResult.No && editMode == ValueConverter.EditMode.New)
+            if (answer == DialogResult.No && editMode == ValueConverter.EditMode.Add)
                 SaveRecord(false);
         }
         accountRepository.SaveHistory(recordKey, entryCode, false, string.Empty, string.Empty);

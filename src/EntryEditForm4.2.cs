@@ -23,15 +23,15 @@ using iResLib;
 public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
 {
     /// <summary>
-    /// Saves the form as a new document (Add) or over the loaded one (Edit). Every check below
+    /// Saves the form as a new document (New) or over the loaded one (Open). Every check below
     /// returns early and writes nothing. Only a batch whose Execute returns 0 is followed by the
-    /// audit entry, the reload and the switch to View mode.
+    /// audit entry, the reload and the switch to the saved view (Edit).
     /// </summary>
     private void SaveRecord()
     {
         // The rights check runs only in Edit mode. It may set authorizationCode, which is later
         // written into the header and the audit entry when it is not empty.
-        if (editMode == ValueConverter.EditMode.Edit && !accessChecker.HasAccess(StringTable.Get(1115380303), PermissionChecker.AccessLevel.Edit, true, out authorizationCode))
+        if (editMode == ValueConverter.EditMode.Open && !accessChecker.HasAccess(StringTable.Get(1115380303), PermissionChecker.AccessLevel.Edit, true, out authorizationCode))
         {
             return;
         }
@@ -122,10 +122,10 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        // In Edit mode the payment method is rechecked only when it differs from the value stored
-        // at load. In Add mode it is always checked. An empty originalPaymentMethod skips the
+        // In Open (edit) mode the payment method is rechecked only when it differs from the value stored
+        // at load. In New mode it is always checked. An empty originalPaymentMethod skips the
         // check in Edit mode.
-        if (editMode == ValueConverter.EditMode.Edit)
+        if (editMode == ValueConverter.EditMode.Open)
         {
             // paymentComboBox.EditValue must not be null here, or ToString throws.
             if (originalPaymentMethod != string.Empty && paymentComboBox.EditValue.ToString() != originalPaymentMethod)
@@ -175,7 +175,7 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
         }
 
 
-        // This default is replaced in both save branches. Add mode uses the entered day with the
+        // This default is replaced in both save branches. New mode uses the entered day with the
         // current time of day, or the server time. Edit mode uses the full value of dateEdit.
         saveTime = System.DateTime.Now;
 
@@ -193,7 +193,7 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
 
         switch (editMode)
         {
-            case ValueConverter.EditMode.Add:
+            case ValueConverter.EditMode.New:
                 // When the number field holds the placeholder value, a real number is generated
                 // first. All uniqueness checks and writes then use that generated number.
                 if (numberEdit.Text.Trim().ToUpper() == StringTable.Get(1114698587))
@@ -400,7 +400,7 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
 
                     MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    editMode = ValueConverter.EditMode.View;
+                    editMode = ValueConverter.EditMode.Edit;
                     ApplyModeState();
                     CloseMatchingForms();
 
@@ -408,7 +408,7 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
                 }
                 else if (result == -2)
                 {
-                    editMode = ValueConverter.EditMode.Edit;
+                    editMode = ValueConverter.EditMode.Open;
                     message = string.Format(StringTable.Get(1115366870), number);
                     ErrorReporter.Show(message, errorText);
                 }
@@ -419,8 +419,8 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
                 }
 
                 break;
-            case ValueConverter.EditMode.Edit:
-                // In Edit mode the placeholder number is rejected instead of being replaced by a
+            case ValueConverter.EditMode.Open:
+                // In Open (edit) mode the placeholder number is rejected instead of being replaced by a
                 // generated number.
                 if (numberEdit.Text.Trim().ToUpper() == StringTable.Get(1114698587))
                 {
@@ -432,18 +432,18 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
                 else
                 {
                     // The document must still exist under its loaded number. If it is gone, the
-                    // form is cleared to Empty mode and nothing is written.
+                    // form is cleared to Locked mode and nothing is written.
                     result = database.CountWhere(primaryTable, StringTable.Get(1114679816), documentNumber);
                     if (result == 0)
                     {
                         message = string.Format(StringTable.Get(1114697974), documentNumber);
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        editMode = ValueConverter.EditMode.Empty;
+                        editMode = ValueConverter.EditMode.Locked;
                         ApplyModeState();
                         return;
                     }
                     // Uniqueness is checked only when the number has been changed, using the same
-                    // two tables as in Add mode.
+                    // two tables as in New mode.
                     if (!number.Equals(documentNumber))
                     {
                         result = database.CountWhere(primaryTable, StringTable.Get(1114679816), number);
@@ -559,7 +559,7 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
                         }
 
                         MessageBox.Show(message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
-                        editMode = ValueConverter.EditMode.View;
+                        editMode = ValueConverter.EditMode.Edit;
                         ApplyModeState();
                         CloseMatchingForms();
 
@@ -593,7 +593,7 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Fills the form from the stored header and its lines, then switches to View mode. Nothing
+    /// Fills the form from the stored header and its lines, then switches to the view (Edit). Nothing
     /// changes when the query returns no row.
     /// </summary>
     private void LoadRecord(string number)
@@ -665,10 +665,10 @@ public sealed partial class EntryEditForm4 :  DevExpress.XtraEditors.XtraForm
 
             }
 
-            // The lines are loaded before View mode is applied, so ApplyModeState sees the grid
+            // The lines are loaded before the view (Edit) is applied, so ApplyModeState sees the grid
             // already filled.
             LoadLines(number);
-            editMode = ValueConverter.EditMode.View;
+            editMode = ValueConverter.EditMode.Edit;
             ApplyModeState();
 
             decimal firstTotal = ValueConverter.ToDecimal(record.Rows[0][StringTable.Get(1114914924)]);

@@ -319,9 +319,9 @@ public sealed partial class EntryEditForm4 : XtraForm
 
     private void SaveDocument(bool confirm)
     {
-        // Edit and Delete both require the Delete access level. The check runs before the
+        // Edit and Open both require the Delete access level. The check runs before the
         // confirmation prompt, so a user without access is never asked.
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Delete)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Open)
         {
             if (!accessChecker.hel(StringTable.ains(1115380303), PermissionChecker.AccessLevel.Delete, true, out authorizationCode))
                 return;
@@ -337,11 +337,11 @@ public sealed partial class EntryEditForm4 : XtraForm
 
         if (confirm)
         {
-            if (editMode == ValueConverter.EditMode.Add)
+            if (editMode == ValueConverter.EditMode.New)
             {
                 message = string.Format(StringTable.ains(1115369465), nomorTampil);
             }
-            else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Delete)
+            else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Open)
             {
                 message = string.Format(StringTable.ains(1114827241), nomorTampil);
             }
@@ -350,22 +350,22 @@ public sealed partial class EntryEditForm4 : XtraForm
                 return;
         }
 
-        // In Add mode nothing is written to the database here. The method only logs the number and
-        // switches back to View.
-        if (editMode == ValueConverter.EditMode.Add)
+        // In New mode nothing is written to the database here. The method only logs the number and
+        // clears the form (Locked).
+        if (editMode == ValueConverter.EditMode.New)
         {
             ValueConverter.awcd(50);
             if (numberEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 historyLogger.WriteValue(nomorTampil);
             }
-            editMode = ValueConverter.EditMode.View;
+            editMode = ValueConverter.EditMode.Locked;
             ApplyModeState();
             ValueConverter.awcd(100);
             return;
         }
 
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Delete)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Open)
         {
             // A result of 2 from LoadRecords stops the delete before any batch is built.
             if (balanceCalculator.LoadRecords(nomor, confirm) == 2)
@@ -404,7 +404,7 @@ public sealed partial class EntryEditForm4 : XtraForm
                 {
                     historyLogger.WriteValue(nomorTampil);
                 }
-                editMode = ValueConverter.EditMode.View;
+                editMode = ValueConverter.EditMode.Locked;
                 ApplyModeState();
                 return;
             }
@@ -450,14 +450,14 @@ public sealed partial class EntryEditForm4 : XtraForm
             return;
 
         // A new document cannot be started while another one is being added or edited.
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Add)
+        if (editMode == ValueConverter.EditMode.Open || editMode == ValueConverter.EditMode.New)
         {
             MessageBox.Show(string.Format(StringTable.ains(1114701672), numberEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
         ResetForm();
-        editMode = ValueConverter.EditMode.Add;
+        editMode = ValueConverter.EditMode.New;
         ApplyModeState();
         SetDefaultNumber();
     }

@@ -478,9 +478,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
 
     private void ConfirmFormClosing(object sender, FormClosingEventArgs e)
     {
-        // Only documents being added or copied ask before closing. Other modes close without a
+        // Only documents being added or edited ask before closing. Other modes close without a
         // prompt.
-        if ((this.editMode == ValueConverter.EditMode.Add) || (editMode == ValueConverter.EditMode.Copy))
+        if ((this.editMode == ValueConverter.EditMode.New) || (editMode == ValueConverter.EditMode.Open))
         {
             DialogResult result = MessageBox.Show(string.Format(StringTable.Get(1114701815), this.numberEdit.EditValue),
                 AppInfo.Title,
@@ -501,9 +501,9 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             }
             else if (result == DialogResult.No)
             {
-                // No discards the changes. In Add mode SaveDocument(false) also runs; in Copy mode
+                // No discards the changes. In New mode SaveDocument(false) also runs; in Edit mode
                 // it does not.
-                if (this.editMode == ValueConverter.EditMode.Add)
+                if (this.editMode == ValueConverter.EditMode.New)
                 {
                     SaveDocument(false);
                 }

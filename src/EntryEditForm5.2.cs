@@ -12,7 +12,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void InitializeDefaults()
     {
-        if (!skipHistory)
+        if (!isLocked)
             dataService.SaveHistory(accountCode, documentCode, false, string.Empty, string.Empty);
 
         UpdateStatusText();

@@ -38,7 +38,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             return inRecordsAffected;
         }
 
-        AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, currentUser);
+        AccessChecker4 checker = new AccessChecker4(ConfigValues.Session, isEditable);
         // The document-level access check applies in every mode, including silent saves.
         if (!checker.IsAllowed(documentCode, StringTable.Get(1114684745), StringTable.Get(1114687429), documentName))
         {
@@ -129,13 +129,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 }
 
                 // The linked reference is looked up again only when it changed since it was saved.
-                if (linkedReference != string.Empty && savedLinkedReference != linkedReference)
+                if (tierCodeOne != string.Empty && tierCode != tierCodeOne)
                 {
-                    bool isValid = dataService.IsStatusPositive(linkedReference);
+                    bool isValid = dataService.IsStatusPositive(tierCodeOne);
                     st = string.Empty;
                     if (!isValid)
                     {
-                        st = StringTable.Get(1115386492) + linkedReference + StringTable.Get(1115372361);
+                        st = StringTable.Get(1115386492) + tierCodeOne + StringTable.Get(1115372361);
                         MessageBox.Show(st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return inRecordsAffected;
                     }
@@ -154,13 +154,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     return inRecordsAffected;
                 }
 
-                if (linkedReference != string.Empty)
+                if (tierCodeOne != string.Empty)
                 {
-                    bool isLinkValid = dataService.IsStatusPositive(linkedReference);
+                    bool isLinkValid = dataService.IsStatusPositive(tierCodeOne);
                     st = string.Empty;
                     if (!isLinkValid)
                     {
-                        st = StringTable.Get(1115386492) + linkedReference + StringTable.Get(1115372361);
+                        st = StringTable.Get(1115386492) + tierCodeOne + StringTable.Get(1115372361);
                         MessageBox.Show(st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return inRecordsAffected;
                     }
@@ -315,7 +315,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 return inRecordsAffected;
             }
 
-            result = dataAccessor.CountByKey(historyCode, StringTable.Get(1114679816), reference);
+            result = dataAccessor.CountByKey(tertiaryLabel, StringTable.Get(1114679816), reference);
             if (result == 1)
             {
                 st = string.Format(StringTable.Get(1114698582), reference);
@@ -402,19 +402,19 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             NewEntryLogger.Add(StringTable.Get(1115372470), quantityEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1114698696), codeTextEdit.EditValue);
             NewEntryLogger.Add(StringTable.Get(1114681700), DateTime.Now);
-            NewEntryLogger.Add(StringTable.Get(1115473676), amountAccount);
+            NewEntryLogger.Add(StringTable.Get(1115473676), regionName);
             NewEntryLogger.Add(StringTable.Get(1115451451), rateAccount);
-            NewEntryLogger.Add(StringTable.Get(1115372455), offsetAccount);
-            NewEntryLogger.Add(StringTable.Get(1115386620), deductionAccount);
+            NewEntryLogger.Add(StringTable.Get(1115372455), groupCode);
+            NewEntryLogger.Add(StringTable.Get(1115386620), typeCode);
             NewEntryLogger.Add(StringTable.Get(1115461971), customerName);
             NewEntryLogger.Add(StringTable.Get(1115473727), revisionCode);
             NewEntryLogger.Add(StringTable.Get(1114914816), unitCode);
-            NewEntryLogger.Add(StringTable.Get(1115461955), payoutAccount);
+            NewEntryLogger.Add(StringTable.Get(1115461955), stationCode);
             NewEntryLogger.Add(StringTable.Get(1115462003), warehouseCode);
             NewEntryLogger.Add(StringTable.Get(1115461987), locationCode);
             NewEntryLogger.Add(StringTable.Get(1115434197), lotCode);
             NewEntryLogger.Add(StringTable.Get(1115386592), routeCode);
-            NewEntryLogger.Add(StringTable.Get(1115434017), payoutContraAccount);
+            NewEntryLogger.Add(StringTable.Get(1115434017), sectionCode);
             NewEntryLogger.Add(StringTable.Get(1115418057), materialCost);
             NewEntryLogger.Add(StringTable.Get(1115473697), laborCost);
             NewEntryLogger.Add(StringTable.Get(1114914940), overheadCost);
@@ -502,7 +502,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 string lineReference = reference + ValueConverter.ToText(dw[StringTable.Get(1114679833)]);
                 decimal lineCost = ValueConverter.ToDecimal(dw[StringTable.Get(1114959212)]);
 
-                NewEntryLogger.Run(RecordWriter3.BatchAction.Insert, detailCode);
+                NewEntryLogger.Run(RecordWriter3.BatchAction.Insert, secondaryLabel);
                 NewEntryLogger.Add(StringTable.Get(1114679833), lineReference);
                 NewEntryLogger.Add(StringTable.Get(1114698683), ValueConverter.ToInt(dw[StringTable.Get(1114698683)]));
                 NewEntryLogger.Add(StringTable.Get(1114679816), reference);
@@ -654,10 +654,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // gets its own number.
             journalWriter.WriteOtherEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref entrySequence,
                 rateAccount, rate, StringTable.Get(1114675178), 0,
-                offsetAccount, offset, StringTable.Get(1114675130), 0,
-                deductionAccount, deduction, StringTable.Get(1114675178), 0,
+                groupCode, offset, StringTable.Get(1114675130), 0,
+                typeCode, deduction, StringTable.Get(1114675178), 0,
                 scenarioText, routeCode, StringTable.Get(1114675130), 0,
-                amountAccount, amount, StringTable.Get(1114675178), 0,
+                regionName, amount, StringTable.Get(1114675178), 0,
                 customerName, appliedCost, StringTable.Get(1114675178), 0,
                 unitCode, overheadCost, StringTable.Get(1114675178), 0,
                 warehouseCode, marginCost, StringTable.Get(1114675178), 0,
@@ -676,9 +676,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             // The four payout tiers are summed and posted in full to the payout account, and the
             // same total goes on the opposite side to the contra account. For example, tiers of
             // 10, 20, 0 and 5 post 35 on each side.
-            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(stationCode, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
             entrySequence++;
-            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
+            journalWriter.WriteDetailLinesA(sectionCode, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref NewEntryLogger);
 
             // The margin is posted as an equal debit and credit pair. The remarks value decides
             // whether the credit goes to revisionCode or internalNotes.
@@ -693,7 +693,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     // linked.
                     if (journalWriter.ContainsIiwKey(customerName))
                     {
-                        linkNote = primaryLinkNote;
+                        linkNote = titleText;
                     }
                     entrySequence++;
                     journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, linkNote, ref NewEntryLogger);
@@ -703,7 +703,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     linkNote = string.Empty;
                     if (journalWriter.ContainsIiwKey(revisionCode))
                     {
-                        linkNote = primaryLinkNote;
+                        linkNote = titleText;
                     }
                     entrySequence++;
                     journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, revisionCode, StringTable.Get(1114675130), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, linkNote, ref NewEntryLogger);
@@ -715,7 +715,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     linkNote = string.Empty;
                     if (journalWriter.ContainsIiwKey(customerName))
                     {
-                        linkNote = secondaryLinkNote;
+                        linkNote = subtitleText;
                     }
                     entrySequence++;
                     journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, linkNote, ref NewEntryLogger);
@@ -827,7 +827,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     return inRecordsAffected;
                 }
 
-                result = dataAccessor.CountByKey(historyCode, StringTable.Get(1114679816), reference);
+                result = dataAccessor.CountByKey(tertiaryLabel, StringTable.Get(1114679816), reference);
                 if (result == 1)
                 {
                     st = string.Format(StringTable.Get(1114698582), reference);
@@ -964,14 +964,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 EditEntryLogger.Add(StringTable.Get(1114698111), codeTextEdit.EditValue);
                 EditEntryLogger.Add(StringTable.Get(1114681700), DateTime.Now);
             }
-            EditEntryLogger.Add(StringTable.Get(1115473676), amountAccount);
+            EditEntryLogger.Add(StringTable.Get(1115473676), regionName);
             EditEntryLogger.Add(StringTable.Get(1115451451), rateAccount);
-            EditEntryLogger.Add(StringTable.Get(1115372455), offsetAccount);
-            EditEntryLogger.Add(StringTable.Get(1115386620), deductionAccount);
+            EditEntryLogger.Add(StringTable.Get(1115372455), groupCode);
+            EditEntryLogger.Add(StringTable.Get(1115386620), typeCode);
             EditEntryLogger.Add(StringTable.Get(1115461971), customerName);
             EditEntryLogger.Add(StringTable.Get(1115473727), revisionCode);
             EditEntryLogger.Add(StringTable.Get(1114914816), unitCode);
-            EditEntryLogger.Add(StringTable.Get(1115461955), payoutAccount);
+            EditEntryLogger.Add(StringTable.Get(1115461955), stationCode);
             EditEntryLogger.Add(StringTable.Get(1115462003), warehouseCode);
             EditEntryLogger.Add(StringTable.Get(1115461987), locationCode);
             if (!lotCode.Trim().Equals(string.Empty))
@@ -983,7 +983,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 EditEntryLogger.Add(StringTable.Get(1115434197), (object)null);
             }
             EditEntryLogger.Add(StringTable.Get(1115386592), routeCode);
-            EditEntryLogger.Add(StringTable.Get(1115434017), payoutContraAccount);
+            EditEntryLogger.Add(StringTable.Get(1115434017), sectionCode);
             EditEntryLogger.Add(StringTable.Get(1115418057), materialCost);
             EditEntryLogger.Add(StringTable.Get(1115473697), laborCost);
             EditEntryLogger.Add(StringTable.Get(1114914940), overheadCost);
@@ -1122,7 +1122,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                             }
                         }
 
-                        EditEntryLogger.Run(RecordWriter3.BatchAction.Delete, detailCode);
+                        EditEntryLogger.Run(RecordWriter3.BatchAction.Delete, secondaryLabel);
                         EditEntryLogger.Run(StringTable.Get(1114679833), StringTable.Get(1114673589), lineKey, string.Empty);
                         EditEntryLogger.Queue();
 
@@ -1166,7 +1166,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         decimal lineCost = ValueConverter.ToDecimal(ai[StringTable.Get(1114959212)]);
                         decimal oldCost = ValueConverter.ToDecimal(savedRow[StringTable.Get(1114959212)]);
 
-                        EditEntryLogger.Run(RecordWriter3.BatchAction.Update, detailCode);
+                        EditEntryLogger.Run(RecordWriter3.BatchAction.Update, secondaryLabel);
                         EditEntryLogger.Add(StringTable.Get(1114679833), lineKey);
                         EditEntryLogger.Add(StringTable.Get(1114679816), reference);
                         EditEntryLogger.Add(StringTable.Get(1114698683), ValueConverter.ToInt(ai[StringTable.Get(1114698683)]));
@@ -1258,7 +1258,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         string lineReference = reference + ValueConverter.ToText(ai[StringTable.Get(1114679833)]);
                         decimal lineCost = ValueConverter.ToDecimal(ai[StringTable.Get(1114959212)]);
 
-                        EditEntryLogger.Run(RecordWriter3.BatchAction.Insert, detailCode);
+                        EditEntryLogger.Run(RecordWriter3.BatchAction.Insert, secondaryLabel);
                         EditEntryLogger.Add(StringTable.Get(1114679833), lineReference);
                         EditEntryLogger.Add(StringTable.Get(1114698683), ValueConverter.ToInt(ai[StringTable.Get(1114698683)]));
                         EditEntryLogger.Add(StringTable.Get(1114679816), reference);
@@ -1359,7 +1359,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
                         // Only the key and the sequence column are written for unchanged rows. The
                         // remaining columns keep their stored values.
-                        EditEntryLogger.Run(RecordWriter3.BatchAction.Update, detailCode);
+                        EditEntryLogger.Run(RecordWriter3.BatchAction.Update, secondaryLabel);
                         EditEntryLogger.Add(StringTable.Get(1114679833), lineKey);
                         EditEntryLogger.Add(StringTable.Get(1114698683), ValueConverter.ToInt(ai[StringTable.Get(1114698683)]));
                         EditEntryLogger.Run(StringTable.Get(1114679833), StringTable.Get(1114673589), lineKey, string.Empty);
@@ -1498,10 +1498,10 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             journalWriter.WriteOtherEntryLinesByMode(string.Empty, decimal.Zero, string.Empty, ref entrySequence,
                 rateAccount, rate, StringTable.Get(1114675178), 0,
-                offsetAccount, offset, StringTable.Get(1114675130), 0,
-                deductionAccount, deduction, StringTable.Get(1114675178), 0,
+                groupCode, offset, StringTable.Get(1114675130), 0,
+                typeCode, deduction, StringTable.Get(1114675178), 0,
                 scenarioText, routeCode, StringTable.Get(1114675130), 0,
-                amountAccount, amount, StringTable.Get(1114675178), 0,
+                regionName, amount, StringTable.Get(1114675178), 0,
                 customerName, appliedCost, StringTable.Get(1114675178), 0,
                 unitCode, overheadCost, StringTable.Get(1114675178), 0,
                 warehouseCode, marginCost, StringTable.Get(1114675178), 0,
@@ -1517,9 +1517,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             entrySequence++;
             journalWriter.WriteDetailLinesA(lotCode, surchargeCost, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
             entrySequence++;
-            journalWriter.WriteDetailLinesA(payoutAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(stationCode, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675178), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
             entrySequence++;
-            journalWriter.WriteDetailLinesA(payoutContraAccount, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
+            journalWriter.WriteDetailLinesA(sectionCode, payoutTierOne + payoutTierTwo + payoutTierThree + payoutTierFour, StringTable.Get(1114675130), entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, Convert.ToString(descriptionEdit.EditValue), Convert.ToString(categoryCombo.EditValue), Convert.ToDecimal(unitPriceEdit.EditValue), JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
 
             if (minimumMargin > decimal.Zero)
             {
@@ -1529,7 +1529,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     decimal credit = decimal.Zero;
                     entrySequence++;
                     // On the edit path no link note is attached for this remarks value, whereas
-                    // the new-entry path attaches primaryLinkNote when the account is linked.
+                    // the new-entry path attaches titleText when the account is linked.
                     journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, string.Empty, ref EditEntryLogger);
 
                     debit = decimal.Zero;
@@ -1544,7 +1544,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     linkNote = string.Empty;
                     if (journalWriter.ContainsIiwKey(customerName))
                     {
-                        linkNote = secondaryLinkNote;
+                        linkNote = subtitleText;
                     }
                     entrySequence++;
                     journalWriter.WriteRecord(entrySequence, reference, StringTable.Get(1114674994), entryDate, StringTable.Get(1114679482), costCenter, customerName, StringTable.Get(1114675178), debit, credit, Convert.ToString(descriptionEdit.EditValue), StringTable.Get(1114679479), decimal.One, JournalWriter3.SettingKeyTwo, linkNote, ref EditEntryLogger);

@@ -27,9 +27,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         // load.
         isLoaded = false;
         InitializeDefaults();
-        // Skipped when the form is embedded in another window; the call receives the code, the
+        // Skipped while a refresh has set isLocked; the call receives the code, the
         // document code and the child permission settings.
-        if (!isEmbedded)
+        if (!isLocked)
         {
             dataService.SaveHistory(code, documentCode, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
         }
@@ -639,9 +639,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 rateCalculator.urd(string.Empty, code, documentName, PriceCalculator3.PostingKind.Reverse, ref writer);
             }
-            // The header table is deleted before the document table; each delete is filtered on
+            // The detail table is deleted before the document table; each delete is filtered on
             // the reference column matching the code.
-            writer.ojc(RecordWriter3.BatchAction.Delete, headerTableCode);
+            writer.ojc(RecordWriter3.BatchAction.Delete, secondaryLabel);
             writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), code, string.Empty);
             writer.ojf();
             ValueConverter.awcd(80);

@@ -15,7 +15,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
         int result = -1;
         message = string.Empty;
 
-        if (closeMode == ValueConverter.EditMode.Edit)
+        if (closeMode == ValueConverter.EditMode.Update)
         {
             string permissionKey = string.Empty;
             if (documentType.Equals(DocumentTypes.KeyGroupA))
@@ -116,7 +116,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
         {
             string typeCode = typeComboBox.EditValue.ToString();
             string categoryCode = categoryComboBox.EditValue.ToString();
-            bool isEditing = closeMode == ValueConverter.EditMode.Edit;
+            bool isEditing = closeMode == ValueConverter.EditMode.Update;
 
             if ((!isEditing || (savedType != string.Empty && typeCode != savedType)) && !auditTrail.IsStatusPositiveAlt(typeCode))
             {
@@ -157,11 +157,11 @@ public sealed partial class EntryEditorForm2 : XtraForm
             return result;
         }
 
-        if (closeMode == ValueConverter.EditMode.New)
+        if (closeMode == ValueConverter.EditMode.Insert)
         {
             return SaveNewEntry(code, entries, showMessage, ref message);
         }
-        if (closeMode == ValueConverter.EditMode.Edit)
+        if (closeMode == ValueConverter.EditMode.Update)
         {
             return SaveEditedEntry(code, entries, showMessage, ref message);
         }
@@ -369,7 +369,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
                 ShowSaveInfo(text);
             }
 
-            closeMode = ValueConverter.EditMode.View;
+            closeMode = ValueConverter.EditMode.Delete;
             ApplyModeButtons();
             CloseRelatedForms();
             if (!isOpenedByCode)
@@ -381,11 +381,11 @@ public sealed partial class EntryEditorForm2 : XtraForm
         }
         else
         {
-            // -2 from Commit moves the form into Edit mode. Any commit failure returns 1 with the
+            // -2 from Commit moves the form into Update mode. Any commit failure returns 1 with the
             // commit error in message.
             if (commitResult == -2)
             {
-                closeMode = ValueConverter.EditMode.Edit;
+                closeMode = ValueConverter.EditMode.Update;
             }
             result = 1;
             text = string.Format(StringTable.Get(1115366870), code);
@@ -429,11 +429,11 @@ public sealed partial class EntryEditorForm2 : XtraForm
             return result;
         }
 
-        // If the stored document is gone the form moves to NotFound, so it cannot save again.
+        // If the stored document is gone the form moves to View (cleared and locked), so it cannot save again.
         if (dataGateway.CheckExists(lockKey, StringTable.Get(1114679816), currentCode) == 0)
         {
             ShowSaveWarning(string.Format(StringTable.Get(1114697974), currentCode));
-            closeMode = ValueConverter.EditMode.NotFound;
+            closeMode = ValueConverter.EditMode.View;
             ApplyModeButtons();
             return result;
         }
@@ -844,7 +844,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
                 ShowSaveInfo(text);
             }
 
-            closeMode = ValueConverter.EditMode.View;
+            closeMode = ValueConverter.EditMode.Delete;
             ApplyModeButtons();
             if (!isOpenedByCode)
             {

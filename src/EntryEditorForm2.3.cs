@@ -211,14 +211,14 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             // The line's flag decides which account is posted: the target account for the flagged
             // value, the source account otherwise. The same choice is repeated in each branch
             // below.
-            if (closeMode == ValueConverter.EditMode.New)
+            if (closeMode == ValueConverter.EditMode.Insert)
             {
                 if (status.Equals(StringTable.Get(1114675194)))
                     this.amountCalculator.PostStockMovement(accountFrom, accountTo, targetAccount, documentCode, this.documentDate.DateTime, documentType, this.categoryComboBox.Text, productCode, quantity, unitCode, unitQuantity, decimal.Zero, decimal.Zero, rowKey, costPrice, ref writer);
                 else
                     this.amountCalculator.PostStockMovement(accountFrom, accountTo, sourceAccount, documentCode, this.documentDate.DateTime, documentType, this.categoryComboBox.Text, productCode, quantity, unitCode, unitQuantity, decimal.Zero, decimal.Zero, rowKey, costPrice, ref writer);
             }
-            else if (closeMode == ValueConverter.EditMode.Edit)
+            else if (closeMode == ValueConverter.EditMode.Update)
             {
                 // The document code is passed as the prefix, so a key written as document code
                 // plus row id can match too.
@@ -400,7 +400,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Loads the header, serial rows, summary rows and grid lines of a saved document, then puts
-    /// the form into Loaded mode.
+    /// the form into Delete (the loaded view) mode.
     /// </summary>
     private void LoadDocument(string documentCode)
     {
@@ -444,9 +444,9 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
                 this.LoadSummaryRows(documentCode);
                 this.LoadGridRows(documentCode);
 
-                // Loaded mode is set last so that the event handlers called during loading still
+                // Delete (loaded view) mode is set last so that the event handlers called during loading still
                 // see the previous mode.
-                this.closeMode = ValueConverter.EditMode.Loaded;
+                this.closeMode = ValueConverter.EditMode.Delete;
                 this.ApplyModeButtons();
                 this.OnEntrySelectionChanged(null, null);
             }
@@ -586,7 +586,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
     {
         // Permission is only checked when modifying. For a document type outside groups A, B and
         // C, the key stays empty and is still passed to CheckAccess.
-        if (this.closeMode == ValueConverter.EditMode.Edit || this.closeMode == ValueConverter.EditMode.Loaded)
+        if (this.closeMode == ValueConverter.EditMode.Update || this.closeMode == ValueConverter.EditMode.Delete)
         {
             string permissionKey = string.Empty;
             if (this.documentType.Equals(DocumentTypes.KeyGroupA))
@@ -635,11 +635,11 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
         ValueConverter.SetProgress(0);
         if (confirm)
         {
-            if (closeMode == ValueConverter.EditMode.New)
+            if (closeMode == ValueConverter.EditMode.Insert)
             {
                 question = string.Format(StringTable.Get(1115369465), documentNo);
             }
-            else if (closeMode == ValueConverter.EditMode.Edit || closeMode == ValueConverter.EditMode.Loaded)
+            else if (closeMode == ValueConverter.EditMode.Update || closeMode == ValueConverter.EditMode.Delete)
             {
                 question = string.Format(StringTable.Get(1114827241), documentNo);
             }
@@ -653,16 +653,16 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
         // A new document writes nothing here. It only stores its number in the lock store, unless
         // the number equals the reserved text.
-        if (closeMode == ValueConverter.EditMode.New)
+        if (closeMode == ValueConverter.EditMode.Insert)
         {
             ValueConverter.SetProgress(50);
             if (this.documentNumber.Text.Trim().ToUpper() != StringTable.Get(1114698587))
                 this.documentLock.WriteValue(documentNo);
-            this.closeMode = ValueConverter.EditMode.Viewing;
+            this.closeMode = ValueConverter.EditMode.View;
             this.ApplyModeButtons();
             ValueConverter.SetProgress(100);
         }
-        else if (closeMode == ValueConverter.EditMode.Edit || closeMode == ValueConverter.EditMode.Loaded)
+        else if (closeMode == ValueConverter.EditMode.Update || closeMode == ValueConverter.EditMode.Delete)
         {
             ValueConverter.SetProgress(15);
             writer = new RecordWriter3();
@@ -710,7 +710,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
                 this.CloseRelatedForms();
                 if (this.documentNumber.Text.Trim().ToUpper() != StringTable.Get(1114698587))
                     this.documentLock.WriteValue(documentNo);
-                this.closeMode = ValueConverter.EditMode.Viewing;
+                this.closeMode = ValueConverter.EditMode.View;
                 this.ApplyModeButtons();
                 ValueConverter.SetProgress(100);
             }
@@ -876,14 +876,14 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
 
         // A new document cannot be started while another is being edited or created. The user is
         // told, and nothing else changes.
-        if (this.closeMode == ValueConverter.EditMode.Edit || this.closeMode == ValueConverter.EditMode.New)
+        if (this.closeMode == ValueConverter.EditMode.Update || this.closeMode == ValueConverter.EditMode.Insert)
         {
             MessageBox.Show(string.Format(StringTable.Get(1114701672), this.documentNumber.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
-        // The mode is set before ResetForm and ApplyModeButtons so both see New.
-        this.closeMode = ValueConverter.EditMode.New;
+        // The mode is set before ResetForm and ApplyModeButtons so both see Insert.
+        this.closeMode = ValueConverter.EditMode.Insert;
         this.ResetForm();
         this.ApplyModeButtons();
         SetDefaultName();

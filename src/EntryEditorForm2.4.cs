@@ -568,7 +568,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (closeMode == ValueConverter.EditMode.Edit || closeMode == ValueConverter.EditMode.New)
+        if (closeMode == ValueConverter.EditMode.Update || closeMode == ValueConverter.EditMode.Insert)
         {
             answer = MessageBox.Show(string.Format(StringTable.Get(1114701815), documentNumber.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
@@ -589,7 +589,7 @@ public sealed partial class EntryEditorForm2 : DevExpress.XtraEditors.XtraForm
             }
             else if (answer == DialogResult.No)
             {
-                if (closeMode == ValueConverter.EditMode.New)
+                if (closeMode == ValueConverter.EditMode.Insert)
                 {
                     this.SaveDocument(false);
                 }

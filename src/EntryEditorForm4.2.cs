@@ -20,7 +20,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         int result = -1;
         // The edit-rights check is skipped for silent saves and credit notes. When it runs it
         // fills authorizationCode, which is later stored on the header and in the audit record.
-        if (editState == ValueConverter.EditMode.Edit && !isSilent && !isCreditNote && !accessChecker.hel(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Edit, true, out authorizationCode))
+        if (editState == ValueConverter.EditMode.Open && !isSilent && !isCreditNote && !accessChecker.hel(StringTable.ains(1115470293), PermissionChecker.AccessLevel.Edit, true, out authorizationCode))
         {
             return result;
         }
@@ -118,11 +118,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             return result;
         }
 
-        // Category rights are not checked in silent mode. In Edit mode they are checked only when
+        // Category rights are not checked in silent mode. In Open (edit) mode they are checked only when
         // the category differs from the one saved last; a new voucher is always checked.
         if (!isSilent)
         {
-            if (editState == ValueConverter.EditMode.Edit)
+            if (editState == ValueConverter.EditMode.Open)
             {
                 if (paymentMode != string.Empty && categoryComboEdit.EditValue.ToString() != paymentMode)
                 {
@@ -381,7 +381,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
                 // The form becomes read-only only after a successful commit. On failure it stays
                 // editable so the user can retry.
-                editState = ValueConverter.EditMode.View;
+                editState = ValueConverter.EditMode.Edit;
                 ApplyModeState();
                 CloseOpenDependents();
                 if (!isSilent)
@@ -391,11 +391,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             }
             else
             {
-                // A status of -2 switches the form to Edit, so the next save goes through the
+                // A status of -2 switches the form to Open (edit), so the next save goes through the
                 // update branch instead of inserting again.
                 if (status == -2)
                 {
-                    editState = ValueConverter.EditMode.Edit;
+                    editState = ValueConverter.EditMode.Open;
                 }
 
                 result = 1;
@@ -407,9 +407,9 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 }
             }
         }
-        else if (editState == ValueConverter.EditMode.Edit)
+        else if (editState == ValueConverter.EditMode.Open)
         {
-            // In Edit mode the unassigned-number placeholder is refused instead of generating a
+            // In Open (edit) mode the unassigned-number placeholder is refused instead of generating a
             // new number.
             if (codeEdit.Text.Trim().ToUpper() == StringTable.ains(1114698587))
             {
@@ -424,14 +424,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 return result;
             }
 
-            // A status of 0 means the voucher no longer exists, so the form is marked Deleted and
+            // A status of 0 means the voucher no longer exists, so the form is cleared (Locked) and
             // nothing is written.
             status = database.aocl(formTitle, StringTable.ains(1114679816), documentNumber);
             if (status == 0)
             {
                 mSg = string.Format(StringTable.ains(1114697974), documentNumber);
                 MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                editState = ValueConverter.EditMode.Deleted;
+                editState = ValueConverter.EditMode.Locked;
                 ApplyModeState();
                 return result;
             }
@@ -840,7 +840,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(mSg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
-                editState = ValueConverter.EditMode.View;
+                editState = ValueConverter.EditMode.Edit;
                 ApplyModeState();
                 // A silent edit skips closing dependents and refreshing, unlike a new voucher,
                 // which always closes its dependents.

@@ -270,7 +270,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // already filled.
             this.LoadVoucherLines(kd_pasien);
 
-            this.editState = ValueConverter.EditMode.lihat;
+            this.editState = ValueConverter.EditMode.Edit;
             this.ApplyModeState();
 
             decimal firstLock = ValueConverter.awct(dtable.Rows[0][StringTable.ains(1114914924)]);
@@ -605,7 +605,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
     {
         // Authorization is asked only in edit or view mode and only for the two document-type
         // pairs. Other modes go on without a check.
-        if (this.editState == ValueConverter.EditMode.ubah || this.editState == ValueConverter.EditMode.lihat)
+        if (this.editState == ValueConverter.EditMode.Open || this.editState == ValueConverter.EditMode.Edit)
         {
             if (this.currentMode.Equals(DocumentTypes.afxr) || this.currentMode.Equals(DocumentTypes.afxs))
             {
@@ -667,11 +667,11 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 
         if (ada_konfirm)
         {
-            if (this.editState == ValueConverter.EditMode.tambah)
+            if (this.editState == ValueConverter.EditMode.New)
             {
                 message = string.Format(StringTable.ains(1115369465), codeText);
             }
-            else if (this.editState == ValueConverter.EditMode.ubah || this.editState == ValueConverter.EditMode.lihat)
+            else if (this.editState == ValueConverter.EditMode.Open || this.editState == ValueConverter.EditMode.Edit)
             {
                 message = string.Format(StringTable.ains(1114827241), codeText);
             }
@@ -684,7 +684,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         }
 
         // A new entry writes no batch here; it only records the code and clears the mode.
-        if (this.editState == ValueConverter.EditMode.tambah)
+        if (this.editState == ValueConverter.EditMode.New)
         {
             ValueConverter.awcd(50);
 
@@ -693,14 +693,14 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 this.inventoryService.WriteValue(codeText);
             }
 
-            this.editState = ValueConverter.EditMode.tidak;
+            this.editState = ValueConverter.EditMode.Locked;
             this.ApplyModeState();
 
             ValueConverter.awcd(100);
 
             return;
         }
-        else if (this.editState == ValueConverter.EditMode.ubah || this.editState == ValueConverter.EditMode.lihat)
+        else if (this.editState == ValueConverter.EditMode.Open || this.editState == ValueConverter.EditMode.Edit)
         {
             ValueConverter.awcd(30);
 
@@ -755,7 +755,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                     this.inventoryService.WriteValue(codeText);
                 }
 
-                this.editState = ValueConverter.EditMode.tidak;
+                this.editState = ValueConverter.EditMode.Locked;
                 this.ApplyModeState();
 
                 ValueConverter.awcd(100);
@@ -878,13 +878,13 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
         }
 
         // A new entry is refused while one is already being edited or added.
-        if (this.editState == ValueConverter.EditMode.ubah || this.editState == ValueConverter.EditMode.tambah)
+        if (this.editState == ValueConverter.EditMode.Open || this.editState == ValueConverter.EditMode.New)
         {
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701672), this.codeEdit.EditValue), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
             return;
         }
 
-        this.editState = ValueConverter.EditMode.tambah;
+        this.editState = ValueConverter.EditMode.New;
         this.ResetForm();
         this.ApplyModeState();
         this.SetDefaultNumber();

@@ -30,7 +30,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 	private void ConfirmClose(object sender, FormClosingEventArgs e)
 	{
 		this.codeEdit.Text.Trim();
-		if (this.editState == ValueConverter.EditMode.Edit || this.editState == ValueConverter.EditMode.New)
+		if (this.editState == ValueConverter.EditMode.Open || this.editState == ValueConverter.EditMode.New)
 		{
 			DialogResult dialogResult = MessageBox.Show(string.Format(StringTable.ains(1114701815), this.codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 			if (dialogResult == System.Windows.Forms.DialogResult.Yes)

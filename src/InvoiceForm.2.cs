@@ -164,14 +164,14 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// After a recalculation a NEW record is treated as EXIST, and the mode buttons are refreshed
+    /// After a change a saved (View) record goes back to Edit, and the mode buttons are refreshed
     /// to match.
     /// </summary>
     private void ResetStatusIfPending()
     {
-        if (this.editMode == ValueConverter.EditMode.NEW)
+        if (this.editMode == ValueConverter.EditMode.View)
         {
-            this.editMode = ValueConverter.EditMode.EXIST;
+            this.editMode = ValueConverter.EditMode.Edit;
             this.ApplyModeButtons();
         }
     }

@@ -333,7 +333,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             rateTiers.Add(tier);
         }
 
-        if (editMode == ValueConverter.EditMode.Add)
+        if (editMode == ValueConverter.EditMode.New)
         {
             // When the number box holds the placeholder that asks for a new number, a fresh number
             // is generated. entryNo is reread, because every write below is keyed by it.
@@ -676,7 +676,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                editMode = ValueConverter.EditMode.Browse;
+                editMode = ValueConverter.EditMode.View;
                 ApplyModeButtons();
                 ShowCurrentTime(null, null);
                 if (!isBrowsing)
@@ -725,14 +725,14 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 
                 return result;
             }
-            // A status of 0 means the stored record no longer exists. The form switches to no mode
+            // A status of 0 means the stored record no longer exists. The form is cleared (Locked)
             // instead of re-inserting it.
             status = dataAccess.aocl(companyCode, StringTable.ains(1114679816), defaultUnit);
             if (status == 0)
             {
                 message = string.Format(StringTable.ains(1114697974), defaultUnit);
                 MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                editMode = ValueConverter.EditMode.None;
+                editMode = ValueConverter.EditMode.Locked;
                 ApplyModeButtons();
                 return result;
             }
@@ -1256,7 +1256,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                editMode = ValueConverter.EditMode.Browse;
+                editMode = ValueConverter.EditMode.View;
                 ApplyModeButtons();
                 // In Edit mode the clock refresh is skipped for browsing saves, whereas the Add
                 // path calls it every time.

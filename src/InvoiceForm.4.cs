@@ -566,7 +566,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         string serialCode = string.Empty;
         lineCode = string.Empty;
 
-        if (this.editMode == ValueConverter.EditMode.Update)
+        if (this.editMode == ValueConverter.EditMode.Edit)
         {
             // When editing an existing document, the records of the previously saved code in
             // defaultUnit are reversed before the current entries are reposted.
@@ -791,12 +791,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             entryDate = this.documentDate.DateTime;
 
             // The line, grid and summary rows have to be loaded before the mode is switched to
-            // Browse and the buttons are set.
+            // View and the buttons are set.
             this.ApplyCodeState();
             this.LoadItemRows(documentCode);
             this.LoadGridRows(documentCode);
             this.LoadSummaryRows(documentCode);
-            this.editMode = ValueConverter.EditMode.Browse;
+            this.editMode = ValueConverter.EditMode.View;
             this.ApplyModeButtons();
 
             // When an amount has already been posted, adding lines and editing account, net amount

@@ -322,7 +322,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     {
         string format = string.Empty;
         // The access check applies only to edit and revise. Add mode skips it.
-        if (((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.Revise)) && !this.accessChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Edit, true, out this.ErrorDetail))
+        if (((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.View)) && !this.accessChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Edit, true, out this.ErrorDetail))
         {
             return;
         }
@@ -346,11 +346,11 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
             {
                 if (showMessages)
                 {
-                    if (this.editMode == ValueConverter.EditMode.Add)
+                    if (this.editMode == ValueConverter.EditMode.New)
                     {
                         format = string.Format(StringTable.ains(1115369465), text);
                     }
-                    else if ((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.Revise))
+                    else if ((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.View))
                     {
                         format = string.Format(StringTable.ains(1114827241), text);
                     }
@@ -360,18 +360,18 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         return;
                     }
                 }
-                if (this.editMode == ValueConverter.EditMode.Add)
+                if (this.editMode == ValueConverter.EditMode.New)
                 {
                     ValueConverter.awcd(50);
                     if (!this.searchBox.Text.Trim().ToUpper().Equals(StringTable.ains(1114698587)))
                     {
                         this.parameterSource.WriteValue(text);
                     }
-                    this.editMode = ValueConverter.EditMode.Browse;
+                    this.editMode = ValueConverter.EditMode.Locked;
                     this.ApplyModeButtons();
                     ValueConverter.awcd(100);
                 }
-                else if ((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.Revise))
+                else if ((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.View))
                 {
                     RecordWriter3 writer = new RecordWriter3();
                     string str3 = string.Empty;
@@ -415,7 +415,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                         {
                             this.parameterSource.WriteValue(text);
                         }
-                        this.editMode = ValueConverter.EditMode.Browse;
+                        this.editMode = ValueConverter.EditMode.Locked;
                         this.ApplyModeButtons();
                         ValueConverter.awcd(100);
                     }
@@ -562,12 +562,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        if ((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.Add))
+        if ((this.editMode == ValueConverter.EditMode.Edit) || (this.editMode == ValueConverter.EditMode.New))
         {
             MessageBox.Show(string.Format(StringTable.ains(1114701672), this.searchBox.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
-        this.editMode = ValueConverter.EditMode.Add;
+        this.editMode = ValueConverter.EditMode.New;
         this.ResetFields();
         this.qty = ValueConverter.ViewMode.Normal;
         this.ApplyModeButtons();

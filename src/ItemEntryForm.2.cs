@@ -73,7 +73,7 @@ public sealed partial class ItemEntryForm : XtraForm
     if (num1 > 0)
     {
       // A silent refresh still returns 1 on a mismatch. Only the dialog is suppressed.
-      if (!this.isSilentRefresh)
+      if (!this.suppressBrowserRefresh)
         MessageBox.Show(str1, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
       num3 = 1;
     }
@@ -132,7 +132,7 @@ public sealed partial class ItemEntryForm : XtraForm
     string itemKey = string.Empty;
     // On a full refresh, every existing detail row is deleted by its line key before the lines are
     // written again, so no line is posted twice.
-    if (this.isFullRefresh)
+    if (this.reloadRequested)
     {
       foreach (DataRow dataRow in (InternalDataCollectionBase) this.taxDetailTable.Rows)
       {
@@ -149,7 +149,7 @@ public sealed partial class ItemEntryForm : XtraForm
       code = this.documentNo;
       if ((int) AppSettings.aoop == 0)
         this.PostTaxRows(code, ref writer);
-      this.priceCalculator.uri(code, this.baseCode, StringTable.ains(1114675194), ref writer);
+      this.priceCalculator.uri(code, this.screenCode, StringTable.ains(1114675194), ref writer);
     }
     foreach (DataRow dataRow in (InternalDataCollectionBase) this.taxDetailTable.Rows)
     {
@@ -162,18 +162,18 @@ public sealed partial class ItemEntryForm : XtraForm
       if (ValueConverter.awcr(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
       {
         itemKey = code + ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
-        this.priceCalculator.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.baseCode, StringTable.ains(1114674978), ref writer);
+        this.priceCalculator.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.screenCode, StringTable.ains(1114674978), ref writer);
         // The second call runs only when the AppSettings.aoop setting is 0. It takes the account
         // from accountCombo, while the other branch takes it from progressiveEdit.
         if ((int) AppSettings.aoop == 0)
-          this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.baseCode, ((object) this.accountCombo.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
+          this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.screenCode, ((object) this.accountCombo.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
       else
       {
         itemKey = ValueConverter.awcr(dataRow[StringTable.ains(1114679833)]);
-        this.priceCalculator.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.baseCode, StringTable.ains(1114674978), ref writer);
+        this.priceCalculator.urd(lineKey, ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), itemKey, (string) null, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), code, this.screenCode, StringTable.ains(1114674978), ref writer);
         if ((int) AppSettings.aoop == 0)
-          this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.baseCode, ((object) this.progressiveEdit.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
+          this.priceCalculator.urd(itemKey, code, ValueConverter.awcr(dataRow[StringTable.ains(1115346733)]), this.screenCode, ((object) this.progressiveEdit.EditValue).ToString(), ValueConverter.awcr(dataRow[StringTable.ains(1114663675)]), lineKey, ValueConverter.awct(dataRow[StringTable.ains(1114663786)]), ref writer);
       }
     }
   }
@@ -246,7 +246,7 @@ public sealed partial class ItemEntryForm : XtraForm
       amount = ValueConverter.awct(dataRow[StringTable.ains(1114927170)]);
       account = ValueConverter.awcr(dataRow[StringTable.ains(1114927217)]);
       if (amountKind.Equals(StringTable.ains(1115371640)))
-        account = JournalWriter3.ResolveCodeName(DocumentTypes.agad(this.baseCode));
+        account = JournalWriter3.ResolveCodeName(DocumentTypes.agad(this.screenCode));
       // Zero and negative amounts are never posted.
       if (amount > Decimal.Zero)
       {
@@ -397,8 +397,8 @@ public sealed partial class ItemEntryForm : XtraForm
       return;
     this.ResetForm();
     // History is recorded even when the entry number returns no rows.
-    if (!this.isSkipSave)
-      this.appData.SaveHistory(entryNo, this.documentTypeCode, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
+    if (!this.skipHistory)
+      this.appData.SaveHistory(entryNo, this.historyKey, true, ValueConverter.aopd(), PermissionChecker.ChildSettings);
     if (dataTable != null && dataTable.Rows.Count > 0)
     {
       this.codeEdit.EditValue = (object) ValueConverter.awcr(dataTable.Rows[0][StringTable.ains(1114679816)]);
@@ -495,7 +495,7 @@ public sealed partial class ItemEntryForm : XtraForm
         row[StringTable.ains(1114679833)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114679833)]);
         // The row state depends on whether this is a full refresh. Rows repriced below are
         // overwritten with a third state.
-        if (!this.isFullRefresh)
+        if (!this.reloadRequested)
           row[StringTable.ains(1114638846)] = (object) StringTable.ains(1114641560);
         else
           row[StringTable.ains(1114638846)] = (object) StringTable.ains(1115302977);
@@ -758,14 +758,14 @@ public sealed partial class ItemEntryForm : XtraForm
       this.journalWriter.ajzj(str1, ref writer);
       if ((int) AppSettings.aoop == 0)
         this.PostTaxRows(str1, ref writer);
-      this.priceCalculator.uri(str1, this.baseCode, StringTable.ains(1114675194), ref writer);
+      this.priceCalculator.uri(str1, this.screenCode, StringTable.ains(1114675194), ref writer);
       this.LoadDetailRows(str1, ref writer);
       ValueConverter.awcd(60);
-      writer.ojc(RecordWriter3.BatchAction.Delete, this.batchHeaderKey);
+      writer.ojc(RecordWriter3.BatchAction.Delete, this.detailKey);
       writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object) str1, string.Empty);
       writer.ojf();
       ValueConverter.awcd(80);
-      writer.ojc(RecordWriter3.BatchAction.Delete, this.documentTypeCode);
+      writer.ojc(RecordWriter3.BatchAction.Delete, this.historyKey);
       writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object) str1, string.Empty);
       writer.ojf();
       // A result of 0 means success. Any other result shows the returned message and skips the
@@ -775,8 +775,8 @@ public sealed partial class ItemEntryForm : XtraForm
       if (result == 0)
       {
         // Silent refreshes write no audit entry.
-        if (!this.isSilentRefresh)
-          NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, this.baseCode, StringTable.ains(1115378002), string.Empty, str1, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.approvalReference);
+        if (!this.suppressBrowserRefresh)
+          NoOpHelper.aayf(NoOpHelper.AuditAction.Delete, this.screenCode, StringTable.ains(1115378002), string.Empty, str1, NoOpHelper.AuditSource.Transaction, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.approvalReference);
         this.RefreshBrowsers();
         if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
           this.cacheStore.WriteValue(str2);

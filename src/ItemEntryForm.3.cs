@@ -18,7 +18,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
         // A positive return from this call ends the method before any row is read, so nothing is
         // written for this document.
-        if( queryRunner.aocl(this.batchHeaderKey, ref haveRecord, true) > 0 ) {
+        if( queryRunner.aocl(this.detailKey, ref haveRecord, true) > 0 ) {
             return;
         }
 
@@ -222,7 +222,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         decimal priceAmount = amountQuantity * price;
 
         DetailForm uForm = new DetailForm( stockBarcodeId, saleInvoiceId, null,
-                                  stockCode, documentNo, barcode, priceAmount, baseCode, stockAlias, this.taxDetailTable, this.subItemsTable);
+                                  stockCode, documentNo, barcode, priceAmount, screenCode, stockAlias, this.taxDetailTable, this.subItemsTable);
 
         uForm.afxd( this.accountCombo.Text );
 
@@ -681,7 +681,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 decimal qty = currentQuantity * unitPrice;
 
                 DetailForm uForm = new DetailForm(skuId, lineNum, null, 
-                                     keyVatCode, documentNo, barcode, qty, baseCode, fieldUnitId, this.taxDetailTable, this.subItemsTable);
+                                     keyVatCode, documentNo, barcode, qty, screenCode, fieldUnitId, this.taxDetailTable, this.subItemsTable);
 
                 uForm.afxd(this.accountCombo.Text);
 
@@ -763,7 +763,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
         }
 
         // History is written on every close that reaches here, whichever answer was given.
-        appData.SaveHistory(documentNo, documentTypeCode, false, string.Empty, string.Empty);
+        appData.SaveHistory(documentNo, historyKey, false, string.Empty, string.Empty);
 
         
         ValueConverter.aope( UiHelper.arsr);

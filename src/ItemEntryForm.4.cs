@@ -36,7 +36,7 @@ public sealed partial class ItemEntryForm : XtraForm
 
 	private void ShowReport(object sender, EventArgs e)
 	{
-		ReportDialog dialog = new ReportDialog(this.documentNo.Trim(), this.baseCode);
+		ReportDialog dialog = new ReportDialog(this.documentNo.Trim(), this.screenCode);
 		dialog.SetFileName(StringTable.ains(1115368714));
 		dialog.ShowDialog();
 	}

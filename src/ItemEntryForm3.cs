@@ -620,6 +620,8 @@ public sealed partial class ItemEntryForm3 : DevExpress.XtraEditors.XtraForm
             // loaded.
             priorityCombo.Text = UiHelper.MapCodeToChoice(ValueConverter.ToText(row[StringTable.Get(1114769538)]));
 
+            // Kept as loaded, so EnabledCheckChanged can restore it when a change is refused.
+            lastNewItemsChecked = ValueConverter.ToText(row[StringTable.Get(1114769599)]).Equals(yesValue);
             enabledCheck.Checked = ValueConverter.ToText(row[StringTable.Get(1114769599)]).Equals(yesValue);
             visibleCheck.Checked = ValueConverter.ToText(row[StringTable.Get(1114694629)]).Equals(yesValue);
             urgentCheck.Checked = ValueConverter.ToText(row[StringTable.Get(1114769580)]).Equals(yesValue);

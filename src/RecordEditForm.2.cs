@@ -42,12 +42,12 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Acts only in Copy mode. It overwrites the status column of every row in the three sub-list
+    /// Acts only in FormState_OPEN (edit) mode. It overwrites the status column of every row in the three sub-list
     /// tables with one fixed value, and leaves the other columns alone.
     /// </summary>
     private void ClearRowStatuses()
     {
-        if (this.editMode == ValueConverter.EditMode.Copy)
+        if (this.editMode == ValueConverter.EditMode.FormState_OPEN)
         {
             foreach (DataRow dataRow in this.summaryTable.Rows)
             {
@@ -107,10 +107,10 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         // query would leave an empty grid whenever the query fails.
         this.pricingTable.Rows.Clear();
         int num = 0;
-        // Every loaded row gets the same status value, and Add mode uses a different value from
-        // the other modes, so rows shown in Add mode carry the Add marker.
+        // Every loaded row gets the same status value, and FormState_NEW uses a different value from
+        // the other modes, so rows shown in FormState_NEW carry the Add marker.
         string value = StringTable.GetString(1114641560);
-        if (this.editMode == ValueConverter.EditMode.Add)
+        if (this.editMode == ValueConverter.EditMode.FormState_NEW)
         {
             value = StringTable.GetString(1114642196);
         }
@@ -268,7 +268,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
         }
         int num = 0;
         string value = StringTable.GetString(1114641560);
-        if (this.editMode == ValueConverter.EditMode.Add)
+        if (this.editMode == ValueConverter.EditMode.FormState_NEW)
         {
             value = StringTable.GetString(1114642196);
         }
@@ -380,7 +380,7 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
             return;
         }
         string strB = StringTable.GetString(1114641560);
-        if (this.editMode == ValueConverter.EditMode.Add)
+        if (this.editMode == ValueConverter.EditMode.FormState_NEW)
         {
             strB = StringTable.GetString(1114642196);
         }
@@ -404,9 +404,9 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
                     this.codeEdit.EditValue = ValueConverter.varToStr(dataRow[StringTable.GetString(1114679833)]);
                     this.remarksText.EditValue = ValueConverter.varToDecimal(dataRow[StringTable.GetString(1114770309)]);
                     this.priceEdit.EditValue = ValueConverter.varToDecimal(dataRow[StringTable.GetString(1114770358)]);
-                    // In Add mode aliasEdit starts empty. In the other modes it gets the mode's
+                    // In FormState_NEW aliasEdit starts empty. In the other modes it gets the mode's
                     // status value rather than a value from the row.
-                    if (this.editMode == ValueConverter.EditMode.Add)
+                    if (this.editMode == ValueConverter.EditMode.FormState_NEW)
                     {
                         this.aliasEdit.EditValue = string.Empty;
                     }
@@ -491,19 +491,20 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Add and Copy enable both buttons, View and Delete disable them, and any other mode leaves
+    /// FormState_NEW and FormState_OPEN enable both buttons, FormState_KEY (a loaded record) and
+    /// Delete disable them, and any other mode leaves
     /// them as they were.
     /// </summary>
     private void UpdateButtonStates()
     {
         switch (this.editMode)
         {
-            case ValueConverter.EditMode.Add:
-            case ValueConverter.EditMode.Copy:
+            case ValueConverter.EditMode.FormState_NEW:
+            case ValueConverter.EditMode.FormState_OPEN:
                 this.deleteButton.Enabled = true;
                 this.closeButton.Enabled = true;
                 break;
-            case ValueConverter.EditMode.View:
+            case ValueConverter.EditMode.FormState_KEY:
             case ValueConverter.EditMode.Delete:
                 this.deleteButton.Enabled = false;
                 this.closeButton.Enabled = false;

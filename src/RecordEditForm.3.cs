@@ -35,7 +35,7 @@ public sealed partial class RecordEditForm : XtraForm
         string customerType = ((BaseEdit)modeRadioGroup).EditValue.ToString();
 
         //Check function access right.
-        if (editMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.FormState_NEW)
         {
             // Add or edit rights are checked before any input is validated. If the check fails,
             // nothing is shown or saved by this method.
@@ -164,7 +164,7 @@ public sealed partial class RecordEditForm : XtraForm
         }
 
         //Save.
-        if (editMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.FormState_NEW)
         {
             // The duplicate check runs only for new records and treats a count of exactly 1 as
             // taken. A rename in modify mode is not checked here.
@@ -340,22 +340,22 @@ public sealed partial class RecordEditForm : XtraForm
                 if (choice == 1)
                 {
                     //Add new.
-                    editMode = ValueConverter.EditMode.New;
+                    editMode = ValueConverter.EditMode.FormState_NEW;
                     ResetForm();
                     ApplyFormCaption(1, string.Empty);
                     RefreshOpenForms();
                 }
                 else if (choice == 2)
                 {
-                    editMode = ValueConverter.EditMode.New;
+                    editMode = ValueConverter.EditMode.FormState_NEW;
                     lastNameQuery = ((Control)nameEdit).Text.Trim();
 
                     ResetForm();
                     LoadRecord(lastNameQuery);
 
-                    // The mode is set again after LoadRecord, so the form stays in New mode
+                    // The mode is set again after LoadRecord, so the form stays in FormState_NEW
                     // whatever loading sets it to. The read-only flag then keeps it view-only.
-                    editMode = ValueConverter.EditMode.New;
+                    editMode = ValueConverter.EditMode.FormState_NEW;
                     isReadOnly = true;
                     ApplyFormCaption(3, lastNameQuery);
                     RefreshOpenForms();
@@ -374,7 +374,7 @@ public sealed partial class RecordEditForm : XtraForm
                 ErrorReporter.Report(message, errorText);
             }
         }
-        else if (editMode == ValueConverter.EditMode.Modify)
+        else if (editMode == ValueConverter.EditMode.FormState_OPEN)
         {
             if (lastNameQuery.Equals(((Control)nameEdit).Text.Trim()))
             {

@@ -1,13 +1,13 @@
 public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
 {
     /// <summary>
-    /// Runs when the code combo changes. In Edit or View mode a changed code must pass two checks:
+    /// Runs when the code combo changes. In FormState_OPEN or FormState_KEY a changed code must pass two checks:
     /// the permission prompt from authorizer.hel, then changeTracker.ure. If either one fails, the
-    /// combo goes back to currentCode. In Add mode any value is accepted.
+    /// combo goes back to currentCode. In FormState_NEW any value is accepted.
     /// </summary>
     private void ValidateCodeEdit(object sender, System.EventArgs e)
     {
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+        if (editMode == ValueConverter.EditMode.FormState_OPEN || editMode == ValueConverter.EditMode.FormState_KEY)
         {
             if (categoryCombo.EditValue.ToString() != currentCode)
             {
@@ -289,13 +289,13 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// In Edit or Add mode the user is asked whether to save, with Yes, No or Cancel. Yes saves and
+    /// In FormState_OPEN or FormState_NEW the user is asked whether to save, with Yes, No or Cancel. Yes saves and
     /// still cancels the close, so the form stays open after saving. Cancel keeps the form open.
     /// No, or any other mode, lets the form close.
     /// </summary>
     private void ConfirmSaveOnFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
     {
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Add)
+        if (editMode == ValueConverter.EditMode.FormState_OPEN || editMode == ValueConverter.EditMode.FormState_NEW)
         {
             System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114654661), nameEdit.Text), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
             if (answer == System.Windows.Forms.DialogResult.Yes)
@@ -356,14 +356,14 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Same rule as for the code combo, applied to the active flag. In Edit or View mode a change
+    /// Same rule as for the code combo, applied to the active flag. In FormState_OPEN or FormState_KEY a change
     /// needs permission and a non-zero result from changeTracker.urd; otherwise the checkbox goes
     /// back to isActive. The reverting assignment raises the event again, but it matches isActive,
     /// so no second prompt appears.
     /// </summary>
     private void ValidateCheckBoxChange(object sender, System.EventArgs e)
     {
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
+        if (editMode == ValueConverter.EditMode.FormState_OPEN || editMode == ValueConverter.EditMode.FormState_KEY)
         {
             if (activeCheck.Checked != isActive)
             {

@@ -128,8 +128,8 @@ public sealed partial class RecordEditForm3 : XtraForm
             myEItem.ojd(StringTable.ains(1114681173), typeCombo.EditValue);
             myEItem.ojd(StringTable.ains(1114698528), quantityEdit.EditValue);
             myEItem.ojd(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
-            myEItem.ojd(StringTable.ains(1115372513), totalCost);
-            myEItem.ojd(StringTable.ains(1115469358), secondAmount);
+            myEItem.ojd(StringTable.ains(1115372513), totalValue);
+            myEItem.ojd(StringTable.ains(1115469358), totalCost);
             myEItem.ojd(StringTable.ains(1114645807), arho.EditValue);
             myEItem.ojd(StringTable.ains(1115372470), arho.EditValue);
             myEItem.ojd(StringTable.ains(1114698696), settingsEdit.EditValue);
@@ -271,8 +271,8 @@ public sealed partial class RecordEditForm3 : XtraForm
             myEItem.ojd(StringTable.ains(1114681173), typeCombo.EditValue);
             myEItem.ojd(StringTable.ains(1114698528), quantityEdit.EditValue);
             myEItem.ojd(StringTable.ains(1114686122), memoEdit.EditValue.ToString());
-            myEItem.ojd(StringTable.ains(1115372513), totalCost);
-            myEItem.ojd(StringTable.ains(1115469358), secondAmount);
+            myEItem.ojd(StringTable.ains(1115372513), totalValue);
+            myEItem.ojd(StringTable.ains(1115469358), totalCost);
             myEItem.ojd(StringTable.ains(1114645807), arho.EditValue);
             myEItem.ojd(StringTable.ains(1114698111), settingsEdit.EditValue);
             myEItem.ojd(StringTable.ains(1114681700), DateTime.Now);

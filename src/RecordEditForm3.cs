@@ -34,7 +34,6 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
     int codeOne, codeTwo, codeThree, codeFour, codeFive, codeSix, codeSeven, codeEight;
     decimal amountOne, amountTwo, amountThree, amountFour, totalValue, totalCost;
-    decimal secondAmount;
 
     ValueConverter.EditMode editMode = ValueConverter.EditMode.biasa_transaksi;
 

@@ -143,7 +143,7 @@ public sealed partial class RecordEditForm4 : XtraForm
         if (fieldName.Equals("ItemCode"))
         {
             valColumn = e.Value.ToString();
-            if (editMode == ValueConverter.EditMode.Add || editMode == ValueConverter.EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.New || editMode == ValueConverter.EditMode.Edit)
             {
                 // Checks run only when the typed code differs from the code stored in the row.
                 if (iCode != valColumn)
@@ -192,7 +192,7 @@ public sealed partial class RecordEditForm4 : XtraForm
 
         if (fieldName.Equals("ItemCode"))
         {
-            if (editMode == ValueConverter.EditMode.Add || editMode == ValueConverter.EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.New || editMode == ValueConverter.EditMode.Edit)
             {
                 if (skipNextValidation)
                 {

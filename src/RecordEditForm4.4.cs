@@ -28,7 +28,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
         // Permission comes first, so a user without rights gets no validation messages. The token
         // it returns is passed to the first audit entry after a successful write. When access is
         // denied the method returns with no message of its own.
-        if (editMode == ValueConverter.EditMode.Add) {
+        if (editMode == ValueConverter.EditMode.New) {
             if (!lookupService2.CheckAccess(StringTable.Get(1114772830), PermissionChecker.AccessLevel.Add, true, out AuthorizationToken)) {
                 return;
             }
@@ -174,7 +174,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
                 return;
             }
         }
-        if (editMode == ValueConverter.EditMode.Add) {
+        if (editMode == ValueConverter.EditMode.New) {
             // Duplicate codes are checked only on add, and only a result of exactly 1 blocks the
             // save. On edit, changing the code to one that is already taken is not checked here.
             if (recordRepository.CheckExists(originalKey, StringTable.Get(1114663675), codeEdit2.Text) == 1) {
@@ -291,24 +291,24 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
                 ConfirmDialog dialog = new ConfirmDialog();
                 // Choice 1 clears the form for a new entry. Choice 2 reloads the saved record.
                 // Choice 3 closes the form. Any other value returns with the form unchanged and
-                // editMode still Add.
+                // editMode still New.
                 choice = dialog.ShowChoice(message);
                 if (choice == 1) {
-                    editMode = ValueConverter.EditMode.Add;
+                    editMode = ValueConverter.EditMode.New;
                     ResetForm();
                     SetFormTitle(1, string.Empty);
                     CloseOpenDetailForm();
                     return;
                 }
                 if (choice == 2) {
-                    editMode = ValueConverter.EditMode.Add;
+                    editMode = ValueConverter.EditMode.New;
                     // The code is read before ClearForm runs, and LoadRecord then uses that saved
-                    // copy. editMode is set back to Add after LoadRecord, so it stays Add whatever
+                    // copy. editMode is set back to New after LoadRecord, so it stays New whatever
                     // the load leaves behind.
                     lastSavedName = codeEdit2.Text.Trim();
                     ResetForm();
                     LoadRecord(lastSavedName);
-                    editMode = ValueConverter.EditMode.Add;
+                    editMode = ValueConverter.EditMode.New;
                     isSaved = true;
                     SetFormTitle(3, lastSavedName);
                     CloseOpenDetailForm();
@@ -318,7 +318,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
                     editMode = ValueConverter.EditMode.Closed;
                     ResetForm();
                     CloseOpenDetailForm();
-                    // editMode is set to Closed before Close, so that the form is no longer in Add
+                    // editMode is set to Closed before Close, so that the form is no longer in New
                     // or Edit mode while it shuts.
                     this.Close();
                     return;

@@ -336,9 +336,9 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         if (MessageBox.Show(string.Format(StringTable.ains(1114775396)), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             return;
 
-        // In Add mode there is no saved record to go back to, so the form is only cleared.
+        // In New mode there is no saved record to go back to, so the form is only cleared.
         // Otherwise the last saved record is reloaded, which discards unsaved edits.
-        if (editMode == ValueConverter.EditMode.Add)
+        if (editMode == ValueConverter.EditMode.New)
         {
             ResetForm();
             return;
@@ -891,7 +891,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     {
         WarnPendingEdit();
 
-        // Item rows are loaded only for an existing record. Add mode starts with empty grids.
+        // Item rows are loaded only for an existing record. New mode starts with empty grids.
         if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View)
         {
             LoadItemRows();

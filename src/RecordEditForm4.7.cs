@@ -178,7 +178,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (this.editMode == ValueConverter.EditMode.NewMode)
+        if (this.editMode == ValueConverter.EditMode.New)
         {
             this.gridTable.Rows.Clear();
 
@@ -265,13 +265,13 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
 
     #region HandleRows Initial Row of Grid
     /// <summary>
-    /// In add modes a changed category must pass the permission check and then the change tracker.
+    /// For a saved record (Edit or View) a changed category must pass the permission check and then the change tracker.
     /// If either fails, the combo reverts to the original code. The copy field and the refresh
     /// calls run in every case, including after a revert.
     /// </summary>
     private void OnCodeSelectionChanged(object fsender, EventArgs fe)
     {
-        if (this.editMode == ValueConverter.EditMode.AddMode || this.editMode == ValueConverter.EditMode.AddSeriesMode)
+        if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.View)
         {
             if (this.categoryComboBox.EditValue.ToString() != this.originalCode)
             {
@@ -700,13 +700,13 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     #endregion Column Events for Grid Views
 
     /// <summary>
-    /// In Add and New modes, Yes saves and also cancels the close, so the form stays open after
+    /// In Edit and New modes, Yes saves and also cancels the close, so the form stays open after
     /// saving. No closes without saving, and Cancel keeps the form open. aope runs only when the
     /// close goes ahead.
     /// </summary>
     private void OnFormClosingConfirm(object fsender, FormClosingEventArgs fe)
     {
-        if (this.editMode == ValueConverter.EditMode.AddMode || this.editMode == ValueConverter.EditMode.NewMode)
+        if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.New)
         {
             DialogResult xanswer = MessageBox.Show(string.Format(StringTable.ains(1114654661), this.codeEdit2.Text), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
@@ -774,7 +774,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void OnNewItemToggled(object fsender, EventArgs fe)
     {
-        if (this.editMode == ValueConverter.EditMode.AddMode || this.editMode == ValueConverter.EditMode.AddSeriesMode)
+        if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.View)
         {
             if (this.allowNewItemsCheck.Checked != this.lastNewItemsChecked)
             {

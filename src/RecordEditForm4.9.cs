@@ -61,7 +61,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
 
         // Permission and line-removal checks apply only when editing or revising a saved record; a
         // new record skips them.
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Revise) {
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.View) {
             if (!lookupService2.HasPermission(StringTable.GetString(1114774287), PermissionChecker.AccessLevel.Delete, true, out lookupMessage))
                 return;
             if (changeTracker.CheckLineRemoval(codeEdit2.Text, itemCode, true) == 0)

@@ -695,12 +695,12 @@ public sealed partial class RecordEditForm4 : XtraForm
     }
 
     /// <summary>
-    /// Only Modified drops back to Edit. A New record stays New, so this cannot turn an unsaved
+    /// Only View (a loaded record) drops back to Edit. A New record stays New, so this cannot turn an unsaved
     /// record into an edit. The button state is refreshed in every case.
     /// </summary>
     private void ResetModeAndRefresh()
     {
-        if (this.editMode == ValueConverter.EditMode.Modified)
+        if (this.editMode == ValueConverter.EditMode.View)
         {
             this.editMode = ValueConverter.EditMode.Edit;
         }

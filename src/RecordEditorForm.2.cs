@@ -90,7 +90,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
     /// </summary>
     void LoadRecord(string code) {
         DataTable table;
-        string sql = StringTable.Get(1114673202) + recordKey + StringTable.Get(1114769650);
+        string sql = StringTable.Get(1114673202) + defaultKey + StringTable.Get(1114769650);
         // A fresh QueryRunner is made for each query and stored in the shared field, replacing the
         // previous one.
         dataAccess = new QueryRunner(ConfigValues.Session);
@@ -99,7 +99,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
         table = null;
         // A result above zero from Execute ends the load at once, so the editors keep their old
         // values and mode and buttons are left as they were.
-        if (dataAccess.Execute(recordKey, ref table, true) > 0) {
+        if (dataAccess.Execute(defaultKey, ref table, true) > 0) {
             return;
         }
 
@@ -275,9 +275,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
             return;
         }
 
-        sampleTable.Clear();
-        orderTable.Clear();
-        itemTable2.Clear();
+        secondDetailTable.Clear();
+        firstDetailTable.Clear();
+        thirdDetailTable.Clear();
 
         if (table != null) {
             // Each source row goes to at most one of three tables, chosen by its part column. Rows
@@ -285,7 +285,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
             foreach (DataRow source in table.Rows) {
                 string part = ValueConverter.ToText(source[StringTable.Get(1114773251)]);
                 if (part.Equals(StringTable.Get(1114675122))) {
-                    orderRow = orderTable.NewRow();
+                    orderRow = firstDetailTable.NewRow();
                     orderRow[StringTable.Get(1114679833)] = ValueConverter.ToText(source[StringTable.Get(1114679833)]);
                     orderRow[StringTable.Get(1114638846)] = state;
                     orderRow[StringTable.Get(1114663675)] = ValueConverter.ToText(source[StringTable.Get(1114663675)]);
@@ -293,13 +293,13 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
                     orderRow[StringTable.Get(1114770262)] = ValueConverter.ToNumber(source[StringTable.Get(1114770262)]);
                     orderRow[StringTable.Get(1114770242)] = ValueConverter.ToDecimal(source[StringTable.Get(1114770242)]);
                     orderRow[StringTable.Get(1114770291)] = ValueConverter.ToDecimal(source[StringTable.Get(1114770291)]);
-                    orderTable.Rows.Add(orderRow);
+                    firstDetailTable.Rows.Add(orderRow);
                     if (leftId > maxLeftId) {
                         maxLeftId = leftId;
                     }
                 }
                 if (part.Equals(StringTable.Get(1114675074))) {
-                    sampleRow = sampleTable.NewRow();
+                    sampleRow = secondDetailTable.NewRow();
                     sampleRow[StringTable.Get(1114679833)] = ValueConverter.ToText(source[StringTable.Get(1114679833)]);
                     sampleRow[StringTable.Get(1114638846)] = state;
                     sampleRow[StringTable.Get(1114663675)] = ValueConverter.ToText(source[StringTable.Get(1114663675)]);
@@ -307,20 +307,20 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
                     sampleRow[StringTable.Get(1114770185)] = ValueConverter.ToDecimal(source[StringTable.Get(1114770185)]);
                     sampleRow[StringTable.Get(1114770242)] = ValueConverter.ToDecimal(source[StringTable.Get(1114770242)]);
                     sampleRow[StringTable.Get(1114770291)] = ValueConverter.ToDecimal(source[StringTable.Get(1114770291)]);
-                    sampleTable.Rows.Add(sampleRow);
+                    secondDetailTable.Rows.Add(sampleRow);
                     if (middleId > maxMiddleId) {
                         maxMiddleId = middleId;
                     }
                 }
                 if (part.Equals(StringTable.Get(1114674986))) {
-                    itemRow = itemTable2.NewRow();
+                    itemRow = thirdDetailTable.NewRow();
                     itemRow[StringTable.Get(1114679833)] = ValueConverter.ToText(source[StringTable.Get(1114679833)]);
                     itemRow[StringTable.Get(1114638846)] = state;
                     itemRow[StringTable.Get(1114663675)] = ValueConverter.ToText(source[StringTable.Get(1114663675)]);
                     itemRow[StringTable.Get(1114663655)] = ValueConverter.ToText(source[StringTable.Get(1114663655)]);
                     itemRow[StringTable.Get(1114770242)] = ValueConverter.ToDecimal(source[StringTable.Get(1114770242)]);
                     itemRow[StringTable.Get(1114770291)] = ValueConverter.ToDecimal(source[StringTable.Get(1114770291)]);
-                    itemTable2.Rows.Add(itemRow);
+                    thirdDetailTable.Rows.Add(itemRow);
                     if (middleId > maxRightId) {
                         maxRightId = middleId;
                     }
@@ -328,9 +328,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm {
             }
         }
         // The grids are rebound so they show the tables that were just filled.
-        mainGridControl.DataSource = orderTable;
-        serviceGridControl.DataSource = sampleTable;
-        itemGridControl.DataSource = itemTable2;
+        mainGridControl.DataSource = firstDetailTable;
+        serviceGridControl.DataSource = secondDetailTable;
+        itemGridControl.DataSource = thirdDetailTable;
         table = null;
     }
 

@@ -195,7 +195,7 @@ public sealed partial class RecordEditorForm : XtraForm
         {
             // The duplicate check on the title runs only when adding; a result of 1 means the
             // title is already taken. Renames in edit mode go through UpdateRenamedCode instead.
-            if ((this.dataAccess.aocl(this.recordKey, StringTable.ains(1114663675), this.titleEdit.Text)) == 1)
+            if ((this.dataAccess.aocl(this.defaultKey, StringTable.ains(1114663675), this.titleEdit.Text)) == 1)
             {
                 // duplicate
                 message = string.Format(StringTable.ains(1114772318), this.titleEdit.Text);
@@ -203,9 +203,9 @@ public sealed partial class RecordEditorForm : XtraForm
                 return;
             }
             insertWriter = new RecordWriter3();
-            // The master row is opened as an insert into recordKey. Every ojd call until ojf adds
+            // The master row is opened as an insert into defaultKey. Every ojd call until ojf adds
             // one column to that row.
-            insertWriter.ojc(RecordWriter3.BatchAction.Insert, this.recordKey);
+            insertWriter.ojc(RecordWriter3.BatchAction.Insert, this.defaultKey);
             insertWriter.ojd(StringTable.ains(1114682231), this.kindGroup.EditValue.ToString());
             insertWriter.ojd(StringTable.ains(1114663675), this.titleEdit.Text.Trim());
             insertWriter.ojd(StringTable.ains(1114645252), this.nameEdit.Text.Trim());
@@ -411,7 +411,7 @@ public sealed partial class RecordEditorForm : XtraForm
             updateWriter = new RecordWriter3();
             // The update fills the same columns as the insert. The row is matched on the title
             // column equal to this.currentCode, the code from before any rename.
-            updateWriter.ojc(RecordWriter3.BatchAction.Update, this.recordKey);
+            updateWriter.ojc(RecordWriter3.BatchAction.Update, this.defaultKey);
 
             updateWriter.ojd(StringTable.ains(1114682231), this.kindGroup.EditValue.ToString());
             updateWriter.ojd(StringTable.ains(1114663675), this.titleEdit.Text.Trim());
@@ -541,21 +541,21 @@ public sealed partial class RecordEditorForm : XtraForm
                 NoOpHelper.aayf(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114688675), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.operatorName);
                 // lastPartCode holds the mode value the record was loaded with. A changed mode
                 // triggers priceCalculator.ure, and a result of 1 writes its own audit entry under
-                // partChangeOperator.
+                // approvalCode.
                 if (this.modeCombo.EditValue.ToString() != this.lastPartCode)
                 {
                     if (this.priceCalculator.ure(this.titleEdit.Text.ToString(), this.lastPartCode, false) == 1)
                     {
-                        NoOpHelper.aayf(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114771562), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.partChangeOperator);
+                        NoOpHelper.aayf(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114771562), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.approvalCode);
                     }
                 }
                 // Same pattern for the exclude flag against isFlagged, audited under
-                // flagChangeOperator.
+                // exclusionApprovalCode.
                 if (this.ExcludeItemsCheck.Checked != this.isFlagged)
                 {
                     if (this.priceCalculator.urd(this.titleEdit.Text.ToString(), false) == 1)
                     {
-                        NoOpHelper.aayf(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114771473), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.flagChangeOperator);
+                        NoOpHelper.aayf(NoOpHelper.AuditAction2.Save, this.titleEdit.Text, StringTable.ains(1114771473), NoOpHelper.AuditSource.Edit, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, System.DateTime.Now, AppInfo.ahlr, Application.ProductVersion, this.exclusionApprovalCode);
                     }
                 }
                 // currentCode takes the new title only after success, and the record is reloaded

@@ -429,7 +429,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 				// with an unrecognised type is never deleted here.
 				if( existingType.Equals( StringTable.ains(1114675122) ) == true )
 				{
-					if( ValueConverter.aopd( orderTable , StringTable.ains(1114679833) , existingId ) == -1 )
+					if( ValueConverter.aopd( firstDetailTable , StringTable.ains(1114679833) , existingId ) == -1 )
 					{
 						writer.ojc( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747687) ) ;
 						writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
@@ -438,7 +438,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 				}
 				else if( existingType.Equals( StringTable.ains(1114675074) ) == true )
 				{
-					if( ValueConverter.aopd( sampleTable , StringTable.ains(1114679833) , existingId ) == -1 )
+					if( ValueConverter.aopd( secondDetailTable , StringTable.ains(1114679833) , existingId ) == -1 )
 					{
 						writer.ojc( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747687) ) ;
 						writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
@@ -447,7 +447,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 				}
 				else if( existingType.Equals( StringTable.ains(1114674986) ) == true )
 				{
-					if( ValueConverter.aopd( itemTable2 , StringTable.ains(1114679833) , existingId ) == -1 )
+					if( ValueConverter.aopd( thirdDetailTable , StringTable.ains(1114679833) , existingId ) == -1 )
 					{
 						writer.ojc( RecordWriter3.BatchAction.Delete , StringTable.ains(1114747687) ) ;
 						writer.ojc( StringTable.ains(1114679833) , StringTable.ains(1114673589) , existingId , string.Empty ) ;
@@ -457,9 +457,9 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			}
 		}
 
-		// orderTable, sampleTable and itemTable2 are used without null checks, so all three must
+		// firstDetailTable, secondDetailTable and thirdDetailTable are used without null checks, so all three must
 		// exist before this method runs.
-		foreach( DataRow orderRow in orderTable.Rows )
+		foreach( DataRow orderRow in firstDetailTable.Rows )
 		{
 			status			= ValueConverter.awcr( orderRow[StringTable.ains(1114638846)] ) ;
 			if( status.Equals( StringTable.ains(1114642196) ) == true )
@@ -508,7 +508,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			}
 		}
 
-		foreach( DataRow sampleRow in sampleTable.Rows )
+		foreach( DataRow sampleRow in secondDetailTable.Rows )
 		{
 			status			= ValueConverter.awcr( sampleRow[StringTable.ains(1114638846)] ) ;
 			if( status.Equals( StringTable.ains(1114642196) ) == true )
@@ -553,7 +553,7 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 			}
 		}
 
-		foreach( DataRow itemRow in itemTable2.Rows )
+		foreach( DataRow itemRow in thirdDetailTable.Rows )
 		{
 			status			= ValueConverter.awcr( itemRow[StringTable.ains(1114638846)] ) ;
 			if( status.Equals( StringTable.ains(1114642196) ) == true )

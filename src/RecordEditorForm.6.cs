@@ -817,10 +817,10 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
         catch
         {
         }
-        // A value already in itemTable2 is rejected, unless it equals the name already in the
+        // A value already in thirdDetailTable is rejected, unless it equals the name already in the
         // selected row, so re-entering a row's own value passes. A failed read leaves the strings
         // empty, and then only the column check decides.
-        if (accountNo.Equals(StringTable.ains(1114663655)) && ValueConverter.aopd(itemTable2, StringTable.ains(1114663655), provalue) > 0 && !strPaymentType.Equals(provalue))
+        if (accountNo.Equals(StringTable.ains(1114663655)) && ValueConverter.aopd(thirdDetailTable, StringTable.ains(1114663655), provalue) > 0 && !strPaymentType.Equals(provalue))
         {
             e.ErrorText = UiHelper.arsi;
             e.Valid = false;

@@ -1040,7 +1040,6 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private DevExpress.XtraEditors.TextEdit displayEdit;
 	private string exclusionApprovalCode;
 	private DevExpress.XtraEditors.LabelControl firstCaptionLabel;
-	private string flagChangeOperator;
 	private DevExpress.XtraTab.XtraTabPage generalTab;
 	private DevExpress.XtraEditors.ComboBoxEdit gradeCombo;
 	private DevExpress.XtraEditors.TextEdit grandTotalEdit;
@@ -1050,7 +1049,6 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private DevExpress.XtraEditors.Repository.RepositoryItemComboBox itemComboEditor;
 	private DevExpress.XtraGrid.Views.Grid.GridView itemDetailView;
 	private DevExpress.XtraGrid.GridControl itemGridControl;
-	private System.Data.DataTable itemTable2;
 	private DevExpress.XtraGrid.GridControl itemsGrid;
 	private DevExpress.XtraEditors.TextEdit keyEdit;
 	private DevExpress.XtraEditors.RadioGroup kindGroup;
@@ -1074,21 +1072,17 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
 	private DevExpress.XtraEditors.ComboBoxEdit modeCombo;
 	private DevExpress.XtraEditors.TextEdit nameEdit;
 	private DevExpress.XtraEditors.MemoEdit notesMemo;
-	private System.Data.DataTable orderTable;
-	private string partChangeOperator;
 	private DevExpress.XtraGrid.Views.Grid.GridView pendingGridView;
 	private DevExpress.XtraEditors.PictureEdit photoEdit;
 	private int png;
 	private DevExpress.XtraEditors.Repository.RepositoryItemComboBox priceComboEditor;
 	private DevExpress.XtraEditors.LabelControl put;
 	private DevExpress.XtraEditors.TextEdit quantityEdit;
-	private string recordKey;
 	private DevExpress.XtraEditors.TextEdit referenceEdit;
 	private bool refreshPending;
 	private DevExpress.XtraEditors.LabelControl regionLabel;
 	private DevExpress.XtraEditors.TextEdit remarkEdit;
 	private DevExpress.XtraGrid.GridControl rightDetailGrid;
-	private System.Data.DataTable sampleTable;
 	private DevExpress.XtraEditors.SimpleButton saveButton;
 	private DevExpress.XtraEditors.SimpleButton saveCloseButton;
 	private DevExpress.XtraEditors.LabelControl secondCaptionLabel;

@@ -228,12 +228,12 @@ public sealed partial class CommissionForm : XtraForm {
 
 
     /// <summary>
-    /// 从新增状态转换到浏览状态
+    /// A change puts a saved (Ubah) entry back into Transaksi, so it can be saved again.
     /// </summary>
     private void ResetModeIfNeeded() {
-        // Only the add mode switches to browse. Other modes are left alone.
-        if (this.formMode == ValueConverter.EditMode.add) {
-            formMode = ValueConverter.EditMode.browse;
+        // Only the saved mode switches back. Other modes are left alone.
+        if (this.formMode == ValueConverter.EditMode.Ubah) {
+            formMode = ValueConverter.EditMode.Transaksi;
             ApplyModeButtons();
         }
     }

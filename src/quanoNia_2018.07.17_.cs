@@ -34,11 +34,11 @@ public sealed partial class DocumentEditForm6 : XtraForm
     /// </summary>
     private void ResetForm()
     {
-        // In view-only mode this Apply call is skipped, so nothing is posted for the current
+        // On a reload (reloadRequested) this Apply call is skipped, so nothing is posted for the current
         // document.
-        if (!this.isViewOnly)
+        if (!this.reloadRequested)
         {
-            this.appDataService.SaveHistory(this.documentNumber, this.documentKind, false, string.Empty, string.Empty);
+            this.appDataService.SaveHistory(this.documentNumber, this.preferredUomKey, false, string.Empty, string.Empty);
         }
         this.ClearDetails();
         this.journalWriter = new JournalWriter3();
@@ -50,14 +50,14 @@ public sealed partial class DocumentEditForm6 : XtraForm
         this.vendorName = this.journalWriter.FindIisValue(StringTable.Get(1114691269));
         this.defaultVendorName = this.vendorName;
         this.salesAccount = this.journalWriter.FindIisValue(StringTable.Get(1114691240));
-        this.purchaseAccount = this.journalWriter.FindIisValue(StringTable.Get(1114690989));
-        this.inventoryAccount = this.journalWriter.FindIisValue(StringTable.Get(1114691448));
+        this.roundingValue = this.journalWriter.FindIisValue(StringTable.Get(1114690989));
+        this.voucherAccount = this.journalWriter.FindIisValue(StringTable.Get(1114691448));
         this.costAccount = this.journalWriter.FindIisValue(StringTable.Get(1114691437));
         this.costCenterName = this.journalWriter.FindIisValue(StringTable.Get(1114691359));
         this.priorityTag = this.journalWriter.FindIisValue(StringTable.Get(1114691333));
         this.discountAccount = this.journalWriter.FindIisValue(StringTable.Get(1114691422));
         this.taxAccount = this.journalWriter.FindIisValue(StringTable.Get(1114691550));
-        this.feeAccount = this.journalWriter.FindIisValue(StringTable.Get(1114688130));
+        this.taxOffsetAccount = this.journalWriter.FindIisValue(StringTable.Get(1114688130));
         this.chargeAccount = this.journalWriter.FindIisValue(StringTable.Get(1114688362));
         this.depositAccount = this.journalWriter.FindIisValue(StringTable.Get(1114690070));
         this.advanceAccount = this.journalWriter.FindIisValue(StringTable.Get(1114690055));
@@ -140,7 +140,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
         // The lot number starts from the same StringTable entry as paymentType, not from an empty
         // string.
         this.lotNumber = StringTable.Get(1114669486);
-        this.lotQuantity = 0M;
+        this.downPayment = 0M;
         this.altQuantity = 0M;
         this.isLocked = AppSettings.DefaultLockState;
         this.notePrompt = string.Empty;
@@ -209,17 +209,17 @@ public sealed partial class DocumentEditForm6 : XtraForm
         ValueConverter.StyleQuantity(this.netAmount, true);
         ValueConverter.StyleAmount(this.paidAmount, true);
         ValueConverter.StyleAmount(this.serviceChargeAmount, false);
-        ValueConverter.StyleQuantity(this.quantityEditor);
-        ValueConverter.StyleQuantity(this.unitQuantityEditor);
-        ValueConverter.StylePercent(this.percentEditor);
+        ValueConverter.StyleQuantity(this.qtyRepository);
+        ValueConverter.StyleQuantity(this.batchRepository);
+        ValueConverter.StylePercent(this.discountRepository);
         ValueConverter.StyleQuantity(this.rateEditor);
-        ValueConverter.StylePrice(this.priceEditor);
-        ValueConverter.StylePrice(this.priceEditor2);
-        ValueConverter.StylePrice(this.priceEditor3);
-        ValueConverter.StylePrice(this.priceEditor4);
-        ValueConverter.StyleInteger(this.countEditor);
+        ValueConverter.StylePrice(this.priceRepository);
+        ValueConverter.StylePrice(this.lotRepository);
+        ValueConverter.StylePrice(this.serialRepository);
+        ValueConverter.StylePrice(this.uomRepository);
+        ValueConverter.StyleInteger(this.noteRepository);
         ValueConverter.StyleDecimal(this.qtyColumn);
-        ValueConverter.StyleDecimal(this.packQuantityColumn);
+        ValueConverter.StyleDecimal(this.batchColumn);
         ValueConverter.StyleDecimal(this.versionColumn);
         ValueConverter.StyleDecimal(this.costColumn);
         ValueConverter.StylePrice(this.priceColumn);
@@ -678,12 +678,12 @@ public sealed partial class DocumentEditForm6 : XtraForm
     }
 
     /// <summary>
-    /// Asks every open form with the matching name to reload its list, unless suppressRefresh is
+    /// Asks every open form with the matching name to reload its list, unless isEditing is
     /// set. Such a form must be a ChildForm, or the cast throws.
     /// </summary>
     private void RefreshOpenForms()
     {
-        if (!this.suppressRefresh)
+        if (!this.isEditing)
         {
             for (int i = 0; i < Application.OpenForms.Count; i++)
             {

@@ -158,8 +158,8 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm 
     }
 
     /// <summary>
-    /// Blocks closing when ValidateRows reports 1. In edit mode or mode 0 it asks whether to save.
-    /// Yes posts payments and keeps the form open. Cancel keeps it open. No in mode 0 still calls
+    /// Blocks closing when ValidateRows reports 1. In edit or new mode it asks whether to save.
+    /// Yes posts payments and keeps the form open. Cancel keeps it open. No in new mode still calls
     /// SaveRecord(false) before closing.
     /// </summary>
     void OnFormClosing(object sender, FormClosingEventArgs e) {
@@ -167,7 +167,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm 
             e.Cancel = true;
             return;
         }
-        if (dateMode == ValueConverter.EditMode.Edit || (dateMode == 0)) {
+        if (dateMode == ValueConverter.EditMode.mode_edit || dateMode == ValueConverter.EditMode.mode_baru) {
             DialogResult answer = MessageBox.Show(string.Format(StringTable.Get(1114701815), documentNumberEdit.EditValue), AppInfo.Title, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (answer == System.Windows.Forms.DialogResult.Yes) {
                 // e.Cancel is set after posting, so answering Yes never closes the form here.
@@ -180,7 +180,7 @@ public sealed partial class DocumentEditForm5 : DevExpress.XtraEditors.XtraForm 
                 return;
             }
             else if (answer == System.Windows.Forms.DialogResult.No) {
-                if (dateMode == 0) {
+                if (dateMode == ValueConverter.EditMode.mode_baru) {
                     SaveRecord(false);
                 }
             }

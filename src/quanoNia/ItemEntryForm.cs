@@ -20,9 +20,9 @@ using DevExpress.XtraEditors;
             message = string.Empty;
             if (mode == ValueConverter.EditMode.ajs)
             {
-                if (!isSilentRefresh)
+                if (!suppressBrowserRefresh)
                 {
-                    if (!isFullRefresh)
+                    if (!reloadRequested)
                     {
                         // The extra permission check runs only for an interactive edit of an
                         // existing document. Silent or full refreshes skip it, and in that case
@@ -36,8 +36,8 @@ using DevExpress.XtraEditors;
             }
             // The second access check runs for every mode, including silent refresh, so a refresh
             // can still be refused here.
-            AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, isSearchVisible);
-            if (!accessChecker.arqd(documentTypeCode, StringTable.ains(1114684745), StringTable.ains(1114687429), baseCode))
+            AccessChecker4 accessChecker = new AccessChecker4(ConfigValues.Session, isInteractive);
+            if (!accessChecker.arqd(historyKey, StringTable.ains(1114684745), StringTable.ains(1114687429), screenCode))
             {
                 return -1; 
             }
@@ -99,7 +99,7 @@ using DevExpress.XtraEditors;
                 MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                 return -1;
             }
-            if(!isSilentRefresh)
+            if(!suppressBrowserRefresh)
             {
                 if (mode == ValueConverter.EditMode.ajs)
                 {
@@ -157,7 +157,7 @@ using DevExpress.XtraEditors;
             result = this.ValidateLineTotals();
             if (result == 1)
             {
-                if (isSilentRefresh)
+                if (suppressBrowserRefresh)
                 {
                     msg = StringTable.ains(1115372339);
                     message = msg;
@@ -168,7 +168,7 @@ using DevExpress.XtraEditors;
             // is used.
             DateTime postDate=DateTime.Now;
             int counter=0;   
-            if(!isSilentRefresh)
+            if(!suppressBrowserRefresh)
             {
                 ValueConverter.awcd(10);
             }
@@ -182,9 +182,9 @@ using DevExpress.XtraEditors;
                         this.ReadStoredCode();
                         code=codeEdit.Text.Trim();
                     }
-                    // The code must be free in both the document table and the prefixKey table. A
+                    // The code must be free in both the document table and the lineKey table. A
                     // result of 1 means it already exists in that table.
-                    result=queryRunner.aocl(documentTypeCode,StringTable.ains(1114679816),code);
+                    result=queryRunner.aocl(historyKey,StringTable.ains(1114679816),code);
                     if(result==1)
                     {
                         msg=string.Format(StringTable.ains(1114698582),code);
@@ -192,7 +192,7 @@ using DevExpress.XtraEditors;
                         codeEdit.Focus();
                         return -1;
                     }
-                    result=queryRunner.aocl(prefixKey,StringTable.ains(1114679816),code);
+                    result=queryRunner.aocl(this.lineKey,StringTable.ains(1114679816),code);
                     if(result==1)
                     {
                         msg=string.Format(StringTable.ains(1114698582),code);
@@ -242,18 +242,18 @@ using DevExpress.XtraEditors;
                     // unapplied.
                     RecordWriter3 writer=new RecordWriter3();
                     writer.ojd();
-                    writer.ojc(RecordWriter3.BatchAction.opt,documentTypeCode);
+                    writer.ojc(RecordWriter3.BatchAction.opt,historyKey);
                     writer.ojd(StringTable.ains(1114679816),code);
                     writer.ojd(StringTable.ains(1114698511),progressiveEdit.EditValue);
                     writer.ojd(StringTable.ains(1115361941),accountCombo.EditValue);
                     writer.ojd(StringTable.ains(1114686090),postDate);
-                    writer.ojd(StringTable.ains(1114682231),baseCode);
+                    writer.ojd(StringTable.ains(1114682231),screenCode);
                     writer.ojd(StringTable.ains(1114698741),accountEdit.EditValue);
                     writer.ojd(StringTable.ains(1114681173),modeCombo.EditValue);
                     writer.ojd(StringTable.ains(1114698528),amountEdit.EditValue);
                     writer.ojd(StringTable.ains(1114686122),noteEdit.EditValue.ToString());
-                    writer.ojd(StringTable.ains(1115372513),totalCost);
-                    writer.ojd(StringTable.ains(1115372433),totalTax);
+                    writer.ojd(StringTable.ains(1115372513),lineValueTotal);
+                    writer.ojd(StringTable.ains(1115372433),secondaryTotal);
                     writer.ojd(StringTable.ains(1114645807),totalEdit.EditValue);
                     writer.ojd(StringTable.ains(1114760759),commissionEdit.EditValue);
                     writer.ojd(StringTable.ains(1115372422),chargeEdit.EditValue);
@@ -262,7 +262,7 @@ using DevExpress.XtraEditors;
                     // Header timestamp is wall-clock time, separate from postDate, which may carry
                     // the chosen date.
                     writer.ojd(StringTable.ains(1114681700),DateTime.Now);                    
-                    writer.ojd(StringTable.ains(1115372455),commissionAccount);
+                    writer.ojd(StringTable.ains(1115372455),akpr);
                     writer.ojd(StringTable.ains(1114919451),currencyCode);
                     writer.ojd(StringTable.ains(1114914940),prepaidEdit.EditValue);
                     writer.ojd(StringTable.ains(1115417890),calcBase);
@@ -288,7 +288,7 @@ using DevExpress.XtraEditors;
                     }
 
                     writer.ojf();
-                    if(!isSilentRefresh)
+                    if(!suppressBrowserRefresh)
                     {
                         ValueConverter.awcd(20);
                     }                    
@@ -311,7 +311,7 @@ using DevExpress.XtraEditors;
 
 
 
-                        writer.ojc(RecordWriter3.BatchAction.opt,batchHeaderKey);
+                        writer.ojc(RecordWriter3.BatchAction.opt,this.detailKey);
                         writer.ojd(StringTable.ains(1114679833),lineKey);
                         writer.ojd(StringTable.ains(1114698683),ValueConverter.awcu(row[StringTable.ains(1114698683)]));
                         writer.ojd(StringTable.ains(1114679816),code);
@@ -351,7 +351,7 @@ using DevExpress.XtraEditors;
                             priceCalculator.urd(itemCode,accountCombo.Text,location,quantity*-1,lineCost,lineBase,true,ref writer);
                             if(batchFlag.Equals(StringTable.ains(1114674954)))
                             {
-                                priceCalculator.urd(lineKey,code,ValueConverter.awcr(row[StringTable.ains(1115346733)]),baseCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(row[StringTable.ains(1114663675)]),ValueConverter.awct(row[StringTable.ains(1114698715)]),ValueConverter.awcr(row[StringTable.ains(1114663655)]),lineCost,ref writer);
+                                priceCalculator.urd(lineKey,code,ValueConverter.awcr(row[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(row[StringTable.ains(1114663675)]),ValueConverter.awct(row[StringTable.ains(1114698715)]),ValueConverter.awcr(row[StringTable.ains(1114663655)]),lineCost,ref writer);
                             }
                         }
                         else if(AppSettings.aoop==AppSettings.PostingMode.akn)
@@ -361,7 +361,7 @@ using DevExpress.XtraEditors;
                             priceCalculator.urf(lineKey,code,lineRef,accountCombo.Text,itemCode,quantity,location,ref writer);
                         }
                         counter++;
-                        if(!isSilentRefresh)
+                        if(!suppressBrowserRefresh)
                         {
                             // Progress is scaled into the 20–80 band. For example, row 5 of 10
                             // reports about 50.
@@ -396,22 +396,22 @@ using DevExpress.XtraEditors;
                         PostAmountLines(ref writer, note, StringTable.ains(1114680627), StringTable.ains(1114675130), postDate);
                     }
 
-                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),note,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,baseCode,ref writer);
+                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,akpr,commissionAmount,StringTable.ains(1114675130),0,akps,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),note,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,screenCode,ref writer);
                     // The one commit point. Its return value decides success, and the writer is
                     // dropped afterwards so it cannot be reused.
                     result=writer.ojc(out errorText);
                     writer=null;
                     if(result==0)
                     {
-                        if(!isSilentRefresh)
+                        if(!suppressBrowserRefresh)
                         {
-                            NoOpHelper.aayf(NoOpHelper.AuditAction.avr,baseCode,StringTable.ains(1115378889),string.Empty,code,NoOpHelper.AuditSource.avq,PermissionChecker.ChildSettings,AppSettings.aoik,ValueConverter.aopd(),AppSettings.aogx,DateTime.Now,AppInfo.ahlr,Application.ProductVersion,approvalReference);
+                            NoOpHelper.aayf(NoOpHelper.AuditAction.avr,screenCode,StringTable.ains(1115378889),string.Empty,code,NoOpHelper.AuditSource.avq,PermissionChecker.ChildSettings,AppSettings.aoik,ValueConverter.aopd(),AppSettings.aogx,DateTime.Now,AppInfo.ahlr,Application.ProductVersion,approvalReference);
                         }
                         // These fields are updated only after a successful commit. They become the
                         // baseline for the next edit's type comparison and old-number lookups.
                         previousStatus = accountCombo.Text;
                         documentNo=code;
-                        if(!isSilentRefresh)
+                        if(!suppressBrowserRefresh)
                         {
                             this.LoadEntry(code);
                         }
@@ -419,7 +419,7 @@ using DevExpress.XtraEditors;
                         message=msg;
                         if(showMessage)
                         {
-                            if(!isSilentRefresh)
+                            if(!suppressBrowserRefresh)
                             {
                                 string extraMsg=appData.BuildYearWarning(postDate);
                                 if(extraMsg!=string.Empty)
@@ -434,7 +434,7 @@ using DevExpress.XtraEditors;
                         mode=ValueConverter.EditMode.ajr;
                         this.ApplyMode();
                         this.RefreshBrowsers();
-                        if(!isSilentRefresh)
+                        if(!suppressBrowserRefresh)
                         {
                             ValueConverter.aope(UiHelper.arsu);
                         }
@@ -465,7 +465,7 @@ using DevExpress.XtraEditors;
                     {
                         msg=string.Format(StringTable.ains(1114697783),code);
                         message=msg;
-                        if(!isSilentRefresh)
+                        if(!suppressBrowserRefresh)
                         {
                             MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
                             codeEdit.Focus();
@@ -474,7 +474,7 @@ using DevExpress.XtraEditors;
                     }
                     // A result of 0 means the document being edited no longer exists. The form
                     // switches mode and refuses to save instead of updating a missing record.
-                    result=queryRunner.aocl(documentTypeCode,StringTable.ains(1114679816),documentNo);
+                    result=queryRunner.aocl(historyKey,StringTable.ains(1114679816),documentNo);
                     if(result==0)
                     {
                         msg=string.Format(StringTable.ains(1114697974),documentNo);
@@ -487,7 +487,7 @@ using DevExpress.XtraEditors;
                     // would otherwise collide with itself.
                     if(!code.Equals(documentNo))
                     {
-                        result=queryRunner.aocl(documentTypeCode,StringTable.ains(1114679816),code);
+                        result=queryRunner.aocl(historyKey,StringTable.ains(1114679816),code);
                         if(result==1)
                         {
                          msg=string.Format(StringTable.ains(1114698582),code);
@@ -495,7 +495,7 @@ using DevExpress.XtraEditors;
                          codeEdit.Focus();
                          return -1;
                         }
-                         result=queryRunner.aocl(prefixKey,StringTable.ains(1114679816),code);
+                         result=queryRunner.aocl(this.lineKey,StringTable.ains(1114679816),code);
                         if(result==1)
                         {
                          msg=string.Format(StringTable.ains(1114698582),code);
@@ -543,31 +543,31 @@ using DevExpress.XtraEditors;
                     }
                     writer=new RecordWriter3();
                     writer.ojd();
-                    writer.ojc(RecordWriter3.BatchAction.opq,documentTypeCode);
+                    writer.ojc(RecordWriter3.BatchAction.opq,historyKey);
                     writer.ojd(StringTable.ains(1114679816),code);
                     writer.ojd(StringTable.ains(1114686090),postDate);
-                    writer.ojd(StringTable.ains(1114682231),baseCode);
+                    writer.ojd(StringTable.ains(1114682231),screenCode);
                     writer.ojd(StringTable.ains(1115361941),accountCombo.EditValue);
 
                     writer.ojd(StringTable.ains(1114698741),accountEdit.EditValue);
                     writer.ojd(StringTable.ains(1114681173),modeCombo.EditValue);
                     writer.ojd(StringTable.ains(1114698528),amountEdit.EditValue);
                     writer.ojd(StringTable.ains(1114686122),noteEdit.EditValue.ToString());
-                    writer.ojd(StringTable.ains(1115372513),totalCost);
-                    writer.ojd(StringTable.ains(1115372433),totalTax);
+                    writer.ojd(StringTable.ains(1115372513),lineValueTotal);
+                    writer.ojd(StringTable.ains(1115372433),secondaryTotal);
                     writer.ojd(StringTable.ains(1114645807),totalEdit.EditValue);
                     writer.ojd(StringTable.ains(1114760759),commissionEdit.EditValue);
                     writer.ojd(StringTable.ains(1115372422),chargeEdit.EditValue);
                     writer.ojd(StringTable.ains(1115372470),prepaidEdit.EditValue);
                     // These two columns are updated only on interactive saves. A silent refresh
                     // keeps the stored values.
-                    if(!isSilentRefresh)
+                    if(!suppressBrowserRefresh)
                     {
                         writer.ojd(StringTable.ains(1114698111),currencyEdit.EditValue);
                         writer.ojd(StringTable.ains(1114681700),DateTime.Now);
                     }
                                        
-                    writer.ojd(StringTable.ains(1115372455),commissionAccount);
+                    writer.ojd(StringTable.ains(1115372455),akpr);
                     writer.ojd(StringTable.ains(1114919451),currencyCode);
                     writer.ojd(StringTable.ains(1114914940),prepaidEdit.EditValue);
                     writer.ojd(StringTable.ains(1115417890), calcBase); 
@@ -593,7 +593,7 @@ using DevExpress.XtraEditors;
                     // so a renamed code still targets the existing row.
                     writer.ojc(StringTable.ains(1114679816),StringTable.ains(1114673589),documentNo,string.Empty);
                     writer.ojf();
-                    if(!isSilentRefresh)
+                    if(!suppressBrowserRefresh)
                     {
                         ValueConverter.awcd(20);
                     }                    
@@ -638,11 +638,11 @@ using DevExpress.XtraEditors;
                                     string oldLocation = ValueConverter.awcr(oldRow[StringTable.ains(1114663655)]);
                                     priceCalculator.urg(lineId, code, oldRef, previousStatus, oldItem, oldQuantity, oldLocation, ref writer);
                                 }
-                                writer.ojc(RecordWriter3.BatchAction.opr,batchHeaderKey);
+                                writer.ojc(RecordWriter3.BatchAction.opr,this.detailKey);
                                 writer.ojc(StringTable.ains(1114679833),StringTable.ains(1114673589),lineId,string.Empty);
                                 writer.ojf();
                                 counter++;
-                                if(!isSilentRefresh)
+                                if(!suppressBrowserRefresh)
                                 {
                                     ValueConverter.aopc(table.Rows.Count,counter,20,20);
                                 }
@@ -676,7 +676,7 @@ using DevExpress.XtraEditors;
                                 // A changed line rewrites every detail column, then posts one
                                 // movement that reverses the saved values and applies the new ones
                                 // with the quantity negated.
-                                writer.ojc(RecordWriter3.BatchAction.opq,batchHeaderKey);
+                                writer.ojc(RecordWriter3.BatchAction.opq,this.detailKey);
                                 writer.ojd(StringTable.ains(1114679833),rowKey);
                                 writer.ojd(StringTable.ains(1114679816),code);
                                 writer.ojd(StringTable.ains(1114698683),ValueConverter.awcu(line[StringTable.ains(1114698683)]));
@@ -718,7 +718,7 @@ using DevExpress.XtraEditors;
                                     priceCalculator.urd(savedItem,previousStatus,prevLocation,prevQuantity,savedCost,accountCombo.Text,currLocation,currQuantity*-1,newCost,newBaseCode,true,ref writer);
                                     if(newBatchFlag.Equals(StringTable.ains(1114674954)))
                                     {
-                                        priceCalculator.urd(rowKey,code,ValueConverter.awcr(line[StringTable.ains(1115346733)]),baseCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(line[StringTable.ains(1114663675)]),ValueConverter.awct(line[StringTable.ains(1114698715)]),ValueConverter.awcr(line[StringTable.ains(1114663655)]),newCost,ref writer);
+                                        priceCalculator.urd(rowKey,code,ValueConverter.awcr(line[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(line[StringTable.ains(1114663675)]),ValueConverter.awct(line[StringTable.ains(1114698715)]),ValueConverter.awcr(line[StringTable.ains(1114663655)]),newCost,ref writer);
                                     }
                                 }
                                 else if(AppSettings.aoop==AppSettings.PostingMode.akn)
@@ -739,7 +739,7 @@ using DevExpress.XtraEditors;
                                 string lineBase = ValueConverter.awcr(line[StringTable.ains(1114682231)]);
                                 string flag = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
                                 addedCost=ValueConverter.awct(line[StringTable.ains(1114959212)]);
-                                writer.ojc(RecordWriter3.BatchAction.opt,batchHeaderKey);
+                                writer.ojc(RecordWriter3.BatchAction.opt,this.detailKey);
                                 writer.ojd(StringTable.ains(1114679833),newLineKey);
                                 writer.ojd(StringTable.ains(1114698683),ValueConverter.awcu(line[StringTable.ains(1114698683)]));
                                 writer.ojd(StringTable.ains(1114679816),code);
@@ -778,7 +778,7 @@ using DevExpress.XtraEditors;
                                    priceCalculator.urd(ValueConverter.awcr(line[StringTable.ains(1114663675)]),accountCombo.Text,ValueConverter.awcr(line[StringTable.ains(1114663655)]),ValueConverter.awct(line[StringTable.ains(1114698715)])*-1,ValueConverter.awct(line[StringTable.ains(1114959212)]),lineBase,true,ref writer);
                                     if(flag.Equals(StringTable.ains(1114674954)))
                                     {
-                                        priceCalculator.urd(newLineKey,code,ValueConverter.awcr(line[StringTable.ains(1115346733)]),baseCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(line[StringTable.ains(1114663675)]),ValueConverter.awct(line[StringTable.ains(1114698715)]),ValueConverter.awcr(line[StringTable.ains(1114663655)]),addedCost,ref writer);
+                                        priceCalculator.urd(newLineKey,code,ValueConverter.awcr(line[StringTable.ains(1115346733)]),screenCode,accountCombo.EditValue.ToString(),ValueConverter.awcr(line[StringTable.ains(1114663675)]),ValueConverter.awct(line[StringTable.ains(1114698715)]),ValueConverter.awcr(line[StringTable.ains(1114663655)]),addedCost,ref writer);
                                     }
                                 }
                                 else if(AppSettings.aoop==AppSettings.PostingMode.akn)
@@ -800,7 +800,7 @@ using DevExpress.XtraEditors;
                                 string flag = ValueConverter.awcr(line[StringTable.ains(1114769599)]);
                                 if (flag.Equals(StringTable.ains(1114674954)))
                                 {
-                                    priceCalculator.urd(detailKey, code, ValueConverter.awcr(line[StringTable.ains(1115346733)]), baseCode, accountCombo.EditValue.ToString(), item, quantity, location, cost, ref writer);
+                                    priceCalculator.urd(detailKey, code, ValueConverter.awcr(line[StringTable.ains(1115346733)]), screenCode, accountCombo.EditValue.ToString(), item, quantity, location, cost, ref writer);
                                 }
                             }
                             else
@@ -825,14 +825,14 @@ using DevExpress.XtraEditors;
                                         priceCalculator.urd(savedItem, previousStatus, savedLocation, savedQuantity, savedCost, accountCombo.Text, newLocation, newQuantity * -1, currentCost, newBaseCode, true, ref writer);
                                     }
                                 }
-                                writer.ojc(RecordWriter3.BatchAction.opq,batchHeaderKey);
+                                writer.ojc(RecordWriter3.BatchAction.opq,this.detailKey);
                                 writer.ojd(StringTable.ains(1114679833),rowKey);
                                 writer.ojd(StringTable.ains(1114698683),ValueConverter.awcu(line[StringTable.ains(1114698683)]));
                                 writer.ojc(StringTable.ains(1114679833),StringTable.ains(1114673589),rowKey,string.Empty);
                                 writer.ojf();
                             }
                             counter++;
-                            if(!isSilentRefresh)
+                            if(!suppressBrowserRefresh)
                             {
                                 ValueConverter.aopc(table.Rows.Count,counter,20,80);
                             }
@@ -867,7 +867,7 @@ using DevExpress.XtraEditors;
                         PostAmountLines(ref writer, noteText, StringTable.ains(1114680627), StringTable.ains(1114675130), postDate);
                     }
 
-                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,commissionAccount,commissionAmount,StringTable.ains(1114675130),0,feeAccount,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),noteText,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,baseCode,ref writer);
+                    journalWriter.ajzj(string.Empty,0.00m,string.Empty,ref currentStep,akpr,commissionAmount,StringTable.ains(1114675130),0,akps,feeAmount,StringTable.ains(1114675178),0,calcBase,akpt,StringTable.ains(1114675130),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,currencyCode,prepaidAmount,StringTable.ains(1114675178),0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,string.Empty,0.00m,string.Empty,0,code,StringTable.ains(1114674994),postDate,StringTable.ains(1114679482),noteText,Convert.ToString(progressiveEdit.EditValue),Convert.ToString(modeCombo.EditValue),Convert.ToDecimal(amountEdit.EditValue),JournalWriter3.SettingKeyFour,screenCode,ref writer);
 
                     result=writer.ojc(out errorText);
                     writer=null;
@@ -876,14 +876,14 @@ using DevExpress.XtraEditors;
                     currentStep=0;
                     if(result==0)
                     {
-                        if(!isSilentRefresh)
+                        if(!suppressBrowserRefresh)
                         {
-                            NoOpHelper.aayf(NoOpHelper.AuditAction.avr,baseCode,StringTable.ains(1115378198),string.Empty,code,NoOpHelper.AuditSource.avs,PermissionChecker.ChildSettings,AppSettings.aoik,ValueConverter.aopd(),AppSettings.aogx,DateTime.Now,AppInfo.ahlr,Application.ProductVersion,approvalReference);
+                            NoOpHelper.aayf(NoOpHelper.AuditAction.avr,screenCode,StringTable.ains(1115378198),string.Empty,code,NoOpHelper.AuditSource.avs,PermissionChecker.ChildSettings,AppSettings.aoik,ValueConverter.aopd(),AppSettings.aogx,DateTime.Now,AppInfo.ahlr,Application.ProductVersion,approvalReference);
                         }
                         result=0;
                         previousStatus=accountCombo.Text;
                         documentNo=code;
-                        if(!isSilentRefresh)
+                        if(!suppressBrowserRefresh)
                         {
                             this.LoadEntry(code);
                         }
@@ -891,7 +891,7 @@ using DevExpress.XtraEditors;
                         message=msg;
                         if(showMessage)
                         {
-                            if(!isSilentRefresh)
+                            if(!suppressBrowserRefresh)
                             {
                                 string extraMsg=appData.BuildYearWarning(postDate);
                                 if(extraMsg!=string.Empty)
@@ -905,15 +905,15 @@ using DevExpress.XtraEditors;
                         this.ApplyMode();
                         // The same follow-up steps as insert, except that open forms are refreshed
                         // only on interactive saves, and progress is driven to 100.
-                        if(!isSilentRefresh)
+                        if(!suppressBrowserRefresh)
                         {
                             this.RefreshBrowsers();
                         }
-                        if(!isSilentRefresh)
+                        if(!suppressBrowserRefresh)
                         {
                             ValueConverter.aope(UiHelper.arsu);
                         }
-                        if(!isSilentRefresh)
+                        if(!suppressBrowserRefresh)
                         {
                             ValueConverter.awcd(100);
                         }

@@ -49,12 +49,22 @@ public class SharedClassesTests
         System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 50 };
         closer.Tick += (sender, e) =>
         {
-            System.Windows.Forms.Form dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(form => form.Modal);
-            if (dialog != null)
+            System.Windows.Forms.Form dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(form => form.Modal);
+            if (dialog == null)
+            {
+                return;
+            }
+            if (dialog.GetType().Assembly != typeof(ActionDispatcher).Assembly)
+            {
+                // The window asks whether to keep the new document: the user says no.
+                dialog.DialogResult = System.Windows.Forms.DialogResult.No;
+                return;
+            }
+            if (!shown.Contains(dialog.GetType()))
             {
                 shown.Add(dialog.GetType());
-                dialog.Close();
             }
+            dialog.BeginInvoke(new Action(dialog.Close));
         };
         closer.Start();
         try
