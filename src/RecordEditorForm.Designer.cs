@@ -2237,15 +2237,13 @@ partial class RecordEditorForm
         this.itemGridView.GridControl = this.itemGrid;
         this.itemGridView.OptionsView.ShowGroupPanel = false;
         // 
-        // componentGrid / componentGridView
+        // componentGrid / resultsView
         // 
-        this.componentGrid.MainView = this.componentGridView;
+        this.componentGrid.MainView = this.resultsView;
         this.componentGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.componentGridView});
-        this.componentGrid.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.componentUnitComboBox});
-        this.componentGridView.GridControl = this.componentGrid;
-        this.componentGridView.OptionsView.ShowGroupPanel = false;
+            this.resultsView});
+        this.resultsView.GridControl = this.componentGrid;
+        this.resultsView.OptionsView.ShowGroupPanel = false;
         // 
         // firstDetailGrid / firstDetailGridView
         // 
@@ -2343,49 +2341,50 @@ partial class RecordEditorForm
         this.pendingGridView.GridControl = this.middleDetailGrid;
         this.pendingGridView.OptionsView.ShowGroupPanel = false;
         // 
-        // rightDetailGrid / itemDetailView
+        // rightDetailGrid / componentGridView
         // 
-        this.rightDetailGrid.MainView = this.itemDetailView;
+        this.rightDetailGrid.MainView = this.componentGridView;
         this.rightDetailGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.itemDetailView});
+            this.componentGridView});
         this.rightDetailGrid.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
-            this.componentComboEditor});
-        this.itemDetailView.GridControl = this.rightDetailGrid;
-        this.itemDetailView.OptionsView.ShowGroupPanel = false;
+            this.componentComboEditor,
+            this.componentUnitComboBox});
+        this.componentGridView.GridControl = this.rightDetailGrid;
+        this.componentGridView.OptionsView.ShowGroupPanel = false;
         // 
-        // mainGridControl / mainView
+        // mainGridControl / costGrid
         // 
-        this.mainGridControl.MainView = this.mainView;
+        this.mainGridControl.MainView = this.costGrid;
         this.mainGridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.mainView});
-        this.mainView.GridControl = this.mainGridControl;
-        this.mainView.OptionsView.ShowGroupPanel = false;
-        // 
-        // serviceGridControl / costGrid
-        // 
-        this.serviceGridControl.MainView = this.costGrid;
-        this.serviceGridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.costGrid});
-        this.costGrid.GridControl = this.serviceGridControl;
+        this.costGrid.GridControl = this.mainGridControl;
         this.costGrid.OptionsView.ShowGroupPanel = false;
         // 
-        // itemGridControl / lookupView
+        // serviceGridControl / mainView
         // 
-        this.itemGridControl.MainView = this.lookupView;
+        this.serviceGridControl.MainView = this.mainView;
+        this.serviceGridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.mainView});
+        this.mainView.GridControl = this.serviceGridControl;
+        this.mainView.OptionsView.ShowGroupPanel = false;
+        // 
+        // itemGridControl / itemDetailView
+        // 
+        this.itemGridControl.MainView = this.itemDetailView;
         this.itemGridControl.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.lookupView});
+            this.itemDetailView});
         this.itemGridControl.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.itemComboEditor});
-        this.lookupView.GridControl = this.itemGridControl;
-        this.lookupView.OptionsView.ShowGroupPanel = false;
+        this.itemDetailView.GridControl = this.itemGridControl;
+        this.itemDetailView.OptionsView.ShowGroupPanel = false;
         // 
-        // ResultsGrid / resultsView
+        // ResultsGrid / lookupView
         // 
-        this.ResultsGrid.MainView = this.resultsView;
+        this.ResultsGrid.MainView = this.lookupView;
         this.ResultsGrid.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.resultsView});
-        this.resultsView.GridControl = this.ResultsGrid;
-        this.resultsView.OptionsView.ShowGroupPanel = false;
+            this.lookupView});
+        this.lookupView.GridControl = this.ResultsGrid;
+        this.lookupView.OptionsView.ShowGroupPanel = false;
         this.headerPanel.Controls.Add(this.NoteLabel);
         this.headerPanel.Controls.Add(this.descriptionTextEdit);
         this.headerPanel.Controls.Add(this.codeComboBox);
@@ -2662,6 +2661,80 @@ partial class RecordEditorForm
         this.pendingGridView.CustomRowCellEdit += new DevExpress.XtraGrid.Views.Grid.CustomRowCellEditEventHandler(this.NormalizeSummaryAmounts);
         this.pendingGridView.SelectionChanged += new DevExpress.Data.SelectionChangedEventHandler(this.OnGridSelectionChanged);
         this.pendingGridView.ValidateRow += new DevExpress.XtraGrid.Views.Base.ValidateRowEventHandler(this.ValidateItemRow);
+        this.pendingGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnItemCellValueChanged);
+        this.pendingGridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.OnMarkupCellValueChanged);
+        this.pendingGridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.RefreshTotalsOnRowChange);
+        this.pendingGridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SuppressInvalidItemRowError);
+        this.pendingGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.UpdateEditableOnFocusedRow);
+        this.pendingGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BlockPopupMenuOne);
+        this.detailGrid.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SuppressInvalidRowError);
+        this.detailGrid.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BlockPopupMenuTwo);
+        this.itemDetailView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SuppressInvalidServiceRowError);
+        this.itemDetailView.FocusedColumnChanged += new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler(this.OpenPtkOnFieldFocus);
+        this.itemDetailView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BlockPopupMenuThree);
+        this.mainView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BlockPopupMenuFour);
+        this.costGrid.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BlockPopupMenuFive);
+        this.lookupView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SuppressNewRowErrorDialog);
+        this.lookupView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BlockPopupMenuSix);
+        this.balanceView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.RecalculateItemRow);
+        this.balanceView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.SetItemCostEditable);
+        this.balanceView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.MarkNewItemRowPending);
+        this.balanceView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BlockItemPopupMenu);
+        this.balanceView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.RefreshAfterRowChange);
+        this.balanceView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.ForceItemInvalidRowDialog);
+        this.componentGridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.RecalculateComponentRow);
+        this.componentGridView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.UpdateComponentAmount);
+        this.componentGridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.SetComponentCostEditable);
+        this.componentGridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.MarkNewComponentRowPending);
+        this.componentGridView.PopupMenuShowing += new DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventHandler(this.BlockComponentPopupMenu);
+        this.componentGridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.RefreshAfterRowSave);
+        this.componentGridView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.ForceComponentInvalidRowDialog);
+        this.leftDetailGrid.Enter += new System.EventHandler(this.DisableKeyPreview2);
+        this.leftDetailGrid.Leave += new System.EventHandler(this.ActivateFormKeys);
+        this.rightDetailGrid.Enter += new System.EventHandler(this.DisableKeyPreviewOnHide);
+        this.rightDetailGrid.Leave += new System.EventHandler(this.ActivateFormKeysOnShown);
+        this.ProfileLookup.EditValueChanged += new System.EventHandler(this.UpdateCountryLabel);
+        this.ChannelLookup.EditValueChanged += new System.EventHandler(this.UpdateStateLabel);
+        this.TargetLookup.EditValueChanged += new System.EventHandler(this.UpdateCityLabel);
+        this.ExtraLookup.EditValueChanged += new System.EventHandler(this.UpdateRegionLabel);
+        this.FilterLookup.EditValueChanged += new System.EventHandler(this.UpdateZoneLabel);
+        this.SourceLookup.EditValueChanged += new System.EventHandler(this.RecalculateOnLookupChange);
+        this.ReferenceText.EditValueChanged += new System.EventHandler(this.NormalizeMarkupAndRecalc);
+        this.markupEdit.EditValueChanged += new System.EventHandler(this.RecalcPriceOnEdit);
+        this.balanceEdit.EditValueChanged += new System.EventHandler(this.NormalizeAndComputeMarkup);
+        this.SourceText.EditValueChanged += new System.EventHandler(this.NormalizeAmountToAbsolute);
+        this.ValueText.EditValueChanged += new System.EventHandler(this.NormalizeBaseAmount);
+        this.quantityEdit.EditValueChanged += new System.EventHandler(this.NormalizeThirdAmount);
+        this.AmountText.EditValueChanged += new System.EventHandler(this.NormalizeFifthAmount);
+        this.discountEdit.EditValueChanged += new System.EventHandler(this.NormalizeFourthAmount);
+        this.kindGroup.SelectedIndexChanged += new System.EventHandler(this.ReloadAndRefresh);
+        this.ActionGroup.SelectedIndexChanged += new System.EventHandler(this.RefreshModeView);
+        this.modeCombo.EditValueChanged += new System.EventHandler(this.CopyComboSelection);
+        this.taxCheck.CheckedChanged += new System.EventHandler(this.HandleRecalcRequest);
+        this.gradeCombo.Enter += new System.EventHandler(this.ShowPvcPicker);
+        this.categoryCombo.Enter += new System.EventHandler(this.ShowPolPicker);
+        this.addButton.Click += new System.EventHandler(this.DeleteSelectedModeRow);
+        this.removeItemButton.Click += new System.EventHandler(this.DeleteItemRow);
+        this.titleEdit.EditValueChanged += new System.EventHandler(this.RefreshAfterUpdateOne);
+        this.nameEdit.EditValueChanged += new System.EventHandler(this.RefreshAfterUpdateTwo);
+        this.remarkEdit.EditValueChanged += new System.EventHandler(this.RefreshAfterUpdateThree);
+        this.notesMemo.EditValueChanged += new System.EventHandler(this.RefreshAfterUpdateFour);
+        this.referenceEdit.EditValueChanged += new System.EventHandler(this.RefreshAfterUpdateFive);
+        this.sourceCombo.SelectedIndexChanged += new System.EventHandler(this.RefreshAfterUpdateSix);
+        this.categoryCombo.SelectedIndexChanged += new System.EventHandler(this.RefreshAfterUpdateSeven);
+        this.typeCombo.SelectedIndexChanged += new System.EventHandler(this.RefreshAfterUpdateEight);
+        this.gradeCombo.SelectedIndexChanged += new System.EventHandler(this.RefreshAfterUpdateNine);
+        this.bankCombo.SelectedIndexChanged += new System.EventHandler(this.RefreshAfterUpdateTen);
+        this.ScheduleCombo.SelectedIndexChanged += new System.EventHandler(this.RefreshAfterEditEleven);
+        this.statusGroup.SelectedIndexChanged += new System.EventHandler(this.RefreshAfterEditTwelve);
+        this.balanceView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.ApplyPriceOnFieldChange);
+        this.pendingGridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.OnNewRowInitialized);
+        this.middleDetailGrid.Enter += new System.EventHandler(this.DisableKeyPreview);
+        this.middleDetailGrid.Leave += new System.EventHandler(this.EnableKeyPreviewAndFlush);
+        this.costGrid.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SuppressRowErrorDialog);
+        this.mainView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SuppressPairedRowErrorDialog);
+        this.lookupView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.MarkRowStatusOnCellChange);
+        this.lookupView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.ValidateLookupCellChange);
         ((System.ComponentModel.ISupportInitialize)(this.resultsView)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.ResultsGrid)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.MessagePanel)).EndInit();
