@@ -76,6 +76,9 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     {
         instance = this;
         InitializeComponent();
+        // As Windows Forms does by default on .NET, an error that a window leaves unhandled is
+        // reported and the program goes on (Mono would end the program's loop instead).
+        Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 
     public static ActionPanel GetInstance()
@@ -106,22 +109,26 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Opens the window of the clicked menu item as a child of the main window. A window that fails
-    /// while it is made (for example without its database) is reported and not shown.
+    /// while it is made or loaded (for example without its database) is reported and closed.
     /// </summary>
     private void OpenWindow(object sender, EventArgs e)
     {
-        Form form;
+        Form form = null;
         try
         {
             form = (Form)Activator.CreateInstance((Type)((ToolStripItem)sender).Tag);
+            form.MdiParent = this;
+            form.Show();
         }
-        catch (System.Reflection.TargetInvocationException ex)
+        catch (Exception ex)
         {
-            MessageBox.Show(this, ex.InnerException.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            return;
+            Exception cause = ex is System.Reflection.TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
+            MessageBox.Show(this, cause.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            if (form != null)
+            {
+                form.Dispose();
+            }
         }
-        form.MdiParent = this;
-        form.Show();
     }
 
     protected override void Dispose(bool disposing)
