@@ -539,7 +539,7 @@ partial class AccrualForm2
                     }
                     MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
-                editMode = ValueConverter.EditMode.View;
+                editMode = ValueConverter.EditMode.Modified;
                 ApplyModeState();
                 RefreshOpenReports();
                 if (!reloadRequested)
@@ -589,7 +589,7 @@ partial class AccrualForm2
             {
                 returnstr = string.Format(StringTable.Get(1114697974), savedDocumentNumber);
                 MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                editMode = ValueConverter.EditMode.Idle;
+                editMode = ValueConverter.EditMode.View;
                 ApplyModeState();
                 return ret;
             }
@@ -1087,7 +1087,7 @@ partial class AccrualForm2
                     MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                editMode = ValueConverter.EditMode.View;
+                editMode = ValueConverter.EditMode.Modified;
                 ApplyModeState();
                 // Reports are refreshed only interactively, unlike the add path, which refreshes
                 // them in both modes.

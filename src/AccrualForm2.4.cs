@@ -161,9 +161,9 @@ public sealed partial class AccrualForm2 : XtraForm
 				writer.ojf();
 			}
 		}
-		// Only in edit mode aoxs are the source lines and the previous entries handled before the
+		// Only in Edit mode are the source lines and the previous entries handled before the
 		// allocation rows are replayed.
-		if (this.editMode == ValueConverter.EditMode.aoxs)
+		if (this.editMode == ValueConverter.EditMode.Edit)
 		{
 			documentNo = this.acoa;
 			if (AppSettings.aoop == AppSettings.PostingMode.aony)
@@ -611,7 +611,7 @@ public sealed partial class AccrualForm2 : XtraForm
 			this.LoadDetails(documentNo);
 			this.LoadGridRows(documentNo);
 			this.LoadSourceBalances(documentNo);
-			this.editMode = ValueConverter.EditMode.aoxt;
+			this.editMode = ValueConverter.EditMode.Modified;
 			this.ApplyModeState();
 			this.OnSelectionChanged(null, null);
 			// A positive total in acod locks the save button and the key header fields.

@@ -152,7 +152,7 @@ public sealed partial class AccrualForm2 : XtraForm
         ValueConverter.awcd(0);
         if (confirm)
         {
-            if (editMode == ValueConverter.EditMode.New)
+            if (editMode == ValueConverter.EditMode.Add)
             {
                 message = string.Format(StringTable.ains(1115369465), documentNo);
             }
@@ -167,7 +167,7 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         // A new document only records its number and switches to saved; no ledger or stock batch
         // is written on this path.
-        if (editMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.Add)
         {
             ValueConverter.awcd(50);
             // The number is written back unless it equals one reserved value, compared in upper
@@ -176,7 +176,7 @@ public sealed partial class AccrualForm2 : XtraForm
             {
                 cacheStore.WriteValue(documentNo);
             }
-            editMode = ValueConverter.EditMode.Saved;
+            editMode = ValueConverter.EditMode.View;
             ApplyModeState();
             ValueConverter.awcd(100);
             return;
@@ -224,7 +224,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 {
                     cacheStore.WriteValue(documentNo);
                 }
-                editMode = ValueConverter.EditMode.Saved;
+                editMode = ValueConverter.EditMode.View;
                 ApplyModeState();
                 ValueConverter.awcd(100);
                 return;
@@ -284,12 +284,12 @@ public sealed partial class AccrualForm2 : XtraForm
         }
         // A new record cannot start while another is being edited or created; the user is told the
         // current document number instead.
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.New)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Add)
         {
             MessageBox.Show(string.Format(StringTable.ains(1114701672), docNoEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
-        editMode = ValueConverter.EditMode.New;
+        editMode = ValueConverter.EditMode.Add;
         viewMode = ValueConverter.ViewMode.Normal;
         ResetForm();
         ApplyModeState();

@@ -510,7 +510,7 @@ public sealed partial class AccrualForm2 : XtraForm
             return;
         }
 
-        if (editMode == ValueConverter.EditMode.SAVE || editMode == 0)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Add)
         {
             DialogResult _sql02 = MessageBox.Show(string.Format(StringTable.ains(1114701815), docNoEdit.EditValue),
                 AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -531,7 +531,7 @@ public sealed partial class AccrualForm2 : XtraForm
                 by.Cancel = true;
                 return;
             }
-            else if (_sql02 == DialogResult.No && editMode == 0)
+            else if (_sql02 == DialogResult.No && editMode == ValueConverter.EditMode.Add)
             {
                 SaveRecord(false);
             }

@@ -174,9 +174,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     /// </summary>
     void ResetViewMode()
     {
-        if (editMode == ValueConverter.EditMode.View)
+        if (editMode == ValueConverter.EditMode.HoaDonHuy)
         {
-            editMode = ValueConverter.EditMode.Edit;
+            editMode = ValueConverter.EditMode.HoaDonDaLuu;
             ApplyEditMode();
         }
     }

@@ -39,7 +39,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // The Modify permission is asked for only on edits, and not when validation is skipped or
         // the save is forced. The out value lands in ReportPath, which is written to the header
         // only when it is non-empty.
-        if ((this.editMode == ValueConverter.EditMode.Edit) && (!this.isSilent && !this.isForced))
+        if ((this.editMode == ValueConverter.EditMode.HoaDonDaLuu) && (!this.isSilent && !this.isForced))
             if (!this.permissionChecker.RequestPermission(StringTable.Get(1115440990), PermissionChecker.AccessLevel.Modify, true, out this.ReportPath)) return -1;
 
         AccessChecker4 access = new AccessChecker4(ConfigValues.Session, this.isInteractive);
@@ -145,7 +145,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         // All location and party checks are skipped when isSilent is set.
         if (!this.isSilent)
         {
-            if (this.editMode == ValueConverter.EditMode.Edit)
+            if (this.editMode == ValueConverter.EditMode.HoaDonDaLuu)
             {
                 // On edit, the location is revalidated only when it differs from locationCode, the
                 // value stored after the last successful save. On failure the editor is reset to
@@ -394,7 +394,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             sl.Add(tier);
         }
 
-        if (this.editMode == ValueConverter.EditMode.New)
+        if (this.editMode == ValueConverter.EditMode.MoiHoaDon)
         {
             // When the code editor holds the placeholder text, a code is generated first, and
             // every uniqueness check then uses the generated value.
@@ -784,7 +784,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                this.editMode = ValueConverter.EditMode.View;
+                this.editMode = ValueConverter.EditMode.HoaDonHuy;
 
                 this.ApplyEditMode();
 
@@ -803,7 +803,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 // update.
                 if (status == -2)
                 {
-                    this.editMode = ValueConverter.EditMode.Edit;
+                    this.editMode = ValueConverter.EditMode.HoaDonDaLuu;
                 }
 
                 result = 1;
@@ -815,7 +815,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 ErrorReporter.Show(msg, error);
             }
         }
-        else if (this.editMode == ValueConverter.EditMode.Edit)
+        else if (this.editMode == ValueConverter.EditMode.HoaDonDaLuu)
         {
             // The save stops when the approval step is cancelled.
             SessionStateHolder approval = new SessionStateHolder(ConfigValues.Session);
@@ -841,7 +841,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
 
                 MessageBox.Show(msg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
-                this.editMode = ValueConverter.EditMode.None;
+                this.editMode = ValueConverter.EditMode.HoaDonTraHang;
 
                 this.ApplyEditMode();
 
@@ -1413,7 +1413,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                     }
                 }
 
-                this.editMode = ValueConverter.EditMode.View;
+                this.editMode = ValueConverter.EditMode.HoaDonHuy;
 
                 this.ApplyEditMode();
 

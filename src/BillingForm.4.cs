@@ -493,7 +493,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         string lineKey = string.Empty;
         string query = string.Empty;
         lineCode = string.Empty;
-        if (editMode == ValueConverter.EditMode.Edit)
+        if (editMode == ValueConverter.EditMode.HoaDonDaLuu)
         {
             documentCode = documentKey.Trim();
             query = StringTable.Get(1115374823);
@@ -714,7 +714,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             LoadLines(documentId);
             LoadItems(documentId);
             LoadTotals(documentId);
-            editMode = ValueConverter.EditMode.View;
+            editMode = ValueConverter.EditMode.HoaDonHuy;
             ApplyEditMode();
             // A document with a pending amount cannot add lines or change category, rate or
             // status.

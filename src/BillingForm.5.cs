@@ -295,7 +295,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
     {
         #region ControlSender
         // Only edit modes need modify permission; new documents skip the check.
-        if (this.editMode == ValueConverter.EditMode.EditX2 || this.editMode == ValueConverter.EditMode.EditX3)
+        if (this.editMode == ValueConverter.EditMode.HoaDonDaLuu || this.editMode == ValueConverter.EditMode.HoaDonHuy)
         {
             if (!this.permissionChecker.hel(StringTable.ains(1115440990), PermissionChecker.AccessLevel.Modify, true, out this.ReportPath))
             {
@@ -342,11 +342,11 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         #region ControlPesan
         if (localverification)
         {
-            if (editMode == ValueConverter.EditMode.BaruX1)
+            if (editMode == ValueConverter.EditMode.MoiHoaDon)
             {
                 errmsg = string.Format(StringTable.ains(1115369465), localssno);
             }
-            else if (this.editMode == ValueConverter.EditMode.EditX2 || this.editMode == ValueConverter.EditMode.EditX3)
+            else if (this.editMode == ValueConverter.EditMode.HoaDonDaLuu || this.editMode == ValueConverter.EditMode.HoaDonHuy)
             {
                 errmsg = string.Format(StringTable.ains(1114827241), localssno);
             }
@@ -362,19 +362,19 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         #region TransSave
         // New documents are not batch-written here; only the code value is recorded before the
         // form switches to view mode.
-        if (this.editMode == ValueConverter.EditMode.BaruX1)
+        if (this.editMode == ValueConverter.EditMode.MoiHoaDon)
         {
             ValueConverter.awcd(50);
             if (this.codeEdit.Text.Trim().ToUpper() != StringTable.ains(1114698587))
             {
                 this.cacheEntryStore.WriteValue(localssno);
             }
-            this.editMode = ValueConverter.EditMode.ViewX4;
+            this.editMode = ValueConverter.EditMode.HoaDonTraHang;
             ApplyEditMode();
             ValueConverter.awcd(100);
             return;
         }
-        else if (this.editMode == ValueConverter.EditMode.EditX2 || this.editMode == ValueConverter.EditMode.EditX3)
+        else if (this.editMode == ValueConverter.EditMode.HoaDonDaLuu || this.editMode == ValueConverter.EditMode.HoaDonHuy)
         {
             RecordWriter3 sptj = new RecordWriter3();
 
@@ -441,7 +441,7 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
                 }
                 #endregion
 
-                this.editMode = ValueConverter.EditMode.ViewX4;
+                this.editMode = ValueConverter.EditMode.HoaDonTraHang;
                 ApplyEditMode();
                 ValueConverter.awcd(100);
                 return;
@@ -595,13 +595,13 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (editMode == ValueConverter.EditMode.EditX2 || editMode == ValueConverter.EditMode.BaruX1)
+        if (editMode == ValueConverter.EditMode.HoaDonDaLuu || editMode == ValueConverter.EditMode.MoiHoaDon)
         {
             MessageBox.Show(string.Format(StringTable.ains(1114701672), this.codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
 
-        this.editMode = ValueConverter.EditMode.BaruX1;
+        this.editMode = ValueConverter.EditMode.MoiHoaDon;
         ResetForm();
 
         this.jar = ValueConverter.ViewMode.itemwise;

@@ -78,7 +78,7 @@ public sealed partial class BillingForm : XtraForm
 
         // The non-short-circuit | is used here, so both comparisons are always evaluated. The
         // result is the same as with ||.
-        if (editMode == ValueConverter.EditMode.EDIT | editMode == ValueConverter.EditMode.NEW)
+        if (editMode == ValueConverter.EditMode.HoaDonDaLuu | editMode == ValueConverter.EditMode.MoiHoaDon)
         {
             DialogResult dlg = MessageBox.Show(string.Format(StringTable.ains(1114701815), codeEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
 
@@ -96,7 +96,7 @@ public sealed partial class BillingForm : XtraForm
                 e.Cancel = true;
                 return;
             }
-            else if (dlg == DialogResult.No & editMode == ValueConverter.EditMode.NEW)
+            else if (dlg == DialogResult.No & editMode == ValueConverter.EditMode.MoiHoaDon)
             {
                 SaveDocument(false);
             }

@@ -591,7 +591,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     }
                     // After a successful save the form switches to view mode. A second call then
                     // needs an explicit switch to edit mode.
-                    dateMode = ValueConverter.EditMode.View;
+                    dateMode = ValueConverter.EditMode.Posted;
                     ApplyModeState();
                     if (!isExempt)
                     {
@@ -1293,7 +1293,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     {
                         MessageBox.Show(sMessage, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
-                    dateMode = ValueConverter.EditMode.View;
+                    dateMode = ValueConverter.EditMode.Posted;
                     ApplyModeState();
                     if (!isExempt)
                     {

@@ -35,7 +35,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // saved from here.
         if (!currentCode.Equals(originalCode))
         {
-            if (dateMode == ValueConverter.EditMode.Modified || dateMode == ValueConverter.EditMode.Deleted)
+            if (dateMode == ValueConverter.EditMode.Edit || dateMode == ValueConverter.EditMode.Deleted)
             {
                 System.Windows.Forms.MessageBox.Show(string.Format(StringTable.Get(1115446209)), AppInfo.Title,
                           System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -56,7 +56,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // and starts a new record.
             if (SaveRecord(true, out result) == 0)
             {
-                dateMode = ValueConverter.EditMode.Browse;
+                dateMode = ValueConverter.EditMode.Posted;
                 ApplyModeState();
                 OnNewClick(null, null);
             }
@@ -72,7 +72,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         SelectionForm m_form;
         // Pending edits are confirmed first. An added record needs a second confirmation and is
         // saved. A modified record answered Yes continues without being saved.
-        if (dateMode == ValueConverter.EditMode.Modified || dateMode == ValueConverter.EditMode.Added)
+        if (dateMode == ValueConverter.EditMode.Edit || dateMode == ValueConverter.EditMode.New)
         {
             DialogResult mresult = System.Windows.Forms.MessageBox.Show(
                 string.Format(StringTable.Get(1115446203), codeEdit.EditValue),
@@ -80,7 +80,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
             if (mresult == DialogResult.Yes)
             {
-                if (dateMode == ValueConverter.EditMode.Added)
+                if (dateMode == ValueConverter.EditMode.New)
                 {
                     DialogResult aresult = System.Windows.Forms.MessageBox.Show(StringTable.Get(1115445365),
                     AppInfo.Title, System.Windows.Forms.MessageBoxButtons.YesNo,
@@ -108,7 +108,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         }
         // The mode is set to browse before the picker opens, so cancelling the picker still leaves
         // the form in browse mode.
-        dateMode = ValueConverter.EditMode.Browse;
+        dateMode = ValueConverter.EditMode.Posted;
         ApplyModeState();
         m_form.ShowSelection();
         string m_code = m_form.GetSelectedValue().Trim();

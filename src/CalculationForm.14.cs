@@ -14,7 +14,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        if (dateMode == ValueConverter.EditMode.Modified || dateMode == ValueConverter.EditMode.Added)
+        if (dateMode == ValueConverter.EditMode.Edit || dateMode == ValueConverter.EditMode.New)
         {
             MessageBox.Show(string.Format(StringTable.Get(1114701672), codeEdit.EditValue), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;

@@ -291,7 +291,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             vwRates.Add(vwTier);
         }
 
-        if (dateMode == ValueConverter.EditMode.Add)
+        if (dateMode == ValueConverter.EditMode.New)
         {
             // An automatic-number placeholder is replaced by a freshly allocated number before the
             // duplicate check.
@@ -771,7 +771,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
                 // The form leaves edit mode only after a successful commit. On failure, the mode
                 // stays as it was, except for the -2 case.
-                dateMode = ValueConverter.EditMode.View;
+                dateMode = ValueConverter.EditMode.Posted;
                 ApplyModeState();
                 CloseOpenPreviews();
                 if (!isExempt)
@@ -826,14 +826,14 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                 return vwResult;
             }
 
-            // If the record was deleted elsewhere, the form drops to Browse mode instead of
+            // If the record was deleted elsewhere, the form drops to ReadOnly mode instead of
             // saving.
             vwCheck = dataClient.CheckExists(createLogTitle, StringTable.Get(1114679816), codeValue);
             if (vwCheck == 0)
             {
                 vwMsg = string.Format(StringTable.Get(1114697974), codeValue);
                 MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                dateMode = ValueConverter.EditMode.Browse;
+                dateMode = ValueConverter.EditMode.ReadOnly;
                 ApplyModeState();
                 return vwResult;
             }
@@ -1607,7 +1607,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(vwMsg, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
 
-                dateMode = ValueConverter.EditMode.View;
+                dateMode = ValueConverter.EditMode.Posted;
                 ApplyModeState();
                 if (!isExempt)
                 {

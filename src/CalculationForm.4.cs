@@ -226,7 +226,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       else
       {
         // A new document cannot take rows without the flag, so the whole save is refused.
-        if ( dateMode == ValueConverter.EditMode.Add )
+        if ( dateMode == ValueConverter.EditMode.New )
         {
           MessageBox.Show(StringTable.ains(1115386029), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
           return -1;
@@ -592,7 +592,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
     // The detail row is inserted whenever binder reports no existing key, or whenever the form is
     // in Add mode.
-    if ( !binder.HasRecordsFor(detailKey) || dateMode == ValueConverter.EditMode.Add )
+    if ( !binder.HasRecordsFor(detailKey) || dateMode == ValueConverter.EditMode.New )
     {
       writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1114743478));
       writer.ojd(StringTable.ains(1114743482), detailKey);
@@ -821,8 +821,8 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
       LoadSubItems(code);
       LoadRateTable(code);
       LoadItems(code);
-      // Browse mode is set only after the loaders run and just before the summary.
-      dateMode = ValueConverter.EditMode.Browse;
+      // Posted (view) mode is set only after the loaders run and just before the summary.
+      dateMode = ValueConverter.EditMode.Posted;
       Recalculate();
       decimal postedAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914924)]);
       settledAmount = ValueConverter.awct(table.Rows[0][StringTable.ains(1114914846)]);

@@ -97,7 +97,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
 
         // The audit entry is written only outside Add mode. It carries the permission note
         // returned by the checks above.
-        if (dateMode != ValueConverter.EditMode.Add)
+        if (dateMode != ValueConverter.EditMode.New)
         {
             string auditText = string.Format(StringTable.GetString(1115447287), code);
             NoOpHelper.WriteAudit(NoOpHelper.AuditAction.Delete, auditModule, auditText, string.Empty, value,

@@ -407,9 +407,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             (gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663675))).ToString();
             (gridView.GetRowCellValue(rowHandle, StringTable.Get(1114679833))).ToString();
             limitValue = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1115387144)));
-            // The current price and the related values are read only in Amend and Edit modes. They
+            // The current price and the related values are read only in Posted and Edit modes. They
             // are kept below as the last values.
-            if (dateMode == ValueConverter.EditMode.Amend || dateMode == ValueConverter.EditMode.Edit) {
+            if (dateMode == ValueConverter.EditMode.Posted || dateMode == ValueConverter.EditMode.Edit) {
                 price = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663786)));
                 discountValue = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760780)));
                 extraValue1 = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760946)));
@@ -522,7 +522,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         }
         if (fieldName.Equals(StringTable.Get(1114663786)) || fieldName.Equals(StringTable.Get(1114760780)) || fieldName.Equals(StringTable.Get(1114760946)) || fieldName.Equals(StringTable.Get(1114760883)) || fieldName.Equals(StringTable.Get(1114761076))) {
             hasChanges = true;
-            if (dateMode == ValueConverter.EditMode.Amend || dateMode == ValueConverter.EditMode.Edit) {
+            if (dateMode == ValueConverter.EditMode.Posted || dateMode == ValueConverter.EditMode.Edit) {
                 lastAmount = price;
                 lastOutput = discountValue;
                 discount = extraValue1;

@@ -43,7 +43,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             e.Cancel = true;
             return;
         }
-        if (dateMode == ValueConverter.EditMode.he || dateMode == ValueConverter.EditMode.hb) {
+        if (dateMode == ValueConverter.EditMode.Edit || dateMode == ValueConverter.EditMode.New) {
             System.Windows.Forms.DialogResult answer = System.Windows.Forms.MessageBox.Show(string.Format("Save Bill {0}?", codeEdit.EditValue), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.YesNoCancel, System.Windows.Forms.MessageBoxIcon.Question);
             // Yes saves the bill but still cancels this close, so the form stays open after
             // saving.
@@ -58,9 +58,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
                 return;
             }
             else if (answer == System.Windows.Forms.DialogResult.No) {
-                // No discards the changes. Mode hb saves the record with false, and any other mode
+                // No discards the changes. New mode saves the record with false, and any other mode
                 // hands the batch back to the price calculator.
-                if (dateMode == ValueConverter.EditMode.hb) {
+                if (dateMode == ValueConverter.EditMode.New) {
                     SaveRecord(false);
                 }
                 else {

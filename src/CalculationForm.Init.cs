@@ -214,9 +214,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.FormatPercent(selectionColumn3);
         ValueConverter.FormatPrice(anchorColumn);
         ValueConverter.FormatRate(extraColumn);
-        // The date editor's format depends on the edit mode: insert uses the quantity format and
+        // The date editor's format depends on the edit mode: new uses the quantity format and
         // any other mode the amount format.
-        if (dateMode == ValueConverter.EditMode.Insert)
+        if (dateMode == ValueConverter.EditMode.New)
         {
             ValueConverter.FormatQuantity(dateEdit);
         }
@@ -632,13 +632,13 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// A draft becomes an update and the buttons follow the new mode. In any other mode nothing happens.
+    /// A posted (viewed) record becomes an edit and the buttons follow the new mode. In any other mode nothing happens.
     /// </summary>
     private void ResetDraftMode()
     {
-        if (dateMode == ValueConverter.EditMode.Draft)
+        if (dateMode == ValueConverter.EditMode.Posted)
         {
-            dateMode = ValueConverter.EditMode.Update;
+            dateMode = ValueConverter.EditMode.Edit;
             ApplyModeState();
         }
     }

@@ -502,7 +502,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
 
                 // After success the form returns to View mode, and its buttons and any open child
                 // forms are refreshed.
-                editMode = ValueConverter.EditMode.View;
+                editMode = ValueConverter.EditMode.Delete;
                 ApplyModeButtons();
                 RefreshOpenChildForms();
 
@@ -555,7 +555,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
             {
                 ls_temp = string.Format(StringTable.Get(1114697974), documentNumber);
                 MessageBox.Show(ls_temp, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                editMode = ValueConverter.EditMode.Deleted;
+                editMode = ValueConverter.EditMode.View;
                 ApplyModeButtons();
                 return li_rtnValue;
             }
@@ -997,7 +997,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                     MessageBox.Show(ls_temp, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                editMode = ValueConverter.EditMode.View;
+                editMode = ValueConverter.EditMode.Delete;
                 ApplyModeButtons();
                 if (suppressRefresh == false)
                 {

@@ -104,8 +104,8 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			LoadDetailRows(recordId);
 			decimal @decimal = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1115528848)]);
 			// editMode is still the mode the form was opened in at this point. The lock applies only
-			// when that mode is Edit and the stored value is above zero. Line 97 then switches the
-			// form to View.
+			// when that mode is Edit and the stored value is above zero. The line below then switches the
+			// form to Delete (the loaded state).
 			if (editMode == ValueConverter.EditMode.Edit && @decimal > 0m)
 			{
 				itemLookUpEdit.Properties.ReadOnly = true;
@@ -116,7 +116,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				gridView.OptionsBehavior.Editable = false;
 			}
 			LoadLedgerRows(recordId);
-			editMode = ValueConverter.EditMode.View;
+			editMode = ValueConverter.EditMode.Delete;
 			ApplyModeButtons();
 			var refundedQuantity = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114914924)]);
 			var returnedQuantity = ValueConverter.awct(therTable.Rows[0][StringTable.ains(1114914846)]);

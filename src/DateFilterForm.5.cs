@@ -14,7 +14,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 {
     /// <summary>
     /// Saves the document. When up is true the user confirms first. Insert mode only stores the
-    /// code and switches to View; Edit and Copy rebuild the postings in one writer batch and commit
+    /// code and switches to View; Edit and Delete (loaded) rebuild the postings in one writer batch and commit
     /// them with a single call.
     /// </summary>
     private void SaveRecord(bool up)
@@ -25,9 +25,9 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         string code;
 
 
-        if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Copy)
+        if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Delete)
         {
-            // Edit and Copy need edit rights; the check is chosen by document type, and a refusal
+            // Edit and Delete (loaded) need edit rights; the check is chosen by document type, and a refusal
             // returns before anything is read or written.
             if (this.currentMode.Equals(DocumentTypes.afyd) || this.currentMode.Equals(DocumentTypes.afye))
             {
@@ -71,23 +71,23 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.awcd(0);
         if (up == true)
         {
-            if (this.editMode == ValueConverter.EditMode.Insert)
+            if (this.editMode == ValueConverter.EditMode.New)
             {
                 message = string.Format(StringTable.ains(1115369465), code);
             }
-            else if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Copy)
+            else if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Delete)
             {
                 message = string.Format(StringTable.ains(1114827241), code);
             }
 
-            // Answering No returns before any write. In Insert, Edit and Copy a message is always
+            // Answering No returns before any write. In New, Edit and Delete a message is always
             // set, so the box is never empty in those modes.
             if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 return;
         }
 
 
-        if (this.editMode == ValueConverter.EditMode.Insert)
+        if (this.editMode == ValueConverter.EditMode.New)
         {
             ValueConverter.awcd(50);
             // The code is written to codeTracker unless it matches that fixed value, compared in
@@ -99,7 +99,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 
             ValueConverter.awcd(100);
         }
-        else if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Copy)
+        else if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Delete)
         {
             writer = new RecordWriter3();
             string error = string.Empty;
@@ -367,13 +367,13 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
                 return;
         }
 
-        if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.Insert)
+        if (this.editMode == ValueConverter.EditMode.Edit || this.editMode == ValueConverter.EditMode.New)
         {
             MessageBox.Show(string.Format(StringTable.ains(1114701672), this.codeEdit.EditValue), AppInfo.ahln
                             , MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
-        this.editMode = ValueConverter.EditMode.Insert;
+        this.editMode = ValueConverter.EditMode.New;
         this.ClearForm();
         this.ApplyModeButtons();
         this.ResetNumber();

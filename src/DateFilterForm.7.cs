@@ -169,7 +169,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             stockLimit = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1115387144)));
             // The stored price is read only when viewing or editing an existing document. For a
             // new document it stays 0 until the lookup fills it.
-            if (editMode == ValueConverter.EditMode.View || editMode == ValueConverter.EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.Delete || editMode == ValueConverter.EditMode.Edit)
             {
                 price = System.Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
             }
@@ -298,7 +298,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
             // Any manual edit of a price or total column marks the amounts as user-edited. In view
             // or edit mode it also records the stored price as the discount amount.
             amountEdited = true;
-            if (editMode == ValueConverter.EditMode.View || editMode == ValueConverter.EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.Delete || editMode == ValueConverter.EditMode.Edit)
             {
                 discountAmount = price;
             }

@@ -56,9 +56,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void ResetWorkflowState()
     {
-        if (this.accessLevel == ValueConverter.EditMode.Modified)
+        if (this.accessLevel == ValueConverter.EditMode.Approve)
         {
-            this.accessLevel = ValueConverter.EditMode.Normal;
+            this.accessLevel = ValueConverter.EditMode.Update;
             this.ConfigureButtons();
         }
     }
@@ -233,7 +233,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             this.enableCheck.Enabled = true;
             this.directionEdit.Enabled = true;
         }
-        // This runs last so a Modified edit mode drops back to Normal after totals settle.
+        // This runs last so an Approve (view) mode moves on to Update after totals settle.
         this.ResetWorkflowState();
     }
     /// <summary>

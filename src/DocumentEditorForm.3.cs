@@ -20,7 +20,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         // Only edits of an existing document need the modify permission, and the check is skipped
         // when the audit is suppressed or the document is an adjustment. A passing check fills
         // licenseToken, which is written into the header and the audit entry later.
-        if (accessLevel == ValueConverter.EditMode.Edit && !auditSuppressed && !isAdjustment && !featureGate.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Modify, true, out licenseToken))
+        if (accessLevel == ValueConverter.EditMode.Update && !auditSuppressed && !isAdjustment && !featureGate.hel(StringTable.ains(1115474719), PermissionChecker.AccessLevel.Modify, true, out licenseToken))
         {
             return result;
         }
@@ -111,7 +111,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             // New documents always check the account. Edits check it only when an account was
             // loaded (defaultCode not empty) and the user changed it, so re-saving an unchanged
             // account never fails here.
-            bool needsCheck = accessLevel != ValueConverter.EditMode.Edit || (defaultCode != string.Empty && accountCode != defaultCode);
+            bool needsCheck = accessLevel != ValueConverter.EditMode.Update || (defaultCode != string.Empty && accountCode != defaultCode);
             if (needsCheck && !allocator.IsStatusPositiveAlt(accountCode))
             {
                 strMsg = StringTable.ains(1115372171) + accountCode + StringTable.ains(1115372361);
@@ -170,7 +170,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         }
 
         #region ...신규
-        if (accessLevel == ValueConverter.EditMode.New)
+        if (accessLevel == ValueConverter.EditMode.Insert)
         {
             // The placeholder number is matched in upper case. It is replaced with the next stored
             // number before the existence checks, so those checks see the real number.
@@ -488,7 +488,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
                 // After a save, the form drops to view mode. Editing again needs an explicit
                 // switch back to edit.
-                accessLevel = ValueConverter.EditMode.View;
+                accessLevel = ValueConverter.EditMode.Approve;
                 ConfigureButtons();
                 RefreshOpenViews();
                 if (!auditSuppressed)
@@ -503,7 +503,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                 // document as an edit rather than a new one.
                 if (rtCd == -2)
                 {
-                    accessLevel = ValueConverter.EditMode.Edit;
+                    accessLevel = ValueConverter.EditMode.Update;
                 }
                 result = 1;
                 resultMessage = errorText;
@@ -517,7 +517,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         #endregion
 
         #region ...수정
-        else if (accessLevel == ValueConverter.EditMode.Edit)
+        else if (accessLevel == ValueConverter.EditMode.Update)
         {
             // The placeholder number is only valid for new documents. In edit mode it is refused
             // instead of being replaced.
@@ -539,7 +539,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 strMsg = string.Format(StringTable.ains(1114697974), documentId);
                 MessageBox.Show(strMsg, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                accessLevel = ValueConverter.EditMode.Deleted;
+                accessLevel = ValueConverter.EditMode.ViewOnly;
                 ConfigureButtons();
                 return result;
             }
@@ -1024,7 +1024,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
                 // In edit mode, views are refreshed only for audited saves, whereas the new branch
                 // always refreshes them.
-                accessLevel = ValueConverter.EditMode.View;
+                accessLevel = ValueConverter.EditMode.Approve;
                 ConfigureButtons();
                 if (!auditSuppressed)
                 {

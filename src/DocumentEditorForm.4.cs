@@ -141,9 +141,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				mkVar.ojf();
 			}
 		}
-		// Only in Edit mode is the existing document reversed first: its detail rows are handled
+		// Only in Update (edit) mode is the existing document reversed first: its detail rows are handled
 		// in local mode, and then its main posting. In other modes, records are only added.
-		if (accessLevel == ValueConverter.EditMode.Edit)
+		if (accessLevel == ValueConverter.EditMode.Update)
 		{
 			text = documentId;
 			if (AppSettings.aoop == AppSettings.PostingMode.Local)
@@ -559,7 +559,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 			LoadGrid(id);
 			LoadItems(id);
 			// LoadGrid sets web before this point, and the notice below depends on it.
-			accessLevel = ValueConverter.EditMode.View;
+			accessLevel = ValueConverter.EditMode.Approve;
 			ConfigureButtons();
 			OnSelectionChanged(null, null);
 			// Once lastAmount is positive, saving and the key account, amount and type fields are

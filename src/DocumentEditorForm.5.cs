@@ -195,8 +195,8 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 
     private void SaveDocument(bool confirm)
     {
-        // Edit and Amend require modify permission; Add does not pass through this check.
-        if (this.accessLevel == ValueConverter.EditMode.Edit || this.accessLevel == ValueConverter.EditMode.Amend)
+        // Update and Approve require modify permission; Insert does not pass through this check.
+        if (this.accessLevel == ValueConverter.EditMode.Update || this.accessLevel == ValueConverter.EditMode.Approve)
         {
             if (!this.featureGate.hel("$百货采购单", PermissionChecker.AccessLevel.Modify, true, out this.licenseToken))
             {
@@ -209,24 +209,24 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         ValueConverter.awcd(0);
         if (confirm)
         {
-            if (this.accessLevel == ValueConverter.EditMode.Add)
+            if (this.accessLevel == ValueConverter.EditMode.Insert)
             {
                 text3 = string.Format("提 示:\n\n   是否确实需要保存账单 {0}", text2);
             }
-            else if (this.accessLevel == ValueConverter.EditMode.Edit || this.accessLevel == ValueConverter.EditMode.Amend)
+            else if (this.accessLevel == ValueConverter.EditMode.Update || this.accessLevel == ValueConverter.EditMode.Approve)
             {
                 text3 = string.Format("提 示:\n\n   是否确实需要修改账单 {0}", text2);
             }
-            // The prompt is shown only when confirm is true; with any access level other than Add,
-            // Edit or Amend the message text stays empty.
+            // The prompt is shown only when confirm is true; with any access level other than Insert,
+            // Update or Approve the message text stays empty.
             if (MessageBox.Show(text3, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No)
             {
                 return;
             }
         }
-        // In Add mode nothing is written to the ledger here; the form only stores the reference
-        // and switches to Browse.
-        if (this.accessLevel == ValueConverter.EditMode.Add)
+        // In Insert mode nothing is written to the ledger here; the form only stores the reference
+        // and switches to ViewOnly.
+        if (this.accessLevel == ValueConverter.EditMode.Insert)
         {
             ValueConverter.awcd(50);
             // A reference typed as AUTO, in any case, is not stored, so the next automatic number
@@ -235,14 +235,14 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
             {
                 this.settingsProvider.WriteValue(text2);
             }
-            this.accessLevel = ValueConverter.EditMode.Browse;
+            this.accessLevel = ValueConverter.EditMode.ViewOnly;
             this.ConfigureButtons();
             ValueConverter.awcd(100);
             return;
         }
         else
         {
-            if (this.accessLevel == ValueConverter.EditMode.Edit || this.accessLevel == ValueConverter.EditMode.Amend)
+            if (this.accessLevel == ValueConverter.EditMode.Update || this.accessLevel == ValueConverter.EditMode.Approve)
             {
                 string empty = string.Empty;
                 RecordWriter3 writer = new RecordWriter3();
@@ -287,7 +287,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
                     {
                         this.settingsProvider.WriteValue(text2);
                     }
-                    this.accessLevel = ValueConverter.EditMode.Browse;
+                    this.accessLevel = ValueConverter.EditMode.ViewOnly;
                     this.ConfigureButtons();
                     ValueConverter.awcd(100);
                     return;
@@ -350,14 +350,14 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        // A new document cannot be started while another is in Add or Edit; Amend is not blocked
+        // A new document cannot be started while another is in Insert or Update; Approve is not blocked
         // by this check.
-        if (this.accessLevel == ValueConverter.EditMode.Edit || this.accessLevel == ValueConverter.EditMode.Add)
+        if (this.accessLevel == ValueConverter.EditMode.Update || this.accessLevel == ValueConverter.EditMode.Insert)
         {
             MessageBox.Show(string.Format("操作提示:\n\n    有未保存完毕的账单·{0}·存在", this.referenceEdit.EditValue), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Question);
             return;
         }
-        this.accessLevel = ValueConverter.EditMode.Add;
+        this.accessLevel = ValueConverter.EditMode.Insert;
         this.formStatus = ValueConverter.ViewMode.Normal;
         this.ResetForm();
         this.ConfigureButtons();

@@ -440,7 +440,7 @@ public sealed partial class DocumentEditorForm : XtraForm
         }
         else
         {
-            if ((this.accessLevel == ValueConverter.EditMode.Edit) || (this.accessLevel == ValueConverter.EditMode.New))
+            if ((this.accessLevel == ValueConverter.EditMode.Update) || (this.accessLevel == ValueConverter.EditMode.Insert))
             {
                 DialogResult result = MessageBox.Show(string.Format("Anda yakin untuk menyimpan data dengan No Faktur : {0} ?", this.referenceEdit.EditValue), AppInfo.ahln, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (result == DialogResult.Yes)
@@ -457,9 +457,9 @@ public sealed partial class DocumentEditorForm : XtraForm
                     e.Cancel = true;
                     return;
                 }
-                // Declining on a new document still calls SaveDocument(false). Declining in Edit
+                // Declining on a new document still calls SaveDocument(false). Declining in Update
                 // mode skips it.
-                if ((result == DialogResult.No) && (this.accessLevel == ValueConverter.EditMode.New))
+                if ((result == DialogResult.No) && (this.accessLevel == ValueConverter.EditMode.Insert))
                 {
                     this.SaveDocument(false);
                 }

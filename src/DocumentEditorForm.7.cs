@@ -539,7 +539,7 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
         System.Data.DataTable dt = (System.Data.DataTable)(entryGrid.DataSource);
         // The account can be picked from the list only outside edit mode and only while the grid
         // has no lines. Lines already entered would otherwise belong to a different account.
-        if (formStatus == ValueConverter.ViewMode.Edit)
+        if (formStatus == ValueConverter.ViewMode.Modify)
         {
             MessageBox.Show(StringTable.ains(1115460407), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             return;

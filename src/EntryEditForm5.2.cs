@@ -422,7 +422,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
     private void ClearPendingMode()
     {
-        if (editMode == ValueConverter.EditMode.Pending)
+        if (editMode == ValueConverter.EditMode.Review)
         {
             editMode = ValueConverter.EditMode.Edit;
             ApplyModeState();

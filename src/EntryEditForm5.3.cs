@@ -774,9 +774,9 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                // After a successful save the form drops to View mode, so a second save needs Edit
+                // After a successful save the form drops to Review (view) mode, so a second save needs Edit
                 // mode set again.
-                editMode = ValueConverter.EditMode.View;
+                editMode = ValueConverter.EditMode.Review;
                 ApplyModeState();
                 RefreshOpenWindows();
                 if (!silentMode)
@@ -1599,7 +1599,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                     MessageBox.Show(st, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                editMode = ValueConverter.EditMode.View;
+                editMode = ValueConverter.EditMode.Review;
                 ApplyModeState();
                 // On the edit path, open windows are refreshed only for interactive saves.
                 if (!silentMode)

@@ -147,7 +147,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             FillDispatchRows(code);
             FillReceiptRows(code);
             FillReturnRows(code);
-            editMode = ValueConverter.EditMode.Loaded;
+            editMode = ValueConverter.EditMode.Review;
             ApplyModeState();
 
             // If the two stored amounts add up to more than zero, the customer, terms, category
@@ -545,7 +545,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     {
         // An edit permission is required only when a stored record is open; a new record skips
         // this check.
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Loaded)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Review)
         {
             if (!permissions.hel(StringTable.ains(1115452076), PermissionChecker.AccessLevel.Edit, true, out accessNote))
             {
@@ -580,7 +580,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 message = string.Format(StringTable.ains(1115369465), reference);
             }
-            else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Loaded)
+            else if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Review)
             {
                 message = string.Format(StringTable.ains(1114827241), reference);
             }
@@ -599,13 +599,13 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             {
                 userContext.alvk(reference);
             }
-            editMode = ValueConverter.EditMode.Saved;
+            editMode = ValueConverter.EditMode.Insert;
             ApplyModeState();
             ValueConverter.awcd(100);
             return;
         }
 
-        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Loaded)
+        if (editMode == ValueConverter.EditMode.Edit || editMode == ValueConverter.EditMode.Review)
         {
             RecordWriter3 writer = new RecordWriter3();
             string error = string.Empty;
@@ -664,7 +664,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     userContext.alvk(reference);
                 }
-                editMode = ValueConverter.EditMode.Saved;
+                editMode = ValueConverter.EditMode.Insert;
                 ApplyModeState();
                 ValueConverter.awcd(100);
                 return;

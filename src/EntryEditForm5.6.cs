@@ -31,9 +31,9 @@ public sealed partial class EntryEditForm5 : XtraForm {
         if (!this.permissions.hel(StringTable.ains(1115437963), PermissionChecker.AccessLevel.ear, true, out message)) {
             return;
         }
-        // In the awci edit mode a second, stricter permission is also required before any line can
+        // In Edit mode a second, stricter permission is also required before any line can
         // be removed.
-        if (editMode == ValueConverter.EditMode.awci && !this.permissions.hel(StringTable.ains(1115452076), PermissionChecker.AccessLevel.eat, true, out message)) {
+        if (editMode == ValueConverter.EditMode.Edit && !this.permissions.hel(StringTable.ains(1115452076), PermissionChecker.AccessLevel.eat, true, out message)) {
             return;
         }
         string account = accountCode.Trim();

@@ -100,7 +100,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             minimumMargin = Cancel.aviq();
             // Once the settings have been applied, the document counts as an existing one. This
             // changes how ComposeOrderDate builds the order time.
-            editMode = ValueConverter.EditMode.Modify;
+            editMode = ValueConverter.EditMode.Edit;
             ApplyModeState();
         }
         else if (r == 3)

@@ -268,7 +268,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 
             // Amount and the ins value are captured only when updating or copying, so they can be
             // remembered as previous values below.
-            if (editMode == ValueConverter.EditMode.Loaded || editMode == ValueConverter.EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.Review || editMode == ValueConverter.EditMode.Edit)
             {
                 amount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
                 insAmount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.ains(1114760780)));
@@ -497,7 +497,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         else if (fieldName.Equals(StringTable.ains(1114760780)) || fieldName.Equals(StringTable.ains(1114760946)) || fieldName.Equals(StringTable.ains(1114760883)) || fieldName.Equals(StringTable.ains(1114761076)))
         {
             hasChanges = true;
-            if (editMode == ValueConverter.EditMode.Loaded || editMode == ValueConverter.EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.Review || editMode == ValueConverter.EditMode.Edit)
             {
                 // Keeps the value from before the edit. unitCode is always empty at this point.
                 previousRate = insAmount;
@@ -508,7 +508,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
         else if (fieldName.Equals(StringTable.ains(1114663786)))
         {
             hasChanges = true;
-            if (editMode == ValueConverter.EditMode.Loaded || editMode == ValueConverter.EditMode.Edit)
+            if (editMode == ValueConverter.EditMode.Review || editMode == ValueConverter.EditMode.Edit)
             {
                 previousAmount = amount;
                 lastCode = unitCode;

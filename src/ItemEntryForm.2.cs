@@ -440,7 +440,7 @@ public sealed partial class ItemEntryForm : XtraForm
       this.LoadBalances(entryNo);
       // The mode must be Loaded before ApplyMode, which enables the controls according to
       // mode.
-      this.mode = ValueConverter.EditMode.Loaded;
+      this.mode = ValueConverter.EditMode.Modified;
       this.ApplyMode();
       this.OnSelectionChanged((object) null, (SelectionChangedEventArgs) null);
       // Once any balance amount is recorded against the entry, the account, amount, mode and the
@@ -711,7 +711,7 @@ public sealed partial class ItemEntryForm : XtraForm
   {
     // Removing an existing entry requires delete permission. A refusal returns before any prompt
     // or write.
-    if (this.mode == ValueConverter.EditMode.Edit || this.mode == ValueConverter.EditMode.Loaded)
+    if (this.mode == ValueConverter.EditMode.Edit || this.mode == ValueConverter.EditMode.Modified)
     {
       if (!this.permissions.hel(StringTable.ains(1115378751), PermissionChecker.AccessLevel.Delete, true, out this.approvalReference))
         return;
@@ -723,28 +723,28 @@ public sealed partial class ItemEntryForm : XtraForm
     ValueConverter.awcd(0);
     if (confirm)
     {
-      if (this.mode == ValueConverter.EditMode.Add)
+      if (this.mode == ValueConverter.EditMode.New)
         message = string.Format(StringTable.ains(1115369465), (object) str2);
-      else if (this.mode == ValueConverter.EditMode.Edit || this.mode == ValueConverter.EditMode.Loaded)
+      else if (this.mode == ValueConverter.EditMode.Edit || this.mode == ValueConverter.EditMode.Modified)
         message = string.Format(StringTable.ains(1114827241), (object) str2);
       if (MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
         return;
     }
     // In Add mode nothing has been stored yet, so only the value is written back and the form
     // returns to browse mode.
-    if (this.mode == ValueConverter.EditMode.Add)
+    if (this.mode == ValueConverter.EditMode.New)
     {
       ValueConverter.awcd(50);
       // The value is skipped when the trimmed, uppercased code equals this one marker.
       if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
         this.cacheStore.WriteValue(str2);
-      this.mode = ValueConverter.EditMode.Browse;
+      this.mode = ValueConverter.EditMode.View;
       this.ApplyMode();
       ValueConverter.awcd(100);
     }
     else
     {
-      if (this.mode != ValueConverter.EditMode.Edit && this.mode != ValueConverter.EditMode.Loaded)
+      if (this.mode != ValueConverter.EditMode.Edit && this.mode != ValueConverter.EditMode.Modified)
         return;
       string msg;
       // Every reversal and deletion below is queued on one writer and applied by a single call. A
@@ -780,7 +780,7 @@ public sealed partial class ItemEntryForm : XtraForm
         this.RefreshBrowsers();
         if (((string) this.codeEdit.Text).Trim().ToUpper() != StringTable.ains(1114698587))
           this.cacheStore.WriteValue(str2);
-        this.mode = ValueConverter.EditMode.Browse;
+        this.mode = ValueConverter.EditMode.View;
         this.ApplyMode();
         ValueConverter.awcd(100);
       }

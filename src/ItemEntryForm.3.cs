@@ -77,13 +77,13 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
 
         // A form already in either of these edit modes refuses to start a new entry and shows the
         // current code instead.
-        if( mode == ValueConverter.EditMode.ajq || mode == ValueConverter.EditMode.ajo ) {
+        if( mode == ValueConverter.EditMode.Edit || mode == ValueConverter.EditMode.New ) {
             System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114701672), codeEdit.EditValue), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
             return;
         }
 
         // The mode is set before ResetForm and ApplyMode so that both see the new state.
-        mode = ValueConverter.EditMode.ajo;
+        mode = ValueConverter.EditMode.New;
 
         ResetForm();
         ApplyMode();
@@ -735,7 +735,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
             return;
         }
 
-        if (mode == ValueConverter.EditMode.ajq || mode == ValueConverter.EditMode.ajo)
+        if (mode == ValueConverter.EditMode.Edit || mode == ValueConverter.EditMode.New)
         {
             object suInId = this.codeEdit.EditValue;
 
@@ -755,7 +755,7 @@ public sealed partial class ItemEntryForm : DevExpress.XtraEditors.XtraForm
                 e.Cancel = true;
                 return;
             }
-            else if (dialogResult == System.Windows.Forms.DialogResult.No && mode == ValueConverter.EditMode.ajo )
+            else if (dialogResult == System.Windows.Forms.DialogResult.No && mode == ValueConverter.EditMode.New )
             {
              
                 SaveEntry(false);

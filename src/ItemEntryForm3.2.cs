@@ -94,10 +94,10 @@ public sealed partial class ItemEntryForm3 : XtraForm
         int num2;
         DataTable dataTable;
         int num = 0;
-        // Every loaded row gets the same state value. When formMode is 0 it is the new-row state
+        // Every loaded row gets the same state value. When formMode is New it is the new-row state
         // that OnCellValueChanged checks for, so in that mode all rows count as new.
         string str = StringTable.Get(1114641560);
-        if (((int) this.formMode) == 0)
+        if (this.formMode == ValueConverter.EditMode.New)
         {
             str = StringTable.Get(1114642196);
         }
@@ -154,7 +154,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         DataTable dataTable;
         int num = 0;
         string str = StringTable.Get(1114641560);
-        if (((int) this.formMode) == 0)
+        if (this.formMode == ValueConverter.EditMode.New)
         {
             str = StringTable.Get(1114642196);
         }
@@ -269,7 +269,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         string key = string.Empty;
         int num = 0;
         string str4 = StringTable.Get(1114641560);
-        if (((int) this.formMode) == 0)
+        if (this.formMode == ValueConverter.EditMode.New)
         {
             str4 = StringTable.Get(1114642196);
         }
@@ -328,9 +328,9 @@ public sealed partial class ItemEntryForm3 : XtraForm
                 {
                     row2[StringTable.Get(1114783239)] = StringTable.Get(1114770410);
                 }
-                // These text columns are filled only when formMode is not 0. In mode 0 they keep
+                // These text columns are filled only when formMode is not New. In New mode they keep
                 // the table defaults.
-                if (((int) this.formMode) != 0)
+                if (this.formMode != ValueConverter.EditMode.New)
                 {
                     row2[StringTable.Get(1114783444)] = ValueConverter.ToText(row[StringTable.Get(1114783444)]);
                 }
@@ -339,7 +339,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                     row2[StringTable.Get(1114783370)] = ValueConverter.ToDecimal(row[StringTable.Get(1114783370)]);
                     row2[StringTable.Get(1114783364)] = ValueConverter.ToDecimal(row[StringTable.Get(1114783364)]);
                     row2[StringTable.Get(1114783422)] = ValueConverter.ToDecimal(row[StringTable.Get(1114783422)]);
-                    if (((int) this.formMode) != 0)
+                    if (this.formMode != ValueConverter.EditMode.New)
                     {
                         row2[StringTable.Get(1114783438)] = ValueConverter.ToText(row[StringTable.Get(1114783438)]);
                         row2[StringTable.Get(1114783480)] = ValueConverter.ToText(row[StringTable.Get(1114783480)]);
@@ -370,7 +370,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
                     this.faxEdit.EditValue = ValueConverter.ToText(row[StringTable.Get(1114663370)]);
                     this.websiteEdit.EditValue = ValueConverter.ToText(row[StringTable.Get(1114644440)]);
                     this.discountEdit.EditValue = ValueConverter.ToDecimal(row[StringTable.Get(1114783266)]);
-                    if (((int) this.formMode) == 0)
+                    if (this.formMode == ValueConverter.EditMode.New)
                     {
                         this.emailEdit.EditValue = string.Empty;
                     }
@@ -720,7 +720,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
         if ((fieldName != StringTable.Get(1114679833)) && (fieldName != StringTable.Get(1114638846)) && (fieldName != StringTable.Get(1114663675)))
         {
             // A row with no key yet gets a default value in its third column and the same state
-            // value that loading uses when formMode is 0, marking it as a new row.
+            // value that loading uses when formMode is New, marking it as a new row.
             if (key.Equals(string.Empty))
             {
                 this.headerView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663675), StringTable.Get(1114678098));

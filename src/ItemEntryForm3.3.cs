@@ -974,7 +974,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
     private void CategoryComboChanged(object fsender, EventArgs fe)
     {
-        if (this.formMode == ValueConverter.EditMode.AddMode || this.formMode == ValueConverter.EditMode.AddSeriesMode)
+        if (this.formMode == ValueConverter.EditMode.Update || this.formMode == ValueConverter.EditMode.View)
         {
             if (this.categoryCombo.EditValue.ToString() != this.currentKey)
             {
@@ -1084,7 +1084,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
     private void EnabledCheckChanged(object fsender, EventArgs fe)
     {
-        if (this.formMode == ValueConverter.EditMode.AddMode || this.formMode == ValueConverter.EditMode.AddSeriesMode)
+        if (this.formMode == ValueConverter.EditMode.Update || this.formMode == ValueConverter.EditMode.View)
         {
             if (this.enabledCheck.Checked != this.lastNewItemsChecked)
             {

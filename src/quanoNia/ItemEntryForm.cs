@@ -18,7 +18,7 @@ using DevExpress.XtraEditors;
         private int SaveRecord(bool showMessage, out string message)
         {
             message = string.Empty;
-            if (mode == ValueConverter.EditMode.ajs)
+            if (mode == ValueConverter.EditMode.Edit)
             {
                 if (!suppressBrowserRefresh)
                 {
@@ -101,7 +101,7 @@ using DevExpress.XtraEditors;
             }
             if(!suppressBrowserRefresh)
             {
-                if (mode == ValueConverter.EditMode.ajs)
+                if (mode == ValueConverter.EditMode.Edit)
                 {
                     #region 新增个性化功能－单据类型验证
                     // On edit, the type check runs only when the type actually changed from the
@@ -174,7 +174,7 @@ using DevExpress.XtraEditors;
             }
             switch(mode)
             {
-                case ValueConverter.EditMode.ajq: 
+                case ValueConverter.EditMode.New: 
                     // A special placeholder code asks for a fresh number. It is generated before
                     // the duplicate checks, so the generated value is the one that gets checked.
                     if(codeEdit.Text.Trim().ToUpper()==StringTable.ains(1114698587))
@@ -431,7 +431,7 @@ using DevExpress.XtraEditors;
                         }
                         // After a successful save the form leaves insert mode, so saving again
                         // goes through the edit branch instead of inserting a duplicate.
-                        mode=ValueConverter.EditMode.ajr;
+                        mode=ValueConverter.EditMode.Modified;
                         this.ApplyMode();
                         this.RefreshBrowsers();
                         if(!suppressBrowserRefresh)
@@ -447,7 +447,7 @@ using DevExpress.XtraEditors;
                        // it again.
                        if(result==-2)
                        {
-                           mode=ValueConverter.EditMode.ajs;
+                           mode=ValueConverter.EditMode.Edit;
                        }
                        result=1;
                        message=errorText;
@@ -458,7 +458,7 @@ using DevExpress.XtraEditors;
                        }
                     }
                     break;
-                case ValueConverter.EditMode.ajs: 
+                case ValueConverter.EditMode.Edit: 
                     // When editing, the placeholder code is refused. A number can only be
                     // generated for a new document.
                     if(codeEdit.Text.Trim().ToUpper()==StringTable.ains(1114698587))
@@ -479,7 +479,7 @@ using DevExpress.XtraEditors;
                     {
                         msg=string.Format(StringTable.ains(1114697974),documentNo);
                         MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Warning);
-                        mode=ValueConverter.EditMode.akt;
+                        mode=ValueConverter.EditMode.View;
                         this.ApplyMode();
                         return -1;
                     }
@@ -901,7 +901,7 @@ using DevExpress.XtraEditors;
                             }
                             MessageBox.Show(msg,AppInfo.ahln,MessageBoxButtons.OK,MessageBoxIcon.Information);
                         }
-                        mode=ValueConverter.EditMode.ajr;
+                        mode=ValueConverter.EditMode.Modified;
                         this.ApplyMode();
                         // The same follow-up steps as insert, except that open forms are refreshed
                         // only on interactive saves, and progress is driven to 100.
