@@ -20,6 +20,9 @@ partial class RecordEditorForm
     private DevExpress.XtraEditors.TextEdit ValueText;
     private DevExpress.XtraEditors.SimpleButton BrowseButton;
     private DevExpress.XtraEditors.SimpleButton RunButton;
+    private DevExpress.XtraEditors.SimpleButton deletePendingButton;
+    private DevExpress.XtraEditors.SimpleButton deleteComponentButton;
+    private DevExpress.XtraEditors.SimpleButton deleteDetailButton;
     private DevExpress.XtraEditors.LookUpEdit ProfileLookup;
     private DevExpress.XtraEditors.LookUpEdit ChannelLookup;
     private DevExpress.XtraEditors.LookUpEdit TargetLookup;
@@ -391,6 +394,9 @@ partial class RecordEditorForm
         this.ValueText = new DevExpress.XtraEditors.TextEdit();
         this.BrowseButton = new DevExpress.XtraEditors.SimpleButton();
         this.RunButton = new DevExpress.XtraEditors.SimpleButton();
+        this.deletePendingButton = new DevExpress.XtraEditors.SimpleButton();
+        this.deleteComponentButton = new DevExpress.XtraEditors.SimpleButton();
+        this.deleteDetailButton = new DevExpress.XtraEditors.SimpleButton();
         this.ProfileLookup = new DevExpress.XtraEditors.LookUpEdit();
         this.ChannelLookup = new DevExpress.XtraEditors.LookUpEdit();
         this.TargetLookup = new DevExpress.XtraEditors.LookUpEdit();
@@ -1077,6 +1083,27 @@ partial class RecordEditorForm
         this.itemsGrid.Location = new System.Drawing.Point(8, 234);
         this.itemsGrid.Size = new System.Drawing.Size(760, 220);
         this.itemsGrid.TabIndex = 1;
+        // 
+        // deletePendingButton
+        // 
+        this.deletePendingButton.Name = "deletePendingButton";
+        this.deletePendingButton.Location = new System.Drawing.Point(8, 686);
+        this.deletePendingButton.Size = new System.Drawing.Size(100, 25);
+        this.deletePendingButton.TabIndex = 3;
+        // 
+        // deleteComponentButton
+        // 
+        this.deleteComponentButton.Name = "deleteComponentButton";
+        this.deleteComponentButton.Location = new System.Drawing.Point(114, 686);
+        this.deleteComponentButton.Size = new System.Drawing.Size(100, 25);
+        this.deleteComponentButton.TabIndex = 4;
+        // 
+        // deleteDetailButton
+        // 
+        this.deleteDetailButton.Name = "deleteDetailButton";
+        this.deleteDetailButton.Location = new System.Drawing.Point(8, 460);
+        this.deleteDetailButton.Size = new System.Drawing.Size(100, 25);
+        this.deleteDetailButton.TabIndex = 2;
         // 
         // put
         // 
@@ -2446,6 +2473,9 @@ partial class RecordEditorForm
         this.OptionsTab.Controls.Add(this.rightDetailGrid);
         this.OptionsTab.Controls.Add(this.middleDetailGrid);
         this.OptionsTab.Controls.Add(this.leftDetailGrid);
+        this.OptionsTab.Controls.Add(this.deletePendingButton);
+        this.OptionsTab.Controls.Add(this.deleteComponentButton);
+        this.GridTab.Controls.Add(this.deleteDetailButton);
         this.GridTab.Controls.Add(this.itemsGrid);
         this.GridTab.Controls.Add(this.ResultsGrid);
         this.generalTab.Controls.Add(this.serviceGridControl);
@@ -2735,6 +2765,37 @@ partial class RecordEditorForm
         this.mainView.InvalidRowException += new DevExpress.XtraGrid.Views.Base.InvalidRowExceptionEventHandler(this.SuppressPairedRowErrorDialog);
         this.lookupView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.MarkRowStatusOnCellChange);
         this.lookupView.CellValueChanging += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.ValidateLookupCellChange);
+        this.deleteDetailButton.Click += new System.EventHandler(this.DeleteSelectedItem);
+        this.deletePendingButton.Click += new System.EventHandler(this.DeleteSelectedPendingRow);
+        this.deleteComponentButton.Click += new System.EventHandler(this.DeleteComponentRow);
+        this.BrowseButton.Click += new System.EventHandler(this.DeleteSelectedRow);
+        this.RunButton.Click += new System.EventHandler(this.AllocateAmountByWeight);
+        this.balanceView.FocusedColumnChanged += new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler(this.OpenPtsOnFieldFocus);
+        this.pendingGridView.FocusedColumnChanged += new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler(this.OpenPuqOnFieldFocus);
+        this.componentGridView.FocusedColumnChanged += new DevExpress.XtraGrid.Views.Base.FocusedColumnChangedEventHandler(this.OpenPusOnFieldFocus);
+        this.leftDetailGrid.Enter += new System.EventHandler(this.BeginPtsEntry);
+        this.leftDetailGrid.Leave += new System.EventHandler(this.EndPtsEntry);
+        this.middleDetailGrid.Enter += new System.EventHandler(this.BeginPuqEntry);
+        this.middleDetailGrid.Leave += new System.EventHandler(this.EndPuqEntry);
+        this.rightDetailGrid.Enter += new System.EventHandler(this.BeginPusEntry);
+        this.rightDetailGrid.Leave += new System.EventHandler(this.EndPusEntry);
+        this.itemGridControl.Enter += new System.EventHandler(this.BeginPtkEntry);
+        this.itemGridControl.Leave += new System.EventHandler(this.EndPtkEntry);
+        this.lookupView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.RefreshAfterNewRow);
+        this.modeCombo.EditValueChanged += new System.EventHandler(this.RevertEditIfRejected);
+        this.modeCombo.Enter += new System.EventHandler(this.ShowPrlEditor);
+        this.ExcludeItemsCheck.CheckedChanged += new System.EventHandler(this.ToggleDependentControls);
+        this.copyPartCombo.EditValueChanged += new System.EventHandler(this.CopyEditValueToTarget);
+        this.copyPartCombo.Enter += new System.EventHandler(this.ShowPuiEditor);
+        this.copyQuantityEdit.EditValueChanged += new System.EventHandler(this.MakeEndAmountPositive);
+        this.copyGrossEdit.EditValueChanged += new System.EventHandler(this.MakeStartAmountPositive);
+        this.ShowAllCheck.CheckedChanged += new System.EventHandler(this.RefreshAfterEditOne);
+        this.IncludeItemsCheck.CheckedChanged += new System.EventHandler(this.RefreshAfterEditTwo);
+        this.ActiveCheck.CheckedChanged += new System.EventHandler(this.RefreshAfterEditThree);
+        this.ConfirmCheck.CheckedChanged += new System.EventHandler(this.RefreshAfterEditFour);
+        this.lockCheck.CheckedChanged += new System.EventHandler(this.RefreshAfterEditFive);
+        this.detailEdit.EditValueChanged += new System.EventHandler(this.RefreshAfterEditSix);
+        this.copyDetailEdit.EditValueChanged += new System.EventHandler(this.RefreshAfterEditSeven);
         ((System.ComponentModel.ISupportInitialize)(this.resultsView)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.ResultsGrid)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.MessagePanel)).EndInit();
