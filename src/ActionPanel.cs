@@ -68,6 +68,19 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     };
 
     /// <summary>
+    /// The windows that take a mode, by kind: the menu offers each once for every mode that its own
+    /// code tests, and opens it with that mode.
+    /// </summary>
+    private static readonly Tuple<string, Type, string>[] windowModes = {
+    };
+
+    /// <summary>
+    /// The jobs that no window runs, by kind: the menu runs each with the main window as owner.
+    /// </summary>
+    private static readonly Tuple<string, string, Action<ActionPanel>>[] jobs = {
+    };
+
+    /// <summary>
     /// Cleared by a window that ends the program itself, before it exits.
     /// </summary>
     public bool ageg = true;
@@ -116,7 +129,9 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         Form form = null;
         try
         {
-            form = (Form)Activator.CreateInstance((Type)((ToolStripItem)sender).Tag);
+            object tag = ((ToolStripItem)sender).Tag;
+            Tuple<string, Type, string> mode = tag as Tuple<string, Type, string>;
+            form = (Form)(mode == null ? Activator.CreateInstance((Type)tag) : Activator.CreateInstance(mode.Item2, mode.Item3));
             form.MdiParent = this;
             form.Show();
         }
@@ -129,6 +144,31 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
                 form.Dispose();
             }
         }
+    }
+
+    /// <summary>
+    /// Runs the job of the clicked menu item; a failure is reported as a window's failure is.
+    /// </summary>
+    private void RunJob(object sender, EventArgs e)
+    {
+        try
+        {
+            ((Tuple<string, string, Action<ActionPanel>>)((ToolStripItem)sender).Tag).Item3(this);
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(this, ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+    }
+
+    private static Tuple<string, Type, string> Mode(string group, Type window, string mode)
+    {
+        return Tuple.Create(group, window, mode);
+    }
+
+    private static Tuple<string, string, Action<ActionPanel>> Job(string group, string name, Action<ActionPanel> run)
+    {
+        return Tuple.Create(group, name, run);
     }
 
     protected override void Dispose(bool disposing)
@@ -202,6 +242,20 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
             {
                 ToolStripItem windowItem = groupItem.DropDownItems.Add(windowType.Name, null, this.OpenWindow);
                 windowItem.Tag = windowType;
+            }
+            foreach (Tuple<string, Type, string> mode in windowModes)
+            {
+                if (mode.Item1 == group.Key)
+                {
+                    groupItem.DropDownItems.Add(mode.Item2.Name + " " + mode.Item3, null, this.OpenWindow).Tag = mode;
+                }
+            }
+            foreach (Tuple<string, string, Action<ActionPanel>> job in jobs)
+            {
+                if (job.Item1 == group.Key)
+                {
+                    groupItem.DropDownItems.Add(job.Item2, null, this.RunJob).Tag = job;
+                }
             }
             this.windowMenu.Items.Add(groupItem);
         }
