@@ -18,6 +18,10 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     public BarButtonItem agqp;
     public BarButtonItem agqo;
     private MenuStrip windowMenu;
+    // The background workers that run while the main window is open.
+    private AlertMonitor alertMonitor;
+    private ReminderMonitor reminderMonitor;
+    private BackgroundLogger backgroundLogger;
 
     /// <summary>
     /// The windows that no other window opens, by kind: the main window's menu opens each of them as
@@ -104,6 +108,9 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         Mode("Reports", typeof(ReportForm17), StringTable.Get(1114680952)),
         Mode("Reports", typeof(ReportForm19), "mn"),
         Mode("Reports", typeof(ReportForm19), "mk"),
+        Mode("Reports", typeof(SearchResultsForm), StringTable.Get(1114698946)),
+        Mode("Reports", typeof(SearchResultsForm), StringTable.Get(1114699693)),
+        Mode("Reports", typeof(SearchResultsForm), StringTable.Get(1114840329)),
         Mode("Import and export", typeof(ReportExportForm3), "V"),
         Mode("Import and export", typeof(ReportExportForm3), "S"),
     };
@@ -112,6 +119,17 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     /// The jobs that no window runs, by kind: the menu runs each with the main window as owner.
     /// </summary>
     private static readonly Tuple<string, string, Action<ActionPanel>>[] jobs = {
+        Job("Settings", "DatabasePatcher", owner =>
+        {
+            // The templates go into place before the connections open, and the patch runs only
+            // on open connections (OpenConnection reports its own failure).
+            DatabasePatcher patcher = new DatabasePatcher();
+            patcher.CekLokasiFileConfig();
+            if (patcher.OpenConnection() == 0)
+            {
+                patcher.PatchDatabase();
+            }
+        }),
     };
 
     /// <summary>
