@@ -82,9 +82,21 @@ internal static class AccountPosting
         throw NotInSources();
     }
 
+    /// <summary>
+    /// Sets the editor up for the codes of the filter: a lookup gets the code table bound, as
+    /// AppDataService.SetupLookUpFiltered binds it; a text editor, which holds no list, is cleared.
+    /// </summary>
     public static void ConfigureLookup(DevExpress.XtraEditors.TextEdit customerCodeEdit, string text2)
     {
-        throw NotInSources();
+        DevExpress.XtraEditors.LookUpEdit lookUp = customerCodeEdit as DevExpress.XtraEditors.LookUpEdit;
+        if (lookUp != null)
+        {
+            new AppDataService(ConfigValues.Session).SetupLookUpFiltered(lookUp, text2);
+        }
+        else
+        {
+            customerCodeEdit.EditValue = string.Empty;
+        }
     }
 
     public static void FillLookup(DevExpress.XtraEditors.LookUpEdit warehouseLookup, string text2)

@@ -62,8 +62,10 @@ public sealed class ReportForm21 : DevExpress.XtraEditors.XtraForm
     private void GetPrintLayoutInfo()
     {
         strSiteID = oRK.ReadValue(StringTable.Get(1114754768));
-        // Convert.ToInt32 returns 0 for a null string and throws for text that is not numeric.
-        intPageLength = Convert.ToInt32(oRK.ReadValue(StringTable.Get(1114754795)));
+        // A page length never saved reads as the empty text and gives 0; Convert.ToInt32 throws for
+        // other text that is not numeric.
+        string pageLength = oRK.ReadValue(StringTable.Get(1114754795));
+        intPageLength = pageLength.Length == 0 ? 0 : Convert.ToInt32(pageLength);
         strSlipType = oRK.ReadValue(StringTable.Get(1114754846));
         strPosSuffix = AppSettings.PosSuffix;
 

@@ -528,11 +528,12 @@ public sealed partial class SettingsForm2 : XtraForm
         SQLiteDataReader reader;
         DataTable table = new DataTable();
         string assetPrinterSQLite = AppSettings.GetPrinterDatabasePath();
-        // The connection string is a fixed prefix, then the file path from AppSettings, then a
-        // fixed suffix.
-        SQLiteConnection conn = new SQLiteConnection(StringTable.Get(1114673693) + assetPrinterSQLite + StringTable.Get(1114673664));
+        SQLiteConnection conn = null;
         try
         {
+            // The connection string is a fixed prefix, then the file path from AppSettings, then a
+            // fixed suffix; one that no connection takes fails as a failed open does.
+            conn = new SQLiteConnection(StringTable.Get(1114673693) + assetPrinterSQLite + StringTable.Get(1114673664));
             conn.Open();
         }
         catch (Exception exception)
