@@ -119,6 +119,24 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     /// The jobs that no window runs, by kind: the menu runs each with the main window as owner.
     /// </summary>
     private static readonly Tuple<string, string, Action<ActionPanel>>[] jobs = {
+        Job("Import and export", "BatchImporter", owner =>
+        {
+            // The user picks the file to import.
+            OpenFileDialog source = new OpenFileDialog();
+            if (source.ShowDialog(owner) == DialogResult.OK)
+            {
+                new BatchImporter(ConfigValues.Session, owner, new FilterState(), source.FileName).RunImport();
+            }
+        }),
+        Job("Import and export", "ExportJob", owner =>
+        {
+            // The log the job keeps is shown with its result when it ends.
+            MessageLog log = new MessageLog();
+            string result;
+            new ExportJob(log).Generate(out result);
+            MessageBox.Show(owner, string.Join(Environment.NewLine, log.Lines) + Environment.NewLine + result, AppInfo.Title);
+        }),
+        Job("Import and export", "ReportExporter", owner => new ReportExporter(owner).ShowStatusForm()),
         Job("Settings", "DatabasePatcher", owner =>
         {
             // The templates go into place before the connections open, and the patch runs only
@@ -169,6 +187,26 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
                 form.Close();
                 break;
             }
+        }
+        // The monitors open their own connection from the session that the sign-in sets, so the
+        // workers start only once it is set; one that fails to start is reported.
+        if (ConfigValues.Session != null)
+        {
+            StartBackground(() => (alertMonitor = new AlertMonitor(this)).Start());
+            StartBackground(() => (reminderMonitor = new ReminderMonitor(this)).Start());
+            StartBackground(() => (backgroundLogger = new BackgroundLogger()).StartWorker());
+        }
+    }
+
+    private void StartBackground(Action start)
+    {
+        try
+        {
+            start();
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(this, ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -231,6 +269,10 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
             {
                 components.Dispose();
             }
+            // Their threads would keep the program running after the main window has closed.
+            alertMonitor?.Stop();
+            reminderMonitor?.Stop();
+            backgroundLogger?.StopWorker();
             if (instance == this)
             {
                 instance = null;

@@ -43,8 +43,24 @@ class BackgroundLogger
 
     public void StartWorker()
     {
-        m_ThreadGetBatchFile = new Thread(new ThreadStart(RunSchedule));
+        m_ThreadGetBatchFile = new Thread(new ThreadStart(RunScheduleReported));
         m_ThreadGetBatchFile.Start();
+    }
+
+    /// <summary>
+    /// A schedule that fails on its thread is reported, as WriteLog reports a missing folder, and
+    /// ends; StopWorker's abort is not a failure.
+    /// </summary>
+    private void RunScheduleReported()
+    {
+        try
+        {
+            RunSchedule();
+        }
+        catch (Exception ex) when (!(ex is ThreadAbortException))
+        {
+            MessageBox.Show(ex.Message, AppInfo.AppName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
     }
 
     public void StopWorker()

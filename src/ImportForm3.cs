@@ -211,18 +211,18 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 				num++;
 			}
 		}
-		// num counts ticks over both tables, so one ticked row in either table is enough to open
-		// the detail form.
+		// num counts ticks over both tables, so one ticked row in either table is enough to start
+		// the processing.
 		if (num <= 0)
 		{
 			System.Windows.Forms.MessageBox.Show(StringTable.ains(1115363037), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 		else
 		{
-			DetailForm3 detailForm = new DetailForm3(StringTable.ains(1115392789), string.Empty, this);
-			detailForm.llp(false);
-			detailForm.llp(selectedCodes);
-			detailForm.llp();
+			BatchProcessor processor = new BatchProcessor(ConfigValues.Connection, this, new FilterState(), StringTable.ains(1115392789));
+			processor.SetEnabled(false);
+			processor.SetPendingItems(selectedCodes);
+			processor.Process();
 		}
 	}
 

@@ -76,8 +76,7 @@ public sealed partial class SetupForm2 : XtraForm
 
     private void ShowChangeLog()
     {
-        DetailForm3 frm = new DetailForm3(StringTable.ains(1115392964), string.Empty, this);
-        frm.llp();
+        new DatabaseUpdater(ConfigValues.Session, this, new FilterState(), StringTable.ains(1115392964)).Execute();
     }
 
     private void CloseButton_Click(object sender, EventArgs e)
