@@ -279,10 +279,11 @@ public static class AppSettings
     public static string aohn = string.Empty;
     public static decimal aoho;
     public static decimal aohp;
-    public static int aohq;
-    public static int aohr;
-    public static int aoht;
-    public static int aohu;
+    // The opening period and the cumulative (active year's) start, as the windows with short names read them.
+    public static int aohq { get { return PeriodMonth; } set { PeriodMonth = value; } }
+    public static int aohr { get { return PeriodYear; } set { PeriodYear = value; } }
+    public static int aoht { get { return CumulativeYear; } set { CumulativeYear = value; } }
+    public static int aohu { get { return CumulativeMonth; } set { CumulativeMonth = value; } }
     public static string aohx = string.Empty;
     public static bool aohy;
     public static string aoii = string.Empty;
