@@ -39,7 +39,7 @@ public class BackgroundAndUpkeepTests : IDisposable
         {
             answerer.Tick += (sender, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Modal && !(open is HT1000RESLib.ProgressForm2));
+                Form box = ModalForms().LastOrDefault(open => !(open is HT1000RESLib.ProgressForm2));
                 if (box != null && answered.Add(box))
                 {
                     shown.Add(box is HT1000RESLib.ShowString ? ((HT1000RESLib.ShowString)box).vhtx : box.Text);
@@ -48,9 +48,28 @@ public class BackgroundAndUpkeepTests : IDisposable
             };
             answerer.Start();
             action();
-            for (DateTime end = DateTime.Now.AddSeconds(10); shown.Count < count && DateTime.Now < end; Application.DoEvents()) System.Threading.Thread.Sleep(20);
+            // The answered windows must also be gone, so that no later test meets one of them.
+            for (DateTime end = DateTime.Now.AddSeconds(10); (shown.Count < count || ModalForms().Length > 0) && DateTime.Now < end; Application.DoEvents()) System.Threading.Thread.Sleep(20);
         }
         return shown;
+    }
+
+    /// <summary>
+    /// The modal windows open now; the logger shows its report on its own thread, which may change
+    /// the list while it is read, so a read that meets a change is made again.
+    /// </summary>
+    private static Form[] ModalForms()
+    {
+        while (true)
+        {
+            try
+            {
+                return Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToArray();
+            }
+            catch (InvalidOperationException)
+            {
+            }
+        }
     }
 
     private static int StoredVersion(string path)
