@@ -192,21 +192,9 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         // workers start only once it is set; one that fails to start is reported.
         if (ConfigValues.Session != null)
         {
-            StartBackground(() => (alertMonitor = new AlertMonitor(this)).Start());
-            StartBackground(() => (reminderMonitor = new ReminderMonitor(this)).Start());
-            StartBackground(() => (backgroundLogger = new BackgroundLogger()).StartWorker());
-        }
-    }
-
-    private void StartBackground(Action start)
-    {
-        try
-        {
-            start();
-        }
-        catch (Exception ex)
-        {
-            MessageBox.Show(this, ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            RunReported(() => (alertMonitor = new AlertMonitor(this)).Start());
+            RunReported(() => (reminderMonitor = new ReminderMonitor(this)).Start());
+            RunReported(() => (backgroundLogger = new BackgroundLogger()).StartWorker());
         }
     }
 
@@ -237,13 +225,22 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Runs the job of the clicked menu item; a failure is reported as a window's failure is.
+    /// Runs the job of the clicked menu item.
     /// </summary>
     private void RunJob(object sender, EventArgs e)
     {
+        Tuple<string, string, Action<ActionPanel>> job = (Tuple<string, string, Action<ActionPanel>>)((ToolStripItem)sender).Tag;
+        RunReported(() => job.Item3(this));
+    }
+
+    /// <summary>
+    /// Runs work of the main window's own; a failure is reported as a window's failure is.
+    /// </summary>
+    private void RunReported(Action work)
+    {
         try
         {
-            ((Tuple<string, string, Action<ActionPanel>>)((ToolStripItem)sender).Tag).Item3(this);
+            work();
         }
         catch (Exception ex)
         {
