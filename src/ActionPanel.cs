@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 
@@ -41,7 +43,7 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         new KeyValuePair<string, Type[]>("Lists", new Type[] {
             typeof(DataTabsForm), typeof(InterfaceSelectForm), typeof(ItemBrowserForm),
             typeof(LedgerForm2), typeof(LedgerListForm), typeof(MonthlyDataForm),
-            typeof(MonthlyLedgerForm), typeof(PageBrowserForm), typeof(RecordBrowserForm5),
+            typeof(MonthlyLedgerForm), typeof(PageBrowserForm), typeof(RecordBrowserForm3), typeof(RecordBrowserForm5),
             typeof(RecordListForm2), typeof(RecordListForm7), typeof(RecordListForm8),
             typeof(RecordsForm), typeof(ReportSearchForm), typeof(TableBrowserForm),
             typeof(TransactionListForm), typeof(TransactionsForm) }),
@@ -67,8 +69,9 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
             typeof(ImportForm5), typeof(ImportForm6), typeof(ImportForm7), typeof(ImportForm8),
             typeof(ReportExportForm2) }),
         new KeyValuePair<string, Type[]>("Settings", new Type[] {
-            typeof(LookUpSettingsForm), typeof(ReportSetupForm), typeof(SettingsForm),
-            typeof(SettingsForm2), typeof(SetupForm), typeof(SetupForm2) })
+            typeof(LookUpSettingsForm), typeof(MainForm), typeof(PatchForm), typeof(ProgressDialog),
+            typeof(ReportSetupForm), typeof(SettingsForm), typeof(SettingsForm2), typeof(SetupForm),
+            typeof(SetupForm2) })
     };
 
     /// <summary>
@@ -76,6 +79,17 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     /// code tests, and opens it with that mode.
     /// </summary>
     private static readonly Tuple<string, Type, string>[] windowModes = {
+        Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.afzo),
+        Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.afzp),
+        Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.ExtraHours),
+        Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.ExtraHoursClaim),
+        Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.Primary),
+        Mode("Entry", typeof(DocumentEditForm4), DocumentTypes.Secondary),
+        Mode("Lists", typeof(PageListForm), ActionKeys.amko),
+        Mode("Lists", typeof(PageListForm), ActionKeys.amkp),
+        Mode("Lists", typeof(PageListForm), ActionKeys.amkq),
+        Mode("Lists", typeof(RecordBrowserForm4), ActionKeys.amkr),
+        Mode("Lists", typeof(RecordBrowserForm4), ActionKeys.amks),
         Mode("Lists", typeof(RecordListForm6), StringTable.ains(1115017981)),
         Mode("Lists", typeof(RecordListForm6), StringTable.ains(1115017954)),
         Mode("Reports", typeof(DateRangeReportForm), StringTable.GetString(1115017912)),
@@ -102,6 +116,8 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         Mode("Reports", typeof(ReportForm8), StringTable.ains(1114680911)),
         Mode("Reports", typeof(ReportForm10), StringTable.ains(1114680130)),
         Mode("Reports", typeof(ReportForm10), StringTable.ains(1114680911)),
+        // ReportForm13 stores its mode and reads it nowhere: one item, with the mode its field starts with.
+        Mode("Reports", typeof(ReportForm13), "9"),
         Mode("Reports", typeof(ReportForm14), StringTable.ains(1115054131)),
         Mode("Reports", typeof(ReportForm14), StringTable.ains(1115054281)),
         Mode("Reports", typeof(ReportForm17), StringTable.Get(1114677674)),
@@ -126,6 +142,78 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
             if (source.ShowDialog(owner) == DialogResult.OK)
             {
                 new BatchImporter(ConfigValues.Session, owner, new FilterState(), source.FileName).RunImport();
+            }
+        }),
+        Job("Import and export", "BatchProcessor3", owner =>
+        {
+            // The run checks and enters the picked files; the first one names the batch.
+            string[] files = PickFiles(owner, true);
+            if (files != null)
+            {
+                bi window = new bi();
+                owner.StartWorker(window, () => new BatchProcessor3(ConfigValues.Session, window, new FilterState(), files[0]).RunBatch(new ArrayList(files)));
+            }
+        }),
+        Job("Import and export", "BatchImporter2", owner =>
+        {
+            string[] files = PickFiles(owner, false);
+            if (files != null)
+            {
+                bi window = new bi();
+                BatchImporter2 importer = new BatchImporter2(ConfigValues.Session, window, new FilterState(), files[0]);
+                // The keys are read from the database.
+                importer.SetRefreshFirst(true);
+                owner.StartWorker(window, importer.Run);
+            }
+        }),
+        Job("Import and export", "ValidationRunner", owner =>
+        {
+            string[] files = PickFiles(owner, false);
+            if (files != null)
+            {
+                bi window = new bi();
+                owner.StartWorker(window, new ValidationRunner(ConfigValues.Session, window, new FilterState(), files[0]).Run);
+            }
+        }),
+        Job("Import and export", "ReportBuilder3", owner =>
+        {
+            string[] files = PickFiles(owner, false);
+            if (files != null)
+            {
+                afd window = new afd();
+                window.Show(owner);
+                new ReportBuilder3(ConfigValues.Session, window, new FilterState(), files[0]).BuildReport();
+            }
+        }),
+        Job("Import and export", "BatchChecker", owner =>
+        {
+            // The user enters the code of the database to check, then picks its folder. No code
+            // gives the script pairs (DatabaseMaintenance.ScriptPair) to check one by one, so the
+            // run takes none and runs the checks of the whole database.
+            LookupForm5 window = new LookupForm5();
+            string folder;
+            if (window.ShowDialog(owner) == DialogResult.OK && (folder = PickFolder(owner)) != null)
+            {
+                owner.StartWorker(window, () => new BatchChecker(ConfigValues.Session, window, new FilterState(), folder).RunCheck(new ArrayList()));
+            }
+        }),
+        Job("Import and export", "BatchProcessor2", owner =>
+        {
+            string folder = PickFolder(owner);
+            if (folder != null)
+            {
+                BatchProcessor2 processor = new BatchProcessor2(ConfigValues.Session, owner, new FilterState(), folder);
+                // The item names are read from the database.
+                processor.SetReloadFlag(true);
+                owner.StartWorker(owner, processor.Run);
+            }
+        }),
+        Job("Import and export", "VoucherProcessor", owner =>
+        {
+            string folder = PickFolder(owner);
+            if (folder != null)
+            {
+                new VoucherProcessor(ConfigValues.Session, owner, new FilterState(), folder).ProcessVoucher();
             }
         }),
         Job("Import and export", "ExportJob", owner =>
@@ -159,9 +247,9 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
     {
         instance = this;
         InitializeComponent();
-        // As Windows Forms does by default on .NET, an error that a window leaves unhandled is
-        // reported and the program goes on (Mono would end the program's loop instead).
-        Application.ThreadException += (sender, e) => MessageBox.Show(e.Exception.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        // An error that a window leaves unhandled goes to the program's own handler (Mono would
+        // end the program's loop instead).
+        Application.ThreadException += new ThreadExceptionHandler().OnThreadException;
     }
 
     public static ActionPanel GetInstance()
@@ -246,6 +334,53 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         {
             MessageBox.Show(this, ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
+    }
+
+    /// <summary>
+    /// Asks for the file (or files) that a job reads; null when the user cancels.
+    /// </summary>
+    private static string[] PickFiles(IWin32Window owner, bool several)
+    {
+        using (OpenFileDialog source = new OpenFileDialog { Multiselect = several })
+        {
+            return source.ShowDialog(owner) == DialogResult.OK ? source.FileNames : null;
+        }
+    }
+
+    /// <summary>
+    /// Asks for the folder that a job reads; null when the user cancels.
+    /// </summary>
+    private static string PickFolder(IWin32Window owner)
+    {
+        using (FolderBrowserDialog folder = new FolderBrowserDialog())
+        {
+            return folder.ShowDialog(owner) == DialogResult.OK ? folder.SelectedPath : null;
+        }
+    }
+
+    /// <summary>
+    /// Shows a worker's window and runs the worker on a thread of its own, as the workers that
+    /// update their window through Invoke are written to run; a failure is reported as a job's is.
+    /// </summary>
+    private void StartWorker(Form window, Action run)
+    {
+        if (window != this)
+        {
+            window.Show(this);
+        }
+        Thread worker = new Thread(() =>
+        {
+            try
+            {
+                run();
+            }
+            catch (Exception ex)
+            {
+                BeginInvoke(new Action(() => MessageBox.Show(this, ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error)));
+            }
+        });
+        worker.IsBackground = true;
+        worker.Start();
     }
 
     private static Tuple<string, Type, string> Mode(string group, Type window, string mode)
