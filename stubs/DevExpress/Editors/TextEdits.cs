@@ -93,7 +93,13 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemMemoEdit();
 
-        protected override Control CreateInnerControl() => new TextBox { Multiline = true, AcceptsReturn = true, WordWrap = true };
+        protected override Control CreateInnerControl()
+        {
+            TextBox box = new TextBox { Multiline = true, AcceptsReturn = true, WordWrap = true };
+            // Mono fits a text box to one line when its window is made; the memo fills its editor again.
+            box.HandleCreated += (s, e) => box.BeginInvoke(new MethodInvoker(PerformLayout));
+            return box;
+        }
 
         protected override void ApplyProperties()
         {
