@@ -43,8 +43,8 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         new KeyValuePair<string, Type[]>("Lists", new Type[] {
             typeof(DataTabsForm), typeof(InterfaceSelectForm), typeof(ItemBrowserForm),
             typeof(LedgerForm2), typeof(LedgerListForm), typeof(MonthlyDataForm),
-            typeof(MonthlyLedgerForm), typeof(PageBrowserForm), typeof(RecordBrowserForm3), typeof(RecordBrowserForm5),
-            typeof(RecordListForm2), typeof(RecordListForm7), typeof(RecordListForm8),
+            typeof(MonthlyLedgerForm), typeof(PageBrowserForm), typeof(RecordBrowserForm3),
+            typeof(RecordBrowserForm5), typeof(RecordListForm2), typeof(RecordListForm7), typeof(RecordListForm8),
             typeof(RecordsForm), typeof(ReportSearchForm), typeof(TableBrowserForm),
             typeof(TransactionListForm), typeof(TransactionsForm) }),
         new KeyValuePair<string, Type[]>("Reports", new Type[] {

@@ -3,9 +3,9 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 /// <summary>
-/// The progress window of the batch reversal entry (BatchProcessor3): the progress bar over the
-/// files (dfj), the status line (dvp) and the store code the checks run for, which also shows the
-/// last detail (dvq).
+/// The progress window of the batch reversal entry (BatchProcessor3), also driven by BatchImporter2
+/// and ValidationRunner: the progress bar over the files (dfj), the status line (dvp) and the store
+/// code the checks run for, which also shows the last detail (dvq).
 /// </summary>
 public sealed class bi : XtraForm
 {
