@@ -138,10 +138,10 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         Job("Import and export", "BatchImporter", owner =>
         {
             // The user picks the file to import.
-            OpenFileDialog source = new OpenFileDialog();
-            if (source.ShowDialog(owner) == DialogResult.OK)
+            string[] files = PickFiles(owner, false);
+            if (files != null)
             {
-                new BatchImporter(ConfigValues.Session, owner, new FilterState(), source.FileName).RunImport();
+                new BatchImporter(ConfigValues.Session, owner, new FilterState(), files[0]).RunImport();
             }
         }),
         Job("Import and export", "BatchProcessor3", owner =>
@@ -304,7 +304,7 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         catch (Exception ex)
         {
             Exception cause = ex is System.Reflection.TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
-            MessageBox.Show(this, cause.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            ShowError(cause.Message);
             if (form != null)
             {
                 form.Dispose();
@@ -332,8 +332,16 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(this, ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            ShowError(ex.Message);
         }
+    }
+
+    /// <summary>
+    /// Reports a failure of a window, a job or a worker over the main window.
+    /// </summary>
+    private void ShowError(string message)
+    {
+        MessageBox.Show(this, message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
     }
 
     /// <summary>
@@ -376,7 +384,7 @@ public sealed class ActionPanel : DevExpress.XtraEditors.XtraForm
             }
             catch (Exception ex)
             {
-                BeginInvoke(new Action(() => MessageBox.Show(this, ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error)));
+                BeginInvoke(new Action(() => ShowError(ex.Message)));
             }
         });
         worker.IsBackground = true;

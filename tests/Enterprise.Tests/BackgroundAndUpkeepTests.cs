@@ -58,7 +58,7 @@ public class BackgroundAndUpkeepTests : IDisposable
     /// The modal windows open now; the logger shows its report on its own thread, which may change
     /// the list while it is read, so a read that meets a change is made again.
     /// </summary>
-    private static Form[] ModalForms()
+    internal static Form[] ModalForms()
     {
         while (true)
         {

@@ -7,7 +7,7 @@ using Xunit;
 
 public class BatchJobTests
 {
-    static ToolStripItem Job(ActionPanel main, string name)
+    internal static ToolStripItem Job(ActionPanel main, string name)
     {
         ToolStripMenuItem group = (ToolStripMenuItem)main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(item => item.Text == "Import and export");
         return group.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == name);

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static BackgroundAndUpkeepTests;
 
 public class WorkerJobTests
 {
@@ -12,11 +13,6 @@ public class WorkerJobTests
     {
         FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
         return field == null ? null : field.GetValue(target);
-    }
-
-    static Form[] ModalForms()
-    {
-        return Application.OpenForms.Cast<Form>().Where(open => open.Modal).ToArray();
     }
 
     /// <summary>Pumps the main window's messages until the condition holds (ten seconds at most).</summary>
@@ -53,8 +49,7 @@ public class WorkerJobTests
                 }
             };
             answerer.Start();
-            ToolStripMenuItem group = (ToolStripMenuItem)main.MainMenuStrip.Items.Cast<ToolStripItem>().Single(item => item.Text == "Import and export");
-            group.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "BatchImporter2").PerformClick();
+            BatchJobTests.Job(main, "BatchImporter2").PerformClick();
             bi window = Application.OpenForms.OfType<bi>().Single();
             try
             {
