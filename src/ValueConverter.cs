@@ -915,7 +915,10 @@ public class ValueConverter
         File.AppendAllText(path, text + Environment.NewLine);
     }
 
-    /// <summary>Runs the program in the folder with the arguments and returns its output and errors.</summary>
+    /// <summary>
+    /// Runs the program in the folder with the arguments and returns its output and errors. A program
+    /// that can't be started or run gives its failure's message as the errors and -1.
+    /// </summary>
     public static int RunProcess(string fileName, string folder, string arguments, ref string output, ref string errors)
     {
         System.Diagnostics.ProcessStartInfo start = new System.Diagnostics.ProcessStartInfo(fileName, arguments);
@@ -924,13 +927,21 @@ public class ValueConverter
         start.CreateNoWindow = true;
         start.RedirectStandardOutput = true;
         start.RedirectStandardError = true;
-        using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(start))
+        try
         {
-            System.Threading.Tasks.Task<string> error = process.StandardError.ReadToEndAsync();
-            output = process.StandardOutput.ReadToEnd();
-            errors = error.Result;
-            process.WaitForExit();
-            return process.ExitCode;
+            using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(start))
+            {
+                System.Threading.Tasks.Task<string> error = process.StandardError.ReadToEndAsync();
+                output = process.StandardOutput.ReadToEnd();
+                errors = error.Result;
+                process.WaitForExit();
+                return process.ExitCode;
+            }
+        }
+        catch (Exception ex) when (ex is System.ComponentModel.Win32Exception || ex is InvalidOperationException || ex is IOException)
+        {
+            errors = ex.Message;
+            return -1;
         }
     }
 

@@ -119,4 +119,31 @@ public class WorkerJobTests
             if (kept == null) File.Delete(log); else File.WriteAllBytes(log, kept);
         }
     }
+    [Fact]
+    public void ABackupWithoutItsToolRunsToItsEndAndGivesTheButtonsBack()
+    {
+        List<Form> answered = new List<Form>();
+        using (MainForm window = new MainForm())
+        using (Timer answerer = new Timer { Interval = 50 })
+        {
+            window.Show();
+            ((DevExpress.XtraEditors.TextEdit)Private(window, typeof(MainForm), "txtFile")).Text = Path.Combine(Path.GetTempPath(), "backup.bak");
+            // The confirmation is answered Yes; the run's result dialog is closed when it shows.
+            answerer.Tick += (sender, e) =>
+            {
+                Form modal = ModalForms().LastOrDefault(open => open.DialogResult == DialogResult.None);
+                if (modal == null) return;
+                answered.Add(modal);
+                modal.DialogResult = modal is InfoDialog ? DialogResult.OK : DialogResult.Yes;
+            };
+            answerer.Start();
+            var close = (DevExpress.XtraEditors.SimpleButton)Private(window, typeof(MainForm), "btnClose");
+            ((DevExpress.XtraEditors.SimpleButton)Private(window, typeof(MainForm), "btnBackUp")).PerformClick();
+            Assert.False(close.Enabled);
+            // The database tool isn't here: its start fails, and the run goes on through its steps.
+            PumpUntil(() => close.Enabled && ModalForms().Length == 0);
+            Assert.True(close.Enabled);
+            Assert.IsType<InfoDialog>(answered.Last());
+        }
+    }
 }
