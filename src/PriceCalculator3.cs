@@ -6,8 +6,8 @@ using System.IO;
 /// The stock, cost and receivable postings of the documents' lines, and the price arithmetic of the
 /// sales windows. The postings queue their statements on the writer the caller hands in; the
 /// statements (the program's posting SQL and its tables) are not in the sources, so a posting
-/// reports that with a NotSupportedException instead of writing a guess. The arithmetic works on
-/// the values the caller hands in.
+/// fails as a failed statement does, with a DatabaseException, instead of writing a guess. The
+/// arithmetic works on the values the caller hands in.
 /// </summary>
 internal class PriceCalculator3
 {
@@ -43,7 +43,7 @@ internal class PriceCalculator3
 
     private static Exception NotInSources()
     {
-        return new NotSupportedException("The posting statements of PriceCalculator3 are not in the sources.");
+        return new DatabaseException("The posting statements of PriceCalculator3 are not in the sources.", null);
     }
 
     public void AddReceivable(string code, string text2, DateTime billDate, string docType, decimal amount5, string text6, string text7, string text8, ref RecordWriter3 writer)

@@ -231,8 +231,7 @@ internal sealed class QueryRunner
 
     public int ExecuteNonQuery()
     {
-        string error;
-        return ExecuteNonQuery(out error);
+        return Execute();
     }
 
     /// <summary>

@@ -436,9 +436,9 @@ public class ValueConverter
         return Guid.TryParse(ToText(value), out id) ? id : (Guid?)null;
     }
 
-    public static Guid? awcy(object value) { return ToNullableGuid(value); }
-    public static Guid? ToNullableId(object value) { return ToNullableGuid(value); }
-    public static Guid? ToNullable(object value) { return ToNullableGuid(value); }
+    public static bool? awcy(object value) { return ToNullableBool(value); }
+    public static bool? ToNullableId(object value) { return ToNullableBool(value); }
+    public static bool? ToNullable(object value) { return ToNullableBool(value); }
     public static Guid ToGuid(object value) { return ToNullableGuid(value) ?? Guid.Empty; }
     public static Guid ToId(object value) { return ToGuid(value); }
     public static Guid ToValue(object value) { return ToGuid(value); }
@@ -485,7 +485,7 @@ public class ValueConverter
 
     public static object ToImageBytes(Image image) { return ImageToBytes(image); }
 
-    /// <summary>The digits of the text, in order, without the other characters.</summary>
+    /// <summary>The run of digits at the end of the text, "0" when it ends in none.</summary>
     public static string DigitsOnly(string text)
     {
         StringBuilder digits = new StringBuilder();
@@ -494,6 +494,10 @@ public class ValueConverter
             if (char.IsDigit(c))
             {
                 digits.Append(c);
+            }
+            else
+            {
+                digits.Clear();
             }
         }
         return digits.Length == 0 ? "0" : digits.ToString();
@@ -590,13 +594,13 @@ public class ValueConverter
     public static DataRow FindRow(DataTable table, string column, object value)
     {
         int index = FindRowIndex(table, column, value);
-        return index < 0 ? null : table.Rows[index];
+        return index < 0 ? null : table.Rows[index - 1];
     }
 
     public static DataRow awcl(DataTable table, string column, object value) { return FindRow(table, column, value); }
     public static DataRow SystemFindRow(DataTable table, string column, object value) { return FindRow(table, column, value); }
 
-    /// <summary>The index of the first row (not deleted) whose column holds the value as text, or -1.</summary>
+    /// <summary>The 1-based position of the first row (not deleted) whose column holds the value as text, or -1.</summary>
     public static int FindRowIndex(DataTable table, string column, object value)
     {
         if (table == null)
@@ -609,13 +613,13 @@ public class ValueConverter
             DataRow row = table.Rows[i];
             if (row.RowState != DataRowState.Deleted && ToText(row[column]) == text)
             {
-                return i;
+                return i + 1;
             }
         }
         return -1;
     }
 
-    /// <summary>The index of the first row whose three columns hold the three values, or -1.</summary>
+    /// <summary>The 1-based position of the first row whose three columns hold the three values, or -1.</summary>
     public static int FindRowIndex(DataTable table, string column1, string column2, string column3, object value1, object value2, object value3)
     {
         if (table == null)
@@ -628,7 +632,7 @@ public class ValueConverter
             if (row.RowState != DataRowState.Deleted && ToText(row[column1]) == ToText(value1)
                 && ToText(row[column2]) == ToText(value2) && ToText(row[column3]) == ToText(value3))
             {
-                return i;
+                return i + 1;
             }
         }
         return -1;
@@ -729,23 +733,7 @@ public class ValueConverter
         return false;
     }
 
-    /// <summary>True when two rows hold the same line number.</summary>
-    public static bool HasDuplicateKeys(DataTable table)
-    {
-        if (table == null || !table.Columns.Contains(LineColumn))
-        {
-            return false;
-        }
-        System.Collections.Generic.HashSet<string> keys = new System.Collections.Generic.HashSet<string>();
-        foreach (DataRow row in table.Rows)
-        {
-            if (row.RowState != DataRowState.Deleted && !keys.Add(ToText(row[LineColumn])))
-            {
-                return true;
-            }
-        }
-        return false;
-    }
+    public static bool HasDuplicateKeys(DataTable table) { return HasRows(table); }
 
     /// <summary>Removes the rows whose column holds the value as text.</summary>
     public static void RemoveRow(DataTable table, string column, object value)
@@ -1441,6 +1429,7 @@ public class ValueConverter
     public static void aopi(object target) { ApplyLook(target, null); }
     public static void aopd(System.ComponentModel.Component target) { ApplyLook(target, null); }
     public static void aopc(System.ComponentModel.Component target) { ApplyLook(target, null); }
+    public static void aopc(ComboBoxEdit combo) { FillMonths(combo); }
     public static void aope(System.ComponentModel.Component target) { FormatAmount(target); }
 
     /// <summary>
@@ -1540,7 +1529,7 @@ public class ValueConverter
     public static string aope(object value) { return ToText(value); }
     public static DateTime aopc(object value, DateTime fallback) { return ToDateTime(value, fallback); }
     public static bool aopc(DataTable table) { return HasRows(table); }
-    public static int aopc(DataTable table, string column1, string column2, object value1, object value2) { return awco(table, column1, column2, value1, value2) ? 0 : -1; }
+    public static int aopc(DataTable table, string column1, string column2, object value1, object value2) { return FindRowIndex(table, column1, column2, column2, value1, value2, value2); }
     public static int aopc(string fileName, string folder, string arguments, ref string output, ref string errors) { return RunProcess(fileName, folder, arguments, ref output, ref errors); }
 
     /// <summary>The amount rounded to the amount decimals of the settings.</summary>

@@ -108,7 +108,7 @@ public class SharedClassesTests
         table.Rows.Add("B", 9);
         table.Rows.Add("C", 12);
         Assert.Equal(12, ValueConverter.GetMaxLineNumber(table));
-        Assert.Equal(1, ValueConverter.FindRowIndex(table, "code", "B"));
+        Assert.Equal(2, ValueConverter.FindRowIndex(table, "code", "B"));
         table.AcceptChanges();
         ValueConverter.RemoveRow(table, "code", "B");
         Assert.Equal(-1, ValueConverter.FindRowIndex(table, "code", "B"));

@@ -1,0 +1,82 @@
+using System;
+using System.Data;
+using System.Globalization;
+using DevExpress.XtraEditors;
+using Xunit;
+
+public class SharedHelperRulesTests
+{
+    [Fact]
+    public void RowSearchesGiveAOneBasedPositionAndMinusOneForNone()
+    {
+        DataTable lines = new DataTable();
+        lines.Columns.Add("itemcode");
+        lines.Columns.Add("sizecode");
+        lines.Columns.Add("billstatus");
+        lines.Rows.Add("A", "S", "NEW");
+        lines.Rows.Add("B", "M", "NEW");
+
+        // As CalculationForm.8 merges a scanned item, EntryEditForm5.9 an item and model, and
+        // RecordEditForm.5 rejects a code that already exists.
+        Assert.Equal(1, ValueConverter.aopc(lines, "itemcode", "sizecode", "billstatus", "A", "S", "NEW"));
+        Assert.Equal(2, ValueConverter.aopc(lines, "itemcode", "sizecode", "B", "M"));
+        Assert.Equal(1, ValueConverter.aopd(lines, "itemcode", "A"));
+        Assert.Equal(-1, ValueConverter.aopd(lines, "itemcode", "C"));
+    }
+
+    [Fact]
+    public void ReportForm11ListsTheTwelveMonthsAndThenAll()
+    {
+        using (ReportForm11 form = new ReportForm11())
+        {
+            form.Show();
+            ComboBoxEdit months = (ComboBoxEdit)form.Controls.Find(StringTable.ains(1114642789), true)[0];
+            Assert.Equal(13, months.Properties.Items.Count);
+            Assert.Equal(CultureInfo.CurrentCulture.DateTimeFormat.GetMonthName(1), months.Properties.Items[0]);
+            Assert.Equal(StringTable.ains(1114643599), months.Properties.Items[12]);
+        }
+    }
+
+    [Fact]
+    public void ALineKeyNumbersAsItsTrailingRunningNumber()
+    {
+        // The key TransactionEntryForm builds: separator, branch, separator, ticks, separator, number
+        // (a dash stands for the separator, a hidden string).
+        string key = "-B1-" + DateTime.Now.Ticks + "-7";
+        Assert.Equal(7, Convert.ToInt32(ValueConverter.ExtractNumber(key)));
+    }
+
+    [Fact]
+    public void AFlagFieldThatHoldsAValueHasOne()
+    {
+        // DocumentEditForm7.4 tests the field with awcy and then reads it as a flag.
+        Assert.True(ValueConverter.awcy(true).HasValue);
+    }
+
+    [Fact]
+    public void ADocumentWithLinesIsNotRenumbered()
+    {
+        DataTable lines = new DataTable();
+        lines.Columns.Add("code");
+        lines.Rows.Add("A");
+        // DateFilterForm.2 refuses the new number when this is true.
+        Assert.True(ValueConverter.HasDuplicateKeys(lines));
+    }
+
+    [Fact]
+    public void AFailedWriteIsThrownToTheCaller()
+    {
+        // As ExportForm runs a maintenance statement: with no session the statement fails.
+        QueryRunner runner = new QueryRunner(ConfigValues.Session);
+        runner.SetCommandText("update t set a = 1");
+        Assert.Throws<DatabaseException>(() => runner.ExecuteNonQuery());
+    }
+
+    [Fact]
+    public void APostingFailsAsADatabaseStatement()
+    {
+        // ImportForm posts a receipt line and catches a DatabaseException as a failed posting.
+        PriceCalculator3 calculator = new PriceCalculator3(ConfigValues.Session);
+        Assert.Throws<DatabaseException>(() => calculator.PostEntry("D1", "20240101", DateTime.Now, "T", "N", "P1", 1m, "S", 1m, 1m, 1m));
+    }
+}
