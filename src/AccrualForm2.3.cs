@@ -101,7 +101,7 @@ partial class AccrualForm2
         // The net total must equal credit plus cash discount plus allocated after rounding both
         // sides to AppSettings.AmountDecimals. With 2 decimals, a net of 100.004 against 60 + 10 +
         // 30 passes because both round to 100.00.
-        if (Math.Round(Convert.ToDecimal(recordDate1Edit.EditValue), AppSettings.AmountDecimals)
+        if (Math.Round(Convert.ToDecimal(recordDate2Edit.EditValue), AppSettings.AmountDecimals)
             != Math.Round(Convert.ToDecimal(creditEdit.EditValue) + Convert.ToDecimal(reopenDateEdit.EditValue) + Convert.ToDecimal(cardDateEdit.EditValue), AppSettings.AmountDecimals))
         {
             returnstr = StringTable.Get(1115474042);
@@ -172,7 +172,7 @@ partial class AccrualForm2
 
         // A negative net total is rejected. The earlier equality check alone would let it through
         // whenever the parts also sum to the same negative value.
-        if (Convert.ToDecimal(recordDate1Edit.EditValue) < decimal.Zero)
+        if (Convert.ToDecimal(recordDate2Edit.EditValue) < decimal.Zero)
         {
             returnstr = StringTable.Get(1115372402);
             MessageBox.Show(returnstr, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -307,7 +307,7 @@ partial class AccrualForm2
             jh.AddValue(StringTable.Get(1115077453), advanceEdit.EditValue);
             jh.AddValue(StringTable.Get(1114760759), discountAmountEdit.EditValue);
             jh.AddValue(StringTable.Get(1115372422), recordDate1Edit.EditValue);
-            jh.AddValue(StringTable.Get(1115372470), recordDate1Edit.EditValue);
+            jh.AddValue(StringTable.Get(1115372470), recordDate2Edit.EditValue);
             jh.AddValue(StringTable.Get(1114698696), currencyEdit.EditValue);
             // The timestamp column records the workstation clock at save time, separately from the
             // posting date currDateTime.
@@ -668,7 +668,7 @@ partial class AccrualForm2
             jhctrl.AddValue(StringTable.Get(1115077453), advanceEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1114760759), discountAmountEdit.EditValue);
             jhctrl.AddValue(StringTable.Get(1115372422), recordDate1Edit.EditValue);
-            jhctrl.AddValue(StringTable.Get(1115372470), recordDate1Edit.EditValue);
+            jhctrl.AddValue(StringTable.Get(1115372470), recordDate2Edit.EditValue);
             // The currency and timestamp columns are updated only interactively, so a batch save
             // keeps the stored values.
             if (!reloadRequested)

@@ -492,7 +492,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.advanceEdit.EditValue = (default(decimal));
         this.balanceBox.EditValue = (default(decimal));
         this.discountAmountEdit.EditValue = (default(decimal));
-        this.recordDate1Edit.EditValue = (default(decimal));
+        this.recordDate2Edit.EditValue = (default(decimal));
         this.decNoEdit.EditValue = (default(decimal));
         ((System.Windows.Forms.Control)this.referenceEdit).Text = string.Empty;
         // The grid is unbound before the tables are rebuilt and rebound to the new itemTable
@@ -532,7 +532,7 @@ public sealed partial class AccrualForm2 : DevExpress.XtraEditors.XtraForm
         this.creditLimit = (default(decimal));
         this.imagePanel.Visible = AppSettings.ShowExtraPanel;
         ((System.Windows.Forms.Control)this.remarksEdit).Text = string.Empty;
-        this.recordDate2Edit.EditValue = (default(decimal));
+        this.recordDate1Edit.EditValue = (default(decimal));
         this.cardDateEdit.EditValue = (default(decimal));
         this.creditEdit.EditValue = (default(decimal));
         this.reopenDateEdit.EditValue = (default(decimal));

@@ -1377,7 +1377,7 @@ public sealed partial class DocumentEditForm6 : XtraForm
                             }
                             // A change of date or number forces the stock card to be rewritten and
                             // the journalWriter to be reposted, even when the line itself is unchanged.
-                            if (!this.documentDate.Equals(this.documentDate.DateTime) || !this.documentNumber.Equals(this.descriptionEdit.Text))
+                            if (!this.documentDateValue.Equals(this.documentDate.DateTime) || !this.documentNumber.Equals(this.descriptionEdit.Text))
                             {
                                 if (costing.Equals(StringTable.Get(1114674954)) && (AppSettings.PostingMethod == AppSettings.PostingMode.Average) && !this.isEditing)
                                 {

@@ -52,10 +52,10 @@ internal sealed class SymmetricCipher
 		AppHost.zsx().mgd(AppHost.zsv(), "boz", paramsArray);
 	}
 
-	/// <summary>The padding mode given by its name or number, as the settings hold it.</summary>
+	/// <summary>The key text, as SetKeyText sets it; SetupForm passes the key setting here.</summary>
 	public void SetPaddingMode(string value)
 	{
-		this.SetPaddingMode((System.Security.Cryptography.PaddingMode)System.Enum.Parse(typeof(System.Security.Cryptography.PaddingMode), value, true));
+		this.SetKeyText(value);
 	}
 
 	public void SetKeyText(string value)
