@@ -7,7 +7,8 @@ using System.Windows.Forms;
 /// decimal places, company and branch values, prefixes, sizes and separators. The login and the
 /// settings windows fill them; until then each holds its type's default (a text setting is empty,
 /// as one with no stored value). The licence level starts at 0, the value that matches no role: the
-/// level of a copy that no licence code has unlocked.
+/// level of a copy that no licence code has unlocked. A setting the program names more than once
+/// keeps one field, under its fullest name; its other names get and set that field.
 /// </summary>
 public static class AppSettings
 {
@@ -259,12 +260,12 @@ public static class AppSettings
     public static string AmountMode = string.Empty;
     public static string amountMode = string.Empty;
     public static string aofu = string.Empty;
-    public static string aogl = string.Empty;
+    public static string aogl { get { return DatabasePrefix; } set { DatabasePrefix = value; } }
     public static string aogp = string.Empty;
     public static string aogq = string.Empty;
     public static string aogv = string.Empty;
     public static int aogw;
-    public static string aogx = string.Empty;
+    public static string aogx { get { return OfficeCode; } set { OfficeCode = value; } }
     public static int aogy;
     public static string aogz = string.Empty;
     public static int aoha;
@@ -288,23 +289,23 @@ public static class AppSettings
     public static bool aohy;
     public static string aoii = string.Empty;
     public static string aoik = string.Empty;
-    public static int aoim;
-    public static string aoin = string.Empty;
-    public static string aoio = string.Empty;
-    public static string aoip = string.Empty;
-    public static string aoiq = string.Empty;
+    public static int aoim { get { return DatabasePort; } set { DatabasePort = value; } }
+    public static string aoin { get { return DatabasePassword; } set { DatabasePassword = value; } }
+    public static string aoio { get { return DatabaseUser; } set { DatabaseUser = value; } }
+    public static string aoip { get { return DatabaseName; } set { DatabaseName = value; } }
+    public static string aoiq { get { return DatabaseHost; } set { DatabaseHost = value; } }
     public static string aojh = string.Empty;
     public static string aojj = string.Empty;
     public static string aojk = string.Empty;
     public static string aojl = string.Empty;
     public static string aojm = string.Empty;
     public static string aokb = string.Empty;
-    public static string aokg = string.Empty;
-    public static string aokl = string.Empty;
+    public static string aokg { get { return OwnerAddress; } set { OwnerAddress = value; } }
+    public static string aokl { get { return DocOrientation; } set { DocOrientation = value; } }
     public static string aoko = string.Empty;
     public static string aokp = string.Empty;
     public static string aokt = string.Empty;
-    public static string aokw = string.Empty;
+    public static string aokw { get { return FileLogo; } set { FileLogo = value; } }
     public static bool aokz;
     public static bool aola;
     public static bool aolb;
@@ -424,8 +425,8 @@ public static class AppSettings
     public static string BaseCurrency = string.Empty;
     public static bool bDesignUseYN;
     public static string BHOItemUnique = string.Empty;
-    public static int BookMonth;
-    public static int BookYear;
+    public static int BookMonth { get { return PeriodMonth; } set { PeriodMonth = value; } }
+    public static int BookYear { get { return PeriodYear; } set { PeriodYear = value; } }
     public static int BraceletTimeout;
     public static string BranchAddress1 = string.Empty;
     public static string BranchAddress2 = string.Empty;
@@ -449,17 +450,17 @@ public static class AppSettings
     public static int CloseYear;
     public static int ClosingMonth;
     public static int CoDataTip;
-    public static string Code01 = string.Empty;
-    public static string Code02 = string.Empty;
-    public static string Code03 = string.Empty;
-    public static string Code04 = string.Empty;
-    public static string Code05 = string.Empty;
-    public static string Code06 = string.Empty;
-    public static string Code07 = string.Empty;
-    public static string Code08 = string.Empty;
-    public static string Code09 = string.Empty;
-    public static string Code10 = string.Empty;
-    public static string Code11 = string.Empty;
+    public static string Code01 { get { return Report1FontFile; } set { Report1FontFile = value; } }
+    public static string Code02 { get { return Report3FontFile1; } set { Report3FontFile1 = value; } }
+    public static string Code03 { get { return Report3FontFile2; } set { Report3FontFile2 = value; } }
+    public static string Code04 { get { return PrintMobileBarcode; } set { PrintMobileBarcode = value; } }
+    public static string Code05 { get { return PrintCertificateBarcode; } set { PrintCertificateBarcode = value; } }
+    public static string Code06 { get { return OverSellingManaged; } set { OverSellingManaged = value; } }
+    public static string Code07 { get { return OverEarnManaged; } set { OverEarnManaged = value; } }
+    public static string Code08 { get { return Report3WidthCorrection; } set { Report3WidthCorrection = value; } }
+    public static string Code09 { get { return Report1Align; } set { Report1Align = value; } }
+    public static string Code10 { get { return Report1SampleImageAlign; } set { Report1SampleImageAlign = value; } }
+    public static string Code11 { get { return AutoCloseDays; } set { AutoCloseDays = value; } }
     public static string ColumnMode = string.Empty;
     public static string CompanyAdd2 = string.Empty;
     public static string CompanyAdd3 = string.Empty;
@@ -549,22 +550,22 @@ public static class AppSettings
     public static string DatabasePassword = string.Empty;
     public static int DatabasePort;
     public static string DatabasePrefix = string.Empty;
-    public static string DatabaseType = string.Empty;
+    public static string DatabaseType { get { return DocOrientation; } set { DocOrientation = value; } }
     public static string DatabaseUser = string.Empty;
     public static string DataFolder = string.Empty;
     public static string DataScope = string.Empty;
-    public static string DbHost = string.Empty;
+    public static string DbHost { get { return DatabaseHost; } set { DatabaseHost = value; } }
     public static string DbName = string.Empty;
-    public static string DbPassword = string.Empty;
-    public static int DbPort;
+    public static string DbPassword { get { return DatabasePassword; } set { DatabasePassword = value; } }
+    public static int DbPort { get { return DatabasePort; } set { DatabasePort = value; } }
     public static string DbServer = string.Empty;
-    public static string DbUser = string.Empty;
+    public static string DbUser { get { return DatabaseUser; } set { DatabaseUser = value; } }
     public static string DecimalCount = string.Empty;
     public static int DecimalDigits;
     public static int DecimalPlaces;
-    public static decimal DecimalSetting1;
-    public static decimal DecimalSetting2;
-    public static decimal DecimalSetting3;
+    public static decimal DecimalSetting1 { get { return HeadImageWidth; } set { HeadImageWidth = value; } }
+    public static decimal DecimalSetting2 { get { return Discounter; } set { Discounter = value; } }
+    public static decimal DecimalSetting3 { get { return CurrentDay; } set { CurrentDay = value; } }
     public static string DefaultAddMode = string.Empty;
     public static decimal DefaultAmount;
     public static string DefaultAmountBase = string.Empty;
@@ -614,7 +615,7 @@ public static class AppSettings
     public static string DocumentRegime = string.Empty;
     public static int DueDays;
     public static string DumpFileName = string.Empty;
-    public static string DumpPrefix = string.Empty;
+    public static string DumpPrefix { get { return DatabasePrefix; } set { DatabasePrefix = value; } }
     public static string EdcBrand = string.Empty;
     public static EditionType Edition;
     public static int EditorMaxHeight;
@@ -656,15 +657,15 @@ public static class AppSettings
     public static bool Flag07;
     public static bool Flag08;
     public static bool Flag09;
-    public static bool Flag1;
-    public static bool Flag10;
-    public static bool Flag11;
-    public static bool Flag12;
-    public static bool Flag13;
-    public static bool Flag14;
-    public static bool Flag15;
-    public static bool Flag16;
-    public static bool Flag17;
+    public static bool Flag1 { get { return Report1UseFooterImage; } set { Report1UseFooterImage = value; } }
+    public static bool Flag10 { get { return ReprintEnabled; } set { ReprintEnabled = value; } }
+    public static bool Flag11 { get { return ReprintTabletEnabled; } set { ReprintTabletEnabled = value; } }
+    public static bool Flag12 { get { return Screen1ShowSpecialPoint; } set { Screen1ShowSpecialPoint = value; } }
+    public static bool Flag13 { get { return MobileBarcodeRemind; } set { MobileBarcodeRemind = value; } }
+    public static bool Flag14 { get { return UseCustomQrSeparator; } set { UseCustomQrSeparator = value; } }
+    public static bool Flag15 { get { return PromotionImmediate; } set { PromotionImmediate = value; } }
+    public static bool Flag16 { get { return TestGenerateInvoiceData; } set { TestGenerateInvoiceData = value; } }
+    public static bool Flag17 { get { return Report3UseImage; } set { Report3UseImage = value; } }
     public static bool Flag18;
     public static bool Flag19;
     public static bool Flag2;
@@ -672,13 +673,13 @@ public static class AppSettings
     public static bool Flag21;
     public static bool Flag22;
     public static bool Flag23;
-    public static bool Flag3;
-    public static bool Flag4;
-    public static bool Flag5;
-    public static bool Flag6;
-    public static bool Flag7;
-    public static bool Flag8;
-    public static bool Flag9;
+    public static bool Flag3 { get { return UseScreen2; } set { UseScreen2 = value; } }
+    public static bool Flag4 { get { return UseBarCode; } set { UseBarCode = value; } }
+    public static bool Flag5 { get { return UseDiscount; } set { UseDiscount = value; } }
+    public static bool Flag6 { get { return EnableRoundDiscount; } set { EnableRoundDiscount = value; } }
+    public static bool Flag7 { get { return ShowItemTax; } set { ShowItemTax = value; } }
+    public static bool Flag8 { get { return SellBelowCost; } set { SellBelowCost = value; } }
+    public static bool Flag9 { get { return AddAmountAutoUse; } set { AddAmountAutoUse = value; } }
     public static bool FocusAmount;
     public static bool FocusAmountColumn;
     public static bool FocusDiscount;
@@ -723,21 +724,21 @@ public static class AppSettings
     public static string ImportFileFilter = string.Empty;
     public static string InitialPrefix = string.Empty;
     public static bool IntervalBackupEnabled;
-    public static int IntSetting1;
+    public static int IntSetting1 { get { return BarCodeFontSize; } set { BarCodeFontSize = value; } }
     public static int IntSetting10;
     public static int IntSetting11;
     public static int IntSetting12;
-    public static int IntSetting13;
-    public static int IntSetting14;
-    public static int IntSetting15;
-    public static int IntSetting16;
-    public static int IntSetting2;
-    public static int IntSetting3;
-    public static int IntSetting4;
-    public static int IntSetting5;
-    public static int IntSetting6;
-    public static int IntSetting7;
-    public static int IntSetting8;
+    public static int IntSetting13 { get { return (int)LogoScale; } set { LogoScale = value; } }
+    public static int IntSetting14 { get { return BraceletTimeout; } set { BraceletTimeout = value; } }
+    public static int IntSetting15 { get { return CoDataTip; } set { CoDataTip = value; } }
+    public static int IntSetting16 { get { return CustomerDataTip; } set { CustomerDataTip = value; } }
+    public static int IntSetting2 { get { return Report1FontSize; } set { Report1FontSize = value; } }
+    public static int IntSetting3 { get { return Report2FontSize1; } set { Report2FontSize1 = value; } }
+    public static int IntSetting4 { get { return Report2FontSize2; } set { Report2FontSize2 = value; } }
+    public static int IntSetting5 { get { return DiscountFontSize; } set { DiscountFontSize = value; } }
+    public static int IntSetting6 { get { return Report3FontSize1; } set { Report3FontSize1 = value; } }
+    public static int IntSetting7 { get { return Report3FontSize3; } set { Report3FontSize3 = value; } }
+    public static int IntSetting8 { get { return Report3FontSize2; } set { Report3FontSize2 = value; } }
     public static int IntSetting9;
     public static string IpAddress = string.Empty;
     public static bool is_save_setting;
@@ -756,7 +757,7 @@ public static class AppSettings
     public static string LabelPriceType = string.Empty;
     public static string LabelSpeed = string.Empty;
     public static string LabelTemplate = string.Empty;
-    public static string Language = string.Empty;
+    public static string Language { get { return DocOrientation; } set { DocOrientation = value; } }
     public static string LayoutStyle = string.Empty;
     public static DisplayMode LedgerDisplay;
     public static string LimitCheck = string.Empty;
@@ -809,7 +810,7 @@ public static class AppSettings
     public static int MinSizeW;
     public static bool MobileBarcodeRemind;
     public static string Mode = string.Empty;
-    public static string ModeKey = string.Empty;
+    public static string ModeKey { get { return DefaultMode; } set { DefaultMode = value; } }
     public static bool MultiCurrencyEnabled;
     public static bool MustChangeDalamod;
     public static string NewLine = string.Empty;
@@ -950,7 +951,7 @@ public static class AppSettings
     public static int ReportEditorMinWidth;
     public static string ReportExtension = string.Empty;
     public static string ReportFileExtension = string.Empty;
-    public static string ReportFormat = string.Empty;
+    public static string ReportFormat { get { return DocOrientation; } set { DocOrientation = value; } }
     public static int ReportListMaxHeight;
     public static int ReportListMaxWidth;
     public static int ReportListMinHeight;
@@ -960,9 +961,9 @@ public static class AppSettings
     public static int ReportMinHeight;
     public static int ReportMinWidth;
     public static string ReportMode = string.Empty;
-    public static string ReportNote = string.Empty;
-    public static string ReportNote1 = string.Empty;
-    public static string ReportNote2 = string.Empty;
+    public static string ReportNote { get { return OwnerAddress; } set { OwnerAddress = value; } }
+    public static string ReportNote1 { get { return OwnerAddress; } set { OwnerAddress = value; } }
+    public static string ReportNote2 { get { return FileLogo; } set { FileLogo = value; } }
     public static int ReportPanelMaxHeight;
     public static int ReportPanelMaxWidth;
     public static int ReportPanelMinHeight;
@@ -997,9 +998,9 @@ public static class AppSettings
     public static bool SelectColumnFocusable;
     public static bool SellBelowCost;
     public static string Separator = string.Empty;
-    public static string ServerAddress = string.Empty;
-    public static string ServerName = string.Empty;
-    public static int ServerPort;
+    public static string ServerAddress { get { return DatabaseHost; } set { DatabaseHost = value; } }
+    public static string ServerName { get { return DatabaseHost; } set { DatabaseHost = value; } }
+    public static int ServerPort { get { return DatabasePort; } set { DatabasePort = value; } }
     public static string SessionKey = string.Empty;
     public static int SettlementMonth;
     public static int SettlementYear;
@@ -1128,46 +1129,46 @@ public static class AppSettings
     public static string TestInvoiceEndNo = string.Empty;
     public static string TestInvoiceNoLength = string.Empty;
     public static string TextSetting1 = string.Empty;
-    public static string TextSetting10 = string.Empty;
-    public static string TextSetting11 = string.Empty;
-    public static string TextSetting12 = string.Empty;
-    public static string TextSetting13 = string.Empty;
-    public static string TextSetting14 = string.Empty;
-    public static string TextSetting15 = string.Empty;
-    public static string TextSetting16 = string.Empty;
-    public static string TextSetting17 = string.Empty;
-    public static string TextSetting18 = string.Empty;
-    public static string TextSetting19 = string.Empty;
-    public static string TextSetting2 = string.Empty;
-    public static string TextSetting20 = string.Empty;
-    public static string TextSetting21 = string.Empty;
-    public static string TextSetting22 = string.Empty;
-    public static string TextSetting23 = string.Empty;
-    public static string TextSetting24 = string.Empty;
-    public static string TextSetting25 = string.Empty;
-    public static string TextSetting26 = string.Empty;
-    public static string TextSetting27 = string.Empty;
-    public static string TextSetting28 = string.Empty;
-    public static string TextSetting29 = string.Empty;
-    public static string TextSetting3 = string.Empty;
-    public static string TextSetting30 = string.Empty;
-    public static string TextSetting31 = string.Empty;
-    public static string TextSetting32 = string.Empty;
-    public static string TextSetting33 = string.Empty;
-    public static string TextSetting34 = string.Empty;
-    public static string TextSetting35 = string.Empty;
-    public static string TextSetting36 = string.Empty;
-    public static string TextSetting37 = string.Empty;
-    public static string TextSetting38 = string.Empty;
-    public static string TextSetting39 = string.Empty;
-    public static string TextSetting4 = string.Empty;
+    public static string TextSetting10 { get { return Report3HeightLine; } set { Report3HeightLine = value; } }
+    public static string TextSetting11 { get { return PrinterCodePage; } set { PrinterCodePage = value; } }
+    public static string TextSetting12 { get { return Report3WidthCorrection; } set { Report3WidthCorrection = value; } }
+    public static string TextSetting13 { get { return Report1Align; } set { Report1Align = value; } }
+    public static string TextSetting14 { get { return Report1SampleImageAlign; } set { Report1SampleImageAlign = value; } }
+    public static string TextSetting15 { get { return ScreenFontSize; } set { ScreenFontSize = value; } }
+    public static string TextSetting16 { get { return PrintMobileBarcode; } set { PrintMobileBarcode = value; } }
+    public static string TextSetting17 { get { return PrintCertificateBarcode; } set { PrintCertificateBarcode = value; } }
+    public static string TextSetting18 { get { return ZxPrinterModel; } set { ZxPrinterModel = value; } }
+    public static string TextSetting19 { get { return ZxPrinterSupplier; } set { ZxPrinterSupplier = value; } }
+    public static string TextSetting2 { get { return Report1FontFile; } set { Report1FontFile = value; } }
+    public static string TextSetting20 { get { return ZxPrinterChars; } set { ZxPrinterChars = value; } }
+    public static string TextSetting21 { get { return ZxPrinterRectifier; } set { ZxPrinterRectifier = value; } }
+    public static string TextSetting22 { get { return AutoCloseDays; } set { AutoCloseDays = value; } }
+    public static string TextSetting23 { get { return PrinterRowAdvance; } set { PrinterRowAdvance = value; } }
+    public static string TextSetting24 { get { return OverSellingManaged; } set { OverSellingManaged = value; } }
+    public static string TextSetting25 { get { return OverEarnManaged; } set { OverEarnManaged = value; } }
+    public static string TextSetting26 { get { return DefaultMode; } set { DefaultMode = value; } }
+    public static string TextSetting27 { get { return ZxPrinterPort; } set { ZxPrinterPort = value; } }
+    public static string TextSetting28 { get { return LabelSpeed; } set { LabelSpeed = value; } }
+    public static string TextSetting29 { get { return LabelDarkness; } set { LabelDarkness = value; } }
+    public static string TextSetting3 { get { return Report3FontFile1; } set { Report3FontFile1 = value; } }
+    public static string TextSetting30 { get { return LabelOffsetY; } set { LabelOffsetY = value; } }
+    public static string TextSetting31 { get { return TearUp8010262; } set { TearUp8010262 = value; } }
+    public static string TextSetting32 { get { return TestInvoiceNoLength; } set { TestInvoiceNoLength = value; } }
+    public static string TextSetting33 { get { return TestCarrierId; } set { TestCarrierId = value; } }
+    public static string TextSetting34 { get { return TestCarrierType; } set { TestCarrierType = value; } }
+    public static string TextSetting35 { get { return TestInvoiceBeginNo; } set { TestInvoiceBeginNo = value; } }
+    public static string TextSetting36 { get { return TestInvoiceEndNo; } set { TestInvoiceEndNo = value; } }
+    public static string TextSetting37 { get { return TestInvoiceCurrentNo; } set { TestInvoiceCurrentNo = value; } }
+    public static string TextSetting38 { get { return ShowItemStock; } set { ShowItemStock = value; } }
+    public static string TextSetting39 { get { return TearUp4610658; } set { TearUp4610658 = value; } }
+    public static string TextSetting4 { get { return Report3FontFile2; } set { Report3FontFile2 = value; } }
     public static string TextSetting40 = string.Empty;
     public static string TextSetting41 = string.Empty;
-    public static string TextSetting5 = string.Empty;
-    public static string TextSetting6 = string.Empty;
-    public static string TextSetting7 = string.Empty;
-    public static string TextSetting8 = string.Empty;
-    public static string TextSetting9 = string.Empty;
+    public static string TextSetting5 { get { return Report1FontFamily; } set { Report1FontFamily = value; } }
+    public static string TextSetting6 { get { return Report3FontFamily; } set { Report3FontFamily = value; } }
+    public static string TextSetting7 { get { return TaxCodeCompany; } set { TaxCodeCompany = value; } }
+    public static string TextSetting8 { get { return Report1WidthLine; } set { Report1WidthLine = value; } }
+    public static string TextSetting9 { get { return Report1HeightLine; } set { Report1HeightLine = value; } }
     public static string TimeDisplay = string.Empty;
     public static int TotalDecimals;
     public static string TotalMode = string.Empty;

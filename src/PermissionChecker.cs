@@ -119,7 +119,7 @@ public class PermissionChecker
 
     /// <summary>The signed-in user as the audit records and the lock records name him.</summary>
     public static string ChildSettings = string.Empty;
-    public static string heh = string.Empty;
+    public static string heh { get { return ChildSettings; } set { ChildSettings = value; } }
     public static string CurrentUser = string.Empty;
     public static string CurrentUserCode = string.Empty;
     public static string CurrentUserName = string.Empty;
