@@ -108,43 +108,43 @@ public partial class DocumentData : XtraForm
 
     public DateTime avid()
     {
-        return ValueConverter.ToDateTime(Get("avid"));
+        return ValueConverter.ToDateTime(Get("wpo(DateTime)"));
     }
 
 
     public decimal avig()
     {
-        return ValueConverter.ToDecimal(Get("avig"));
+        return ValueConverter.ToDecimal(Get("wpp(decimal)"));
     }
 
     public decimal avii()
     {
-        return ValueConverter.ToDecimal(Get("avii"));
+        return ValueConverter.ToDecimal(Get("wpq(decimal)"));
     }
 
     public decimal avik()
     {
-        return ValueConverter.ToDecimal(Get("avik"));
+        return ValueConverter.ToDecimal(Get("wpr(decimal)"));
     }
 
     public decimal avim()
     {
-        return ValueConverter.ToDecimal(Get("avim"));
+        return ValueConverter.ToDecimal(Get("wps(decimal)"));
     }
 
     public decimal avio()
     {
-        return ValueConverter.ToDecimal(Get("avio"));
+        return ValueConverter.ToDecimal(Get("wpt(decimal)"));
     }
 
     public decimal avip()
     {
-        return ValueConverter.ToDecimal(Get("avip"));
+        return ValueConverter.ToDecimal(Get("wpu(decimal)"));
     }
 
     public int aviq()
     {
-        return ValueConverter.ToInt(Get("aviq"));
+        return ValueConverter.ToInt(Get("wpv(decimal)"));
     }
 
     public decimal avir()
@@ -753,6 +753,11 @@ public partial class DocumentData : XtraForm
         values["wpo"] = value;
     }
 
+    public void wpo(DateTime value)
+    {
+        values["wpo(DateTime)"] = value;
+    }
+
     public string wpp()
     {
         return ValueConverter.ToText(Get("wpp"));
@@ -761,6 +766,16 @@ public partial class DocumentData : XtraForm
     public void wpp(object value)
     {
         values["wpp"] = value;
+    }
+
+    public void wpp(decimal value)
+    {
+        values["wpp(decimal)"] = value;
+    }
+
+    public void wpp(DateTime value)
+    {
+        values["wpp(DateTime)"] = value;
     }
 
     public string wpq()
@@ -773,14 +788,29 @@ public partial class DocumentData : XtraForm
         values["wpq"] = value;
     }
 
+    public void wpq(decimal value)
+    {
+        values["wpq(decimal)"] = value;
+    }
+
     public void wpr(object value)
     {
         values["wpr"] = value;
     }
 
+    public void wpr(decimal value)
+    {
+        values["wpr(decimal)"] = value;
+    }
+
     public void wps(object value)
     {
         values["wps"] = value;
+    }
+
+    public void wps(decimal value)
+    {
+        values["wps(decimal)"] = value;
     }
 
     public string wpt()
@@ -793,6 +823,11 @@ public partial class DocumentData : XtraForm
         values["wpt"] = value;
     }
 
+    public void wpt(decimal value)
+    {
+        values["wpt(decimal)"] = value;
+    }
+
     public string wpu()
     {
         return ValueConverter.ToText(Get("wpu"));
@@ -801,6 +836,11 @@ public partial class DocumentData : XtraForm
     public void wpu(object value)
     {
         values["wpu"] = value;
+    }
+
+    public void wpu(decimal value)
+    {
+        values["wpu(decimal)"] = value;
     }
 
     public string wpv()
@@ -813,6 +853,11 @@ public partial class DocumentData : XtraForm
         values["wpv"] = value;
     }
 
+    public void wpv(decimal value)
+    {
+        values["wpv(decimal)"] = value;
+    }
+
     public string wpw()
     {
         return ValueConverter.ToText(Get("wpw"));
@@ -821,6 +866,11 @@ public partial class DocumentData : XtraForm
     public void wpw(object value)
     {
         values["wpw"] = value;
+    }
+
+    public void wpw(decimal value)
+    {
+        values["wpw(decimal)"] = value;
     }
 
     public string wpx()

@@ -16,52 +16,52 @@ public class LineItem
 
     public string aumi()
     {
-        return ValueConverter.ToText(Get("aumi"));
+        return ValueConverter.ToText(Get("eia"));
     }
 
     public decimal aumj()
     {
-        return ValueConverter.ToDecimal(Get("aumj"));
+        return ValueConverter.ToDecimal(Get("eia(decimal)"));
     }
 
     public DateTime aumk()
     {
-        return ValueConverter.ToDateTime(Get("aumk"));
+        return ValueConverter.ToDateTime(Get("eia(DateTime)"));
     }
 
     public decimal auml()
     {
-        return ValueConverter.ToDecimal(Get("auml"));
+        return ValueConverter.ToDecimal(Get("eib(decimal)"));
     }
 
     public decimal aumm()
     {
-        return ValueConverter.ToDecimal(Get("aumm"));
+        return ValueConverter.ToDecimal(Get("eic(decimal)"));
     }
 
     public decimal aump()
     {
-        return ValueConverter.ToDecimal(Get("aump"));
+        return ValueConverter.ToDecimal(Get("eif(decimal)"));
     }
 
     public decimal aumq()
     {
-        return ValueConverter.ToDecimal(Get("aumq"));
+        return ValueConverter.ToDecimal(Get("eii(decimal)"));
     }
 
     public decimal aumr()
     {
-        return ValueConverter.ToDecimal(Get("aumr"));
+        return ValueConverter.ToDecimal(Get("eih(decimal)"));
     }
 
     public decimal aums()
     {
-        return ValueConverter.ToDecimal(Get("aums"));
+        return ValueConverter.ToDecimal(Get("eig(decimal)"));
     }
 
     public decimal aumu()
     {
-        return ValueConverter.ToDecimal(Get("aumu"));
+        return ValueConverter.ToDecimal(Get("eij(decimal)"));
     }
 
     public decimal aumv()
@@ -119,19 +119,39 @@ public class LineItem
         values["eia"] = value;
     }
 
+    public void eia(decimal value)
+    {
+        values["eia(decimal)"] = value;
+    }
+
+    public void eia(DateTime value)
+    {
+        values["eia(DateTime)"] = value;
+    }
+
     public void eib(object value)
     {
         values["eib"] = value;
     }
 
-    public void eic()
+    public void eib(decimal value)
     {
-        values.Clear();
+        values["eib(decimal)"] = value;
+    }
+
+    public string eic()
+    {
+        return ValueConverter.ToText(Get("eic"));
     }
 
     public void eic(object value)
     {
         values["eic"] = value;
+    }
+
+    public void eic(decimal value)
+    {
+        values["eic(decimal)"] = value;
     }
 
     public string eid()
@@ -164,6 +184,11 @@ public class LineItem
         values["eif"] = value;
     }
 
+    public void eif(decimal value)
+    {
+        values["eif(decimal)"] = value;
+    }
+
     public string eig()
     {
         return ValueConverter.ToText(Get("eig"));
@@ -172,6 +197,11 @@ public class LineItem
     public void eig(object value)
     {
         values["eig"] = value;
+    }
+
+    public void eig(decimal value)
+    {
+        values["eig(decimal)"] = value;
     }
 
     public string eih()
@@ -184,6 +214,11 @@ public class LineItem
         values["eih"] = value;
     }
 
+    public void eih(decimal value)
+    {
+        values["eih(decimal)"] = value;
+    }
+
     public string eii()
     {
         return ValueConverter.ToText(Get("eii"));
@@ -194,6 +229,11 @@ public class LineItem
         values["eii"] = value;
     }
 
+    public void eii(decimal value)
+    {
+        values["eii(decimal)"] = value;
+    }
+
     public string eij()
     {
         return ValueConverter.ToText(Get("eij"));
@@ -202,6 +242,11 @@ public class LineItem
     public void eij(object value)
     {
         values["eij"] = value;
+    }
+
+    public void eij(decimal value)
+    {
+        values["eij(decimal)"] = value;
     }
 
     public void eik(object value)
@@ -221,12 +266,12 @@ public class LineItem
 
     public void eil(decimal value)
     {
-        values["eil"] = value;
+        values["eil(decimal)"] = value;
     }
 
-    public void eim()
+    public string eim()
     {
-        values.Clear();
+        return ValueConverter.ToText(Get("eim"));
     }
 
     public void eim(string value)
@@ -236,7 +281,7 @@ public class LineItem
 
     public void eim(decimal value)
     {
-        values["eim"] = value;
+        values["eim(decimal)"] = value;
     }
 
     public string ein()
@@ -421,7 +466,7 @@ public class LineItem
 
     public string GetItemCode()
     {
-        return ValueConverter.ToText(Get("ItemCode"));
+        return ValueConverter.ToText(Get("Code"));
     }
 
     public string GetItemId()
@@ -436,7 +481,7 @@ public class LineItem
 
     public string GetItemName()
     {
-        return ValueConverter.ToText(Get("ItemName"));
+        return ValueConverter.ToText(Get("Name"));
     }
 
     public decimal GetItemRate()
@@ -771,12 +816,12 @@ public class LineItem
 
     public void SetItemCode(string value)
     {
-        values["ItemCode"] = value;
+        values["Code"] = value;
     }
 
     public void SetItemName(string value)
     {
-        values["ItemName"] = value;
+        values["Name"] = value;
     }
 
     public void SetItemType(string value)
@@ -866,7 +911,7 @@ public class LineItem
 
     public void SetType(object value)
     {
-        values["Type"] = value;
+        values["Kind"] = value;
     }
 
     public void SetUnit(string value)
