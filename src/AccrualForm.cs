@@ -346,7 +346,7 @@ public sealed partial class AccrualForm : XtraForm
             rowNew[StringTable.ains(1114681232)] = inputString;
 
             rowNew[StringTable.ains(1114644793)] = ValueConverter.awcr(rowSrc[StringTable.ains(1114644793)]); //desc
-            rowNew[StringTable.ains(1114651939)] = StringTable.ains(1114642200);
+            rowNew[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
             rowNew[StringTable.ains(1114681173)] = strItemCode; // unit code
             // The quantity cell is taken from the rate cache keyed by unit code, which is why
             // LoadRates has to run for the current date before the data is loaded.
@@ -377,7 +377,7 @@ public sealed partial class AccrualForm : XtraForm
                 rowNew[StringTable.ains(1114681232)] = inputString;
 
                 rowNew[StringTable.ains(1114644793)] = ValueConverter.awcr(rowSrc[StringTable.ains(1114644793)]); //desc
-                rowNew[StringTable.ains(1114651939)] = StringTable.ains(1114642200);
+                rowNew[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
                 rowNew[StringTable.ains(1114681173)] = strItemCode; // unit code
                 rowNew[StringTable.ains(1114680047)] = rateCache.GetRate(strItemCode); //quantity
                 if (invRows == null) rowNew[StringTable.ains(1114679962)] = 0m;
