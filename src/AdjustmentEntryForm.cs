@@ -449,7 +449,7 @@ public sealed class AdjustmentEntryForm : XtraForm
 					ValueConverter.ShowProgress((decimal)dataTable.Rows.Count, savedCount, 1, 100);
 				}
 			}
-			else if (status.Equals(StringTable.Get(1114642200)) && difference != 0m)
+			else if (status.Equals(StringTable.Get(1114642200)))
 			{
 				writer.BeginCommand(RecordWriter3.BatchAction.Update, StringTable.Get(1115537399));
 				writer.SetValue(StringTable.Get(1114686090), tranDate);
@@ -1174,7 +1174,7 @@ public sealed class AdjustmentEntryForm : XtraForm
 			itemType = this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114769599)).ToString();
 			difference = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114928501));
 			status = this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114638846)).ToString();
-			price = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663786));
+			price = (decimal)this.gridView.GetRowCellValue(rowHandle, StringTable.Get(1114666594));
 		}
 		catch (Exception)
 		{
