@@ -127,6 +127,11 @@ internal sealed class AlertMonitor
 
     private void ShowReminder()
     {
+        if (_oReminderWindow != null && !_oReminderWindow.IsDisposed)
+        {
+            return;
+        }
+
         _oReminderWindow = new ReminderWindow(_oConnection);
         _oReminderWindow.Owner = _oParentForm;
         _oReminderWindow.Show();
