@@ -286,13 +286,14 @@ internal sealed class AppDataService
                 continue;
             }
 
-            // The outputs are reset for every candidate row. If this row turns out not to be in
-            // range, the zeros stay until a later row matches or the fallback below restores the
-            // originals.
-            price = decimal.Zero;
-            discount = decimal.Zero;
-            rate = decimal.Zero;
-            bonus = decimal.Zero;
+            // Until a row has matched, the outputs are reset for every candidate row. The zeros
+            // stay until a row matches or the fallback below restores the originals.
+            if (!_found) {
+                price = decimal.Zero;
+                discount = decimal.Zero;
+                rate = decimal.Zero;
+                bonus = decimal.Zero;
+            }
 
             string _type = ValueConverter.awcr(_row[StringTable.ains(1114795415)]);
             // This read discards its result.
@@ -431,24 +432,20 @@ internal sealed class AppDataService
             return _ret;
         }
 
-        // Once rows exist, the free values start empty. Each row clears them again, so only the
-        // last qualifying row that writes them survives.
+        // Once rows exist, the free values start empty, and only the last qualifying row that
+        // writes them survives.
         freeQuantity = decimal.Zero;
         freeCode = string.Empty;
         freeUnit = string.Empty;
 
         foreach (DataRow _row in _table.Rows) {
-            freeQuantity = decimal.Zero;
-            freeCode = string.Empty;
-            freeUnit = string.Empty;
-
             string _type = ValueConverter.awcr(_row[StringTable.ains(1114795415)]);
             string _rowGroup = ValueConverter.awcr(_row[StringTable.ains(1114885747)]);
             string _rowCode = ValueConverter.awcr(_row[StringTable.ains(1114663214)]);
             decimal _step = ValueConverter.awct(_row[StringTable.ains(1114885732)]);
-            // The mode, flag and amount outputs come from every row scanned, in range or not, so
-            // they reflect the last row in the table rather than the last applied rule.
-            mode = ValueConverter.awcr(_row[StringTable.ains(1114885865)]);
+            // The mode, flag and amount outputs are written only by rows whose rule is applied,
+            // so they reflect the last applied rule.
+            string _mode = ValueConverter.awcr(_row[StringTable.ains(1114885865)]);
             DateTime _from = ValueConverter.awcq(_row[StringTable.ains(1114794085)]);
             DateTime _to = ValueConverter.awcq(_row[StringTable.ains(1114794003)]);
             DateTime _start = ValueConverter.awcq(_row[StringTable.ains(1114793987)]);
@@ -460,8 +457,6 @@ internal sealed class AppDataService
             // This is the number of whole steps in the quantity. For example, a quantity of 7 with
             // a step of 3 gives 2. A zero step throws DivideByZeroException before the range test.
             decimal _times = Math.Floor(quantity / _step);
-            flag = _flag;
-            amount = _amount;
 
             bool _inRange = false;
             if (_type.Equals(StringTable.ains(1114680445))) {
@@ -482,10 +477,16 @@ internal sealed class AppDataService
             // example, 2 steps of 3 with 1 free each gives 2 free.
             if (_multiply) {
                 if (code.Equals(_rowCode) && group.Equals(_rowGroup)) {
+                    mode = _mode;
+                    flag = _flag;
+                    amount = _amount;
                     AddFreeItem(result, _row, mode, _times * ValueConverter.awct(_row[StringTable.ains(1114885850)]), amount, flag, ref freeQuantity, ref freeCode, ref freeUnit);
                 }
             }
             else if (code.Equals(_rowCode) && group.Equals(_rowGroup) && quantity >= _step && !quantity.Equals(decimal.Zero)) {
+                mode = _mode;
+                flag = _flag;
+                amount = _amount;
                 AddFreeItem(result, _row, mode, ValueConverter.awct(_row[StringTable.ains(1114885850)]), amount, flag, ref freeQuantity, ref freeCode, ref freeUnit);
             }
         }
