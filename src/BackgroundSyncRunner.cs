@@ -84,14 +84,14 @@ internal sealed partial class BackgroundSyncRunner
 
             foreach (DataRow row in result.Rows)
             {
-                firstAmount += ValueConverter.AsDecimal(row[StringTable.Get(1114639164)]);
-                secondAmount += ValueConverter.AsDecimal(row[StringTable.Get(1115333844)]);
-                thirdAmount += ValueConverter.AsDecimal(row[StringTable.Get(1115333826)]);
-                fourthAmount += ValueConverter.AsDecimal(row[StringTable.Get(1115333669)]);
+                firstAmount = ValueConverter.AsDecimal(row[StringTable.Get(1114639164)]);
+                secondAmount = ValueConverter.AsDecimal(row[StringTable.Get(1115333844)]);
+                thirdAmount = ValueConverter.AsDecimal(row[StringTable.Get(1115333826)]);
+                fourthAmount = ValueConverter.AsDecimal(row[StringTable.Get(1115333669)]);
                 linkedKey = ValueConverter.AsString(row[StringTable.Get(1114644440)]);
 
-                // The four totals are never reset between rows, so once any running total is above
-                // zero, every later row passes this test.
+                // The four amounts are taken from the current row only, so a row passes this test
+                // only when one of its own amounts is above zero.
                 if (firstAmount > decimal.Zero || secondAmount > decimal.Zero || thirdAmount > decimal.Zero || fourthAmount > decimal.Zero)
                 {
                     sql = StringTable.Get(1115509238);
@@ -143,10 +143,10 @@ internal sealed partial class BackgroundSyncRunner
 
         foreach (DataRow row in result.Rows)
         {
-            firstAmount += ValueConverter.AsDecimal(row[StringTable.Get(1114639164)]);
-            secondAmount += ValueConverter.AsDecimal(row[StringTable.Get(1115333844)]);
-            thirdAmount += ValueConverter.AsDecimal(row[StringTable.Get(1115333826)]);
-            fourthAmount += ValueConverter.AsDecimal(row[StringTable.Get(1115333669)]);
+            firstAmount = ValueConverter.AsDecimal(row[StringTable.Get(1114639164)]);
+            secondAmount = ValueConverter.AsDecimal(row[StringTable.Get(1115333844)]);
+            thirdAmount = ValueConverter.AsDecimal(row[StringTable.Get(1115333826)]);
+            fourthAmount = ValueConverter.AsDecimal(row[StringTable.Get(1115333669)]);
             linkedKey = ValueConverter.AsString(row[StringTable.Get(1114644440)]);
 
             if (firstAmount > decimal.Zero || secondAmount > decimal.Zero || thirdAmount > decimal.Zero || fourthAmount > decimal.Zero)
@@ -189,30 +189,40 @@ internal sealed partial class BackgroundSyncRunner
         // Control.Invoke is synchronous: the worker waits until the UI thread has shown the
         // progress form and disabled the windows before it touches any document.
         ownerForm.Invoke(new UiAction(ShowProgress));
-        foreach (DataRow row in pendingTable.Rows)
+        try
         {
-            ProgressContext context = new ProgressContext();
-            context.owner = this;
-            documentNo = ValueConverter.AsString(row[StringTable.Get(1114684745)]);
-            documentType = ValueConverter.AsString(row[StringTable.Get(1114687429)]);
-            documentType = DocumentTypes.Normalize(documentType);
-            // The code is only looked up for this one type; for other types it keeps whatever
-            // value it last held.
-            if (documentType.Equals(StringTable.Get(1114677667)))
+            foreach (DataRow row in pendingTable.Rows)
             {
-                code = dataService.GetFirstCodeFor(documentNo, StringTable.Get(1114951764));
+                ProgressContext context = new ProgressContext();
+                context.owner = this;
+                documentNo = ValueConverter.AsString(row[StringTable.Get(1114684745)]);
+                documentType = ValueConverter.AsString(row[StringTable.Get(1114687429)]);
+                documentType = DocumentTypes.Normalize(documentType);
+                // The code is only looked up for this one type; for other types it keeps whatever
+                // value it last held.
+                if (documentType.Equals(StringTable.Get(1114677667)))
+                {
+                    code = dataService.GetFirstCodeFor(documentNo, StringTable.Get(1114951764));
+                }
+                ProcessDocument(documentNo, documentType, code);
+                done++;
+                // With 4 rows the bar reports 25, 50, 75 and 100; the cast to int truncates, so with 3
+                // rows it reports 33 and then 66 after the first two.
+                double step = 100d / total;
+                context.progressPercent = (int)(step * done);
+                context.statusText = StringTable.Get(1115512596) + documentNo;
+                ownerForm.Invoke(new UiAction(context.UpdateProgress));
             }
-            ProcessDocument(documentNo, documentType, code);
-            done++;
-            // With 4 rows the bar reports 25, 50, 75 and 100; the cast to int truncates, so with 3
-            // rows it reports 33 and then 66 after the first two.
-            double step = 100d / total;
-            context.progressPercent = (int)(step * done);
-            context.statusText = StringTable.Get(1115512596) + documentNo;
-            ownerForm.Invoke(new UiAction(context.UpdateProgress));
         }
-        // The windows are re-enabled only here, after every pending row has been handled.
-        ownerForm.Invoke(new UiAction(HideProgress));
+        catch (Exception)
+        {
+        }
+        finally
+        {
+            // The windows are re-enabled here, after the pending rows are handled or processing
+            // stops on an error.
+            ownerForm.Invoke(new UiAction(HideProgress));
+        }
     }
 
     /// <summary>
