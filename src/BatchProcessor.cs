@@ -186,6 +186,7 @@ sealed class BatchProcessor
         ownerForm.Invoke(new UiCallback(delegate()
         {
             ownerForm.Cursor = Cursors.Default;
+            MessageBox.Show(strMsg, StringTable.ains(1114675907), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }));
     }
 
