@@ -280,6 +280,13 @@ internal sealed class BatchProcessor3
             writer.ojc(out errTxt);
             writer = null;
 
+            if (!string.IsNullOrEmpty(errTxt))
+            {
+                status = errTxt;
+            }
+            else
+            {
+
 
             // LastIndexOf returns -1 when the separator is missing, and Substring then throws.
             string smyFileName = this.fileName.Substring(0, this.fileName.LastIndexOf(StringTable.ains(1114673164)));
@@ -287,6 +294,7 @@ internal sealed class BatchProcessor3
             dsFrm.avec();
             dsFrm.avee(StringTable.ains(1115407592), this.fileName);
             dsFrm.toj();
+            }
 
             this.ownerForm.Invoke(new UiCallback(delegate
             {
