@@ -162,7 +162,10 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
             // column. Example: price 200, discount 10, quantity 3 gives (200 - 10/100*200) * 3 =
             // 540, rounded to AppSettings.aohd places.
             row[StringTable.ains(1114637804)] = System.Math.Round(((total - ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100 * total) * ValueConverter.awct(row[StringTable.ains(1114698715)])), AppSettings.aohd);
-            row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            {
+                row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            }
             row.EndEdit();
         }
 
