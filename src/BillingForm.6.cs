@@ -567,6 +567,9 @@ public sealed partial class BillingForm : DevExpress.XtraEditors.XtraForm
         {
             this.amountColumn.OptionsColumn.AllowEdit = true;
         }
-        this.hasChanges = false;
+        if (e.Valid)
+        {
+            this.hasChanges = false;
+        }
     }
 }
