@@ -92,7 +92,7 @@ internal static class BlockTeaCipher
             throw new ArgumentException();
         }
 
-        for (int i = offset + length, j = offset, k = targetOffset; j < i; j += 4, k++)
+        for (int i = offset + length, j = offset, k = targetOffset; j + 3 < i; j += 4, k++)
         {
             // Bytes are read little-endian, so {1,0,0,0} becomes the word 1.
             target[k] = (UInt32)(source[j] | source[j + 1] << 8 | source[j + 2] << 16 | source[j + 3] << 24);
