@@ -394,6 +394,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             System.Windows.Forms.MessageBox.Show(StringTable.Get(1114645555), AppInfo.Title,
             System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            return;
         }
         rowCount = ValueConverter.CountRows(table);
         code = itemCode;
@@ -627,6 +628,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         {
             System.Windows.Forms.MessageBox.Show(StringTable.Get(1114645555), AppInfo.Title,
             System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+            return;
         }
         rowCount = ValueConverter.CountRows(table);
         code = itemCode;
