@@ -304,7 +304,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         this.rateEdit.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
         this.rateEdit.Properties.DisplayFormat.FormatString = "n2";
         this.rateEdit.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-        this.rateEdit.Properties.Mask.EditMask = "\\d{1,13}(\\.\\d{0,2})?";
+        this.rateEdit.Properties.Mask.EditMask = "n2";
         this.rateEdit.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
         this.rateEdit.Properties.ValidateOnEnterKey = true;
         this.rateEdit.Size = new System.Drawing.Size(68, 20);
