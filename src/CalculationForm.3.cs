@@ -800,10 +800,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         else if (dateMode == ValueConverter.EditMode.Edit)
         {
             // This starts true and can only be turned off by an unchanged row with no earlier
-            // removal, change or pending edit.
+            // removal, change, addition or pending edit.
             bool vwNeedsExtra = true;
             bool vwRemovedLines = false;
             bool vwChangedLines = false;
+            bool vwAddedLines = false;
             SessionStateHolder vwStateHolder = new SessionStateHolder(ConfigValues.Session);
 
             // A denied approval aborts before any check or write.
@@ -1094,7 +1095,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             DataTable vwOldLines = null;
             vwUpdate.Start(RecordWriter3.BatchAction.Select);
             vwUpdate.SetQuery(vwQuery);
-            vwUpdate.AddValue(StringTable.Get(1114679816), vwCode);
+            vwUpdate.AddValue(StringTable.Get(1114679816), codeValue);
             // A positive result from Fill aborts the whole save without a message. Because nothing
             // is committed, no earlier write in the batch is kept.
             if (vwUpdate.Fill(ref vwOldLines) > 0)
@@ -1315,6 +1316,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                             priceCalculator.WriteAltStock(vwNewLineKey, vwCode, categoryCombo2.Text, vwUser, vwItem, vwQty, vwUnit, ref vwUpdate);
                         }
                         vwNeedsExtra = true;
+                        vwAddedLines = true;
                     }
                     else if (vwRowState.Equals(StringTable.Get(1115302977)))
                     {
@@ -1356,9 +1358,9 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
                         vwUpdate.Finish();
 
                         // This is the only branch that turns vwNeedsExtra off, and it happens only
-                        // when no earlier row removed or changed a line and the form has no
+                        // when no earlier row removed, changed or added a line and the form has no
                         // pending change. A later row in the loop can turn it back on.
-                        if (!vwRemovedLines && !vwChangedLines && !changed)
+                        if (!vwRemovedLines && !vwChangedLines && !vwAddedLines && !changed)
                         {
                             vwNeedsExtra = false;
                         }
