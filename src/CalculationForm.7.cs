@@ -132,8 +132,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
         gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114760780), discountValue);
         // The new-row flag is cleared last, so every new-row branch above sees it set. Moving this
         // earlier would skip the repricing and the detail dialog.
-        ApplyFocusPolicy(true);
-        isNewRow = false;
+        if (e.Valid) {
+            ApplyFocusPolicy(true);
+            isNewRow = false;
+        }
     }
     /// <summary>
     /// Reacts to a cell change. Only a change made while the unit column is focused does anything
@@ -206,16 +208,16 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm {
             currentIsPercent = Convert.ToBoolean(gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114882231)));
             // The region code is trimmed and upper-cased before it goes to the rate rules. Only
             // this normalised form is passed on.
-            regionCode = ((object)(rateCodeEdit.EditValue)).ToString().Trim().ToUpper();
+            regionCode = Convert.ToString(rateCodeEdit.EditValue).Trim().ToUpper();
             fieldName = (gridView.FocusedColumn).FieldName;
         } catch (System.Exception) {
         }
         if (itemCode.Equals(string.Empty)) {
             return;
         }
-        // The branch runs off the focused column, not e.Column. It fires whenever the unit column
-        // has focus, even when the change came from another column set in code.
-        if (fieldName.Equals(StringTable.Get(1114663655))) {
+        // The branch runs only when the unit column has focus and the change came from that
+        // column, so changes to other columns set in code are ignored.
+        if (fieldName.Equals(StringTable.Get(1114663655)) && e.Column.FieldName.Equals(StringTable.Get(1114663655))) {
             // The new unit comes from e.Value because the grid cell may not hold the committed
             // value yet.
             unit = ((object)(e.Value)).ToString();
