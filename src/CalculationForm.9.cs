@@ -451,10 +451,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             // totalAmount is always the sum of the six amounts and is rebuilt whenever they are
             // read back.
             totalAmount = amount1 + amount2 + amount3 + amount4 + amount5 + amount6;
-            // chargeValue3 and note4 are not read back on result 2. Their form values stay as they
-            // were before the dialog.
+            // chargeValue3 and note4 are read back on result 2 together with the other values.
             chargeValue1 = document.GetChargeValue1();
             chargeValue2 = document.GetChargeValue2();
+            chargeValue3 = document.GetChargeValue3();
             chargeBase1 = document.GetChargeBase1();
             chargeBase2 = document.GetChargeBase2();
             chargeBase3 = document.GetChargeBase3();
@@ -469,6 +469,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             note3 = document.GetNote3();
             note1 = document.GetNote1();
             note2 = document.GetNote2();
+            note4 = document.GetNote4();
             ResetDraftMode();
             isModified = true;
             return;
@@ -563,9 +564,10 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         }
         bool allowSendKeys = true;
         ProcessShortcut(e.KeyCode, e.Control, ref allowSendKeys);
-        // Unlike the other key handlers, Handled takes the flag's value directly, so keys are
-        // marked handled unless a shortcut cleared the flag.
-        e.Handled = allowSendKeys;
+        // As in the other key handlers, Handled is set to false only when a shortcut cleared the
+        // flag, so no key is swallowed here.
+        if (!allowSendKeys)
+            e.Handled = allowSendKeys;
     }
 
     private void CheckPendingAmount(object sender, EventArgs e)
@@ -963,7 +965,7 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         // Repricing on customer change only happens in this amount mode, and only when the trimmed
         // customer differs from the last one repriced. That stops repeated text events from
         // repricing again.
-        if (AppSettings.amountMode.Equals(StringTable.Get(1114680445)) && !customerLookup.EditValue.ToString().Trim().Equals(lastCustomer.Trim()))
+        if (AppSettings.amountMode.Equals(StringTable.Get(1114680445)) && customerLookup.EditValue != null && !customerLookup.EditValue.ToString().Trim().Equals(lastCustomer.Trim()))
         {
             RecalculatePrices();
             // lastCustomer is updated only after RecalculatePrices returns. A No at its
