@@ -1030,7 +1030,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 
 						// Stock is adjusted from the old to the new quantity, keyed by the stored
 						// row's stock column and item.
-						ClockService.UpdateStock(ValueConverter.ToText(savedRow[StringTable.Get(1115372050)]), SearchEditor.Text, oldItem, newQuantity, oldQuantity, newQuantity, ref updateWriter);
+						ClockService.UpdateStock(ValueConverter.ToText(savedRow[StringTable.Get(1115372050)]), SearchEditor.Text, oldItem, ValueConverter.ToDecimal(line[StringTable.Get(1115372148)]), oldQuantity, newQuantity, ref updateWriter);
 
 						// UPDATE
 
