@@ -13,6 +13,8 @@ using DevExpress.XtraTab;
 
 public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 {
+	private bool rowsLoadFailed;
+
 	void LoadRows(string key)
 	{
 		this.ClientService.Prepare(StringTable.Get(1115389922));
@@ -272,6 +274,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			RecordWriter3 writer = new RecordWriter3();
 			string error = string.Empty;
 			writer.Begin();
+			this.rowsLoadFailed = false;
 
 			ValueConverter.SetProgress(30);
 
@@ -302,6 +305,12 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 			writer.SetCommand(RecordWriter3.BatchAction.Delete, this.SaveKey);
 			writer.AddKey(StringTable.Get(1114679816), StringTable.Get(1114673589), recordId, string.Empty);
 			writer.AddBatch();
+
+			if (this.rowsLoadFailed) {
+				message = string.Format(StringTable.Get(1115244322), name);
+				ErrorReporter.Show(message, error);
+				return;
+			}
 
 			// Execute reports success as 0. Any other value leaves the form mode unchanged and
 			// shows the error text returned in error.
@@ -342,9 +351,9 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		this.ClientService.AddParameter(StringTable.Get(1114698231), recordId);
 
 		DataTable rows = null;
-		// A failed Fill ends this step quietly. The rest of the batch is still queued and will
-		// run.
-		if (this.ClientService.Fill(StringTable.Get(1114678444), ref rows, true) > 0) return;
+		// A failed Fill ends this step and marks the load as failed, so the batch is not
+		// executed.
+		if (this.ClientService.Fill(StringTable.Get(1114678444), ref rows, true) > 0) { this.rowsLoadFailed = true; return; }
 
 		foreach (DataRow row in rows.Rows) {
 			lineKey = ValueConverter.ToText(row[StringTable.Get(1114679833)]);
@@ -393,7 +402,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
 		writer.SetQuery(query);
 		writer.AddParameter(StringTable.Get(1114679816), recordId);
 
-		if (writer.Fill(ref rows) > 0) return;
+		if (writer.Fill(ref rows) > 0) { this.rowsLoadFailed = true; return; }
 		if (rows == null) return;
 
 		// Every line posts its balance. PostingMode then adds either a link and a movement
