@@ -42,9 +42,8 @@ public sealed partial class CommissionForm : XtraForm
             Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769580)));
             serial = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
             flag = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769789)));
-            // Unlike the other reads this calls ToString on the raw cell value, so a null key cell
-            // throws here and stops the reads that follow it.
-            key = gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)).ToString();
+            // Like the other reads, an empty key cell gives an empty string here.
+            key = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)));
 
             exchangeRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115372093)));
             
@@ -142,7 +141,7 @@ public sealed partial class CommissionForm : XtraForm
            code = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663675)));
            quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
            key = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)));
-           fieldName = gridView.FocusedColumn.FieldName;
+           fieldName = e.Column.FieldName;
        } catch (Exception) { }
 
        // Rows without an item code are left as they are.
