@@ -392,16 +392,16 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
             orderDetailNo = gridView.GetRowCellValue(rowHandle, "waresourceorderdetailno").ToString();//Transaction serial number-purchase order serial number
             taxExempt = gridView.GetRowCellValue(rowHandle, "istaxexempt").ToString();//Free tax
             modelId = gridView.GetRowCellValue(rowHandle, "waremodelid").ToString();//Specification model available in stock
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, "warequantity"));//quantity
-            netPrice = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, "warenetprice"));//net price
-            stockQuantity = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, "warewarehousengquantity"));//Inventory Count Quantity
-            stockWeight = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, "warewarehousengweight"));//Inventory weight
-            stockUnitPrice = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, "warewarehousenguprice"));//Weighted unit price
-            taxPrice = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, "waretaxprice"));//price including tax
-            lineAmount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, "warelineamount"));//Tax-included amount
-            receivablePrice = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, "warendaptereceivableprice"));//Accounts receivable (excluding tax)
+            quantity = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warequantity"));//quantity
+            netPrice = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warenetprice"));//net price
+            stockQuantity = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warewarehousengquantity"));//Inventory Count Quantity
+            stockWeight = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warewarehousengweight"));//Inventory weight
+            stockUnitPrice = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warewarehousenguprice"));//Weighted unit price
+            taxPrice = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "waretaxprice"));//price including tax
+            lineAmount = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warelineamount"));//Tax-included amount
+            receivablePrice = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warendaptereceivableprice"));//Accounts receivable (excluding tax)
             orderDetailId = gridView.GetRowCellValue(rowHandle, "waresourceorderdetailid").ToString();//Line Transaction ID
-            rebate = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, "warerebate"));//Discount amount
+            rebate = ValueConverter.awct(gridView.GetRowCellValue(rowHandle, "warerebate"));//Discount amount
             rebateRate = gridView.GetRowCellValue(rowHandle, "warerebaterate").ToString();//Discount rate
         }
         catch (System.Exception Ex)
