@@ -138,7 +138,7 @@ public sealed partial class CommissionForm : DevExpress.XtraEditors.XtraForm
     {
         if (formMode == ValueConverter.EditMode.Tampil)
         {
-            ResetText();
+            ResetFields();
         }
         else if (formMode == ValueConverter.EditMode.Transaksi)
         {
