@@ -30,6 +30,12 @@ public sealed partial class DataEntryForm : XtraForm
 
 	private bool newRowStarted;
 
+	private bool restoringSelection;
+
+	private object loadedCode;
+
+	private int loadedModeIndex;
+
 	private DateTime periodStart;
 
 	private ValueConverter.EditMode editMode;
@@ -144,17 +150,33 @@ public sealed partial class DataEntryForm : XtraForm
 	private void LoadRows()
 	{
 		string sql = string.Empty;
+		if (restoringSelection)
+		{
+			return;
+		}
 		if (editMode == ValueConverter.EditMode.isEdited)
 		{
 			// Unsaved edits are discarded only after the user confirms. Choosing No keeps both the
-			// grid and the edited state.
+			// grid and the edited state, and puts back the code and mode the grid was loaded for.
 			if (MessageBox.Show(StringTable.ains(1114651679), AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 			{
+				restoringSelection = true;
+				try
+				{
+					codeLookUp.EditValue = loadedCode;
+					modeRadioGroup.SelectedIndex = loadedModeIndex;
+				}
+				finally
+				{
+					restoringSelection = false;
+				}
 				return;
 			}
 		}
 		editMode = ValueConverter.EditMode.isInUpdateMode;
 		gridTable.Rows.Clear();
+		loadedCode = codeLookUp.EditValue;
+		loadedModeIndex = modeRadioGroup.SelectedIndex;
 		if (modeRadioGroup.SelectedIndex.Equals(0))
 		{
 			tableName = StringTable.ains(1114951764);
