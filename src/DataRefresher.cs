@@ -110,6 +110,7 @@ internal sealed class DataRefresher
         {
             return;
         }
+        if (dt == null) return;
         iShow = 0;
         foreach (DataRow r in dt.Rows)
         {
