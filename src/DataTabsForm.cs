@@ -449,9 +449,9 @@ internal sealed class TableSetBuilder
 
     public DataSet BuildDataSet()
     {
-        // The builder reuses one DataSet across calls, so tables are cleared first; relations from
-        // a prior call still reference old tables and Relations is not cleared here.
-        oDS.Tables.Clear();
+        // The builder reuses one DataSet across calls, so relations from a prior call, with the
+        // constraints they added, are cleared first, then the tables.
+        oDS.Reset();
 
         EntryTable oPara;
         DataTable dt;
