@@ -738,9 +738,8 @@ internal sealed class DatabasePatcher
         String Err = String.Empty;
         SQL = String.Empty;
 
-        // P_clWhite and P_WarnaTX are unquoted, so SQLite reads them as column names or
-        // identifiers rather than strings. The insert depends on the table having columns by those
-        // names.
+        // P_clWhite and P_WarnaTX are quoted, so SQLite stores them as strings, like the
+        // FormHead value.
         SQL += "Insert into Formulir (" +
               "FormulirId," +
               "FormKode,FormKodeRep10,FormName,FormType,FormActive," +
@@ -750,7 +749,7 @@ internal sealed class DatabasePatcher
               "'KEY_F1090100:010E:0007'," +
               "'Anti Nega Pimpinan','P','Y'" +
               ",'P_ES_LAP'" +
-              ",'1090',P_clWhite,P_clWhite,P_WarnaTX,P_clWhite,'1','-1');";
+              ",'1090','P_clWhite','P_clWhite','P_WarnaTX','P_clWhite','1','-1');";
 
         SQL += "Insert into Formulir (" +
               "FormulirId," +
@@ -761,7 +760,7 @@ internal sealed class DatabasePatcher
               "'KEY_F1090100:0697:0009'," +
               "'Anti Nega Kasir','P','Y'" +
               ",'P_ES_LAP'" +
-              ",'1090',P_clWhite,P_clWhite,P_WarnaTX,P_clWhite,'1','-1');";
+              ",'1090','P_clWhite','P_clWhite','P_WarnaTX','P_clWhite','1','-1');";
 
         if (ExecuteNonQuery(SQL, config, out Err) == 0)
         {
@@ -864,14 +863,14 @@ internal sealed class DatabasePatcher
               "FormulirId,FormKode,FormKodeRep10,FormName,FormType,FormActive,FormHead,FormRep,FormWarnaBG,FormWarnaHD,FormWarnaTX,FormWarnaBR" +
               ",FormPara1,FormPara2) VALUES " +
               "('F1090100:017A:0003','NOVALIDASI','KEY_F1090100:017A:0003','Cetak Backup Ulang','P','Y'" +
-              ",'P_ES_DOC','1090',255,P_clWhite,P_WarnaTX,255" +
+              ",'P_ES_DOC','1090',255,'P_clWhite','P_WarnaTX',255" +
               ",'1','-1');";
 
         SQL += "Insert into Formulir (" +
               "FormulirId,FormKode,FormKodeRep10,FormName,FormType,FormActive,FormHead,FormRep,FormWarnaBG,FormWarnaHD,FormWarnaTX,FormWarnaBR" +
               ",FormPara1,FormPara2) VALUES " +
               "('F1090100:017B:0003','NOVALIDASI','KEY_F1090100:017B:0003','Backup Data','P','Y'" +
-              ",'P_ES_DOC','1090',255,P_clWhite,P_WarnaTX,255" +
+              ",'P_ES_DOC','1090',255,'P_clWhite','P_WarnaTX',255" +
               ",'1','-1');";
 
         if (ExecuteNonQuery(SQL, config, out Err) == 0)
