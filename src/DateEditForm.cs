@@ -251,10 +251,10 @@ public sealed class DateEditForm : DevExpress.XtraEditors.XtraForm
         var vConn = new SQLiteConnection("Data Source=" + Application.StartupPath + "\\cashdsnt.dll");
         vConn.Open();
         var vComm = new SQLiteCommand(vConn);
-        var query = "UPDATE SET tgl = cast(julianday('" +
-                    ReadStartDate(cbJenisKas.SelectedText) + "') as integer), jam = '" + tabelKas + " ";
+        var query = "UPDATE " + tabelKas + " SET tgl = @tgl";
         vComm = new SQLiteCommand(vConn);
         vComm.CommandText = query;
+        vComm.Parameters.AddWithValue("@tgl", datetime1.ToString());
         try
         {
             vComm.ExecuteNonQuery();
@@ -313,7 +313,7 @@ public sealed class DateEditForm : DevExpress.XtraEditors.XtraForm
         var setTgl = DateTime.Parse(eTgl.EditValue.ToString()).ToShortDateString();
         var ss = DateTime.Parse(eJam.EditValue.ToString()).ToLongTimeString();
         string strTime = setTgl + " " + ss;
-        string query = "UPDATE SET tgl = '" + strTime + "', jam = '" + tabelKas + " ";
+        string query = "UPDATE " + tabelKas + " SET tgl = '" + strTime + "'";
         vComm = new SQLiteCommand(vConn);
         vComm.CommandText = query;
         try
@@ -558,7 +558,7 @@ internal sealed class ReportDataLoader5
 
     public DataSet BuildDataSet(bool hargaNetto)
     {
-        dataSet.Tables.Clear();
+        dataSet.Reset();
         string query = string.Empty;
         query = "SELECT * FROM grp";
         queryRunner.SetCommand(query);
@@ -572,8 +572,8 @@ internal sealed class ReportDataLoader5
         NumberToWords.AddWordsColumn(vTable, "gidbrg");
         dataSet.Tables.Add(vTable);
         vTable = null;
-        query = "SELECT stok.id,stok.idbarang,stok.idbarcode,stok.idbarang_lot0,stok.sisa,stok.harga,stok.nourut FROM stok WHERE " +
-                buatKondisi(hargaNetto) + " AND idtrans = @idtrans";
+        query = "SELECT stok.id,stok.idbarang,stok.idbarcode,stok.idbarang_lot0,stok.sisa,stok.harga,stok.nourut FROM stok WHERE idtrans = @idtrans" +
+                buatKondisi(hargaNetto);
         queryRunner.SetCommand(query);
         queryRunner.AddParameter("idtrans", idTrans);
         vTable = null;
@@ -597,10 +597,10 @@ internal sealed class ReportDataLoader5
         DataColumn vNooutBrg = dataSet.Tables["Satuan_des"].Columns["idbarcode"];
         DataColumn vNooutBrg1 = dataSet.Tables["stok"].Columns["idbarcode"];
         vRel = new DataRelation("Barang_brgs", vGidBrg, vBrg);
-        vRel_1 = new DataRelation("Brgs_des", vNooutBrg1, vNooutBrg);
+        vRel_1 = new DataRelation("Brgs_des", vNooutBrg1, vNooutBrg, false);
         // Adding a relation puts a unique constraint on the parent column and a foreign key on the
         // child by default, so duplicate parent keys or child keys with no parent make Add throw
-        // ArgumentException.
+        // ArgumentException. Brgs_des is made without them, as the unit table is not filtered.
         dataSet.Relations.Add(vRel);
         dataSet.Relations.Add(vRel_1);
         vTable = null;
