@@ -702,7 +702,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
             // positive return from Fill ends the save with -1 and no message.
             okQry.Begin(RecordWriter3.BatchAction.IS_SELECT);
             okQry.SetTable(ls_dtl_table);
-            okQry.SetValue(StringTable.Get(1114679816), ls_old_dp);
+            okQry.SetValue(StringTable.Get(1114679816), documentNumber);
 
 
             if (okQry.Fill(ref ldt_saved) > 0)
@@ -824,7 +824,7 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                             ValueConverter.ToStr(dr[StringTable.Get(1115372050)]),
                             lookupCodeEdit.Text,
                             ls_old_item,
-                            ldec_new_amt,
+                            ValueConverter.ToDecimal(dr2[StringTable.Get(1115372148)]),
                             ldec_old_amt,
                             ldec_new_amt,
                             ref okQry
@@ -869,6 +869,16 @@ statusFilterComboBox.EditValue.ToString() + StringTable.Get(1115372361);
                         okQry.SetValue(StringTable.Get(1114771203), ValueConverter.ToStr(dr2[StringTable.Get(1114771203)]));
 
                         okQry.End();
+
+                        CalculationService.UpdateStock(
+                            ValueConverter.ToStr(dr2[StringTable.Get(1115372050)]),
+                            lookupCodeEdit.Text,
+                            ValueConverter.ToStr(dr2[StringTable.Get(1114663675)]),
+                            ValueConverter.ToDecimal(dr2[StringTable.Get(1115372148)]),
+                            decimal.Zero,
+                            ValueConverter.ToDecimal(dr2[StringTable.Get(1114698715)]),
+                            ref okQry
+                            );
                     }
                     else
                     {
