@@ -545,6 +545,7 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			unit = ValueConverter.awcr(dataRow[StringTable.ains(1114663655)]);
 			quantity = ValueConverter.awct(dataRow[StringTable.ains(1114698715)]);
 			priceGroup = ValueConverter.awcr(dataRow[StringTable.ains(1114769751)]);
+			price = ValueConverter.awct(dataRow[StringTable.ains(1114663786)]);
 			if (!currentMode.Equals(DocumentTypes.afyb) && !currentMode.Equals(DocumentTypes.afyc))
 			{
 				// The price lookup takes a price group only when the row has one. An empty group
@@ -563,8 +564,11 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 			// This applies the same discount formula as BuildJournalRows: (price - discount% / 100
 			// * price) * quantity, rounded to aohd places.
 			dataRow[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(dataRow[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(dataRow[StringTable.ains(1114698715)]), AppSettings.aohd);
-			// Every repriced row is given the changed marker.
-			dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+			// Repriced rows that carry the new-row marker keep it. All others get the changed marker.
+			if (!ValueConverter.awcr(dataRow[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			{
+				dataRow[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+			}
 			dataRow.EndEdit();
 		}
 		if (currentMode.Equals(DocumentTypes.afyb) || currentMode.Equals(DocumentTypes.afyc))
@@ -581,7 +585,10 @@ public sealed partial class DateFilterForm : DevExpress.XtraEditors.XtraForm
 				// Ledger amounts are price times quantity, with no discount applied and no
 				// rounding after the multiplication.
 				dataRow2[StringTable.ains(1114637804)] = price * ValueConverter.awct(dataRow2[StringTable.ains(1114698715)]);
-				dataRow2[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+				if (!ValueConverter.awcr(dataRow2[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+				{
+					dataRow2[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+				}
 				dataRow2.EndEdit();
 			}
 		}
