@@ -343,9 +343,9 @@ public sealed partial class DateRangeReportForm4 : XtraForm
     private void btnSelecTerminal_Click(object sender, EventArgs e)
     {
         comboboxEdit.BindLookupValue(lueFilial);
-        // Copies the displayed text, not the key, into lueEquipamento, unlike
+        // Copies the key into lueEquipamento, like
         // lueFilial_EditValueChanged which copies EditValue.
-        lueEquipamento.EditValue = lueFilial.Text;
+        lueEquipamento.EditValue = lueFilial.EditValue;
     }
 
     private void lueFilial_EditValueChanged(object sender, EventArgs e)
