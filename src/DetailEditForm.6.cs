@@ -158,8 +158,11 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 detailGridView.SetRowCellValue(e.RowHandle, "BigPrice", bigPrice);
                 detailGridView.SetRowCellValue(e.RowHandle, "TotalPrice", totalPrice);
                 detailGridView.SetRowCellValue(e.RowHandle, "FTProfit", 0);
+                suppressProfitPrompt = true;
                 detailGridView.SetRowCellValue(e.RowHandle, "TDProfit", 0);
+                suppressProfitPrompt = true;
                 detailGridView.SetRowCellValue(e.RowHandle, "CateProfit", 0);
+                suppressProfitPrompt = true;
                 detailGridView.SetRowCellValue(e.RowHandle, "RateFTProfit", 0);
                 detailGridView.SetRowCellValue(e.RowHandle, "Amount", amount);
                 detailGridView.SetRowCellValue(e.RowHandle, "TCKWCode", locationCode);
@@ -192,8 +195,11 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 detailGridView.SetRowCellValue(e.RowHandle, "BigPrice", bigPrice);
                 detailGridView.SetRowCellValue(e.RowHandle, "TotalPrice", totalPrice);
                 detailGridView.SetRowCellValue(e.RowHandle, "FTProfit", 0);
+                suppressProfitPrompt = true;
                 detailGridView.SetRowCellValue(e.RowHandle, "TDProfit", 0);
+                suppressProfitPrompt = true;
                 detailGridView.SetRowCellValue(e.RowHandle, "CateProfit", 0);
+                suppressProfitPrompt = true;
                 detailGridView.SetRowCellValue(e.RowHandle, "RateFTProfit", 0);
                 detailGridView.SetRowCellValue(e.RowHandle, "Amount", amount);
                 detailGridView.SetRowCellValue(e.RowHandle, "TCKWCode", locationCode);
@@ -202,7 +208,7 @@ public sealed partial class DetailEditForm : DevExpress.XtraEditors.XtraForm
                 detailGridView.SetRowCellValue(e.RowHandle, "UnitCode", unitCode);
                 detailGridView.SetRowCellValue(e.RowHandle, "UnitName", unitName);
                 detailGridView.SetRowCellValue(e.RowHandle, "Remark", string.Empty);
-                detailGridView.SetRowCellValue(e.RowHandle, "ITPrice", 0);
+                detailGridView.SetRowCellValue(e.RowHandle, "ITPrice", itemPrice);
                 detailGridView.SetRowCellValue(e.RowHandle, "STProfitBLBase", amountBase);
 			}
 
