@@ -39,16 +39,16 @@ public sealed partial class DetailEditForm : XtraForm
             productCode = detailGridView.GetRowCellValue(rowHandle, "PRODUCT_CODE").ToString();
             productStd = detailGridView.GetRowCellValue(rowHandle, "PRODUCT_STD").ToString();
             productUnit = detailGridView.GetRowCellValue(rowHandle, "PRODUCT_UNIT").ToString();
-            qty = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "QTY"));
-            costPrice = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "COST_PRICE"));
-            discount1 = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "DIS_AMT1"));
-            discount2 = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "DIS_AMT2"));
-            discount3 = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "DIS_AMT3"));
-            cost = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "COST"));
-            totalBeforeVat = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "TOTBEFVAT"));
-            qtyPack = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "QTYPACK"));
+            qty = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "QTY"));
+            costPrice = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "COST_PRICE"));
+            discount1 = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "DIS_AMT1"));
+            discount2 = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "DIS_AMT2"));
+            discount3 = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "DIS_AMT3"));
+            cost = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "COST"));
+            totalBeforeVat = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "TOTBEFVAT"));
+            qtyPack = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "QTYPACK"));
             unitName = detailGridView.GetRowCellValue(rowHandle, "UNIT_NAME").ToString();
-            pricePack = Convert.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "PRICE_PACK"));
+            pricePack = ValueConverter.ToDecimal(detailGridView.GetRowCellValue(rowHandle, "PRICE_PACK"));
         }
         catch (Exception)
         {
