@@ -499,7 +499,7 @@ public sealed partial class DocumentEditForm : XtraForm
                 if (s == 0)
                 {
                     MessageBox.Show(String.Format("ไม่พบเลขเอกสารเดิม [ {0} ] ในเมนู รับสินค้า บันทึกเป็น ใหม่ ดูในตะกร้าแล้ว ถ้าไม่เจอ " + AppSettings.NewLine + "บันทึกเป็น ใหม่" + AppSettings.NewLine + "แล้วยกเลิก", documentNo), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    this.currentMode = ValueConverter.EditMode.New;
+                    this.currentMode = ValueConverter.EditMode.Add;
                     ApplyModeState();
                     return;
                 }
@@ -649,7 +649,7 @@ public sealed partial class DocumentEditForm : XtraForm
 
                 w.BeginCommand(RecordWriter3.BatchAction.Connect);
                 w.SetCommandText(procedure);
-                w.AddParameter("BILL_NO", s1);
+                w.AddParameter("BILL_NO", this.documentNo);
 
                 // A positive Fill result aborts the save. The queued header update is dropped,
                 // because Execute is never reached.
