@@ -366,8 +366,8 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 	}
 
 	/// <summary>
-	/// Reprices every grid line, unless the type is one of the detailed types. In that case rate
-	/// keeps its last value and each line is only rounded and re-totalled.
+	/// Reprices every grid line, unless the type is one of the detailed types. In that case each
+	/// line keeps its own rate and is only rounded and re-totalled.
 	/// </summary>
 	private void RecalculateLines()
 	{
@@ -418,6 +418,10 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 					rate = pricingService.GetLineRate(itemCode, customerLookUp.EditValue.ToString(), itemName, quantity, categoryCombo.Text, System.Convert.ToDecimal(amountEdit.EditValue), discountCode);
 				}
 			}
+			else
+			{
+				rate = ValueConverter.ToDecimal(line[StringTable.Lookup(1114663786)]);
+			}
 
 			// Rounding happens before the amount is computed, so the stored rate and the amount
 			// use the same figure.
@@ -427,8 +431,12 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
 			// discount 5 and quantity 3, the result is (10 − 0.5) × 3 = 28.5, rounded to
 			// AppSettings.RoundingDigits.
 			line[StringTable.Lookup(1114637804)] = System.Math.Round((rate - ValueConverter.ToDecimal(line[StringTable.Lookup(1114760780)]) / 100 * rate) * ValueConverter.ToDecimal(line[StringTable.Lookup(1114698715)]), AppSettings.RoundingDigits);
-			// Each repriced line is marked as changed, so a later write sends an update for it.
-			line[StringTable.Lookup(1114638846)] = StringTable.Lookup(1114642200);
+			// Each repriced line is marked as changed, so a later write sends an update for it;
+			// lines marked as new keep that marker.
+			if (!ValueConverter.ToText(line[StringTable.Lookup(1114638846)]).Equals(StringTable.Lookup(1114642196)))
+			{
+				line[StringTable.Lookup(1114638846)] = StringTable.Lookup(1114642200);
+			}
 
 			line.EndEdit();
 		}
