@@ -654,7 +654,7 @@ public sealed partial class DocumentEditForm : XtraForm
     private void OnGridKeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
     {
         // Delete removes the row and then still falls through to the checks below, so it is also
-        // passed to OnFormKeyDown.
+        // passed to OnFormKeyDown when key preview is off.
         if (e.KeyCode == Keys.Delete)
         {
             OnDeleteRowClick(null, null);
@@ -665,7 +665,7 @@ public sealed partial class DocumentEditForm : XtraForm
         {
             dueDateEdit.Focus();
         }
-        else
+        else if (!base.KeyPreview)
         {
             OnFormKeyDown(sender, e);
         }
