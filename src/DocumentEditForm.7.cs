@@ -297,7 +297,7 @@ public sealed partial class DocumentEditForm : DevExpress.XtraEditors.XtraForm
             vd2Percent = 0;
             unitprice = Convert.ToDecimal(gridView.GetRowCellValue(row, StringTable.Get(1114663786)));
             netAmount = Convert.ToDecimal(gridView.GetRowCellValue(row, StringTable.Get(1114637804)));
-            extraValue = Convert.ToDecimal(gridView.GetRowCellValue(row, StringTable.Get(1115372093)));
+            extraValue = ValueConverter.ToDecimal(gridView.GetRowCellValue(row, StringTable.Get(1115372093)));
             priceCode = gridView.GetRowCellValue(row, StringTable.Get(1114769751)).ToString();
             discount = Convert.ToDecimal(gridView.GetRowCellValue(row, StringTable.Get(1114760759)));
             discStr = gridView.GetRowCellValue(row, StringTable.Get(1114887174)).ToString();
