@@ -670,14 +670,14 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
             if (!isReloadPending)
                 ValueConverter.awcd(20);
 
-            // Stored lines are read by the new number, entryNo, before the batch runs. A nonzero
+            // Stored lines are read by the old number, documentNumber, before the batch runs. A nonzero
             // return aborts the save with -1 even though the batch has been built.
             string selectKey = StringTable.ains(1115371661);
             oldRows = null;
 
             updateQuery.ojc(RecordWriter3.BatchAction.Select);
             updateQuery.ojc(selectKey);
-            updateQuery.ojd(StringTable.ains(1114679816), (object)entryNo);
+            updateQuery.ojd(StringTable.ains(1114679816), (object)documentNumber);
 
             if (updateQuery.ojc(ref oldRows) > 0) return result;
 
@@ -796,7 +796,7 @@ public sealed partial class DocumentEditForm2 : DevExpress.XtraEditors.XtraForm
                         updateQuery.ojf();
 
                         //update stocks
-                        pricingService.urd(ValueConverter.awcr(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, oldItemCode, newQuantity, oldQuantity, newQuantity, ref updateQuery);
+                        pricingService.urd(ValueConverter.awcr(storedRow[StringTable.ains(1115372050)]), referenceEdit.Text, oldItemCode, ValueConverter.awct(storedRow[StringTable.ains(1115372148)]), oldQuantity, newQuantity, ref updateQuery);
 
                         decimal netAmount = ValueConverter.awct(row[StringTable.ains(1114663786)]) - pricingService.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
                         decimal totalAmount = ValueConverter.awct(row[StringTable.ains(1114887407)]);
