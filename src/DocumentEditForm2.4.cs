@@ -248,6 +248,7 @@ public sealed partial class DocumentEditForm2 : XtraForm
                 {
                     string parsedType;
                     taxRate = pricingService.ParseRate(descriptionEdit.Text, out parsedType);
+                    taxType = parsedType;
                 }
                 else
                 {
