@@ -372,7 +372,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 				insertWriter.ojd("bill_cupon5", FourthFilter); //coupon5
 			insertWriter.ojd("barcode", regionComboBox.EditValue);
 			insertWriter.ojd("financial", amountTextBox.EditValue);
-			insertWriter.ojd("store_code", notesMemo.EditValue.ToString());
+			insertWriter.ojd("store_code", Convert.ToString(notesMemo.EditValue));
 			insertWriter.ojd("currency_code", QuantityTotal);
 			insertWriter.ojd("kurs", WeightTotal);
 			insertWriter.ojd("bill_disc", GrossTotalEdit.EditValue);
@@ -630,7 +630,7 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 					editWriter.ojd("bill_cupon5", null); //bill cupon5
 				editWriter.ojd("barcode", regionComboBox.EditValue); //barcode
 				editWriter.ojd("financial", amountTextBox.EditValue); //financial
-				editWriter.ojd("store_code", notesMemo.EditValue.ToString()); //store_code
+				editWriter.ojd("store_code", Convert.ToString(notesMemo.EditValue)); //store_code
 				editWriter.ojd("bill_disc", GrossTotalEdit.EditValue);
 				editWriter.ojd("employee_disc", DiscountPercentEdit.EditValue);
 				editWriter.ojd("discretionary_disc", DeductionEdit.EditValue);
@@ -682,11 +682,11 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
 
 				//hapus plu yang dihapus
 
-				string query = "select plu_code from billdt ";
+				string query = "select plu_code, user_id, bill_no from billdt where bill_no = @bill_no";
 				DataTable existingRows = null;
 				editWriter.ojc(RecordWriter3.BatchAction.Select);
 				editWriter.ojc(query);
-				editWriter.ojd("bill_no", billNo);
+				editWriter.ojd("bill_no", NameText);
 				// A nonzero return from the select ends the method before commit, so none of the
 				// queued header changes are written.
 				if (editWriter.ojc(ref existingRows) > 0)
