@@ -405,7 +405,7 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			unit = ValueConverter.awcr(row[StringTable.ains(1114663655)]);
 			quantity = ValueConverter.awct(row[StringTable.ains(1114698715)]);
 			priceLevel = ValueConverter.awcr(row[StringTable.ains(1114769751)]);
-			// For these two document types no price-list lookup runs. The value already held in
+			// For these two document types no price-list lookup runs. The row's own stored unit
 			// price is rounded and used instead.
 			bool usesPriceList = !this.documentType.Equals(DocumentTypes.afzq) && !this.documentType.Equals(DocumentTypes.afzr);
 			if (usesPriceList)
@@ -419,6 +419,10 @@ public sealed partial class DocumentEditForm3 : XtraForm
 					price = this.priceCalculator.urd(itemCode, ((BaseEdit)this.customerLookUp).EditValue.ToString(), unit, quantity, ((Control)this.regionComboBox).Text, Convert.ToDecimal(((BaseEdit)this.amountTextBox).EditValue), priceLevel);
 				}
 			}
+			else
+			{
+				price = ValueConverter.awct(row[StringTable.ains(1114663786)]);
+			}
 			price = Math.Round(price, AppSettings.aohd);
 			// The rounded unit price is stored first, and the line total below is computed from
 			// that rounded price.
@@ -427,7 +431,10 @@ public sealed partial class DocumentEditForm3 : XtraForm
 			// quantity. For example, price 10, percent 5 and quantity 3 give (10 - 0.5) * 3 =
 			// 28.5, then rounded to AppSettings.aohd places.
 			row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(row[StringTable.ains(1114698715)]), AppSettings.aohd);
-			row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+			if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+			{
+				row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+			}
 			row.EndEdit();
 		}
 		this.ComputeSummary();
