@@ -163,6 +163,8 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
             // Called with a quantity of one, this gives the per-unit conversion factor stored on
             // the row.
             conversionFactor = this.priceCalculator.GetPrice(itemCode, unitCode, decimal.One);
+            lineAmount = Math.Round(quantity * (price - ((discountPercent / new decimal(100)) * price)), AppSettings.DecimalPlaces);
+            taxAmount = this.priceCalculator.CalculateTax(lineAmount, taxRate, taxMode);
             // A missing or non-positive line number means this is a new line. It gets a row key, a
             // line number and the full set of cells. An existing line keeps its key and number;
             // only the item details and price are overwritten.
@@ -222,10 +224,10 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm 
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114760759), taxRate);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114769599), category);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114682231), itemKind);
-                // An existing line's tax amount is reset to zero here instead of the value
-                // computed above. This branch also writes the group code to a different field than
+                // An existing line's tax amount is set from the line amount computed above. This
+                // branch also writes the group code to a different field than
                 // the new-line branch does.
-                this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114833634), 0);
+                this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1114833634), taxAmount);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.GetString(1115470517), groupCode);
             }
             // Refills the combo repository with the choices for this item code.
