@@ -45,9 +45,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             unitType = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114682231)));
             quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
             priceLevel = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769751)));
-            // fieldName comes from the focused column rather than e.Column, so the repricing runs
-            // only when the unit column has focus at the time of the change.
-            fieldName = gridView.FocusedColumn.FieldName;
+            // fieldName is taken only when the changed column is the focused one, so the repricing
+            // runs only when the unit column itself is edited while it has focus.
+            fieldName = e.Column == gridView.FocusedColumn ? e.Column.FieldName : string.Empty;
         }
         catch (Exception)
         {
@@ -67,9 +67,9 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
                     price = SumByCategory(categoryKey);
                     factor = priceCalculator.urf(code, unit);
                     // This path writes price * factor straight to the price cell and then falls
-                    // through, so the rounding below overwrites it with the unscaled price, which
-                    // is still the category sum.
+                    // through, so the rounding below stores that same scaled price.
                     gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price * factor);
+                    price = price * factor;
                 }
                 else if (isReadOnly)
                 {
