@@ -472,14 +472,14 @@ public sealed partial class DocumentEditForm3 : DevExpress.XtraEditors.XtraForm
             group = gridView.GetRowCellValue(rowHandle, StringTable.Get(1114682231)).ToString();
             category = gridView.GetRowCellValue(rowHandle, StringTable.Get(1114645252)).ToString();
             unit = gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663655)).ToString();
-            quantity = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114698715)));
-            discount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760780)));
-            price = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663786)));
-            amount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114637804)));
+            quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114698715)));
+            discount = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760780)));
+            price = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663786)));
+            amount = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114637804)));
             priceType = gridView.GetRowCellValue(rowHandle, StringTable.Get(1114769751)).ToString();
-            extraValue = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1115372093)));
-            surchargeValue = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760759)));
-            received = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1115466156)));
+            extraValue = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1115372093)));
+            surchargeValue = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760759)));
+            received = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1115466156)));
             surchargeMode = gridView.GetRowCellValue(rowHandle, StringTable.Get(1114887174)).ToString();
         }
         catch (Exception)
