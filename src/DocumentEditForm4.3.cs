@@ -32,7 +32,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
                 // The numeric form of the row id is taken only to track maxSequence. The stored id
                 // keeps its text form, so ids made of digits and other characters are reduced to
                 // their digits for this comparison.
-                rowId = Convert.ToInt32(ValueConverter.ToNumericText(ValueConverter.ToText(source.Rows[i][StringTable.Get(1114679833)])));
+                int.TryParse(ValueConverter.ToNumericText(ValueConverter.ToText(source.Rows[i][StringTable.Get(1114679833)])), out rowId);
                 row[StringTable.Get(1114679833)] = ValueConverter.ToText(source.Rows[i][StringTable.Get(1114679833)]);
                 // Every loaded row starts with the same status value. Later edits compare against
                 // it to tell loaded rows from lines added on this screen.
@@ -118,9 +118,11 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             // here as it is in the cell handlers.
             row[StringTable.Get(1114637804)] = Math.Round(((price - (ValueConverter.ToDecimal(row[StringTable.Get(1114760780)]) / 100) * price) * ValueConverter.ToDecimal(row[StringTable.Get(1114698715)])), AppSettings.DecimalPlaces);
 
-            // The status is set without the new-line check used in RefreshRowAmounts, so rows
-            // added on this screen also lose their new-line status here.
-            row[StringTable.Get(1114638846)] = StringTable.Get(1114642200);
+            // Rows already marked new keep that status, as in RefreshRowAmounts.
+            if (!ValueConverter.ToText(row[StringTable.Get(1114638846)]).Equals(StringTable.Get(1114642196)))
+            {
+                row[StringTable.Get(1114638846)] = StringTable.Get(1114642200);
+            }
             row.EndEdit();
         }
         CalculateTotals();
