@@ -38,6 +38,7 @@ public sealed partial class DocumentEditForm4 : DevExpress.XtraEditors.XtraForm
             {
                 vsItemDesc = e.Value.ToString();
 
+                vdAmount = priceCalculator.ComputePrice(vsItemCode, vsItemDesc, documentTypeCombo.Text, Convert.ToDecimal(discountEdit2.EditValue));
                 vdAmount = Math.Round(vdAmount, AppSettings.DecimalPlaces);
                 gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663786), vdAmount);
 
