@@ -93,6 +93,12 @@ public sealed partial class DocumentEditForm5 : XtraForm
             // The ledger lines are queued after the amount records for the same document number,
             // so they land in the same batch after those records.
             this.PostLedgerLines(userName, ref writer);
+            if (writer == null)
+            {
+                text = string.Format(StringTable.ains(1115244322), text2);
+                ErrorReporter.qbz(text, str);
+                return;
+            }
             ValueConverter.awcd(60);
             // The footer statement runs before the header statement. Each one is bound to the
             // document number and then closed with ojf before the next one starts.
@@ -147,10 +153,11 @@ public sealed partial class DocumentEditForm5 : XtraForm
         writer.ojc(RecordWriter3.BatchAction.Query);
         writer.ojc(text);
         writer.ojd(StringTable.ains(1114679816), documentNo);
-        // A nonzero result from the query means it failed. The method then returns without queuing
-        // anything, and the caller's batch goes on without these lines.
+        // A nonzero result from the query means it failed. The method then clears the writer and
+        // returns, so the caller stops the save without running the batch.
         if (writer.ojc(ref dataTable) > 0)
         {
+            writer = null;
             return;
         }
         if (dataTable == null)
