@@ -185,13 +185,14 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             priceCalculator.uri(reference, userName, StringTable.ains(1114675194), ref batch);
         }
 
-        // pairedAccount is set only when a row has a paired account, and it is not reset between
-        // rows.
+        // pairedAccount is set only when a row has a paired account, and it is reset for each
+        // row.
         foreach (DataRow row in entryRowsTable.Rows)
         {
             reference = descriptionEdit.Text.Trim();
             entryId = ValueConverter.awcr(row[StringTable.ains(1115342924)]);
             entryAccount = string.Empty;
+            pairedAccount = string.Empty;
             // Lines with this status get the trimmed description put in front of their code to
             // form the account. Other statuses use the bare code.
             if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
