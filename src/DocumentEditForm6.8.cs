@@ -125,9 +125,12 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm
             GridOptionsColumn optionsColumn = this.codeColumn.OptionsColumn;
             optionsColumn.AllowEdit = true;
         }
-        // isNewRow is cleared on every validation, so the next InitNewRow decides again whether
-        // the code may be entered.
-        this.isNewRow = false;
+        // isNewRow is cleared on every valid validation, so the next InitNewRow decides again
+        // whether the code may be entered.
+        if (e.Valid)
+        {
+            this.isNewRow = false;
+        }
     }
 
     /// <summary>
