@@ -299,6 +299,7 @@ public sealed partial class DocumentEditForm6 : DevExpress.XtraEditors.XtraForm 
         DataTable table = (DataTable)itemGrid.DataSource;
         if (table == null) {
             System.Windows.Forms.MessageBox.Show(StringTable.ains(1114645555), AppInfo.ahln, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+            return;
         }
         rowCount = ValueConverter.awci(table);
         product = AppSettings.aomc;
