@@ -661,7 +661,7 @@ public sealed partial class DocumentEditForm7 : XtraForm
                 // with -1 before anything is committed.
                 writer.ojc(RecordWriter3.BatchAction.Select);
                 writer.ojc(detailQuery);
-                writer.ojd(StringTable.ains(1114679816), code);
+                writer.ojd(StringTable.ains(1114679816), recordId);
 
                 if (writer.ojc(ref existing) > 0)
                 {
