@@ -373,17 +373,17 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
 
 
-        // Every read shares one try block, so the first failed conversion leaves every later value
-        // at its default. The bare Convert calls whose results are discarded still take part,
-        // because any of them can throw and cut the block short.
+        // Every read shares one try block. An empty database value counts as missing and reads as
+        // the default. Any other failed conversion rejects the row with its message and nothing is
+        // written back.
         try
         {
 
-            con = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            con = Convert.ToDecimal(NullIfDbNull(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715))));
 
-            net = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786)));
+            net = Convert.ToDecimal(NullIfDbNull(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114663786))));
 
-            disc = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            disc = Convert.ToDecimal(NullIfDbNull(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780))));
 
             _pstt = Convert.ToString(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114769599)));
 
@@ -399,17 +399,20 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
 
             Convert.ToString(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114638846)));
 
-            _cst = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114913713)));
+            _cst = Convert.ToDecimal(NullIfDbNull(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114913713))));
 
-            Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115462926)));
+            Convert.ToDecimal(NullIfDbNull(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115462926))));
 
-            Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115462960)));
+            Convert.ToDecimal(NullIfDbNull(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115462960))));
 
-            _inf = Convert.ToDecimal(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115387144)));
+            _inf = Convert.ToDecimal(NullIfDbNull(itemGridView.GetRowCellValue(e.RowHandle, StringTable.ains(1115387144))));
 
         }
-        catch (Exception)
+        catch (Exception ex)
         {
+            e.Valid = false;
+            e.ErrorText = ex.Message;
+            return;
         }
 
         // An empty item code blocks the row. It also still runs the stock check and the write-back
@@ -443,8 +446,7 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
             con = Math.Floor(con);
         }
 
-        // Quantity, price and discount are always written back as non-negative values, even when
-        // the earlier conversions failed and left them at zero.
+        // Quantity, price and discount are always written back as non-negative values.
         con = Math.Abs(con);
         net = Math.Abs(net);
         disc = Math.Abs(disc);
@@ -465,6 +467,11 @@ public sealed partial class DocumentEditForm7 : DevExpress.XtraEditors.XtraForm
         adsc = false;
     }
 
+
+    private static object NullIfDbNull(object value)
+    {
+        return value is DBNull ? null : value;
+    }
 
     private void RecalculateRow(object sender, CellValueChangedEventArgs e)
     {
