@@ -70,8 +70,8 @@ public sealed partial class DocumentEditForm7 : XtraForm
 
 
 
-        // If a cell is null, ToString throws and the catch stops the reads. Fields read before the
-        // failure keep their values and later ones keep their defaults.
+        // An empty amount cell reads as zero. If a cell is null, ToString throws and the catch
+        // stops the reads. The slip number is then cleared so that a partly read row is not saved.
         try
         {
             rowhandle = this.itemGridView.GetSelectedRows()[0];
@@ -82,27 +82,28 @@ public sealed partial class DocumentEditForm7 : XtraForm
             contactid = this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114663655)).ToString();
 
 
-            amt = Convert.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114698715)));
-            tran_dis_amt = Convert.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114760780)));
-            tran_add_amt = Convert.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114760946)));
-            tran_foc_amt = Convert.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114760883)));
-            tran_vat_amt = Convert.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114761076)));
+            amt = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114698715)));
+            tran_dis_amt = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114760780)));
+            tran_add_amt = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114760946)));
+            tran_foc_amt = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114760883)));
+            tran_vat_amt = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114761076)));
 
 
-            vat = Convert.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114663786)));
+            vat = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114663786)));
 
-            wht = Convert.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114637804)));
-            tran_wht_amt = Convert.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1115372093)));
+            wht = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114637804)));
+            tran_wht_amt = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1115372093)));
 
-            tran_discount = Convert.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114760759)));
+            tran_discount = ValueConverter.ToDecimal(this.itemGridView.GetRowCellValue(rowhandle, StringTable.Get(1114760759)));
 
 
 
         }
         catch (Exception)
         {
+            slipno = string.Empty;
         }
-        // An empty slip number covers both "no row selected" and "the first read failed". Either
+        // An empty slip number covers both "no row selected" and "a read failed". Either
         // way the user is told and nothing is saved.
         if (slipno.Equals(string.Empty))
         {
