@@ -428,9 +428,9 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
     private void AddToSummary(string name, decimal count)
     {
         System.Data.DataRow dataRow;
-        // The name is inserted into the filter without quotes or escaping, so a name containing
-        // spaces or operators changes the expression.
-        System.Data.DataRow[] matches = this.summaryTable.Select("RO_ROIT_NAME = " + name + " ");
+        // The name is inserted into the filter as a quoted string literal with embedded quotes
+        // doubled, so it is always compared as a value.
+        System.Data.DataRow[] matches = this.summaryTable.Select("RO_ROIT_NAME = '" + name.Replace("'", "''") + "' ");
         // A name not yet in the summary gets a new row; otherwise the count is added to the first
         // match.
         if (matches.Length == 0)
