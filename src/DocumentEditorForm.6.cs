@@ -104,7 +104,7 @@ public sealed partial class DocumentEditorForm : XtraForm
             // so stored and recalculated totals agree.
             num4 = Math.Round(num4, AppSettings.aohd);
             num17 = Math.Round(num17, AppSettings.aohd);
-            num5 = this.amountCalculator.ure((num17 * num), num3, str17);
+            num5 = this.amountCalculator.ure((((num17 != 0M) ? num17 : num4) * num), num3, str17);
             num5 = Math.Round(num5, AppSettings.aohd);
             num19 = this.amountCalculator.urd(str15, str3, new decimal(1));
             str12 = string.Empty;
@@ -165,10 +165,14 @@ public sealed partial class DocumentEditorForm : XtraForm
             }
             else
             {
+                if (!str16.Equals("0"))
+                {
+                    this.entryView.SetRowCellValue(e.RowHandle, "gridColumnPosted", "2");
+                }
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnKodeBarang", str11);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnNamaBarang", str3);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnQty1", num);
-                this.entryView.SetRowCellValue(e.RowHandle, "gridColumnHargaSatuan", num17);
+                this.entryView.SetRowCellValue(e.RowHandle, "gridColumnHargaSatuan", (num17 != 0M) ? num17 : num4);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnDisc", num2);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnDiscValue", num3);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnKeterangan", str4);
@@ -176,7 +180,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnRegNum", str5);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnKa", str6);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnSn", string.Empty);
-                this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", 0);
+                this.entryView.SetRowCellValue(e.RowHandle, "gridColumnTotalStok1", num5);
                 this.entryView.SetRowCellValue(e.RowHandle, "Unit", str13);
                 this.entryView.SetRowCellValue(e.RowHandle, StringTable.ains(1115346733), str14);
                 this.entryView.SetRowCellValue(e.RowHandle, "gridColumnKode", num15);
@@ -268,6 +272,7 @@ public sealed partial class DocumentEditorForm : XtraForm
                 // are recalculated once at the end of this method.
                 this.gridLoaded = true;
                 this.baseAmountEdit.EditValue = new decimal(0);
+                this.gridLoaded = false;
                 str17 = Convert.ToString(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnKodeWarehouse"));
                 num3 = Convert.ToDecimal(this.entryView.GetRowCellValue(e.RowHandle, "gridColumnDiscValue"));
                 decimal num12 = this.amountCalculator.ure(num9, num3, str17);
