@@ -835,9 +835,9 @@ public sealed class DocumentEntryForm : XtraForm
                 // documents cannot collide in the detail table.
                 string lineKey = docNo + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
 
-                // This compares the document total, not the line, so either every line is written
-                // or none is. Save has already required a positive In total.
-                if (Convert.ToDecimal(this.txtTotalAmount.EditValue) >= 0m)
+                // This compares the document's In total, not the line, so either every line is
+                // written or none is. Save has already required a positive In total.
+                if (Convert.ToDecimal(this.txtTotalIn.EditValue) > 0m)
                 {
                     writer.ojc(RecordWriter3.BatchAction.Insert, this.detailTableName);
                     writer.ojd(StringTable.ains(1114679833), lineKey);
@@ -1036,9 +1036,9 @@ public sealed class DocumentEntryForm : XtraForm
                     {
                         ValueConverter.awcl(existingRows, StringTable.ains(1114679833), rowKey);
                         refDocNo = ValueConverter.awcr(dr[StringTable.ains(1115326810)]);
-                        // Stored type values are passed through MapNameToCode before the notice is
-                        // reversed, while new lines use the code column directly.
-                        typeCode = UiHelper.MapNameToCode(ValueConverter.awcr(dr[StringTable.ains(1114682231)]));
+                        // Stored type values are already codes, so they are passed as they are,
+                        // like the code column used for new lines.
+                        typeCode = ValueConverter.awcr(dr[StringTable.ains(1114682231)]);
                         source = ValueConverter.awcr(dr[StringTable.ains(1114698741)]);
                         this.reportService.WriteNoticeReport(refDocNo, typeCode, source, false, ref writer);
                         writer.ojc(RecordWriter3.BatchAction.Delete, this.detailTableName);
@@ -1048,6 +1048,14 @@ public sealed class DocumentEntryForm : XtraForm
                         ValueConverter.aopc(dt.Rows.Count, count, 20, 20);
                     }
                 }
+            }
+            // A renamed document moves its remaining stored lines to the new number.
+            if (!docNo.Equals(this.currentDocNo))
+            {
+                writer.ojc(RecordWriter3.BatchAction.Update, this.detailTableName);
+                writer.ojd(StringTable.ains(1114679816), docNo);
+                writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)this.currentDocNo, string.Empty);
+                writer.ojf();
             }
             count = 0;
             foreach (DataRow dr in dt.Rows)
@@ -1089,7 +1097,7 @@ public sealed class DocumentEntryForm : XtraForm
 
                     string lineKey = docNo + ValueConverter.awcr(dr[StringTable.ains(1114679833)]);
 
-                    if (Convert.ToDecimal(this.txtTotalAmount.EditValue) >= 0m)
+                    if (Convert.ToDecimal(this.txtTotalIn.EditValue) > 0m)
                     {
                         writer.ojc(RecordWriter3.BatchAction.Insert, this.detailTableName);
 
@@ -1286,6 +1294,7 @@ public sealed class DocumentEntryForm : XtraForm
                 dr[StringTable.ains(1114681173)] = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1114681173)]);
                 dr[StringTable.ains(1115367316)] = ValueConverter.awct(dt.Rows[num][StringTable.ains(1115367316)]);
                 dr[StringTable.ains(1115367298)] = ValueConverter.awct(dt.Rows[num][StringTable.ains(1115367298)]);
+                dr[StringTable.ains(1114914940)] = ValueConverter.awct(dt.Rows[num][StringTable.ains(1115367298)]);
                 dr[StringTable.ains(1114698741)] = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1114698741)]);
                 this.detailRows.Rows.Add(dr);
             }
@@ -1358,6 +1367,7 @@ public sealed class DocumentEntryForm : XtraForm
                     amount *= -1m;
                 }
                 dr[StringTable.ains(1115367298)] = amount;
+                dr[StringTable.ains(1114914940)] = amount;
                 dr[StringTable.ains(1114698741)] = ValueConverter.awcr(dt.Rows[num][StringTable.ains(1115386425)]);
                 this.detailRows.Rows.Add(dr);
             }
@@ -1677,8 +1687,8 @@ public sealed class DocumentEntryForm : XtraForm
     /// </summary>
     private void viewDetails_ValidateRow(object sender, DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e)
     {
-        decimal adjustment = Convert.ToDecimal(this.viewDetails.GetRowCellValue(e.RowHandle, StringTable.ains(1114914846)));
-        decimal deduction = Convert.ToDecimal(this.viewDetails.GetRowCellValue(e.RowHandle, StringTable.ains(1114914924)));
+        decimal adjustment = ValueConverter.awct(this.viewDetails.GetRowCellValue(e.RowHandle, StringTable.ains(1114914846)));
+        decimal deduction = ValueConverter.awct(this.viewDetails.GetRowCellValue(e.RowHandle, StringTable.ains(1114914924)));
         adjustment = Math.Abs(adjustment);
         deduction = Math.Abs(deduction);
         this.viewDetails.SetRowCellValue(e.RowHandle, StringTable.ains(1114914846), adjustment);
