@@ -967,7 +967,7 @@ public sealed class DocumentEntryForm2 : XtraForm {
             dtdb = null;
             upd.Start(RecordWriter3.BatchAction._SEL);
             upd.SetText(sql);
-            upd.SetValue(StringTable.Get(1114679816), sTransNo);
+            upd.SetValue(StringTable.Get(1114679816), transNo);
             // A non-zero return from Query is an error. The save aborts before Execute, so nothing
             // queued so far is written.
             if (upd.Query(ref dtdb) > 0) {
