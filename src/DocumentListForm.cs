@@ -1100,6 +1100,11 @@ public sealed class DocumentListForm : XtraForm
 
         ValueConverter.awcd(45);
         _doUpdateCost(Bill_no, ref lp_query);
+        if (lp_query == null)
+        {
+            ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), par), err_message);
+            return;
+        }
 
         ValueConverter.awcd(60);
         // Detail rows are deleted before the header row, both keyed by the document number.
@@ -1167,10 +1172,11 @@ public sealed class DocumentListForm : XtraForm
         svr_util.aocl(source_sql);
         svr_util.aocl(StringTable.ains(1114698231), (object)av);
         result = null;
-        // A runner error or a null table means nothing is queued, and the delete batch goes on
-        // without the cost reversal.
+        // A runner error clears the writer so the caller stops the delete. A null table means
+        // nothing is queued, and the delete batch goes on without the cost reversal.
         if (svr_util.aocl(_Objek, ref result, true) > 0)
         {
+            lp_query = null;
             return;
         }
 
@@ -1247,7 +1253,7 @@ public sealed class DocumentListForm : XtraForm
             {
                 if (AppSettings.aoop == AppSettings.PostingMode.Standard)
                 {
-                    lv_clsStok.urd(ValueConverter.awcr(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.awcr(drTipe[StringTable.ains(1114663214)]), ref lp_query);
+                    lv_clsStok.ure(ValueConverter.awcr(drTipe[StringTable.ains(1114644440)]), av, ValueConverter.awcr(drTipe[StringTable.ains(1114663214)]), ref lp_query);
                     lv_clsStok.urd(string.Empty, av, trans_st, PriceCalculator3.PostingKind.Cancel, ref lp_query);
                     lv_clsStok.urd(trans_cd, doc_type, pickup_sl, trans_qty, sell_price, model, pickup_sl, decimal.MinusOne * trans_qty, sell_price, unit_cd, false, ref lp_query);
                 }
