@@ -1088,7 +1088,7 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
             // target.
             case Keys.F6:
                 this.gridControl1.Focus();
-                int selectedRow = this.gridView1.GetFocusedDataSourceRowIndex();
+                int selectedRow = this.gridView1.FocusedRowHandle;
                 this.gridView1.SelectRow(selectedRow);
                 this.gridView1.FocusedRowHandle = selectedRow;
                 break;
@@ -1192,13 +1192,15 @@ public sealed class EntryBrowserForm : DevExpress.XtraEditors.XtraForm
         int[] selectedRows;
         string ss = string.Empty;
 
-        // Row handles are captured once, before any reload changes the grid.
+        // Record keys are read for every selected row before any reload changes the grid.
         selectedRows = this.gridView1.GetSelectedRows();
         arrNo = new string[this.gridView1.GetSelectedRows().Length];
         for (limax = 0; limax < arrNo.Length; limax++)
         {
             arrNo[limax] = this.gridView1.GetRowCellValue(selectedRows[limax], StringTable.ains(1114684745)).ToString();
-
+        }
+        for (limax = 0; limax < arrNo.Length; limax++)
+        {
             xQuat = new RecordWriter3();
             xQuat.ojc(RecordWriter3.BatchAction.Update, this.lydjHD);
 
