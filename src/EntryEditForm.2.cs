@@ -419,8 +419,11 @@ public sealed partial class EntryEditForm : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1114887174)] = ValueConverter.awcr(source[StringTable.ains(1114773093)]);
                 row[StringTable.ains(1115372079)] = ValueConverter.awct(source[StringTable.ains(1114760759)]);
 
-                // The rate values are passed by reference and are not reset per row. A code with
-                // no rate row keeps the previous row's values.
+                // The rate values are passed by reference and are reset per row. A code with
+                // no rate row gets zero values and an empty unit.
+                rate = 0;
+                rateUnit = String.Empty;
+                rateFactor = 0;
                 ReadRateInfo(ValueConverter.awcr(source[StringTable.ains(1115346733)]), ref rate, ref rateUnit, ref rateFactor);
                 row[StringTable.ains(1114882093)] = rate;
                 row[StringTable.ains(1114882108)] = rateUnit;
