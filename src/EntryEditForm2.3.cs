@@ -322,6 +322,10 @@ public sealed partial class EntryEditForm2 : XtraForm
                     return;
                 }
             }
+            else if (!accessChecker.hel(StringTable.ains(1115469330), PermissionChecker.AccessLevel.Delete, true, out LastMessage))
+            {
+                return;
+            }
 
             decimal paidAmount = decimal.Zero;
             // Paid status is read again from the database and not from the form, so a payment
