@@ -419,13 +419,13 @@ public sealed partial class EntryEditForm2 : DevExpress.XtraEditors.XtraForm
 			rowKey = gridView.GetRowCellValue(rowHandle, StringTable.Get(1114679833)).ToString();
 			unit = gridView.GetRowCellValue(rowHandle, StringTable.Get(1114645252)).ToString();
 			itemName = gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663655)).ToString();
-			quantity = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114698715)));
-			discount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760780)));
-			price = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663786)));
-			amount = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114637804)));
-			factor = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1115372093)));
-			rate = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760759)));
-			processed = Convert.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1115466156)));
+			quantity = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114698715)));
+			discount = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760780)));
+			price = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114663786)));
+			amount = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114637804)));
+			factor = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1115372093)));
+			rate = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1114760759)));
+			processed = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.Get(1115466156)));
 			rateType = gridView.GetRowCellValue(rowHandle, StringTable.Get(1114887174)).ToString();
 		}
 		catch (Exception)
