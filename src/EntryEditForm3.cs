@@ -594,13 +594,13 @@ public sealed class EntryEditForm3 : XtraForm {
             if (_amountChanged) {
                 if (cboPaymentType.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(txtTotal.EditValue) != 0)
                     _priceCalculator.urd(number, lookupAccount.EditValue.ToString(), entryDate, _ownerCode, Convert.ToDecimal(txtTotal.EditValue), lookupParty.EditValue.ToString(), txtUser.EditValue.ToString(), StringTable.ains(1115366665), ref writer);
-                _amountChanged = false;
             }
             result = writer.ojc(out errorText);
             writer = null;
             // On success the entry is reloaded from storage, which sets View mode, and the other
             // ledger list windows are refreshed.
             if (result == 0) {
+                _amountChanged = false;
                 NoOpHelper.aayf(NoOpHelper.AuditAction.PaymentEntry, ownerField, StringTable.ains(1115366662), string.Empty, number, NoOpHelper.AuditSource.Added, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ApprovalReason);
                 _currentNumber = number;
                 LoadEntry(number);
@@ -793,6 +793,12 @@ public sealed class EntryEditForm3 : XtraForm {
                             _journal.ajzj(number, entryDate, memo, rebate, amount, description, Convert.ToString(txtUser.EditValue), JournalWriter3.SettingKeyFour, StringTable.ains(1114675082), paymentType, ref writer, ref journalLine);
                         }
                     } else {
+                        if (!_currentNumber.Equals(number)) {
+                            writer.ojc(RecordWriter3.BatchAction.Update, _detailTable);
+                            writer.ojd(StringTable.ains(1114679816), number);
+                            writer.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), itemNumber, string.Empty);
+                            writer.ojf();
+                        }
                         amount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
                         rebate = ValueConverter.awct(row[StringTable.ains(1114914924)]);
                         reference = ValueConverter.awcr(row[StringTable.ains(1115326810)]);
@@ -819,11 +825,11 @@ public sealed class EntryEditForm3 : XtraForm {
                 _priceCalculator.urf(_currentNumber, _ownerCode, ref writer);
                 if (cboPaymentType.Text.Equals(StringTable.ains(1115077510)) && Convert.ToDecimal(txtTotal.EditValue) != 0)
                     _priceCalculator.urd(number, lookupAccount.EditValue.ToString(), entryDate, _ownerCode, Convert.ToDecimal(txtTotal.EditValue), lookupParty.EditValue.ToString(), txtUser.EditValue.ToString(), StringTable.ains(1115366665), ref writer);
-                _amountChanged = false;
             }
             result = writer.ojc(out errorText);
             writer = null;
             if (result == 0) {
+                _amountChanged = false;
                 NoOpHelper.aayf(NoOpHelper.AuditAction.PaymentEntry, ownerField, StringTable.ains(1115365991), string.Empty, number, NoOpHelper.AuditSource.Changed, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, ApprovalReason);
                 _currentNumber = number;
                 LoadEntry(number);
