@@ -378,6 +378,12 @@ public sealed partial class EntryEditForm4 : XtraForm
             // Each detail row adds a counter record with its value negated (times -1). This
             // reverses its earlier effect before the rows are deleted.
             PostDetailRows(nomor, ref writer);
+            if (writer == null)
+            {
+                message = string.Format(StringTable.ains(1115244322), nomorTampil);
+                ErrorReporter.qbz(message, errorMessage);
+                return;
+            }
             ValueConverter.awcd(60);
             // The detail rows are queued for deletion before the header rows, and each group is
             // closed with ojf. The batch is only executed by ojc(out errorMessage).
@@ -420,9 +426,13 @@ public sealed partial class EntryEditForm4 : XtraForm
         database.aocl(StringTable.ains(1114698231), noNota);
 
         DataTable temp_dt = null;
-        // On a query failure or a null result no reversing records are added, and the delete batch
-        // continues without them.
-        if (database.aocl(detailTable, ref temp_dt, true) > 0) return;
+        // On a query failure the writer is cleared so the caller stops the delete. On a null result
+        // no reversing records are added, and the delete batch continues without them.
+        if (database.aocl(detailTable, ref temp_dt, true) > 0)
+        {
+            writer = null;
+            return;
+        }
 
         if (temp_dt == null) return;
 
