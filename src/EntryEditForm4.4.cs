@@ -94,9 +94,10 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
             num3 = Math.Round(num3, AppSettings.PriceDecimals);
             num4 = serverClock.ConvertAmount(num3, num6, message3);
             str5 = string.Empty;
-            // This is set before the discount cell is reset below, so the discount branch does not
-            // ask the user about a value the code wrote itself.
+            // These are set before the price and discount cells are written below, so the price
+            // and discount branches do not ask the user about a value the code wrote itself.
             isBusy = true;
+            amountsAdjusted = true;
             // A line number of zero or less marks a row that has not yet been numbered. It stays
             // -1 when the read above fails. Only such rows get a new key, a line number and a
             // default state. Rows that already have a number keep them and only have their item
@@ -206,8 +207,8 @@ public sealed partial class EntryEditForm4 : DevExpress.XtraEditors.XtraForm
                     gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114638846), StringTable.Get(1114642200));
                 }
                 message3 = gridView.GetRowCellValue(e.RowHandle, StringTable.Get(1114887174)).ToString();
-                // amountsAdjusted is set only when the unit was just changed, and then the price
-                // was written by code. In that case the yes/no question is skipped once. Line 187
+                // amountsAdjusted is set when an item is picked or the unit was just changed, and
+                // then the price was written by code. In that case the yes/no question is skipped once. Line 187
                 // clears the flag, so the next price change by hand asks again.
                 if (!this.amountsAdjusted)
                 {
