@@ -83,10 +83,10 @@ factor=System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle,StringTa
 quantity=System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle,StringTable.Get(1114760780)));reserved1=0m;reserved2=0m;
 reserved3=0m;
 bonusQuantity=System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle,StringTable.Get(1114663786)));
-price=System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle,StringTable.Get(1114637804)));netAmount=System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle,StringTable.Get(1115372093)));
+price=System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle,StringTable.Get(1114637804)));netAmount=ValueConverter.ToDecimal(this.gridView.GetRowCellValue(rowHandle,StringTable.Get(1115372093)));
 discountNote=this.gridView.GetRowCellValue(rowHandle,StringTable.Get(1114887174)).ToString();
 discount=System.Convert.ToDecimal(this.gridView.GetRowCellValue(rowHandle,StringTable.Get(1114760759)));
-}catch(System.Exception){}
+}catch(System.Exception){itemCode=string.Empty;}
 // An empty item code covers both an unselected row and a failed read in the block above, so
 // nothing is recalculated for either.
 if(itemCode.Equals(string.Empty)){
