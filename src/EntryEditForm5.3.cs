@@ -896,6 +896,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             EditEntryLogger.Add();
             EditEntryLogger.Run(RecordWriter3.BatchAction.Update, documentCode);
             EditEntryLogger.Add(StringTable.Get(1114679816), reference);
+            EditEntryLogger.Add(StringTable.Get(1114698511), descriptionEdit.EditValue);
             EditEntryLogger.Add(StringTable.Get(1114686090), entryDate);
             EditEntryLogger.Add(StringTable.Get(1114682231), documentName);
             // Unlike the insert path, blank optional fields here are written as null. This makes
@@ -1277,6 +1278,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                         EditEntryLogger.Add(StringTable.Get(1115372050), ValueConverter.ToText(ai[StringTable.Get(1115372050)]));
                         EditEntryLogger.Add(StringTable.Get(1115415788), ValueConverter.ToText(ai[StringTable.Get(1115415788)]));
                         EditEntryLogger.Add(StringTable.Get(1114676363), ValueConverter.ToText(ai[StringTable.Get(1114676363)]));
+                        EditEntryLogger.Add(StringTable.Get(1114769751), ValueConverter.ToText(ai[StringTable.Get(1114769751)]));
                         EditEntryLogger.Add(StringTable.Get(1114959212), lineCost);
                         EditEntryLogger.Add(StringTable.Get(1114887458), ValueConverter.ToDbValue(ai[StringTable.Get(1114887458)]));
                         EditEntryLogger.Add(StringTable.Get(1114771203), ValueConverter.ToText(ai[StringTable.Get(1114771203)]));
