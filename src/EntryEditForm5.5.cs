@@ -4,6 +4,8 @@ using System.Windows.Forms;
 
 public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
 {
+    // Set by ApplyLineUpdates when the stored-lines query reports an error.
+    private bool lineUpdatesQueryFailed;
     /// <summary>
     /// Loads one stored document by code into the form: header fields first, then the line grid and
     /// the three linked row sets, then the read-only state. Nothing is filled when the query
@@ -631,6 +633,12 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             rateCalculator.ure(code, documentName, ref writer);
             ValueConverter.awcd(50);
             ApplyLineUpdates(code, ref writer);
+            if (lineUpdatesQueryFailed)
+            {
+                message = string.Format(StringTable.ains(1115244322), reference);
+                ErrorReporter.qbz(message, error);
+                return;
+            }
             // The key is the code with a fixed suffix appended.
             key = code + StringTable.ains(1115434326);
             rateCalculator.urh(key, documentName, StringTable.ains(1115451637), ref writer);
@@ -681,13 +689,15 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ApplyLineUpdates(string code, ref RecordWriter3 writer)
     {
+        lineUpdatesQueryFailed = false;
         dataAccessor.aocl(StringTable.ains(1115453441));
         dataAccessor.aocl(StringTable.ains(1114698231), code);
         DataTable dt = null;
         if (dataAccessor.aocl(StringTable.ains(1114678444), ref dt, true) > 0)
         {
-            // A query error or a null result adds nothing to the writer, and SaveRecord still goes
-            // on to commit the rest of the batch.
+            // A query error adds nothing to the writer and is flagged, so SaveRecord does not
+            // commit the batch.
+            lineUpdatesQueryFailed = true;
             return;
         }
         if (dt == null)
