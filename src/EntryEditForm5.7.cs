@@ -241,7 +241,7 @@ public sealed partial class EntryEditForm5 : XtraForm
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114663320), batchCode);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1115452156), sourceCode);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1115415788), string.Empty);
-                this.gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), 0);
+                this.gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114833634), taxAmount);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114700248), entryType);
                 this.gridView.SetRowCellValue(e.RowHandle, StringTable.Get(1114769789), recapname);
             }
