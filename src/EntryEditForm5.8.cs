@@ -335,7 +335,14 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
                 {
                     if (entrySource.Equals(StringTable.ains(1114639730)))
                     {
-                        quantity = System.Convert.ToDecimal(searchValueEdit.EditValue);
+                        if (lookupCache.IsValid())
+                        {
+                            quantity = lookupCache.GetAmount();
+                        }
+                        else
+                        {
+                            quantity = System.Convert.ToDecimal(searchValueEdit.EditValue);
+                        }
                     }
                 }
                 // Rows[existingIndex - 1] treats the lookup result as 1-based, so -1 alone means
