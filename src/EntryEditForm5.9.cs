@@ -98,6 +98,7 @@ public sealed partial class EntryEditForm5 : DevExpress.XtraEditors.XtraForm
             internalNotes = Cancel.wqg();
             remarks = Cancel.wqf();
             minimumMargin = Cancel.aviq();
+            maximumMargin = Cancel.avir();
             // Once the settings have been applied, the document counts as an existing one. This
             // changes how ComposeOrderDate builds the order time.
             editMode = ValueConverter.EditMode.Edit;
