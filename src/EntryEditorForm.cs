@@ -566,7 +566,7 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 			}
 			RecordWriter3 writer = new RecordWriter3();
 			queryRunner.SetCommand(StringTable.Get(1114642083) + tableName + StringTable.Get(1114642255));
-			queryRunner.AddParameter(StringTable.Get(1114698231), code);
+			queryRunner.AddParameter(StringTable.Get(1114698231), currentCode);
 			DataTable existing = null;
 			// A positive return from GetTable is treated as a failure, so the save is abandoned
 			// with nothing queued.
@@ -760,11 +760,11 @@ public sealed class EntryEditorForm : DevExpress.XtraEditors.XtraForm
 				// status it is forced to false.
 				if (entryStatus == StringTable.Get(1114674962))
 				{
-					newRow[StringTable.Get(1114681140)] = ValueConverter.ToBool(sourceRow[StringTable.Get(1114681140)]);
+					newRow[StringTable.Get(1114638827)] = ValueConverter.ToBool(sourceRow[StringTable.Get(1114681140)]);
 				}
 				else
 				{
-					newRow[StringTable.Get(1114681140)] = false;
+					newRow[StringTable.Get(1114638827)] = false;
 				}
 				newRow[StringTable.Get(1114638745)] = ValueConverter.ToText(sourceRow[StringTable.Get(1114679984)]);
 				entryTable.Rows.Add(newRow);
