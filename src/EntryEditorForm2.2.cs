@@ -547,7 +547,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
         // return stops the save, and the queued header update is left uncommitted.
         writer.Start(RecordWriter3.BatchAction.Query);
         writer.SetQuery(StringTable.Get(1115530345));
-        writer.Add(StringTable.Get(1114679816), code);
+        writer.Add(StringTable.Get(1114679816), currentCode);
         if (writer.Fill(ref savedTable) > 0)
         {
             return result;
@@ -702,7 +702,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
                     string serialFlag = ValueConverter.ToText(row[StringTable.Get(1114769599)]);
                     decimal secondQuantity = ValueConverter.ToDecimal(row[StringTable.Get(1114959212)]);
                     // A new line gets the number as a prefix, as on the new path. The deferred
-                    // call below still passes the bare row id.
+                    // call below passes the prefixed row id too.
                     string newRowId = code + rowId;
 
                     QueueEntryInsert(writer, row, newRowId, code, secondQuantity);
@@ -720,7 +720,7 @@ public sealed partial class EntryEditorForm2 : XtraForm
                         }
                         else if (postDeferred)
                         {
-                            amountCalculator.PostPeriodicTransfer(rowId, code, typeCode, categoryCode, item, quantity, unit, ref writer);
+                            amountCalculator.PostPeriodicTransfer(newRowId, code, typeCode, categoryCode, item, quantity, unit, ref writer);
                         }
                     }
                 }
