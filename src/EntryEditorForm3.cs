@@ -74,10 +74,10 @@ public sealed class EntryEditorForm3 : XtraForm
         ValueConverter.aoph(this.repoValue);
         ValueConverter.aopd(this.colValue);
         this.txtBranchCode.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-        this.txtBranchCode.Properties.Mask.EditMask = "d";
+        this.txtBranchCode.Properties.Mask.EditMask = "\\d*";
         this.txtBranchCode.Properties.MaxLength = 5;
         this.txtSecondBranch.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-        this.txtSecondBranch.Properties.Mask.EditMask = "d";
+        this.txtSecondBranch.Properties.Mask.EditMask = "\\d*";
         this.txtSecondBranch.Properties.MaxLength = 5;
 
         // Fill collections
