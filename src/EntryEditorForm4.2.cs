@@ -533,7 +533,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             // everything queued in editQuery so far is dropped without being sent.
             editQuery.ojc(RecordWriter3.BatchAction.Select);
             editQuery.ojc(detailQuery);
-            editQuery.ojd(StringTable.ains(1114679816), entryNumber);
+            editQuery.ojd(StringTable.ains(1114679816), documentNumber);
             if (editQuery.ojc(ref savedDetails) > 0)
             {
                 return result;
@@ -682,7 +682,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                             amountCalculator.urd(lineKey, entryNumber, newItemCode, paymentMode, oldQuantity, oldUnit, oldNetPrice, oldDiscount, categoryComboEdit.Text, newQuantity, newUnit, newNetPrice, newDiscount, ref editQuery);
                         }
 
-                        amountCalculator.ure(ValueConverter.awcr(previousRow[StringTable.ains(1115372050)]), descriptionEdit.Text, oldItemCode, newQuantity, oldQuantity, newQuantity, ref editQuery);
+                        amountCalculator.ure(ValueConverter.awcr(previousRow[StringTable.ains(1115372050)]), descriptionEdit.Text, oldItemCode, ValueConverter.awct(row[StringTable.ains(1115372148)]), oldQuantity, newQuantity, ref editQuery);
                     }
                     else if (ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1115302977)))
                     {
