@@ -407,7 +407,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             this.noteEdit.EditValue = ValueConverter.awcr(defaultsTable.Rows[0][StringTable.ains(1114686122)]);
             this.amountEdit.EditValue = ValueConverter.awct(defaultsTable.Rows[0][StringTable.ains(1114645807)]);
             this.distributionModeBox.EditValue = ValueConverter.awcr(defaultsTable.Rows[0][StringTable.ains(1114887335)]);
-            ValueConverter.awct(defaultsTable.Rows[0][StringTable.ains(1115346981)]);
+            this.currentTotal = ValueConverter.awct(defaultsTable.Rows[0][StringTable.ains(1115346981)]);
             this.adjustmentAmount = this.currentTotal;
             this.LoadDetailRows(pop);
         }
