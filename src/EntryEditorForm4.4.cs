@@ -213,9 +213,10 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
             total = Math.Round(total, AppSettings.aohd);
             conversion = this.amountCalculator.urd(itemCode, unit, 1);
             lineKey = string.Empty;
-            // This flag holds back the discount prompt in the discount branch while the row is
-            // being filled here, including the discount of 0 written below.
+            // These flags hold back the price and discount prompts while the row is being
+            // filled here, including the price and the discount of 0 written below.
             this.isLoading = true;
+            this.hasChanges = true;
             // A row with no positive row id is new and gets a fresh key, id and full column set.
             // An existing row keeps its key and id and only has its item fields replaced.
             if (existingRowId <= 0)
@@ -273,8 +274,8 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663320), warehouseCode);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114676363), lotCode);
                 this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1115415788), string.Empty);
-                // An existing row has its total reset to 0 instead of recalculated here.
-                this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), 0);
+                // An existing row has its total recalculated here from the new quantity and price.
+                this.detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114833634), this.amountCalculator.ure(Math.Round(Math.Abs(quantity) * price, AppSettings.aohd), taxRate, (string)null));
             }
             this.comboBinder.FillRepositoryByQuery(this.categoryRepository, itemCode);
         }
