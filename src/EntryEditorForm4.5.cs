@@ -729,6 +729,7 @@ public sealed partial class EntryEditorForm4 : DevExpress.XtraEditors.XtraForm
 		}
 		catch (Exception)
 		{
+			text = string.Empty;
 		}
 		if (text.Equals(string.Empty))
 		{
