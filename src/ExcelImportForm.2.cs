@@ -507,6 +507,13 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                 optionEnabled = false;
                 statusA = StringTable.ains(1114674954);
             }
+            // A thread abort is deferred until a finally block completes, so a row's inserts
+            // are not split.
+            try
+            {
+            }
+            finally
+            {
             if (header.Equals(StringTable.ains(1114674986)))
             {
                 // A row with an empty item code writes nothing. It is logged by row number and
@@ -589,10 +596,11 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                         errorCount += 1.0;
                         saved = false;
                     }
-                    // Specifications are written only after the product insert succeeds. Each
-                    // success sets `saved` to true and each failure sets it to false, so the
-                    // pricing step below depends on the last specification that was attempted, not
-                    // on all of them.
+                    // Specifications are written only after the product insert succeeds. A failure
+                    // on specification 1 ends the loop with `saved` false. Otherwise each success
+                    // sets `saved` to true and each failure sets it to false, so the pricing step
+                    // below depends on the last specification that was attempted, not on all of
+                    // them.
                     if (saved)
                     {
                         int specCount = 4;
@@ -656,6 +664,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                             this.logPath = this.logPath + StringTable.ains(1114916787) + itemCode + StringTable.ains(1114916093) + ex4.Message + StringTable.ains(1114675397);
                                             errorCount += 1.0;
                                             saved = false;
+                                            specIndex = specCount;
                                         }
                                     }
                                     break;
@@ -787,8 +796,8 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                     break;
                             }
                         }
-                        // Pricing records are written for every non-empty specification, including
-                        // 2–4 when the option is off and those specifications were never inserted.
+                        // Pricing records are written for specification 1 when it is non-empty, and
+                        // for non-empty specifications 2–4 only when the option is enabled.
                         if (saved)
                         {
                             for (int serialIndex = 1; serialIndex <= specCount; serialIndex++)
@@ -827,7 +836,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         }
                                         break;
                                     case 2:
-                                        if (!spec2.Equals(string.Empty))
+                                        if (optionEnabled.Equals(true) && !spec2.Equals(string.Empty))
                                         {
                                             serialId = AppSettings.aogx + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec2;
                                             this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
@@ -850,7 +859,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         }
                                         break;
                                     case 3:
-                                        if (!spec3.Equals(string.Empty))
+                                        if (optionEnabled.Equals(true) && !spec3.Equals(string.Empty))
                                         {
                                             serialId = AppSettings.aogx + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec3;
                                             this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
@@ -873,7 +882,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                                         }
                                         break;
                                     case 4:
-                                        if (!spec4.Equals(string.Empty))
+                                        if (optionEnabled.Equals(true) && !spec4.Equals(string.Empty))
                                         {
                                             serialId = AppSettings.aogx + StringTable.ains(1114678098) + itemCode + StringTable.ains(1114775161) + spec4;
                                             this.dataWriter.aocl(QueryRunner.CommandKind.Text, StringTable.ains(1114747687));
@@ -912,6 +921,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                     this.logPath = this.logPath + StringTable.ains(1114923084) + rowCount.ToString() + StringTable.ains(1114923134);
                     errorCount += 1.0;
                 }
+            }
             }
         }
         // When nothing was logged, a success message takes the place of the log text. If no row
