@@ -96,8 +96,8 @@ public sealed partial class ExcelImportForm : XtraForm
         {
             if (MessageBox.Show("آیا مطمئن هستید که می خواهید فرآیند محاسبه حداکثر بیمه برای پرسنل را متوقف نمایید؟", AppInfo.ahln, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
             {
-                // Thread.Abort raises ThreadAbortException inside the worker wherever it is,
-                // possibly between the parent and child inserts of a row. The form is then reset
+                // Thread.Abort raises ThreadAbortException inside the worker, deferred until the
+                // inserts of the current row are done. The form is then reset
                 // on the UI thread.
                 this.workerThread.Abort();
                 this.workerThread = null;
@@ -120,6 +120,10 @@ public sealed partial class ExcelImportForm : XtraForm
                 MessageBox.Show("فایل مورد مظر حداکثر بیمه یافت نشد.", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
+            if (this.filePathTextEdit.Text.Equals(string.Empty))
+            {
+                return;
+            }
             if (sheetName.Equals(string.Empty))
             {
                 MessageBox.Show("برگه مورد نظر در فایل مورد نظر جهت ثبت بیمه پرسنل یافت نشد", AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -128,7 +132,15 @@ public sealed partial class ExcelImportForm : XtraForm
             this.logPath = string.Empty;
             // Row 0, cell 1 of the chosen sheet must exist and hold text. Its value picks which
             // import routine runs on the worker thread, and any other value aborts the start.
-            string sheetType = this.exporter.GetSheet(sheetName).GetRow(0).GetCell(1).StringCellValue;
+            string sheetType = string.Empty;
+            try
+            {
+                sheetType = this.exporter.GetSheet(sheetName).GetRow(0).GetCell(1).StringCellValue;
+            }
+            catch (Exception)
+            {
+                sheetType = string.Empty;
+            }
             // The start button stays enabled while running, because it then acts as the stop
             // button. The other inputs are locked until reset.
             this.startButton.Enabled = base.Enabled;
@@ -484,6 +496,13 @@ public sealed partial class ExcelImportForm : XtraForm
             }
             if (sheetType.Equals("حداکثر"))
             {
+                // A thread abort is deferred until a finally block completes, so a row's inserts
+                // are not split.
+                try
+                {
+                }
+                finally
+                {
                 if (!person.Equals(string.Empty))
                 {
                     this.dataWriter.aocl(QueryRunner.CommandKind.Insert, "BimehMafasa");
@@ -634,6 +653,7 @@ public sealed partial class ExcelImportForm : XtraForm
                     // not by its sheet row index.
                     this.logPath = this.logPath + "شماره پرسنلی در سطر " + processedCount.ToString() + " تعریف نشده است" + "\r\n";
                     failedCount++;
+                }
                 }
             }
         }
