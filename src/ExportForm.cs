@@ -207,17 +207,17 @@ public sealed class ExportForm : XtraForm
 
         catch (FormatException ex)
         {
-            MessageBox.Show(this, ex.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            this.Invoke(new StatusCallback(this.OnExportFailed), new object[] { ex.Message });
         }
 
         catch (NullReferenceException ex2)
         {
-            MessageBox.Show(this, ex2.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            this.Invoke(new StatusCallback(this.OnExportFailed), new object[] { ex2.Message });
         }
 
         catch (WebException ex3)
         {
-            MessageBox.Show(this, ex3.Message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            this.Invoke(new StatusCallback(this.OnExportFailed), new object[] { ex3.Message });
         }
     }
 
@@ -403,6 +403,16 @@ public sealed class ExportForm : XtraForm
     private void NotifyFinished()
     {
         this.OnExportFinished();
+    }
+
+    private void OnExportFailed(string message)
+    {
+        this.closeButton.Enabled = true;
+        this.startButton.Enabled = true;
+        this.browseButton.Enabled = true;
+        this.progressBar.Properties.Stopped = true;
+        this.isRunning = false;
+        MessageBox.Show(this, message, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
     }
 
     protected override void Dispose(bool disposing)
