@@ -353,6 +353,8 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
             pages = total / AppSettings.PageSize + 1L;
 
         pageCount = pages;
+        if (pageIndex >= pages)
+            pageIndex = pages > 0L ? pages - 1L : 0L;
 
         // Button state is derived from the zero-based pageIndex. At one page or less both buttons
         // are off. On the first page only Next is on, and on the last page only Prev is on.
@@ -461,6 +463,7 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
         string[] codes;
         int[] rows;
         string message = string.Empty;
+        bool updated = false;
         // Each selected row is updated in its own batch, with the code read by its row handle.
         rows = viewRecords.GetSelectedRows();
         codes = new string[viewRecords.GetSelectedRows().Length];
@@ -477,12 +480,13 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
             writer.EndCommand();
             int result = writer.Execute(out message);
             writer = null;
-            // The list is refreshed after every successful row update. The grid then gets a new
-            // data source while the loop is still going, and the remaining row handles in rows
-            // refer to the refreshed grid.
+            // The list is refreshed once after the loop when any row update succeeded, so the
+            // saved row handles keep referring to the grid they were read from.
             if (result == 0)
-                RefreshList();
+                updated = true;
         }
+        if (updated)
+            RefreshList();
     }
 
     private void viewRecords_MouseUp(object sender, MouseEventArgs e)
@@ -819,7 +823,7 @@ public sealed partial class GroupLookup : DevExpress.XtraEditors.XtraForm
     {
         // Changing the date or day filter sends the view back to the first page so pageIndex
         // cannot point past the new page count. Search, sort, branch and status changes keep the
-        // current pageIndex.
+        // current pageIndex, which RefreshList brings back within the new page count.
         pageIndex = 0L;
         RefreshList();
     }
