@@ -24,13 +24,14 @@ sealed class ImageResizer
         return null;
     }
     /// <summary>
-    /// The Bitmap opened from the file is not disposed here, so the file can stay locked while it
-    /// lives.
+    /// The Bitmap opened from the file is disposed before returning, so the file is released.
     /// </summary>
     public System.Drawing.Bitmap ResizeFile(string s_Filename, int i_Size, out string errorMessage)
     {
-        System.Drawing.Bitmap bitmap_ = new System.Drawing.Bitmap(s_Filename);
-        return ResizeBitmap(bitmap_, i_Size, out errorMessage);
+        using (System.Drawing.Bitmap bitmap_ = new System.Drawing.Bitmap(s_Filename))
+        {
+            return ResizeBitmap(bitmap_, i_Size, out errorMessage);
+        }
     }   
     /// <summary>
     /// Returns null with errorMessage set when anything fails; on success errorMessage is empty.
@@ -99,6 +100,7 @@ sealed class ImageResizer
             encoderParameters_Image_Quality.Param[0] = encoderParameter_Image_Quality;
             System.IO.MemoryStream memoryStream_Image = new System.IO.MemoryStream();
             bitmap_Rs_New.Save(memoryStream_Image, imageCodecInfo_Jpg, encoderParameters_Image_Quality);
+            bitmap_Rs_New.Dispose();
             // The result is decoded from the JPEG stream, so it carries the compression loss of
             // quality 40.
             bitmap_Result = new Bitmap(memoryStream_Image);
