@@ -144,6 +144,8 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
         {
             MessageBox.Show(workbookReader.GetErrorMessage(), AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
             txtFilePath.Text = string.Empty;
+            excelFilePath = string.Empty;
+            workbookReader = null;
             return;
         }
 
@@ -178,6 +180,10 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
             importThread = null;
             isImporting = false;
             ImportCompleted();
+            return;
+        }
+        if (btnImport.Text.Equals("中斷"))
+        {
             return;
         }
         
@@ -566,7 +572,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
                     queryRunner.SetField("f_name", fproduct);
                     queryRunner.SetField("f_product", fno);
                     queryRunner.SetField("sc", AppSettings.CompanyCode);
-                    queryRunner.SetField("f_ref", f_ref2);
+                    queryRunner.SetField("f_ref", fref2);
                     queryRunner.SetField("f_date", fdate);
                     queryRunner.SetField("f_datef", fdate1);
                     queryRunner.SetField("f_unit", lookupSource.EditValue);
@@ -720,7 +726,7 @@ public sealed class ImportForm : DevExpress.XtraEditors.XtraForm
             // Re-aggregates pimpa for one product and date, summing F_QTY across the grouped
             // columns. The datatype is fixed to 'pim' and the lock, custom and yes flags are fixed
             // to 0.
-            stateWhere = "insert into pimpa01(datatype,f_lock,f_ref,f_product,f_name,f_date,f_unit,f_qty,f_custom,f_yes,sc) select 'pim',0,F_ref,F_product,F_name,F_date,F_unit,sum(F_QTY) as f_qty,0,0,f_store from pimpa where F_product = :F_product and f_date= :f_date group by 1,2,3,4,5,6,7,9,10,11,12";
+            stateWhere = "insert into pimpa01(datatype,f_lock,f_ref,f_product,f_name,f_date,f_unit,f_qty,f_custom,f_yes,sc) select 'pim',0,F_ref,F_product,F_name,F_date,F_unit,sum(F_QTY) as f_qty,0,0,f_store from pimpa where F_product = :F_product and f_date= :f_date group by 1,2,3,4,5,6,7,9,10,11";
             queryRunner.SetSql(stateWhere);
             queryRunner.AddParameter("F_product", fproduct);
             queryRunner.AddParameter("f_date", datetime);
