@@ -40,6 +40,8 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
     private int lineNumber;
 
+    private bool balanceQueryFailed;
+
     private System.ComponentModel.IContainer components;
 
     public string operatorName = string.Empty;
@@ -222,12 +224,12 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         lnAa = (iSheet.LastRowNum + 1);
 
         int lnBb = 0;
-        if (simpleButton_Header.Checked == false)
+        if (simpleButton_Header.Checked == true)
         {
             lnBb = 1;
         }
 
-        // With the header box unchecked the loop starts at row 1, so row 0 is skipped; the upper
+        // With the header box checked the loop starts at row 1, so row 0 is skipped; the upper
         // bound is LastRowNum + 1, so the last row is included.
         for (ln_c = lnBb; ln_c < lnAa; ln_c++)
         {
@@ -253,9 +255,14 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
             try
             {
-                // An empty row or cell, or a cell of the wrong type, throws here. The catch below
-                // then stops the whole run, and rows already posted stay posted.
-                ls_DrCode = iSheet.GetRow(ln_c).GetCell(0).StringCellValue;
+                // An empty row, or an empty or wrong-type cell after column A, throws here. The catch
+                // below then stops the whole run, and rows already posted stay posted.
+                ICell codeCell = iSheet.GetRow(ln_c).GetCell(0);
+                ls_DrCode = codeCell == null ? string.Empty : new DataFormatter().FormatCellValue(codeCell);
+                if (ls_DrCode.Trim().Equals(string.Empty))
+                {
+                    continue;
+                }
                 ls_DrName = iSheet.GetRow(ln_c).GetCell(1).StringCellValue;
                 // Column C must be numeric. A text amount throws, and the run ends at this row.
                 valueCur = Convert.ToDecimal(iSheet.GetRow(ln_c).GetCell(2).NumericCellValue);
@@ -504,6 +511,11 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         // The current balance is read before any guard. The difference is the new amount minus the
         // current balance. Example: 1500 entered against 1200 stored gives +300.
         ln_Current = GetCurrentBalance(as_CoaCode, as_GrName);
+        if (balanceQueryFailed)
+        {
+            resultLog = resultLog + "期首番号[" + as_CoaCode + "]の異常終了";
+            return;
+        }
         ln_Diff = as_Amount - ln_Current;
 
         memoText = as_GrName;
@@ -801,6 +813,7 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
         // from aohr, the month from aohq).
         startDate = new DateTime(AppSettings.aohr, AppSettings.aohq, 1);
         balance = 0L;
+        balanceQueryFailed = false;
 
         queryRunner.aocl(d.SQLResource.Finance.AccountConfirm.Sql01);
         queryRunner.aocl("PERIOD", as_CoaCode);
@@ -809,10 +822,10 @@ public sealed class ImportForm2 : DevExpress.XtraEditors.XtraForm
 
         DataTable getDataTable = null;
 
-        // On a query error the balance is treated as zero, so the full amount from the sheet is
-        // posted as the difference.
+        // On a query error the failure is flagged so the caller posts nothing for this account.
         if (queryRunner.aocl(StringTable.ains(1114638682), ref getDataTable, true) > 0)
         {
+            balanceQueryFailed = true;
             balance = 0L;
             return balance;
         }
