@@ -192,6 +192,7 @@ public sealed class ImportForm3 : DevExpress.XtraEditors.XtraForm
 	/// </summary>
 	private void ProcessSelection()
 	{
+		selectedCodes = new ArrayList();
 		int num = 0;
 		foreach (DataRow dataRow in this.dayTillTable.Rows)
 		{
