@@ -238,6 +238,11 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm
             result = 0;
         }
 
+        if (result != 0)
+        {
+            return result;
+        }
+
         version = Convert.ToInt32(versionText);
 
         if (!edition.Equals(StringTable.Get(1114822664)))
@@ -2382,6 +2387,7 @@ public sealed class ImportForm4 : DevExpress.XtraEditors.XtraForm
         catch (Exception ex)
         {
             importLog += FormatLogEntry(StringTable.Get(1115008663), StringTable.Get(1115002501), ex.Message);
+            return;
         }
 
         foreach (DataRow row in table.Rows)
