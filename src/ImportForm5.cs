@@ -25,6 +25,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 	private WorkerCallback finishCallback;
 	private WorkerCallback failCallback;
 	private bool isProcessing;
+	private bool workbookOpened;
 	private bool canEditPrice;
 	private double rowCount;
 	private string filePath = string.Empty;
@@ -144,7 +145,8 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 		workbookReader = new WorkbookReader(filePath);
 		// A nonzero result from Open means failure. The path box is cleared, but filePath keeps
 		// the rejected path, so the checks in StartOrCancel still see a value.
-		if (workbookReader.Open() != 0) {
+		workbookOpened = workbookReader.Open() == 0;
+		if (!workbookOpened) {
 			MessageBox.Show(workbookReader.GetErrorMessage(), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			txtFilePath.Text = string.Empty;
 			return;
@@ -180,6 +182,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 				// already added to the work table are kept and handed back as the result, so a
 				// cancelled import still returns a partial table.
 				workerThread.Abort();
+				workerThread.Join();
 				workerThread = null;
 				isProcessing = false;
 
@@ -221,7 +224,12 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 		// The workbook is reopened on every start because FinishImport and FailImport close the
 		// reader and set it to null. A second run without reopening would have no reader to take
 		// sheets from.
+		workerThread = null;
 		OpenWorkbook();
+		if (!workbookOpened) {
+			FailImport();
+			return;
+		}
 		if (sourceType == StringTable.ains(1114665635)) {
 			workerThread = new Thread(new ThreadStart(ImportRowsType1));
 			workerThread.Start();
@@ -237,6 +245,9 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 		} else if (sourceType == StringTable.ains(1114675122)) {
 			workerThread = new Thread(new ThreadStart(ImportRowsType4));
 			workerThread.Start();
+		}
+		if (workerThread == null) {
+			FailImport();
 		}
 	}
 
@@ -462,7 +473,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 				// in column 0 logs an empty code.
 				logText = logText + StringTable.ains(1114916787) + itemCode + StringTable.ains(1114916093) + err.Message + StringTable.ains(1114675397);
 
-				if (this.InvokeRequired) {
+				if (this.InvokeRequired && !(err is ThreadAbortException)) {
 					this.Invoke(new WorkerCallback(OnType1Failed));
 				}
 				return;
@@ -767,7 +778,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			} catch (Exception err) {
 				logText = logText + StringTable.ains(1114916787) + itemCode + StringTable.ains(1114916093) + err.Message + StringTable.ains(1114675397);
 
-				if (this.InvokeRequired) {
+				if (this.InvokeRequired && !(err is ThreadAbortException)) {
 					this.Invoke(new WorkerCallback(OnType2Failed));
 				}
 				return;
@@ -993,7 +1004,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			} catch (Exception err) {
 				logText = logText + StringTable.ains(1114916787) + itemCode + StringTable.ains(1114916093) + err.Message + StringTable.ains(1114675397);
 
-				if (this.InvokeRequired) {
+				if (this.InvokeRequired && !(err is ThreadAbortException)) {
 					this.Invoke(new WorkerCallback(OnType3Failed));
 				}
 				return;
@@ -1289,7 +1300,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			} catch (Exception err) {
 				logText = logText + StringTable.ains(1114916787) + itemCode + StringTable.ains(1114916093) + err.Message + StringTable.ains(1114675397);
 
-				if (this.InvokeRequired) {
+				if (this.InvokeRequired && !(err is ThreadAbortException)) {
 					this.Invoke(new WorkerCallback(OnType4Failed));
 				}
 				return;
@@ -1620,7 +1631,7 @@ public sealed class ImportForm5 : DevExpress.XtraEditors.XtraForm {
 			} catch (Exception err) {
 				logText = logText + StringTable.ains(1114916787) + itemCode + StringTable.ains(1114916093) + err.Message + StringTable.ains(1114675397);
 
-				if (this.InvokeRequired) {
+				if (this.InvokeRequired && !(err is ThreadAbortException)) {
 					this.Invoke(new WorkerCallback(OnType5Failed));
 				}
 				return;
