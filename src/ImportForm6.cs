@@ -132,6 +132,7 @@ public sealed class ImportForm6 : DevExpress.XtraEditors.XtraForm
         if (this.Instance_Methode_Excel.Open() != 0)
         {
             MessageBox.Show(this.Instance_Methode_Excel.GetErrorMessage(), AppInfo.MessageBoxTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            this.Instance_Methode_Excel = null;
             this.txtFileEdit3.Text = string.Empty;
             return;
         }
@@ -228,6 +229,11 @@ public sealed class ImportForm6 : DevExpress.XtraEditors.XtraForm
         if (this.Instance_Methode_Excel == null)
         {
             this.Recupere_Onglets();
+            if (this.Instance_Methode_Excel == null)
+            {
+                if (this.InvokeRequired) this.Invoke(new UiAction(Invoque_Fin_Chargement_Erreur));
+                return;
+            }
         }
         string onglet_a_traiter = this.cb_onglet_excel.Text.Trim();
         ws = this.Instance_Methode_Excel.GetSheet(onglet_a_traiter);
@@ -286,10 +292,11 @@ public sealed class ImportForm6 : DevExpress.XtraEditors.XtraForm
             try
             {
                 // Any exception in this block ends the whole import at this row. Rows before it
-                // stay written. This includes a row that GetRow returns as null and a
-                // StringCellValue read on a non-text cell.
+                // stay written. This includes a StringCellValue read on a non-text cell after the
+                // first column. A row that GetRow returns as null is skipped.
+                if (ws.GetRow(i) == null) continue;
                 cellule = ws.GetRow(i).GetCell(0);
-                if (cellule != null) code_interne = cellule.StringCellValue;
+                if (cellule != null) code_interne = new DataFormatter().FormatCellValue(cellule);
                 cellule = ws.GetRow(i).GetCell(1);
                 if (cellule != null) code_famille = cellule.StringCellValue;
                 cellule = ws.GetRow(i).GetCell(2);
