@@ -346,7 +346,7 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
             this.isImporting = false;
             if (base.InvokeRequired)
             {
-                base.Invoke(new CompletionCallback(this.OnImportFinished));
+                base.Invoke(new CompletionCallback(this.OnImportFailed));
             }
             return 1;
         }
@@ -492,7 +492,7 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
             this.isImporting = false;
             if (base.InvokeRequired)
             {
-                base.Invoke(new CompletionCallback(this.OnImportFinished));
+                base.Invoke(new CompletionCallback(this.OnImportFailed));
             }
             return 1;
         }
@@ -624,7 +624,7 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
             this.isImporting = false;
             if (base.InvokeRequired)
             {
-                base.Invoke(new CompletionCallback(this.OnImportFinished));
+                base.Invoke(new CompletionCallback(this.OnImportFailed));
             }
             return 1;
         }
@@ -746,7 +746,7 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
             this.isImporting = false;
             if (base.InvokeRequired)
             {
-                base.Invoke(new CompletionCallback(this.OnImportFinished));
+                base.Invoke(new CompletionCallback(this.OnImportFailed));
             }
             return 1;
         }
@@ -995,9 +995,9 @@ public sealed class ImportForm7 : DevExpress.XtraEditors.XtraForm
                     errorCount += 1.0;
                 }
             }
-            // Only a positive quantity creates an opening stock line. A quantity of zero or less
-            // adds no stock row.
-            if (quantity > 0m)
+            // Only a positive quantity for an item saved in this row creates an opening stock
+            // line. A quantity of zero or less adds no stock row.
+            if (quantity > 0m && saved)
             {
                 // This counter runs across the whole item import, not per document. It serves as
                 // the line number and as the last part of the detail id.
