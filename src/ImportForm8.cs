@@ -84,8 +84,9 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         workbookReader = new WorkbookReader(fileName);
         if (workbookReader.Open() != 0)
         {
-            MessageBox.Show(workbookReader.GetErrorMessage(), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            txtFilePath.Text = string.Empty;
+            if (this.InvokeRequired) { this.Invoke(new UiAction(ShowOpenError)); }
+            else { ShowOpenError(); }
+            workbookReader = null;
             return;
         }
         // LoadWorkbook can run on the import thread through RunImport. In that case only the sheet
@@ -180,6 +181,12 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         // The reader is set to null after every finished or cancelled run. This reopens the same
         // file from fileName so that a second import works without browsing again.
         if (workbookReader == null) { LoadWorkbook(); }
+        if (workbookReader == null)
+        {
+            isImporting = false;
+            if (this.InvokeRequired) { this.Invoke(new UiAction(ResetAfterCancel)); }
+            return;
+        }
 
         #region อ่านค่าจาก Excel ลงตัวแปร ก่อนส่งไปบันทึกลง table
 
@@ -369,8 +376,7 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
                 errorLog = errorLog + "รหัส [" + code + "] มีข้อผิดพลาด = " + ex.Message + "\n";
                 if (this.InvokeRequired)
                 {
-                    // OnReadError runs ResetAfterImport, which clears isImporting so the form can
-                    // close again.
+                    // OnReadError clears isImporting so the form can close again.
                     this.Invoke(new UiAction(OnReadError));
                 }
                 return;
@@ -857,13 +863,19 @@ public sealed class ImportForm8 : DevExpress.XtraEditors.XtraForm
         progressBar.Position = 0;
         btnReport.Visible = false;
     }
+    private void ShowOpenError()
+    {
+        MessageBox.Show(workbookReader.GetErrorMessage(), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        txtFilePath.Text = string.Empty;
+    }
     private void OnReadError()
     {
-        ResetAfterImport();
+        isImporting = false;
+        ResetAfterCancel();
     }
     private void OnImportDone()
     {
-        ResetAfterCancel();
+        ResetAfterImport();
     }
     // Update ProgressBar
     private delegate void ProgressCallback(int p0);
