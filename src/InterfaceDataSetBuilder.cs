@@ -21,7 +21,8 @@ class InterfaceDataSetBuilder
 
     public DataSet BuildDataSet()
     {
-        // The DataSet is a field, so tables from a previous call are dropped first.
+        // The DataSet is a field, so tables and relations from a previous call are dropped first.
+        dataSet.Reset();
         dataSet.Tables.Clear();
 
         string sql = string.Empty;
