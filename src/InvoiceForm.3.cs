@@ -1013,22 +1013,22 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             if (stockFlag.Equals(StringTable.ains(1114674954)))
                             {
                                 balanceCalculator.urd(rowId, entryNo, ValueConverter.awcr(row[StringTable.ains(1115346733)]), branchCode, rowBranch, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).EditValue.ToString(), ValueConverter.awcr(row[StringTable.ains(1114663675)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), cost, ref writer);
-                                // This single call reverses the previous values (quantity times
-                                // -1, old currency) and applies the new ones. Example: 5 pieces
-                                // changed to 3 posts -5 and then +3.
-                                balanceCalculator.urd(previousCommodity, lastCode, previousColor, decimal.MinusOne * previousQty, previousCost, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, color, qty, cost, rowBranch, false, ref writer);
-                                // Like the call above, these two calls reverse the old line in
-                                // full and then post the new one in full, rather than posting only
-                                // the difference.
-                                balanceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, previousCommodity, previousQty * Decimal.MinusOne, previousColor, previousCost, ref writer);
-                                balanceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, commodity, qty, color, cost, ref writer);
                             }
+                            // This single call reverses the previous values (quantity times
+                            // -1, old currency) and applies the new ones. Example: 5 pieces
+                            // changed to 3 posts -5 and then +3.
+                            balanceCalculator.urd(previousCommodity, lastCode, previousColor, decimal.MinusOne * previousQty, previousCost, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, color, qty, cost, rowBranch, false, ref writer);
+                            // Like the call above, these two calls reverse the old line in
+                            // full and then post the new one in full, rather than posting only
+                            // the difference.
+                            balanceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, previousCommodity, previousQty * Decimal.MinusOne, previousColor, previousCost, ref writer);
+                            balanceCalculator.urd(ValueConverter.awcr(row[StringTable.ains(1115346733)]), ((DevExpress.XtraEditors.BaseEdit)codeBox).Text, commodity, qty, color, cost, ref writer);
                         }
                         else if (AppSettings.aoop == AppSettings.PostingMode.Batch)
                         {
-                            // The previous net amount takes the tax code from the current row, not
-                            // from the stored one.
-                            decimal previousNet = ValueConverter.awct(previous[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.awct(previous[StringTable.ains(1114663786)]), ValueConverter.awct(previous[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
+                            // The previous net amount takes the tax code from the stored line, not
+                            // from the current row.
+                            decimal previousNet = ValueConverter.awct(previous[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.awct(previous[StringTable.ains(1114663786)]), ValueConverter.awct(previous[StringTable.ains(1114760759)]), ValueConverter.awcr(previous[StringTable.ains(1114773093)]));
                             decimal previousPending = ValueConverter.awct(previous[StringTable.ains(1114887407)]);
                             decimal net = ValueConverter.awct(row[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
                             decimal pending = ValueConverter.awct(row[StringTable.ains(1114887407)]);
@@ -1115,7 +1115,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             decimal pending = ValueConverter.awct(row[StringTable.ains(1114887407)]);
                             decimal discountPercent = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
                             string rowStore = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
-                            balanceCalculator.urd(rowStore, entryNo, ValueConverter.awcr(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);
+                            balanceCalculator.urd(rowId, entryNo, ValueConverter.awcr(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);
                         }
                     }
                     else
