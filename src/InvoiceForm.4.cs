@@ -885,7 +885,10 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 row[StringTable.ains(1115303027)] = ValueConverter.awcr(table.Rows[index][StringTable.ains(1115303027)]);
 
                 // This runs one lookup per line; if the lookup fails or finds nothing, unitPrice,
-                // unitName and unitRate keep the previous line's values.
+                // unitName and unitRate stay at the empty values set here.
+                unitPrice = decimal.Zero;
+                unitName = string.Empty;
+                unitRate = decimal.Zero;
                 this.ReadRecordValues(ValueConverter.awcr(table.Rows[index][StringTable.ains(1115346733)]), ref unitPrice, ref unitName, ref unitRate);
                 row[StringTable.ains(1114882093)] = unitPrice;
                 row[StringTable.ains(1114882108)] = unitName;
