@@ -193,8 +193,12 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                 num = Math.Round(num, AppSettings.aohd);
                 row[StringTable.ains(1114663786)] = num;
                 row[StringTable.ains(1114637804)] = Math.Round((num - ((ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100M) * num)) * ValueConverter.awct(row[StringTable.ains(1114698715)]), AppSettings.aohd);
-                // Marks the row as changed, so saving and deleting treat it as modified.
-                row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+                // Marks the row as changed, so saving and deleting treat it as modified. Rows that
+                // carry the "new" status keep it.
+                if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+                {
+                    row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+                }
                 row.EndEdit();
             }
             // The totals are refreshed once after all rows are repriced, and then the
