@@ -120,9 +120,10 @@ public sealed partial class InvoiceForm : XtraForm
             }
             catch (Exception) { }
             price = Math.Round(price, AppSettings.aohd);
-            // Here the tax is based on the rounded unit price. The quantity, discount and tax-rate
-            // branches base it on the line total instead.
-            taxAmount = balanceCalculator.ure(price, taxRate, taxCode);
+            // The tax is based on the line total, as in the quantity, discount and tax-rate
+            // branches.
+            lineTotal = UiHelper.CalculateNetPrice(quantity, price, discount, discount2, discount3, discount4);
+            taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
             unitConversion = balanceCalculator.urd(itemCode, unit, 1m);
             rowKey = string.Empty;
             // maxLineNumber is incremented before it goes into the key. Two lines created within
@@ -398,9 +399,12 @@ public sealed partial class InvoiceForm : XtraForm
             editableColumn.OptionsColumn.AllowEdit = true;
         }
 
-        // Cleared after every validation, so the next new row has to be started through InitNewRow
-        // again.
-        isAddingRow = false;
+        // Cleared after every successful validation, so the next new row has to be started through
+        // InitNewRow again.
+        if (e.Valid)
+        {
+            isAddingRow = false;
+        }
     }
 
     /// <summary>
@@ -439,9 +443,11 @@ public sealed partial class InvoiceForm : XtraForm
             price = balanceCalculator.ure(itemCode, baseUnit, unit, basePrice);
             price = Math.Round(price, AppSettings.aohd);
             gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114663786), price);
-            // The line total is not recomputed after the price change. The tax is based on the
-            // total already on the line.
-            decimal lineTotal = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114637804)));
+            // The line total is recomputed from the new price, and the tax is based on it.
+            decimal quantity = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114698715)));
+            decimal discount = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760780)));
+            decimal lineTotal = UiHelper.CalculateNetPrice(quantity, price, discount, 0m, 0m, 0m);
+            gridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114637804), lineTotal);
             decimal taxRate = Convert.ToDecimal(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114760759)));
             string taxCode = Convert.ToString(gridView.GetRowCellValue(e.RowHandle, StringTable.ains(1114887174)));
             decimal taxAmount = balanceCalculator.ure(lineTotal, taxRate, taxCode);
