@@ -887,7 +887,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
 			MessageBox.Show(StringTable.GetString(1115460407), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
 		}
-		if (lines.Rows.Count > 0)
+		if (lines != null && lines.Rows.Count > 0)
 		{
 			MessageBox.Show(StringTable.GetString(1115459651), AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			return;
