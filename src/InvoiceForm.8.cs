@@ -101,7 +101,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     private void ValidateCategoryChange(object sender, CancelEventArgs e)
     {
         // An unchanged category needs no check.
-        if (accountCode.Equals(accountLookup.EditValue.ToString()))
+        if (accountCode.Equals(Convert.ToString(accountLookup.EditValue)))
         {
             return;
         }
@@ -125,7 +125,7 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
     private void CacheCategory(object sender, EventArgs e)
     {
         // Cached so a later validation can restore it if the change is refused.
-        accountCode = accountLookup.EditValue.ToString();
+        accountCode = Convert.ToString(accountLookup.EditValue);
     }
 
     private void ResolveCode(string code)
