@@ -328,7 +328,7 @@ public sealed partial class ItemEntryForm : XtraForm
       if (!this.HasExistingAmount(entryKey, balanceKey, ref previousAmount))
       {
         this.reportService.WriteEntryReport(balanceKey, this.akpl, amount, Decimal.Zero, ref writer);
-        writer.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1115378500));
+        writer.ojc(RecordWriter3.BatchAction.Insert, StringTable.ains(1115378500));
         writer.ojd(StringTable.ains(1115378521), (object) entryKey);
         writer.ojd(StringTable.ains(1115326819), (object) balanceKey);
         writer.ojd(StringTable.ains(1115378519), (object) amount);
@@ -525,7 +525,10 @@ public sealed partial class ItemEntryForm : XtraForm
         row[StringTable.ains(1114887174)] = (object) ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1114773093)]);
         row[StringTable.ains(1115372079)] = (object) ValueConverter.awct(dataTable.Rows[index][StringTable.ains(1114760759)]);
         // LoadTaxRate leaves its outputs unchanged when the tax code has no row, so num3, str and
-        // num4 keep the values from the previous line.
+        // num4 are cleared first and such a line gets empty tax values.
+        num3 = new Decimal();
+        str = string.Empty;
+        num4 = new Decimal();
         this.LoadTaxRate(ValueConverter.awcr(dataTable.Rows[index][StringTable.ains(1115346733)]), ref num3, ref str, ref num4);
         row[StringTable.ains(1115379690)] = (object) num3;
         row[StringTable.ains(1115379611)] = (object) str;
