@@ -1317,6 +1317,7 @@ public sealed class ItemEntryForm2 : DevExpress.XtraEditors.XtraForm
                 if (this.ValidateDetails() == 1)
                 {
                     e.Cancel = true;
+                    closeResult = ValueConverter.CloseResult.aohm;
                     return;
                 }
             }
