@@ -248,12 +248,12 @@ public sealed partial class ItemEntryForm3 : XtraForm
         }
         else if (e.Column.FieldName.Equals(StringTable.GetString(1114666534)))
         {
+            bool skipPriceCalc = allowPrint;
             if (allowPrint)
             {
-                // The flag is cleared before returning so the next cost change on any row
+                // The flag is cleared here so the next cost change on any row
                 // recalculates normally.
                 allowPrint = false;
-                return;
             }
 
             // When allowPrint is set, this cost change is consumed without recalculating any
@@ -269,7 +269,7 @@ public sealed partial class ItemEntryForm3 : XtraForm
             {
                 // Prices and percentages are linked only in these two calculation modes; in any
                 // other mode each value is left as entered.
-                if (calcMode.Equals(StringTable.GetString(1114680445)) || calcMode.Equals(StringTable.GetString(1114674298)))
+                if (!skipPriceCalc && (calcMode.Equals(StringTable.GetString(1114680445)) || calcMode.Equals(StringTable.GetString(1114674298))))
                 {
                     // Auto calculate related price
                     price1 = basePrice + percent1 / 100 * basePrice;
