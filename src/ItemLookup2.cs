@@ -2715,8 +2715,7 @@ internal sealed class ItemLookup2
     #region ValidateElements Toma de dimensiones
 
     /// <summary>
-    /// result is set to 0 before the query runs, so the method returns 0 whether or not a row is
-    /// found or the query succeeds. Callers cannot use the result to detect a match.
+    /// Returns 0 when a row is found, and -1 when no row matches or the query fails.
     /// </summary>
     public int LookupPriceByCode(string code, ref string title, ref string category, ref decimal amount, ref string period, ref string owner)
     {
@@ -2725,7 +2724,7 @@ internal sealed class ItemLookup2
         string sql = string.Empty;
         sql = StringTable.Get(1115317960);
         sql = string.Format(sql, string.Empty);
-        result = 0;
+        result = -1;
         queryRunner.SetQuery(sql);
         // The code is bound without upper-casing, so the match is only as case-insensitive as the
         // query itself.
@@ -2747,8 +2746,8 @@ internal sealed class ItemLookup2
         return result;
     }
     /// <summary>
-    /// Like LookupPriceByCode, it returns 0 on every path and also filters by key and returns the
-    /// region. No dialog is ever shown.
+    /// Like LookupPriceByCode, it returns 0 only when a row is found, and also filters by key and
+    /// returns the region. No dialog is ever shown.
     /// </summary>
     public int LookupItemByCodeAndName(string code, string key, ref string title, ref string category, ref decimal amount, ref string period, ref string owner, ref string region)
     {
@@ -2757,7 +2756,7 @@ internal sealed class ItemLookup2
         string sql = string.Empty;
         sql = StringTable.Get(1115318094);
         sql = string.Format(sql, string.Empty);
-        result = 0;
+        result = -1;
         queryRunner.SetQuery(sql);
         queryRunner.AddParameter(StringTable.Get(1114773181), code);
         queryRunner.AddParameter(StringTable.Get(1114667169), key);
