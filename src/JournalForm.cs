@@ -538,7 +538,7 @@ public sealed class JournalForm : XtraForm
                 else if (difference < 0)
                 {
                     AddDetailPostings(id, DirectionOut, ref writer);
-                    _calculator.UpdateStock(code, comboBoxEdit_store.Text, unit, Math.Abs(difference), decimal.One, group, false, ref writer);
+                    _calculator.UpdateStock(code, comboBoxEdit_store.Text, unit, difference, decimal.One, group, false, ref writer);
                     // Only items of the blocked kind also get a stock-out posting. Other kinds
                     // rely on the detail postings and the stock update.
                     if (itemType.Equals(KindBlocked))
