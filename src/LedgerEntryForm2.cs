@@ -804,17 +804,17 @@ public sealed class LedgerEntryForm2 : XtraForm
 							{
 								priceCalculator.urd(number, accountLookUp.EditValue.ToString(), dateTime, ownerCode, Convert.ToDecimal(totalPaidEdit.EditValue), customerLookUp.EditValue.ToString(), branchEdit.EditValue.ToString(), StringTable.ains(1115370718), ref writer);
 							}
-							amountsChanged = false;
 						}
 						// Nothing is written until this commit. A result of 0 means success. After
-						// a failure, no state is reset except that amountsChanged is already
-						// cleared, and a result of -2 leaves the form in Edit mode.
+						// a failure, no state is reset, and a result of -2 leaves the form in Edit
+						// mode.
 						int num3 = writer.ojc(out errorText);
 						writer = null;
 						if (num3 == 0)
 						{
 							NoOpHelper.aayf(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115370699), string.Empty, number, NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationNote);
 							documentNumber = number;
+							amountsChanged = false;
 							// The receipt is reloaded from the database, so the grid shows the
 							// stored row ids and statuses that the edit path depends on.
 							LoadEntry(number);
@@ -1074,7 +1074,6 @@ public sealed class LedgerEntryForm2 : XtraForm
 									{
 										priceCalculator.urd(number, accountLookUp.EditValue.ToString(), dateTime, ownerCode, Convert.ToDecimal(totalPaidEdit.EditValue), customerLookUp.EditValue.ToString(), branchEdit.EditValue.ToString(), StringTable.ains(1115370718), ref writer);
 									}
-									amountsChanged = false;
 								}
 								int num7 = writer.ojc(out errorText);
 								writer = null;
@@ -1082,6 +1081,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 								{
 									NoOpHelper.aayf(NoOpHelper.AuditAction.Payment, ownerCode, StringTable.ains(1115370653), string.Empty, number, NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, authorizationNote);
 									documentNumber = number;
+									amountsChanged = false;
 									LoadEntry(number);
 									text = string.Format(StringTable.ains(1114697822), number);
 									string text4 = appData.BuildYearWarning(dateTime);
@@ -1120,6 +1120,10 @@ public sealed class LedgerEntryForm2 : XtraForm
 		queryRunner.aocl(StringTable.ains(1114735336), originalNumber);
 		DataTable val = null;
 		if (queryRunner.aocl(detailTable, ref val, true) > 0)
+		{
+			return;
+		}
+		if (val == null)
 		{
 			return;
 		}
@@ -1179,8 +1183,8 @@ public sealed class LedgerEntryForm2 : XtraForm
 				// originalTotal keeps the stored total, so later saves can compare against it or
 				// pass only the difference.
 				originalTotal = ValueConverter.awct(val.Rows[0][StringTable.ains(1115366776)]);
-				accountLookUp.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1115366761)]);
 				paymentTypeCombo.EditValue = UiHelper.MapOptionLabel(ValueConverter.awcr(val.Rows[0][StringTable.ains(1115366681)]));
+				accountLookUp.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1115366761)]);
 				referenceEdit.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1114752562)]);
 				notesEdit.EditValue = ValueConverter.awcr(val.Rows[0][StringTable.ains(1114686122)]);
 				confirmedCheck.Checked = ValueConverter.awcx(val.Rows[0][StringTable.ains(1114916057)]);
