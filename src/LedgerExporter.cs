@@ -1825,7 +1825,7 @@ internal sealed class LedgerExporter
 					}
 					if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Standard)
 					{
-						if (lineType.Equals(StringTable.Get(1115390311)) || lineType.Equals(StringTable.Get(1115390311)))
+						if (lineType.Equals(StringTable.Get(1115390311)) || lineType.Equals(StringTable.Get(1114679517)))
 						{
 							this._pricing.PostLine(lineCode, docNo, lineSerial, lineType, lineWarehouse, lineAccount, item, quantity, unit, factor, ref writer);
 							this._pricing.PostLine(lineSerial, string.Empty, item, quantity, unit, factor, ref writer);
@@ -1837,7 +1837,7 @@ internal sealed class LedgerExporter
 					}
 					else if (AppSettings.ActivePostingMode == AppSettings.PostingMode.Extended)
 					{
-						if (lineType.Equals(StringTable.Get(1115390311)) || lineType.Equals(StringTable.Get(1115390311)))
+						if (lineType.Equals(StringTable.Get(1115390311)) || lineType.Equals(StringTable.Get(1114679517)))
 						{
 							string batch = ValueConverter.ToText(line[StringTable.Get(1115303027)]);
 							this._pricing.PostLine(lineCode, docNo, batch, lineDate, lineType, lineAccount, ValueConverter.ToText(line[StringTable.Get(1114663214)]), ValueConverter.ToDecimal(line[StringTable.Get(1114698715)]), ValueConverter.ToText(line[StringTable.Get(1114663655)]), netPrice, listPrice, costPrice, ref writer);
@@ -2163,7 +2163,7 @@ internal sealed class LedgerExporter
 			decimal serviceAmount = ValueConverter.ToDecimal(row[StringTable.Get(1115077574)]);
 			discountAmount = ValueConverter.ToDecimal(row[StringTable.Get(1115077525)]);
 			totalAmount = ValueConverter.ToDecimal(row[StringTable.Get(1114982423)]);
-			if (paidAmount > totalAmount)
+			if (paidAmount > totalAmount - taxAmount - discountAmount)
 			{
 				overpaid = paidAmount - (totalAmount - taxAmount - discountAmount);
 			}
