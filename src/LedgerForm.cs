@@ -1081,7 +1081,11 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         {
             return;
         }
-        foreach (int rowHandle in gridViewDetail.GetSelectedRows())
+        // Rows are removed from the highest handle down, so earlier handles do not shift.
+        int[] selectedRows = gridViewDetail.GetSelectedRows();
+        System.Array.Sort(selectedRows);
+        System.Array.Reverse(selectedRows);
+        foreach (int rowHandle in selectedRows)
         {
             DeleteDetailRow(documentNumber, rowHandle);
         }
@@ -1100,7 +1104,6 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
         decimal conversion = default(decimal);
         try
         {
-            rowHandle = gridViewDetail.GetSelectedRows()[0];
             itemCode = gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114663675)).ToString();
             key = gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114679833)).ToString();
             quantity = System.Convert.ToDecimal(gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1115505980)));
@@ -1108,7 +1111,7 @@ public sealed class LedgerForm : DevExpress.XtraEditors.XtraForm
             price = System.Convert.ToDecimal(gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114663786)));
             conversion = System.Convert.ToDecimal(gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1115505240)));
             source = gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114682231)).ToString();
-            warehouse = gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114749296)).ToString();
+            warehouse = gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1115505932)).ToString();
             status = gridViewDetail.GetRowCellValue(rowHandle, StringTable.ains(1114638846)).ToString();
         }
         catch (System.Exception)
