@@ -543,8 +543,8 @@ public sealed class LedgerForm2 : XtraForm
             this.editMode = ValueConverter.EditMode.CANCEL;
             this.ApplyEditMode();
             MessageBox.Show(string.Format(StringTable.Get(1115550727), new object[0]), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            // The grid is cleared after a successful commit, and also on failure in the branch
-            // below, so the entered rows are gone from the form after every commit attempt.
+            // The grid is cleared after a successful commit. On failure the rows stay in the grid
+            // so the entry can be saved again.
             this.ledgerTable.Rows.Clear();
         }
         else
@@ -552,7 +552,6 @@ public sealed class LedgerForm2 : XtraForm
             this.editMode = ValueConverter.EditMode.CANCEL;
             InfoDialog infoDialog = new InfoDialog(StringTable.Get(1115550945), errorText);
             infoDialog.ShowDialog();
-            this.ledgerTable.Rows.Clear();
         }
     }
 
@@ -1071,7 +1070,7 @@ public sealed class LedgerForm2 : XtraForm
             itemType = this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114769599)).ToString();
             difference = (decimal)this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114928501));
             status = this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114638846)).ToString();
-            batchCost = (decimal)this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114663786));
+            batchCost = (decimal)this.ledgerView.GetRowCellValue(rowHandle, StringTable.Get(1114666594));
         }
         catch (Exception)
         {
@@ -1265,9 +1264,9 @@ public sealed class LedgerForm2 : XtraForm
             // the link between this row and its batch rows, so it must not change after batches
             // are attached.
             string newKey = this.warehouseCombo.Text + StringTable.Get(1114678098) + itemCode + StringTable.Get(1114670870) + DateTime.Now.Ticks + StringTable.Get(1114670870) + ValueConverter.GetCurrentUser();
-            // This is the system balance minus the stored counted quantity. After the count is
-            // edited below, the difference is recomputed as counted minus system.
-            difference = balanceQty - countedQty;
+            // This is the stored counted quantity minus the system balance, the same counted minus
+            // system used when the count is edited below.
+            difference = countedQty - balanceQty;
             // Only a blank status becomes the new-entry marker. An existing status is kept.
             if (status.Equals(string.Empty))
             {
