@@ -150,9 +150,10 @@ public sealed class LookupForm2 : DevExpress.XtraEditors.XtraForm
             String header3 = ValueConverter.awcr(this.invoiceHeader[StringTable.ains(1115594461)]);
             String header4 = ValueConverter.awcr(this.invoiceHeader[StringTable.ains(1115594442)]);
 
-            // DateTime.Parse throws on text it cannot read, and nothing here catches it; the
+            // Text that DateTime.TryParse cannot read is shown as received; the
             // header fields are only set after this point.
-            DateTime date = DateTime.Parse(dateText);
+            DateTime date;
+            bool dateParsed = DateTime.TryParse(dateText, out date);
             System.Data.DataRow row;
 
             if (this.invoiceLines.HasValues)
@@ -190,7 +191,7 @@ public sealed class LookupForm2 : DevExpress.XtraEditors.XtraForm
 
             txtHeader5.EditValue = header5;
 
-            txtDate.EditValue = date.ToString(StringTable.ains(1114684926));
+            txtDate.EditValue = dateParsed ? date.ToString(StringTable.ains(1114684926)) : dateText;
 
             gridLines.DataSource = linesTable;
         }
