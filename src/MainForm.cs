@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
+using System.Text.RegularExpressions;
 using DevExpress.XtraEditors;
 
 public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
@@ -32,8 +33,8 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
             Owner.btnViewLog.Visible = true;
         }
 
-        // End of the run. As in PatchForm, only a positive value (the marker found past index 0,
-        // or failed steps) counts as a failure.
+        // End of the run. A positive value (the marker found in the script output, or failed
+        // steps) counts as a failure.
         public void ahdr()
         {
             if (ErrorCount > 0)
@@ -144,11 +145,9 @@ public sealed partial class MainForm : DevExpress.XtraEditors.XtraForm
         // through the ref arguments rather than stopping the run here.
         Environment.SetEnvironmentVariable(StringTable.ains(1114661396), String.Empty);
 
-        // String.IndexOf returns -1 when the keyword is absent, and otherwise the zero-based
-        // position of its first occurrence. The starting value is therefore a position in the
-        // script output, not a count of matches. If the keyword sits at index 42, the count starts
-        // at 42, and each failed step below adds one to that.
-        context.ErrorCount = output.IndexOf(StringTable.ains(1114934969)); //KEYWORD
+        // The starting value is the number of times the keyword occurs in the script output,
+        // and each failed step below adds one to that.
+        context.ErrorCount = Regex.Matches(output, Regex.Escape(StringTable.ains(1114934969))).Count; //KEYWORD
 
         // When called from the worker thread this is true, and the callback is marshalled to the
         // UI thread. If this method ever ran on the UI thread, the block would be skipped, logText
