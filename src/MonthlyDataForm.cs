@@ -36,6 +36,7 @@ public sealed class MonthlyDataForm : DevExpress.XtraEditors.XtraForm
   private string accountCode3 = string.Empty;
   private string accountFilter = string.Empty;
   private System.DateTime period;
+  private bool dataLoaded = false;
   private ValueConverter.EditMode editMode;
   public string operatorName = string.Empty;
 
@@ -306,6 +307,7 @@ public sealed class MonthlyDataForm : DevExpress.XtraEditors.XtraForm
 
     LoadSavedValues();
 
+    dataLoaded = false;
     leftTable.Rows.Clear();
     rightTable.Rows.Clear();
 
@@ -319,7 +321,7 @@ public sealed class MonthlyDataForm : DevExpress.XtraEditors.XtraForm
     System.Data.DataTable result = null;
     // A nonzero return from Fill ends the load here, after both tables were cleared. The grids
     // stay empty, and CalculateValues and UpdateTotals do not run, so the totals keep their old
-    // values.
+    // values; dataLoaded stays false, so SaveData writes nothing.
     if (queryRunner.Fill(StringTable.Get(1114638682), ref result, true) > 0) return;
 
     foreach (System.Data.DataRow row in result.Rows)
@@ -378,6 +380,7 @@ public sealed class MonthlyDataForm : DevExpress.XtraEditors.XtraForm
     CalculateValues();
 
     UpdateTotals(); // Total perolehan
+    dataLoaded = true;
   }
 
   private void SaveData()
@@ -386,6 +389,9 @@ public sealed class MonthlyDataForm : DevExpress.XtraEditors.XtraForm
     string errors = string.Empty;
     int errorCount = 0;
     index = 0;
+
+    if (!dataLoaded)
+      return;
 
     decimal leftTotal = System.Convert.ToDecimal(leftTotalEdit.EditValue);
     decimal rightTotal = System.Convert.ToDecimal(rightTotalEdit.EditValue);
