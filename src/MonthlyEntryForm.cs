@@ -40,6 +40,13 @@ public sealed class MonthlyEntryForm : XtraForm
     /// </summary>
     private DateTime periodStart;
     private ValueConverter.EditMode editMode;
+    /// <summary>
+    /// Code and mode index of the rows currently in the grid, put back when the user keeps unsaved
+    /// edits instead of switching.
+    /// </summary>
+    private object loadedCode;
+    private int loadedModeIndex;
+    private bool restoringSelection;
     private System.ComponentModel.IContainer components;
     private string tableName = StringTable.ains(1114743747);
     private string entryType = string.Empty;
@@ -185,15 +192,31 @@ public sealed class MonthlyEntryForm : XtraForm
     	DataRow row; 
     	string table=string.Empty; 
 
+        if (restoringSelection)
+            return;
         if (editMode == ValueConverter.EditMode.edit)
         {
             if (MessageBox.Show(StringTable.ains(1114651679), AppInfo.ahln,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+            {
+                restoringSelection = true;
+                try
+                {
+                    this.codeLookUp.EditValue = loadedCode;
+                    this.modeRadioGroup.SelectedIndex = loadedModeIndex;
+                }
+                finally
+                {
+                    restoringSelection = false;
+                }
                 return;
+            }
         }
         // The mode is reset before the reload, so a reload after a failed query still leaves the
         // form clean.
         editMode = ValueConverter.EditMode.none;
+        loadedCode = this.codeLookUp.EditValue;
+        loadedModeIndex = this.modeRadioGroup.SelectedIndex;
     	entryTable.Rows.Clear(); 
     	
 
@@ -511,8 +534,8 @@ public sealed class MonthlyEntryForm : XtraForm
     {
         UpdateControlState();
         LoadEntries();
-        // EditValue is dereferenced here, after the two calls above.
-        LoadTransferCode(codeLookUp.EditValue.ToString().Trim());
+        // EditValue is read here, after the two calls above.
+        LoadTransferCode(Convert.ToString(codeLookUp.EditValue).Trim());
     }
 
     private void EntryView_InvalidRowException(object sender, InvalidRowExceptionEventArgs e)
