@@ -262,7 +262,7 @@ public sealed class MonthlyLedgerForm : DevExpress.XtraEditors.XtraForm
         _baseBalance = 0;
 
         SetExportEnabled(true);
-        SetAllocateEnabled(true);
+        SetAllocateEnabled(!Convert.ToString(lookUpAccount.EditValue).Trim().Equals(string.Empty));
         LoadLedger();
     }
 
