@@ -105,7 +105,7 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 		// This uses the same month bounds as LoadMonthlyData, applied to a single month.
 		timeFrom = new DateTime(Convert.ToInt32(this.spinEditYear.EditValue), by, 1);
 		timeTo = timeFrom.AddMonths(1).AddDays(-1);
-		saleDateTo = timeFrom.AddMilliseconds(-1);
+		saleDateTo = timeFrom.AddMonths(1).AddMilliseconds(-1);
 		AppSettingsCache.GetMonthRange(timeFrom, out rangeStart, out rangeEnd);
 		saleDateFrom = rangeStart;
 	}
@@ -142,10 +142,10 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 			// gets a valid year.
 			timeFrom = new DateTime(Convert.ToInt32(this.spinEditYear.EditValue), mbln, 1);
 			timeTo = timeFrom.AddMonths(1).AddDays(-1);
-			// This is one millisecond before the first of the month, the last instant of the
-			// previous month. For March 2024, timeFrom is 2024-03-01, timeTo is 2024-03-31 and
-			// saleDateTo is 2024-02-29 23:59:59.999.
-			saleDateTo = timeFrom.AddMilliseconds(-1);
+			// This is one millisecond before the first of the next month, the last instant of the
+			// month. For March 2024, timeFrom is 2024-03-01, timeTo is 2024-03-31 and
+			// saleDateTo is 2024-03-31 23:59:59.999.
+			saleDateTo = timeFrom.AddMonths(1).AddMilliseconds(-1);
 			AppSettingsCache.GetMonthRange(timeFrom, out rangeStart, out rangeEnd);
 			saleDateFrom = rangeStart;
 
@@ -175,9 +175,12 @@ public sealed class MonthlyReportForm4 : DevExpress.XtraEditors.XtraForm
 
 				if (vType.Equals("RET"))
 				{
-					// xcash is only reassigned on RET rows. Other rows take the value left by the
-					// previous row in the same month, starting at 0. For total 110 and tax 10 the
+					// xcash is the total less tax on every row. For total 110 and tax 10 the
 					// value is 100.
+					xcash = (xnet - xpajak);
+				}
+				else
+				{
 					xcash = (xnet - xpajak);
 				}
 
