@@ -100,7 +100,7 @@ public sealed class MonthlyReportForm5 : DevExpress.XtraEditors.XtraForm
         // date currently shown even if the edit event has not fired.
         cek_day_range();
 
-        query = "call pc_pos_laporan_sales_by_category(?,?,?,?,?,?,?)";
+        query = "call pc_pos_laporan_sales_by_category(?,?,?,?,?,?,?,?)";
         queryRunner.SetQuery(query);
         queryRunner.AddParameter("tanggalAwal", reportDate);
         queryRunner.AddParameter("tanggalAkhir", reportDate);
