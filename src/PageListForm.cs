@@ -176,6 +176,10 @@ public sealed partial class PageListForm : XtraForm
             {
                 RefreshGrid();
             }
+            else
+            {
+                MessageBox.Show(error, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
     }
 
