@@ -272,7 +272,7 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
             {
                 foreach (System.Data.DataRow row in this.availableTable.Rows)
                 {
-                    if (this.itemCodeLabel.Text.Equals(ValueConverter.awcr(row[StringTable.ains(1114663675)])) && this.selectedListBox.Items[index].ToString().Equals(ValueConverter.awcr(row[StringTable.ains(1115342924)])))
+                    if (row.RowState != System.Data.DataRowState.Deleted && this.itemCodeLabel.Text.Equals(ValueConverter.awcr(row[StringTable.ains(1114663675)])) && this.selectedListBox.Items[index].ToString().Equals(ValueConverter.awcr(row[StringTable.ains(1115342924)])))
                     {
                         // When several available rows match the entry and item, the last match
                         // wins; if none match, the values from the previous entry in this loop
@@ -396,6 +396,10 @@ public sealed class PageSelectionForm : DevExpress.XtraEditors.XtraForm
         for (int index = 0; index < table.Rows.Count; index++)
         {
             System.Data.DataRow row = table.Rows[index];
+            if (row.RowState == System.Data.DataRowState.Deleted)
+            {
+                continue;
+            }
             firstMatches = false;
             secondMatches = false;
             if (row[firstColumn].ToString().Equals(firstValue))
