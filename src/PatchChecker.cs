@@ -168,7 +168,7 @@ internal sealed class PatchChecker
     }
     /// <summary>
     /// Body of the worker thread. Runs ApplyUpdate(stored+1) through ApplyUpdate(mxSupportPatch) in
-    /// order and stops at the first step that returns a value above 0. Every form access goes
+    /// order and stops at the first step that returns a value other than 0. Every form access goes
     /// through fpch.Invoke, because the form belongs to the UI thread.
     /// </summary>
     private void ProcessPatch()
@@ -205,9 +205,9 @@ internal sealed class PatchChecker
                 idx++;
                 fpch.label1.Text = "Update Versi " + level.ToString() + " ...";
             }));
-            // Only a result above 0 stops the chain. CallMethod returns -1 when the method is
-            // missing or throws, and -1 lets the loop move on to the next level.
-            if (CallMethod("ApplyUpdate" + level.ToString()) > 0)
+            // Any result other than 0 stops the chain. CallMethod returns -1 when the method is
+            // missing or throws, and -1 stops the loop as well.
+            if (CallMethod("ApplyUpdate" + level.ToString()) != 0)
                 break;
             fpch.Invoke(new MethodInvoker(delegate()
             {
@@ -5047,7 +5047,7 @@ internal sealed class PatchChecker
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
             nlog.Add(stdl);
             nerr++;
-            return ure;
+            return 1;
         }
         err = null;
         err += "delete from tbitemstore;";
@@ -6080,7 +6080,7 @@ internal sealed class PatchChecker
             string stdl = "V" + Application.ProductVersion + " to versi " + vdl.ToString() + " - " + stdmg;
             nlog.Add(stdl);
             nerr++;
-            return ure;
+            return 1;
         }
         err = null;
         err += "delete from tbitemstore;";
@@ -6220,7 +6220,7 @@ internal sealed class PatchChecker
             string stdl = "V" + Application.ProductVersion + " to versi " + vdz.ToString() + " - " + stdmg;
             nlog.Add(stdl);
             nerr++;
-            return ure;
+            return 1;
         }
         // The delete and the inserts below are queued with Query only when the lookup returned
         // rows.
