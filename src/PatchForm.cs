@@ -250,9 +250,8 @@ public sealed partial class PatchForm : DevExpress.XtraEditors.XtraForm
         _btnRestore.Visible = true;
         _cboDestinationFolder.Enabled = true;
 
-        // A match at index 0 is not treated as an error, because only a positive index selects the
-        // error branch.
-        if (this.g_strBackupMessage.IndexOf(StringTable.ains(1114934969)) > 0)
+        // A match at any index, including 0, selects the error branch.
+        if (this.g_strBackupMessage.IndexOf(StringTable.ains(1114934969)) >= 0)
         {
             message = StringTable.ains(1114899127);
             MessageBox.Show(this, message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
