@@ -1722,10 +1722,18 @@ public sealed partial class PayrollReportForm : XtraForm
         runner.SetSql(sql);
         runner.AddParameter(StringTable.Get(1114748287), PermissionChecker.CurrentUserCode);
         DataTable summaryTable = null;
-        // When the sales summary query fails, the import stops here without adding to the log and
-        // without invoking any completion or failure callback.
+        // When the sales summary query fails, the failure is logged and reported on the form
+        // thread, and the import stops here.
         if (runner.Fill(StringTable.Get(1114962983), ref summaryTable, out context.ErrorText, true) > 0)
         {
+            count = context.ErrorCount;
+            context.ErrorCount = count + 1;
+            message = message + context.ErrorText + StringTable.Get(1114675397);
+            if (InvokeRequired)
+            {
+                messageText = message;
+                Invoke(new StatusCallback(ShowFailure), new object[] { status });
+            }
             return;
         }
         status = StringTable.Get(1114963145); SetStatus(status);
@@ -1796,7 +1804,8 @@ public sealed partial class PayrollReportForm : XtraForm
                 runner.AddParameter(StringTable.Get(1114962532), DateTime.Now);
                 try
                 {
-                    runner.Execute(out context.ErrorText);
+                    if (runner.Execute(out context.ErrorText) > 0)
+                        throw new DataException(context.ErrorText);
                 }
                 catch (Exception)
                 {
@@ -1823,7 +1832,8 @@ public sealed partial class PayrollReportForm : XtraForm
         runner.AddParameter(StringTable.Get(1114962532), DateTime.Now);
         try
         {
-            runner.Execute(out context.ErrorText);
+            if (runner.Execute(out context.ErrorText) > 0)
+                throw new DataException(context.ErrorText);
         }
         catch (Exception)
         {
