@@ -400,8 +400,8 @@ public sealed class PeriodReportForm : XtraForm
         string sep = StringTable.ains(1114675228);
 
         // The buckets follow each other with no gaps. For days = 30, bucket 1 is the prefix plus
-        // 30, then 31..60, 61..90 and 91..120, and bucket 5 gives 121 at both ends. edDays allows
-        // 1..60, so the largest bound is 4 * 60 + 1 = 241.
+        // 30, then 31..60, 61..90 and 91..120, and bucket 5 runs from 121 with no upper limit.
+        // edDays allows 1..60, so the largest start value is 4 * 60 + 1 = 241.
         switch (bucket)
         {
             case 1:
@@ -417,9 +417,9 @@ public sealed class PeriodReportForm : XtraForm
                 range = (days * 3 + 1).ToString() + sep + (days * 4).ToString();
                 break;
             case 5:
-                // Bucket 5 is built from a single start value, days * 4 + 1, for both ends. The
+                // Bucket 5 starts at days * 4 + 1 and has no upper limit. The
                 // open-ended caption for this bucket is built in getAgingCaption.
-                range = (days * 4 + 1).ToString() + sep + (days * 4 + 1).ToString();
+                range = (days * 4 + 1).ToString() + sep + int.MaxValue.ToString();
                 break;
             default:
                 range = StringTable.ains(1115060372);
@@ -602,12 +602,13 @@ public sealed class PeriodReportForm : XtraForm
         currDate = currDate.AddDays(1d).AddMilliseconds(-1d);
 
         // The export always uses the detail query, whichever report is picked in the Report list.
-        // Unlike loadReportData, no name parameter is bound here.
+        // The parameters are bound the same way as in loadReportData.
         _optCls.aocl(getDetailQuery());
         _optCls.aocl(StringTable.ains(1114976986), (object)fromDate);
         _optCls.aocl(StringTable.ains(1115006475), (object)currDate);
         _optCls.aocl(StringTable.ains(1115087926), lookBaseCurrency.EditValue);
         _optCls.aocl(StringTable.ains(1115087908), lookReportCurrency.EditValue);
+        _optCls.aocl(StringTable.ains(1115215735), cmbName.EditValue);
 
         DataTable dtMem = null;
         if (_optCls.aocl(StringTable.ains(1114678444), ref dtMem, true) > 0) { return; }
