@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -149,7 +150,7 @@ public sealed partial class PeriodReportForm2 : XtraForm
 
         createDataSet();
 
-        ControlBinder.ShowPreviewWindow(fileXML + @"\" + title + AppSettings.ReportExtension, ds);
+        ControlBinder.ShowPreviewWindow(Path.GetDirectoryName(fileXML) + @"\" + title + AppSettings.ReportExtension, ds);
     }
 
     private void bpReset_Click(object sender, EventArgs e)
@@ -158,7 +159,7 @@ public sealed partial class PeriodReportForm2 : XtraForm
 
         createDataSet();
 
-        ControlBinder.ShowReportWindow(fileXML + @"\" + title + AppSettings.ReportExtension, ds);
+        ControlBinder.ShowReportWindow(Path.GetDirectoryName(fileXML) + @"\" + title + AppSettings.ReportExtension, ds);
     }
 
     private void bpTutup_Click(object sender, EventArgs e)
