@@ -26,6 +26,7 @@ public sealed class RecordBrowserForm : XtraForm
     private JournalWriter3 oTransaksi;
     private PermissionChecker FormLogin;
     private bool pbReadOnly;
+    private bool pbGagalMuat;
 
     private UserSettings2 FormSet = new UserSettings2();
     private string psFungsiHubungKredit = ActionKeys.amjy;
@@ -957,8 +958,8 @@ public sealed class RecordBrowserForm : XtraForm
     }
 
     /// <summary>
-    /// Reverses each receivable card row linked to the sale. If the query fails, the method returns
-    /// quietly and the caller carries on with the other steps.
+    /// Reverses each receivable card row linked to the sale. If the query fails, the method marks
+    /// the failure and returns, and the caller does not submit the deletion.
     /// </summary>
     private void HapusKartuPiutang(string noTransaksi, ref RecordWriter3 writer)
     {
@@ -966,7 +967,7 @@ public sealed class RecordBrowserForm : XtraForm
         oconDb.aocl(StringTable.ains(1115378221));
         oconDb.aocl(StringTable.ains(1115381665), noTransaksi);
         System.Data.DataTable dataKartu = null;
-        if (oconDb.aocl(StringTable.ains(1114678444), ref dataKartu, true) > 0) { return; }
+        if (oconDb.aocl(StringTable.ains(1114678444), ref dataKartu, true) > 0) { pbGagalMuat = true; return; }
 
         foreach (DataRow p in dataKartu.Rows)
         {
@@ -1003,6 +1004,7 @@ public sealed class RecordBrowserForm : XtraForm
 
         ValueConverter.awcd(0);
         RecordWriter3 writer = new RecordWriter3();
+        pbGagalMuat = false;
         string pesanError = string.Empty;
 
         ValueConverter.awcd(30);
@@ -1048,7 +1050,7 @@ public sealed class RecordBrowserForm : XtraForm
         writer.ojf();
 
         // A non-zero result skips the audit entry and reports the error text with the sale number.
-        int hasil = writer.ojc(out pesanError);
+        int hasil = pbGagalMuat ? 1 : writer.ojc(out pesanError);
         writer = null;
         if (hasil == 0)
         {
@@ -1069,7 +1071,7 @@ public sealed class RecordBrowserForm : XtraForm
         oconDb.aocl(StringTable.ains(1115440942));
         oconDb.aocl(StringTable.ains(1114698231), noTransaksi);
         System.Data.DataTable dataDetail = null;
-        if (oconDb.aocl(StringTable.ains(1114678444), ref dataDetail, true) > 0) { return; }
+        if (oconDb.aocl(StringTable.ains(1114678444), ref dataDetail, true) > 0) { pbGagalMuat = true; return; }
         if (dataDetail == null) { return; }
 
         foreach (DataRow p in dataDetail.Rows)
@@ -1140,7 +1142,7 @@ public sealed class RecordBrowserForm : XtraForm
         System.Data.DataTable dataPelunasan = null;
         // A failed query returns before the payment delete is queued, so the payment rows are left
         // in place.
-        if (oconDb.aocl(StringTable.ains(1114678444), ref dataPelunasan, true) > 0) { return; }
+        if (oconDb.aocl(StringTable.ains(1114678444), ref dataPelunasan, true) > 0) { pbGagalMuat = true; return; }
 
         foreach (DataRow p in dataPelunasan.Rows)
         {
