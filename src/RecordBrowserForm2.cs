@@ -210,6 +210,10 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
             {
                 ReloadRecords(); //*Ambil grid ulang
             }
+            else
+            {
+                MessageBox.Show(strError, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
         }
     }
 
