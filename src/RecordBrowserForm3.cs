@@ -256,13 +256,17 @@ public sealed class RecordBrowserForm3 : XtraForm
 
         // Hidden column names are stored as one comma-separated setting, and empty entries from
         // stray commas are skipped. A stored name with no matching grid column makes
-        // ColumnByFieldName return null here.
+        // ColumnByFieldName return null here, and no column is hidden for it.
         foreach (string column in AppSettings.aojl.Split(','))
         {
             if (!column.Equals(string.Empty))
             {
                 _hiddenColumns.Add(column);
-                gridViewRecords.Columns.ColumnByFieldName(column).Visible = false;
+                GridColumn gridColumn = gridViewRecords.Columns.ColumnByFieldName(column);
+                if (gridColumn != null)
+                {
+                    gridColumn.Visible = false;
+                }
             }
         }
 
