@@ -224,7 +224,7 @@ public sealed class RecordBrowserForm5 : XtraForm
                 field = "CLIENT_NAME";
                 break;
             case "NEXT_TASK":
-                field = "GROUP_NAME1";
+                field = "NEXT_CLIENT_EVENT_LIST_NAME";
                 break;
             case "COUNT(CLIENT_ID)":
                 field = "REMARKS";
