@@ -724,7 +724,7 @@ partial class AccrualForm2
             // open transaction uncommitted.
             jhctrl.StartCommand(RecordWriter3.BatchAction.Select);
             jhctrl.SetQuery(query);
-            jhctrl.AddValue(StringTable.Get(1114679816), documentNumber);
+            jhctrl.AddValue(StringTable.Get(1114679816), savedDocumentNumber);
             if (jhctrl.Fill(ref savedRows) > 0)
             {
                 return ret;
