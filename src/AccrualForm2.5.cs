@@ -37,9 +37,12 @@ public sealed partial class AccrualForm2 : XtraForm
             // Line total is (price minus a percentage discount of price) times quantity, e.g.
             // price 50, discount 10, quantity 3 gives (50 - 5) * 3 = 135, then rounded.
             row[StringTable.ains(1114637804)] = Math.Round((price - ValueConverter.awct(row[StringTable.ains(1114760780)]) / 100m * price) * ValueConverter.awct(row[StringTable.ains(1114698715)]), AppSettings.aohd);
-            // Marks every recalculated row with the same state value, so later steps treat it as
-            // changed.
-            row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            // Rows added this session keep their state; any other recalculated row is marked as
+            // changed, so later steps treat it as changed.
+            if (!ValueConverter.awcr(row[StringTable.ains(1114638846)]).Equals(StringTable.ains(1114642196)))
+            {
+                row[StringTable.ains(1114638846)] = StringTable.ains(1114642200);
+            }
             row.EndEdit();
         }
         RecalculateTotals();
