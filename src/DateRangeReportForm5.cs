@@ -243,8 +243,8 @@ public sealed class DateRangeReportForm5 : XtraForm
     private void OnCopyFromClick(object sender, EventArgs e)
     {
         controlBinder.BindSecondLookupValue(fromLookUp);
-        // Assigns the displayed text, not the EditValue, so the to box gets what the user sees.
-        toLookUp.EditValue = fromLookUp.Text;
+        // Assigns the key, as OnFromValueChanged does.
+        toLookUp.EditValue = fromLookUp.EditValue;
     }
 
     /// <summary>
