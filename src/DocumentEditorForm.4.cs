@@ -687,8 +687,11 @@ public sealed partial class DocumentEditorForm : DevExpress.XtraEditors.XtraForm
 				row[StringTable.ains(1114771203)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114771203)]);
 				row[StringTable.ains(1114887174)] = ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1114773093)]);
 				row[StringTable.ains(1115372079)] = ValueConverter.awct(dataTable.Rows[num][StringTable.ains(1114760759)]);
-				// num6, empNo and num5 carry over between lines. If a lookup fails, the line gets
-				// the previous line's values.
+				// If a lookup fails or finds nothing, num6, empNo and num5 stay at the empty values
+				// set here.
+				num6 = 0m;
+				empNo = string.Empty;
+				num5 = 0m;
 				if (enableCheck.EditValue.Equals(false))
 				{
 					LoadRecordAmounts(ValueConverter.awcr(dataTable.Rows[num][StringTable.ains(1115346733)]), ref num6, ref empNo, ref num5);
