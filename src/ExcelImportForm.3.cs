@@ -430,6 +430,13 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                 allowFlag = StringTable.Get(1114674954);
             }
 
+            // A thread abort is deferred until a finally block completes, so a row's inserts
+            // are not split.
+            try
+            {
+            }
+            finally
+            {
             if (sheetType.Equals(StringTable.Get(1114675122)))
             {
                 // A row with no goods number is skipped with a message naming its flag count. It
@@ -602,6 +609,7 @@ public sealed partial class ExcelImportForm : DevExpress.XtraEditors.XtraForm
                 {
                     logPath = logPath + StringTable.Get(1114923084) + flag.ToString() + StringTable.Get(1114923134);
                 }
+            }
             }
         }
         // An empty log means no errors were recorded. The message shown then depends on whether
