@@ -637,6 +637,13 @@ public sealed partial class ExcelImportForm : XtraForm
                 R3chkMeTooCopy = StringTable.Get(1114674954);
             }
 
+            // A thread abort is deferred until a finally block completes, so a row's inserts
+            // are not split.
+            try
+            {
+            }
+            finally
+            {
             if (productNoType.Equals(StringTable.Get(1114675074)))
             {
                 // A row without an item code is not written. It is counted as an error and logged
@@ -1452,6 +1459,7 @@ public sealed partial class ExcelImportForm : XtraForm
                     logPath = logPath + StringTable.Get(1114923084) + processProgress.ToString() + StringTable.Get(1114923134);
                     errorCount++;
                 }
+            }
             }
         }
         // An empty log means no errors were recorded. With zero passes, as when the sheet has no
