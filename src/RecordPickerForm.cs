@@ -746,6 +746,11 @@ public sealed class RecordPickerForm : XtraForm
 		// are executed together with the deletes in the one Execute call.
 		journalWriter.WriteHeader(code, ref writer);
 		ReverseCounters(code, ref writer);
+		if (writer == null)
+		{
+			ErrorReporter.Report(string.Format(StringTable.Get(1115244322), code), errorMessage);
+			return;
+		}
 
 		ValueConverter.ShowProgress(30);
 		writer.Begin(RecordWriter3.BatchAction.Delete, detailTable);
@@ -784,6 +789,7 @@ public sealed class RecordPickerForm : XtraForm
 		DataTable table = null;
 		if (queryRunner.Fill(detailTable, ref table, true) > 0)
 		{
+			writer = null;
 			return;
 		}
 
