@@ -421,7 +421,7 @@ internal sealed partial class ReportExporter
 		Environment.SetEnvironmentVariable(StringTable.Get(1114661396), string.Empty);
 		// The backup counts as failed only when the marker text is found in the tool's error
 		// output. Any other output counts as success.
-		if (errorOutput.IndexOf(StringTable.Get(1114934969)) > 0)
+		if (errorOutput.IndexOf(StringTable.Get(1114934969)) >= 0)
 		{
 			result = -1;
 			error = StringTable.Get(1115511131);
