@@ -346,7 +346,7 @@ public sealed class ReportForm14 : XtraForm
         }
         else if (pMode == 5)
         {
-            returnValue = ((pJmlPaket * 4) + 1).ToString() + StringTable.ains(1114675228) + ((pJmlPaket * 4) + 1).ToString();
+            returnValue = ((pJmlPaket * 4) + 1).ToString() + StringTable.ains(1114675228) + int.MaxValue.ToString();
         }
         else
         {
