@@ -127,4 +127,46 @@ public class BackgroundAndUpkeepTests : IDisposable
             Assert.True(main.Visible);
         }
     }
+
+    [Fact]
+    public void CampaignPollerIgnoresAnAnswerWithoutTheDisplayTable()
+    {
+        // Valid JSON whose data set lacks the display table: the poller must return quietly
+        // instead of throwing (on its worker thread that would end the process).
+        DataRefresher refresher = new DataRefresher(null);
+        typeof(DataRefresher).GetField("strDataPVA", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+            .SetValue(refresher, "{\"OtherTable\":[{\"Campaign_code\":\"A\"}]}");
+        System.Reflection.MethodInfo show = typeof(DataRefresher).GetMethod("showPVA", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        show.Invoke(refresher, null);
+    }
+
+    [Fact]
+    public void ConfigPatchStepEightInsertsItsTwoForms()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "cfg8_" + Guid.NewGuid().ToString("N") + ".db");
+        try
+        {
+            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + path))
+            {
+                connection.Open();
+                new SQLiteCommand("create table Config (FormulirId, NamaConfignya, NilaiStr, NilaiInt1, NilaiInt2, NilaiDbl1, NilaiDbl2, NilaiDat1, NilaiDat2);" +
+                    "insert into Config (FormulirId, NamaConfignya, NilaiInt2) values ('NOVALIDASI', 'DbVersion', 7);" +
+                    "create table Formulir (FormulirId, FormKode, FormKodeRep10, FormName, FormType, FormActive, FormHead, FormRep, FormWarnaBG, FormWarnaHD, FormWarnaTX, FormWarnaBR, FormPara1, FormPara2);", connection).ExecuteNonQuery();
+
+                DatabasePatcher patcher = new DatabasePatcher();
+                System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(DatabasePatcher).GetField("config", flags).SetValue(patcher, connection);
+                typeof(DatabasePatcher).GetField("errList", flags).SetValue(patcher, new System.Collections.ArrayList());
+
+                Assert.Equal(0, patcher.CFG_UpdateTo_8());
+                Assert.Equal(2L, Convert.ToInt64(new SQLiteCommand("select count(*) from Formulir", connection).ExecuteScalar()));
+                Assert.Equal(8, Convert.ToInt32(new SQLiteCommand("select NilaiInt2 from Config where NamaConfignya='DbVersion'", connection).ExecuteScalar()));
+            }
+        }
+        finally
+        {
+            SQLiteConnection.ClearAllPools();
+            File.Delete(path);
+        }
+    }
 }

@@ -135,4 +135,15 @@ public class CipherClassesTests
         Assert.Equal("e74c209df67736c055050f323c709c4999f38a8b14631b068500417d2c715be60936d2b759cd7002d1c83da2", Hex(data.Skip(2).Take(44).ToArray()));
         Assert.Equal(new byte[] { 0, 0, 0, 0 }, data.Take(2).Concat(data.Skip(46)).ToArray());
     }
+
+    [Fact]
+    public void BlockTeaDropsTheTrailingBytesOfAKeyThatIsNotWholeWords()
+    {
+        // A 10-byte key reads as its first two whole words, the same as the 8-byte key.
+        byte[] withTail = Encoding.ASCII.GetBytes("All work and no play makes Jack a dull boy.\0");
+        byte[] wholeWords = (byte[])withTail.Clone();
+        BlockTeaCipher.Encrypt(withTail, 0, 44, Encoding.ASCII.GetBytes("0123456789"));
+        BlockTeaCipher.Encrypt(wholeWords, 0, 44, Encoding.ASCII.GetBytes("01234567"));
+        Assert.Equal(Hex(wholeWords), Hex(withTail));
+    }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -79,5 +80,35 @@ public class EditModesTests
             Assert.True(Part<Button>(form, "secondaryButton").Enabled);
             Assert.False(Part<Button>(form, "deleteButton").Enabled);
         });
+    }
+
+    [Fact]
+    public void RecalculatingADetailedDocumentKeepsEachLinesOwnRate()
+    {
+        using (DocumentEditForm form = new DocumentEditForm(string.Empty, DocumentTypes.DetailedType))
+        {
+            typeof(DocumentEditForm).GetMethod("CreateDocumentTable", Private).Invoke(form, null);
+            DataTable lines = (DataTable)typeof(DocumentEditForm).GetField("documentTable", Private).GetValue(form);
+            DataRow line = lines.NewRow();
+            line[StringTable.Get(1114663675)] = "ITEM1";
+            line[StringTable.Get(1114698715)] = 2m;
+            line[StringTable.Get(1114760780)] = 50m;
+            line[StringTable.Get(1114663786)] = 12m;
+            line[StringTable.Get(1114637804)] = 0m;
+            lines.Rows.Add(line);
+            ((DevExpress.XtraGrid.GridControl)typeof(DocumentEditForm).GetField("itemsGrid", Private).GetValue(form)).DataSource = lines;
+
+            // The totals step after the line loop reaches the pricing service, whose statements are
+            // not in the sources; only that stub's exception is tolerated here.
+            Exception thrown = Record.Exception(() => typeof(DocumentEditForm).GetMethod("RecalculateLines", Private).Invoke(form, null));
+            if (thrown != null)
+            {
+                Assert.IsType<DatabaseException>(thrown.InnerException);
+            }
+
+            Assert.Equal(12m, (decimal)line[StringTable.Get(1114663786)]);
+            // (12 - 50% of 12) x 2 = 12, whole numbers so any rounding setting gives the same.
+            Assert.Equal(12m, (decimal)line[StringTable.Get(1114637804)]);
+        }
     }
 }

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.Data;
+using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -92,5 +94,71 @@ public class GridTests
             items.Rows[0].Delete();
             Assert.Equal(3, count.SummaryValue);
         }
+    }
+
+    [Fact]
+    public void AnEmptyQuantityCellDoesNotZeroThePriceAndDiscountWhenARowIsValidated()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        using (DocumentEditForm7 form = new DocumentEditForm7("k"))
+        {
+            typeof(DocumentEditForm7).GetMethod("BuildItemTable", Private).Invoke(form, null);
+            DataTable items = (DataTable)typeof(DocumentEditForm7).GetField("itemTable", Private).GetValue(form);
+            DataRow row = items.NewRow();
+            row[StringTable.Get(1114663675)] = "A1";          // item code
+            row[StringTable.Get(1114663786)] = 5m;            // price
+            row[StringTable.Get(1114760780)] = 1m;            // discount
+            row[StringTable.Get(1114913713)] = 10m;           // stock on hand
+            // the quantity cell (1114698715) is left empty (DBNull)
+            items.Rows.Add(row);
+            ((DevExpress.XtraGrid.GridControl)typeof(DocumentEditForm7).GetField("itemGrid", Private).GetValue(form)).DataSource = items;
+            DevExpress.XtraGrid.Views.Grid.GridView view =
+                (DevExpress.XtraGrid.Views.Grid.GridView)typeof(DocumentEditForm7).GetField("itemGridView", Private).GetValue(form);
+
+            DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs e = new DevExpress.XtraGrid.Views.Base.ValidateRowEventArgs(0, view.GetRow(0));
+            typeof(DocumentEditForm7).GetMethod("OnValidateRow", Private).Invoke(form, new object[] { view, e });
+
+            Assert.True(e.Valid);
+            Assert.Equal(5m, (decimal)items.Rows[0][StringTable.Get(1114663786)]);
+            Assert.Equal(1m, (decimal)items.Rows[0][StringTable.Get(1114760780)]);
+            Assert.Equal(0m, (decimal)items.Rows[0][StringTable.Get(1114698715)]);
+        }
+    }
+
+    /// <summary>
+    /// Two entries picked for an item whose available rows came from storage (AcceptChanges): OK
+    /// writes both to the selected table and takes both out of the available table, instead of
+    /// throwing on the first entry's deleted row.
+    /// </summary>
+    [Fact]
+    public void PageSelectionOkWithTwoEntriesFromStoredRowsWritesBoth()
+    {
+        string entry = StringTable.ains(1115342924), item = StringTable.ains(1114663675);
+        DataTable available = new DataTable();
+        foreach (int key in new[] { 1114679833, 1115393228, 1114638846, 1114663675, 1115342924, 1114663786, 1114679816, 1115466765 })
+            available.Columns.Add(StringTable.ains(key), key == 1114663786 ? typeof(decimal) : typeof(string));
+        DataTable selected = available.Clone();
+        selected.Columns.Add(StringTable.ains(1115346733));
+        selected.Columns.Add(StringTable.ains(1115390203));
+        foreach (string code in new[] { "E1", "E2" })
+        {
+            DataRow row = available.NewRow();
+            row[item] = "ITEM";
+            row[entry] = code;
+            row[StringTable.ains(1114663786)] = 1m;
+            available.Rows.Add(row);
+        }
+        available.AcceptChanges();
+        using (PageSelectionForm form = new PageSelectionForm("ITEM", "DOC", "SEC", "REF", string.Empty, 2m, string.Empty,
+            StringTable.ains(1114642196), available, selected, available.Clone()))
+        {
+            ListBoxControl chosen = (ListBoxControl)typeof(PageSelectionForm)
+                .GetField("selectedListBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            chosen.Items.Add("E1");
+            chosen.Items.Add("E2");
+            typeof(PageSelectionForm).GetMethod("SaveSelection", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+        }
+        Assert.Equal(new[] { "E1", "E2" }, selected.Rows.Cast<DataRow>().Select(r => (string)r[entry]).ToArray());
+        Assert.All(available.Rows.Cast<DataRow>(), r => Assert.Equal(DataRowState.Deleted, r.RowState));
     }
 }

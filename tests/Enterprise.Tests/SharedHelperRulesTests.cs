@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Globalization;
+using System.Reflection;
 using DevExpress.XtraEditors;
 using Xunit;
 
@@ -78,5 +79,24 @@ public class SharedHelperRulesTests
         // ImportForm posts a receipt line and catches a DatabaseException as a failed posting.
         PriceCalculator3 calculator = new PriceCalculator3(ConfigValues.Session);
         Assert.Throws<DatabaseException>(() => calculator.PostEntry("D1", "20240101", DateTime.Now, "T", "N", "P1", 1m, "S", 1m, 1m, 1m));
+    }
+
+    [Fact]
+    public void ASecondReportBuildDropsTheRelationsOfTheFirst()
+    {
+        // InterfaceDataSetBuilder keeps its DataSet in a field; a first build leaves tables joined
+        // by relations behind. A second build must clear them instead of throwing.
+        InterfaceDataSetBuilder builder = new InterfaceDataSetBuilder("K1");
+        DataSet set = (DataSet)typeof(InterfaceDataSetBuilder)
+            .GetField("dataSet", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(builder);
+        DataTable header = set.Tables.Add("header");
+        header.Columns.Add("key");
+        DataTable lines = set.Tables.Add("lines");
+        lines.Columns.Add("key");
+        set.Relations.Add("headerLines", header.Columns[0], lines.Columns[0]);
+        // With no session the first query fails, so the build gives null after the reset.
+        Assert.Null(builder.BuildDataSet());
+        Assert.Empty(set.Relations);
+        Assert.Empty(set.Tables);
     }
 }

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -169,5 +170,72 @@ public class WindowsAndHelpersTests
         {
             File.Delete(path);
         }
+    }
+
+    [Fact]
+    public void DeletingSeveralSelectedLedgerLinesRemovesExactlyTheSelectedOnes()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        Timer answerer = new Timer { Interval = 50 };
+        answerer.Tick += (sender, e) =>
+        {
+            Form box = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Modal);
+            if (box != null && box.DialogResult == DialogResult.None)
+            {
+                box.DialogResult = DialogResult.Yes;
+            }
+        };
+        using (LedgerForm form = new LedgerForm())
+        {
+            typeof(LedgerForm).GetMethod("CreateDetailTable", Private).Invoke(form, null);
+            typeof(LedgerForm).GetMethod("CreateSerialTable", Private).Invoke(form, null);
+            DataTable detail = (DataTable)typeof(LedgerForm).GetField("detailTable", Private).GetValue(form);
+            // The removed-lines table also keeps the conversion, which the detail grid does not show.
+            DataTable deleted = (DataTable)typeof(LedgerForm).GetField("deletedTable", Private).GetValue(form);
+            deleted.Columns.Add(StringTable.ains(1114959212), typeof(decimal));
+            string code = StringTable.ains(1114663675);
+            foreach (string item in new[] { "A", "B", "C" })
+            {
+                DataRow row = detail.NewRow();
+                row[StringTable.ains(1114679833)] = "K" + item;
+                // Lines not yet saved skip the stock checks, so no database is needed.
+                row[StringTable.ains(1114638846)] = StringTable.ains(1114642196);
+                row[code] = item;
+                row[StringTable.ains(1115505980)] = 1m;
+                row[StringTable.ains(1114663786)] = 1m;
+                detail.Rows.Add(row);
+            }
+            ((DevExpress.XtraGrid.GridControl)typeof(LedgerForm).GetField("gridDetail", Private).GetValue(form)).DataSource = detail;
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(LedgerForm).GetField("gridViewDetail", Private).GetValue(form);
+            view.ClearSelection();
+            view.SelectRow(0);
+            view.SelectRow(2);
+
+            answerer.Start();
+            try
+            {
+                typeof(LedgerForm).GetMethod("OnDeleteRowClick", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            finally
+            {
+                answerer.Dispose();
+            }
+
+            Assert.Equal(new[] { "B" }, detail.Rows.Cast<DataRow>().Select(r => (string)r[code]).ToArray());
+        }
+    }
+
+    [Fact]
+    public void LeavingTheInvoiceCategoryEmptyIsNoCrash()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        InvoiceForm form = (InvoiceForm)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(InvoiceForm));
+        typeof(InvoiceForm).GetField("accountLookup", Private).SetValue(form, new DevExpress.XtraEditors.LookUpEdit());
+        typeof(InvoiceForm).GetField("accountCode", Private).SetValue(form, string.Empty);
+        System.ComponentModel.CancelEventArgs validating = new System.ComponentModel.CancelEventArgs();
+        typeof(InvoiceForm).GetMethod("ValidateCategoryChange", Private).Invoke(form, new object[] { null, validating });
+        typeof(InvoiceForm).GetMethod("CacheCategory", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+        Assert.False(validating.Cancel);
+        Assert.Equal(string.Empty, typeof(InvoiceForm).GetField("accountCode", Private).GetValue(form));
     }
 }
