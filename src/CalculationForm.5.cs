@@ -182,11 +182,11 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
             kind = gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114663655)).ToString();
             approvalState = gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114769789)).ToString();
             status = gridView.GetRowCellValue(rowHandle, StringTable.GetString(1115444413)).ToString();
-            amount = ToDecimalOrZero(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114663786)));
-            output = ToDecimalOrZero(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114760780)));
-            discountValue = ToDecimalOrZero(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114760946)));
-            valueR = ToDecimalOrZero(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114760883)));
-            valueS = ToDecimalOrZero(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114761076)));
+            amount = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114663786)));
+            output = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114760780)));
+            discountValue = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114760946)));
+            valueR = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114760883)));
+            valueS = ValueConverter.ToDecimal(gridView.GetRowCellValue(rowHandle, StringTable.GetString(1114761076)));
             detailEditor.SetCode(code);
             detailEditor.SetKind(kind);
             detailEditor.SetUnit(unit);
@@ -252,14 +252,5 @@ public sealed partial class CalculationForm : DevExpress.XtraEditors.XtraForm
         currentKind = kind;
         itemResolver.LoadPictureAndCaption(code, pictureEdit, statusLabel);
         binder.FillRepositoryByQuery(repositoryCombo, code);
-    }
-
-    private static decimal ToDecimalOrZero(object cellValue)
-    {
-        if (cellValue == null || cellValue is DBNull)
-        {
-            return 0m;
-        }
-        return Convert.ToDecimal(cellValue);
     }
 }

@@ -1114,7 +1114,6 @@ public sealed partial class InvoiceForm : DevExpress.XtraEditors.XtraForm
                             decimal net = ValueConverter.awct(row[StringTable.ains(1114663786)]) - balanceCalculator.urd(ValueConverter.awct(row[StringTable.ains(1114663786)]), ValueConverter.awct(row[StringTable.ains(1114760759)]), ValueConverter.awcr(row[StringTable.ains(1114887174)]));
                             decimal pending = ValueConverter.awct(row[StringTable.ains(1114887407)]);
                             decimal discountPercent = System.Convert.ToDecimal(((DevExpress.XtraEditors.BaseEdit)discountPercentEdit).EditValue);
-                            string rowStore = ValueConverter.awcr(row[StringTable.ains(1115346733)]);
                             balanceCalculator.urd(rowId, entryNo, ValueConverter.awcr(row[StringTable.ains(1115303027)]), saveTime, branchCode, ((DevExpress.XtraEditors.BaseEdit)currencyCombo).Text, ValueConverter.awcr(row[StringTable.ains(1114663214)]), ValueConverter.awct(row[StringTable.ains(1114698715)]), ValueConverter.awcr(row[StringTable.ains(1114663655)]), net, pending, discountPercent, ref writer);
                         }
                     }
