@@ -166,9 +166,9 @@ public sealed partial class RecordEditForm : XtraForm
         //Save.
         if (editMode == ValueConverter.EditMode.FormState_NEW)
         {
-            // The duplicate check runs only for new records and treats a count of exactly 1 as
-            // taken. A rename in modify mode is not checked here.
-            if (dataAccess.CountByField(recordKey, StringTable.GetString(1114663675), ((Control)nameEdit).Text) == 1)
+            // The duplicate check runs here for new records and treats any existing match of the
+            // trimmed name as taken. A rename in modify mode is checked in its own branch.
+            if (dataAccess.CountByField(recordKey, StringTable.GetString(1114663675), ((Control)nameEdit).Text.Trim()) >= 1)
             {
                 //Table customer already has this customer name.
                 message = string.Format(StringTable.GetString(1114772318), ((Control)nameEdit).Text);
@@ -383,6 +383,12 @@ public sealed partial class RecordEditForm : XtraForm
             else
             {
                 //Customer name is changed.
+                if (dataAccess.CountByField(recordKey, StringTable.GetString(1114663675), ((Control)nameEdit).Text.Trim()) >= 1)
+                {
+                    message = string.Format(StringTable.GetString(1114772318), ((Control)nameEdit).Text);
+                    MessageBox.Show(message, AppInfo.MessageTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 ClearRowStatuses();
             }
 
