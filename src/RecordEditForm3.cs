@@ -454,6 +454,7 @@ public sealed partial class RecordEditForm3 : DevExpress.XtraEditors.XtraForm {
 
         totalQuantityEdit.EditValue = 0m;
         subtotalEdit.EditValue = 0m;
+        totalCostEdit.EditValue = 0m;
 
         ValueConverter.aopg(quantityEdit);
         ValueConverter.aopc(totalQuantityEdit, true);
