@@ -332,7 +332,7 @@ public sealed partial class RecordEditForm4 : XtraForm
                     else if (amount <= decimal.Zero)
                     {
                         os.ojc(RecordWriter3.BatchAction.Delete, StringTable.ains(1114747687));
-                        os.ojc(StringTable.ains(1114679833), StringTable.ains(1114673589), slotId);
+                        os.ojc(StringTable.ains(1114644440), StringTable.ains(1114673589), slotId);
                         os.ojf();
                     }
                     else
