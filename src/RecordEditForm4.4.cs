@@ -276,13 +276,13 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
             // The lines are added after EndCommand so that they follow the master command in the
             // batch. Nothing is sent until Execute runs.
             WriteGridRows(ref insertBatch);
-            SaveGridTable(ref insertBatch, StringTable.Get(1114684731));
-            SaveGridTable(ref insertBatch, StringTable.Get(1114770109));
-            SaveGridTable(ref insertBatch, StringTable.Get(1114770103));
+            int gridResult = SaveGridTable(ref insertBatch, StringTable.Get(1114684731));
+            gridResult += SaveGridTable(ref insertBatch, StringTable.Get(1114770109));
+            gridResult += SaveGridTable(ref insertBatch, StringTable.Get(1114770103));
             SubmitBatch(ref insertBatch);
             // A result of 0 means success. Any other value shows errorText, the form stays open
             // with the user's input, and no audit entry is written.
-            int insertResult = insertBatch.Execute(out errorText);
+            int insertResult = gridResult != 0 ? gridResult : insertBatch.Execute(out errorText);
             insertBatch = null;
             if (insertResult == 0) {
                 NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Record, codeEdit2.Text, StringTable.Get(1114772434), NoOpHelper.AuditSource.Insert, PermissionChecker.ChildSettings, AppSettings.UserName, ValueConverter.GetMachineName(), AppSettings.BranchCode,
@@ -411,11 +411,11 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
             updateBatch.AddCondition(StringTable.Get(1114663675), StringTable.Get(1114673589), lastSavedName, string.Empty);
             updateBatch.EndCommand();
             WriteGridRows(ref updateBatch);
-            SaveGridTable(ref updateBatch, StringTable.Get(1114684731));
-            SaveGridTable(ref updateBatch, StringTable.Get(1114770109));
-            SaveGridTable(ref updateBatch, StringTable.Get(1114770103));
+            int gridResult = SaveGridTable(ref updateBatch, StringTable.Get(1114684731));
+            gridResult += SaveGridTable(ref updateBatch, StringTable.Get(1114770109));
+            gridResult += SaveGridTable(ref updateBatch, StringTable.Get(1114770103));
             SubmitBatch(ref updateBatch);
-            int updateResult = updateBatch.Execute(out errorText);
+            int updateResult = gridResult != 0 ? gridResult : updateBatch.Execute(out errorText);
             updateBatch = null;
             if (updateResult == 0) {
                 NoOpHelper.WriteAudit(NoOpHelper.AuditAction2.Record, codeEdit2.Text, StringTable.Get(1114688675), NoOpHelper.AuditSource.Update, PermissionChecker.ChildSettings, AppSettings.UserName, ValueConverter.GetMachineName(), AppSettings.BranchCode,

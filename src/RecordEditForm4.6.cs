@@ -143,7 +143,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Brings one saved grid table for the current code into line with its in-memory table. Saved
     /// rows missing from memory are deleted, then each in-memory row is inserted or updated
-    /// according to its state column. Always returns 0.
+    /// according to its state column. Returns -1 if the lookup fails and 0 otherwise.
     /// </summary>
     private int SaveGridTable(ref RecordWriter3 writer, string kind)
     {
@@ -179,7 +179,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
         DataTable tbl = null;
 
         if (recordRepository.aocl(StringTable.ains(1114747848), ref tbl, true) > 0)
-            return 0;
+            return -1;
 
         if (tbl != null)
         {
@@ -547,7 +547,7 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
             price = changeTracker.urf(code, unit, AppSettings.aogz, decimal.One);
             string rowKey = string.Empty;
 
-            if (rowState.Equals(string.Empty))
+            if (!rowState.Equals(StringTable.ains(1114642196)))
             {
                 detailGridView.SetRowCellValue(e.RowHandle, StringTable.ains(1114638846), StringTable.ains(1114642196));
             }
