@@ -493,6 +493,8 @@ public sealed class RecordEditForm5 : XtraForm
         // New records start with a placeholder number. Save replaces it with the next real number.
         this.numberEdit.Text = StringTable.ains(1114699045);
         this.documentNumber = this.numberEdit.Text;
+        this.originalAmount = 0m;
+        this.originalSourceAccount = string.Empty;
     }
     private void Save()
     {
@@ -634,8 +636,7 @@ public sealed class RecordEditForm5 : XtraForm
             balance = this.journalWriter.ajzj(System.DateTime.Now, System.Convert.ToString(this.sourceAccountEdit.EditValue));
             // On edit only the increase over the saved amount has to be covered by the source
             // balance. For example, saved 100 and new 150 needs a balance of at least 50, while
-            // lowering the amount never fails here. In New mode originalAmount is whatever
-            // LoadRecord last set, or zero if no record was loaded.
+            // lowering the amount never fails here. In New mode originalAmount is zero.
             if (amount > this.originalAmount && balance < amount - this.originalAmount)
             {
                 message = StringTable.ains(1114698479);
@@ -1430,7 +1431,7 @@ public sealed class RecordEditForm5 : XtraForm
 
         }
         string message = string.Empty;
-        string number = this.numberEdit.Text.Trim();
+        string number = this.documentNumber;
         // reservedNumber is handed back to the cache store after a discard or delete, so the
         // number can be used again.
         string reservedNumber = this.numberEdit.Text.Trim();
@@ -1911,7 +1912,7 @@ public sealed class RecordEditForm5 : XtraForm
     {
         // The target account search is narrowed by the branch and the current partner.
         CodeDialog dialog = new CodeDialog(StringTable.ains(1114701035), this.targetAccount,
-            this.branchEdit.EditValue.ToString(), this.partnerLookUp.EditValue.ToString());
+            this.branchEdit.EditValue.ToString(), System.Convert.ToString(this.partnerLookUp.EditValue));
         if (dialog.igz() == 1)
         {
             this.targetAccount = dialog.auri();
