@@ -903,14 +903,14 @@ public sealed partial class RecordEditorForm : DevExpress.XtraEditors.XtraForm
     {
         // Current values are read before reformatting and written back afterwards, so applying a
         // new format keeps each lookup's selection.
-        string profileValue = ProfileLookup.EditValue.ToString();
-        string channelValue = ChannelLookup.EditValue.ToString();
-        string targetValue = TargetLookup.EditValue.ToString();
-        string extraValue = ExtraLookup.EditValue.ToString();
-        string filterValue = FilterLookup.EditValue.ToString();
-        string categoryValue = CategoryLookup.EditValue.ToString();
-        string typeValue = TypeLookup.EditValue.ToString();
-        string regionValue = RegionLookup.EditValue.ToString();
+        string profileValue = ProfileLookup.EditValue == null ? null : ProfileLookup.EditValue.ToString();
+        string channelValue = ChannelLookup.EditValue == null ? null : ChannelLookup.EditValue.ToString();
+        string targetValue = TargetLookup.EditValue == null ? null : TargetLookup.EditValue.ToString();
+        string extraValue = ExtraLookup.EditValue == null ? null : ExtraLookup.EditValue.ToString();
+        string filterValue = FilterLookup.EditValue == null ? null : FilterLookup.EditValue.ToString();
+        string categoryValue = CategoryLookup.EditValue == null ? null : CategoryLookup.EditValue.ToString();
+        string typeValue = TypeLookup.EditValue == null ? null : TypeLookup.EditValue.ToString();
+        string regionValue = RegionLookup.EditValue == null ? null : RegionLookup.EditValue.ToString();
         journalWriter.PopulateLookUp(ProfileLookup, StringTable.Get(1114675114), true);
         journalWriter.PopulateLookUp(ChannelLookup, StringTable.Get(1114674290), true);
         journalWriter.PopulateLookUp(TargetLookup, StringTable.Get(1114680445), true);
