@@ -351,7 +351,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm
 		this.lookupQuery.SetSql(StringTable.Get(1115240734));
 		this.lookupQuery.AddParameter(StringTable.Get(1114744429), recordId);
 		this.lookupQuery.Fill(StringTable.Get(1114678444), ref dataTable, true);
-		decimal[] array = new decimal[dataTable.Rows.Count];
+		decimal[] array = new decimal[(dataTable != null) ? dataTable.Rows.Count : 0];
 		if (dataTable != null)
 		{
 			for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -372,7 +372,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm
 		this.lookupQuery.SetSql(StringTable.Get(1115240907));
 		this.lookupQuery.AddParameter(StringTable.Get(1114744429), recordId);
 		this.lookupQuery.Fill(StringTable.Get(1114678444), ref dataTable, true);
-		string[] array = new string[dataTable.Rows.Count];
+		string[] array = new string[(dataTable != null) ? dataTable.Rows.Count : 0];
 		if (dataTable != null)
 		{
 			for (int i = 0; i < dataTable.Rows.Count; i++)
@@ -390,7 +390,7 @@ public sealed class RecordListForm : DevExpress.XtraEditors.XtraForm
 		this.lookupQuery.SetSql(StringTable.Get(1115240865));
 		this.lookupQuery.AddParameter(StringTable.Get(1114744429), recordId);
 		this.lookupQuery.Fill(StringTable.Get(1114678444), ref dataTable, true);
-		string[] array = new string[dataTable.Rows.Count];
+		string[] array = new string[(dataTable != null) ? dataTable.Rows.Count : 0];
 		if (dataTable != null)
 		{
 			for (int i = 0; i < dataTable.Rows.Count; i++)
