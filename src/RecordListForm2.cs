@@ -573,6 +573,7 @@ public sealed partial class RecordListForm2 : XtraForm
         if (listQuery.aocl(StringTable.ains(1114880393), ref context.Table, true) > 0)
         {
             if (InvokeRequired) Invoke(new UiUpdateDelegate(context.apff));
+            connection.Close5(true);
             return;
         }
 
@@ -636,8 +637,8 @@ public sealed partial class RecordListForm2 : XtraForm
 
         if (InvokeRequired) Invoke(new UiUpdateDelegate(context.apfh));
 
-        // The connection is closed only on the success path. The two early returns above leave it
-        // open.
+        // The connection is closed here on the success path and before the list-query early
+        // return. The count-query early return above leaves it open.
         connection.Close5(true);
     }
 
@@ -714,9 +715,9 @@ public sealed partial class RecordListForm2 : XtraForm
 
     private void previousPageButton_Click(object sender, System.EventArgs e)
     {
-        // The page index is not clamped here and can go below 0. The worker only resets it when it
-        // goes past the last page.
-        currentPage--;
+        // The page index stops at 0 here. The worker only resets it when it goes past the last
+        // page.
+        if (currentPage > 0) currentPage--;
         StartLoading();
     }
 
@@ -1400,14 +1401,15 @@ public sealed partial class RecordListForm2 : XtraForm
     }
 
     /// <summary>
-    /// A column dragged out of view is added to the hidden list, and the list is saved again.
-    /// Dragging a column back does not remove it, and duplicates can build up.
+    /// A column dragged out of view is added to the hidden list once, a column dragged back is
+    /// removed from it, and the list is saved again.
     /// </summary>
     private void gridView_DragObjectDrop(object sender, DevExpress.XtraGrid.Views.Base.DragObjectDropEventArgs e)
     {
         string field = ((GridColumn) e.DragObject).FieldName;
         var value = ((GridColumn) e.DragObject).Visible;
 
+        hiddenColumns.RemoveAll(f => f == field);
         if (value == false)
         {
             hiddenColumns.Add(field);
