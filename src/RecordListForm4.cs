@@ -238,6 +238,9 @@ public sealed class RecordListForm4 : XtraForm
 		for (index = 0; index < keys.Length; index++)
 		{
 			keys[index] = recordView.GetRowCellValue(rowHandles[index], StringTable.ains(1114684745)).ToString();
+		}
+		for (index = 0; index < keys.Length; index++)
+		{
 			writer = new RecordWriter3();
 			writer.ojc(RecordWriter3.BatchAction.Update, headerTable);
 			if (e.Item.Hint == StringTable.ains(1114680445))
@@ -403,9 +406,12 @@ public sealed class RecordListForm4 : XtraForm
 	{
 		isSelectionMode = true;
 		newButton.Visible = false;
+		newButton.Enabled = false;
 		selectButton.Visible = true;
 		editButton.Visible = false;
+		editButton.Enabled = false;
 		deleteButton.Visible = false;
+		deleteButton.Enabled = false;
 		statusDropDown.Visible = false;
 		ShowDialog();
 		return dialogResultCode;
@@ -843,15 +849,15 @@ public sealed class RecordListForm4 : XtraForm
 		string rowType;
 		string authorizationNote = string.Empty;
 		// kind is taken from documentKind, which ReloadRecords has already set to an action key.
-		// These tests compare it against document types instead.
-		if (kind.Equals(DocumentTypes.afys) || kind.Equals(DocumentTypes.afyt))
+		// These tests compare it against the two action keys.
+		if (kind.Equals(ActionKeys.amkm))
 		{
 			if (!permissionChecker.hel(StringTable.ains(1115534407), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
 			{
 				return;
 			}
 		}
-		else if ((kind.Equals(DocumentTypes.afyu) || kind.Equals(DocumentTypes.afyv)) && !permissionChecker.hel(StringTable.ains(1115533358), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
+		else if (kind.Equals(ActionKeys.amkn) && !permissionChecker.hel(StringTable.ains(1115533358), PermissionChecker.AccessLevel.Delete, true, out authorizationNote))
 		{
 			return;
 		}
@@ -885,11 +891,11 @@ public sealed class RecordListForm4 : XtraForm
 				MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			if (documentKind.Equals(DocumentTypes.afys) || documentKind.Equals(DocumentTypes.afyt))
+			if (documentKind.Equals(ActionKeys.amkm))
 			{
 				relatedKey = recordView.GetRowCellValue(rowHandle, StringTable.ains(1115140411)).ToString();
 			}
-			else if (documentKind.Equals(DocumentTypes.afyu) || documentKind.Equals(DocumentTypes.afyv))
+			else if (documentKind.Equals(ActionKeys.amkn))
 			{
 				relatedKey = recordView.GetRowCellValue(rowHandle, StringTable.ains(1115077813)).ToString();
 			}
