@@ -293,6 +293,10 @@ public sealed class RecordListForm5 : XtraForm
         for (nLanguageRow = 0; nLanguageRow < asStrs.Length; nLanguageRow++)
         {
             asStrs[nLanguageRow] = gridView.GetRowCellValue(aarIntIndex[nLanguageRow], StringTable.ains(1114684745)).ToString();
+        }
+
+        for (nLanguageRow = 0; nLanguageRow < asStrs.Length; nLanguageRow++)
+        {
             RecordWriter3 writer = new RecordWriter3();
             writer.ojc(RecordWriter3.BatchAction.UPDATE, headerTableName);
             // The menu item is identified by its hint text. The first hint sets the status flag to
@@ -414,13 +418,14 @@ public sealed class RecordListForm5 : XtraForm
 
         // Hidden columns come from a comma-separated setting, and empty entries from repeated or
         // trailing commas are skipped. Each name must match a column added above. A name whose
-        // column is not in this mode's grid gives null from ColumnByFieldName, and setting Visible
-        // then throws.
+        // column is not in this mode's grid gives null from ColumnByFieldName, and is then
+        // skipped.
         foreach (string column in AppSettings.aojj.Split(new[] { ',' }))
         {
             if (column.Equals(string.Empty)) continue;
             hiddenColumns.Add(column);
-            gridView.Columns.ColumnByFieldName(column).Visible = false;
+            GridColumn hiddenColumn = gridView.Columns.ColumnByFieldName(column);
+            if (hiddenColumn != null) hiddenColumn.Visible = false;
         }
 
         cboSortBy.Properties.Items.Add(StringTable.ains(1114686184));
@@ -462,9 +467,12 @@ public sealed class RecordListForm5 : XtraForm
     {
         isSelectionMode = true;
         btnAdd.Visible = false;
+        btnAdd.Enabled = false;
         btnSelect.Visible = true;
         btnEdit.Visible = false;
+        btnEdit.Enabled = false;
         btnDelete.Visible = false;
+        btnDelete.Enabled = false;
         btnStatus.Visible = false;
 
         ShowDialog();
@@ -1406,13 +1414,14 @@ public sealed class RecordListForm5 : XtraForm
     }
 
     /// <summary>
-    /// A column that is hidden by dragging it off the grid is added to the list, and the list is
-    /// saved to the setting in memory and to user settings. Columns that are shown again are not
-    /// removed from the list here.
+    /// A column that is hidden by dragging it off the grid is added to the list once, and a column
+    /// that is shown again is removed from it. The list is saved to the setting in memory and to
+    /// user settings.
     /// </summary>
     private void OnColumnDragDrop(object sender, DragObjectDropEventArgs e)
     {
         string strBooleanName = ((GridColumn) e.DragObject).FieldName;
+        hiddenColumns.RemoveAll(c => c == strBooleanName);
         if (!((GridColumn) e.DragObject).Visible) hiddenColumns.Add(strBooleanName);
 
         string[] strArray = hiddenColumns.ToArray();
