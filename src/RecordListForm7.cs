@@ -170,7 +170,10 @@ public sealed class RecordListForm7 : XtraForm
         for (int i = 0; i < numbers.Length; i++)
         {
             numbers[i] = _grdView.GetRowCellValue(rows[i], StringTable.Get(1114684745)).ToString();
+        }
 
+        for (int i = 0; i < numbers.Length; i++)
+        {
             RecordWriter3 writer = new RecordWriter3();
             writer.BeginCommand(RecordWriter3.BatchAction.Update, headerTable);
             // The action is picked by comparing the clicked item's Hint with the texts set in
@@ -195,6 +198,7 @@ public sealed class RecordListForm7 : XtraForm
             // Zero means the batch succeeded; only then is the list reloaded, once per updated
             // row.
             if (result == 0) LoadRecords();
+            else MessageBox.Show(error, AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -1007,11 +1011,16 @@ public sealed class RecordListForm7 : XtraForm
         GridColumn column = (GridColumn)e.DragObject;
         string name = column.FieldName;
 
-        // Only columns dragged out of view are added. The whole list is then saved as one
-        // separator-joined setting, which InitGrid reads on the next open.
+        // Columns dragged out of view are added once, and columns dragged back are removed. The
+        // whole list is then saved as one separator-joined setting, which InitGrid reads on the
+        // next open.
         if (!column.Visible)
         {
-            hiddenColumns.Add(name);
+            if (!hiddenColumns.Contains(name)) hiddenColumns.Add(name);
+        }
+        else
+        {
+            hiddenColumns.RemoveAll(c => c == name);
         }
 
         String[] columns = hiddenColumns.ToArray();
