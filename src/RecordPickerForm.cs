@@ -130,7 +130,7 @@ public sealed class RecordPickerForm : XtraForm
 		RecordWriter3 writer = null;
 		
 		// The selected row handles are read once here. RefreshGrid inside the loop rebinds the
-		// grid and clears the selection, so the codes depend on this earlier snapshot.
+		// grid and clears the selection, so all codes are read from this snapshot before any update.
 		int[] selectedRows = gridView.GetSelectedRows();
 		string[] codes = new string[gridView.GetSelectedRows().Length];
 		
@@ -141,7 +141,10 @@ public sealed class RecordPickerForm : XtraForm
 		for (index = 0; index < codes.Length; ++index)
 		{
 			codes[index] = gridView.GetRowCellValue(selectedRows[index], StringTable.Get(1114684745)).ToString();
-			
+		}
+		
+		for (index = 0; index < codes.Length; ++index)
+		{
 			writer = new RecordWriter3();
 			writer.Begin(RecordWriter3.BatchAction.Update, recordTable);
 			// The hint text of the clicked menu item decides the new flag value. The hints
