@@ -88,6 +88,27 @@ internal sealed class RecordWriter {
     return result;
   }
 
+  private int QueryHasRows(string idb, string movementTable, out bool found, out string error){
+    found = false;
+    string query = StringTable.ains(1114748493) + movementTable + StringTable.ains(1115396006) + idb 
+      + StringTable.ains(1115395150) + movementTable;
+
+    System.Data.DataTable table = null;
+    this.filter.gzb(query);
+
+    int queryStatus = this.filter.gza(out table, out error);
+    if (queryStatus != 0) return queryStatus;
+
+    int count = 0;
+
+    foreach (System.Data.DataRow row in table.Rows){
+      count = ValueConverter.awcu(row[StringTable.ains(1114679962)]);
+    }
+
+    found = count > 0;
+    return 0;
+  }
+
   /// <summary>
   /// Runs a stored procedure with idb and the movement table as parameters. errorCode is the
   /// procedure's status, and non-zero means the call failed.
@@ -342,7 +363,14 @@ internal sealed class RecordWriter {
 
     int status = 0;
 
-    if (!HasRows(StringTable.ains(1114747848), StringTable.ains(1115002902))){
+    bool found;
+    string guardError;
+    if (QueryHasRows(StringTable.ains(1114747848), StringTable.ains(1115002902), out found, out guardError) != 0){
+      errorCode = 2;
+      return guardError;
+    }
+
+    if (!found){
       errorCode = status;
       return result;
     }
