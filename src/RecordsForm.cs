@@ -578,9 +578,9 @@ public sealed class RecordsForm : XtraForm
         bool sm_useDate = this._hasDates(this._isCheckDateLv3, this._dateStartLv3, this._dateEndLv3);
         if (sm_useDate)
         {
-            // On this tab the date clause goes into the page statement only, before the shared
-            // part. The count statement gets just the shared part.
-            sm_pageSql += StringTable.Get(1115009173);
+            // On this tab the date clause starts the shared part, so both the count and the page
+            // statement get it.
+            sm_str_b += StringTable.Get(1115009173);
         }
         if (!this._cbTypeLv3.Text.Trim().Equals(string.Empty))
         {
@@ -681,8 +681,8 @@ public sealed class RecordsForm : XtraForm
         bool sm_useDate = this._hasDates(this._isCheckDateLv5, this._dateStartLv5, this._dateEndLv5);
         if (sm_useDate)
         {
-            // As on the third tab, the date clause is added to the page statement only.
-            sm_pageSql += StringTable.Get(1115009173);
+            // As on the third tab, the date clause is added to both statements.
+            sm_str_b += StringTable.Get(1115009173);
         }
         if (!this._cbTypeLv5.Text.Trim().Equals(string.Empty))
         {
