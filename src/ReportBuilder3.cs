@@ -158,10 +158,16 @@ internal sealed class ReportBuilder3
         #endregion
 
         //验证默认用户
-        ((afd)this.ownerForm).avwm(warehouseCode);
+        this.ownerForm.Invoke(new UiAction(delegate
+        {
+            ((afd)this.ownerForm).avwm(warehouseCode);
+        }));
 
         //生成唯一单据号
-        scopeCode = ((afd)this.ownerForm).avwm(accountCode);
+        this.ownerForm.Invoke(new UiAction(delegate
+        {
+            scopeCode = ((afd)this.ownerForm).avwm(accountCode);
+        }));
 
         //表头初始化
         this.ownerForm.Invoke(new UiAction(delegate
