@@ -73,7 +73,7 @@ internal sealed class ReportDataLoader3
         // with the same merchant number.
         System.Data.DataColumn parentColumn = dataSet.Tables["SELECT_BILLS"].Columns["FSL_IDNO"];
         System.Data.DataColumn childColumn = dataSet.Tables["SELECT_DCOINS"].Columns["FSL_IDNO"];
-        relation = new System.Data.DataRelation("MER_DCOINS", parentColumn, childColumn);
+        relation = new System.Data.DataRelation("MER_DCOINS", parentColumn, childColumn, false);
         dataSet.Relations.Add(relation);
         table = null;
         entries = new EntryTable();
