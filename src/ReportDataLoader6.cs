@@ -82,9 +82,9 @@ internal sealed class ReportDataLoader6
 
         //Buat relationnya dari parent ke child
         DataRelation headerRelation = new DataRelation(StringTable.ains(1114980639), headerKey, detailKey);
-        // The detail table is the parent here and the tax summary the child, so every tax key in
-        // the tax summary must appear among the detail rows or adding the relation throws.
-        DataRelation vatRelation = new DataRelation(StringTable.ains(1114986413), detailVatKey, vatKey);
+        // The detail table is the parent here and the tax summary the child; no constraints are
+        // created, so detail rows may share a tax key without adding the relation throwing.
+        DataRelation vatRelation = new DataRelation(StringTable.ains(1114986413), detailVatKey, vatKey, false);
 
         reportData.Relations.Add(headerRelation);
         reportData.Relations.Add(vatRelation);
