@@ -215,7 +215,7 @@ public sealed class ReportExportForm : DevExpress.XtraEditors.XtraForm
 
 			if (atPending)
 			{
-				builder.ExportRecord(barcode, itemCode, code, itemName, unit, attribute1, attribute2, attribute3, extra1, string.Empty, note, appDataService.BuildCodeFromChars(System.Convert.ToString(priceValue)), string.Empty, StringTable.Get(1114663330), price, copies);
+				builder.ExportRecord(barcode, itemCode, code, itemName, unit, attribute1, attribute2, attribute3, extra1, extra2, note, appDataService.BuildCodeFromChars(System.Convert.ToString(priceValue)), string.Empty, StringTable.Get(1114663330), price, copies);
 			}
 			else
 			{
