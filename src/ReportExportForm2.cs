@@ -141,7 +141,7 @@ public sealed class ReportExportForm2 : XtraForm
     private string GetDiseaseFilter1()
     {
         string filter = string.Empty;
-        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseFrom.Text.Trim().Equals(string.Empty))
+        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseTo.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.ains(1115290617);
         }
@@ -150,7 +150,7 @@ public sealed class ReportExportForm2 : XtraForm
     private string GetDiseaseFilter2()
     {
         string filter = string.Empty;
-        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseFrom.Text.Trim().Equals(string.Empty))
+        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseTo.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.ains(1115290555);
         }
@@ -159,7 +159,7 @@ public sealed class ReportExportForm2 : XtraForm
     private string GetDiseaseFilter3()
     {
         string filter = string.Empty;
-        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseFrom.Text.Trim().Equals(string.Empty))
+        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseTo.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.ains(1115289723);
         }
@@ -168,7 +168,7 @@ public sealed class ReportExportForm2 : XtraForm
     private string GetDiseaseFilter4()
     {
         string filter = string.Empty;
-        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseFrom.Text.Trim().Equals(string.Empty))
+        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseTo.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.ains(1115289662);
         }
@@ -177,7 +177,7 @@ public sealed class ReportExportForm2 : XtraForm
     private string GetDiseaseFilter5()
     {
         string filter = string.Empty;
-        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseFrom.Text.Trim().Equals(string.Empty))
+        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseTo.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.ains(1115289855);
         }
@@ -186,7 +186,7 @@ public sealed class ReportExportForm2 : XtraForm
     private string GetDiseaseFilter6()
     {
         string filter = string.Empty;
-        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseFrom.Text.Trim().Equals(string.Empty))
+        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseTo.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.ains(1115289781);
         }
@@ -195,7 +195,7 @@ public sealed class ReportExportForm2 : XtraForm
     private string GetDiseaseFilter7()
     {
         string filter = string.Empty;
-        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseFrom.Text.Trim().Equals(string.Empty))
+        if (!cboDiseaseFrom.Text.Trim().Equals(string.Empty) && !cboDiseaseTo.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.ains(1115289960);
         }
