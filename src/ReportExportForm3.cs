@@ -180,20 +180,21 @@ public sealed class ReportExportForm3 : XtraForm
 		// out.
 		if (!txtDocNoFrom.Text.Trim().Equals(string.Empty) && !txtDocNoTo.Text.Trim().Equals(string.Empty))
 		{
-			text += " AND A.DocNo BETWEEN '{0}' AND '{1}'";
+			// The values come from the parameters that AddQueryParameters binds after SetCommand.
+			text += " AND A.DocNo BETWEEN ?Cust AND ?SalesMan";
 		}
 		// Like the document range, the customer condition needs both lookups to have text.
 		if (!lkpCustomerFrom.Text.Trim().Equals(string.Empty) && !lkpCustomerTo.Text.Trim().Equals(string.Empty))
 		{
-			text += " AND B.Code='{2}' ";
+			text += " AND B.Code=?AgentCode ";
 		}
 		if (!cboAgent.Text.Trim().Equals(string.Empty))
 		{
-			text += " AND A.AgentCode='{3}'";
+			text += " AND A.AgentCode=?GroupMode";
 		}
 		if (!cboSummaryType.Text.Trim().Equals(string.Empty))
 		{
-			text += " AND A.BrandCode='{4}'";
+			text += " AND A.BrandCode=?SummaryMode";
 		}
 		return text;
 	}
