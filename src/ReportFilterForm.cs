@@ -409,6 +409,8 @@ public sealed class ReportFilterForm : XtraForm
             user = ValueConverter.ToStringValue(row[StringTable.Get(1114663370)]);
             description = ValueConverter.ToStringValue(row[StringTable.Get(1114676363)]);
 
+            value = 0;
+
             // A strict test, so a zero quantity takes the summing branch below.
             if (quantity > 0)
             {
