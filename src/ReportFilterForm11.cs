@@ -342,7 +342,7 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
         DataTable dt = null;
         EntryTable re = new EntryTable();
 
-        string qU1 = "WHERE A.VALID_DATE >= '" + orgGSTART.ToString("yyyyMMdd") + "' AND A.VALID_DATE <= '" + orgGEND.ToString("yyyyMMdd");
+        string qU1 = "WHERE A.VALID_DATE >= '" + orgGSTART.ToString("yyyyMMdd") + "' AND A.VALID_DATE <= '" + orgGEND.ToString("yyyyMMdd") + "'";
 
         // Agency and partner modes take their codes from AppSettings. Otherwise the codes come
         // from AppSettingsCache.
