@@ -307,6 +307,7 @@ public sealed class ReportFilterForm15 : DevExpress.XtraEditors.XtraForm
         // The period is refreshed before any data load, so the month range follows the current
         // "from" date.
         UpdatePeriod();
+        dateTo = dateToEdit.DateTime;
         // Tables from a previous preview, print or edit would otherwise remain in the shared
         // dataset and be added to again on each run.
         reportData.Tables.Clear();
@@ -335,7 +336,7 @@ public sealed class ReportFilterForm15 : DevExpress.XtraEditors.XtraForm
 
         // Copying "from" into "to" turns a single pick into a one-value range. The user can widen
         // it afterwards with the "to" button.
-        lookupTo.EditValue = lookupFrom.Text;
+        lookupTo.EditValue = lookupFrom.EditValue;
     }
 
     private void lookupFrom_EditValueChanged(object sender, EventArgs e)
