@@ -236,8 +236,8 @@ public sealed class ReportFilterForm4 : DevExpress.XtraEditors.XtraForm
 	private void groupFromButton_Click(object sender, EventArgs e)
 	{
 		this.controlBinder.BindEditByKey(this.groupFromLookUp, StringTable.GetString(1114699693));
-		// The end value is copied from the text after the bind, so it follows the bound value.
-		this.groupToLookUp.EditValue = this.groupFromLookUp.Text;
+		// The end value is copied from the key after the bind, so it follows the bound value.
+		this.groupToLookUp.EditValue = this.groupFromLookUp.EditValue;
 	}
 	private void groupFromLookUp_EditValueChanged(object sender, EventArgs e)
 	{
