@@ -242,7 +242,7 @@ public sealed class ReportFilterForm7 : XtraForm
 
     private void fShowTemporarilyCommand(string reportName)
     {
-        startDate = deStart.DateTime;
+        startDate = deStart.DateTime == DateTime.MinValue ? startDate : deStart.DateTime;
         endDate = deEnd.DateTime;
         periodStart = new DateTime(AppSettings.PeriodYear, AppSettings.PeriodMonth, 1);
         // Both period bounds are rebuilt from the date picked in deStart, so they match the range
