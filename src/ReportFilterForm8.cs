@@ -255,7 +255,7 @@ public sealed class ReportFilterForm8 : XtraForm
 	private void LoadReportData(string query)
 	{
 		this.dateFrom = this.dateFromEdit.DateTime;
-		this.dateTo = this.dateToEdit.DateTime;
+		this.dateTo = this.dateToEdit.DateTime.AddDays(1.0).AddMilliseconds(-1.0);
 		string commandText = query;
 		this.queryRunner.SetCommand(commandText);
 		// Every parameter is bound on each run, even those whose condition was left out of the
@@ -336,7 +336,7 @@ public sealed class ReportFilterForm8 : XtraForm
 	private void groupFromSearchButton_Click(object sender, EventArgs e)
 	{
 		this.controlBinder.BindEditByKey(this.groupFromEdit, StringTable.Get(1114698946));
-		this.groupToEdit.EditValue = this.groupFromEdit.Text;
+		this.groupToEdit.EditValue = this.groupFromEdit.EditValue;
 	}
 
 	private void groupFromEdit_EditValueChanged(object sender, EventArgs e)
