@@ -307,13 +307,12 @@ public sealed class ReportFilterForm9 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// After binding the start lookup, the end lookup is given the start's display text rather than
-    /// its edit value.
+    /// After binding the start lookup, the end lookup is given the start's edit value.
     /// </summary>
     private void simpleButton2_Click(object sender, EventArgs e)
     {
         _controlBinder.BindEditByKey(luFrCust, StringTable.GetString(1114698946));
-        luToCust.EditValue = luFrCust.Text;
+        luToCust.EditValue = luFrCust.EditValue;
     }
 
     /// <summary>
