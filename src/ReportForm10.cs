@@ -1120,6 +1120,8 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
                     sellerId = AppSettingsCache.GetValue2(StringTable.ains(1114902136));
 
                     string idKind = ValueConverter.awcr(header[StringTable.ains(1114839822)]);
+                    buyerDocType = string.Empty;
+                    buyerDocNumber = string.Empty;
                     // A blank id kind is treated like this kind. The buyer tax id is then the
                     // stripped tax number, and the document number is not set in this branch.
                     if (string.IsNullOrEmpty(idKind) || idKind.Equals(StringTable.ains(1114840175)))
