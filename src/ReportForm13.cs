@@ -147,7 +147,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm {
             "  SUM(TotalAmtLocalCur / CurrencyRate) AS InvoiceTotalSellingPrice" +
         "  FROM [tblINItemSales]" +
         "  WHERE Status > 0 " +
-        "  AND {(TransactionDate >= @FromDate ) AND (TransactionDate <= @ToDate)}";
+        "  AND {(TransactionDate >= @FromDate ) AND (TransactionDate <= @ToDate)}" + BuildGroupByClause();
     }
     #endregion
 
@@ -158,7 +158,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm {
                 " SUM(TotalAmtLocalCur) AS InvoiceTotalSellingPrice" +
             " FROM [tblINItemSales]" +
             " WHERE Status > 0 " +
-            " AND {(TransactionDate >= @FromDate ) AND (TransactionDate <= @ToDate)}";
+            " AND {(TransactionDate >= @FromDate ) AND (TransactionDate <= @ToDate)}" + BuildGroupByClause();
     }
 
     #region groupby
@@ -188,7 +188,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm {
         }
 
         if (!cboItemCode.Text.Trim().Equals(string.Empty)) {
-            columns = columns + @" u.ItemCode AS [SKU],";
+            columns = columns + @" ItemCode AS [SKU],";
         }
 
         if (!cboSalesperson.Text.Trim().Equals(string.Empty)) {
@@ -196,6 +196,23 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm {
         }
 
         return columns;
+    }
+
+    private string BuildGroupByClause() {
+        string columns = " LTRIM(RTRIM(" + DocumentTypes.GetColumnName("CustomerCode") + "))";
+        if (!txtReceiptNoFrom.Text.Trim().Equals(string.Empty) && !txtReceiptNoTo.Text.Trim().Equals(string.Empty)) {
+            columns += ", TransactionDate";
+        }
+        if (!refCustomerCode1.Text.Trim().Equals(string.Empty) && !refCustomerCode2.Text.Trim().Equals(string.Empty)) {
+            columns += ", InvoiceCode";
+        }
+        if (!cboItemCode.Text.Trim().Equals(string.Empty)) {
+            columns += ", ItemCode";
+        }
+        if (!cboSalesperson.Text.Trim().Equals(string.Empty)) {
+            columns += ", SalesmanCode";
+        }
+        return " GROUP BY" + columns;
     }
 
     #endregion
