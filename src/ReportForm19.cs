@@ -448,10 +448,10 @@ public sealed partial class ReportForm19 : DevExpress.XtraEditors.XtraForm
 
         System.Data.DataView view = new System.Data.DataView(TBL_susuni);
         view.AllowEdit = true;
-        // Sorting by VT, date, Kronologis, then Faktur puts each opening row first within its VT.
+        // Sorting by VT, Faktur, date, then Kronologis puts each opening row first within its Faktur.
         // Opening rows have a null Tanggal and Kronologis 0. Those opening rows seed the running
         // balance below.
-        view.Sort = "vt,tanggal,Kronologis,Faktur";
+        view.Sort = "vt,Faktur,tanggal,Kronologis";
 
         fakturLama = string.Empty;
         faktur = string.Empty;
