@@ -98,15 +98,22 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm {
 	/// </summary>
 	private void UpdateSingleDatePeriod()
 	{
-		this.monthStart = new System.DateTime(this.dateToEdit.DateTime.Year, this.dateToEdit.DateTime.Month, 1);
+		System.DateTime pickedDate = this.dateToEdit.DateTime;
+		// Year 1 means the editor holds DateTime.MinValue, i.e. no date was picked, so the current
+		// time is used instead.
+		if (pickedDate.Year == 1)
+		{
+			pickedDate = System.DateTime.Now;
+		}
+		this.monthStart = new System.DateTime(pickedDate.Year, pickedDate.Month, 1);
 		this.monthEnd = this.monthStart.AddMonths(1).AddMilliseconds(-1.0);
 		this.dayBeforeMonth = this.monthStart.AddMilliseconds(-1.0);
 		AppSettingsCache.GetMonthRange(this.monthStart, out this.rangeStart, out this.rangeEnd);
 		this.monthPeriodStart = this.rangeStart;
 		this.currentFrom = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1);
 		this.currentTo = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1);
-		this.currentFrom = this.dateToEdit.DateTime;
-		this.currentTo = this.dateToEdit.DateTime;
+		this.currentFrom = pickedDate;
+		this.currentTo = pickedDate;
 		this.currentDayBefore = this.currentTo.AddDays(-1.0);
 		if (this.currentFrom.ToString(StringTable.Get(1114679620)).Equals(this.currentTo.ToString(StringTable.Get(1114679620))))
 		{
@@ -118,11 +125,11 @@ public sealed class ReportForm2 : DevExpress.XtraEditors.XtraForm {
 		this.currentPeriodStart = this.rangeStart;
 		this.previousFrom = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1);
 		this.previousTo = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1);
-		this.previousFrom = this.dateToEdit.DateTime.AddMonths(-1);
+		this.previousFrom = pickedDate.AddMonths(-1);
 		// AddMonths clamps the day to the shorter month, and EndOfMonth then moves to its last
 		// day. For example, 31 March becomes 29 February 23:59:59 in a leap year.
 		this.previousFrom = EndOfMonth(this.previousFrom.Year, this.previousFrom.Month);
-		this.previousTo = this.dateToEdit.DateTime.AddMonths(-1);
+		this.previousTo = pickedDate.AddMonths(-1);
 		this.previousTo = EndOfMonth(this.previousTo.Year, this.previousTo.Month);
 		this.previousDayBefore = this.previousTo.AddDays(-1.0);
 		if (this.previousFrom.ToString(StringTable.Get(1114679620)).Equals(this.previousTo.ToString(StringTable.Get(1114679620))))
