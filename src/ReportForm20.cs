@@ -263,7 +263,7 @@ public sealed class ReportForm20 : XtraForm {
         // The dates are re-read from the editors here, so the parameters use the values shown on
         // screen at query time.
         _tslTime = this.dateEdit_StartDate.DateTime;
-        _tslEndTime = this.dateEdit_EndDate.DateTime;
+        _tslEndTime = this.dateEdit_EndDate.DateTime.AddDays(+1).AddMilliseconds(-1);
         _accDA.setSQL(strSQL);
         _accDA.addWithValue("@periodstart", _artaStart);
         _accDA.addWithValue("@startdate", _tslTime);
@@ -338,7 +338,7 @@ public sealed class ReportForm20 : XtraForm {
     private void simpleButton_User_Click(object sender, EventArgs e) {
         _cbc.BindLookupValue(comboBoxEdit_UserName);
         // The id end mirrors the chosen name, so a single lookup sets both ends of the user range.
-        comboBoxEdit_UserId.EditValue = comboBoxEdit_UserName.Text;
+        comboBoxEdit_UserId.EditValue = comboBoxEdit_UserName.EditValue;
     }
 
     private void comboBoxEdit_UserName_EditValueChanged(object sender, EventArgs e) {
