@@ -138,9 +138,9 @@ public sealed partial class ReportForm3 : DevExpress.XtraEditors.XtraForm
             strReturn += StringTable.ains(1115037161);
         }
 
-        // Only the first user box is tested, so a cleared second box still adds the user filter
-        // while its parameter value is empty.
-        if (!cboRUser.Text.Trim().Equals(String.Empty) && !cboRUser.Text.Trim().Equals(String.Empty))
+        // The user range filter is added only when both user boxes are filled; one empty bound
+        // means no user filtering at all.
+        if (!cboRUser.Text.Trim().Equals(String.Empty) && !cboRCashier.Text.Trim().Equals(String.Empty))
         {
             strReturn += StringTable.ains(1115037097);
         }
@@ -295,9 +295,7 @@ public sealed partial class ReportForm3 : DevExpress.XtraEditors.XtraForm
     {
         this.controlBinder.BindEditByKey(cboRUser, StringTable.ains(1114698946));
 
-        // The second user box gets the first box's display text, not its key value, unlike the
-        // value-changed handler below.
-        cboRCashier.EditValue = cboRUser.Text;
+        cboRCashier.EditValue = cboRUser.EditValue;
     }
 
     // Copy the first user to the second
