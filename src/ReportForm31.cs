@@ -110,13 +110,13 @@ public sealed partial class ReportForm31 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Builds the salesman-range condition, or returns an empty string when the from-editor text is
+    /// Builds the salesman-range condition, or returns an empty string when either editor's text is
     /// blank.
     /// </summary>
     private string GetSalesFilter()
     {
         string filter = string.Empty;
-        if (!lookUpEditSalesFrom.Text.Trim().Equals(string.Empty) && !lookUpEditSalesFrom.Text.Trim().Equals(string.Empty))
+        if (!lookUpEditSalesFrom.Text.Trim().Equals(string.Empty) && !lookUpEditSalesTo.Text.Trim().Equals(string.Empty))
         {
             filter += StringTable.GetString(1115128306);
         }
@@ -128,7 +128,7 @@ public sealed partial class ReportForm31 : DevExpress.XtraEditors.XtraForm
         // Both dates are read again from the editors. The query and the header text use these
         // values.
         _dateStart = dateEditStart.DateTime;
-        _dateFinish = dateEditFinish.DateTime;
+        _dateFinish = dateEditFinish.DateTime.Date.AddDays(1.0).AddMilliseconds(-1.0);
         // Each load starts from an empty DataSet. Adding a table whose name is already present
         // would throw DuplicateNameException.
         _dsReport.Tables.Clear();
@@ -243,7 +243,7 @@ public sealed partial class ReportForm31 : DevExpress.XtraEditors.XtraForm
     private void btnSearchFrom_Click(object sender, EventArgs e)
     {
         _controlBinder.BindEditByKey(lookUpEditSalesFrom, StringTable.GetString(1114698946));
-        lookUpEditSalesTo.EditValue = lookUpEditSalesFrom.Text;
+        lookUpEditSalesTo.EditValue = lookUpEditSalesFrom.EditValue;
     }
 
     private void lookUpEditSalesFrom_EditValueChanged(object sender, EventArgs e)
