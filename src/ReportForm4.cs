@@ -421,6 +421,8 @@ public sealed class ReportForm4 : XtraForm {
 
             queryRunner.aocl(StringTable.ains(1114690404), ref rateTable, true);
 
+            lndm = default(decimal);
+
             // Only the last row of the rate lookup is kept.
             foreach (DataRow rs in rateTable.Rows) {
 
@@ -430,11 +432,10 @@ public sealed class ReportForm4 : XtraForm {
 
 
 
-            // lndm keeps the value from the last row of the rate lookup only; if that lookup
-            // returns no rows it stays at the previous record's value, or zero on the first
-            // record, and decimal division by zero throws DivideByZeroException. For example kmv
-            // 120 and lndm 8 give a cost of 15.
-            cost = kmv / lndm;
+            // lndm keeps the value from the last row of the rate lookup only; it is reset for each
+            // record, and when the lookup returns no rows or a zero rate the cost is left at zero.
+            // For example kmv 120 and lndm 8 give a cost of 15.
+            cost = lndm != 0 ? kmv / lndm : default(decimal);
 
 
 
