@@ -120,7 +120,7 @@ public sealed class ReportForm6 : XtraForm
 
         // With no account chosen and the all box unticked, the grid is emptied instead of querying
         // every document.
-        if (cbxAccount.EditValue.ToString().Equals(string.Empty) && !chkAll.Checked)
+        if (Convert.ToString(cbxAccount.EditValue).Equals(string.Empty) && !chkAll.Checked)
         {
             gridControl.DataSource = null;
             return;
@@ -132,7 +132,7 @@ public sealed class ReportForm6 : XtraForm
 
             // The account condition is added only when an account is chosen; the account parameter
             // is still bound either way.
-            if (!cbxAccount.EditValue.ToString().Equals(string.Empty))
+            if (!Convert.ToString(cbxAccount.EditValue).Equals(string.Empty))
             {
                 query += StringTable.Get(1115603556);
             }
@@ -143,7 +143,7 @@ public sealed class ReportForm6 : XtraForm
         {
             query = StringTable.Get(1115603606);
 
-            if (!cbxAccount.EditValue.ToString().Equals(string.Empty))
+            if (!Convert.ToString(cbxAccount.EditValue).Equals(string.Empty))
             {
                 query += StringTable.Get(1115602961);
             }
@@ -154,7 +154,7 @@ public sealed class ReportForm6 : XtraForm
         {
             query = StringTable.Get(1115603078);
 
-            if (!cbxAccount.EditValue.ToString().Equals(string.Empty))
+            if (!Convert.ToString(cbxAccount.EditValue).Equals(string.Empty))
             {
                 query += StringTable.Get(1115606584);
             }
