@@ -593,7 +593,7 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
             reportRow[StringTable.ains(1115097286)] = ValueConverter.awcr(salesRow[StringTable.ains(1115097286)]);
             reportRow[StringTable.ains(1114700191)] = ValueConverter.awcr(salesRow[StringTable.ains(1114700191)]);
             reportRow[StringTable.ains(1115077434)] = ValueConverter.awct(salesRow[StringTable.ains(1115077434)]);
-            reportRow[StringTable.ains(1114982423)] = ValueConverter.awcr(salesRow[StringTable.ains(1114982423)]);
+            reportRow[StringTable.ains(1114982423)] = ValueConverter.awct(salesRow[StringTable.ains(1114982423)]);
             reportTable.Rows.Add(reportRow);
         }
         _reportData.Tables.Add(reportTable);
