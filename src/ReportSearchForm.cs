@@ -563,6 +563,7 @@ public sealed class ReportSearchForm : XtraForm
 	private void SearchButton_Click(object sender, EventArgs e)
 	{
 		this.isSearching = true;
+		this.pageIndex = 0L;
 		this.ReloadRecords();
 		this.isSearching = false;
 	}
