@@ -813,6 +813,11 @@ internal sealed class ReportService
             return result;
         }
 
+        if (dt == null)
+        {
+            return result;
+        }
+
         // If several limit rows come back, the last one's values are used. With no rows both
         // limits stay 0 and the method returns early.
         foreach (DataRow dr in dt.Rows)
