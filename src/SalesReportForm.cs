@@ -221,13 +221,13 @@ public sealed class SalesReportForm : DevExpress.XtraEditors.XtraForm
         }
 
         //-- Responsible From --//
-        if (!responsibleFromLookUp.EditValue.ToString().Trim().Equals(string.Empty))
+        if (!Convert.ToString(responsibleFromLookUp.EditValue).Trim().Equals(string.Empty))
         {
             retVal += " AND SO_HEADR_RESP >= @SO_HEADR_RESP_START";
         }
 
         //-- Responsible To --//
-        if (!responsibleToLookUp.EditValue.ToString().Trim().Equals(string.Empty))
+        if (!Convert.ToString(responsibleToLookUp.EditValue).Trim().Equals(string.Empty))
         {
             retVal += " AND SO_HEADR_RESP <= @SO_HEADR_RESP_STOP";
         }
