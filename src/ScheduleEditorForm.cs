@@ -276,8 +276,8 @@ public sealed partial class ScheduleEditorForm : DevExpress.XtraEditors.XtraForm
                 if (ValueConverter.ToText(row[StringTable.Get(1114638846)]).Equals(StringTable.Get(1114642196)))
                 {
                     // The caller chooses which column receives the row's amount. New mode and Edit
-                    // mode pass different column names.
-                    AddNewItemValues(writer, row, StringTable.Get(1114663786));
+                    // mode pass the same column name.
+                    AddNewItemValues(writer, row, StringTable.Get(1114666594));
                 }
             }
 
@@ -404,7 +404,10 @@ public sealed partial class ScheduleEditorForm : DevExpress.XtraEditors.XtraForm
             // F11 saves and F12 closes, matching the footer buttons.
             if (e.KeyCode == Keys.F11)
             {
-                btnSave_Click(null, null);
+                if (btnSave.Visible)
+                {
+                    btnSave_Click(null, null);
+                }
                 return;
             }
 
@@ -614,8 +617,8 @@ public sealed partial class ScheduleEditorForm : DevExpress.XtraEditors.XtraForm
             writer.AddCondition(StringTable.Get(1114663214), StringTable.Get(1114673589), itemCode, StringTable.Get(1114745452));
             writer.AddCondition(StringTable.Get(1114885747), StringTable.Get(1114673589), key2, StringTable.Get(1114745452));
             writer.AddCondition(StringTable.Get(1114885653), StringTable.Get(1114673589), key3, StringTable.Get(1114745452));
-            // The schedule is matched on the text box code, not on scheduleCode.
-            writer.AddCondition(StringTable.Get(1114749314), StringTable.Get(1114673589), txtCode.EditValue.ToString().Trim(), StringTable.Get(1114674021));
+            // The schedule is matched on scheduleCode, not on the text box code.
+            writer.AddCondition(StringTable.Get(1114749314), StringTable.Get(1114673589), scheduleCode, StringTable.Get(1114674021));
             writer.EndCommand();
         }
 
@@ -626,7 +629,10 @@ public sealed partial class ScheduleEditorForm : DevExpress.XtraEditors.XtraForm
             // commit leaves grid and database consistent.
             viewItems.DeleteSelectedRows();
             MessageBox.Show(string.Format(StringTable.Get(1114885145)), AppInfo.MessageCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            editMode = ValueConverter.EditMode.Edit;
+            if (!string.IsNullOrEmpty(scheduleCode))
+            {
+                editMode = ValueConverter.EditMode.Edit;
+            }
             return;
         }
 
