@@ -13,6 +13,8 @@ internal sealed class SerialDisplayWriter
     Thread thread;                   
     string COM = string.Empty;         
 
+    static readonly object portLock = new object();
+
     public SerialDisplayWriter(string com)
     {                                       
         COM = com;                            
@@ -35,9 +37,12 @@ internal sealed class SerialDisplayWriter
     {
        // Each step opens and closes its own port and catches its own errors, so one failing step
        // does not stop the later ones.
-       settingprinter();
-        inttr();
-        setmodel();
+        lock (portLock)
+        {
+            settingprinter();
+            inttr();
+            setmodel();
+        }
     }
 
     private void settingprinter()               
@@ -50,6 +55,10 @@ internal sealed class SerialDisplayWriter
             serialPort.Close();
         }
         catch (Exception e){  }
+        finally
+        {
+            if (serialPort != null && serialPort.IsOpen) serialPort.Close();
+        }
     }
 
     private void inttr()                      
@@ -63,6 +72,10 @@ internal sealed class SerialDisplayWriter
             serialPort.Close();
         }
         catch (Exception e){  }
+        finally
+        {
+            if (serialPort != null && serialPort.IsOpen) serialPort.Close();
+        }
     }
 
     private void setmodel()                        
@@ -79,19 +92,30 @@ internal sealed class SerialDisplayWriter
             serialPort.Close();
         }
         catch (Exception ex){  }
+        finally
+        {
+            if (serialPort != null && serialPort.IsOpen) serialPort.Close();
+        }
     }
 
     private void Connect(string data)
     {
-        try
+        lock (portLock)
         {
-            serialPort = new SerialPort(COM, 9600, Parity.None, 8, StopBits.One);     
-            serialPort.Open();                   
-            // Write adds no line ending, unlike the setup steps, so the caller's text goes out
-            // exactly as given.
-            serialPort.Write(data);             
-            serialPort.Close();
+            try
+            {
+                serialPort = new SerialPort(COM, 9600, Parity.None, 8, StopBits.One);
+                serialPort.Open();
+                // Write adds no line ending, unlike the setup steps, so the caller's text goes out
+                // exactly as given.
+                serialPort.Write(data);
+                serialPort.Close();
+            }
+            catch (Exception e){  }
+            finally
+            {
+                if (serialPort != null && serialPort.IsOpen) serialPort.Close();
+            }
         }
-        catch (Exception e){  }
     }
 }
