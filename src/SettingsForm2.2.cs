@@ -293,9 +293,16 @@ public sealed partial class SettingsForm2 : XtraForm
         }
         else
         {
-            // A non-empty stored path is loaded untrimmed and without a catch, so a missing or
-            // invalid file throws out of this method.
-            pictureBackground.Image = Image.FromFile(AppSettings.BackgroundImagePath);
+            // A non-empty stored path is loaded trimmed. If the file is missing or invalid, the
+            // built-in resource is used.
+            try
+            {
+                pictureBackground.Image = Image.FromFile(AppSettings.BackgroundImagePath.Trim());
+            }
+            catch (Exception)
+            {
+                pictureBackground.Image = iResLib.Properties.Resources.bg_program;
+            }
         }
         comboBoxEdit15.Properties.Items.Clear();
         comboBoxEdit15.Properties.Items.Add(StringTable.Get(1115021922));
@@ -563,7 +570,14 @@ public sealed partial class SettingsForm2 : XtraForm
             // Each row adds one entry, taken from the first named column.
             string item = ValueConverter.ToText(row[StringTable.Get(1114822916)]);
             ValueConverter.ToText(row[StringTable.Get(1114825276)]);
-            comboPrinter.Properties.Items.Add(item);
+            if (comboPrinter.InvokeRequired)
+            {
+                comboPrinter.Invoke(new Action(() => comboPrinter.Properties.Items.Add(item)));
+            }
+            else
+            {
+                comboPrinter.Properties.Items.Add(item);
+            }
         }
         conn = null;
     }
