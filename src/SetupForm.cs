@@ -590,7 +590,7 @@ public sealed class SetupForm : DevExpress.XtraEditors.XtraForm {
 
 	/// <summary>
 	/// Needs both a store and a server selected before anything runs. The spinner and disabled
-	/// inputs stay in place for the rest of the install.
+	/// inputs stay in place while the install runs; a rejected server or admin connection restores them.
 	/// </summary>
 	private void StartInstall() {
 		if(this.cmb_store.SelectedItem == null || this.cmb_store.SelectedItem.Equals(string.Empty)) {
@@ -615,12 +615,16 @@ public sealed class SetupForm : DevExpress.XtraEditors.XtraForm {
 		// connection is tried.
 		if(Uri.CheckHostName(this.serverHost) == UriHostNameType.Unknown) {
 			MessageBox.Show(StringTable.Get(1115613477), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			HideLoginSpinner();
+			SetInputsEnabled(true);
 			return;
 		}
 
 		// Opens the admin connection that InstallDatabase uses to create the schema.
 		if(ConnectAdminDatabase() != 0) {
 			MessageBox.Show(StringTable.Get(1115613477), AppInfo.Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			HideLoginSpinner();
+			SetInputsEnabled(true);
 			return;
 		}
 
@@ -691,12 +695,20 @@ public sealed class SetupForm : DevExpress.XtraEditors.XtraForm {
 		}
 		catch(Exception ee) {
 			// Any failure while creating or restoring is only recorded in key_error_msg.
-			// RegisterStoreData still runs next and its result replaces kRetCode.
+			// RegisterStoreData is then skipped, so kRetCode stays 1.
 			kRetCode = 1;
 			key_error_msg = StringTable.Get(1115613620) + schemaName + StringTable.Get(1114678221) + ee.Message;
 		}
 
-		kRetCode = RegisterStoreData();
+		if(kRetCode != 1) {
+			try {
+				kRetCode = RegisterStoreData();
+			}
+			catch(Exception re) {
+				kRetCode = 1;
+				key_error_msg = re.Message;
+			}
+		}
 
 		if(kRetCode == 0) {
 			this.Invoke(new UiAction(delegate() {
@@ -706,6 +718,7 @@ public sealed class SetupForm : DevExpress.XtraEditors.XtraForm {
 				// Cancel in the success dialog quits the application. Any other answer starts the
 				// POS.
 				if(F.DialogResult == DialogResult.Cancel) {
+					closeAllowed = true;
 					Application.Exit();
 					return;
 				}
@@ -719,6 +732,7 @@ public sealed class SetupForm : DevExpress.XtraEditors.XtraForm {
 				F.YesNoCancel(key_error_msg);
 				F.ShowDialog();
 				if(F.DialogResult == DialogResult.Cancel) {
+					closeAllowed = true;
 					Application.Exit();
 				}
 			}));
@@ -1045,7 +1059,7 @@ public sealed class SetupForm : DevExpress.XtraEditors.XtraForm {
 			#endregion
 		}
 		else {
-			// The exception carries every collected error text. InstallDatabase does not catch it
+			// The exception carries every collected error text. InstallDatabase catches it
 			// around this call.
 			throw new Exception(create_logging_db);
 		}
