@@ -104,11 +104,15 @@ public sealed class SpinValueDialog : XtraForm
     //--------------Controls Event--------------
     private void OkButton_Click (object sender, EventArgs e)
     {
+        // If nothing was picked and EditValue is null, the dialog stays open and the result
+        // stays 0.
+        if (firstComboBox.EditValue == null || secondComboBox.EditValue == null)
+        {
+            return;
+        }
         // SpinEdit keeps a decimal. Convert.ToInt32 rounds it, which is exact here because the
         // editor's bounds are 100 and 1000. Example: 250 is returned as 250.
         SetSpinValue(Convert.ToInt32(valueSpinEdit.EditValue));
-        // ToString throws if nothing was picked and EditValue is null. In that case the dialog
-        // stays open and the result stays 0.
         SetFirstValue(firstComboBox.EditValue.ToString());
         SetSecondValue(secondComboBox.EditValue.ToString());
         resultCode = 1;
