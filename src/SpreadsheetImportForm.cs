@@ -644,6 +644,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         DataTable groups = null;
         if (m_db.aocl(StringTable.ains(1114912994), ref groups, true) > 0)
         {
+            m_conn = false;
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new WorkerCallback(OnImportDone));
+            }
             return;
         }
 
@@ -658,7 +663,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                 dt2 = null;
                 m_db.aocl(StringTable.ains(1114912929), ref dt2, true);
 
-                if (dt2.Rows.Count <= 0)
+                if (dt2 == null || dt2.Rows.Count <= 0)
                 {
                     continue;
                 }
@@ -676,6 +681,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                 DataTable found = null;
                 if (m_db.aocl(StringTable.ains(1114916739), ref found, true) > 0)
                 {
+                    m_conn = false;
+                    if (this.InvokeRequired)
+                    {
+                        this.Invoke(new WorkerCallback(OnImportDone));
+                    }
                     return;
                 }
 
@@ -801,6 +811,11 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                     DataTable stock = null;
                     if (m_db.aocl(StringTable.ains(1114914895), ref stock, true) > 0)
                     {
+                        m_conn = false;
+                        if (this.InvokeRequired)
+                        {
+                            this.Invoke(new WorkerCallback(OnImportDone));
+                        }
                         return;
                     }
 
