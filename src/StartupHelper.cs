@@ -30,7 +30,7 @@ sealed class BatchProcessor2
 {
     private XtraForm form;
     private DatabaseConnection database;
-    ArrayList itemNames;
+    ArrayList itemNames = new ArrayList();
     private bool reloadNames = false;
     private string folder = string.Empty;
     private FilterState logClass = new FilterState();
@@ -738,6 +738,7 @@ sealed class NumberToWords
         if (pdtbSource == null) { return; }
 
         pdtbSource.Columns.Add(StringTable.ains(1115307498));
+        if (pdtbSource.Rows.Count == 0) { return; }
         pdtbSource.Rows[0][StringTable.ains(1115307498)] = ToWords(Convert.ToDecimal(pdtbSource.Rows[0][pstrAmunt]));
 
     }
