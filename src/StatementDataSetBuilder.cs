@@ -118,9 +118,9 @@ internal sealed class StatementDataSetBuilder
         DataColumn col2_child1 = ds.Tables[StringTable.Get(1114980717)].Columns[StringTable.Get(1114644440)];
 
         relCol = new DataRelation(StringTable.Get(1114980639), col1_parent, col2_child);
-        // This relation runs from the detail table to the third table, so the detail table acts as
-        // parent and each third-table key must match a detail row.
-        relCol1 = new DataRelation(StringTable.Get(1114986413), col2_child1, col1_parent1);
+        // This relation runs from the detail table to the third table; no constraints are created,
+        // so detail rows may share a key and a third-table key needs no matching detail row.
+        relCol1 = new DataRelation(StringTable.Get(1114986413), col2_child1, col1_parent1, false);
 
         ds.Relations.Add(relCol);
         ds.Relations.Add(relCol1);
