@@ -99,14 +99,16 @@ public sealed class TransactionBrowserForm : XtraForm
 	{
 		// Applies approve or unapprove to each selected row, one committed batch per row. The Hint
 		// of the clicked menu item decides the flag value. The grid reloads after each row that
-		// succeeds, so the row handles read before the loop may no longer point to the same rows
-		// once the first reload has happened.
+		// succeeds, so every id is read from its row handle before the first reload happens.
 		string[] ids = new string[this.gridView.GetSelectedRows().Length];
 		int[] rowHandles = this.gridView.GetSelectedRows();
 		string message = string.Empty;
 		for (int i = 0; i < ids.Length; i++)
 		{
 			ids[i] = this.gridView.GetRowCellValue(rowHandles[i], StringTable.ains(1114684745)).ToString();
+		}
+		for (int i = 0; i < ids.Length; i++)
+		{
 			RecordWriter3 writer = new RecordWriter3();
 			writer.ojc(RecordWriter3.BatchAction.alij, this.headerTableName);
 			// The flag is set only for the two known hints. Any other item would write just the
