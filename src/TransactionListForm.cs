@@ -147,6 +147,9 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     for (int i = 0; i < recordIds.Length; i++)
     {
       recordIds[i] = gridView.GetRowCellValue(selectedRows[i], StringTable.ains(1114684745)).ToString();
+    }
+    for (int i = 0; i < recordIds.Length; i++)
+    {
       writer = new RecordWriter3();
       writer.ojc(RecordWriter3.BatchAction.Update, paymentTable);
       if (e.Item.Hint == StringTable.ains(1114680445))
@@ -602,6 +605,11 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     journalWriter.ajzj(recordId, ref writer);
     priceCalculator.urf(recordId, entryType, ref writer);
     WriteReversalTotals(recordId, ref writer);
+    if (writer == null)
+    {
+      ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), recordId), errorText);
+      return;
+    }
     ValueConverter.awcd(30);
     // Ödeme Tablosuna : Bu kayıtta veri varsa önce onları sil.
     writer.ojc(RecordWriter3.BatchAction.Delete, totalsTable);
@@ -648,12 +656,18 @@ public sealed class TransactionListForm : DevExpress.XtraEditors.XtraForm
     transferQuery.aocl(sql);
     transferQuery.aocl(StringTable.ains(1114698231), recordId);
     table = null;
-    // If the totals query fails or yields no table, nothing is added to the batch and the transfer
-    // still goes on with the other steps.
+    // If the totals query fails or yields no table, the writer is cleared so the transfer stops
+    // without committing any of its steps.
     if (transferQuery.aocl(totalsTable, ref table, true) > 0)
+    {
+      writer = null;
       return;
+    }
     if (table == null)
+    {
+      writer = null;
       return;
+    }
     foreach (System.Data.DataRow row in table.Rows)
     {
       firstAmount = ValueConverter.awct(row[StringTable.ains(1114914846)]);
