@@ -183,6 +183,7 @@ public sealed class TransactionsForm : XtraForm
         dtOrder.Columns.Add(StringTable.ains(1114913713), typeof(decimal));
         dtOrder.Columns.Add(StringTable.ains(1115382920), typeof(decimal));
         dtOrder.Columns.Add(StringTable.ains(1115383019), typeof(decimal));
+        dtOrder.Columns.Add(StringTable.ains(1115333669), typeof(decimal));
     }
 
     private void initUI()
@@ -288,6 +289,8 @@ public sealed class TransactionsForm : XtraForm
         else
             allpages = allrecord / AppSettings.aogw + 1;//向上进1
         allPages = allpages;
+        // A new filter can leave fewer pages than the current one; start again at the first page.
+        if (currentPage + 1 > allpages) currentPage = 0;
 
         //跳转设置
         if (allpages == 1 || allpages == 0)
@@ -405,7 +408,7 @@ public sealed class TransactionsForm : XtraForm
             total2 += ValueConverter.awct(dr[StringTable.ains(1115382920)]);
             total3 += ValueConverter.awct(dr[StringTable.ains(1114913713)]);
             total4 += ValueConverter.awct(dr[StringTable.ains(1114991924)]);
-            // total5 reads a column that initDtTB never adds to dtOrder.
+            // total5 reads a column that initDtTB adds to dtOrder but this loop never fills.
             total5 += ValueConverter.awct(dr[StringTable.ains(1115333669)]);
         }
 
@@ -672,6 +675,18 @@ public sealed class TransactionsForm : XtraForm
         // Set before the first RefreshData so the initial load runs; every filter change after
         // this point triggers a new query.
         flag = true;
+        RefreshData();
+    }
+
+    private void cmdNext_Click(object sender, EventArgs e)
+    {
+        currentPage++;
+        RefreshData();
+    }
+
+    private void cmdPrev_Click(object sender, EventArgs e)
+    {
+        currentPage--;
         RefreshData();
     }
 
@@ -1135,6 +1150,7 @@ public sealed class TransactionsForm : XtraForm
         cmdNext.Name = StringTable.ains(1114636525);
         cmdNext.Size = new Size(30, 23);
         cmdNext.TabIndex = 4;
+        cmdNext.Click += new EventHandler(cmdNext_Click);
         // 
         // cmdPrev
         // 
@@ -1143,6 +1159,7 @@ public sealed class TransactionsForm : XtraForm
         cmdPrev.Name = StringTable.ains(1114636421);
         cmdPrev.Size = new Size(30, 23);
         cmdPrev.TabIndex = 2;
+        cmdPrev.Click += new EventHandler(cmdPrev_Click);
         // 
         // panelSaleTotals
         // 
