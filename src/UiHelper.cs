@@ -1430,9 +1430,9 @@ internal sealed class UiHelper
             decimal difference = default(decimal);
             decimal roundedAmount = default(decimal);
             // The remainder is taken only when the amount is positive. If RoundingMode matches
-            // none of the four choices, roundTo stays 0 and this modulo throws
-            // DivideByZeroException. A RoundingValue of 0 has the same effect.
-            decimal remainder = (amount % roundTo);
+            // none of the four choices, roundTo stays 0, the remainder is left at 0 and nothing
+            // is offered. A RoundingValue of 0 has the same effect.
+            decimal remainder = (roundTo != 0) ? (amount % roundTo) : 0;
             if (((remainder != 0) && (remainder < roundTo)))
             {
                 // This rounds up to the next multiple. For example, with roundTo 100 and amount
