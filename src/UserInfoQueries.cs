@@ -158,11 +158,11 @@ internal sealed class UserInfoQueries
             sQLiteDataReader = sQLiteCommand.ExecuteReader();
             dataTable.Load(sQLiteDataReader);
             sQLiteDataReader.Close();
+            flag = true;
         }
         catch (Exception)
         {
-            // flag starts false and is set false on every path shown, so the result is false
-            // whether or not the read succeeds.
+            // flag is set true only when the read succeeds, so any failure here returns false.
             flag = false;
         }
 
