@@ -1932,6 +1932,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (itemType.Equals(StringTable.Get(1114675194)))
                     {
+                        LoadSerialDetails(voucherNo, StringTable.Get(1114640298));
                         PostSerialDetails(voucherNo, documentNo, entryDate, warehouse, StringTable.Get(1114640298), ref writer);
                     }
 
@@ -1946,7 +1947,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
                     }
                     else if (AppSettings.Posting == AppSettings.PostingMode.Summary)
                     {
-                        priceCalculator.PostStockInSummary(inVoucherNo, documentNo, entryDate, documentType, cboWarehouse.Text, ValueConverter.ToText(row[StringTable.Get(1114663214)]), difference, ValueConverter.ToText(row[StringTable.Get(1114663655)]), unitCost, discount, tax, ref writer);
+                        priceCalculator.PostStockInSummary(inVoucherNo, documentNo, entryDate, documentType, warehouse, ValueConverter.ToText(row[StringTable.Get(1114663214)]), difference, ValueConverter.ToText(row[StringTable.Get(1114663655)]), unitCost, discount, tax, ref writer);
                     }
                     // Stock-in rows are journalled on the first side. The contra account, taken
                     // from the row, lands on the opposite side.
@@ -1956,6 +1957,7 @@ public sealed class VoucherEntryForm : DevExpress.XtraEditors.XtraForm
                 {
                     if (itemType.Equals(StringTable.Get(1114675194)))
                     {
+                        LoadSerialDetails(voucherNo, StringTable.Get(1114639730));
                         PostSerialDetails(voucherNo, documentNo, entryDate, warehouse, StringTable.Get(1114639730), ref writer);
                     }
 
