@@ -259,6 +259,11 @@ public sealed class YearlyClosingForm : DevExpress.XtraEditors.XtraForm
             DataTable subTabel1 = null;
             if (dbku.bacaDS(StringTable.Get(1114962983), ref subTabel1, true) > 0)
             {
+                jumError++;
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(prosesDel);
+                }
                 return;
             }
             decimal valLetak = 0;
