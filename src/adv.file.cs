@@ -104,10 +104,10 @@ public sealed partial class CommissionForm : XtraForm {
                 this.HistoryDateColumn.OptionsColumn.ReadOnly = false ;
                 this.HistoryNumberColumn.OptionsColumn.ReadOnly = false ;
                 this.HistoryAmountColumn.OptionsColumn.ReadOnly = false ;
-                this.DiscountEditor.Properties.ReadOnly=false;
-                this.RateEditor.Properties.ReadOnly=false;
-                this.DiscountEditor.Enabled=true;
-                this.RateEditor.Enabled=true;                    
+                this.DiscountEditor.Properties.ReadOnly=as_;
+                this.RateEditor.Properties.ReadOnly=as_;
+                this.DiscountEditor.Enabled=!as_;
+                this.RateEditor.Enabled=!as_;                    
                 ProductCode += StringTable.ains(1114680445);
             }
             if (Defaults.hel(StringTable.ains(1115387290),PermissionChecker.AccessLevel.browse, false)) {
