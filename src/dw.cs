@@ -18,7 +18,7 @@ internal sealed class ReportDataSource
 
     public DataSet BuildDataSet()
     {
-        reportData.Tables.Clear();
+        reportData.Reset();
 
         string sql = string.Empty;
         sql = StringTable.ains(1114989928);
