@@ -118,7 +118,7 @@ internal sealed class ReportDataBuilder3
         string lineFirst, lineSecond, lineThird, lineFourth, lineText, lineExtra1, lineExtra2, headFirst, headSecond, headThird, headFourth;
         lineFirst = lineSecond = lineThird = lineFourth = lineText = lineExtra1 = lineExtra2 = headFirst = headSecond = headThird = headFourth = string.Empty;
 
-        reportData.Tables.Clear();
+        reportData.Reset();
 
         BuildDetailTable();
 
