@@ -100,6 +100,7 @@ using System.Windows.Forms;
             }
             catch (System.Exception)
             {
+                itemCode = string.Empty;
             }
             if (itemCode.Equals(string.Empty))
             {
