@@ -921,9 +921,9 @@ public sealed class LedgerEntryForm : XtraForm {
                 bool requiresDepartment = ValueConverter.ToBool(row[StringTable.Get(1114638827)]);
                 string rowDepartment = ValueConverter.ToText(row[StringTable.Get(1114638745)]);
                 // Only rows marked as changed are updated, and only rows marked as new are
-                // inserted. Rows loaded and left untouched are not rewritten, but they still get
-                // journal lines below.
-                if (status.Equals(StringTable.Get(1114642200))) {
+                // inserted. Rows loaded and left untouched are not rewritten unless the voucher is
+                // renumbered, but they still get journal lines below.
+                if (status.Equals(StringTable.Get(1114642200)) || (!number.Equals(currentNumber) && !status.Equals(StringTable.Get(1114642196)))) {
                     writer.BeginCommand(RecordWriter3.BatchAction.Update, detailTableName);
                     writer.AddValue(StringTable.Get(1114679833), rowId);
                     writer.AddValue(StringTable.Get(1114679816), number);
@@ -1094,7 +1094,7 @@ public sealed class LedgerEntryForm : XtraForm {
                 row[StringTable.Get(1114698528)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.Get(1114698528)]);
                 row[StringTable.Get(1114698715)] = ValueConverter.ToDecimal(table.Rows[i][StringTable.Get(1114698715)]);
                 bool requiresDepartment;
-                row[StringTable.Get(1114681140)] =
+                row[StringTable.Get(1114638827)] =
                     bool.TryParse(ValueConverter.ToText(table.Rows[i][StringTable.Get(1114681140)]), out requiresDepartment)
                         ? requiresDepartment
                         : false;
