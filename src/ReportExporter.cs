@@ -201,7 +201,7 @@ internal sealed partial class ReportExporter
 			}
 		}
 		this.ownerForm.Invoke(new ReportExporter.UiAction(run.ShowRecalculationStarted));
-		if (this.RecalculateItems() != 0)
+		if (this.RecalculateItems(out run.errorDetail) != 0)
 		{
 			this.ShowError(StringTable.Get(1115511518) + run.errorDetail);
 			return;
@@ -458,8 +458,9 @@ internal sealed partial class ReportExporter
 	/// <summary>
 	/// Rebuilds each item's records for the first day of the configured period month.
 	/// </summary>
-	private int RecalculateItems()
+	private int RecalculateItems(out string error)
 	{
+		error = string.Empty;
 		string errors = StringTable.Get(1115416030);
 		string sql = string.Empty;
 		int num = 0;
@@ -490,9 +491,16 @@ internal sealed partial class ReportExporter
 			catch (Exception ex)
 			{
 				errors = errors + StringTable.Get(1114970522) + ex.Message + StringTable.Get(1114675397);
+				num2 = -1;
 			}
 		}
-		// Returns the result of the last Execute call, or 0 when the item list is empty.
+		// Returns -1 with the collected errors when any item failed; otherwise the result of the
+		// last Execute call, or 0 when the item list is empty.
+		if (num2 != 0)
+		{
+			error = errors;
+			return num2;
+		}
 		return num;
 	}
 
