@@ -506,7 +506,7 @@ public sealed class ReportForm14 : XtraForm
         AddHeaderTable();
     }
 
-    void LoadGridData()
+    int LoadGridData(out string error)
     {
         UpdatePeriod();
         // Same end-of-day shift as in LoadReportData. UpdatePeriod just above resets selectedDate
@@ -522,11 +522,12 @@ public sealed class ReportForm14 : XtraForm
 
         DataTable dt = null;
 
-        if (queryRunner.aocl(StringTable.ains(1114678444), ref dt, true) > 0) { return; }
+        int status = queryRunner.aocl(StringTable.ains(1114678444), ref dt, out error, true);
+        if (status > 0) { return status; }
 
         // A fresh table is made for each export, so rows never build up across runs. When the
-        // query fails, the method returns before this, and the grid keeps its previous data
-        // source.
+        // query fails, the method returns its status before this, and the export stops with
+        // the error.
         CreateReportTable();
 
         if (dt != null)
@@ -551,6 +552,7 @@ public sealed class ReportForm14 : XtraForm
 
         // The grid is created hidden. It only serves as the source for ExportToXlsx.
         gridReport.DataSource = reportTable;
+        return 0;
     }
 
     #endregion Internal
@@ -621,7 +623,12 @@ public sealed class ReportForm14 : XtraForm
             return;
         }
 
-        LoadGridData();
+        string error;
+        if (LoadGridData(out error) > 0)
+        {
+            System.Windows.Forms.MessageBox.Show(string.Format(StringTable.ains(1114793230), error), AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return;
+        }
         try
         {
             gridViewReport.ExportToXlsx(pFilePath);
