@@ -157,7 +157,10 @@ public sealed partial class PageListForm : XtraForm
         for (int i = 0; i < recordIds.Length; i++)
         {
             recordIds[i] = myGridView_user.GetRowCellValue(selectedRows[i], StringTable.ains(1114684745)).ToString();
+        }
 
+        for (int i = 0; i < recordIds.Length; i++)
+        {
             RecordWriter3 writer = new RecordWriter3();
             writer.ojc(RecordWriter3.BatchAction.Update, tableName);
             if (e.Item.Hint == StringTable.ains(1114680445))

@@ -148,6 +148,9 @@ public sealed class RecordBrowserForm4 : DevExpress.XtraEditors.XtraForm
 		for(vid = 0; vid < sId.Length; vid++)
 		{
 			sId[vid] = this.gvbBlnc.GetRowCellValue(selectedRows[vid], StringTable.ains(1114684745)).ToString();
+		}
+		for(vid = 0; vid < sId.Length; vid++)
+		{
 			vea = new RecordWriter3();
 			vea.ojc(RecordWriter3.BatchAction.Update, tblUtama_);
 			// Both popup items share this handler. The item's Hint tells them apart: the first
