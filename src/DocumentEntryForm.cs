@@ -1460,6 +1460,12 @@ public sealed class DocumentEntryForm : XtraForm
             // ReverseNotices reads the stored lines and the delete must not run before that read.
             this.journalWriter.ajzj(docNo, ref writer);
             this.ReverseNotices(docNo, ref writer);
+            if (writer == null)
+            {
+                message = string.Format(StringTable.ains(1115244322), docNo);
+                ErrorReporter.qbz(message, error);
+                return;
+            }
             ValueConverter.awcd(30);
             writer.ojc(RecordWriter3.BatchAction.Delete, this.detailTableName);
             writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), (object)docNo, string.Empty);
@@ -1494,7 +1500,7 @@ public sealed class DocumentEntryForm : XtraForm
 
     /// <summary>
     /// Queues a reversing notice (false flag) for each stored line of the document. If the read
-    /// fails or returns nothing, nothing is queued.
+    /// fails, the writer is cleared so the delete stops; if it returns nothing, nothing is queued.
     /// </summary>
     private void ReverseNotices(string docNo, ref RecordWriter3 writer)
     {
@@ -1509,6 +1515,7 @@ public sealed class DocumentEntryForm : XtraForm
         dt = null;
         if (this.queryRunner.aocl(this.detailTableName, ref dt, true) > 0)
         {
+            writer = null;
             return;
         }
         if (dt == null)

@@ -1128,6 +1128,11 @@ public sealed class EntryEditForm3 : XtraForm {
             // Summaries are reversed from the stored rows, not from the grid. Unsaved grid edits
             // therefore do not affect the reversal.
             ReverseItemSummaries(number, ref writer);
+            if (writer == null) {
+                message = string.Format(StringTable.ains(1115244322), number);
+                ErrorReporter.qbz(message, errorText);
+                return;
+            }
             ValueConverter.awcd(30);
             writer.ojc(RecordWriter3.BatchAction.Delete, _detailTable);
             writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), number, string.Empty);
@@ -1155,7 +1160,8 @@ public sealed class EntryEditForm3 : XtraForm {
 
     /// <summary>
     /// Reads the stored detail rows and queues negated rebate and amount for each one, undoing
-    /// their summary effect. If the read fails or returns nothing, nothing is queued.
+    /// their summary effect. If the read fails, the writer is cleared so the delete stops; if it
+    /// returns nothing, nothing is queued.
     /// </summary>
     private void ReverseItemSummaries(string number, ref RecordWriter3 writer) {
         string query = string.Empty;
@@ -1163,8 +1169,10 @@ public sealed class EntryEditForm3 : XtraForm {
         _queryRunner.aocl(query);
         _queryRunner.aocl(StringTable.ains(1114698231), number);
         DataTable rows = null;
-        if (_queryRunner.aocl(_detailTable, ref rows, true) > 0)
+        if (_queryRunner.aocl(_detailTable, ref rows, true) > 0) {
+            writer = null;
             return;
+        }
         if (rows == null)
             return;
         foreach (DataRow row in rows.Rows) {

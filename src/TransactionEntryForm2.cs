@@ -1676,6 +1676,12 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
             // Reversal has to be queued before the line delete, because it reads the stored lines
             // to know what to negate.
             RevertirSaldos(strNroDoc, ref objRegistro);
+            if (objRegistro == null)
+            {
+                strMensaje = string.Format(StringTable.ains(1115244322), strNroDoc);
+                ErrorReporter.qbz(strMensaje, strError);
+                return;
+            }
             ValueConverter.awcd(30);
 
             objRegistro.ojc(RecordWriter3.BatchAction.Delete, strPasarFisico);
@@ -1736,7 +1742,8 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
 
     /// <summary>
     /// Queues a negated balance movement for each stored line of strNroDoc. Collected 80 with
-    /// adjustment 5 posts -5 and -80. A failed or empty query queues nothing.
+    /// adjustment 5 posts -5 and -80. An empty query queues nothing; a failed one clears
+    /// objRegistro so the delete stops.
     /// </summary>
     private void RevertirSaldos(string strNroDoc, ref RecordWriter3 objRegistro)
     {
@@ -1752,6 +1759,7 @@ public sealed class TransactionEntryForm2 : DevExpress.XtraEditors.XtraForm
         dtbDatos = null;
         if (this.sectorAccesoDatos.aocl(strPasarFisico, ref dtbDatos, true) > 0)
         {
+            objRegistro = null;
             return;
         }
         if (dtbDatos == null)
