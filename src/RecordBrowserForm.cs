@@ -207,7 +207,9 @@ public sealed class RecordBrowserForm : XtraForm
         for (i = 0; i < noTransaksi.Length; i++)
         {
             noTransaksi[i] = gridView1.GetRowCellValue(selectedRows[i], StringTable.ains(1114684745)).ToString();
-
+        }
+        for (i = 0; i < noTransaksi.Length; i++)
+        {
             writer = new RecordWriter3();
             writer.ojc(RecordWriter3.BatchAction.Update, psScKredit);
             // The menu item is recognised by its hint text. Changing a hint in SetupStatusMenu
@@ -1310,9 +1312,10 @@ public sealed class RecordBrowserForm : XtraForm
 
     private void gridView1_DragObjectDrop(object sender, DevExpress.XtraGrid.Views.Base.DragObjectDropEventArgs e)
     {
-        // Dropping a column that ends up hidden adds it to the saved list. This handler only ever
-        // adds names to the list.
+        // Dropping a column that ends up hidden adds it to the saved list once; a column dropped
+        // back into view is removed from it.
         string namaKolom = ((DevExpress.XtraGrid.Columns.GridColumn)e.DragObject).FieldName;
+        psCariTdkShow.RemoveAll(c => c == namaKolom);
         if (!((DevExpress.XtraGrid.Columns.GridColumn)e.DragObject).Visible)
             psCariTdkShow.Add(namaKolom);
 
