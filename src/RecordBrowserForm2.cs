@@ -187,7 +187,9 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
         for (int i = 0; i < decpt.Length; i++)
         {
             decpt[i] = grvBrowse.GetRowCellValue(selectedRowHandles[i], StringTable.ains(1114684745)).ToString();
-
+        }
+        for (int i = 0; i < decpt.Length; i++)
+        {
             RecordWriter3 objDcUnpostVoid = new RecordWriter3();
             objDcUnpostVoid.ojc(RecordWriter3.BatchAction.Update, _akses_form_lihat_tabel);
 
@@ -667,13 +669,14 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// Columns hidden by dragging are added to the saved hidden list. The list only grows here, so
-    /// a column shown again by dragging stays listed until the column chooser rewrites the setting.
+    /// Columns hidden by dragging are added once to the saved hidden list, and a column shown again
+    /// by dragging is removed from it.
     /// </summary>
     private void grvBrowse_DragObjectDrop(object sender, DevExpress.XtraGrid.Views.Base.DragObjectDropEventArgs e)
     {
         GridColumn column = (GridColumn)e.DragObject;
         string fieldName = column.FieldName;
+        _hiddenCol.RemoveAll(c => c == fieldName);
         if (!column.Visible)
         {
             _hiddenCol.Add(fieldName);
@@ -822,9 +825,12 @@ public sealed class RecordBrowserForm2 : DevExpress.XtraEditors.XtraForm
     {
         _isSelectMode = true;
         btnAdd.Visible = false;
+        btnAdd.Enabled = false;
         btnSelect.Visible = true;
         btnEdit.Visible = false;
+        btnEdit.Enabled = false;
         btnVoid.Visible = false;
+        btnVoid.Enabled = false;
         btnMoreInfo.Visible = false;
 
         this.ShowDialog();
