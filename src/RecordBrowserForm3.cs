@@ -351,7 +351,9 @@ public sealed class RecordBrowserForm3 : XtraForm
         for (index = 0; index < recordNumbers.Length; index++)
         {
             recordNumbers[index] = gridViewRecords.GetRowCellValue(selectedRows[index], StringTable.ains(1114684745)).ToString();
-
+        }
+        for (index = 0; index < recordNumbers.Length; index++)
+        {
             writer = new RecordWriter3();
             writer.ojc(RecordWriter3.BatchAction.Update, _headerTable);
             // The chosen menu item is identified by its hint text, so the hints set in
@@ -771,6 +773,11 @@ public sealed class RecordBrowserForm3 : XtraForm
         // Reversal entries are queued before the detail rows are deleted, because ReverseEntries
         // reads those detail rows to find the amounts to negate.
         this.ReverseEntries(recordNo, ref writer);
+        if (writer == null)
+        {
+            ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), recordNo), errorMessage);
+            return;
+        }
         ValueConverter.awcd(30);
 
         // Detail rows are queued for deletion before the header rows.
@@ -813,10 +820,11 @@ public sealed class RecordBrowserForm3 : XtraForm
         _queryRunner.aocl(sql);
         _queryRunner.aocl(StringTable.ains(1114698231), recordNo);
 
-        // If the detail query fails or returns nothing, no reversal entries are queued. The
-        // deletes that follow still run.
+        // If the detail query fails, the writer is cleared so the deletes that follow do not run.
+        // If it returns nothing, no reversal entries are queued.
         if (_queryRunner.aocl(_detailTable, ref dt, true) > 0)
         {
+            writer = null;
             return;
         }
         if (dt == null)
@@ -1059,9 +1067,10 @@ public sealed class RecordBrowserForm3 : XtraForm
 
     private void GridView_DragObjectDrop(object sender, DragObjectDropEventArgs e)
     {
-        // A column dropped while hidden is added to the hidden list and saved. Nothing removes a
-        // name when a column is shown again, and the same name can be added more than once.
+        // A column dropped while hidden is added once to the hidden list and saved. A column shown
+        // again is removed from the list.
         string columnName = ((GridColumn)e.DragObject).FieldName;
+        _hiddenColumns.RemoveAll(c => c == columnName);
         if (!((GridColumn)e.DragObject).Visible)
         {
             _hiddenColumns.Add(columnName);
