@@ -229,6 +229,9 @@ public sealed class LedgerListForm : XtraForm
 		for (int i = 0; i < ids.Length; i++)
 		{
 			ids[i] = this.gridView.GetRowCellValue(selectedRows[i], StringTable.ains(1114684745)).ToString();
+		}
+		for (int i = 0; i < ids.Length; i++)
+		{
 			RecordWriter3 _bulkSQL = new RecordWriter3();
 			_bulkSQL.ojc(RecordWriter3.BatchAction.Update, this.tableName);
 			if (e.Item.Hint == StringTable.ains(1114680445))
@@ -759,6 +762,11 @@ public sealed class LedgerListForm : XtraForm
 		this.journalWriter.ajzj(veli_no, ref _bulkSQL);
 		this.priceCalculator.urf(veli_no, userName, ref _bulkSQL);
 		this.ReverseDetailEntries(veli_no, ref _bulkSQL);
+		if (_bulkSQL == null)
+		{
+			ErrorReporter.qbz(string.Format(StringTable.ains(1115244322), veli_no), errorText);
+			return;
+		}
 		ValueConverter.awcd(30);
 		_bulkSQL.ojc(RecordWriter3.BatchAction.Delete, this.detailTableName);
 		_bulkSQL.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), veli_no, string.Empty);
@@ -783,7 +791,8 @@ public sealed class LedgerListForm : XtraForm
 	/// <summary>
 	/// Queues a summary-report entry for each detail row of the record, with quantity and amount
 	/// negated. A row of quantity 3 and amount 45.00 is posted as -3 and -45.00, which cancels that
-	/// row's earlier effect. If the query fails or returns no table, nothing is queued.
+	/// row's earlier effect. If the query fails, the batch is cleared so the delete stops; if it
+	/// returns no table, nothing is queued.
 	/// </summary>
 	private void ReverseDetailEntries(string id, ref RecordWriter3 _bulkSQL)
 	{
@@ -804,6 +813,7 @@ public sealed class LedgerListForm : XtraForm
 		table = null;
 		if (this.detailQuery.aocl(this.detailTableName, ref table, true) > 0)
 		{
+			_bulkSQL = null;
 			return;
 		}
 		if (table == null)
