@@ -958,6 +958,14 @@ public sealed class LedgerEntryForm2 : XtraForm
 										}
 									}
 								}
+								// A renumbered receipt moves its remaining stored lines to the new number.
+								if (!number.Equals(documentNumber))
+								{
+									writer.ojc(RecordWriter3.BatchAction.Update, detailTable);
+									writer.ojd(StringTable.ains(1114679816), number);
+									writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), documentNumber, string.Empty);
+									writer.ojf();
+								}
 								// This is the same call DeleteEntry queues before removing rows.
 								// It is queued before any new journal line, so it comes ahead of
 								// the re-postings in the batch.
@@ -1466,6 +1474,12 @@ public sealed class LedgerEntryForm2 : XtraForm
 			journalWriter.ajzj(text2, ref writer);
 			priceCalculator.urf(text2, ownerCode, ref writer);
 			ReverseReportTotals(text2, ref writer);
+			if (writer == null)
+			{
+				text = string.Format(StringTable.ains(1115244322), text2);
+				ErrorReporter.qbz(text, text4);
+				return;
+			}
 			ValueConverter.awcd(30);
 			writer.ojc(RecordWriter3.BatchAction.Delete, detailTable);
 			writer.ojc(StringTable.ains(1114679816), StringTable.ains(1114673589), text2, string.Empty);
@@ -1498,8 +1512,8 @@ public sealed class LedgerEntryForm2 : XtraForm
 
 	/// <summary>
 	/// Queues the negative of every stored row's payment and discount against its invoice report
-	/// totals. For example, paid 300 with discount 20 posts -300 and -20. A failed or empty query
-	/// queues nothing.
+	/// totals. For example, paid 300 with discount 20 posts -300 and -20. An empty query queues
+	/// nothing; a failed one clears the writer so the delete stops.
 	/// </summary>
 	private void ReverseReportTotals(string number, ref RecordWriter3 writer)
 	{
@@ -1514,6 +1528,7 @@ public sealed class LedgerEntryForm2 : XtraForm
 		DataTable val = null;
 		if (queryRunner.aocl(detailTable, ref val, true) > 0)
 		{
+			writer = null;
 			return;
 		}
 		if (val == null)
