@@ -501,9 +501,7 @@ public sealed class FilterReportForm : DevExpress.XtraEditors.XtraForm
     private void fromCodeButton_Click(object sender, System.EventArgs e)
     {
         binder.BindLookupValue(fromCodeEdit);
-        // This copies the displayed Text rather than EditValue, so the end holds whatever text the
-        // start lookup shows after binding.
-        toCodeEdit.EditValue = fromCodeEdit.Text;
+        toCodeEdit.EditValue = fromCodeEdit.EditValue;
     }
 
     /// <summary>

@@ -663,7 +663,7 @@ public sealed class PeriodReportForm : XtraForm
         _optPnKeyClss.BindLookupValue(lookBaseCurrency);
         // This copies the chosen start code into the end code, so one pick gives a one-code range
         // until the end code is changed.
-        lookReportCurrency.EditValue = lookBaseCurrency.Text;
+        lookReportCurrency.EditValue = lookBaseCurrency.EditValue;
     }
 
     private void lookBaseCurrency_EditValueChanged(object sender, EventArgs e)

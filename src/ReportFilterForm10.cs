@@ -500,13 +500,13 @@ public sealed class ReportFilterForm10 : XtraForm
     }
 
     /// <summary>
-    /// After a pick, the upper end is set to the chosen item's display text, so a single pick gives
-    /// a one-item range.
+    /// After a pick, the upper end is set to the chosen item's key, so a single pick gives a
+    /// one-item range.
     /// </summary>
     private void OnSelectFromItemClick(object sender, EventArgs e)
     {
         controlBinder.BindLookupValue(fromItemLookUp);
-        toItemLookUp.EditValue = fromItemLookUp.Text;
+        toItemLookUp.EditValue = fromItemLookUp.EditValue;
     }
 
     /// <summary>

@@ -230,7 +230,7 @@ public sealed class ReportFilterForm13 : DevExpress.XtraEditors.XtraForm
     private void ButtonCodeFrom_Click(object sender, EventArgs e)
     {
         this.controlBinder.BindLookupValue(this.lookupCodeFrom);
-        this.lookupCodeTo.EditValue = this.lookupCodeFrom.Text;
+        this.lookupCodeTo.EditValue = this.lookupCodeFrom.EditValue;
     }
 
 

@@ -305,7 +305,7 @@ public sealed class ReportFilterForm2 : XtraForm
         controlBinder.BindEditByKey(lookupFromEdit, StringTable.ains(1114699693));
         // Picking a From value copies it into To, so a single choice gives a one-value range; To
         // can then be widened with its own button.
-        lookupToEdit.EditValue = lookupFromEdit.Text;
+        lookupToEdit.EditValue = lookupFromEdit.EditValue;
     }
 
     private void LookupFromEdit_EditValueChanged(object sender, EventArgs e)

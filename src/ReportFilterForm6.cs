@@ -429,9 +429,7 @@ public sealed class ReportFilterForm6 : XtraForm
 	private void OnFromButtonClick(object sender, System.EventArgs e)
 	{
 		this.controlBinder.BindSecondLookupValue(this.fromLookUp);
-		// The "to" value is copied from the "from" text, not its EditValue, after the binder fills
-		// the "from" lookup.
-		this.toLookUp.EditValue = this.fromLookUp.Text;
+		this.toLookUp.EditValue = this.fromLookUp.EditValue;
 	}
 	private void OnFromLookUpChanged(object sender, System.EventArgs e)
 	{

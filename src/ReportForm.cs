@@ -264,8 +264,7 @@ public sealed class ReportForm : XtraForm
     private void btnGroupFrom_Click(object sender, EventArgs e)
     {
     	this.controlBinder.BindLookupValue(this.cboGroupFrom);
-    	// The to group gets the from group's display text, not its edit value.
-    	this.cboGroupTo.EditValue = this.cboGroupFrom.Text;
+    	this.cboGroupTo.EditValue = this.cboGroupFrom.EditValue;
     }
 
     private void cboGroupFrom_EditValueChanged(object sender, EventArgs e)

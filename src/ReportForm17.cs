@@ -536,7 +536,7 @@ public sealed class ReportForm17 : DevExpress.XtraEditors.XtraForm
 
         // Picking a start code also copies it into the end code, so a single pick filters on
         // exactly one code.
-        lueCodeTo.EditValue = lueCodeFrom.Text;
+        lueCodeTo.EditValue = lueCodeFrom.EditValue;
     }
 
     private void OnCodeFromChanged(object pSender, EventArgs e)

@@ -299,9 +299,9 @@ public sealed class ReportForm18 : XtraForm {
 
     private void objectFromButton_Click(object sender, EventArgs e) {
         controlBinder.BindLookupValue(objectFromLookUp);
-        // After binding, the "to" end is set to the "from" display text, so a pick made through
-        // the button starts as a one-value range.
-        objectToLookUp.EditValue = objectFromLookUp.Text;
+        // After binding, the "to" end is set to the "from" value, so a pick made through the
+        // button starts as a one-value range.
+        objectToLookUp.EditValue = objectFromLookUp.EditValue;
     }
 
     /// <summary>

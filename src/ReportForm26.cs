@@ -260,7 +260,7 @@ public sealed partial class ReportForm26 : DevExpress.XtraEditors.XtraForm
 
         // The "to" end is set to the chosen "from" value, so a single pick becomes a one-item
         // range until the user changes the upper end.
-        cbItemCode.EditValue = cmbItemCode.Text;
+        cbItemCode.EditValue = cmbItemCode.EditValue;
     }
 
     private void cmbItemCode_EditValueChanged(object sender, EventArgs e)

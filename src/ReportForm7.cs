@@ -220,7 +220,7 @@ public sealed class ReportForm7 : DevExpress.XtraEditors.XtraForm {
       binder.BindEditByKey(txtRestaurant, StringTable.ains(1114698946));
       // Copies the chosen start into the end field, so a single pick filters on one restaurant
       // until the end field is changed. Product selection does the same.
-      txtRestaurantTo.EditValue = txtRestaurant.Text;
+      txtRestaurantTo.EditValue = txtRestaurant.EditValue;
    }
 
    private void txtRestaurant_EditValueChanged(object sender, EventArgs e) {

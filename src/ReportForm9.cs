@@ -187,8 +187,7 @@ public sealed partial class ReportForm9 : DevExpress.XtraEditors.XtraForm {
 
     private void groupFromButton_Click(object sender, EventArgs e) {
         controlBinder.BindEditByKey(groupFromLookUp, StringTable.ains(1114698946));
-        // The upper group gets the lower lookup's display text, not its EditValue.
-        groupToLookUp.EditValue = groupFromLookUp.Text;
+        groupToLookUp.EditValue = groupFromLookUp.EditValue;
     }
 
     private void groupFromLookUp_EditValueChanged(object sender, EventArgs e) {
