@@ -626,8 +626,7 @@ public sealed class ReportForm27 : XtraForm
     {
         DataTable parameters = null;
         EntryTable entries = new EntryTable();
-        // This period text uses endDateEdit's raw value, because PrepareReportData resets endDate
-        // without the end-of-day adjustment.
+        // This period text uses endDate as PrepareReportData set it, at the end of the chosen day.
         string period = StringTable.ains(1114687390) + beginDate.ToString(StringTable.ains(1114852590)) + StringTable.ains(1114680792) + endDate.ToString(StringTable.ains(1114852590));
 
         if (AppSettings.aome)
@@ -664,7 +663,7 @@ public sealed class ReportForm27 : XtraForm
     private void PrepareReportData(string reportKind)
     {
         beginDate = beginDateEdit.DateTime;
-        endDate = endDateEdit.DateTime;
+        endDate = endDateEdit.DateTime.AddDays(1).AddMilliseconds(-1);
         // Earlier tables are removed so each preview, print or edit works only from the current
         // selection.
         reportData.Tables.Clear();
@@ -690,8 +689,7 @@ public sealed class ReportForm27 : XtraForm
     {
         controlBinder.BindLookupValue(fromSalespersonLookUp);
 
-        // The target lookup receives the source's display text rather than its EditValue.
-        toSalespersonLookUp.EditValue = fromSalespersonLookUp.Text;
+        toSalespersonLookUp.EditValue = fromSalespersonLookUp.EditValue;
     }
 
     private void FromSalespersonLookUp_EditValueChanged(object sender, EventArgs e)
