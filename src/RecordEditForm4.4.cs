@@ -175,9 +175,9 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
             }
         }
         if (editMode == ValueConverter.EditMode.New) {
-            // Duplicate codes are checked only on add, and only a result of exactly 1 blocks the
-            // save. On edit, changing the code to one that is already taken is not checked here.
-            if (recordRepository.CheckExists(originalKey, StringTable.Get(1114663675), codeEdit2.Text) == 1) {
+            // A code already taken by any stored record blocks the save. On edit the same check
+            // runs when the code is changed.
+            if (recordRepository.CheckExists(originalKey, StringTable.Get(1114663675), codeEdit2.Text.Trim()) >= 1) {
                 message = string.Format(StringTable.Get(1114772318), codeEdit2.Text);
                 MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -329,6 +329,11 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm {
                 return;
             }
         } else if (editMode == ValueConverter.EditMode.Edit) {
+            if (!lastSavedName.Equals(codeEdit2.Text.Trim()) && recordRepository.CheckExists(originalKey, StringTable.Get(1114663675), codeEdit2.Text.Trim()) >= 1) {
+                message = string.Format(StringTable.Get(1114772318), codeEdit2.Text);
+                MessageBox.Show(message, AppInfo.Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                return;
+            }
             updateBatch = new RecordWriter3();
             updateBatch.StartCommand(RecordWriter3.BatchAction.Update, originalKey);
             updateBatch.AddField(StringTable.Get(1114682231), modeGroup.EditValue.ToString());

@@ -193,9 +193,9 @@ public sealed partial class RecordEditorForm : XtraForm
         }
         if (this.editMode == ValueConverter.EditMode.Add)
         {
-            // The duplicate check on the title runs only when adding; a result of 1 means the
-            // title is already taken. Renames in edit mode go through UpdateRenamedCode instead.
-            if ((this.dataAccess.aocl(this.defaultKey, StringTable.ains(1114663675), this.titleEdit.Text)) == 1)
+            // The duplicate check on the trimmed title; a result of 1 means the title is already
+            // taken. A rename in edit mode is checked the same way.
+            if ((this.dataAccess.aocl(this.defaultKey, StringTable.ains(1114663675), this.titleEdit.Text.Trim())) >= 1)
             {
                 // duplicate
                 message = string.Format(StringTable.ains(1114772318), this.titleEdit.Text);
@@ -406,6 +406,12 @@ public sealed partial class RecordEditorForm : XtraForm
             // update batch is built.
             if (!this.currentCode.Equals(this.titleEdit.Text.Trim()))
             {
+                if ((this.dataAccess.aocl(this.defaultKey, StringTable.ains(1114663675), this.titleEdit.Text.Trim())) >= 1)
+                {
+                    message = string.Format(StringTable.ains(1114772318), this.titleEdit.Text);
+                    MessageBox.Show(message, AppInfo.ahln, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
                 UpdateRenamedCode();
             }
             updateWriter = new RecordWriter3();
