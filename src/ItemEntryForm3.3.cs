@@ -23,20 +23,19 @@ public sealed partial class ItemEntryForm3 : XtraForm
 
     /// <summary>
     /// Reloading a lookup clears its selection, so every current value is read before the reload
-    /// and put back afterwards. Each EditValue must be non-null, or ToString throws before any
-    /// lookup is reloaded.
+    /// and put back afterwards. A null EditValue is put back as null.
     /// </summary>
     private void RestoreLookupValues(object sender, EventArgs e)
     {
         // Record current selection
-        String category = categoryLookup.EditValue.ToString();
-        String unit = unitLookup.EditValue.ToString();
-        String region = regionLookup.EditValue.ToString();
-        String branch = branchLookup.EditValue.ToString();
-        String brand = brandLookup.EditValue.ToString();
-        String province = provinceLookup.EditValue.ToString();
-        String department = departmentLookup.EditValue.ToString();
-        String city = cityLookup.EditValue.ToString();
+        String category = categoryLookup.EditValue == null ? null : categoryLookup.EditValue.ToString();
+        String unit = unitLookup.EditValue == null ? null : unitLookup.EditValue.ToString();
+        String region = regionLookup.EditValue == null ? null : regionLookup.EditValue.ToString();
+        String branch = branchLookup.EditValue == null ? null : branchLookup.EditValue.ToString();
+        String brand = brandLookup.EditValue == null ? null : brandLookup.EditValue.ToString();
+        String province = provinceLookup.EditValue == null ? null : provinceLookup.EditValue.ToString();
+        String department = departmentLookup.EditValue == null ? null : departmentLookup.EditValue.ToString();
+        String city = cityLookup.EditValue == null ? null : cityLookup.EditValue.ToString();
 
         // Load LookUpEdit values
         fieldValidator.PopulateLookUp(categoryLookup, StringTable.GetString(1114675114), true);

@@ -503,18 +503,18 @@ public sealed partial class RecordEditForm : DevExpress.XtraEditors.XtraForm
     /// <summary>
     /// Every lookup is rebuilt through ajzj, which can reset its EditValue. Each current value is
     /// saved first and put back afterwards so the selections survive the rebuild. A null EditValue
-    /// makes the ToString calls throw before anything changes.
+    /// is saved and put back as null.
     /// </summary>
     private void ResetLookupEdits(object sender, System.EventArgs e)
     {
-        string firstValue = stationLookup.EditValue.ToString();
-        string cityValue = cityLookup.EditValue.ToString();
-        string districtValue = districtLookup.EditValue.ToString();
-        string areaValue = areaLookup.EditValue.ToString();
-        string departmentValue = departmentLookUp.EditValue.ToString();
-        string regionValue = regionLookup.EditValue.ToString();
-        string secondValue = modifiedBranchLookup.EditValue.ToString();
-        string branchValue = branchLookup.EditValue.ToString();
+        string firstValue = stationLookup.EditValue == null ? null : stationLookup.EditValue.ToString();
+        string cityValue = cityLookup.EditValue == null ? null : cityLookup.EditValue.ToString();
+        string districtValue = districtLookup.EditValue == null ? null : districtLookup.EditValue.ToString();
+        string areaValue = areaLookup.EditValue == null ? null : areaLookup.EditValue.ToString();
+        string departmentValue = departmentLookUp.EditValue == null ? null : departmentLookUp.EditValue.ToString();
+        string regionValue = regionLookup.EditValue == null ? null : regionLookup.EditValue.ToString();
+        string secondValue = modifiedBranchLookup.EditValue == null ? null : modifiedBranchLookup.EditValue.ToString();
+        string branchValue = branchLookup.EditValue == null ? null : branchLookup.EditValue.ToString();
         editChecker.ajzj(stationLookup, StringTable.ains(1114675114), true);
         editChecker.ajzj(cityLookup, StringTable.ains(1114674290), true);
         editChecker.ajzj(districtLookup, StringTable.ains(1114680445), true);

@@ -916,14 +916,14 @@ public sealed partial class RecordEditForm4 : DevExpress.XtraEditors.XtraForm
     /// </summary>
     private void ResetFilterLookups(object fsender, EventArgs fe)
     {
-        string xmgd_code = filterLookup5.EditValue.ToString();
-        string xbrand_code = filterLookup8.EditValue.ToString();
-        string xdepartment_code = filterLookup7.EditValue.ToString();
-        string xcategory_code = cityLookup.EditValue.ToString();
-        string xsub_category_sdesc = filterLookup4.EditValue.ToString();
-        string xproduct_group_sdesc = filterLookup2.EditValue.ToString();
-        string xprod_type_sdesc = countryLookup.EditValue.ToString();
-        string xvendor_sdesc = categoryLookup.EditValue.ToString();
+        string xmgd_code = filterLookup5.EditValue == null ? null : filterLookup5.EditValue.ToString();
+        string xbrand_code = filterLookup8.EditValue == null ? null : filterLookup8.EditValue.ToString();
+        string xdepartment_code = filterLookup7.EditValue == null ? null : filterLookup7.EditValue.ToString();
+        string xcategory_code = cityLookup.EditValue == null ? null : cityLookup.EditValue.ToString();
+        string xsub_category_sdesc = filterLookup4.EditValue == null ? null : filterLookup4.EditValue.ToString();
+        string xproduct_group_sdesc = filterLookup2.EditValue == null ? null : filterLookup2.EditValue.ToString();
+        string xprod_type_sdesc = countryLookup.EditValue == null ? null : countryLookup.EditValue.ToString();
+        string xvendor_sdesc = categoryLookup.EditValue == null ? null : categoryLookup.EditValue.ToString();
 
         this.editHelper.ajzj(filterLookup5, StringTable.ains(1114675114), true);
         this.editHelper.ajzj(filterLookup8, StringTable.ains(1114674290), true);
