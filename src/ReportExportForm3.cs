@@ -390,8 +390,7 @@ public sealed class ReportExportForm3 : XtraForm
 	private void btnCustomerFrom_Click(object sender, EventArgs e)
 	{
 		controlBinder.BindLookupValue(lkpCustomerFrom);
-		// The "to" lookup is set from the displayed text of the "from" lookup, not from its value.
-		lkpCustomerTo.EditValue = lkpCustomerFrom.Text;
+		lkpCustomerTo.EditValue = lkpCustomerFrom.EditValue;
 	}
 
 	private void lkpCustomerFrom_EditValueChanged(object sender, EventArgs e)

@@ -428,13 +428,13 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// After a pick the end user takes the start's display text, so the range starts as a single
+    /// After a pick the end user takes the start's edit value, so the range starts as a single
     /// user.
     /// </summary>
     private void startUserButton_Click(object sender, EventArgs e)
     {
         controlBinder.BindLookupValue(startUserLookUp);
-        endUserLookUp.EditValue = startUserLookUp.Text;
+        endUserLookUp.EditValue = startUserLookUp.EditValue;
     }
 
     /// <summary>
@@ -499,13 +499,13 @@ public sealed class ReportFilterForm11 : DevExpress.XtraEditors.XtraForm
     }
 
     /// <summary>
-    /// After a pick the end department takes the start's display text, so the range starts as a
+    /// After a pick the end department takes the start's edit value, so the range starts as a
     /// single department.
     /// </summary>
     private void startDeptButton_Click(object sender, EventArgs e)
     {
         controlBinder.BindSecondLookupValue(startDeptLookUp);
-        endDeptLookUp.EditValue = startDeptLookUp.Text;
+        endDeptLookUp.EditValue = startDeptLookUp.EditValue;
     }
 
     private void endDeptButton_Click(object sender, EventArgs e)

@@ -682,8 +682,7 @@ public sealed partial class ReportForm10 : DevExpress.XtraEditors.XtraForm
     private void btnPayTypeFrom_Click(object sender, EventArgs e)
     {
         classSetFile.BindLookupValue(luePayTypeCode);
-        // The text of the code lookup is copied into the name lookup.
-        luePayType.EditValue = luePayTypeCode.Text;
+        luePayType.EditValue = luePayTypeCode.EditValue;
     }
 
     private void btnPayTypeTo_Click(object sender, EventArgs e)

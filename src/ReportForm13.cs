@@ -321,7 +321,7 @@ public sealed class ReportForm13 : DevExpress.XtraEditors.XtraForm {
 
     private void btnCustCode2Desc_Click(object sender, System.EventArgs e) {
         controlBinder.BindLookupValue(refCustomerCode1);
-        this.refCustomerCode2.EditValue = refCustomerCode1.Text;
+        this.refCustomerCode2.EditValue = refCustomerCode1.EditValue;
     }
 
     private void refCustomerCode1_EditValueChanged(object sender, System.EventArgs e) {

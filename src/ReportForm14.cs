@@ -567,9 +567,9 @@ public sealed class ReportForm14 : XtraForm
     void btnLookupFrom_Click(object sender, EventArgs e)
     {
         binder.BindEditByKey(lkeFrom, StringTable.ains(1114698946));
-        // Copies the chosen "from" text into "to", so by default the range holds one code until
+        // Copies the chosen "from" code into "to", so by default the range holds one code until
         // the user picks a separate upper bound.
-        lkeTo.EditValue = lkeFrom.Text;
+        lkeTo.EditValue = lkeFrom.EditValue;
     }
 
     void lkeFrom_EditValueChanged(object sender, EventArgs e)

@@ -686,12 +686,12 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
         InitializeFilters();
     }
     /// <summary>
-    /// After picking, the from text is copied into the to editor so a single choice becomes a
+    /// After picking, the from value is copied into the to editor so a single choice becomes a
     /// one-value range.
     /// </summary>
     private void FromCashierButton_Click(object sender, System.EventArgs e) {
         _controlBinder.BindLookupValue(fromCashierLookUp);
-        toCashierLookUp.EditValue = fromCashierLookUp.Text;
+        toCashierLookUp.EditValue = fromCashierLookUp.EditValue;
     }
     /// <summary>
     /// Keeps the to end equal to the from end whenever the from end changes. The user can still
@@ -705,19 +705,19 @@ public sealed class ReportForm8 : DevExpress.XtraEditors.XtraForm {
     }
     private void FromItemButton_Click(object sender, System.EventArgs e) {
         _controlBinder.BindSecondLookupValue(fromItemLookUp);
-        toItemLookUp.EditValue = fromItemLookUp.Text;
+        toItemLookUp.EditValue = fromItemLookUp.EditValue;
     }
     private void FromTerminalNameButton_Click(object sender, System.EventArgs e) {
         _controlBinder.BindSecondLookupValue(fromTerminalNameLookUp);
-        toTerminalNameLookUp.EditValue = fromTerminalNameLookUp.Text;
+        toTerminalNameLookUp.EditValue = fromTerminalNameLookUp.EditValue;
     }
     private void FromWarehouseButton_Click(object sender, System.EventArgs e) {
         _controlBinder.BindSecondLookupValue(fromWarehouseLookUp);
-        toWarehouseLookUp.EditValue = fromWarehouseLookUp.Text;
+        toWarehouseLookUp.EditValue = fromWarehouseLookUp.EditValue;
     }
     private void FromBranchButton_Click(object sender, System.EventArgs e) {
         _controlBinder.BindSecondLookupValue(fromBranchLookUp);
-        toBranchLookUp.EditValue = fromBranchLookUp.Text;
+        toBranchLookUp.EditValue = fromBranchLookUp.EditValue;
     }
     private void FromItemLookUp_EditValueChanged(object sender, System.EventArgs e) {
         toItemLookUp.EditValue = fromItemLookUp.EditValue;

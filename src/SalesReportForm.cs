@@ -552,7 +552,7 @@ public sealed class SalesReportForm : DevExpress.XtraEditors.XtraForm
         controlBinder.BindLookupValue(customerFromLookUp);
         // Copying the chosen From customer into To makes a single pick a range of one customer,
         // which the BETWEEN filter needs because it applies only when both ends are filled.
-        customerToLookUp.EditValue = customerFromLookUp.Text;
+        customerToLookUp.EditValue = customerFromLookUp.EditValue;
     }
 
     private void CustomerFrom_EditValueChanged(object sender, EventArgs e)
@@ -572,7 +572,7 @@ public sealed class SalesReportForm : DevExpress.XtraEditors.XtraForm
         controlBinder.BindSecondLookupValue(docTypeFromLookUp);
         // This does the same for document type: From is copied into To so a single type works as a
         // range.
-        docTypeToLookUp.EditValue = docTypeFromLookUp.Text;
+        docTypeToLookUp.EditValue = docTypeFromLookUp.EditValue;
     }
 
     private void DocTypeFrom_EditValueChanged(object sender, EventArgs e)
