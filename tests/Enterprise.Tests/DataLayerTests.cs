@@ -203,4 +203,21 @@ public class DataLayerTests : IDisposable
         decrypt.TransformBlock(cipherText, 16, 16, back, 16);
         Assert.Equal(Hex(message), Hex(back));
     }
+
+    [Fact]
+    public void ReportDataSourceRebuildsAfterAnEarlierBuildLeftLinkedTables()
+    {
+        ReportDataSource source = new ReportDataSource("1");
+        DataSet data = (DataSet)typeof(ReportDataSource).GetField("reportData", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(source);
+        // What an earlier build leaves: a master and a detail table linked by a relation with its constraints.
+        DataTable master = data.Tables.Add("M");
+        master.Columns.Add("k");
+        DataTable detail = data.Tables.Add("D");
+        detail.Columns.Add("k");
+        data.Relations.Add("R", master.Columns["k"], detail.Columns["k"]);
+        // Without a session the first query fails, so the rebuild ends with null after clearing the set.
+        Assert.Null(source.BuildDataSet());
+        Assert.Empty(data.Tables);
+        Assert.Empty(data.Relations);
+    }
 }

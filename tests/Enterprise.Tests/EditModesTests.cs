@@ -111,4 +111,37 @@ public class EditModesTests
             Assert.Equal(12m, (decimal)line[StringTable.Get(1114637804)]);
         }
     }
+
+    [Fact]
+    public void F11DoesNotSaveAScheduleForAReadOnlyUser()
+    {
+        int prompts = 0;
+        Timer answerer = new Timer { Interval = 50 };
+        answerer.Tick += (sender, e) =>
+        {
+            Form box = Application.OpenForms.Cast<Form>().LastOrDefault(open => open.Modal);
+            if (box != null && box.DialogResult == DialogResult.None)
+            {
+                prompts++;
+                box.DialogResult = DialogResult.OK;
+            }
+        };
+        AppSettings.UserRole saved = AppSettings.CurrentLicenseLevel;
+        AppSettings.CurrentLicenseLevel = AppSettings.UserRole.ReadOnly;
+        ScheduleEditorForm form = new ScheduleEditorForm();
+        answerer.Start();
+        try
+        {
+            form.Show();
+            Application.DoEvents();
+            Press(form, Keys.F11);
+            Assert.Equal(0, prompts);
+        }
+        finally
+        {
+            form.Dispose();
+            answerer.Dispose();
+            AppSettings.CurrentLicenseLevel = saved;
+        }
+    }
 }

@@ -126,4 +126,26 @@ public class EditorFormsTests : IDisposable
             Assert.False(source.Enabled);
         }
     }
+
+    [Fact]
+    public void SpinDialogStaysOpenAndKeepsItsValueWhenOkIsPressedWithAnEmptyChoice()
+    {
+        bool stillOpen = false;
+        using (SpinValueDialog dialog = new SpinValueDialog())
+        {
+            dialog.Shown += (sender, e) =>
+            {
+                Func<string, DevExpress.XtraEditors.BaseEdit> field = name => (DevExpress.XtraEditors.BaseEdit)typeof(SpinValueDialog)
+                    .GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog);
+                field("valueSpinEdit").EditValue = 250m;
+                field("firstComboBox").EditValue = null;
+                ((System.Windows.Forms.IButtonControl)dialog.AcceptButton).PerformClick();
+                stillOpen = dialog.Visible;
+                ((System.Windows.Forms.IButtonControl)dialog.CancelButton).PerformClick();
+            };
+            Assert.Equal(2, dialog.ShowAndGetResult());
+            Assert.True(stillOpen);
+            Assert.Equal(100, dialog.GetSpinValue());
+        }
+    }
 }

@@ -161,4 +161,44 @@ public class GridTests
         Assert.Equal(new[] { "E1", "E2" }, selected.Rows.Cast<DataRow>().Select(r => (string)r[entry]).ToArray());
         Assert.All(available.Rows.Cast<DataRow>(), r => Assert.Equal(DataRowState.Deleted, r.RowState));
     }
+
+    /// <summary>
+    /// A saved hidden column that only the other mode's grid has (1114887335 is added for amjq only):
+    /// opening the list in amjs mode skips that name instead of throwing, and keeps it in the list.
+    /// </summary>
+    [Fact]
+    public void RecordListHiddenColumnOfTheOtherModeDoesNotStopTheListOpening()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        string saved = AppSettings.aojj;
+        AppSettings.aojj = StringTable.ains(1114887335);
+        try
+        {
+            using (RecordListForm5 form = new RecordListForm5(ActionKeys.amjs))
+            {
+                typeof(RecordListForm5).GetMethod("InitializeControls", Private).Invoke(form, null);
+                Assert.Contains(StringTable.ains(1114887335), (System.Collections.Generic.List<string>)typeof(RecordListForm5).GetField("hiddenColumns", Private).GetValue(form));
+            }
+        }
+        finally
+        {
+            AppSettings.aojj = saved;
+        }
+    }
+
+    /// <summary>
+    /// With no database the quantity lookup fails and leaves its table null: the view action gets
+    /// empty line arrays instead of a null reference.
+    /// </summary>
+    [Fact]
+    public void RecordListViewWithAFailedQuantityLookupGivesEmptyLines()
+    {
+        const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        using (RecordListForm form = new RecordListForm())
+        {
+            Assert.Empty((decimal[])typeof(RecordListForm).GetMethod("LoadQuantities", Private).Invoke(form, new object[] { "R1" }));
+            Assert.Empty((string[])typeof(RecordListForm).GetMethod("LoadReadOperations", Private).Invoke(form, new object[] { "R1" }));
+            Assert.Empty((string[])typeof(RecordListForm).GetMethod("LoadNextOperations", Private).Invoke(form, new object[] { "R1" }));
+        }
+    }
 }

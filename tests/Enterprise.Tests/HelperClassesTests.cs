@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -57,6 +58,36 @@ public class HelperClassesTests
             // GS v 0, mode 0, two bytes per row, two rows, then the rows' bits.
             Assert.Equal(new[] { 0x1D, 'v', '0', 0, 2, 0, 2, 0, 0x80, 0x00, 0x00, 0x40 }, command.ToCharArray().Select(c => (int)c));
             Assert.Null(encoder.Encode(null));
+        }
+    }
+
+    [Fact]
+    public void TheWordsColumnIsAddedToATableWithNoRows()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("AMOUNT", typeof(decimal));
+
+        NumberToWords.AddWordsColumn(table, "AMOUNT");
+
+        Assert.Equal(2, table.Columns.Count);
+        Assert.Empty(table.Rows);
+    }
+
+    [Fact]
+    public void TheRoundUpOffersNothingWhenTheRoundingModeMatchesNoChoice()
+    {
+        string mode = AppSettings.RoundingMode;
+        AppSettings.RoundingMode = "no-such-mode";
+        try
+        {
+            decimal rounding = 7m;
+
+            Assert.Equal(-1, UiHelper.TryRoundUpAmount(1234.50m, ref rounding, false));
+            Assert.Equal(7m, rounding);
+        }
+        finally
+        {
+            AppSettings.RoundingMode = mode;
         }
     }
 }

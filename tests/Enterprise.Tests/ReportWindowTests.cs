@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
@@ -118,6 +119,62 @@ public class ReportWindowTests : IDisposable
             foreach (Form window in previews) window.Dispose();
             Assert.True(warned);
             Assert.Empty(previews);
+        }
+    }
+
+    [Fact]
+    public void BalanceWindowAcceptsAClearedSingleDate()
+    {
+        int year = AppSettings.PeriodYear, month = AppSettings.PeriodMonth;
+        AppSettings.PeriodYear = DateTime.Today.Year;
+        AppSettings.PeriodMonth = DateTime.Today.Month;
+        AppSettingsCache.Entries[StringTable.Get(1114753214)] = "12";
+        try
+        {
+            using (ReportForm2 form = new ReportForm2())
+            {
+                form.Show();
+                DateEdit dateTo = Find<DateEdit>(form, StringTable.Get(1114686818));
+
+                // In single-date mode, clearing the date runs the change handler on DateTime.MinValue.
+                Exception error = Record.Exception(() => dateTo.EditValue = null);
+
+                Assert.Null(error);
+            }
+        }
+        finally
+        {
+            AppSettings.PeriodYear = year;
+            AppSettings.PeriodMonth = month;
+        }
+    }
+
+    [Fact]
+    public void TopSalesWindowRunsWithAClearedStartDate()
+    {
+        int year = AppSettings.PeriodYear, month = AppSettings.PeriodMonth;
+        AppSettings.PeriodYear = DateTime.Today.Year;
+        AppSettings.PeriodMonth = DateTime.Today.Month;
+        AppSettingsCache.Entries[StringTable.Get(1114753214)] = "12";
+        try
+        {
+            using (ReportFilterForm7 form = new ReportFilterForm7(string.Empty))
+            {
+                form.Show();
+                Find<DateEdit>(form, StringTable.Get(1114686740)).EditValue = null;
+
+                // A layout with no data query loads the header table alone.
+                Exception error = Record.Exception(() => typeof(ReportFilterForm7)
+                    .GetMethod("fShowTemporarilyCommand", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { string.Empty }));
+
+                Assert.Null(error);
+            }
+        }
+        finally
+        {
+            AppSettings.PeriodYear = year;
+            AppSettings.PeriodMonth = month;
         }
     }
 }

@@ -238,4 +238,21 @@ public class WindowsAndHelpersTests
         Assert.False(validating.Cancel);
         Assert.Equal(string.Empty, typeof(InvoiceForm).GetField("accountCode", Private).GetValue(form));
     }
+
+    [Fact]
+    public void TransactionListNextAndPreviousButtonsChangeThePage()
+    {
+        using (TransactionsForm form = new TransactionsForm())
+        {
+            BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic;
+            FieldInfo page = typeof(TransactionsForm).GetField("currentPage", any);
+            MethodInfo click = typeof(Control).GetMethod("OnClick", any);
+            Control next = (Control)typeof(TransactionsForm).GetField("cmdNext", any).GetValue(form);
+            Control previous = (Control)typeof(TransactionsForm).GetField("cmdPrev", any).GetValue(form);
+            click.Invoke(next, new object[] { EventArgs.Empty });
+            Assert.Equal(1L, page.GetValue(form));
+            click.Invoke(previous, new object[] { EventArgs.Empty });
+            Assert.Equal(0L, page.GetValue(form));
+        }
+    }
 }
