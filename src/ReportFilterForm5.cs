@@ -254,8 +254,7 @@ public sealed class ReportFilterForm5 : XtraForm
     private void FromSearchButtonClick(object sender, EventArgs e)
     {
         this.controlBinder.BindLookupValue(this.fromLookUp);
-        // The end item is set from the start field's displayed text, not from its edit value.
-        this.toLookUp.EditValue = (object) ((Control) this.fromLookUp).Text;
+        this.toLookUp.EditValue = this.fromLookUp.EditValue;
     }
 
     /// <summary>

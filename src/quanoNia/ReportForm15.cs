@@ -329,10 +329,8 @@ namespace quanoNia
 
 		private void ItemFromButton_Click(object sender, EventArgs e)
 		{
-			// After a pick, the upper item bound is set from the lower one's display text, not its
-			// edit value.
 			this.controlBinder.BindLookupValue(this.itemFromLookUp);
-			((BaseEdit)this.itemToLookUp).EditValue = ((Control)this.itemFromLookUp).Text;
+			((BaseEdit)this.itemToLookUp).EditValue = ((BaseEdit)this.itemFromLookUp).EditValue;
 		}
 
 		/// <summary>
