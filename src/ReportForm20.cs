@@ -287,7 +287,7 @@ public sealed class ReportForm20 : XtraForm {
         EntryTable rs = new EntryTable();
         // The condition text records the queried range in a fixed format, so it is independent of
         // the culture of the machine.
-        string strWhere = "strStart= '" + _tslTime.ToString("yyyy-MM-dd HH:mm:ss") + "' and strEnd = '" + _tslEndTime.ToString("yyyy-MM-dd HH:mm:ss");
+        string strWhere = "strStart= '" + _tslTime.ToString("yyyy-MM-dd HH:mm:ss") + "' and strEnd = '" + _tslEndTime.ToString("yyyy-MM-dd HH:mm:ss") + "'";
         // The custom flags choose between form-level settings and cached shop values. Contact is
         // filled only from the cache branch.
         if (AppSettings.UseCustomShopName) {
