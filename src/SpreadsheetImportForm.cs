@@ -644,11 +644,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
         DataTable groups = null;
         if (m_db.aocl(StringTable.ains(1114912994), ref groups, true) > 0)
         {
-            m_conn = false;
-            if (this.InvokeRequired)
-            {
-                this.Invoke(new WorkerCallback(OnImportDone));
-            }
+            FinishImport();
             return;
         }
 
@@ -681,11 +677,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                 DataTable found = null;
                 if (m_db.aocl(StringTable.ains(1114916739), ref found, true) > 0)
                 {
-                    m_conn = false;
-                    if (this.InvokeRequired)
-                    {
-                        this.Invoke(new WorkerCallback(OnImportDone));
-                    }
+                    FinishImport();
                     return;
                 }
 
@@ -811,11 +803,7 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
                     DataTable stock = null;
                     if (m_db.aocl(StringTable.ains(1114914895), ref stock, true) > 0)
                     {
-                        m_conn = false;
-                        if (this.InvokeRequired)
-                        {
-                            this.Invoke(new WorkerCallback(OnImportDone));
-                        }
+                        FinishImport();
                         return;
                     }
 
@@ -960,6 +948,14 @@ public sealed class SpreadsheetImportForm : DevExpress.XtraEditors.XtraForm
             NoOpHelper.aayf(NoOpHelper.AuditAction.ImportTaxPurchase, "", StringTable.ains(1114918531), "", "", NoOpHelper.AuditSource.Local, PermissionChecker.ChildSettings, AppSettings.aoik, ValueConverter.aopd(), AppSettings.aogx, DateTime.Now, AppInfo.ahlr, Application.ProductVersion, msg);
         }
 
+        FinishImport();
+    }
+
+    /// <summary>
+    /// Clears the running flag and hands the end of the run to OnImportDone on the form's thread.
+    /// </summary>
+    private void FinishImport()
+    {
         m_conn = false;
         if (this.InvokeRequired)
         {
