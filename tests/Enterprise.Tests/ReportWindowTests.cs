@@ -11,6 +11,7 @@ using Xunit;
 public class ReportWindowTests : IDisposable
 {
     private readonly string viewer = AppSettings.aole;
+    private readonly int periodYear = AppSettings.PeriodYear, periodMonth = AppSettings.PeriodMonth;
     private readonly Dictionary<string, string> settings = new Dictionary<string, string>(AppSettingsCache.Entries);
     private readonly bool reportListExisted = File.Exists(AppSettings.GetReportDatabasePath());
     // The report list is read with SQL from the string table, so it stays empty; with no report
@@ -25,6 +26,8 @@ public class ReportWindowTests : IDisposable
     public void Dispose()
     {
         AppSettings.aole = viewer;
+        AppSettings.PeriodYear = periodYear;
+        AppSettings.PeriodMonth = periodMonth;
         AppSettingsCache.Entries.Clear();
         foreach (KeyValuePair<string, string> entry in settings) AppSettingsCache.Entries[entry.Key] = entry.Value;
         File.Delete(layout);
@@ -42,6 +45,14 @@ public class ReportWindowTests : IDisposable
         Find<DateEdit>(form, StringTable.GetString(1114686740)).EditValue = start;
         Find<DateEdit>(form, StringTable.GetString(1114686818)).EditValue = finish;
         return Find<Button>(Find<ImageListEditor>(form, StringTable.GetString(1115092792)), "vqu");
+    }
+
+    /// <summary>The working period is this month, in a fiscal year that ends in December.</summary>
+    private static void UseTheCurrentPeriod()
+    {
+        AppSettings.PeriodYear = DateTime.Today.Year;
+        AppSettings.PeriodMonth = DateTime.Today.Month;
+        AppSettingsCache.Entries[StringTable.Get(1114753214)] = "12";
     }
 
     private static Form[] TakePreviews()
@@ -125,56 +136,34 @@ public class ReportWindowTests : IDisposable
     [Fact]
     public void BalanceWindowAcceptsAClearedSingleDate()
     {
-        int year = AppSettings.PeriodYear, month = AppSettings.PeriodMonth;
-        AppSettings.PeriodYear = DateTime.Today.Year;
-        AppSettings.PeriodMonth = DateTime.Today.Month;
-        AppSettingsCache.Entries[StringTable.Get(1114753214)] = "12";
-        try
+        UseTheCurrentPeriod();
+        using (ReportForm2 form = new ReportForm2())
         {
-            using (ReportForm2 form = new ReportForm2())
-            {
-                form.Show();
-                DateEdit dateTo = Find<DateEdit>(form, StringTable.Get(1114686818));
+            form.Show();
+            DateEdit dateTo = Find<DateEdit>(form, StringTable.Get(1114686818));
 
-                // In single-date mode, clearing the date runs the change handler on DateTime.MinValue.
-                Exception error = Record.Exception(() => dateTo.EditValue = null);
+            // In single-date mode, clearing the date runs the change handler on DateTime.MinValue.
+            Exception error = Record.Exception(() => dateTo.EditValue = null);
 
-                Assert.Null(error);
-            }
-        }
-        finally
-        {
-            AppSettings.PeriodYear = year;
-            AppSettings.PeriodMonth = month;
+            Assert.Null(error);
         }
     }
 
     [Fact]
     public void TopSalesWindowRunsWithAClearedStartDate()
     {
-        int year = AppSettings.PeriodYear, month = AppSettings.PeriodMonth;
-        AppSettings.PeriodYear = DateTime.Today.Year;
-        AppSettings.PeriodMonth = DateTime.Today.Month;
-        AppSettingsCache.Entries[StringTable.Get(1114753214)] = "12";
-        try
+        UseTheCurrentPeriod();
+        using (ReportFilterForm7 form = new ReportFilterForm7(string.Empty))
         {
-            using (ReportFilterForm7 form = new ReportFilterForm7(string.Empty))
-            {
-                form.Show();
-                Find<DateEdit>(form, StringTable.Get(1114686740)).EditValue = null;
+            form.Show();
+            Find<DateEdit>(form, StringTable.Get(1114686740)).EditValue = null;
 
-                // A layout with no data query loads the header table alone.
-                Exception error = Record.Exception(() => typeof(ReportFilterForm7)
-                    .GetMethod("fShowTemporarilyCommand", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { string.Empty }));
+            // A layout with no data query loads the header table alone.
+            Exception error = Record.Exception(() => typeof(ReportFilterForm7)
+                .GetMethod("fShowTemporarilyCommand", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { string.Empty }));
 
-                Assert.Null(error);
-            }
-        }
-        finally
-        {
-            AppSettings.PeriodYear = year;
-            AppSettings.PeriodMonth = month;
+            Assert.Null(error);
         }
     }
 }
