@@ -3,7 +3,7 @@ using System.IO;
 // Stand-in for the runtime that runs the method bodies the program keeps hidden, written for this
 // program. Those bodies are not in the sources: the calls below run nothing, a call that returns a
 // value returns null, and the handles they take are plain objects. The classes whose methods go
-// through it are src/lh.cs, RemoteProxy.cs, RemoteProxy2.cs, ValueCodec.cs, BlockCipher.cs,
+// through it are src/ReportDataLoader4.cs, RemoteProxy.cs, RemoteProxy2.cs, ValueCodec.cs, BlockCipher.cs,
 // DynamicDispatcher.cs, SymmetricCipher.cs, CryptoHelper.cs, SettingsStore.cs, StartupHelper.cs,
 // NativeInvoker.cs, ProxyCaller.cs, RemoteSession.cs, RemoteBridge.cs, TracedForm.cs,
 // PreviewDialog.cs, ImportDialog2.cs and PengaturanBahasa.cs.

@@ -344,7 +344,7 @@ partial class DetailEditorForm
         this.Controls.Add(this.filterPanel);
         this.Controls.Add(this.headerPanel);
         this.KeyPreview = true;
-        // CustomerBilling.EntryEditForm finds this window among the open forms by this name.
+        // EntryEditForm.Setup finds this window among the open forms by this name.
         this.Name = StringTable.Get(1115458009);
         ((System.ComponentModel.ISupportInitialize)(this.headerPanel)).EndInit();
         this.headerPanel.ResumeLayout(false);

@@ -368,7 +368,7 @@ partial class RecordEditorForm2
         this.Controls.Add(this.filterPanel);
         this.Controls.Add(this.headerPanel);
         this.KeyPreview = true;
-        // EntryEditForm5.2 finds this window among the open forms by this name.
+        // EntryEditForm5.SetupAndTotals finds this window among the open forms by this name.
         this.Name = StringTable.Get(1115452255);
         ((System.ComponentModel.ISupportInitialize)(this.headerPanel)).EndInit();
         this.headerPanel.ResumeLayout(false);

@@ -17,8 +17,8 @@ public class SharedHelperRulesTests
         lines.Rows.Add("A", "S", "NEW");
         lines.Rows.Add("B", "M", "NEW");
 
-        // As CalculationForm.8 merges a scanned item, EntryEditForm5.9 an item and model, and
-        // RecordEditForm.5 rejects a code that already exists.
+        // As CalculationForm.ItemEntry merges a scanned item, EntryEditForm5.OrderAndPricing an item and model, and
+        // RecordEditForm.ControlEvents rejects a code that already exists.
         Assert.Equal(1, ValueConverter.aopc(lines, "itemcode", "sizecode", "billstatus", "A", "S", "NEW"));
         Assert.Equal(2, ValueConverter.aopc(lines, "itemcode", "sizecode", "B", "M"));
         Assert.Equal(1, ValueConverter.aopd(lines, "itemcode", "A"));
@@ -50,7 +50,7 @@ public class SharedHelperRulesTests
     [Fact]
     public void AFlagFieldThatHoldsAValueHasOne()
     {
-        // DocumentEditForm7.4 tests the field with awcy and then reads it as a flag.
+        // DocumentEditForm7.LoadingAndPosting tests the field with awcy and then reads it as a flag.
         Assert.True(ValueConverter.awcy(true).HasValue);
     }
 
@@ -60,7 +60,7 @@ public class SharedHelperRulesTests
         DataTable lines = new DataTable();
         lines.Columns.Add("code");
         lines.Rows.Add("A");
-        // DateFilterForm.2 refuses the new number when this is true.
+        // DateFilterForm.Saving refuses the new number when this is true.
         Assert.True(ValueConverter.HasDuplicateKeys(lines));
     }
 

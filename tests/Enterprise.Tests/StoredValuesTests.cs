@@ -6,7 +6,7 @@ public class StoredValuesTests
     [Fact]
     public void EntryRecordGivesTheLineEditorsWriteBackTheValuesEntryEditFormStored()
     {
-        // EntryEditForm.4: the texts first, then the numbers, then one more text.
+        // EntryEditForm.FormEvents: the texts first, then the numbers, then one more text.
         using (EntryRecord record = new EntryRecord("K1", "P1"))
         {
             record.eqq("REF");
@@ -36,7 +36,7 @@ public class StoredValuesTests
     [Fact]
     public void LineItemGivesTheLookupsReadersTheValuesDateFilterFormStored()
     {
-        // DateFilterForm.7 stores the found item; DateFilterForm.6 and the stock check read it back.
+        // DateFilterForm.HintsAndGridEvents stores the found item; DateFilterForm.GridEditing and the stock check read it back.
         foreach (bool sumMode in new[] { true, false })
         {
             LineItem current = new LineItem();
@@ -84,7 +84,7 @@ public class StoredValuesTests
     [Fact]
     public void DocumentDataGivesTheOrderTheSettingsEntryEditForm5Stored()
     {
-        // EntryEditForm5.9 SaveOrder: the costs, texts, dates and margins, read back after answer 2.
+        // EntryEditForm5.OrderAndPricing SaveOrder: the costs, texts, dates and margins, read back after answer 2.
         using (DocumentData data = new DocumentData())
         {
             data.wpo("Doc");
